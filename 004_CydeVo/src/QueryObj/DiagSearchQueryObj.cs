@@ -1,0 +1,10 @@
+namespace CydeVo.QueryObj
+{
+	/// <summary>
+	/// Carries only the raw search text, which may be null or empty.
+	/// </summary>
+	public class DiagSearchQueryObj
+	{
+		public string SearchText {get;set;}
+	}
+}

@@ -1,0 +1,10 @@
+namespace CydeVo.QueryObj
+{
+	public class GetCarrierCptCodeQueryObj
+	{
+		#region Properties
+		public int CarrierID { get; set; }
+		public string CptCode { get; set; }
+		#endregion
+	}
+} 

@@ -1,0 +1,10 @@
+namespace CydeVo.QueryObj
+{
+    /// <summary>
+    /// Looks up terminal credentials by machine name.
+    /// </summary>
+    public class GetOpenEdgeCredentialsByMachineNameQueryObj
+    {
+        public string MachineName { get; set; }
+    }
+}

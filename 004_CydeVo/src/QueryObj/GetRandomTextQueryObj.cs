@@ -1,0 +1,10 @@
+namespace CydeVo.QueryObj
+{
+	/// <summary>
+	/// Code is the only input and stays null unless assigned.
+	/// </summary>
+	public class GetRandomTextQueryObj
+	{
+		public string Code {get;set;}
+	}
+}

@@ -1,0 +1,12 @@
+namespace CydeVo.QueryObj
+{
+	public class UpdateStatSetCalcFieldQueryObj
+	{
+		/// <summary>
+		/// Value is object, so its runtime type must suit whichever Field is named.
+		/// </summary>
+		public int ID {get;set;}
+		public string Field {get;set;}
+		public object Value {get;set;}
+	}
+}

@@ -1,0 +1,135 @@
+namespace NorroTra.Modules.Common
+{
+    partial class PwdView
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+
+                if (this.Zxcvbn != null)
+                {
+                    this.Zxcvbn.Dispose();
+                }
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+        private void InitializeComponent()
+        {
+            Infragistics.Win.Appearance appearance1 = new Infragistics.Win.Appearance();
+            Infragistics.Win.UltraWinEditors.EditorButton editorButton1 = new Infragistics.Win.UltraWinEditors.EditorButton("view");
+            Infragistics.Win.Appearance appearance2 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance3 = new Infragistics.Win.Appearance();
+            this.PromptLabel = new Infragistics.Win.Misc.UltraLabel();
+            this.CancelButton = new Infragistics.Win.Misc.UltraButton();
+            this.SaveButton = new Infragistics.Win.Misc.UltraButton();
+            this.Label11 = new Infragistics.Win.Misc.UltraLabel();
+            this.PwdEditor = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
+            this.ErrorLabel = new Infragistics.Win.Misc.UltraLabel();
+            ((System.ComponentModel.ISupportInitialize)(this.PwdEditor)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // PromptLabel
+            // 
+            appearance1.BackColor = System.Drawing.Color.WhiteSmoke;
+            appearance1.TextHAlignAsString = "Left";
+            appearance1.TextVAlignAsString = "Bottom";
+            this.PromptLabel.Appearance = appearance1;
+            this.PromptLabel.Dock = System.Windows.Forms.DockStyle.Top;
+            this.PromptLabel.Location = new System.Drawing.Point(0, 0);
+            this.PromptLabel.Name = "PromptLabel";
+            this.PromptLabel.Padding = new System.Drawing.Size(10, 10);
+            this.PromptLabel.Size = new System.Drawing.Size(458, 84);
+            this.PromptLabel.TabIndex = 138;
+            // 
+            // CancelButton
+            // 
+            this.CancelButton.Location = new System.Drawing.Point(245, 179);
+            this.CancelButton.Name = "CancelButton";
+            this.CancelButton.Size = new System.Drawing.Size(85, 29);
+            this.CancelButton.TabIndex = 3;
+            this.CancelButton.Text = "Cancel";
+            this.CancelButton.Click += new System.EventHandler(this.CancelButton_Click);
+            // 
+            // SaveButton
+            // 
+            this.SaveButton.Location = new System.Drawing.Point(338, 179);
+            this.SaveButton.Name = "SaveButton";
+            this.SaveButton.Size = new System.Drawing.Size(85, 29);
+            this.SaveButton.TabIndex = 2;
+            this.SaveButton.Text = "Continue";
+            this.SaveButton.Click += new System.EventHandler(this.SaveButton_Click);
+            // 
+            // Label11
+            // 
+            this.Label11.AutoSize = true;
+            this.Label11.Location = new System.Drawing.Point(19, 112);
+            this.Label11.Name = "Label11";
+            this.Label11.Size = new System.Drawing.Size(73, 19);
+            this.Label11.TabIndex = 137;
+            this.Label11.Text = "Password";
+            // 
+            // PwdEditor
+            // 
+            appearance2.Image = global::NorroTra.Properties.Resources.eye;
+            editorButton1.Appearance = appearance2;
+            editorButton1.Key = "view";
+            this.PwdEditor.ButtonsRight.Add(editorButton1);
+            this.PwdEditor.Location = new System.Drawing.Point(100, 108);
+            this.PwdEditor.MaxLength = 50;
+            this.PwdEditor.Name = "PwdEditor";
+            this.PwdEditor.PasswordChar = '*';
+            this.PwdEditor.Size = new System.Drawing.Size(323, 26);
+            this.PwdEditor.TabIndex = 1;
+            this.PwdEditor.Tag = "Address2";
+            this.PwdEditor.ValueChanged += new System.EventHandler(this.PwdEditor_ValueChanged);
+            this.PwdEditor.EditorButtonClick += new Infragistics.Win.UltraWinEditors.EditorButtonEventHandler(this.PwdEditor_EditorButtonClick);
+            // 
+            // ErrorLabel
+            // 
+            appearance3.ForeColor = System.Drawing.Color.Red;
+            appearance3.TextHAlignAsString = "Center";
+            this.ErrorLabel.Appearance = appearance3;
+            this.ErrorLabel.AutoSize = true;
+            this.ErrorLabel.Location = new System.Drawing.Point(100, 147);
+            this.ErrorLabel.Margin = new System.Windows.Forms.Padding(3, 10, 3, 15);
+            this.ErrorLabel.Name = "ErrorLabel";
+            this.ErrorLabel.Size = new System.Drawing.Size(154, 19);
+            this.ErrorLabel.TabIndex = 139;
+            this.ErrorLabel.TabStop = true;
+            this.ErrorLabel.Text = "Invalid Email Address";
+            this.ErrorLabel.UseAppStyling = false;
+            this.ErrorLabel.Visible = false;
+            // 
+            // PwdView
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(8F, 17F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Controls.Add(this.ErrorLabel);
+            this.Controls.Add(this.PromptLabel);
+            this.Controls.Add(this.CancelButton);
+            this.Controls.Add(this.SaveButton);
+            this.Controls.Add(this.Label11);
+            this.Controls.Add(this.PwdEditor);
+            this.Font = new System.Drawing.Font("Arial", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.Name = "PwdView";
+            this.Size = new System.Drawing.Size(458, 225);
+            ((System.ComponentModel.ISupportInitialize)(this.PwdEditor)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+        #endregion
+
+        private Infragistics.Win.Misc.UltraLabel PromptLabel;
+        private Infragistics.Win.Misc.UltraButton CancelButton;
+        private Infragistics.Win.Misc.UltraButton SaveButton;
+        private Infragistics.Win.Misc.UltraLabel Label11;
+        private Infragistics.Win.UltraWinEditors.UltraTextEditor PwdEditor;
+        private Infragistics.Win.Misc.UltraLabel ErrorLabel;
+    }
+}

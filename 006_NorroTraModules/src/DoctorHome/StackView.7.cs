@@ -1,0 +1,30 @@
+using System.Windows.Forms;
+using Exceptionless;
+using CydeVo.Model;
+using Entities=CydeVo.Model;
+using ZendeTor;
+using ZendeTor.Reports;
+using ZendeTor.XpressLink2;
+using NorroTra.Interaction;
+using CydeVo;
+using HtmlMonkey;
+using Infragistics.Win;
+using CydeVo.DB;
+
+namespace NorroTra.Modules.DoctorHome
+{
+    public partial class StackView : UserControl, IStackView
+    {
+        #region delegates
+	    /// <summary>
+	    /// Signatures for marshalling calendar, statistics, timer and command refreshes onto the UI
+	    /// thread through Invoke when called from other threads.
+	    /// </summary>
+	    delegate void RefreshDoctorCalendarDelegate();
+	    delegate void LoadStatsDelegate();
+        delegate void EnableTimerDelegate();
+        delegate void DisableTimerDelegate();
+        delegate void LoadCommandDelegate();
+        #endregion
+    }
+}

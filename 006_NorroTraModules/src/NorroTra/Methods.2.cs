@@ -1,0 +1,818 @@
+using CydeVo;
+using Infragistics.Win.Misc;
+using System;
+using System.Collections.Generic;
+using System.IO.Compression;
+using System.Windows.Forms;
+using NorroTra.Properties;
+using System.Text.RegularExpressions;
+using System.Net.NetworkInformation;
+using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinTree;
+using Infragistics.Win.UltraWinEditors;
+using System.Drawing;
+using Infragistics.Win.UltraWinMaskedEdit;
+using Infragistics.Win;
+using ZendeTor;
+using System.Collections;
+using NorroTra.Modules.Billing;
+using NorroTra.Modules.Common;
+using System.Data.SqlClient;
+using System.Data.Common;
+using System.Drawing.Imaging;
+using System.Globalization;
+using System.Net.Mail;
+using System.Reflection;
+using System.Security.Cryptography.X509Certificates;
+using System.Threading.Tasks;
+using Exceptionless;
+using Infragistics.Documents.Excel;
+using Infragistics.Win.FormattedLinkLabel;
+using Microsoft.Win32;
+using ZendeTor.Images;
+using NorroTra.Modules;
+using NorroTra.Modules.BillingModule;
+using NorroTra.Modules.BillingModule.Modules.Encounter;
+using NorroTra.Modules.BillingModule.Modules.Patient;
+using NorroTra.Modules.Common.Find;
+using NorroTra.Modules.Common.Grid;
+using NorroTra.Modules.Common.Report;
+using NorroTra.Modules.Reports;
+using NorroTra.Modules.Reports.Tools;
+using NorroTra.Modules.ScansModule.Modules;
+using NorroTra.Modules.Security;
+using NorroTra.Modules.Security.Presenter;
+using NorroTra.Modules.Security.View;
+using WinFormHtmlEditor;
+using ZalmeTec;
+using ZalmeTec.Utils;
+using ZalmeTec.Web;
+using NorroTra.Modules.ShellModule.Presenter;
+using CydeVo.Utilities;
+using NorroTra.Modules.Common.Codes;
+using NorroTra.Modules.ImportModule.Tools;
+using NorroTra.Modules.Licensing;
+using ZalmeTec.Emailer.Mailers;
+using ZalmeTec.Emailer.Messages.Base;
+using ZalmeTec.Emailer.Outlook;
+using ZalmeTec.Emailer.SmtpClient;
+using ZalmeTec.Forms;
+using ZalmeTec.Interfaces;
+using ZalmeTec.Redirection;
+using ZalmeTec.Report;
+using OopFactory.X12.Parsing.Model;
+using IImg = ZendeTor.Images.Img;
+using static NorroTra.Modules.Common.Constants;
+using static NorroTra.Modules.Clam;
+using System.ServiceModel.Channels;
+using System.Net.Http.Headers;
+using System.ServiceModel.Security;
+using static ZalmeTec.Report.ReportLoader;
+using static ZalmeTec.Util;
+namespace NorroTra
+{
+    public static partial class Methods
+    {
+        /// <summary>
+        /// Returns null both for None and for any value without a mapping. Several values share one
+        /// resource, for example Open and Bill, or Delete, NoShow and Prohibited.
+        /// </summary>
+        public static Image GetAppImage(IImg img)
+        {
+            switch (img)
+            {
+                case IImg.None: return null;
+
+                case IImg.Logout: return Resources.sign_out_alt;
+                case IImg.Summary: return Resources.file_alt;
+                case IImg.Envelope: return Resources.envelope;
+                case IImg.Printing: return Resources.print;
+                case IImg.ForwardTransaction: return Resources.chart_column;
+                case IImg.Claims: return Resources.file_contract;
+                case IImg.Select: return Resources.check_square;
+                case IImg.Close: return Resources.trash_alt;
+                case IImg.Bill: return Resources.file_invoice;
+                case IImg.PollingDiary: return Resources.user_clock;
+                case IImg.Charges: return Resources.magic;
+                case IImg.Time: return Resources.clock;
+                case IImg.Advocate: return Resources.map_marker_check;
+                case IImg.Dependent: return Resources.user_minus;
+                case IImg.Appointments: return Resources.calendar_edit;
+                case IImg.Edit: return Resources.edit;
+                case IImg.Refer: return Resources.reply;
+                case IImg.Eval: return Resources.glasses;
+                case IImg.NoShow: return Resources.ban;
+                case IImg.Queue: return Resources.sticky_note_yellow;
+                case IImg.Reschedule: return Resources.redo_alt;
+                case IImg.CanceledWorkOrder: return Resources.times_square;
+                case IImg.WorkOrder: return Resources.sticky_note;
+                case IImg.Schedule: return Resources.calendar_alt;
+                case IImg.AdvancedSchedule: return Resources.sliders_h;
+                case IImg.Invoice: return Resources.file_invoice_dollar;
+                case IImg.ServicesCopay: return Resources.dollar_sign;
+                case IImg.FlagRed: return Resources.flag_alt_red;
+                case IImg.DeleteBlue: return Resources.times_blue;
+                case IImg.FinancialArrangements: case IImg.FinancialArrangementsTab: return Resources.money_bill;
+                case IImg.FlagGreen: return Resources.flag_alt_green;
+                case IImg.FlagBlue: return Resources.flag_alt_blue;
+                case IImg.FlagOrange: return Resources.flag_alt_orange;
+                case IImg.MemberList: return Resources.users_class;
+                case IImg.SelectAll: return Resources.square;
+                case IImg.Claim: return Resources.arrow_alt_right;
+                case IImg.OpenBook: return Resources.book;
+                case IImg.Open: return Resources.file_invoice;
+                case IImg.MoneyBill4: return Resources.money_bill;
+                case IImg.ReceiptHistory: return Resources.cog;
+                case IImg.SetupDetail: return Resources.wrench;
+                case IImg.Service: return Resources.map_marker_plus;
+                case IImg.FilterSetup: return Resources.list_alt;
+                case IImg.StatementReports: return Resources.calculator_alt;
+                case IImg.TransactionJournal: return Resources.sign_out;
+                case IImg.UnerContListing: return Resources.file_invoice_dollar;
+                case IImg.NegativeWoReport: return Resources.level_down;
+                case IImg.PositiveWoReport: return Resources.level_up;
+                case IImg.Actions: return Resources.edit;
+                case IImg.FacilitySetup: return Resources.building;
+                case IImg.ExportRegionalEstValues: return Resources.file_import;
+                case IImg.Search: return Resources.search;
+                case IImg.Copy: return Resources.copy;
+                case IImg.Flag: return Resources.flag_alt_white;
+                case IImg.Undo: return Resources.undo_alt;
+                case IImg.Previous: return Resources.arrow_left;
+                case IImg.ForwardNav: return Resources.arrow_right;
+                case IImg.Save: return Resources.save;
+                case IImg.New: return Resources.@file;
+                case IImg.Convert: return Resources.sync_alt;
+                case IImg.Add: return Resources.plus;
+                case IImg.ChangePass: return Resources.key;
+                case IImg.ChangeSetting: return Resources.info_square;
+                case IImg.Notepad: return Resources.clipboard;
+                case IImg.Building: return Resources.building;
+                case IImg.Doctor: return Resources.user_md;
+                case IImg.Square: return Resources.square_green;
+                case IImg.XRed: return Resources.check_red;
+                case IImg.UpArrow: return Resources.chevron_square_up;
+                case IImg.DownArrow: return Resources.chevron_square_down;
+                case IImg.Delete: return Resources.ban;
+                case IImg.OrangeFlag: return Resources.flag_alt_yellow;
+                // This one is drawn at run time, not taken from the resources.
+                case IImg.RedIndicator: return GraphicsExtension.GetRedIndicator();
+                case IImg.Person: return Resources.user;
+                case IImg.History: return Resources.history;
+                case IImg.Find: return Resources.binoculars;
+                case IImg.LogOut2: return Resources.sign_out_alt;
+                case IImg.Meh: return Resources.meh;
+                case IImg.Receive: return Resources.download;
+                case IImg.ReceivePmt: return Resources.file_invoice_dollar;
+                case IImg.Find2: return Resources.binoculars;
+                case IImg.Automatic: return Resources.question_square;
+                case IImg.Doctor2: return Resources.female;
+                case IImg.ClipboardList: return Resources.clipboard_list;
+                case IImg.FlagRedNote: return Resources.flag_alt_red_note;
+                case IImg.Highlight: return Resources.highlighter;
+                case IImg.Prohibited: return Resources.ban;
+                case IImg.Forward: return Resources.chevron_right;
+                case IImg.Back: return Resources.chevron_left;
+                case IImg.ExclamationSquare: return Resources.exclamation_square;
+                case IImg.ExpandAlt: return Resources.expand_alt;
+                case IImg.CompressAlt: return Resources.compress_alt;
+                case IImg.ClockEdit: return Resources.edit;
+                case IImg.SubtractBB: return Resources.chart_column;
+                case IImg.Minus: return Resources.minus;
+                case IImg.DeleteRule: return Resources.calendar_times;
+                case IImg.W2Wc: return Resources.credit_card;
+                case IImg.PPM: return Resources.money_bill_alt;
+                case IImg.VendorBreakdownRenaming: return Resources.exchange_alt;
+                case IImg.PPMNew: return Resources.money_bill_alt;
+                case IImg.PPMNewVoid: return Resources.money_bill_alt;
+                case IImg.Undo2: return Resources.undo;
+                case IImg.CreditCardFront: return Resources.credit_card_front;
+                case IImg.UserLock: return Resources.user_lock;
+                case IImg.Calc: return Resources.cogs;
+                case IImg.Done: return Resources.check_circle;
+                case IImg.Male: return Resources.male;
+                case IImg.Redo: return Resources.redo;
+                default: return null;
+            }
+
+        }
+
+        /// <summary>
+        /// Only the three PPM values have a legacy image; every other value returns null.
+        /// </summary>
+        public static Image GetOldImg(IImg img)
+        {
+            switch (img)
+            {
+                case IImg.PPM: return Resources.PPM;
+                case IImg.PPMNew: return Resources.PPM_New;
+                case IImg.PPMNewVoid: return Resources.PPM_New_Void;
+                default: return null;
+            }
+
+        }
+
+        public static Image GetCakeImg()
+        {
+            return Resources.cake;
+        }
+
+        public static Image GetEditImg()
+        {
+            return GetAppImage("edit");
+        }
+
+        public static Image GetNoteImg()
+        {
+            return GetAppImage("sticky-note");
+        }
+
+        /// <summary>
+        /// Any code other than the four listed, including null, falls back to "clock".
+        /// </summary>
+        public static string GetApptImageNameFromCode(string code)
+        {
+            if (code == "SI")
+                return "check";
+            if (code == "CW")
+                return "times";
+            if (code == "RS")
+                return "redo";
+            if (code == "NS")
+                return "exclamation-triangle";
+            return "clock";
+        }
+
+        /// <summary>
+        /// SI is not handled here. Every code not matched below, including SI, gives null.
+        /// </summary>
+        public static Image GetApptStatusImageNotSI(string code, DateTime appt_date_time, bool web)
+        {
+            switch (code)
+            {
+                case "NS": return GetAppImage(Fa.ExclamationTriangle);
+                case "RS": return GetAppImage(Fa.Redo);
+                case "CW": return GetAppImage(Fa.Times);
+                // An empty code means no status has been set yet. A future slot on today's date
+                // shows the clock on the desktop, and the web always gets the star. Past or
+                // other-day appointments show nothing on the desktop.
+                case "":
+                    if (appt_date_time.Date == DateTime.Now.Date && appt_date_time > DateTime.Now)
+                    {
+                        if (web) { return Resources.star_yellow; }
+                        else { return Resources.clock; }
+                    }
+                    if (web) { return Resources.star_yellow; }
+                    break;
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// Returns null when the patient has no stored photo file, and also when any step fails;
+        /// failures are logged, not thrown.
+        /// </summary>
+        public static Image GetPatientPhoto(int PatientID)
+        {
+            try
+            {
+                using (var BP = new PatientBp(Constants.TheUser.ConnectionString))
+                {
+                    var photo_file = BP.GetPatientPhotoFile(PatientID);
+                    if (photo_file == null) { return null; }
+
+                    // Task.Run runs the vault read on a thread-pool thread, and .Result blocks the
+                    // caller until the image is ready. Any fault surfaces here wrapped in an
+                    // AggregateException and is caught below.
+                    return Task.Run<Image>(() => TheUser.GetFileVaultImage(photo_file.StoredFileName)).Result;
+                }
+            }
+            catch (Exception ex)
+            {
+                LogError("GetPatientPhoto", ex);
+            }
+            return null;
+        }
+
+        public static int ScreenWidth(UserControl ctrl)
+        {
+            return Screen.FromControl(ctrl).WorkingArea.Width;
+        }
+
+        /// <summary>
+        /// WebView2 counts as present when its key exists either machine-wide (under the 32-bit
+        /// registry view) or for the current user. A registry error is shown to the user and
+        /// reported as "not present".
+        /// </summary>
+        public static bool CheckWebView2()
+        {
+            try
+            {
+                if (Registry.LocalMachine.OpenSubKey(@"SOFTWARE\WOW6432Node\Microsoft\EdgeUpdate\Clients\{F3017226-FE2A-4295-8BDF-00C3A9A7E4C5}") == null
+                    && Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\EdgeUpdate\Clients\{F3017226-FE2A-4295-8BDF-00C3A9A7E4C5}") == null)
+                {
+                    return false;
+                }
+                else
+                {
+                    return true;
+                }
+            }
+            catch (Exception ex) {
+                DisplayEx("CheckWebView2",ex.Message,false);
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// Called from a worker thread, this re-enters itself on the control's UI thread through a
+        /// synchronous Invoke. The return stops the property from also being set off-thread. The
+        /// other setters below follow the same pattern.
+        /// </summary>
+        public static void ShowWaitCursor(UserControl ctrl)
+        {
+            if (ctrl.InvokeRequired)
+            {
+                ctrl.Invoke(new ShowWaitCursorDelegate(ShowWaitCursor), new object[] { ctrl });
+                return;
+            }
+            ctrl.Cursor = Cursors.WaitCursor;
+        }
+
+        public static void ShowDefaultCursor(UserControl ctrl)
+        {
+            if (ctrl.InvokeRequired)
+            {
+                ctrl.Invoke(new ShowDefaultCursorDelegate(ShowDefaultCursor), new object[] { ctrl });
+                return;
+            }
+            ctrl.Cursor = Cursors.Default;
+        }
+
+        /// <summary>
+        /// The style set is always replaced, so omitting style_set_name resets it to an empty name.
+        /// </summary>
+        public static void SetLabelText(UltraLabel lbl, string value, string style_set_name = "")
+        {
+            if (lbl.InvokeRequired)
+            {
+                lbl.Invoke(new SetLabelTextDelegate(SetLabelText), new object[] { lbl, value, style_set_name });
+                return;
+            }
+            lbl.Text = value;
+            lbl.StyleSetName = style_set_name;
+        }
+
+        public static void SetLabelText(UltraFormattedLinkLabel lbl, string value, string style_set_name = "")
+        {
+            if (lbl.InvokeRequired)
+            {
+                lbl.Invoke(new SetLinkLabelTextDelegate(SetLabelText), new object[] { lbl, value, style_set_name });
+                return;
+            }
+            lbl.Value = value;
+            lbl.StyleSetName = style_set_name;
+        }
+
+        /// <summary>
+        /// Unlike the overload above, this leaves StyleSetName as it is.
+        /// </summary>
+        public static void SetLabelText(UltraFormattedLinkLabel lbl, string value)
+        {
+            if (lbl.InvokeRequired)
+            {
+                lbl.Invoke(new SetLabelText2Delegate(SetLabelText), new object[] { lbl, value });
+                return;
+            }
+            lbl.Value = value;
+        }
+
+        public static void SetButtonVisible(UltraButton btn, bool value)
+        {
+            if (btn.InvokeRequired)
+            {
+                btn.Invoke(new SetButtonVisibleDelegate(SetButtonVisible), new object[] { btn, value });
+                return;
+            }
+            btn.Visible = value;
+        }
+
+        public static void SetControlVisible(System.Windows.Forms.Control ctrl, bool value)
+        {
+            if (ctrl.InvokeRequired)
+            {
+                ctrl.Invoke(new SetControlVisibleDelegate(SetControlVisible), new object[] { ctrl, value });
+                return;
+            }
+            ctrl.Visible = value;
+        }
+
+        /// <summary>
+        /// Returns true when any entry's ID equals ViewID; an empty list grants nothing.
+        /// </summary>
+        public static bool HasPerm(int ViewID, List<IdAndDesc> perms)
+        {
+            foreach (var perm in perms)
+            {
+                if (perm.ID == ViewID)
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// A new Random is built on every access, seeded from the current tick count reduced below
+        /// int.MaxValue so that it fits Convert.ToInt32.
+        /// </summary>
+        private static Random Rando => new Random(Convert.ToInt32(DateTime.Now.Ticks % 2147483647));
+        public static int GetRandomNumber(int Low=1,int High=100)
+        {
+            // Random.Next excludes its upper bound, so the + 1 makes High inclusive. With the
+            // defaults the result is 1 to 100. Next throws if Low is greater than High + 1.
+            return Rando.Next(Low, High + 1);
+        }
+
+        public static bool IsNumeric(string value)
+        {
+            return value.IsNumeric();
+        }
+
+        /// <summary>
+        /// Null or empty input gives "" instead of reaching the extension.
+        /// </summary>
+        public static string Right(string value, int length)
+        {
+            if (value.IsNullOrEmpty()) { return ""; }
+            return value.Right(length);
+        }
+
+        /// <summary>
+        /// The int is laid out with red in the low byte and blue in the high byte. ToString("X")
+        /// drops leading zeros, so the hex is left-padded to six digits; Right then keeps only the
+        /// low three bytes. For example, 0xFF becomes "0000FF", which yields red 255, green 0 and
+        /// blue 0.
+        /// </summary>
+        public static Color GetArgbColor(int iColor)
+        {
+            string strColor = iColor.ToString("X");
+            strColor = Right("000000" + strColor, 6);
+            int r, g, b;
+            r = int.Parse(strColor.Substring(0, 2), NumberStyles.HexNumber);
+            g = int.Parse(strColor.Substring(2, 2), NumberStyles.HexNumber);
+            b = int.Parse(strColor.Substring(4, 2), NumberStyles.HexNumber);
+            // Color.FromArgb(int, int, int) takes red, green, blue in that order. Passing b first
+            // makes the last two hex digits (the low byte) the red channel, so 0x0000FF gives pure
+            // red.
+            return Color.FromArgb(b, g, r);
+
+        }
+
+        /// <summary>
+        /// Same decoding as the overload above, but the channels of the returned colour are also
+        /// handed back through the refs. For example, 0x00C8FF gives r = 255, g = 200, b = 0.
+        /// </summary>
+        public static Color GetArgbColor(int iColor, ref int r, ref int g, ref int b)
+        {
+            string strColor = iColor.ToString("X");
+            strColor = Right("000000" + strColor, 6);
+            // The variable names here match the channel they receive. The first hex pair (the high
+            // byte) is blue, and the last pair (the low byte) is red.
+            b = int.Parse(strColor.Substring(0, 2), NumberStyles.HexNumber);
+            g = int.Parse(strColor.Substring(2, 2), NumberStyles.HexNumber);
+            r = int.Parse(strColor.Substring(4, 2), NumberStyles.HexNumber);
+            return Color.FromArgb(r, g, b);
+
+        }
+
+        /// <summary>
+        /// This is the inverse of GetArgbColor, with red packed into the low byte and alpha
+        /// dropped. For example, Color.Red (255, 0, 0) becomes "00" + "00" + "FF" = 255, and
+        /// GetArgbColor(255) gives red again.
+        /// </summary>
+        public static int ToArgbColor(Color color)
+        {
+            // Each channel is padded to two hex digits so that values below 16 keep their byte
+            // position. For example, 10 becomes "0A", not "A".
+            string strR = ("00" + color.R.ToString("X")).Right(2);
+            string strG = ("00" + color.G.ToString("X")).Right(2);
+            string strB = ("00" + color.B.ToString("X")).Right(2);
+            return int.Parse(strB + strG + strR, NumberStyles.HexNumber);
+        }
+
+        /// <summary>
+        /// Every address must pass. An empty list counts as valid.
+        /// </summary>
+        public static bool EmailIsValid(List<string> email)
+        {
+            foreach (var em in email)
+            {
+                if (!EmailIsValid(em)) { return false; }
+            }
+            return true;
+        }
+        public static bool EmailIsValid(string email)
+        {
+            // Null, empty or whitespace-only input is rejected before any pattern is tried.
+            if (email == null) { return false; }
+            if (email.Trim().Length == 0) { return false; }
+#pragma warning disable CS0618 // Type or member is obsolete
+
+            // The facility's own pattern is used when a user and a location are loaded; otherwise
+            // the built-in resource pattern is used. Matching ignores case and runs on the trimmed
+            // text.
+            var pattern = (TheUser == null || TheUser.Location == null) ? Resources.EmailRegEx : TheUser.Location.GetFacilitySetting("EmailRegEx");
+            var Regex = new Regex(pattern, RegexOptions.IgnoreCase);
+            return Regex.IsMatch(email.Trim());
+#pragma warning restore CS0618 // Type or member is obsolete
+        }
+
+        public static bool PhoneIsValid(string input)
+        {
+            if (input == null) { return false; }
+            // Valid only when StripStr leaves exactly 10 characters. Nothing else about the text
+            // is checked here.
+            if (input.StripStr().Length != 10) { return false; }
+            return true;
+        }
+
+        /// <summary>
+        /// Sets the cell background from the packed colour and picks black or white text from its
+        /// channels, using 200 as the cut-off for "light".
+        /// </summary>
+        public static void FormatApptCell(UltraGridCell dCell, int iColor)
+        {
+            int r = 0, g = 0, b = 0;
+
+            dCell.Appearance.BackColor = GetArgbColor(iColor, ref r, ref g, ref b);
+            // The three branches are tried in order, and only the first channel below 200 decides.
+            // If all three channels are 200 or more, no branch runs and ForeColor keeps whatever
+            // it already had. For example, (255, 255, 255) leaves ForeColor unchanged, while (100,
+            // 255, 255) gets black text.
+            if (r < 200)
+            {
+                {
+                    if (g > 200 && b > 200)
+                        dCell.Appearance.ForeColor = Color.Black;
+                    else dCell.Appearance.ForeColor = Color.White;
+                }
+            }
+            else if (g < 200)
+            {
+                {
+                    if (r > 200 && b > 200)
+                        dCell.Appearance.ForeColor = Color.Black;
+                    else dCell.Appearance.ForeColor = Color.White;
+                }
+            }
+            else if (b < 200)
+            {
+                {
+                    if (r > 200 && g > 200)
+                        dCell.Appearance.ForeColor = Color.Black;
+                    else dCell.Appearance.ForeColor = Color.White;
+                }
+            }
+        }
+
+        public static void FormatApptRow(UltraGridRow dRow, int iColor)
+        {
+            // -1 means "no colour", so the row keeps its current appearance.
+            if (iColor == -1) { return; }
+            dRow.CellAppearance.BackColor = GetArgbColor(iColor);
+            dRow.CellAppearance.ForeColor = Extensions.GetColorFromHex(Extensions.GetContrastColor(iColor));
+        }
+
+        public static void FormatApptRow(UltraGridRow dRow, string hexColor)
+        {
+            // A null or empty hex string leaves the row appearance untouched.
+            if (hexColor.IsNullOrEmpty()) { return; }
+            dRow.CellAppearance.BackColor = hexColor.GetColorFromHex();
+            dRow.CellAppearance.ForeColor = Extensions.GetColorFromHex(Extensions.GetContrastColor(hexColor));
+        }
+
+        public static Color GetBackColor(UltraButton btn)
+        {
+            return btn.GetBackColor();
+        }
+
+        public static void SetBackColor(UltraButton btn, Color col)
+        {
+            btn.SetBackColor(col);
+        }
+
+        public static void SetBackColorAndUnderline(UltraButton btn, Color col)
+        {
+            btn.SetBackColorAndUnderline(col);
+        }
+
+        public static void SetWnlColor(UltraButton btn, WnlType wnl)
+        {
+            Methods.SetBackColor(btn, WnlColor(wnl));
+        }
+
+        /// <summary>
+        /// None shows pink and Normal shows green; every other value falls back to grey.
+        /// </summary>
+        public static Color WnlColor(WnlType wnl)
+        {
+            switch (wnl)
+            {
+                case WnlType.None:
+                    return Color.LightPink;
+                case WnlType.Normal:
+                    return Color.LightGreen;
+                default:
+                    return Color.Gainsboro;
+            }
+        }
+
+        public static void SetDate(UltraDateTimeEditor editor, DateTime date)
+        {
+            if (editor.InvokeRequired)
+            {
+                editor.Invoke(new MethodInvoker(delegate { SetDate(editor, date); }));
+                return;
+            }
+            editor.DateTime = date;
+        }
+
+        public static void SetValue(UltraCurrencyEditor editor, decimal value)
+        {
+            if (editor.InvokeRequired)
+            {
+                editor.Invoke(new MethodInvoker(delegate { SetValue(editor, value); }));
+                return;
+            }
+            editor.Value = value;
+        }
+
+        public static void SetButtonEnabled(UltraButton editor, bool value)
+        {
+            if (editor.InvokeRequired)
+            {
+                editor.Invoke(new MethodInvoker(delegate { SetButtonEnabled(editor, value); }));
+                return;
+            }
+            editor.Enabled = value;
+        }
+
+        public static void SetLabelVisible(UltraLabel editor, bool value)
+        {
+            if (editor.InvokeRequired)
+            {
+                editor.Invoke(new MethodInvoker(delegate { SetLabelVisible(editor, value); }));
+                return;
+            }
+            editor.Visible = value;
+        }
+
+        public static void SetText(UltraTextEditor editor, string value)
+        {
+            if (editor.InvokeRequired)
+            {
+                editor.Invoke(new MethodInvoker(delegate { SetText(editor, value); }));
+                return;
+            }
+            editor.Text = value;
+        }
+
+        public static void SetText(SearchBox editor, string value, int id)
+        {
+            if (editor.InvokeRequired)
+            {
+                editor.Invoke(new MethodInvoker(delegate { SetText(editor, value, id); }));
+                return;
+            }
+            // Display and DisplayText must carry the same text, and ID is set with them so the box
+            // shows and holds the same record.
+            editor.DisplayText = editor.Display = value;
+            editor.ID = id;
+        }
+
+        public static void SetAmount(UltraCurrencyEditor editor, decimal amount)
+        {
+            if (editor.InvokeRequired)
+            {
+                editor.Invoke(new MethodInvoker(delegate { SetAmount(editor, amount); }));
+                return;
+            }
+            editor.Value = amount;
+        }
+
+        public static void SetMaskedValue(UltraMaskedEdit editor, string value)
+        {
+            if (editor.InvokeRequired)
+            {
+                editor.Invoke(new MethodInvoker(delegate { SetMaskedValue(editor, value); }));
+                return;
+            }
+            editor.Value = value;
+        }
+
+        /// <summary>
+        /// The form is made 20 wider and 50 taller than the control to leave room for its frame and
+        /// header.
+        /// </summary>
+        public static void InitializeForm(ControlForm frm, Control ctrl, string title)
+        {
+            frm.Width = ctrl.Width + 20;
+            frm.Height = ctrl.Height + 50;
+            frm.AddControl(ctrl, "", true);
+            frm.Title = title;
+        }
+
+        public static ControlForm InitializeForm()
+        {
+            var frm = GetControlForm();
+            frm.Icon = TheUser.MainPresenter.MyMain.Icon;
+            return frm;
+        }
+        public static ControlForm InitializeForm(Control ctrl, string title, bool docked=true,bool apply_font=true)
+        {
+            var frm = GetControlForm(title);
+            frm.Icon = TheUser.MainPresenter.MyMain.Icon;
+            if (apply_font) {
+                frm.Font = TheUser.MainPresenter.MyMain.Font;
+                ctrl.Font = TheUser.MainPresenter.MyMain.Font;
+            }
+            frm.Width = ctrl.Width;
+            // Here the height comes from the form's actual top panel instead of a fixed margin,
+            // and the width matches the control exactly.
+            frm.Height = frm.TopPanelHeight + ctrl.Height;
+            frm.AddControl(ctrl, title,docked);
+            return frm;
+        }
+
+        private static ControlForm GetControlForm(string title = "")
+        {
+            return TheUser.MainPresenter.GetControlForm(title);
+        }
+
+        public static string GetValue(string title,string prompt,string currentValue,int maxLength)
+        {
+            return GetValue(title, prompt,null,null,maxLength,false, currentValue);
+        }
+        /// <summary>
+        /// Returns "" both when the dialog is cancelled and when an empty value is saved. Use
+        /// GetValueSaved when the two must be told apart.
+        /// </summary>
+        public static string GetValue(string title,string prompt, List<string> choices,Font font,int max_length=100,bool limitToList=false,string currentValue="")
+        {
+            using (var frm = new ControlForm())
+            {
+                if (font != null) { frm.Font = font; }
+                using (var ctrl = new ValuePrompt(false))
+                {
+                    InitializeForm(frm, ctrl, title);
+                    ctrl.Initialize(prompt, max_length, choices,limitToList,false,false);
+                    // A null currentValue keeps whatever default the prompt starts with.
+                    if (currentValue != null) { ctrl.Value = currentValue; }
+                    frm.ShowDialog();
+                    if (ctrl.Saved) { return ctrl.Value; }
+                }
+            }
+            return "";
+        }
+
+        /// <summary>
+        /// The Saved flag and the value are returned together, so a cancel can be told apart from
+        /// an empty entry.
+        /// </summary>
+        public static Saved GetValueSaved(string title,string prompt, string currentValue, int maxLength, bool topPanelVisible = true,bool labelBold=false, Infragistics.Win.UIElementBorderStyle borderStyle = Infragistics.Win.UIElementBorderStyle.Solid,bool colorBorder=false,string buttonStyleSet="")
+        {
+            using (var frm = new ControlForm())
+            {
+                using (var ctrl = new ValuePrompt(false))
+                {
+                    InitializeForm(frm, ctrl, title);
+                    frm.TopPanelVisible= topPanelVisible;
+                    ctrl.Initialize(prompt, maxLength,null,false,false,labelBold,borderStyle,colorBorder, buttonStyleSet);
+                    ctrl.Value = currentValue;
+                    frm.ShowDialog();
+                    return new Saved(ctrl.Saved, ctrl.Value);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The reason id and notes are returned even when Saved is false. Callers should check
+        /// Saved before using them.
+        /// </summary>
+        public static ReasonNote GetReasonNote(string title, string prompt, PmtType pmtType, PmtSource pmtSource, int pmtReasonId = 0, string notes = "")
+        {
+            using (var frm = new ControlForm())
+            {
+                using (var ctrl = new ReasonPrompt())
+                {
+                    InitializeForm(frm, ctrl, title);
+                    ctrl.Initialize(prompt, pmtType, pmtSource, pmtReasonId, notes);
+                    frm.ShowDialog();
+                    return new ReasonNote(ctrl.Saved, ctrl.PmtReasonID,ctrl.Notes);
+                }
+            }
+        }
+
+    }
+}
