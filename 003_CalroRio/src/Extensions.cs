@@ -1,5 +1,4 @@
 using Infragistics.Win.UltraWinGrid;
-using CalroRio.forms.lots;
 using System.Data.SqlClient;
 using System.Web.UI;
 using System.Windows.Forms;

@@ -30,7 +30,6 @@ using NorroTra.Modules.Statements;
 using NorroTra.Modules.Utilities;
 using NorroTra.View;
 using NorroTra.View.Code;
-using PubnubApi;
 using Squirrel;
 using System;
 using System.Collections.Generic;

@@ -303,13 +303,7 @@ namespace CalroRio
             }
         }
 
-        private delegate void CheckCalPalEventsDelegate();
-        private delegate void ErnButtonVisibleDelegate(bool value);
-        private delegate void AddSuggestionDelegate(string key, string display);
-        private delegate void SetCalPalToolDelegate(string msg, int count);
-        private delegate void SetApptReqToolDelegate(string msg, int count);
         private delegate void ProcessTransactionCompleteDelegate(ProcessTransaction p);
-        private delegate void SetUnappliedToolVisibleDelegate();
         private delegate void SlickLoadFormDelegate(Form frm);
 
         #region IDisposable Support

@@ -11,7 +11,6 @@ using CydeVo;
 using CydeVo.Model;
 using ZendeTor;
 using NorroTra;
-using WinFormHtmlEditor;
 using CalroRio.Modules.Report;
 using CalroRio.Modules.Task;
 using NorroTra.Modules.Communication;

@@ -29,7 +29,6 @@ using static CydeVo.Extensions;
 using static NorroTra.Modules.EhrVisit.VisitHelpers;
 using static NorroTra.Modules.Pos.PosHelpers;
 
-using HtmlMonkey;
 
 namespace CalroRio
 {

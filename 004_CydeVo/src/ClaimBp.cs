@@ -3,7 +3,6 @@ using CydeVo.Service;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using Utility;
 
 namespace CydeVo
 {

@@ -153,7 +153,7 @@ namespace CydeVo
         /// </summary>
         /// <param name="obj">object that will be converted to json</param>
         /// <returns></returns>
-        public static string ToJson(object obj)
+        public static string ToJson(this object obj)
         {
             return JsonConvert.SerializeObject(obj);
         }

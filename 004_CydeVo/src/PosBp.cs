@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using CydeVo.BusinessProcess;
-using CydeVo.Extensions;
 using CydeVo.Model;
 using CydeVo.Service;
 using System;

@@ -9,7 +9,6 @@ using System.Data;
 using System.Linq;
 using System.Security.Cryptography;
 using System.Threading.Tasks;
-using static CydeVo.Model.CptClaim;
 using static CydeVo.Model.Document;
 using static CydeVo.Model.Modality;
 

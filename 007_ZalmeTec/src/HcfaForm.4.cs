@@ -2,7 +2,6 @@
 
 namespace ZalmeTec {
     using DevExpress.XtraReports.UI;
-    using DevExpress.XtraReports.Serialization;
     
     
     /// <summary>

@@ -3,9 +3,7 @@ namespace ZalmeTec {
     using System.Drawing;
     using System.Collections.Generic;
     using System.Drawing.Printing;
-    using DevExpress.Data.Filtering;
     using DevExpress.XtraReports.UI;
-    using DevExpress.XtraReports.UserDesigner;
     using DevExpress.XtraPrinting; 
     
     public partial class HcfaForm : DevExpress.XtraReports.UI.XtraReport {

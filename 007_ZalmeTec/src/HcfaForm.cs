@@ -769,5 +769,23 @@ namespace ZalmeTec
         private XRLabel xrLabel376;
         private XRLine xrLine3;
         private XRLine xrLine2;
+
+        /// <summary>
+        /// The form's layout, bindings and calculated fields are built by InitializeComponent and
+        /// its parts; the caller sets DataSource to the HCFA records, one form per record.
+        /// </summary>
+        public HcfaForm()
+        {
+            InitializeComponent();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
     }
 }

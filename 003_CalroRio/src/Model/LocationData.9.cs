@@ -454,13 +454,6 @@ namespace CalroRio.Model
             return this.FileVaultShares;
         }
 
-        private void InventoryData_OnFeeSchedItemUpdated(object sender, IdAndDecimalEventArgs e)
-        {
-            // Fee schedule item updates from the inventory data are passed on to this object's own
-            // subscribers, keeping the original sender.
-            OnFeeSchedItemUpdated?.Invoke(sender, e);
-        }
-
         public List<PricingList> GetCashPricingListForFeeSched(List<Tuple<int, int>> fsiList)
         {
             var retVal = new List<PricingList>();

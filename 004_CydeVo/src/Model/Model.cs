@@ -3,7 +3,6 @@ using System;
 using System.Data;
 using System.Data.Common;
 using System.Data.SqlClient;
-using ObranexUtilities;
 
 namespace CydeVo.Model
 {

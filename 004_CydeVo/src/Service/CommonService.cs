@@ -1,7 +1,6 @@
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using CydeVo.Model;
-using CydeVo.Utility;
 using System;
 using System.Collections.Generic;
 using System.Net.Http;

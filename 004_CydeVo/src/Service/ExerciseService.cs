@@ -1,7 +1,6 @@
 using Newtonsoft.Json;
 using CydeVo.Model;
 using CydeVo.QueryObj;
-using CydeVo.ViewModel;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;

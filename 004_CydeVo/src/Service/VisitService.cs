@@ -9,7 +9,6 @@ using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Text;
 using System.Threading.Tasks;
-using CydeVo.Helpers;
 
 namespace CydeVo.Service
 {

@@ -1,6 +1,5 @@
 using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
-using CydeVo.DBMS;
 using System;
 using System.Windows.Forms;
 

@@ -2,8 +2,6 @@ using CydeVo;
 using ZendeTor;
 using System;
 using System.Collections.Generic;
-using PryzmReport.Reports.Billing;
-using Infragistics.Documents.Report;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinToolbars;

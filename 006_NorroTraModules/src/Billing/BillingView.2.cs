@@ -8,7 +8,6 @@ using System.IO;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Windows.Forms;
-using HtmlMonkey;
 using Infragistics.Documents.Excel;
 using Infragistics.Shared;
 using Infragistics.Win;
@@ -17,17 +16,13 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinStatusBar;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinTree;
-using OopFactory.X12.Parsing;
-using OopFactory.X12.Parsing.Model;
-using ZalmeTec.Viewer;
-using Pryzm.Web;
 using CydeVo;
 using CydeVo.Model;
 using ZendeTor;
+using ZendeTor.Images;
 using RestSharp;
 using Exception = System.Exception;
 using FileInfo = System.IO.FileInfo;
-using View = ZendeTor.View;
 
 #endregion
 

@@ -21,7 +21,6 @@ using Infragistics.Documents.Excel;
 using Ionic.Zip;
 using RestSharp;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraReports.Configuration;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinDataSource;

@@ -11,13 +11,13 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinStatusBar;
 using Infragistics.Win.UltraWinToolbars;
 using CydeVo;
-using CydeVo.Events;
 
 using CydeVo.Model;
 using ZendeTor;
 using NorroTra.Modules.Common;
 using NorroTra.Modules.Reports;
 using Img = ZendeTor.Images.Img;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace NorroTra.Modules.Billing {
     public partial class BillingView : UserControl, IBillingView {
@@ -698,19 +698,6 @@ namespace NorroTra.Modules.Billing {
 
 
         #endregion
-        #endregion
-        #region enums
-
-        private enum BillState {
-            Start,
-            Billing,
-            Rollback,
-            Complete,
-            BillTypes,
-            RollbackBatch,
-            TestEdi
-        }
-
         #endregion
 
     }

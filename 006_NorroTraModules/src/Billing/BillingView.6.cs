@@ -1,8 +1,6 @@
 namespace NorroTra.Modules.Billing
 {
   using Common;
-  using Data;
-  using Helpers;
   using System;
   using System.Collections.Generic;
   using System.ComponentModel;
@@ -11,8 +9,6 @@ namespace NorroTra.Modules.Billing
   using Infragistics.Win;
   using Infragistics.Win.UltraWinTabControl;
   using Infragistics.Win.UltraWinToolbars;
-  using NorroTra.Dialogs;
-  using NorroTra.Popups;
   using CydeVo.Model;
   using ZendeTor;
   using ZendeTor.Images;

@@ -4,8 +4,6 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTree;
 using CydeVo;
 using ZendeTor;
-using NorroTra.Common.Code;
-using NorroTra.Patients;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -15,6 +15,7 @@ using Infragistics.Win;
 namespace NorroTra.Modules.ChargeEntry
 {
     using Appointment = CydeVo.Model.Appointment;
+    using ControlEventArgs = ZendeTor.ControlEventArgs;
 
     /// <summary>
     /// Drives a one-patient month calendar: turns the appointment list into per-day coloured

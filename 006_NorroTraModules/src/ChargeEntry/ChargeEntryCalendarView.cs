@@ -4,7 +4,6 @@ using Infragistics.Win.UltraWinToolbars;
 using CydeVo;
 using CydeVo.Model;
 using ZendeTor;
-using ZendeTor.DataModel.VisitPlanEditor;
 using NorroTra.Model;
 using NorroTra.Modules.Common;
 using NorroTra.Properties;
@@ -18,6 +17,7 @@ using System.Windows.Forms;
 
 namespace NorroTra.Modules.ChargeEntry
 {
+    using Appointment = CydeVo.Model.Appointment;
     public partial class ChargeEntryCalendarView : UserControl, IChargeEntryCalendarView
     {
         private delegate void LoadingDelegate(bool is_loading);
@@ -253,7 +253,7 @@ namespace NorroTra.Modules.ChargeEntry
 
         public string GetValue(string title, string prompt, List<string> choices)
         {
-            return Common.Methods.GetValue(title, prompt, choices, this.Font);
+            return Methods.GetValue(title, prompt, choices, this.Font);
         }
         #endregion
 

@@ -2,7 +2,6 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinListView;
 using CydeVo;
-using CydeVo.Controllers;
 using CydeVo.Model;
 using ZendeTor;
 using NorroTra.Modules.Pos;

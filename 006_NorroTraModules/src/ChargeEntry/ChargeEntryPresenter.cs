@@ -12,6 +12,7 @@ namespace NorroTra.Modules.ChargeEntry
     using System.Reflection;
     using System.Windows.Forms;
     using QueryObj = CydeVo.QueryObj;
+    using ControlEventArgs = ZendeTor.ControlEventArgs;
 
     public class ChargeEntryPresenter : IChargeEntryPresenter
     {

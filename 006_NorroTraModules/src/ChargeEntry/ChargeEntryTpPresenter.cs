@@ -5,7 +5,6 @@ using NorroTra.Model;
 using CydeVo;
 using CydeVo.Model;
 using CydeVo.QueryObj;
-using CydeVo.Helpers;
 
 namespace NorroTra.Modules.ChargeEntry
 {

@@ -1,6 +1,5 @@
 using System;
 using ZendeTor;
-using NorroTra.Helpers;
 using CydeVo;
 using NorroTra.Model;
 using CydeVo.QueryObj;

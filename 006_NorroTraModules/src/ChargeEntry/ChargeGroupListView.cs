@@ -12,6 +12,7 @@ using CydeVo.QueryObj;
 using NorroTra.Modules.Common;
 using NorroTra.Properties;
 using ZendeTor;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace NorroTra.Modules.ChargeEntry
 {

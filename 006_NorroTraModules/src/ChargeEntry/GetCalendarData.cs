@@ -7,6 +7,7 @@ using System.Linq;
 
 namespace NorroTra.Modules.ChargeEntry
 {
+    using Appointment = CydeVo.Model.Appointment;
     /// <summary>
     /// Loads treatment-plan weeks and appointments from thirty days before to thirty days after now
     /// for one patient, then raises OnComplete.

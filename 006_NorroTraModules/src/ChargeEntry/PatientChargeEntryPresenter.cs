@@ -13,6 +13,7 @@ using ZendeTor;
 using NorroTra.Model;
 using NorroTra.Modules.Diagnosis;
 using NorroTra.Modules.Pos;
+using ControlEventArgs = ZendeTor.ControlEventArgs;
 
 namespace NorroTra.Modules.ChargeEntry {
     public class PatientChargeEntryPresenter {

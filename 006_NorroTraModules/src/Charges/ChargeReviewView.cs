@@ -18,6 +18,7 @@ using NorroTra.Model;
 using NorroTra.Modules.Common;
 using NorroTra.Modules.Diagnosis;
 using NorroTra.Modules.Search;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace NorroTra.Modules.Charges
 {
@@ -206,10 +207,10 @@ namespace NorroTra.Modules.Charges
             hbtool.ValueList.ValueListItems.Add((int) BillTo.Secondary, "SEC");
             hbtool.ValueList.ValueListItems.Add((int) BillTo.Patient, "PAT");
             var hbtool_main = (ComboBoxTool) TbmChg.Tools["bill_status"];
-            hbtool_main.ValueList.ValueListItems.Add((int) ChargeStatus.Pre, "pre");
-            hbtool_main.ValueList.ValueListItems.Add((int) ChargeStatus.Primary, "pri");
-            hbtool_main.ValueList.ValueListItems.Add((int) ChargeStatus.Secondary, "sec");
-            hbtool_main.ValueList.ValueListItems.Add((int) ChargeStatus.Patient, "pat");
+            hbtool_main.ValueList.ValueListItems.Add((int) BillStatus.PreBill, "pre");
+            hbtool_main.ValueList.ValueListItems.Add((int) BillStatus.Primary, "pri");
+            hbtool_main.ValueList.ValueListItems.Add((int) BillStatus.Secondary, "sec");
+            hbtool_main.ValueList.ValueListItems.Add((int) BillStatus.Patient, "pat");
         }
 
         /// <summary>

@@ -12,6 +12,7 @@ using ZendeTor;
 using NorroTra.Modules.Common;
 using NorroTra.Modules.Diagnosis;
 using HAlign = Infragistics.Win.HAlign;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace NorroTra.Modules.Charges
 {

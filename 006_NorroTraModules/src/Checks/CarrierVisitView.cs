@@ -11,6 +11,8 @@ using CydeVo;
 using CydeVo.Model;
 using ZendeTor;
 using NorroTra.Modules.Common;
+using ButtonDisplayStyle = Infragistics.Win.UltraWinGrid.ButtonDisplayStyle;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace NorroTra.Modules.Checks
 {

@@ -7,13 +7,8 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using CydeVo;
 using ZendeTor;
-using CW = ZendeTor.ConstWords;
-using FmSource = CydeVo.FchkregMenuItem.MenuSource;
 using FmMain = CydeVo.FchkregMainMenu;
 using FmVisit = CydeVo.FchkregVisitMenu;
-using RfSource = NorroTra.Modules.Checks.CheckRegisterView.RfSource;
-using RfFunc = NorroTra.Modules.Checks.CheckRegisterView.RfFunc;
-using VmFunc = NorroTra.Modules.Checks.CheckRegisterView.VmFunc;
 using static CydeVo.Extensions;
 
 namespace NorroTra.Modules.Checks

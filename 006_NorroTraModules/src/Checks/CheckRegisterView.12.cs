@@ -4,25 +4,17 @@ using CydeVo;
 using System;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using CydeVo.EDI;
-using CydeVo.EDI.Model;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinDataSource;
-using OopFactory.X12.Parsing.Model;
-using Infragistics.Shared.Serialization;
 using System.Runtime.Remoting.Contexts;
-using ED;
 using Infragistics.Documents.Reports.Report;
 using Infragistics.Win.Printing;
-using HtmlMonkey.PdfRenderer;
-using CydeVo.EDI.Model.PublicStruct;
 
 namespace NorroTra.Modules.Checks
 {
     public partial class CheckRegisterView : UserControl
     {
-        delegate void SetStatusDelegate(string value);
 
         private class CheckModel
         {

@@ -2,21 +2,13 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using Infragistics.UltraGauge.Resources;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using CydeVo;
 using CydeVo.Model;
 using ZendeTor;
-using NorroTra.Modules.Bill_History;
-using NorroTra.Modules.Charge_Status;
-using NorroTra.Modules.CMS1500;
 using NorroTra.Modules.Common;
-using NorroTra.Modules.Daily_Close;
-using NorroTra.Modules.ERA;
-using NorroTra.Modules.Events;
-using NorroTra.Modules.Visit_View;
 
 namespace NorroTra.Modules.Checks
 {

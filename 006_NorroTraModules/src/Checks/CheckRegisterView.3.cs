@@ -15,20 +15,12 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using CydeVo;
 using CydeVo.Model;
-using NorroTra.Base;
-using NorroTra.Modules.Checks.Adjust;
-using NorroTra.Modules.Checks.AdjustAll;
-using NorroTra.Modules.Common.Payment;
 using ZalmeTec;
 using CarrierBp = CydeVo.CarrierBp;
 using CheckBp = CydeVo.CheckBp;
-using CompBp = CydeVo.CompBp;
 using DateSingle = NorroTra.Modules.Common.DateSingle;
 using Exceptionless;
-using GridSettings = NorroTra.Modules.Common.GridSettings;
-using XSP = XpressLink2.XpressLinkHelperClass;
-using XpressLink2;
-using XGS = ZalmeTec.XPrint;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 #endregion
 

@@ -1,22 +1,19 @@
 using CydeVo;
-using CydeVo.Prm;
 using ZendeTor;
-using ZendeTor.BarCodes;
-using ZendeTor.Import;
 using ZendeTor.Images;
-using ZendeTor.Properties;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinGrid.ExcelExport;
 using Infragistics.Win.UltraWinToolbars;
 using CydeVo.Model;
-using ZendeTor.Refdata;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using Methods = ZendeTor.Methods;
+using Methods = NorroTra.Methods;
+using ButtonDisplayStyle = Infragistics.Win.UltraWinGrid.ButtonDisplayStyle;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace NorroTra.Modules.Checks
 {

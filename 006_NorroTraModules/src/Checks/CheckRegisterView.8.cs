@@ -12,10 +12,10 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using NorroTra.Modules.Common;
-using Model = CydeVo.Model;
 
 namespace NorroTra.Modules.Checks
 {
+    using Model = CydeVo.Model;
     public partial class CheckRegisterView : UserControl
     {
         private void EditCheckAdj()

@@ -355,7 +355,7 @@ namespace NorroTra.Modules.Checks
 							{
 								Methods.InitializeForm(frm, ctrl, "Check Register");
 
-								PaymentDetail detail;
+								Payment detail;
 								using (var bp = new PaymentBp(TheUser.ConnectionString))
 								{
 									detail = bp.GetPayment(AppFuncIDs.PmtID);

@@ -15,8 +15,6 @@ using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinToolTip;
 using ZendeTor;
 using NorroTra.Modules.Common;
-using NorroTra.Modules.Patients;
-using NorroTra.Modules.Schedule;
 using CydeVo.Model;
 
 namespace NorroTra.Modules.Checks
@@ -50,7 +48,6 @@ namespace NorroTra.Modules.Checks
         #endregion
 
         #region Controls
-        private IContainer components;
         private FlowLayoutPanel CarrierPanel;
         private UltraLabel CarrierLabel;
         private UltraLabel CarrPhoneLabel;
@@ -58,11 +55,7 @@ namespace NorroTra.Modules.Checks
         private UltraToolTipManager ToolTipManager;
         private UltraCombo InsAdjMethodEditor;
         private UltraPanel ChgToolPanel;
-        private UltraToolbarsDockArea _ClientArea_Toolbars_Dock_Area_1_Left;
         private UltraToolbarsManager TbmVisit;
-        private UltraToolbarsDockArea _ClientArea_Toolbars_Dock_Area_1_Right;
-        private UltraToolbarsDockArea _ClientArea_Toolbars_Dock_Area_1_Bottom;
-        private UltraToolbarsDockArea _ClientArea_Toolbars_Dock_Area_1_Top;
         private UltraLabel InsAdjLabel;
         private UltraGrid TotalGrid;
         private UltraLabel UltraLabel9;

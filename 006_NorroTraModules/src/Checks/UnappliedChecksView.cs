@@ -7,9 +7,9 @@ using System.Collections.Generic;
 using System.Linq;
 using ZendeTor;
 using System.Windows.Forms;
-using NorroTra.GlobalModules;
 using NorroTra.Modules.Common;
 using NorroTra.Properties;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace NorroTra.Modules.Checks
 {

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
-using NorroTra.Library;
 
 #endregion
 

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
-using NorroTra.Library;
 
 namespace NorroTra.Modules.Common
 {

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using NorroTra.Common;
 using Infragistics.Win.UltraWinEditors;
 using ZendeTor;
 using CydeVo;

@@ -2,7 +2,6 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using Infragistics.Win.Misc;
-using NorroTra.Common;
 
 namespace NorroTra.Modules.Common
 {

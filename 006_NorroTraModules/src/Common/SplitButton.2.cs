@@ -7,14 +7,6 @@ namespace NorroTra.Modules.Common
 {
     public partial class SplitButton : UserControl
     {
-        /// <summary>
-        /// The flow layout manager places the two buttons side by side with no gaps. Changing a
-        /// button's width therefore moves the right button rather than the control's own size.
-        /// </summary>
-        public SplitButton()
-        {
-            InitializeComponent();
-        }
         public event EventHandler<TextEventArgs> OnLeftButtonClick;
         public event EventHandler<TextEventArgs> OnRightButtonClick;
         public int LeftButtonWidth
@@ -66,18 +58,6 @@ namespace NorroTra.Modules.Common
         public void SetRightButtonTooltip(string value)
         {
             Formatting.SetTooltip(Ttm, this.RightButton, value);
-        }
-        /// <summary>
-        /// Events carry the caption as read at click time, so handlers can tell options apart by
-        /// text.
-        /// </summary>
-        private void LeftButton_Click(object sender, EventArgs e)
-        {
-            OnLeftButtonClick?.Invoke(this, new TextEventArgs(LeftButton.Text));
-        }
-        private void RightButton_Click(object sender, EventArgs e)
-        {
-            OnRightButtonClick?.Invoke(this, new TextEventArgs(RightButton.Text));
         }
     }
 }

@@ -1,4 +1,3 @@
-using MyLib;
 using ZendeTor;
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,3 @@
-using MyLib;
 using System;
 using System.Drawing;
 using System.Windows.Forms;

@@ -17,34 +17,13 @@ using CydeVo;
 using CydeVo.Model;
 using NorroTra.Model;
 using NorroTra.Modules.Document;
-using NorroTra.Modules.EhrUI0.EhrCure;
-using NorroTra.Modules.EhrUI0.EhrLims;
-using NorroTra.Modules.EhrUI0.EhrMeasurement;
-using NorroTra.Modules.EhrUI0.EhrMeasurement.LineGraph;
-using NorroTra.Modules.EhrUI0.EhrMeasurement.StressGraph;
-using NorroTra.Modules.FormEditor.Forms.FormPickList;
-using NorroTra.Modules.Letter;
-using NorroTra.Modules.Message.Inbox;
-using NorroTra.Modules.Message.MessageList;
-using NorroTra.Modules.Patient;
 using NorroTra.Modules.Shi;
 using NorroTra.Modules.Common;
-using NorroTra.Modules.Patient.Insurance;
-using NorroTra.Modules.Pm;
-using NorroTra.Modules.Referral;
 using NorroTra.Modules.Scoreboard;
 using NorroTra.Modules.SupportTools;
-using NorroTra.Modules.Sxml;
 using NorroTra.Modules.EhrVisit;
-using NorroTra.Modules.EhrCode;
 using NorroTra.Modules.Search;
-using NorroTra.Modules.SmartReport;
-using NorroTra.Modules.SmartReport.XColumns;
-using NorroTra.Modules.Temp;
-using NorroTra.Utilities.Constants;
 using Formatting = ZendeTor.Formatting;
-using Methods = ZendeTor.Methods;
-using ReportType = CydeVo.ReportType;
 
 #endregion
 

@@ -19,7 +19,7 @@ using System.Data;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
-using static ZendeTor.Constants;
+using static NorroTra.Constants;
 
 namespace NorroTra.Modules.DoctorHome
 {

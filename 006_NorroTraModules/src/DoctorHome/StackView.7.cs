@@ -3,13 +3,8 @@ using Exceptionless;
 using CydeVo.Model;
 using Entities=CydeVo.Model;
 using ZendeTor;
-using ZendeTor.Reports;
-using ZendeTor.XpressLink2;
-using NorroTra.Interaction;
 using CydeVo;
-using HtmlMonkey;
 using Infragistics.Win;
-using CydeVo.DB;
 
 namespace NorroTra.Modules.DoctorHome
 {
@@ -22,9 +17,6 @@ namespace NorroTra.Modules.DoctorHome
 	    /// </summary>
 	    delegate void RefreshDoctorCalendarDelegate();
 	    delegate void LoadStatsDelegate();
-        delegate void EnableTimerDelegate();
-        delegate void DisableTimerDelegate();
-        delegate void LoadCommandDelegate();
         #endregion
     }
 }

@@ -20,8 +20,6 @@ using Infragistics.Win.UltraWinGrid.ExcelExport;
 using Infragistics.Win.UltraWinSchedule;
 using Infragistics.Win.UltraWinToolTip;
 using NorroTra.Modules.Common;
-using NorroTra.Modules.Mail;
-using NorroTra.Modules.Patient;
 using NorroTra.Modules.Scoreboard;
 using NorroTra.Modules.Shi;
 using NorroTra.Modules.Stats;

@@ -4,7 +4,6 @@ using CydeVo.Model;
 using ZendeTor;
 using NorroTra.Model;
 using NorroTra.Modules.Notes;
-using ZalmeTec.Model;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

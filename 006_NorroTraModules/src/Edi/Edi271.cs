@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
 using System.IO;
-using System.ServiceModel;
 using System.Data;
 using OopFactory.X12.Hipaa;
 using OopFactory.X12.Hipaa.Common;
@@ -11,7 +10,7 @@ using OopFactory.X12.Hipaa.Eligibility;
 using OopFactory.X12.Hipaa.Eligibility.Services;
 using CydeVo;
 using CydeVo.Model;
-using CydeVo.DatabaseManager;
+using Contact = OopFactory.X12.Hipaa.Common.Contact;
 
 namespace NorroTra.Modules.Edi
 {

@@ -8,9 +8,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinTree;
-using CydeVo.ADT;
 using ZendeTor;
-using XpressLink2;
 
 namespace NorroTra.Modules.EhrData
 {

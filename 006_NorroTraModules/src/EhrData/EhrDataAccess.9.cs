@@ -11,6 +11,7 @@ using NorroTra.Model;
 
 namespace NorroTra.Modules.EhrData
 {
+    using Diagnosis = CydeVo.Model.Diagnosis;
     #region eHealth Record
     public partial class EhrDataAccess : IDisposable, IEhrDataAccess
     {

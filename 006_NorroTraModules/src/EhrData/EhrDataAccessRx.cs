@@ -4,20 +4,17 @@ using System.Linq;
 using CydeVo;
 using CydeVo.Model;
 using ZendeTor;
-using NorroTra.Classes;
 using NorroTra.Modules.Html;
 using Infragistics.Win.UltraWinTabControl;
 using System.Web;
 using System.Windows.Forms;
-using CydeVo.RpcDb.Document;
 using Ionic.Zip;
-using CydeVo.Lib.FileAccess;
 using Infragistics.Win.UltraWinGrid.ExcelExport;
 using Infragistics.Documents.Excel;
-using NorroTra.Classes.Helpers;
 
 namespace NorroTra.Modules.EhrData
 {
+    using Document = CydeVo.Model.Document;
     public partial class EhrDataAccess
     {
         public bool UpdateOrthoRegionPalp(int OrthoRegionID, int PalpID, bool Other, int Ordinal)

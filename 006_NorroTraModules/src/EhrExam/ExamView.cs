@@ -1,8 +1,6 @@
 using DevExpress.Utils;
 using Infragistics.Win;
 using CydeVo;
-using CydeVo.Constants;
-using CydeVo.Environments;
 using CydeVo.Model;
 using ZendeTor;
 using NorroTra.Modules.EhrVisit;

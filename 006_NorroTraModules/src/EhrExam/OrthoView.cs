@@ -11,7 +11,6 @@ using System.Linq;
 using System.Windows.Forms;
 using CydeVo;
 using ZendeTor;
-using ZendeTor.Model;
 using NorroTra.Model;
 using System.ComponentModel;
 using CydeVo.Model;

@@ -4,7 +4,6 @@ using ZendeTor;
 using NorroTra.Modules.EhrVisit;
 using NorroTra.Modules.Html;
 using NorroTra.Modules.Problem;
-using ZalmeTec.DataSources.Doc.Report;
 using System;
 using System.Collections.Generic;
 using System.Data;

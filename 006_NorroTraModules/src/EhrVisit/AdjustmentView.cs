@@ -8,7 +8,6 @@ using CydeVo;
 using ZendeTor;
 using CydeVo.Model;
 using ZendeTor.Images;
-using CydeVo.DatabaseMethods;
 using Infragistics.Win;
 
 namespace NorroTra.Modules.EhrVisit {

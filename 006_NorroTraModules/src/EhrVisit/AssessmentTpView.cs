@@ -10,13 +10,7 @@ using CydeVo.Model;
 using NorroTra.Modules.TpPcp;
 using NorroTra.Modules.TreatmentPlan;
 using ZalmeTec;
-using CydeVo.Abmp;
-using CydeVo.Blp;
-using CydeVo.Data;
 using NorroTra.Modules.Setup;
-using CydeVo.Rehab;
-using CydeVo.UB;
-using NorroTra.XpressLink;
 
 namespace NorroTra.Modules.EhrVisit
 {

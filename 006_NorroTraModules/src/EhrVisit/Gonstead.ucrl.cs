@@ -1,10 +1,8 @@
 using System.Drawing;
 using System.Windows.Forms;
-using NorroTra.Data;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinGrid;
-using NorroTra.Interface;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.Layout;
 using Infragistics.Win.UltraWinTree;

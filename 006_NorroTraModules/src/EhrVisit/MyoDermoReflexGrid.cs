@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using CydeVo;
 using CydeVo.Model;
 using ZendeTor;
-using ZendeTor.Helpers;
 using System.Drawing;
 using System.Diagnostics;
 using System.Windows.Forms;

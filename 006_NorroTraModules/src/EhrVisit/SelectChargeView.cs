@@ -9,7 +9,7 @@ using Infragistics.Win.UltraWinGrid;
 using static NorroTra.Extensions;
 using static NorroTra.Ultra;
 using static NorroTra.Methods;
-using static ZendeTor.Images;
+using ZendeTor.Images;
 
 namespace NorroTra.Modules.EhrVisit
 {

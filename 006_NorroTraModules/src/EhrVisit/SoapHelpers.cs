@@ -2,7 +2,6 @@ using CydeVo;
 using CydeVo.Model;
 using ZendeTor;
 using NorroTra.Modules.EhrPortal;
-using NorroTra.Modules.Exam;
 using NorroTra.Modules.Html;
 using NorroTra.Modules.Problem;
 using NorroTra.Modules.TreatmentPlan;

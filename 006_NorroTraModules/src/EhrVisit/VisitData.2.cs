@@ -10,10 +10,6 @@ using CydeVo;
 using CydeVo.Model;
 using ZalmeTec;
 using NorroTra.Modules.Problem;
-using RP = CydeVo.Model.RP;
-using KP = CydeVo.Model.KP;
-using LP = CydeVo.Model.LP;
-using PatientList = CydeVo.Model.PatientList;
 using Portal = CydeVo.Model.Portal;
 
 namespace NorroTra.Modules.EhrVisit

@@ -9,7 +9,6 @@ using ZendeTor;
 using NorroTra.Model;
 using NorroTra.Modules.Hsms;
 using NorroTra.Modules.Notes;
-using NorroTra.UserSecurity;
 
 namespace NorroTra.Modules.EhrVisit
 {

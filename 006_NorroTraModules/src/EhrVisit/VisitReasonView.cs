@@ -9,10 +9,8 @@ using Infragistics.Win.Misc;
 using CydeVo;
 using CydeVo.Model;
 using ZendeTor;
-using NorroTra.Modules.Ehr.Details;
 using NorroTra.Model;
 using NorroTra.Modules.Notes;
-using NorroTra.Modules.Reminder;
 
 namespace NorroTra.Modules.EhrVisit
 {

@@ -1,12 +1,9 @@
-using HelperSecurity;
 using CydeVo;
 using CydeVo.Model;
 using ZendeTor;
 using NorroTra.Modules.ChargeEntry;
 using NorroTra.Modules.Html;
-using NorroTra.Modules.Portal;
 using NorroTra.Modules.TreatmentPlan;
-using Qualelor.Core;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

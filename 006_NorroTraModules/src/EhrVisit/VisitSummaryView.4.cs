@@ -8,18 +8,11 @@ namespace NorroTra.Modules.EhrVisit
     using System.Windows.Forms;
 
     using ZendeTor;
+    using ControlEventArgs = ZendeTor.ControlEventArgs;
     using NorroTra.Modules.Diagnosis;
-    using NorroTra.Modules.Diagnosis.Format;
     using NorroTra.Modules.Html;
     using NorroTra.Modules.EhrPortal;
-    using NorroTra.Modules.EhrSoap;
-    using NorroTra.Modules.EhrTreatment;
-    using NorroTra.Modules.EhrVisit.Format;
-    using NorroTra.Modules.EhrVisit.Present;
-    using NorroTra.Modules.EhrVisit.View;
     using NorroTra.Modules.EhrXray;
-    using NorroTra.Modules.WinForm;
-    using NorroTra.Modules.WinForm.Present;
 
     using Infragistics.Win.Misc;
     using Infragistics.Win.UltraWinEditors;
@@ -27,7 +20,6 @@ namespace NorroTra.Modules.EhrVisit
     using CydeVo;
     using CydeVo.Model;
 
-    using NorroTra.Modules.EhrSoap.Html.Format;
 
     public partial class VisitSummaryView : UserControl, IVisitSummaryView
     {

@@ -5,7 +5,6 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinTabControl;
-using Obranex.Util;
 using System.Drawing.Imaging;
 using Newtonsoft.Json;
 

@@ -12,15 +12,10 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinChart;
 using Infragistics.Win.UltraWinGauge;
-using CydeVo.Cloud;
 using System.Security.Cryptography;
-using Exceptionless.Json;
-using CydeVo.ThirdPartyLive;
 using RestSharp;
 using Infragistics.Win.UltraWinTree;
 using System.Threading;
-using CydeVo.FileStore;
-using CydeVo.Chirotouch;
 
 
 namespace NorroTra.Modules.EhrVisit

@@ -22,13 +22,11 @@ using System.Security.Cryptography.X509Certificates;
 using Infragistics.Win.UltraWinTabControl;
 using System.Net.NetworkInformation;
 using CydeVo;
-using CydeVo.Schedule;
 using Infragistics;
 using ZendeTor;
 using CydeVo.Model;
 using static NorroTra.HelpData;
 using NorroTra.Modules.Diagnosis;
-using NorroTra.Modules.ExamTask;
 using static NorroTra.Modules.MriTask.MriTaskScanView;
 
 namespace NorroTra.Modules.EhrVisit

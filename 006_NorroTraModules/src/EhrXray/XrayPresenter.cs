@@ -2,7 +2,6 @@ using System;
 using CydeVo;
 using CydeVo.Model;
 using ZendeTor;
-using NorroTra.DataAccess;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using NorroTra.Modules.Html;

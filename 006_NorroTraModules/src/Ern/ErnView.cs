@@ -18,6 +18,8 @@ using CydeVo.Model;
 using NorroTra.Modules.Common;
 using NorroTra.Modules.Search;
 using NorroTra.Model;
+using ButtonDisplayStyle = Infragistics.Win.UltraWinGrid.ButtonDisplayStyle;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace NorroTra.Modules.Ern
 {

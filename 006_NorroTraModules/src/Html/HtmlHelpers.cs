@@ -1,7 +1,6 @@
 using CydeVo;
 using ZendeTor;
 using NorroTra.Modules.Document;
-using NorroTra.Modules.Main;
 using SoftCircuits.HtmlMonkey;
 using System;
 using System.Collections.Generic;

@@ -10,7 +10,6 @@ using ZendeTor.Images;
 using ZendeTor;
 using CydeVo.Model;
 using CydeVo;
-using NorroTra.GlobalClasses;
 using NorroTra;
 
 namespace NorroTra.Modules.Insurance

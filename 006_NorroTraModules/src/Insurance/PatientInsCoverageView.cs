@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinToolbars;
-using Constants = NorroTra.Utilities.Constants;
+using ZendeTor;
 
 namespace NorroTra.Modules.Insurance
 {

@@ -13,6 +13,7 @@ using ZendeTor;
 using NorroTra.Modules.Common;
 using NorroTra.Modules.Search;
 using NorroTra.Properties;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace NorroTra.Modules.Inventory
 {

@@ -11,7 +11,6 @@ using ZendeTor;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 
-using NorroTra.Common;
 using System.Web;
 using NorroTra.Modules.Common;
 

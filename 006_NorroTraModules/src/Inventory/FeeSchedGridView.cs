@@ -17,6 +17,7 @@ using NorroTra.Modules.Common;
 using NorroTra.Modules.Search;
 using UltraWinGrid = Infragistics.Win.UltraWinGrid;
 using UltraWinToolbars = Infragistics.Win.UltraWinToolbars;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace NorroTra.Modules.Inventory
 {

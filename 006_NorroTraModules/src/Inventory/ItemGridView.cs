@@ -10,12 +10,13 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinGrid.ExcelExport;
 using Infragistics.Win.UltraWinToolbars;
 using CydeVo;
+using CydeVo.Model;
 using NorroTra.Model;
 using NorroTra.Modules.Common;
 using NorroTra.Modules.Search;
 using NorroTra.Properties;
 using ZendeTor;
-using Methods = NorroTra.Modules.Common.Methods;
+using Methods = NorroTra.Methods;
 
 namespace NorroTra.Modules.Inventory
 {

@@ -14,6 +14,7 @@ using NorroTra.Properties;
 using ZendeTor;
 using CydeVo;
 using CydeVo.Model;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 
 namespace NorroTra.Modules.Inventory

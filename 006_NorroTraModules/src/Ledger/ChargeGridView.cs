@@ -15,6 +15,7 @@ using CydeVo.Model;
 using ZendeTor;
 using ZendeTor.Images;
 using NorroTra.Modules.Common;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace NorroTra.Modules.Ledger
 {

@@ -15,6 +15,8 @@ using CydeVo.Model;
 using ZendeTor;
 using NorroTra.Modules.Common;
 using NorroTra.Properties;
+using ButtonDisplayStyle = Infragistics.Win.UltraWinGrid.ButtonDisplayStyle;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace NorroTra.Modules.Ledger
 {

@@ -11,6 +11,7 @@ namespace NorroTra.Modules.Ledger
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
+    using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
    
 
     /// <summary>

@@ -7,6 +7,7 @@ using Infragistics.Win.UltraWinToolbars;
 using CydeVo;
 using ZendeTor;
 using NorroTra.Modules.Common;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace NorroTra.Modules.Ledger
 {

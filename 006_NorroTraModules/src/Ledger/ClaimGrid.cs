@@ -11,22 +11,14 @@ using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win;
 using NorroTra.Modules.Common;
 
-using static ZendeTor.ProcLinkProxy;
-using static ZendeTor.ObranexProxy;
-using static ZendeTor.Credentials;
-using static NorroTra.Modules.StaticData;
-using static NorroTra.Modules.Common.Methods;
-using static NorroTra.Modules.Common.Ultra;
+using static NorroTra.Ultra;
 using static NorroTra.Methods;
 
-using static NorroTra.Modules.Common.Extensions;
-using static ZendeTor.Extensions;
 using static System.Windows.Forms.MessageBoxButtons;
 using static System.Windows.Forms.MessageBoxDefaultButton;
 using static System.Windows.Forms.MessageBoxIcon;
-using static NorroTra.Modules.Common.SettingEnums.Diagnosis.CodeFormat;
-using static NorroTra.Modules.Common.SettingEnums.Ledger;
-using static ZendeTor.SettingEnums;
+using ButtonDisplayStyle = Infragistics.Win.UltraWinGrid.ButtonDisplayStyle;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace NorroTra.Modules.Ledger
 {
@@ -146,18 +138,18 @@ namespace NorroTra.Modules.Ledger
             // flat source would fail here.
             UltraGridBand serviceBand = layout.Bands[1];
 
-            HideGridCols(claimBand);
-            ShowGridCols(claimBand, "func", "ClaimID", "DOS", "CarrierID", "RendProvID", "Diag1", "Diag2", "Diag3", "Diag4");
+            Ultra.HideGridCols(claimBand);
+            Ultra.ShowGridCols(claimBand, "func", "ClaimID", "DOS", "CarrierID", "RendProvID", "Diag1", "Diag2", "Diag3", "Diag4");
             // PatientID 0 means the grid spans many patients, so the patient column is shown and
             // moved to position 2, beside the claim columns.
             if (PatientID == 0)
             {
-                ShowGridCols(claimBand, "PatLabel");
+                Ultra.ShowGridCols(claimBand, "PatLabel");
                 claimBand.SetVisiblePosition("PatLabel", 2);
             }
 
-            HideGridCols(serviceBand);
-            ShowGridCols(serviceBand, "func", "ChargeID", "DOS", "CPTCode", "Mod1", "Mod2", "Mod3", "Mod4",
+            Ultra.HideGridCols(serviceBand);
+            Ultra.ShowGridCols(serviceBand, "func", "ChargeID", "DOS", "CPTCode", "Mod1", "Mod2", "Mod3", "Mod4",
                 "DiagPointer", "Qual", "RendIDNo", "Units", "Total", "PatPaid", "PriPaid", "SecPaid", "PriAllowed", "Balance");
             // Same list as the visible columns above; a column added to one list must be added to
             // the other or it will be hidden or unordered.
@@ -442,7 +434,7 @@ namespace NorroTra.Modules.Ledger
             AddFuncCol(dtUpdated, "func");
             AddDataRows(dtUpdated, dt);
 
-            SetGridDt(this, dtUpdated);
+            Ultra.SetGridDt(this, dtUpdated);
         }
 
 
@@ -465,12 +457,12 @@ namespace NorroTra.Modules.Ledger
             UltraGridLayout layout = e.Layout;
             UltraGridBand band = layout.Bands[0];
 
-            HideGridCols(band);
-            ShowGridCols(band, "func", "Date", "Description", "Charge", "Payment", "ChgBalance", "Balance");
+            Ultra.HideGridCols(band);
+            Ultra.ShowGridCols(band, "func", "Date", "Description", "Charge", "Payment", "ChgBalance", "Balance");
             // AcctNo is shown only in the multi-patient view; InitializeRow later touches that
             // cell only under the same condition.
             if (PatientID == 0)
-                ShowGridCols(band, "AcctNo");
+                Ultra.ShowGridCols(band, "AcctNo");
 
             layout.RemoveActiveAndSelectedAppearances();
 

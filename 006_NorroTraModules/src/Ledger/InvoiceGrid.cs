@@ -8,8 +8,8 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolTip;
 using CydeVo;
 using ZendeTor;
-using Methods = NorroTra.Modules.Common.Methods;
-using UserSettings = NorroTra.Modules.Common.UserSettings;
+using Methods = NorroTra.Methods;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace NorroTra.Modules.Ledger
 {
@@ -217,8 +217,8 @@ namespace NorroTra.Modules.Ledger
             MyGrid.SizeUltraGrid(true, true, false, true, true, false, true, true, false, false, 
                 AutoFitStyle.None, 1);
 
-            object_band.FormatFuncCol("func", Common.Methods.GetAppImage(Images.Img.Arrow), HAlign.Center, "", 23);
-            charge_band.FormatFuncCol("func", Common.Methods.GetAppImage(Images.Img.SubArrow), HAlign.Center, "", 23);
+            object_band.FormatFuncCol("func", Methods.GetAppImage(Images.Img.Arrow), HAlign.Center, "", 23);
+            charge_band.FormatFuncCol("func", Methods.GetAppImage(Images.Img.SubArrow), HAlign.Center, "", 23);
 
             // ChargeDesc is sized last so the general sizing above does not override it.
             MyGrid.SizeCols("ChargeDesc", 30);

@@ -3,7 +3,6 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinToolTip;
-using Infragistics.Win.Utilities;
 using CydeVo;
 using CydeVo.Model;
 using ZendeTor;

@@ -11,6 +11,8 @@ using CydeVo;
 using ZendeTor;
 using NorroTra.Modules.Common;
 using NorroTra.Properties;
+using ButtonDisplayStyle = Infragistics.Win.UltraWinGrid.ButtonDisplayStyle;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace NorroTra.Modules.Ledger
 {

@@ -1,8 +1,6 @@
 using Infragistics.Documents.Excel;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinGrid.ExcelExport;
-using Obranex.DataModel;
-using Obranex.DTO;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

@@ -1,8 +1,6 @@
 using System.Windows;
-using DevExpress.Utils.Internal;
 using DevExpress.XtraReports.Parameters;
 using Infragistics.Documents.Excel;
-using Infragistics.Documents.Report.Text;
 using Infragistics.Win;
 using Infragistics.Win.FormattedLinkLabel;
 using Infragistics.Win.Misc;
@@ -10,18 +8,12 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinListView;
 using Infragistics.Win.UltraWinMaskedEdit;
 using Newtonsoft.Json;
-using Obranex.BECentral;
-using Obranex.BLL.Classes;
 using CydeVo;
 using ZendeTor;
 using NorroTra.Modules.Calendar;
 using NorroTra.Modules.Common;
 using NorroTra.Modules.EhrVisit;
-using NorroTra.Modules.Iris;
-using NorroTra.Modules.Main;
 using NorroTra.Modules.Notes;
-using NorroTra.Modules.Telemedicine;
-using NorroTra.Modules.Waste;
 using ZalmeTec;
 using RestSharp;
 using RestSharp.Authenticators;
@@ -866,5 +858,37 @@ namespace NorroTra
         {
             TheUser.MainPresenter.LoadMessages(patientId, portalMessagesOnly: true);
         } //LoadPortalMessages
+
+        public static void ApplyRptParam(DevExpress.XtraReports.UI.XtraReport rpt, string ParamName, object Setting)
+        {
+            rpt.ApplyRptParam(ParamName, Setting);
+        } //ApplyRptParam
+
+        /// <summary>
+        /// The office's name and address from the statement settings, for a report's heading.
+        /// </summary>
+        public static void SetRptAddressParams(this DevExpress.XtraReports.UI.XtraReport rpt)
+        {
+            rpt.ApplyRptParam("Company", MyLoc.Company());
+            rpt.ApplyRptParam("Address", MyLoc.GetStatementSetting("Address1", MyLoc.GetStatementSetting("Address")));
+            rpt.ApplyRptParam("Address2", MyLoc.GetStatementSetting("Address2"));
+            rpt.ApplyRptParam("Cityline", MyLoc.GetStatementSettingCityline());
+            rpt.ApplyRptParam("Phone", MyLoc.GetStatementSetting("Phone").FormatPhone(true));
+        } //SetRptAddressParams
+
+        public static void ApplyRptCompanyParams(this DevExpress.XtraReports.UI.XtraReport rpt)
+        {
+            rpt.SetRptAddressParams();
+        } //ApplyRptCompanyParams
+
+        /// <summary>
+        /// The heading of the rendering provider's entity, when the provider belongs to one.
+        /// </summary>
+        public static void ApplyRptHeader(DevExpress.XtraReports.UI.XtraReport rpt, int RendProvID)
+        {
+            rpt.ApplyRptCompanyParams();
+            var doctor = RendProvID > 0 ? MyLoc.GetDoctor(RendProvID) : null;
+            if (doctor != null && doctor.EntityID > 0) rpt.ApplyRptParam("Company", MyLoc.Company(doctor.EntityID));
+        } //ApplyRptHeader
     }
 }

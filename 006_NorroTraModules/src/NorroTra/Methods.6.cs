@@ -12,7 +12,6 @@ using CydeVo;
 using CydeVo.Model;
 using ZendeTor;
 using NorroTra.Model;
-using NorroTra.Modules.Components.Main;
 
 
 namespace NorroTra

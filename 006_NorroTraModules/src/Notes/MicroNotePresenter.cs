@@ -1,8 +1,6 @@
-using HtmlMonkey;
 using CydeVo;
 using CydeVo.Model;
 using ZendeTor;
-using ZendeTor.Timeline;
 using NorroTra.Model;
 using System;
 using System.Windows.Forms;

@@ -2,7 +2,6 @@ using System;
 using CydeVo;
 using CydeVo.Model;
 using ZendeTor;
-using ZendeTor.Timeline;
 using NorroTra.Model;
 using System.Windows.Forms;
 

@@ -13,7 +13,6 @@ using CydeVo;
 using CydeVo.Model;
 using ZendeTor;
 using NorroTra.Modules.Common;
-using Extensions = NorroTra.Modules.Common.Extensions;
 
 namespace NorroTra.Modules.Notes
 {

@@ -10,7 +10,6 @@ using Infragistics.Win.UltraWinEditors;
 using CydeVo.Model;
 using ZendeTor;
 using CydeVo;
-using CydeVo.DO;
 
 namespace NorroTra.Modules.Notes {
     public partial class PlaceholderView : UserControl {

@@ -15,6 +15,7 @@ using System.Data;
 
 namespace NorroTra.Modules.PatientInfo
 {
+    using Appointment = CydeVo.Model.Appointment;
     public partial class ExportPatientView : UserControl
     {
         private delegate void SetStatusDelegate(string msg);

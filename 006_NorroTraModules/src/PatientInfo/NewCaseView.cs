@@ -5,12 +5,10 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
-using Constants = ZendeTor.Constants;
 using ZendeTor;
 using CydeVo;
 using CydeVo.Model;
 using NorroTra.Extensions;
-using Methods = ZendeTor.Methods;
 
 namespace NorroTra.Modules.PatientInfo
 {

@@ -20,10 +20,10 @@ using NorroTra.Model;
 using NorroTra.Modules.Common;
 using NorroTra.Modules.Search;
 using NorroTra.Properties;
-using Methods = NorroTra.Modules.Common.Methods;
 
 namespace NorroTra.Modules.PatientInfo
 {
+    using Appointment = Infragistics.Win.UltraWinSchedule.Appointment;
     public partial class NewPatientView : UserControl
     {
         public NewPatientView()

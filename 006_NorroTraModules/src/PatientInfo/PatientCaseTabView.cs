@@ -1,6 +1,5 @@
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinTabControl;
-using NorroTra.Controls;
 using ZendeTor;
 using System;
 using System.Collections.Generic;

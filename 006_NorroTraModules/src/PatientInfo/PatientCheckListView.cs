@@ -8,7 +8,6 @@ using ZendeTor;
 using NorroTra.Model;
 using NorroTra.Modules.Common;
 using NorroTra.Modules.Search;
-using NorroTra.Modules.Tasks;
 using NorroTra.Modules.Utilities;
 using NorroTra.Properties;
 using System;

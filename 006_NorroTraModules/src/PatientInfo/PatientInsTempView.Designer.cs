@@ -1,4 +1,3 @@
-using NorroTra.Common;
 
 namespace NorroTra.Modules.PatientInfo
 {

@@ -12,7 +12,6 @@ using CydeVo.Model;
 using ZendeTor;
 
 using NorroTra.Modules.CarrierInfo;
-using NorroTra.Common;
 using NorroTra.Modules.Common;
 
 namespace NorroTra.Modules.PatientInfo

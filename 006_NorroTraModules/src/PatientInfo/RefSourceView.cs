@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using CydeVo.Model;
-using Constants = NorroTra.Modules.Common.Constants;
 using ZendeTor;
 
 namespace NorroTra.Modules.PatientInfo

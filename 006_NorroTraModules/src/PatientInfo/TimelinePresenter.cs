@@ -12,6 +12,7 @@ using NorroTra.Modules.Therapy;
 
 namespace NorroTra.Modules.PatientInfo
 {
+    using Document = CydeVo.Model.Document;
     public class TimelinePresenter : IDisposable
     {
         public event EventHandler<ControlEventArgs> OnShowMdiForm;

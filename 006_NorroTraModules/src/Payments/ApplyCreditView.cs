@@ -10,7 +10,7 @@ using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
-using Methods = CydeVo.Methods;
+using Methods = NorroTra.Methods;
 
 #endregion
 

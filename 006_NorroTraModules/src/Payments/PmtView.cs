@@ -10,9 +10,8 @@ using Infragistics.Win.Misc;
 using CydeVo;
 using CydeVo.Model;
 using ZendeTor;
-using NorroTra.Common;
 using NorroTra.Model;
-using static NorroTra.Common.Methods;
+using static NorroTra.Methods;
 
 namespace NorroTra.Modules.Payments
 {

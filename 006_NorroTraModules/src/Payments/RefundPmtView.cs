@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using static Common.PromptForm;
-using UltraGridHelper;
 using ZendeTor;
 using CydeVo.Model;
 using CydeVo;

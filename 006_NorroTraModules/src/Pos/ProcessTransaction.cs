@@ -1,4 +1,3 @@
-using OopFactory.X12.Hipaa.Patterns;
 using CydeVo;
 using CydeVo.Model;
 using ZendeTor;

@@ -1,6 +1,5 @@
 using CydeVo;
 using CydeVo.Model;
-using CydeVo.Uleaf;
 using System;
 using System.Linq;
 using System.Xml.Serialization;

@@ -1,6 +1,7 @@
 using CydeVo;
 using CydeVo.Model;
 using ZendeTor;
+using ControlEventArgs = ZendeTor.ControlEventArgs;
 using System;
 using System.Windows.Forms;
 

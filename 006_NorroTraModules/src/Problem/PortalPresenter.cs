@@ -4,8 +4,8 @@ using System.Linq;
 using CydeVo;
 using CydeVo.Model;
 using ZendeTor;
+using ControlEventArgs = ZendeTor.ControlEventArgs;
 using NorroTra.Modules.Html;
-using NorroTra.Modules.Spreadsheets;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 

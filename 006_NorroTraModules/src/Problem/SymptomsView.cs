@@ -6,7 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
-using Obranex;
 using CydeVo;
 using ZendeTor;
 using static CydeVo.Extensions;

@@ -21,6 +21,9 @@ using NorroTra.Model;
 using NorroTra.Modules.Common;
 using NorroTra.Modules.Search;
 using Infragistics.Win.UltraWinToolbars;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
+using ButtonDisplayStyle = Infragistics.Win.UltraWinGrid.ButtonDisplayStyle;
+using BatchReport = ZalmeTec.BatchReport;
 
 
 namespace NorroTra.Modules.Reports

@@ -7,12 +7,8 @@ using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinToolTip;
 using Infragistics.Win.UltraWinTree;
 using CydeVo;
-using CydeVo.Base;
 using CydeVo.Model;
 using ZendeTor;
-using ZendeTor.Base;
-using ZendeTor.Forms;
-using NorroTra.Controls.PryzmParamSets;
 using NorroTra.Modules.Common;
 using NorroTra.Modules.Search;
 using ZalmeTec;
@@ -21,7 +17,8 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using XpressLink2;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
+using ButtonDisplayStyle = Infragistics.Win.UltraWinGrid.ButtonDisplayStyle;
 
 namespace NorroTra.Modules.Reports
 {

@@ -14,6 +14,7 @@ using NorroTra.Modules.Common;
 using CydeVo;
 using CydeVo.Model;
 using NorroTra.Properties;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace NorroTra.Modules.Reports
 {

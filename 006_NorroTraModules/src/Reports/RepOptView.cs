@@ -20,6 +20,8 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
+using ButtonDisplayStyle = Infragistics.Win.UltraWinGrid.ButtonDisplayStyle;
 
 namespace NorroTra.Modules.Reports
 {
@@ -115,7 +117,7 @@ namespace NorroTra.Modules.Reports
             {
                 if (viewDesc.Author != TheUser.UserLogin)
                     Ultra.AddToolbarLabel(TbmMain, "author", "[Created by: " + viewDesc.Author + "]");
-                if (viewDesc.Author == TheUser.UserLogin || TheUser.UserRole > UserRoles.Compliance)
+                if (viewDesc.Author == TheUser.UserLogin || TheUser.UserRole > UserRole.Compliance)
                     Extensions.AddButtonTool(TbmMain, "delete", "Delete", "delete");
                 Extensions.AddButtonTool(TbmMain, "hide", "Hide", Properties.Resources.eye_slash);
             }

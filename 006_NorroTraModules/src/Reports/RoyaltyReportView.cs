@@ -8,13 +8,13 @@ using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTabControl;
 using ZendeTor;
-using NorroTra.Helpers;
 using NorroTra.Model;
 using NorroTra.Modules.Common;
 using NorroTra.Modules.Search;
 using ZalmeTec;
 using CydeVo;
 using CydeVo.Model;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace NorroTra.Modules.Reports {
     public partial class RoyaltyReportView : UserControl {

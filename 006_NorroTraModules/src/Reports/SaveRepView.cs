@@ -89,7 +89,7 @@ namespace NorroTra.Modules.Reports
                 PublishOption.AddOption("hct", "Publish this report to all CydaTia databases");
                 PublishOption.Value = "myself";
             }
-            else if (TheUser.UserRole > UserRoles.SuperUser)
+            else if (TheUser.UserRole > UserRole.SuperUser)
             {
                 PublishOption.AddOption("myself", "Save this report just for me");
                 PublishOption.AddOption("db", "Publish this report for all users in " + MyLoc.Name);
@@ -124,7 +124,7 @@ namespace NorroTra.Modules.Reports
             if (PublishOption.Value.Length > 0)
                 publish_opt = PublishOption.Value;
 
-            List<Model.Database> dbs = null;            
+            List<CydeVo.Model.Database> dbs = null;            
 
             switch (publish_opt)
             {
@@ -132,7 +132,7 @@ namespace NorroTra.Modules.Reports
                 case "myself":
                     // Names are compared case-insensitively. Only the first report with a matching
                     // name is acted on, because every matching branch returns.
-                    foreach (Model.ReportDetail rep in TheUser.GetUserReports(true))
+                    foreach (CydeVo.Model.ReportDetail rep in TheUser.GetUserReports(true))
                     {
                         // A report with the same name that the current user wrote (private to them
                         // or shared) is overwritten in place. The user is asked first only when it
@@ -223,19 +223,19 @@ namespace NorroTra.Modules.Reports
 
             // Each database is handled on its own. A failure is reported with the database name
             // and the loop carries on, and the method still returns true.
-            foreach (Model.Database db in dbs)
+            foreach (CydeVo.Model.Database db in dbs)
             {
                 try
                 {
                     // The connection reuses the current API address, client and token and swaps
                     // only the database name.
-                    var connectionstring = new Model.UserAuth(TheUser.ConnectionString.ApiUrl, db.DbName, TheUser.MyClient, TheUser.ConnectionString.Token);
+                    var connectionstring = new CydeVo.Model.UserAuth(TheUser.ConnectionString.ApiUrl, db.DbName, TheUser.MyClient, TheUser.ConnectionString.Token);
                     using (ReportEngineBp repeng = new ReportEngineBp(connectionstring))
                     {
                         // An existing copy is found by author, view and description. An update
                         // keeps that copy's own User, ViewID and Description and replaces only the
                         // category, order, criteria and note.
-                        List< Model.UserReport> reps = repeng.GetUserViews(TheUser.UserLogin, UserView.ViewID, DescriptionEditor.Text);
+                        List< CydeVo.Model.UserReport> reps = repeng.GetUserViews(TheUser.UserLogin, UserView.ViewID, DescriptionEditor.Text);
                         if (reps.Count > 0)
                         { repeng.UpdateUserView(reps[0].ID, reps[0].User, reps[0].ViewID, (int)CategoryEditor.Value, reps[0].Description,
                             UserView.OrderBy, UserView.Criteria, NoteEditor.Text, UserView.IsJson); }

@@ -15,7 +15,6 @@ using NorroTra.Model;
 using NorroTra.Modules.Common;
 using NorroTra.Modules.Search;
 using NorroTra.Modules.Utilities;
-using HlEventArgs = NorroTra.Modules.Utilities.HlEventArgs;
 
 namespace NorroTra.Modules.Reports
 {

@@ -1,4 +1,3 @@
-using NorroTra.Views;
 using CydeVo;
 using CydeVo.Model;
 using ZendeTor;

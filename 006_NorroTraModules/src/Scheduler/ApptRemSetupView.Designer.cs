@@ -10,7 +10,6 @@ using Infragistics.Win.UltraWinGrid;
 using CydeVo;
 using CydeVo.Model;
 using ZendeTor;
-using ZendeTor.Static;
 using NorroTra.Modules.Common;
 
 namespace NorroTra.Modules.Scheduler

@@ -4,7 +4,6 @@ using Infragistics.Win.UltraWinToolbars;
 using CydeVo;
 using CydeVo.Model;
 using ZendeTor;
-using ZendeTor.Interfaces;
 using System;
 using System.Linq;
 using System.Data;

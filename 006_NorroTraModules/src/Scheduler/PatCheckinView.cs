@@ -8,7 +8,6 @@ using System.Windows.Forms;
 
 using System.Data.SqlClient;
 using System.Web;
-using HtmlMonkey;
 
 using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
@@ -28,7 +27,6 @@ using NorroTra.Modules.Billing;
 using OopFactory.X12.Hipaa;
 using Exceptionless;
 using ZendeTor;
-using NorroTra.Presenter;
 using NorroTra.Modules.Search;
 using CydeVo;
 using CydeVo.Model;

@@ -14,7 +14,6 @@ using Infragistics.Shared;
 using ZendeTor;
 using NorroTra.Model;
 using NorroTra.Modules.Search;
-using HtmlMonkey;
 using NorroTra.Modules.Appointment;
 
 namespace NorroTra.Modules.Scheduler

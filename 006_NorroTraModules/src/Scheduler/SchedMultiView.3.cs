@@ -11,7 +11,6 @@ using Infragistics.Win.UltraWinToolbars;
 using CydeVo;
 using CydeVo.Model;
 using ZendeTor;
-using ZendeTor.Extensions;
 using NorroTra.Modules.Common;
 using NorroTra.Modules.Search;
 

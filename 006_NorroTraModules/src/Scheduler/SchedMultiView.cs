@@ -17,13 +17,12 @@ using CydeVo.Model;
 using ZendeTor.Images;
 using ZendeTor;
 using NorroTra.Modules.Common;
-using NorroTra.Modules.Patients;
-using Constants = ZendeTor.Constants;
 
 #pragma warning disable CS0169, CS0414, CS0108, CS8600, CS8618// Ignore compile warnings because of VB.NET code conversion
 
 namespace NorroTra.Modules.Scheduler
 {
+    using Appointment = CydeVo.Model.Appointment;
     public partial class SchedMultiView : UserControl
     {
         public SchedMultiView()

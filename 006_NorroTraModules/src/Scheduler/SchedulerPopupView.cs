@@ -11,12 +11,12 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Appointment = CydeVo.Model.Appointment;
 using UltraCalendarInfo = Infragistics.Win.UltraWinSchedule.UltraCalendarInfo;
 using UltraCalendarLook = Infragistics.Win.UltraWinSchedule.UltraCalendarLook;
 
 namespace NorroTra.Modules.Scheduler
 {
+    using Appointment = CydeVo.Model.Appointment;
     /// <summary>
     /// Popup for booking or rescheduling a patient's visits in a doctors' day view. Selections made
     /// here but not yet saved carry negative IDs (-1, -2, ...), while booked appointments carry

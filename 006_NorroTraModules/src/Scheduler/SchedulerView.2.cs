@@ -14,6 +14,7 @@ using Infragistics.Win.UltraWinDataSource;
 
 namespace NorroTra.Modules.Scheduler
 {
+    using Appointment = Infragistics.Win.UltraWinSchedule.Appointment;
     public partial class SchedulerView : UserControl, ISchedulerView
     {
         private void SetDefaultTimeSlotColors()

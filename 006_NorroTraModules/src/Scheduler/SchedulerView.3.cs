@@ -19,6 +19,7 @@ using System.Windows.Forms;
 
 namespace NorroTra.Modules.Scheduler
 {
+    using Appointment = CydeVo.Model.Appointment;
     public partial class SchedulerView : UserControl, ISchedulerView
     {
         private void LoadApptList()

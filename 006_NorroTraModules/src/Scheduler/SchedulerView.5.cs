@@ -11,7 +11,6 @@ using CydeVo.Model;
 using ZendeTor;
 using ZalmeTec;
 using NorroTra.Modules.Common;
-using HtmlMonkey;
 using Infragistics;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinToolbars;
@@ -26,6 +25,7 @@ using Infragistics.Win.UltraWinDataSource;
 
 namespace NorroTra.Modules.Scheduler
 {
+    using Appointment = Infragistics.Win.UltraWinSchedule.Appointment;
     public partial class SchedulerView : UserControl, ISchedulerView
 	{
 		private void ScoreboardView_OnCollapse(object sender, EventArgs e)

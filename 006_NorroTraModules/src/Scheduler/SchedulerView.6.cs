@@ -22,6 +22,7 @@ using Appointment = CydeVo.Model.Appointment;
 
 namespace NorroTra.Modules.Scheduler
 {
+    using Appointment = CydeVo.Model.Appointment;
    public partial class SchedulerView : UserControl, ISchedulerView
    {
         private void DoctorGrid_InitializeLayout( object sender, InitializeLayoutEventArgs e )

@@ -19,17 +19,10 @@ namespace NorroTra.Modules.Scheduler
         /// them.
         /// </summary>
         private delegate void CommAlertClearedDelegate(int PatientID);
-        private delegate void InitializeCalendarDelegate();
         private delegate void InitializeOwnersDelegate();
         private delegate void LoadApptListDelegate();
         private delegate void LoadCalendarDelegate();
         private delegate void RefreshCalendarDataDelegate();
-        /// <summary>
-        /// Arguments travel with the delegate to the UI thread.
-        /// </summary>
-        private delegate void SetApptBarColorDelegate(Appointment appt, Color c);
-        private delegate void SetApptStrikeoutDelegate(Appointment appt, DefaultableBoolean strikeout);
         private delegate void SetFirstVisibleTimeSlotDelegate();
-        private delegate void UpdateApptTimeDelegate();
     }
 }

@@ -21,14 +21,13 @@ using NorroTra.Modules.Common;
 using NorroTra.Modules.Scoreboard;
 using Appointment = Infragistics.Win.UltraWinSchedule.Appointment;
 using Extensions = CydeVo.Extensions;
-using NorroTra.Modules.Patient;
-using Methods = NorroTra.Modules.Common.Methods;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinListView;
 using Infragistics.Win.UltraWinGrid;
 
 namespace NorroTra.Modules.Scheduler
 {
+    using Appointment = Infragistics.Win.UltraWinSchedule.Appointment;
     public partial class SchedulerView : UserControl, ISchedulerView
     {
         private readonly ApptListView TodayView;

@@ -7,7 +7,6 @@ using ZendeTor;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using WinFormHtmlEditor;
 
 namespace NorroTra.Modules.Scoreboard
 {

@@ -9,7 +9,6 @@ using Infragistics.Win.UltraWinToolbars;
 using CydeVo;
 using CydeVo.Model;
 using ZendeTor;
-using NorroTra.Helpers;
 using NorroTra.Model;
 using NorroTra.Modules.Search;
 using NorroTra.Properties;

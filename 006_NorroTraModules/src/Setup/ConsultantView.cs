@@ -1,4 +1,3 @@
-using BralaNex.Modules;
 using Exceptionless;
 using Infragistics.Win.UltraWinDataSource;
 using Infragistics.Win.UltraWinGrid;
@@ -8,7 +7,6 @@ using CydeVo.Model;
 using ZendeTor;
 using NorroTra.Modules.Common;
 using NorroTra.Modules.Pos;
-using NorroTra.Modules.Setup.Common;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

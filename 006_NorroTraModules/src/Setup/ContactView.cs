@@ -3,7 +3,6 @@ using Infragistics.Win.UltraWinToolbars;
 using CydeVo;
 using CydeVo.Model;
 using ZendeTor;
-using NorroTra.Components;
 using NorroTra.Modules.Common;
 using NorroTra.Modules.Search;
 using NorroTra.Properties;

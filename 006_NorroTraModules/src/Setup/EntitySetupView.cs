@@ -1,7 +1,6 @@
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinMaskedEdit;
 using Infragistics.Win.UltraWinToolbars;
-using Methods = NorroTra.Modules.Common.Methods;
 using CydeVo;
 using System;
 using System.Linq;

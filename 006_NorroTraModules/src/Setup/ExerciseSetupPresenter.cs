@@ -1,6 +1,5 @@
 using CydeVoModel = CydeVo.Model;
 using CydeVo.Model;
-using MethodsFactory;
 using CydeVo;
 
 using System;

@@ -17,7 +17,7 @@ namespace NorroTra.Modules.Setup
             {
                 components.Dispose();
 
-                NorroTra.Common.Methods.RemoveControlEvents(this, TextEditor_Leave, Combo_Leave, Combo_AfterCloseUp, null, PhoneEditor_Leave, null, null, null);
+                NorroTra.Methods.RemoveControlEvents(this, TextEditor_Leave, Combo_Leave, Combo_AfterCloseUp, null, PhoneEditor_Leave, null, null, null);
             }
             base.Dispose(disposing);
         }
@@ -780,5 +780,45 @@ namespace NorroTra.Modules.Setup
         }
 
         #endregion
+
+        private Infragistics.Win.Misc.UltraPanel ToolPanel;
+        private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea _ClientArea_Toolbars_Dock_Area_Left;
+        private Infragistics.Win.UltraWinToolbars.UltraToolbarsManager TbmMain;
+        private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea _ClientArea_Toolbars_Dock_Area_Right;
+        private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea _ClientArea_Toolbars_Dock_Area_Bottom;
+        private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea _ClientArea_Toolbars_Dock_Area_Top;
+        private Infragistics.Win.UltraWinGrid.UltraGrid ListGrid;
+        private Infragistics.Win.UltraWinDataSource.UltraDataSource GridDataSource;
+        private Infragistics.Win.UltraWinEditors.UltraTextEditor CodeEditor;
+        private Infragistics.Win.Misc.UltraLabel ultraLabel1;
+        private Infragistics.Win.UltraWinGrid.UltraCombo EntityEditor;
+        private Infragistics.Win.UltraWinDataSource.UltraDataSource EntityDataSource;
+        private Infragistics.Win.Misc.UltraLabel ultraLabel2;
+        private Infragistics.Win.Misc.UltraLabel ultraLabel3;
+        private Infragistics.Win.UltraWinEditors.UltraTextEditor NameEditor;
+        private Infragistics.Win.UltraWinEditors.UltraTextEditor AddressEditor;
+        private Infragistics.Win.UltraWinEditors.UltraTextEditor Address2Editor;
+        private Infragistics.Win.Misc.UltraLabel ultraLabel5;
+        private Infragistics.Win.Misc.UltraLabel ultraLabel6;
+        private Infragistics.Win.Misc.UltraLabel ultraLabel8;
+        private Infragistics.Win.Misc.UltraLabel ultraLabel10;
+        private Infragistics.Win.UltraWinEditors.UltraTextEditor QualEditor;
+        private Infragistics.Win.Misc.UltraLabel ultraLabel12;
+        private Infragistics.Win.UltraWinEditors.UltraTextEditor NpiEditor;
+        private Infragistics.Win.Misc.UltraLabel ultraLabel13;
+        private Infragistics.Win.UltraWinEditors.UltraTextEditor PosEditor;
+        private Infragistics.Win.Misc.UltraLabel ultraLabel14;
+        private Infragistics.Win.UltraWinEditors.UltraTextEditor TaxIdEditor;
+        private Infragistics.Win.Misc.UltraLabel ultraLabel15;
+        private Infragistics.Win.UltraWinDataSource.UltraDataSource EntityTypeDataSource;
+        private Infragistics.Win.Misc.UltraButton ActiveButton;
+        private NorroTra.Modules.Common.PhoneEditor PhoneEditor;
+        private NorroTra.Modules.Common.PhoneEditor FaxEditor;
+        private Infragistics.Win.Misc.UltraLabel PhysAddStateLabel;
+        private Infragistics.Win.UltraWinEditors.UltraTextEditor CityEditor;
+        private Infragistics.Win.UltraWinEditors.UltraTextEditor StateEditor;
+        private Infragistics.Win.UltraWinEditors.UltraTextEditor ZipEditor;
+        private Infragistics.Win.Misc.UltraLabel lblCity;
+        private System.Windows.Forms.Panel SettingsPanel;
     }
 }

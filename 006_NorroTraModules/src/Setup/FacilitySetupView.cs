@@ -8,7 +8,6 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using ZendeTor;
-using NorroTra.Common;
 using NorroTra.Modules.Common;
 using CydeVo.Model;
 

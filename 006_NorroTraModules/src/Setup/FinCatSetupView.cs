@@ -10,6 +10,7 @@ namespace NorroTra.Modules.Setup
     using Infragistics.Win.UltraWinDataSource;
     using Infragistics.Win.UltraWinEditors;
     using Infragistics.Win.UltraWinGrid;
+    using Infragistics.Win.UltraWinMaskedEdit;
     using Infragistics.Win.UltraWinToolbars;
     using ZendeTor;
     using Model;

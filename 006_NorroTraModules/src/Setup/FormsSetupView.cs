@@ -13,7 +13,6 @@ using CydeVo.Model;
 using ZendeTor;
 using NorroTra.Modules.Common;
 using NorroTra.Modules.Html;
-using Ultra = NorroTra.Modules.UltraGrid;
 
 namespace NorroTra.Modules.Setup {
     public partial class FormsSetupView : UserControl, ISetupView {

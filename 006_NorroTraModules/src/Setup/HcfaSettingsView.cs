@@ -9,8 +9,8 @@ using Infragistics.Win.UltraWinGrid;
 using CydeVo;
 using CydeVo.Model;
 using ZendeTor;
-using static NorroTra.Functions.Ultra;
-using static NorroTra.Shared.Extensions;
+using static NorroTra.Ultra;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace NorroTra.Modules.Setup
 {

@@ -10,6 +10,7 @@ using CydeVo.Model;
 using ZendeTor;
 using CydeVo;
 using NorroTra.Modules.Common;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace NorroTra.Modules.Setup
 {

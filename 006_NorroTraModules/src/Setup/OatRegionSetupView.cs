@@ -74,7 +74,7 @@ namespace NorroTra.Modules.Setup
         using (var EhrBp = new EhrBp(TheUser.ConnectionString))
         {
           var regions = EhrBp.GetRegions();
-          foreach (Model.Region r in regions)
+          foreach (CydeVo.Model.Region r in regions)
           {
             var row = list.NewRow();
             row["ID"] = r.ID;
@@ -120,7 +120,7 @@ namespace NorroTra.Modules.Setup
 
     private bool Loading { get; set; }
 
-    private List<Model.Oat> OatList { get; set; }
+    private List<CydeVo.Model.Oat> OatList { get; set; }
 
     private List<IdAndInt> RegionOats { get; set; }
 

@@ -9,6 +9,7 @@ using Infragistics.Win.UltraWinGrid;
 using CydeVo.Model;
 using ZendeTor;
 using NorroTra.Modules.Pos;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace NorroTra.Modules.Setup
 {

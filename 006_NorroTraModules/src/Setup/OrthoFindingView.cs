@@ -10,6 +10,8 @@ using ZendeTor;
 using ZendeTor.Images;
 using NorroTra.Modules.Common;
 using CydeVo.Model;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
+using ButtonDisplayStyle = Infragistics.Win.UltraWinGrid.ButtonDisplayStyle;
 
 namespace NorroTra.Modules.Setup
 {

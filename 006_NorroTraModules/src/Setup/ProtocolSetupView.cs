@@ -20,6 +20,8 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinDataSource;
 using Infragistics.Win.UltraWinToolTip;
 using Infragistics.Win.Misc;
+using ButtonDisplayStyle = Infragistics.Win.ButtonDisplayStyle;
+using Region = CydeVo.Model.Region;
 
 namespace NorroTra.Modules.Setup
 {

@@ -20,7 +20,7 @@ using CydeVo;
 using CydeVo.Model;
 using ZendeTor;
 using ZalmeTec;
-using ZalmeTec.Views;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 namespace NorroTra.Modules.Setup
 {
     public partial class TpFreqSetupView : UserControl

@@ -4,7 +4,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using System.IO;
-using Constants = NorroTra.Modules.EhrVisit.Constants;
 using ControlEventArgs = ZendeTor.ControlEventArgs;
 using CydeVo;
 using CydeVo.Model;

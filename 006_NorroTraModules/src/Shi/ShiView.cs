@@ -6,7 +6,6 @@ using Infragistics.Win.UltraWinEditors;
 using ZendeTor;
 using CydeVo.Model;
 using CydeVo;
-using CydeVo.Enum;
 using Infragistics.Win.UltraWinToolbars;
 
 namespace NorroTra.Modules.Shi

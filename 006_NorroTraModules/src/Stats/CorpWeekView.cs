@@ -11,6 +11,7 @@ using Infragistics.Win.UltraWinGrid;
 using CydeVo;
 using CydeVo.Model;
 using HAlign = Infragistics.Win.HAlign;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 
 namespace NorroTra.Modules.Stats

@@ -17,7 +17,6 @@ using CydeVo;
 using CydeVo.Model;
 using ZendeTor;
 using NorroTra.Filters;
-using NorroTra.Menu;
 using NorroTra.Model;
 using NorroTra.Modules.Common;
 using NorroTra.Modules.Search;
@@ -301,7 +300,7 @@ namespace NorroTra.Modules.Stats
         {
             if (SelectedDoctorIDs.Count == 0)
             {
-                NorroTra.Menu.Methods.DisplayMsg("Please select providers.", "QuickStats by Provider", false);
+                Methods.DisplayMsg("Please select providers.", "QuickStats by Provider", false);
                 return;
             }
 
@@ -541,12 +540,12 @@ namespace NorroTra.Modules.Stats
                     var success = TheUser.SendEmailToUser(Title, "Your spreadsheet is attached", fi.FullName);
 
                     if (success.Value)
-                        NorroTra.Menu.Methods.DisplayMsg("Your report should arrive in your inbox shortly.", "", false);
+                        Methods.DisplayMsg("Your report should arrive in your inbox shortly.", "", false);
                     else
                     {
                         // A failed send with an empty Reason shows no message.
                         if (success.Reason.Length > 0)
-                            NorroTra.Menu.Methods.DisplayMsg(success.Reason, "Email Spreadsheet", true);
+                            Methods.DisplayMsg(success.Reason, "Email Spreadsheet", true);
                     }
                     fi.Delete();
                 }
@@ -577,7 +576,7 @@ namespace NorroTra.Modules.Stats
             }
             catch (Exception ex)
             {
-                NorroTra.Menu.Methods.DisplayMsg(ex.Message, "QuickStats", false);
+                Methods.DisplayMsg(ex.Message, "QuickStats", false);
             }
             this.ShowDefaultCursor();
         }

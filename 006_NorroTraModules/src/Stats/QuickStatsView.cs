@@ -20,10 +20,7 @@ using ZendeTor;
 using CydeVo;
 using CydeVo.Model;
 using ZalmeTec;
-using NorroTra.Common;
-using NorroTra.Controls;
 using NorroTra.Model;
-using NorroTra.Modules.Configure;
 using NorroTra.Modules.Search;
 
 namespace NorroTra.Modules.Stats

@@ -17,6 +17,7 @@ namespace NorroTra.Modules.Stats
     using ZendeTor;
     using CydeVo;
     using CydeVo.Model;
+    using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 
     public partial class ReferralSourceView : UserControl

@@ -21,7 +21,7 @@ namespace NorroTra.Modules.Stats
     public bool Initialized { get; private set; }
 
     private ZendeTor.IUserInfo TheUser { get { return Constants.TheUser; } }
-    private Model.WeeklyStatSetResult Stats { get; set; }
+    private CydeVo.Model.WeeklyStatSetResult Stats { get; set; }
     #endregion
 
     #region Ui
@@ -151,7 +151,7 @@ namespace NorroTra.Modules.Stats
       View.LoadData(ds);
     }
 
-    private void AddStats(DataRow row, Model.WeeklyStatCorp r)
+    private void AddStats(DataRow row, CydeVo.Model.WeeklyStatCorp r)
     {
       foreach (var name in View.ColumnNames)
       {
@@ -159,7 +159,7 @@ namespace NorroTra.Modules.Stats
       }
     }
 
-    private void SetRowStat(Model.WeeklyStatCorp c, DataRow r, Model.StatColumnName col)
+    private void SetRowStat(CydeVo.Model.WeeklyStatCorp c, DataRow r, CydeVo.Model.StatColumnName col)
     {
       // A stat is read by reflection from the property whose name exactly matches the column code.
       var statProp = c.GetType().GetProperties().Where(x => x.Name == col.Code);

@@ -2,6 +2,7 @@ using Infragistics.Win;
 using CydeVo;
 using CydeVo.Model;
 using ZendeTor;
+using ControlEventArgs = ZendeTor.ControlEventArgs;
 using System;
 using System.Collections.Generic;
 using System.Linq;

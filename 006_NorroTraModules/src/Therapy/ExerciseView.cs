@@ -3,7 +3,6 @@ using CydeVo;
 using CydeVo.Model;
 using ZendeTor;
 using NorroTra.Modules.Common;
-using NorroTra.Modules.Dialogs;
 using NorroTra.Modules.Setup;
 using ZalmeTec;
 using System;

@@ -1,10 +1,8 @@
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinToolbars;
 using CydeVo;
-using CydeVo.Controls;
 using CydeVo.Model;
 using ZendeTor;
-using NorroTra.Controls;
 using NorroTra.Model;
 using NorroTra.Modules.EhrVisit;
 using NorroTra.Modules.Notes;

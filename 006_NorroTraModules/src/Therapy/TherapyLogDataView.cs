@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using HtmlMonkey;
 using CydeVo;
 using CydeVo.Model;
 using ZendeTor;

@@ -10,7 +10,6 @@ using ZendeTor;
 
 using NorroTra.Model;
 using NorroTra.Modules.Notes;
-using NorroTra.Services;
 
 namespace NorroTra.Modules.Therapy
 {

@@ -7,9 +7,7 @@ using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinGrid;
 using CydeVo.Model;
 using ZendeTor;
-using NorroTra.ControlExtensions;
 using NorroTra.Modules.EhrVisit;
-using Extensions = NorroTra.ControlExtensions.Extensions;
 
 
 namespace NorroTra.Modules.TreatmentPlan

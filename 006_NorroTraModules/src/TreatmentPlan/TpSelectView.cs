@@ -9,7 +9,7 @@ using CydeVo;
 using ZendeTor;
 using NorroTra.Modules.Common;
 using static CydeVo.Enumerations;
-using static ZendeTor.Images;
+using ZendeTor.Images;
 using Appearance = Infragistics.Win.Appearance;
 
 namespace NorroTra.Modules.TreatmentPlan

@@ -5,7 +5,6 @@ using System.Web;
 using System.Windows.Forms;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
-using Dynamsoft.Common;
 using Dynamsoft.Core;
 using Dynamsoft.Core.Business;
 using Dynamsoft.Core.Enums;

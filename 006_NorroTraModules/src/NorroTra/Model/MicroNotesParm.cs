@@ -1,4 +1,3 @@
-using CydeVo.Model.Therapy;
 using System;
 
 namespace NorroTra.Model

@@ -1,0 +1,31 @@
+using System;
+
+namespace CydeVo.Model
+{
+    /// <summary>
+    /// A patient payment contract: the total less the down payment is drafted in
+    /// NumberOfPayments payments. NextDraftDate and NextAmount are null once nothing is left to
+    /// draft; VoidDate is null until the contract is voided.
+    /// </summary>
+    public class BalanceContract
+    {
+        public int ID { get; set; }
+        public int PatientID { get; set; }
+        public string Description { get; set; } = "";
+        public DateTime StartDate { get; set; }
+        public decimal Total { get; set; }
+        public decimal DownPayment { get; set; }
+        public int NumberOfPayments { get; set; }
+        public decimal Paid { get; set; }
+        public int PaidCount { get; set; }
+        public decimal Balance { get; set; }
+        public DateTime? NextDraftDate { get; set; }
+        public decimal? NextAmount { get; set; }
+        public bool Active { get; set; }
+        public bool Hold { get; set; }
+        public bool Complete { get; set; }
+        public bool Void { get; set; }
+        public DateTime? VoidDate { get; set; }
+        public bool Deleted { get; set; }
+    }
+}

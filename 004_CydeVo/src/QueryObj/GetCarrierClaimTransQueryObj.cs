@@ -1,0 +1,11 @@
+using System;
+
+namespace CydeVo.QueryObj
+{
+    public class GetCarrierClaimTransQueryObj
+    {
+        public int CarrierID { get; set; }
+        public DateTime? DateFrom { get; set; }
+        public DateTime? DateTo { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace CydeVo.QueryObj
+{
+    public class GetChargePaymentsForPatientQueryObj
+    {
+        public int PatientID { get; set; }
+        public DateTime? DateFrom { get; set; }
+        public DateTime? DateTo { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+namespace CydeVo.QueryObj
+{
+    public class InsertTpValueQueryObj
+    {
+        public int TpID { get; set; }
+        public string Category { get; set; }
+        public string Code { get; set; }
+        public string Value { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+namespace CydeVo.QueryObj
+{
+	public class SubluxQueryObj
+	{
+		public string Vert {get;set;}
+		public bool LeftRight {get;set;}
+		public string SubluxTypeCode {get;set;}
+		public RenvatecState Value {get;set;}
+	}
+}

@@ -1,0 +1,588 @@
+// Stand-in for the clinic's web API, which is not part of this project and can't be had here.
+// A small HttpListener server on 127.0.0.1: it loads seed records from data/*.json and a route
+// table (data/routes.json) that says, for each route name the client calls, which collection it
+// reads or writes and how. Only the sign-in checks of /users/authenticate are written in code.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Globalization;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+
+namespace ApiServer
+{
+    public class Server : IDisposable
+    {
+        private readonly string _dataDir;
+        private readonly object _sync = new object();
+        private readonly Dictionary<string, List<JObject>> _collections = new Dictionary<string, List<JObject>>(StringComparer.OrdinalIgnoreCase);
+        private readonly Dictionary<string, Route> _routes = new Dictionary<string, Route>(StringComparer.OrdinalIgnoreCase);
+        private readonly HashSet<string> _tokens = new HashSet<string>();
+        private HttpListener _listener;
+        private Thread _thread;
+
+        /// <summary>
+        /// Reads the data folder copied beside the assembly (data/*.json).
+        /// </summary>
+        public Server() : this(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data"))
+        {
+        }
+
+        public Server(string dataDir)
+        {
+            _dataDir = dataDir;
+        }
+
+        public string BaseUrl { get; private set; }
+
+        public int Port { get; private set; }
+
+        /// <summary>
+        /// Loads the data and starts listening on 127.0.0.1; port 0 picks a free one.
+        /// </summary>
+        public Server Start(int port)
+        {
+            if (port == 0)
+            {
+                var probe = new TcpListener(IPAddress.Loopback, 0);
+                probe.Start();
+                port = ((IPEndPoint)probe.LocalEndpoint).Port;
+                probe.Stop();
+            }
+            Port = port;
+            BaseUrl = $"http://127.0.0.1:{port}";
+            Load();
+            _listener = new HttpListener();
+            _listener.Prefixes.Add(BaseUrl + "/");
+            _listener.Start();
+            _thread = new Thread(Listen) { IsBackground = true, Name = "ApiServer" };
+            _thread.Start();
+            return this;
+        }
+
+        public void Stop()
+        {
+            if (_listener == null) return;
+            try { _listener.Stop(); _listener.Close(); } catch (ObjectDisposedException) { }
+            _listener = null;
+        }
+
+        public void Dispose()
+        {
+            Stop();
+        }
+
+        /// <summary>
+        /// The records of one collection as they stand now (a copy of the list).
+        /// </summary>
+        public List<JObject> Records(string collection)
+        {
+            lock (_sync)
+            {
+                return Collection(collection).ToList();
+            }
+        }
+
+        public static void Main(string[] args)
+        {
+            int port = args.Length > 0 ? int.Parse(args[0]) : 5055;
+            var server = (args.Length > 1 ? new Server(args[1]) : new Server()).Start(port);
+            Console.WriteLine($"ApiServer listening on {server.BaseUrl}/ (data: {server._dataDir})");
+            new ManualResetEvent(false).WaitOne();
+        }
+
+        private void Load()
+        {
+            foreach (var file in Directory.GetFiles(_dataDir, "*.json"))
+            {
+                string name = Path.GetFileNameWithoutExtension(file);
+                // Seed values may name the server's own address, e.g. a facility's EndpointUrl.
+                string text = File.ReadAllText(file).Replace("{BaseUrl}", BaseUrl);
+                if (name.Equals("routes", StringComparison.OrdinalIgnoreCase))
+                {
+                    foreach (var prop in JObject.Parse(text).Properties())
+                    {
+                        _routes[prop.Name] = prop.Value.ToObject<Route>();
+                    }
+                }
+                else
+                {
+                    _collections[name] = JArray.Parse(text).Cast<JObject>().ToList();
+                }
+            }
+        }
+
+        private void Listen()
+        {
+            var listener = _listener;
+            while (listener != null && listener.IsListening)
+            {
+                HttpListenerContext context;
+                try
+                {
+                    context = listener.GetContext();
+                }
+                catch (Exception)
+                {
+                    return;
+                }
+                ThreadPool.QueueUserWorkItem(_ => Handle(context));
+            }
+        }
+
+        private void Handle(HttpListenerContext context)
+        {
+            var response = context.Response;
+            try
+            {
+                string body;
+                using (var reader = new StreamReader(context.Request.InputStream, Encoding.UTF8))
+                {
+                    body = reader.ReadToEnd();
+                }
+                var segments = context.Request.Url.AbsolutePath.Trim('/').Split('/').Select(Uri.UnescapeDataString).ToList();
+                var answer = Answer(segments, context.Request.Headers["Authorization"], body);
+                Write(response, answer.Item1, answer.Item2, answer.Item3);
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine($"500 {context.Request.Url.AbsolutePath}: {ex.Message}");
+                Write(response, 500, ex.Message, "text/plain");
+            }
+        }
+
+        private static void Write(HttpListenerResponse response, int status, string text, string contentType)
+        {
+            var bytes = Encoding.UTF8.GetBytes(text ?? "");
+            response.StatusCode = status;
+            response.ContentType = contentType + "; charset=utf-8";
+            response.ContentLength64 = bytes.Length;
+            response.OutputStream.Write(bytes, 0, bytes.Length);
+            response.OutputStream.Close();
+        }
+
+        /// <summary>
+        /// Finds the route ("area/name", after an optional database segment), checks the token,
+        /// binds the path segments after the name to its keys and runs its action.
+        /// </summary>
+        private Tuple<int, string, string> Answer(List<string> segments, string authorization, string body)
+        {
+            if (segments.Count < 2)
+            {
+                return NotFound(string.Join("/", segments));
+            }
+            string name = segments[0] + "/" + segments[1];
+            int rest = 2;
+            if (!_routes.ContainsKey(name) && segments.Count > 2 && _routes.ContainsKey(segments[0] + "/" + segments[2]))
+            {
+                name = segments[0] + "/" + segments[2];
+                rest = 3;
+            }
+            if (name.Equals("users/authenticate", StringComparison.OrdinalIgnoreCase))
+            {
+                return Json(Authenticate(JObject.Parse(body)));
+            }
+            if (!_routes.TryGetValue(name, out Route route))
+            {
+                return NotFound(segments.Count > 2 ? $"{name} (or, after a database name, {segments[0]}/{segments[2]})" : name);
+            }
+            if (!route.Anonymous && !Authorized(authorization))
+            {
+                Console.WriteLine($"401 {name}: no valid bearer token");
+                return Tuple.Create(401, "Unauthorized", "text/plain");
+            }
+            var values = segments.Skip(rest).Select(s => (JToken)s).ToList();
+            string db = rest == 3 ? segments[1] : null;
+            JToken posted = string.IsNullOrWhiteSpace(body) ? null : JToken.Parse(body);
+            if (posted != null && posted.Type != JTokenType.Object && posted.Type != JTokenType.Array)
+            {
+                // A bare value posted as the body binds to the next key, like a path segment.
+                values.Add(posted);
+            }
+            if (posted is JObject obj)
+            {
+                // A nested object (e.g. the charge line "T" of an insert) is read as part of the body.
+                foreach (var nested in route.Flatten)
+                {
+                    if (obj[nested] is JObject inner)
+                    {
+                        obj.Remove(nested);
+                        foreach (var prop in inner.Properties()) obj[prop.Name] = prop.Value;
+                    }
+                    else
+                    {
+                        obj.Remove(nested);
+                    }
+                }
+            }
+            lock (_sync)
+            {
+                return Run(route, db, values, posted as JObject);
+            }
+        }
+
+        private static Tuple<int, string, string> NotFound(string name)
+        {
+            Console.WriteLine($"404 unknown route: {name}");
+            return Tuple.Create(404, $"Unknown route {name}", "text/plain");
+        }
+
+        private static Tuple<int, string, string> Json(JToken token)
+        {
+            return Tuple.Create(200, token.ToString(Formatting.None), "application/json");
+        }
+
+        private bool Authorized(string authorization)
+        {
+            if (authorization == null || !authorization.StartsWith("Bearer ", StringComparison.OrdinalIgnoreCase)) return false;
+            lock (_sync)
+            {
+                return _tokens.Contains(authorization.Substring(7).Trim());
+            }
+        }
+
+        /// <summary>
+        /// Checks Username, Password and FacilityKey against the users collection. A wrong user
+        /// name or password, or a facility the user has no access to, answers UserId 0.
+        /// An empty FacilityKey signs in to the user's default facility (FacilityID, may be 0).
+        /// </summary>
+        private JObject Authenticate(JObject cred)
+        {
+            lock (_sync)
+            {
+                string username = (string)cred["Username"] ?? "";
+                string password = (string)cred["Password"] ?? "";
+                string facilityKey = (string)cred["FacilityKey"] ?? "";
+                var user = Collection("users").FirstOrDefault(u => Same(Get(u, "Username"), username) && (string)Get(u, "Password") == password);
+                if (user == null)
+                {
+                    return new JObject { ["UserId"] = 0, ["Username"] = username, ["Success"] = false, ["Msg"] = "Invalid user name or password" };
+                }
+                var facilities = Collection("facilities");
+                var access = Collection("useraccess").Where(a => Same(Get(a, "UserID"), user["UserId"])).Select(a => (int)Get(a, "FacilityID")).ToList();
+                JObject facility = facilityKey.Length > 0
+                    ? facilities.FirstOrDefault(f => Same(f["Key"], facilityKey) && (access.Contains((int)f["ID"]) || (bool?)user["SysUser"] == true))
+                    : facilities.FirstOrDefault(f => (int)f["ID"] == ((int?)user["FacilityID"] ?? 0));
+                if (facilityKey.Length > 0 && facility == null)
+                {
+                    return new JObject { ["UserId"] = 0, ["Username"] = username, ["Success"] = false, ["Msg"] = "No access to this location" };
+                }
+                var result = new JObject();
+                foreach (var prop in user.Properties().Where(p => p.Name != "Password" && p.Name != "ResetCode"))
+                {
+                    result[prop.Name] = prop.Value.DeepClone();
+                }
+                result["FacilityID"] = facility == null ? 0 : (int)facility["ID"];
+                result["FacilityKey"] = facility == null ? "" : (string)facility["Key"];
+                result["DbName"] = facility == null ? "" : (string)facility["DbName"];
+                result["Success"] = true;
+                result["Msg"] = "";
+                string token = Guid.NewGuid().ToString("N");
+                _tokens.Add(token);
+                result["Token"] = token;
+                return result;
+            }
+        }
+
+        private List<JObject> Collection(string name)
+        {
+            if (!_collections.TryGetValue(name, out var list))
+            {
+                list = new List<JObject>();
+                _collections[name] = list;
+            }
+            return list;
+        }
+
+        private Tuple<int, string, string> Run(Route route, string db, List<JToken> values, JObject posted)
+        {
+            var records = Collection(route.Collection);
+            var criteria = Criteria(route, records, values, posted);
+            if (db != null && route.DbField != null)
+            {
+                // The database segment of the path names the facility the records belong to.
+                criteria.Add(new KeyValuePair<string, JToken>(route.DbField, db));
+            }
+            var matches = records.Where(r => criteria.All(c => Test(r, c.Key, c.Value))).ToList();
+            if (route.Action == "search")
+            {
+                string text = (string)posted?[route.TextField] ?? (values.Count > route.Keys.Count ? (string)values[route.Keys.Count] : "");
+                matches = matches.Where(r => string.IsNullOrEmpty(text) || route.Fields.Any(f =>
+                    ((string)Get(r, f) ?? "").IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0)).ToList();
+            }
+            if (route.Sort != null)
+            {
+                matches = matches.OrderBy(r => Get(r, route.Sort)?.ToString(), StringComparer.OrdinalIgnoreCase).ToList();
+            }
+            switch (route.Action)
+            {
+                case "one":
+                    return Reply(route, matches.Count == 0 ? null : Join(route, matches[0]));
+                case "list":
+                case "search":
+                    return Reply(route, new JArray(matches.Select(r => Join(route, r))));
+                case "count":
+                    return Reply(route, matches.Count);
+                case "exists":
+                    if (matches.Any() && route.SetCode != null)
+                    {
+                        // Stands in for the e-mailed code: kept on the record and shown on the console.
+                        string code = new Random().Next(100000, 999999).ToString();
+                        matches[0][route.SetCode] = code;
+                        Console.WriteLine($"{route.SetCode} for {matches[0]["Username"]}: {code}");
+                    }
+                    return Reply(route, matches.Any());
+                case "value":
+                    var found = matches.Count == 0 ? null : Get(matches[0], route.Field);
+                    return Reply(route, found ?? route.Default ?? JValue.CreateNull());
+                case "insert":
+                    return Reply(route, Insert(route, records, posted, values));
+                case "update":
+                case "save":
+                    if (!matches.Any())
+                    {
+                        return route.Action == "save" ? Reply(route, Insert(route, records, posted, values)) : Reply(route, false);
+                    }
+                    foreach (var record in matches)
+                    {
+                        Merge(route, record, posted);
+                        foreach (var clear in route.Clear) record.Remove(clear);
+                    }
+                    return route.Answer == null ? Json(true) : Reply(route, matches[0]);
+                case "setfield":
+                    // The posted object names the field to set and holds its new value.
+                    foreach (var record in matches)
+                    {
+                        string name = (string)posted[route.Field];
+                        var existing = record.Properties().FirstOrDefault(p => p.Name.Equals(name, StringComparison.OrdinalIgnoreCase));
+                        record[existing?.Name ?? name] = posted[route.ValueField]?.DeepClone();
+                    }
+                    return Reply(route, matches.Any());
+                case "delete":
+                    foreach (var record in matches) records.Remove(record);
+                    return Reply(route, matches.Any());
+                default:
+                    throw new InvalidOperationException("Unknown action " + route.Action);
+            }
+        }
+
+        /// <summary>
+        /// Key segments bind to the route's keys in order; posted fields that records of the
+        /// collection carry filter too, unless they hold a default (0, "", false, null) or the
+        /// route names its match fields.
+        /// </summary>
+        private static List<KeyValuePair<string, JToken>> Criteria(Route route, List<JObject> records, List<JToken> values, JObject posted)
+        {
+            var criteria = new List<KeyValuePair<string, JToken>>();
+            for (int i = 0; i < route.Keys.Count && i < values.Count; i++)
+            {
+                criteria.Add(new KeyValuePair<string, JToken>(route.Keys[i], values[i]));
+            }
+            if (posted == null) return criteria;
+            var match = route.Match ?? (route.Action == "update" || route.Action == "save" || route.Action == "delete" || route.Action == "setfield" ? new List<string> { route.IdField } : null);
+            var fields = new HashSet<string>(records.SelectMany(r => r.Properties().Select(p => p.Name)), StringComparer.OrdinalIgnoreCase);
+            fields.UnionWith(route.Map.Values.Where(v => v.StartsWith(">=") || v.StartsWith("<=")));
+            foreach (var prop in posted.Properties())
+            {
+                string field = route.Map.TryGetValue(prop.Name, out var mapped) ? mapped : prop.Name;
+                if (prop.Name == route.TextField) continue;
+                if (match != null ? !match.Contains(field, StringComparer.OrdinalIgnoreCase)
+                                        : (IsDefault(prop.Value) || !fields.Contains(field))) continue;
+                if (route.Action == "insert") continue;
+                if (route.Action == "setfield" && (prop.Name == route.Field || prop.Name == route.ValueField)) continue;
+                criteria.Add(new KeyValuePair<string, JToken>(field, prop.Value));
+            }
+            return criteria;
+        }
+
+        private static JObject Insert(Route route, List<JObject> records, JObject posted, List<JToken> values)
+        {
+            var record = new JObject();
+            foreach (var def in route.Defaults) record[def.Key] = def.Value.DeepClone();
+            for (int i = 0; i < route.Keys.Count && i < values.Count; i++) record[route.Keys[i]] = values[i];
+            Merge(route, record, posted);
+            if (IsDefault(record[route.IdField]))
+            {
+                record[route.IdField] = records.Select(r => (int?)r[route.IdField] ?? 0).DefaultIfEmpty(0).Max() + 1;
+                foreach (var copy in route.IdCopy) record[copy] = record[route.IdField];
+            }
+            records.Add(record);
+            return record;
+        }
+
+        private static void Merge(Route route, JObject record, JObject posted)
+        {
+            if (posted == null) return;
+            foreach (var prop in posted.Properties())
+            {
+                string field = route.Map.TryGetValue(prop.Name, out var mapped) ? mapped : prop.Name;
+                if (route.Set != null && !route.Set.Contains(field, StringComparer.OrdinalIgnoreCase)) continue;
+                var existing = record.Properties().FirstOrDefault(p => p.Name.Equals(field, StringComparison.OrdinalIgnoreCase));
+                if (existing != null) field = existing.Name;
+                if (field == route.IdField && IsDefault(prop.Value) && record[field] != null) continue;
+                record[field] = prop.Value.DeepClone();
+            }
+        }
+
+        /// <summary>
+        /// Answers as the route's "answer" says: "id", "true", "record", "raw" (the text of the
+        /// value, unquoted), or by default the JSON of the result; "wrap" puts it in an object.
+        /// </summary>
+        private static Tuple<int, string, string> Reply(Route route, JToken result)
+        {
+            JObject record = result as JObject;
+            switch (route.Answer)
+            {
+                case "id":
+                    return Json(record == null ? (JToken)0 : record[route.IdField]);
+                case "true":
+                    return Json(result != null && result.Type != JTokenType.Null && !(result.Type == JTokenType.Boolean && !(bool)result));
+                case "raw":
+                    return Tuple.Create(200, result == null || result.Type == JTokenType.Null ? "" : (string)result.ToString(), "text/plain");
+            }
+            if (route.Wrap != null) result = new JObject { [route.Wrap] = result ?? JValue.CreateNull() };
+            return Json(result ?? JValue.CreateNull());
+        }
+
+        /// <summary>
+        /// A criterion's field may carry an operator: "&gt;=ApptDate" or "&lt;=ApptDate" for a range.
+        /// </summary>
+        private static bool Test(JObject record, string field, JToken value)
+        {
+            if (field.StartsWith(">=") || field.StartsWith("<="))
+            {
+                var have = Get(record, field.Substring(2));
+                if (have == null || have.Type == JTokenType.Null) return false;
+                int order = Compare(have, value);
+                return field[0] == '>' ? order >= 0 : order <= 0;
+            }
+            return Same(Get(record, field), value);
+        }
+
+        private static JToken Get(JObject record, string field)
+        {
+            return field == null ? null : record.GetValue(field, StringComparison.OrdinalIgnoreCase);
+        }
+
+        /// <summary>
+        /// With a join, a record (e.g. a user's access to a facility) answers as the joined record
+        /// (the facility) overlaid with its own fields.
+        /// </summary>
+        private JObject Join(Route route, JObject record)
+        {
+            if (route.Join == null) return record;
+            var joined = Collection(route.Join.Collection).FirstOrDefault(j => Same(Get(j, route.Join.To), Get(record, route.Join.Key)));
+            if (joined == null) return record;
+            var result = (JObject)joined.DeepClone();
+            foreach (var prop in record.Properties())
+            {
+                result[prop.Name] = prop.Value.DeepClone();
+            }
+            return result;
+        }
+
+        private static bool IsDefault(JToken value)
+        {
+            if (value == null) return true;
+            switch (value.Type)
+            {
+                case JTokenType.Null:
+                case JTokenType.Undefined:
+                    return true;
+                case JTokenType.String:
+                    return ((string)value).Length == 0;
+                case JTokenType.Integer:
+                case JTokenType.Float:
+                    return (double)value == 0;
+                case JTokenType.Boolean:
+                    return !(bool)value;
+                case JTokenType.Date:
+                    return (DateTime)value == DateTime.MinValue;
+                case JTokenType.Array:
+                case JTokenType.Object:
+                    return true;
+            }
+            return false;
+        }
+
+        private static bool Same(JToken a, JToken b)
+        {
+            if (a == null || b == null) return a == b;
+            if ((a.Type == JTokenType.Date || b.Type == JTokenType.Date) && AsDate(a) != null && AsDate(b) != null)
+            {
+                return AsDate(a) == AsDate(b);
+            }
+            return string.Equals(a.ToString(), b.ToString(), StringComparison.OrdinalIgnoreCase);
+        }
+
+        /// <summary>
+        /// Orders two values as dates where both read as dates, else as numbers, else as text.
+        /// </summary>
+        private static int Compare(JToken a, JToken b)
+        {
+            if (AsDate(a) is DateTime x && AsDate(b) is DateTime y) return x.CompareTo(y);
+            if (double.TryParse(a.ToString(), NumberStyles.Float, CultureInfo.InvariantCulture, out double m)
+                && double.TryParse(b.ToString(), NumberStyles.Float, CultureInfo.InvariantCulture, out double n)) return m.CompareTo(n);
+            return string.Compare(a.ToString(), b.ToString(), StringComparison.OrdinalIgnoreCase);
+        }
+
+        private static DateTime? AsDate(JToken value)
+        {
+            if (value == null) return null;
+            if (value.Type == JTokenType.Date) return (DateTime)value;
+            if (value.Type == JTokenType.String && ((string)value).IndexOfAny(new[] { '/', '-' }) > 0
+                && DateTime.TryParse((string)value, CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime d)) return d;
+            return null;
+        }
+
+        private static bool Same(JToken a, string b)
+        {
+            return Same(a, (JToken)b);
+        }
+    }
+
+    /// <summary>
+    /// One entry of data/routes.json.
+    /// </summary>
+    public class Route
+    {
+        public string Collection { get; set; }
+        public string Action { get; set; } = "list";
+        public List<string> Keys { get; set; } = new List<string>();
+        public Dictionary<string, string> Map { get; set; } = new Dictionary<string, string>();
+        public List<string> Match { get; set; }
+        public List<string> Fields { get; set; } = new List<string>();
+        public string TextField { get; set; }
+        public string Field { get; set; }
+        public string ValueField { get; set; } = "Value";
+        public JToken Default { get; set; }
+        public string Answer { get; set; }
+        public string Wrap { get; set; }
+        public string Sort { get; set; }
+        public string IdField { get; set; } = "ID";
+        public Dictionary<string, JToken> Defaults { get; set; } = new Dictionary<string, JToken>();
+        public List<string> Clear { get; set; } = new List<string>();
+        public List<string> Set { get; set; }
+        public string SetCode { get; set; }
+        public bool Anonymous { get; set; }
+        public List<string> Flatten { get; set; } = new List<string>();
+        public List<string> IdCopy { get; set; } = new List<string>();
+        public string DbField { get; set; }
+        public JoinSpec Join { get; set; }
+    }
+
+    /// <summary>
+    /// Joins a record's Key field to the To field of the other collection's records.
+    /// </summary>
+    public class JoinSpec
+    {
+        public string Collection { get; set; }
+        public string Key { get; set; }
+        public string To { get; set; } = "ID";
+    }
+}

@@ -1,0 +1,215 @@
+// Stand-in for the control suite's printing (Infragistics.Win.Printing and the grid's print
+// document), which no registry serves: a PrintDocument with page header and footer texts, and
+// the grid's document that prints the grid's shown rows as a table, scaled to the page width
+// when FitWidthToPages is 1. The preview dialog is the Windows Forms print preview.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.Linq;
+using System.Windows.Forms;
+using Infragistics.Win;
+using Infragistics.Win.UltraWinGrid;
+
+namespace Infragistics.Win.Printing
+{
+    /// <summary>A header or footer band of a printed page: three texts and an appearance.</summary>
+    public class PageSection
+    {
+        private Appearance appearance;
+        public string TextLeft { get; set; } = "";
+        public string TextCenter { get; set; } = "";
+        public string TextRight { get; set; } = "";
+        public int Height { get; set; }
+        public Appearance Appearance { get { return appearance ?? (appearance = new Appearance()); } set { appearance = value; } }
+        public Padding Margins { get; set; }
+
+        internal bool IsEmpty { get { return string.IsNullOrEmpty(TextLeft) && string.IsNullOrEmpty(TextCenter) && string.IsNullOrEmpty(TextRight); } }
+
+        internal string Expand(string text, int page) { return (text ?? "").Replace("[Page #]", page.ToString()).Replace("<#>", page.ToString()).Replace("[Date Printed]", DateTime.Now.ToShortDateString()); }
+
+        /// <summary>Draws the three texts in <paramref name="bounds"/>; returns the height used.</summary>
+        internal int Draw(Graphics g, Rectangle bounds, Font baseFont, int page)
+        {
+            if (IsEmpty) return 0;
+            using (var font = appearance != null && appearance.HasFontData ? appearance.FontData.CreateFont(baseFont) : (Font)baseFont.Clone())
+            {
+                int h = Math.Max(Height, (int)Math.Ceiling(font.GetHeight(g)) + 4);
+                var r = new Rectangle(bounds.X, bounds.Y, bounds.Width, h);
+                TextRenderer.DrawText(g, Expand(TextLeft, page), font, r, Color.Black, TextFormatFlags.Left | TextFormatFlags.VerticalCenter);
+                TextRenderer.DrawText(g, Expand(TextCenter, page), font, r, Color.Black, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+                TextRenderer.DrawText(g, Expand(TextRight, page), font, r, Color.Black, TextFormatFlags.Right | TextFormatFlags.VerticalCenter);
+                return h;
+            }
+        }
+    }
+
+    public class PageArea
+    {
+        private Appearance appearance;
+        public Appearance Appearance { get { return appearance ?? (appearance = new Appearance()); } set { appearance = value; } }
+        public Padding Margins { get; set; }
+        public Padding Padding { get; set; }
+    }
+
+    /// <summary>A print document with page header and footer texts; the grid's print document is one.</summary>
+    [DesignerCategory("Code")]
+    public abstract class PageSectionsPrintDocument : PrintDocument
+    {
+        private Appearance appearance;
+        protected PageSectionsPrintDocument() { }
+
+        public PageSection Header { get; } = new PageSection();
+        public PageSection Footer { get; } = new PageSection();
+        public PageArea Page { get; } = new PageArea();
+        public PageArea PageBody { get; } = new PageArea();
+        public Appearance Appearance { get { return appearance ?? (appearance = new Appearance()); } set { appearance = value; } }
+        public int FitWidthToPages { get; set; }
+        public int FitHeightToPages { get; set; }
+        public string Title { get; set; }
+        public int PageNumber { get; private set; }
+
+        protected override void OnBeginPrint(PrintEventArgs e) { PageNumber = 0; base.OnBeginPrint(e); }
+
+        protected override void OnPrintPage(PrintPageEventArgs e)
+        {
+            PageNumber++;
+            var font = appearance != null && appearance.HasFontData ? appearance.FontData.CreateFont(Control.DefaultFont) : Control.DefaultFont;
+            var area = e.MarginBounds;
+            int top = Header.Draw(e.Graphics, area, font, PageNumber);
+            int bottom = Footer.IsEmpty ? 0 : (int)Math.Ceiling(font.GetHeight(e.Graphics)) + 4;
+            if (bottom > 0) Footer.Draw(e.Graphics, new Rectangle(area.X, area.Bottom - bottom, area.Width, bottom), font, PageNumber);
+            var body = new Rectangle(area.X, area.Y + top + (top > 0 ? 6 : 0), area.Width, area.Height - top - bottom - (top > 0 ? 6 : 0) - (bottom > 0 ? 4 : 0));
+            e.HasMorePages = PrintBody(e, body, font);
+            base.OnPrintPage(e);
+        }
+
+        /// <summary>Prints the page body; returns whether more pages follow.</summary>
+        protected virtual bool PrintBody(PrintPageEventArgs e, Rectangle body, Font font) { return false; }
+    }
+
+    public enum PreviewMouseAction { Default, Hand, DynamicZoom, ZoomIn, ZoomOut, ZoomInOut, Snapshot, ScrollAndZoom }
+    public enum ViewBoxDisplayStyle { Default, AlwaysShow, Hidden }
+    public enum ViewBoxDragMode { Default, None, ScrollsPreviewArea }
+    public enum PageNumberDisplayStyle { Default, None, Cached, All }
+
+    public class PreviewSettings
+    {
+        public Infragistics.Win.UltraWinScrollBar.ScrollMode ScrollMode { get; set; }
+        public Infragistics.Win.UltraWinScrollBar.ScrollTipStyle ScrollTipStyle { get; set; }
+        public PageNumberDisplayStyle PageNumberDisplayStyle { get; set; }
+        public UIElementBorderStyle BorderStyle { get; set; }
+        public double Zoom { get; set; } = 1;
+    }
+
+    /// <summary>The print preview window (the Windows Forms one) with the settings the code sets.</summary>
+    [DesignerCategory("Code")]
+    public class UltraPrintPreviewDialog : PrintPreviewDialog
+    {
+        private Appearance a1, a2, a3;
+        public UltraPrintPreviewDialog() { }
+        public UltraPrintPreviewDialog(IContainer container) : this() { container?.Add(this); }
+        public bool AutoGeneratePreview { get; set; } = true;
+        public bool DisplayPreviewStatus { get; set; }
+        public bool DisplayPrintStatus { get; set; }
+        public int MaximumPreviewPages { get; set; }
+        public PreviewMouseAction PreviewMouseAction { get; set; }
+        public bool StatusBarVisible { get; set; }
+        public bool ThumbnailAreaVisible { get; set; }
+        public new bool UseAntiAlias { get { return base.UseAntiAlias; } set { base.UseAntiAlias = value; } }
+        public bool PrintDialogButtonVisible { get; set; }
+        public ViewBoxDisplayStyle ThumbnailViewBoxDisplayStyle { get; set; }
+        public ViewBoxDragMode ThumbnailViewBoxDragMode { get; set; }
+        public PreviewSettings PreviewSettings { get; } = new PreviewSettings();
+        public PreviewSettings ThumbnailSettings { get; } = new PreviewSettings();
+        public Appearance ThumbnailCurrentPreviewPageAppearance { get { return a1 ?? (a1 = new Appearance()); } set { a1 = value; } }
+        public Appearance ThumbnailCurrentPreviewPageNumberAppearance { get { return a2 ?? (a2 = new Appearance()); } set { a2 = value; } }
+        public Appearance ThumbnailViewBoxAppearance { get { return a3 ?? (a3 = new Appearance()); } set { a3 = value; } }
+        public string Style { get; set; }
+    }
+}
+
+namespace Infragistics.Win.UltraWinGrid
+{
+    /// <summary>Prints a grid's shown top-band rows as a table of its shown columns.</summary>
+    [DesignerCategory("Code")]
+    public class UltraGridPrintDocument : Infragistics.Win.Printing.PageSectionsPrintDocument
+    {
+        private int nextRow;
+        private List<UltraGridRow> rows;
+        private List<UltraGridColumn> cols;
+
+        public UltraGridPrintDocument() { }
+        public UltraGridPrintDocument(IContainer container) : this() { container?.Add(this); }
+
+        public UltraGrid Grid { get; set; }
+
+        protected override void OnBeginPrint(PrintEventArgs e)
+        {
+            base.OnBeginPrint(e);
+            nextRow = 0;
+            rows = new List<UltraGridRow>();
+            cols = new List<UltraGridColumn>();
+            if (Grid == null || Grid.DisplayLayout.Bands.Count == 0) return;
+            var band = Grid.DisplayLayout.Bands[0];
+            cols = band.Columns.Where(c => !c.Hidden && !c.IsChaptered).OrderBy(c => c.Header.VisiblePosition).ToList();
+            Collect(Grid.Rows);
+        }
+
+        private void Collect(RowsCollection coll)
+        {
+            foreach (UltraGridRow r in coll)
+            {
+                if (r.IsFilteredOut || r.Hidden) continue;
+                rows.Add(r);
+                if (r.IsGroupByRow) Collect(((UltraGridGroupByRow)r).Rows);
+            }
+        }
+
+        protected override bool PrintBody(PrintPageEventArgs e, Rectangle body, Font font)
+        {
+            if (Grid == null || cols.Count == 0) return false;
+            var g = e.Graphics;
+            int total = cols.Sum(c => c.Width);
+            float scale = FitWidthToPages > 0 && total > body.Width ? body.Width / (float)total : 1f;
+            using (var f = new Font(Grid.Font.FontFamily, Math.Max(5f, Grid.Font.SizeInPoints * scale)))
+            using (var bold = new Font(f, FontStyle.Bold))
+            {
+                int h = (int)Math.Ceiling(f.GetHeight(g)) + 4;
+                int y = body.Y, x = body.X;
+                foreach (var c in cols)
+                {
+                    int w = (int)(c.Width * scale);
+                    var r = new Rectangle(x, y, w, h);
+                    g.DrawRectangle(Pens.Gray, r);
+                    TextRenderer.DrawText(g, c.Header.Caption ?? c.Key, bold, r, Color.Black, TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+                    x += w;
+                }
+                y += h;
+                while (nextRow < rows.Count && y + h <= body.Bottom)
+                {
+                    var row = rows[nextRow++];
+                    x = body.X;
+                    if (row.IsGroupByRow)
+                    {
+                        TextRenderer.DrawText(g, row.Description, bold, new Rectangle(x, y, body.Width, h), Color.Black, TextFormatFlags.Left | TextFormatFlags.VerticalCenter);
+                    }
+                    else
+                        foreach (var c in cols)
+                        {
+                            int w = (int)(c.Width * scale);
+                            var r = new Rectangle(x, y, w, h);
+                            g.DrawRectangle(Pens.LightGray, r);
+                            var flags = TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis |
+                                (c.HasCellAppearance && c.CellAppearance.TextHAlign == HAlign.Right ? TextFormatFlags.Right : c.HasCellAppearance && c.CellAppearance.TextHAlign == HAlign.Center ? TextFormatFlags.HorizontalCenter : TextFormatFlags.Left);
+                            TextRenderer.DrawText(g, row.Cells[c].Text, f, r, Color.Black, flags);
+                            x += w;
+                        }
+                    y += h;
+                }
+            }
+            return nextRow < rows.Count;
+        }
+    }
+}

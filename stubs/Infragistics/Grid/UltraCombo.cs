@@ -1,0 +1,349 @@
+// Stand-in for the control suite's grid combo (Infragistics.Win.UltraWinGrid.UltraCombo), which no
+// registry serves: a drop-down over a bound list. It binds like the grid (bands, columns, rows,
+// InitializeLayout/InitializeRow), shows each row's DisplayMember text in a ComboBox, and gives
+// Value (the selected row's ValueMember), SelectedRow, ValueChanged and RowSelected. With
+// CheckedListSettings.CheckStateMember set, it shows a check list and its Value is the checked values.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using Infragistics.Win;
+using Infragistics.Win.UltraWinEditors;
+
+namespace Infragistics.Win.UltraWinGrid
+{
+    public class RowSelectedEventArgs : EventArgs
+    {
+        public RowSelectedEventArgs(UltraGridRow row) { Row = row; }
+        public UltraGridRow Row { get; }
+    }
+    public delegate void RowSelectedEventHandler(object sender, RowSelectedEventArgs e);
+
+    public class UltraCombo : UltraGridBase
+    {
+        private readonly ComboBox box;
+        private readonly CheckedListBox checks;
+        private ToolStripDropDown checkDrop;
+        private UltraGridRow selectedRow;
+        private object lastValue;
+        private bool filling;
+        private Appearance appearance;
+        private List<UltraGridRow> itemRows = new List<UltraGridRow>();
+        private UltraComboStyle dropDownStyle = UltraComboStyle.DropDown;
+
+        private sealed class Item
+        {
+            public UltraGridRow Row; public string Text;
+            public override string ToString() { return Text; }
+        }
+
+        public UltraCombo()
+        {
+            box = new ComboBox { Dock = DockStyle.Fill, DropDownStyle = ComboBoxStyle.DropDown, IntegralHeight = false, MaxDropDownItems = 12 };
+            box.SelectedIndexChanged += Box_SelectedIndexChanged;
+            box.TextChanged += (s, e) => { if (!filling) { OnTextChanged(e); if (dropDownStyle == UltraComboStyle.DropDown && box.SelectedIndex < 0) MatchText(); } };
+            box.DropDown += (s, e) => { BeforeDropDown?.Invoke(this, new CancelEventArgs()); AfterDropDown?.Invoke(this, EventArgs.Empty); };
+            box.DropDownClosed += (s, e) => AfterCloseUp?.Invoke(this, EventArgs.Empty);
+            box.KeyDown += (s, e) => OnKeyDown(e);
+            box.KeyUp += (s, e) => OnKeyUp(e);
+            box.KeyPress += (s, e) => OnKeyPress(e);
+            box.MouseUp += (s, e) => OnMouseUp(e);
+            box.MouseDown += (s, e) => OnMouseDown(e);
+            box.Click += (s, e) => OnClick(e);
+            checks = new CheckedListBox { CheckOnClick = true, BorderStyle = System.Windows.Forms.BorderStyle.None, IntegralHeight = false };
+            checks.ItemCheck += Checks_ItemCheck;
+            Controls.Add(box);
+            Size = new Size(150, box.PreferredHeight);
+        }
+
+        public event EventHandler ValueChanged;
+        public event RowSelectedEventHandler RowSelected;
+        public event CancelEventHandler BeforeDropDown;
+        public event EventHandler AfterDropDown;
+        public event EventHandler AfterCloseUp;
+        public event EditorButtonEventHandler EditorButtonClick;
+
+        public string DisplayMember { get; set; } = string.Empty;
+        public string ValueMember { get; set; } = string.Empty;
+        public bool LimitToList { get; set; }
+        public bool ReadOnly { get { return !box.Enabled; } set { box.Enabled = !value; } }
+        public int MaxLength { get { return box.MaxLength; } set { box.MaxLength = value; } }
+        public int DropDownWidth { get { return box.DropDownWidth; } set { if (value > 0) box.DropDownWidth = value; } }
+        public int MaxDropDownItems { get { return box.MaxDropDownItems; } set { box.MaxDropDownItems = Math.Max(1, value); } }
+        public CharacterCasing CharacterCasing { get; set; }
+        public Infragistics.Win.AutoCompleteMode AutoCompleteMode { get; set; }
+        public AutoSuggestFilterMode AutoSuggestFilterMode { get; set; }
+        public ButtonDisplayStyle DropDownButtonDisplayStyle { get; set; }
+        public CheckedListSettings CheckedListSettings { get; } = new CheckedListSettings();
+        public EditorButtonsCollection ButtonsRight { get; } = new EditorButtonsCollection();
+        public EditorButtonsCollection ButtonsLeft { get; } = new EditorButtonsCollection();
+        public bool IsDroppedDown { get { return box.DroppedDown; } }
+        public bool AlwaysInEditMode { get; set; }
+        public string NullText { get; set; }
+
+        public Appearance Appearance
+        {
+            get { return appearance ?? (appearance = new Appearance()); }
+            set { appearance = value; if (value != null) { if (!value.BackColor.IsEmpty) box.BackColor = value.BackColor; if (!value.ForeColor.IsEmpty) box.ForeColor = value.ForeColor; } }
+        }
+
+        public UltraComboStyle DropDownStyle
+        {
+            get { return dropDownStyle; }
+            set { dropDownStyle = value; box.DropDownStyle = value == UltraComboStyle.DropDownList ? ComboBoxStyle.DropDownList : ComboBoxStyle.DropDown; }
+        }
+
+        private bool IsCheckList { get { return !string.IsNullOrEmpty(CheckedListSettings.CheckStateMember); } }
+
+        public override string Text
+        {
+            get { return box.Text; }
+            set { if (value == null) value = ""; var row = FindRowByText(value); if (row != null) SelectedRow = row; else { SelectRowQuiet(null); box.Text = value; RaiseValueChangedIfNeeded(); } }
+        }
+
+        public string DisplayText { get { return box.Text; } }
+
+        public bool IsItemInList() { return selectedRow != null || FindRowByText(box.Text) != null; }
+        public bool IsItemInList(string text) { return FindRowByText(text) != null; }
+
+        private UltraGridColumn Col(string key)
+        {
+            if (DisplayLayout.Bands.Count == 0) return null;
+            var cols = DisplayLayout.Bands[0].Columns;
+            if (!string.IsNullOrEmpty(key)) return cols.Find(key);
+            return cols.FirstOrDefault(c => !c.IsChaptered);
+        }
+
+        private string DisplayOf(UltraGridRow row)
+        {
+            var c = Col(DisplayMember) ?? Col(ValueMember);
+            return c == null ? row.ListObject?.ToString() ?? "" : row.Cells[c].Text;
+        }
+
+        private object ValueOf(UltraGridRow row)
+        {
+            var c = Col(ValueMember) ?? Col(DisplayMember);
+            return c == null ? row.ListObject : row.Cells[c].Value;
+        }
+
+        private UltraGridRow FindRowByText(string text)
+        {
+            return itemRows.FirstOrDefault(r => string.Equals(DisplayOf(r), text, StringComparison.CurrentCultureIgnoreCase));
+        }
+
+        private UltraGridRow FindRowByValue(object value)
+        {
+            foreach (var r in itemRows)
+            {
+                var v = ValueOf(r);
+                if (Equals(v, value) || (v != null && value != null && !(v is DBNull) && RowComparer.CompareValues(v, value) == 0 && v.ToString() == value.ToString()))
+                    return r;
+            }
+            foreach (var r in itemRows) { var v = ValueOf(r); if (v != null && value != null && v.ToString() == value.ToString()) return r; }
+            return null;
+        }
+
+        protected override void SyncView()
+        {
+            object keep = Value;
+            filling = true;
+            try
+            {
+                itemRows = Rows.GetFilteredInNonGroupByRows().Where(r => !r.Hidden).ToList();
+                box.BeginUpdate();
+                box.Items.Clear();
+                foreach (var r in itemRows) box.Items.Add(new Item { Row = r, Text = DisplayOf(r) });
+                box.EndUpdate();
+                if (IsCheckList) FillChecks();
+                if (selectedRow != null && itemRows.Contains(selectedRow)) box.SelectedIndex = itemRows.IndexOf(selectedRow);
+                else if (keep != null && !(keep is DBNull) && !IsCheckList) { var r = FindRowByValue(keep); selectedRow = r; box.SelectedIndex = r == null ? -1 : itemRows.IndexOf(r); }
+                else if (IsCheckList) box.Text = CheckedText();
+            }
+            finally { filling = false; }
+        }
+
+        protected override void OnDataBound()
+        {
+            selectedRow = null;
+            base.OnDataBound();
+            if (!IsHandleCreated) SyncView();
+        }
+
+        private void Box_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (filling) return;
+            var item = box.SelectedItem as Item;
+            SetSelectedRow(item?.Row);
+        }
+
+        private void MatchText()
+        {
+            var row = FindRowByText(box.Text);
+            if (row != selectedRow) { selectedRow = row; if (row != null) RowSelected?.Invoke(this, new RowSelectedEventArgs(row)); }
+            RaiseValueChangedIfNeeded();
+        }
+
+        private void SelectRowQuiet(UltraGridRow row)
+        {
+            filling = true;
+            try { selectedRow = row; box.SelectedIndex = row == null ? -1 : itemRows.IndexOf(row); }
+            finally { filling = false; }
+        }
+
+        private void SetSelectedRow(UltraGridRow row)
+        {
+            if (row == selectedRow && box.SelectedIndex == (row == null ? -1 : itemRows.IndexOf(row))) { return; }
+            SelectRowQuiet(row);
+            if (row != null) SetActiveRow(row, false);
+            RowSelected?.Invoke(this, new RowSelectedEventArgs(row));
+            RaiseValueChangedIfNeeded();
+        }
+
+        private void RaiseValueChangedIfNeeded()
+        {
+            var v = Value;
+            bool same = Equals(v, lastValue) || (v is IList && lastValue is IList && ((IList)v).Cast<object>().SequenceEqual(((IList)lastValue).Cast<object>()));
+            if (same) return;
+            lastValue = v;
+            OnValueChanged(EventArgs.Empty);
+        }
+
+        protected virtual void OnValueChanged(EventArgs e) { ValueChanged?.Invoke(this, e); }
+
+        public UltraGridRow SelectedRow
+        {
+            get { return selectedRow; }
+            set { if (value != null && itemRows.Count == 0) SyncView(); SetSelectedRow(value); }
+        }
+
+        /// <summary>The selected row's ValueMember value; the checked values in a check list; the text when no row matches.</summary>
+        public object Value
+        {
+            get
+            {
+                if (IsCheckList) return CheckedValues();
+                if (selectedRow != null) return ValueOf(selectedRow);
+                if (dropDownStyle == UltraComboStyle.DropDown && !string.IsNullOrEmpty(box.Text) && !LimitToList) return box.Text;
+                return null;
+            }
+            set
+            {
+                if (itemRows.Count == 0 && Rows.Count > 0) SyncView();
+                if (IsCheckList) { SetChecked(value as IEnumerable); RaiseValueChangedIfNeeded(); return; }
+                if (value == null || value is DBNull) { SelectRowQuiet(null); filling = true; box.Text = ""; filling = false; RaiseValueChangedIfNeeded(); return; }
+                var row = FindRowByValue(value);
+                if (row != null) { SetSelectedRow(row); return; }
+                SelectRowQuiet(null);
+                filling = true;
+                try { box.Text = dropDownStyle == UltraComboStyle.DropDown ? value.ToString() : ""; }
+                finally { filling = false; }
+                RaiseValueChangedIfNeeded();
+            }
+        }
+
+        public void SetValue(object value) { Value = value; }
+
+        // ---- check list ----
+
+        private UltraGridColumn CheckCol { get { return Col(CheckedListSettings.CheckStateMember); } }
+
+        private void FillChecks()
+        {
+            checks.Items.Clear();
+            var cc = CheckCol;
+            foreach (var r in itemRows) checks.Items.Add(new Item { Row = r, Text = DisplayOf(r) }, cc != null && UltraGridCell.ToBool(r.Cells[cc].Value));
+            if (checkDrop == null)
+            {
+                var host = new ToolStripControlHost(checks) { AutoSize = false, Margin = Padding.Empty, Padding = Padding.Empty };
+                checkDrop = new ToolStripDropDown { Padding = Padding.Empty };
+                checkDrop.Items.Add(host);
+                checkDrop.Closed += (s, e) => { filling = true; box.Text = CheckedText(); filling = false; AfterCloseUp?.Invoke(this, EventArgs.Empty); };
+                box.DropDownStyle = ComboBoxStyle.DropDownList;
+                box.DropDownHeight = 1;
+                box.DropDown += (s, e) =>
+                {
+                    checks.Size = new Size(Math.Max(Width, DropDownWidth), Math.Min(300, Math.Max(40, itemRows.Count * checks.ItemHeight + 6)));
+                    ((ToolStripControlHost)checkDrop.Items[0]).Size = checks.Size;
+                    BeginInvoke(new MethodInvoker(() => { box.DroppedDown = false; checkDrop.Show(this, 0, Height); }));
+                };
+            }
+        }
+
+        private void Checks_ItemCheck(object sender, ItemCheckEventArgs e)
+        {
+            if (filling) return;
+            var item = checks.Items[e.Index] as Item;
+            var cc = CheckCol;
+            if (item == null || cc == null) return;
+            item.Row.Cells[cc].Value = e.NewValue == CheckState.Checked;
+            BeginInvoke(new MethodInvoker(() => { filling = true; box.Text = CheckedText(); filling = false; RaiseValueChangedIfNeeded(); }));
+        }
+
+        private List<object> CheckedValues()
+        {
+            var cc = CheckCol;
+            return cc == null ? new List<object>() : Rows.GetAllNonGroupByRows().Where(r => UltraGridCell.ToBool(r.Cells[cc].Value)).Select(ValueOf).ToList();
+        }
+
+        private string CheckedText()
+        {
+            var cc = CheckCol;
+            if (cc == null) return "";
+            return string.Join(CheckedListSettings.ListSeparator ?? ", ", Rows.GetAllNonGroupByRows().Where(r => UltraGridCell.ToBool(r.Cells[cc].Value)).Select(DisplayOf));
+        }
+
+        private void SetChecked(IEnumerable values)
+        {
+            var cc = CheckCol;
+            if (cc == null) return;
+            var wanted = values == null ? new List<object>() : values.Cast<object>().ToList();
+            foreach (var r in Rows.GetAllNonGroupByRows())
+            {
+                var v = ValueOf(r);
+                bool on = wanted.Any(w => Equals(w, v) || (w != null && v != null && w.ToString() == v.ToString()));
+                if (UltraGridCell.ToBool(r.Cells[cc].Value) != on) r.Cells[cc].Value = on;
+            }
+            SyncView();
+        }
+
+        public void PerformAction(UltraComboAction action)
+        {
+            if (action == UltraComboAction.Dropdown) box.DroppedDown = true;
+            else if (action == UltraComboAction.CloseDropdown) box.DroppedDown = false;
+        }
+
+        public void SelectAll() { box.SelectAll(); }
+
+        public int SelectionStart { get { return box.SelectionStart; } set { box.SelectionStart = value; } }
+        public int SelectionLength { get { return box.SelectionLength; } set { box.SelectionLength = value; } }
+        public string SelectedText { get { return box.SelectedText; } set { box.SelectedText = value; } }
+
+        public bool DroppedDown { get { return box.DroppedDown; } set { box.DroppedDown = value; } }
+
+        protected override void OnFontChanged(EventArgs e) { base.OnFontChanged(e); box.Font = Font; }
+
+        protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
+        {
+            base.SetBoundsCore(x, y, width, box != null ? Math.Max(height, box.PreferredHeight) : height, specified);
+        }
+
+        protected override void OnEnabledChanged(EventArgs e) { base.OnEnabledChanged(e); box.Enabled = Enabled; }
+
+        protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); box.Focus(); }
+    }
+
+    public enum UltraComboAction { Dropdown, CloseDropdown, ToggleDropdown }
+
+    /// <summary>A list a grid column picks its values from; like the combo, but shown only in a cell.</summary>
+    public class UltraDropDown : UltraGridBase
+    {
+        public string DisplayMember { get; set; } = string.Empty;
+        public string ValueMember { get; set; } = string.Empty;
+        public UltraGridRow SelectedRow { get; set; }
+        public event RowSelectedEventHandler RowSelected;
+        public UltraDropDown() { Visible = false; }
+    }
+}

@@ -1,0 +1,785 @@
+// Stand-in for the control suite's grid (Infragistics.Win.UltraWinGrid), which no registry serves:
+// the grid control. It shows the top band's rows in a DataGridView (virtual mode: cells read and
+// write the grid's own cells), applies the layout's captions, widths, order, styles and
+// appearances that Windows Forms has, and turns the view's clicks, edits and moves into the grid
+// events the screens handle.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using Infragistics.Win;
+
+namespace Infragistics.Win.UltraWinGrid
+{
+    public class UltraGrid : UltraGridBase
+    {
+        private readonly GridView view;
+        private List<UltraGridColumn> shownCols = new List<UltraGridColumn>();
+        private List<UltraGridRow> shownRows = new List<UltraGridRow>();
+        private string colSignature;
+        private bool syncing;
+        private TextBox editBox;
+
+        private sealed class GridView : DataGridView
+        {
+            public GridView() { DoubleBuffered = true; }
+        }
+
+        public UltraGrid()
+        {
+            view = new GridView
+            {
+                Dock = DockStyle.Fill,
+                VirtualMode = true,
+                AllowUserToAddRows = false,
+                AllowUserToDeleteRows = false,
+                AllowUserToResizeRows = false,
+                RowHeadersWidth = 24,
+                BackgroundColor = SystemColors.Window,
+                BorderStyle = System.Windows.Forms.BorderStyle.None,
+                SelectionMode = DataGridViewSelectionMode.FullRowSelect,
+                EditMode = DataGridViewEditMode.EditOnEnter,
+                ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize,
+            };
+            view.CellValueNeeded += View_CellValueNeeded;
+            view.CellValuePushed += View_CellValuePushed;
+            view.CellFormatting += View_CellFormatting;
+            view.CellBeginEdit += View_CellBeginEdit;
+            view.CellEndEdit += View_CellEndEdit;
+            view.CurrentCellChanged += View_CurrentCellChanged;
+            view.SelectionChanged += View_SelectionChanged;
+            view.CellDoubleClick += View_CellDoubleClick;
+            view.CellClick += View_CellClick;
+            view.CellContentClick += View_CellContentClick;
+            view.CurrentCellDirtyStateChanged += View_CurrentCellDirtyStateChanged;
+            view.EditingControlShowing += View_EditingControlShowing;
+            view.ColumnHeaderMouseClick += View_ColumnHeaderMouseClick;
+            view.ColumnWidthChanged += View_ColumnWidthChanged;
+            view.DataError += (s, e) => { e.ThrowException = false; RaiseCellDataError(); };
+            view.KeyDown += (s, e) => OnKeyDown(e);
+            view.KeyUp += (s, e) => OnKeyUp(e);
+            view.KeyPress += (s, e) => OnKeyPress(e);
+            view.MouseDown += (s, e) => { dragStart = e.Location; OnMouseDown(Shift(e)); };
+            view.MouseMove += (s, e) =>
+            {
+                if (e.Button != MouseButtons.Left || SelectionDrag == null || Selected.Rows.Count == 0) return;
+                var size = SystemInformation.DragSize;
+                if (Math.Abs(e.X - dragStart.X) < size.Width && Math.Abs(e.Y - dragStart.Y) < size.Height) return;
+                dragStart = new Point(-10000, -10000);
+                SelectionDrag(this, new CancelEventArgs());
+            };
+            view.MouseUp += (s, e) => OnMouseUp(Shift(e));
+            view.MouseClick += (s, e) => OnMouseClick(Shift(e));
+            view.MouseMove += (s, e) => OnMouseMove(Shift(e));
+            view.MouseDoubleClick += (s, e) => OnMouseDoubleClick(Shift(e));
+            view.Click += (s, e) => OnClick(e);
+            view.DoubleClick += (s, e) => OnDoubleClick(e);
+            view.MouseEnter += (s, e) => OnMouseEnter(e);
+            view.MouseLeave += (s, e) => OnMouseLeave(e);
+            view.DragDrop += (s, e) => OnDragDrop(e);
+            view.DragOver += (s, e) => OnDragOver(e);
+            view.DragEnter += (s, e) => OnDragEnter(e);
+            Controls.Add(view);
+            Size = new Size(300, 200);
+        }
+
+        private MouseEventArgs Shift(MouseEventArgs e)
+        {
+            return new MouseEventArgs(e.Button, e.Clicks, e.X + view.Left, e.Y + view.Top, e.Delta);
+        }
+
+        public override bool AllowDrop { get { return base.AllowDrop; } set { base.AllowDrop = value; view.AllowDrop = value; } }
+
+        public override ContextMenuStrip ContextMenuStrip { get { return base.ContextMenuStrip; } set { base.ContextMenuStrip = value; view.ContextMenuStrip = value; } }
+
+        public UltraGridPrintDocument PrintDocument { get; set; }
+
+        /// <summary>The code's draw filter; the view draws with Windows Forms, so it is kept only.</summary>
+        public object DrawFilter { get; set; }
+        public object CreationFilter { get; set; }
+        public GridKeyActionMappings KeyActionMappings { get; } = new GridKeyActionMappings();
+        public RowScrollRegion ActiveRowScrollRegion { get { return rowRegion ?? (rowRegion = new RowScrollRegion(this)); } }
+        public ColScrollRegion ActiveColScrollRegion { get { return colRegion ?? (colRegion = new ColScrollRegion(this)); } }
+        private RowScrollRegion rowRegion;
+        private ColScrollRegion colRegion;
+        public event CancelEventHandler SelectionDrag;
+
+        internal DataGridView View { get { return view; } }
+        internal int ShownIndexOf(UltraGridRow row) { return shownRows.IndexOf(row); }
+        internal UltraGridRow ShownRow(int index) { return RowAt(index); }
+        internal int ShownRowCount { get { return shownRows.Count; } }
+
+        internal override Rectangle CellBounds(UltraGridCell cell)
+        {
+            int r = shownRows.IndexOf(cell.Row), c = shownCols.IndexOf(cell.Column);
+            if (!IsHandleCreated || r < 0 || c < 0 || r >= view.RowCount || c >= view.ColumnCount) return new Rectangle(0, 0, cell.Column.Width, view.RowTemplate.Height);
+            var rect = view.GetCellDisplayRectangle(c, r, false);
+            if (rect.Width == 0) rect = new Rectangle(0, 0, view.Columns[c].Width, view.Rows[r].Height);
+            return Offset(rect);
+        }
+
+        internal override void SelectAllInCell(UltraGridCell cell)
+        {
+            if (editBox != null && IsCellInEditMode(cell)) editBox.SelectAll();
+        }
+
+        private Point dragStart;
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            base.OnKeyDown(e);
+            if (e.Handled) return;
+            var state = ActiveCell != null ? UltraGridState.Cell : UltraGridState.Row;
+            if (IsInEditMode) state |= UltraGridState.InEdit;
+            foreach (var m in KeyActionMappings)
+            {
+                if (m.KeyCode != e.KeyCode) continue;
+                if ((m.StateDisallowed & state) != 0 || (m.StateRequired & state) != m.StateRequired) continue;
+                PerformAction(m.ActionCode);
+                e.Handled = true;
+                break;
+            }
+        }
+
+        public event DoubleClickRowEventHandler DoubleClickRow;
+        public event DoubleClickCellEventHandler DoubleClickCell;
+        public event ClickCellEventHandler ClickCell;
+        public event CellEventHandler ClickCellButton;
+        public event CancelableCellEventHandler BeforeCellListDropDown;
+        public event CancelEventHandler BeforeEnterEditMode;
+        public event EventHandler AfterEnterEditMode;
+        public event Infragistics.Win.UltraWinGrid.BeforeExitEditModeEventHandler BeforeExitEditMode;
+        public event EventHandler AfterExitEditMode;
+        public event AfterColPosChangedEventHandler AfterColPosChanged;
+        public event InitializePrintEventHandler InitializePrint;
+        public event InitializePrintEventHandler InitializePrintPreview;
+        public event UIElementEventHandler MouseEnterElement;
+        public event UIElementEventHandler MouseLeaveElement;
+        public event EventHandler AfterCellListCloseUp;
+        public event CellEventHandler CellListSelect;
+
+        internal void RaiseInitializePrint(CancelablePrintEventArgs e) { InitializePrint?.Invoke(this, e); InitializePrintPreview?.Invoke(this, e); }
+
+        // ---- showing the model ----
+
+        private IEnumerable<UltraGridRow> Flatten(RowsCollection rows)
+        {
+            foreach (UltraGridRow r in rows)
+            {
+                if (r.IsFilteredOut || r.Hidden) continue;
+                yield return r;
+                if (r.IsGroupByRow && r.Expanded)
+                    foreach (var c in Flatten(((UltraGridGroupByRow)r).Rows)) yield return c;
+            }
+        }
+
+        protected override void SyncView()
+        {
+            if (syncing || DisplayLayout.Bands.Count == 0) return;
+            syncing = true;
+            try
+            {
+                var band = DisplayLayout.Bands[0];
+                var cols = band.Columns.Where(c => !c.Hidden && !c.IsChaptered).OrderBy(c => c.Header.VisiblePosition).ThenBy(c => c.Index).ToList();
+                string sig = string.Join("|", cols.Select(c => c.Key + ":" + c.Header.Caption + ":" + c.Style + ":" + (c.ValueList != null) + ":" + c.Width + ":" + c.Editable + ":" + c.DataType.Name + ":" + c.SortIndicator))
+                    + DisplayLayout.AutoFitStyle + band.ColHeadersVisible;
+                if (sig != colSignature)
+                {
+                    colSignature = sig;
+                    shownCols = cols;
+                    view.Columns.Clear();
+                    foreach (var c in cols) view.Columns.Add(MakeColumn(c));
+                    if (DisplayLayout.AutoFitStyle == AutoFitStyle.ResizeAllColumns)
+                        foreach (DataGridViewColumn dc in view.Columns) { dc.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill; dc.FillWeight = Math.Max(1, dc.Width); }
+                    else if (DisplayLayout.AutoFitStyle == AutoFitStyle.ExtendLastColumn && view.Columns.Count > 0)
+                        view.Columns[view.Columns.Count - 1].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+                }
+                ApplyLayoutAppearance(band);
+                shownRows = Flatten(Rows).ToList();
+                if (view.RowCount != shownRows.Count)
+                {
+                    view.RowCount = 0;
+                    view.RowCount = shownRows.Count;
+                }
+                ShowSelection();
+                ShowActiveRow();
+                view.Invalidate();
+            }
+            catch (InvalidOperationException) { }
+            finally { syncing = false; }
+        }
+
+        private DataGridViewColumn MakeColumn(UltraGridColumn c)
+        {
+            DataGridViewColumn dc;
+            var type = System.Nullable.GetUnderlyingType(c.DataType) ?? c.DataType;
+            if (c.Style == ColumnStyle.Button || c.Style == ColumnStyle.EditButton)
+                dc = new DataGridViewButtonColumn { FlatStyle = FlatStyle.Popup };
+            else if (c.Style == ColumnStyle.CheckBox || c.Style == ColumnStyle.TriStateCheckBox || (type == typeof(bool) && c.Style == ColumnStyle.Default && c.ValueList == null))
+                dc = new DataGridViewCheckBoxColumn { ThreeState = c.Style == ColumnStyle.TriStateCheckBox };
+            else if (c.ValueList != null && c.Editable)
+            {
+                var combo = new DataGridViewComboBoxColumn { DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing, FlatStyle = FlatStyle.Flat };
+                foreach (ValueListItem item in c.ValueList.ValueListItems) if (!combo.Items.Contains(item.DisplayText ?? "")) combo.Items.Add(item.DisplayText ?? "");
+                dc = combo;
+            }
+            else if (type == typeof(Image) || type == typeof(Bitmap) || type == typeof(byte[]))
+                dc = new DataGridViewImageColumn { ImageLayout = DataGridViewImageCellLayout.Zoom };
+            else dc = new DataGridViewTextBoxColumn();
+            dc.Name = c.Key;
+            dc.HeaderText = c.Header.Caption ?? c.Key;
+            dc.Width = Math.Max(c.Width, 5);
+            if (c.MinWidth > 2) dc.MinimumWidth = c.MinWidth;
+            dc.ReadOnly = !c.Editable;
+            dc.Tag = c;
+            dc.SortMode = DataGridViewColumnSortMode.Programmatic;
+            if (c.SortIndicator == SortIndicator.Ascending) dc.HeaderCell.SortGlyphDirection = SortOrder.Ascending;
+            else if (c.SortIndicator == SortIndicator.Descending) dc.HeaderCell.SortGlyphDirection = SortOrder.Descending;
+            if (c.HasCellAppearance) ApplyStyle(dc.DefaultCellStyle, c.CellAppearance);
+            if (c.Header.HasAppearance) ApplyStyle(dc.HeaderCell.Style, c.Header.Appearance);
+            if (c.Header.Fixed) dc.Frozen = true;
+            return dc;
+        }
+
+        private static DataGridViewContentAlignment Align(HAlign h, DataGridViewContentAlignment fallback)
+        {
+            switch (h)
+            {
+                case HAlign.Left: return DataGridViewContentAlignment.MiddleLeft;
+                case HAlign.Center: return DataGridViewContentAlignment.MiddleCenter;
+                case HAlign.Right: return DataGridViewContentAlignment.MiddleRight;
+            }
+            return fallback;
+        }
+
+        private void ApplyStyle(DataGridViewCellStyle style, Appearance a)
+        {
+            if (a == null) return;
+            if (!a.BackColor.IsEmpty) style.BackColor = a.BackColor;
+            if (!a.ForeColor.IsEmpty) style.ForeColor = a.ForeColor;
+            if (a.TextHAlign != HAlign.Default) style.Alignment = Align(a.TextHAlign, style.Alignment);
+            if (a.HasFontData) style.Font = a.FontData.CreateFont(style.Font ?? Font);
+        }
+
+        private void ApplyLayoutAppearance(UltraGridBand band)
+        {
+            var o = DisplayLayout.Override;
+            if (DisplayLayout.HasAppearance && !DisplayLayout.Appearance.BackColor.IsEmpty) view.BackgroundColor = DisplayLayout.Appearance.BackColor;
+            if (o.HasRowAppearance) ApplyStyle(view.RowsDefaultCellStyle, o.RowAppearance);
+            if (o.HasCellAppearance) ApplyStyle(view.DefaultCellStyle, o.CellAppearance);
+            if (o.HasRowAlternateAppearance) ApplyStyle(view.AlternatingRowsDefaultCellStyle, o.RowAlternateAppearance);
+            if (o.HasHeaderAppearance)
+            {
+                view.EnableHeadersVisualStyles = false;
+                ApplyStyle(view.ColumnHeadersDefaultCellStyle, o.HeaderAppearance);
+            }
+            var sel = o.HasSelectedRowAppearance ? o.SelectedRowAppearance : o.HasActiveRowAppearance ? o.ActiveRowAppearance : null;
+            if (o.SelectedAppearancesEnabled == DefaultableBoolean.False && o.ActiveAppearancesEnabled == DefaultableBoolean.False)
+            {
+                view.DefaultCellStyle.SelectionBackColor = view.DefaultCellStyle.BackColor.IsEmpty ? SystemColors.Window : view.DefaultCellStyle.BackColor;
+                view.DefaultCellStyle.SelectionForeColor = view.DefaultCellStyle.ForeColor.IsEmpty ? SystemColors.WindowText : view.DefaultCellStyle.ForeColor;
+            }
+            else if (sel != null)
+            {
+                if (!sel.BackColor.IsEmpty) view.DefaultCellStyle.SelectionBackColor = sel.BackColor;
+                if (!sel.ForeColor.IsEmpty) view.DefaultCellStyle.SelectionForeColor = sel.ForeColor;
+            }
+            var rs = band.OverrideOrNull != null && band.Override.RowSelectors != DefaultableBoolean.Default ? band.Override.RowSelectors : o.RowSelectors;
+            view.RowHeadersVisible = rs != DefaultableBoolean.False;
+            view.ColumnHeadersVisible = band.ColHeadersVisible;
+            int h = band.OverrideOrNull != null && band.Override.DefaultRowHeight > 0 ? band.Override.DefaultRowHeight : o.DefaultRowHeight;
+            if (h > 0) view.RowTemplate.Height = h;
+            var click = band.CellClickAction;
+            view.SelectionMode = click == CellClickAction.CellSelect || click == CellClickAction.Edit || click == CellClickAction.EditAndSelectText
+                ? DataGridViewSelectionMode.CellSelect : DataGridViewSelectionMode.FullRowSelect;
+            if (click == CellClickAction.RowSelect) view.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            var st = band.SelectTypeRow;
+            view.MultiSelect = st == SelectType.Extended || st == SelectType.ExtendedAutoDrag;
+            view.AllowUserToResizeColumns = o.AllowColSizing != AllowColSizing.None;
+            view.ScrollBars = DisplayLayout.Scrollbars == Scrollbars.None ? System.Windows.Forms.ScrollBars.None
+                : DisplayLayout.Scrollbars == Scrollbars.Vertical ? System.Windows.Forms.ScrollBars.Vertical
+                : DisplayLayout.Scrollbars == Scrollbars.Horizontal ? System.Windows.Forms.ScrollBars.Horizontal : System.Windows.Forms.ScrollBars.Both;
+        }
+
+        private UltraGridRow RowAt(int index) { return index >= 0 && index < shownRows.Count ? shownRows[index] : null; }
+        private UltraGridColumn ColAt(int index) { return index >= 0 && index < view.Columns.Count ? view.Columns[index].Tag as UltraGridColumn : null; }
+        private UltraGridCell CellAt(int r, int c)
+        {
+            var row = RowAt(r); var col = ColAt(c);
+            return row == null || col == null || row.IsGroupByRow ? null : row.Cells[col];
+        }
+
+        private void View_CellValueNeeded(object sender, DataGridViewCellValueEventArgs e)
+        {
+            var row = RowAt(e.RowIndex);
+            if (row == null) return;
+            if (row.IsGroupByRow) { e.Value = e.ColumnIndex == 0 ? (row.Expanded ? "- " : "+ ") + row.Description : null; return; }
+            var col = ColAt(e.ColumnIndex);
+            if (col == null) return;
+            var cell = row.Cells[col];
+            var dc = view.Columns[e.ColumnIndex];
+            if (dc is DataGridViewCheckBoxColumn) e.Value = UltraGridCell.ToBool(cell.Value);
+            else if (dc is DataGridViewImageColumn)
+            {
+                var v = cell.Value;
+                if (v is byte[]) { try { using (var ms = new System.IO.MemoryStream((byte[])v)) e.Value = Image.FromStream(ms); } catch (Exception) { e.Value = null; } }
+                else e.Value = v as Image;
+            }
+            else e.Value = cell.Text;
+        }
+
+        private void View_CellValuePushed(object sender, DataGridViewCellValueEventArgs e)
+        {
+            var cell = CellAt(e.RowIndex, e.ColumnIndex);
+            if (cell == null) return;
+            object v = e.Value;
+            var vl = cell.ValueList ?? cell.Column.ValueList;
+            if (vl != null && v is string)
+            {
+                var item = vl.FindByDisplayText((string)v);
+                if (item != null) v = item.DataValue;
+            }
+            try { cell.Value = v; }
+            catch (Exception) { RaiseCellDataError(); }
+        }
+
+        private void View_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            var row = RowAt(e.RowIndex);
+            if (row == null) return;
+            if (row.IsGroupByRow)
+            {
+                var ga = DisplayLayout.Override.GroupByRowAppearance;
+                if (!ga.BackColor.IsEmpty) e.CellStyle.BackColor = ga.BackColor;
+                e.CellStyle.Font = new Font(e.CellStyle.Font ?? Font, FontStyle.Bold);
+                return;
+            }
+            if (row.HasAppearance) ApplyStyle(e.CellStyle, row.Appearance);
+            if (row.HasCellAppearance) ApplyStyle(e.CellStyle, row.CellAppearance);
+            var col = ColAt(e.ColumnIndex);
+            if (col == null) return;
+            var cell = row.Cells[col];
+            if (cell.HasAppearance) ApplyStyle(e.CellStyle, cell.Appearance);
+            if (cell.Activation == Activation.Disabled) e.CellStyle.ForeColor = SystemColors.GrayText;
+            if (!string.IsNullOrEmpty(cell.ToolTipText)) view.Rows[e.RowIndex].Cells[e.ColumnIndex].ToolTipText = cell.ToolTipText;
+        }
+
+        private void View_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
+        {
+            var cell = CellAt(e.RowIndex, e.ColumnIndex);
+            if (cell == null || cell.Activation != Activation.AllowEdit || !cell.Column.Editable && !cell.HasOwnActivation) { e.Cancel = true; return; }
+            var ce = new CancelEventArgs();
+            BeforeEnterEditMode?.Invoke(this, ce);
+            if (ce.Cancel) { e.Cancel = true; return; }
+            IsInEditMode = true;
+            AfterEnterEditMode?.Invoke(this, EventArgs.Empty);
+        }
+
+        private void View_CellEndEdit(object sender, DataGridViewCellEventArgs e)
+        {
+            if (editBox != null) { editBox.TextChanged -= EditBox_TextChanged; editBox = null; }
+            BeforeExitEditMode?.Invoke(this, new BeforeExitEditModeEventArgs(false, false));
+            IsInEditMode = false;
+            AfterExitEditMode?.Invoke(this, EventArgs.Empty);
+        }
+
+        internal override bool IsCellInEditMode(UltraGridCell cell)
+        {
+            return IsInEditMode && view.CurrentCell != null && CellAt(view.CurrentCell.RowIndex, view.CurrentCell.ColumnIndex) == cell;
+        }
+
+        private void View_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
+        {
+            if (editBox != null) editBox.TextChanged -= EditBox_TextChanged;
+            editBox = e.Control as TextBox;
+            var col = view.CurrentCell != null ? ColAt(view.CurrentCell.ColumnIndex) : null;
+            if (editBox != null)
+            {
+                editBox.TextChanged += EditBox_TextChanged;
+                editBox.MaxLength = col != null && col.MaxLength > 0 ? col.MaxLength : 32767;
+                editBox.CharacterCasing = col != null ? col.CharacterCasing : CharacterCasing.Normal;
+            }
+            var combo = e.Control as ComboBox;
+            if (combo != null)
+            {
+                var cell = view.CurrentCell != null ? CellAt(view.CurrentCell.RowIndex, view.CurrentCell.ColumnIndex) : null;
+                if (cell != null)
+                {
+                    var ce = new CancelableCellEventArgs(cell);
+                    BeforeCellListDropDown?.Invoke(this, ce);
+                }
+            }
+        }
+
+        private void EditBox_TextChanged(object sender, EventArgs e)
+        {
+            var cell = view.CurrentCell != null ? CellAt(view.CurrentCell.RowIndex, view.CurrentCell.ColumnIndex) : null;
+            if (cell != null) RaiseCellChange(cell);
+        }
+
+        private void View_CurrentCellDirtyStateChanged(object sender, EventArgs e)
+        {
+            if (!view.IsCurrentCellDirty || !(view.CurrentCell is DataGridViewCheckBoxCell || view.CurrentCell is DataGridViewComboBoxCell)) return;
+            var cell = CellAt(view.CurrentCell.RowIndex, view.CurrentCell.ColumnIndex);
+            view.CommitEdit(DataGridViewDataErrorContexts.Commit);
+            if (cell != null) RaiseCellChange(cell);
+            if (view.CurrentCell is DataGridViewComboBoxCell) { CellListSelect?.Invoke(this, new CellEventArgs(cell)); AfterCellListCloseUp?.Invoke(this, EventArgs.Empty); }
+        }
+
+        private void View_CurrentCellChanged(object sender, EventArgs e)
+        {
+            if (syncing || view.CurrentCell == null) return;
+            var row = RowAt(view.CurrentCell.RowIndex);
+            if (row == null) return;
+            SetActiveRow(row, false);
+            var cell = CellAt(view.CurrentCell.RowIndex, view.CurrentCell.ColumnIndex);
+            if (cell != null) SetActiveCell(cell, false);
+        }
+
+        private void View_SelectionChanged(object sender, EventArgs e)
+        {
+            if (syncing) return;
+            var rows = new List<UltraGridRow>();
+            if (view.SelectionMode == DataGridViewSelectionMode.FullRowSelect)
+                foreach (DataGridViewRow r in view.SelectedRows) { var row = RowAt(r.Index); if (row != null) rows.Add(row); }
+            else
+            {
+                var cells = new List<UltraGridCell>();
+                foreach (DataGridViewCell c in view.SelectedCells) { var cell = CellAt(c.RowIndex, c.ColumnIndex); if (cell != null) cells.Add(cell); }
+                Selected.Cells.SetQuiet(cells);
+            }
+            rows.Sort((a, b) => shownRows.IndexOf(a).CompareTo(shownRows.IndexOf(b)));
+            Selected.Rows.SetQuiet(rows);
+            RaiseAfterSelectChange(view.SelectionMode == DataGridViewSelectionMode.FullRowSelect ? typeof(UltraGridRow) : typeof(UltraGridCell));
+        }
+
+        internal override void OnSelectionChangedByCode(Type type)
+        {
+            if (!syncing) ShowSelection();
+            base.OnSelectionChangedByCode(type);
+        }
+
+        private void ShowSelection()
+        {
+            bool was = syncing;
+            syncing = true;
+            try
+            {
+                view.ClearSelection();
+                foreach (var r in Selected.Rows)
+                {
+                    int i = shownRows.IndexOf(r);
+                    if (i >= 0 && i < view.RowCount) view.Rows[i].Selected = true;
+                }
+            }
+            finally { syncing = was; }
+        }
+
+        protected override void ShowActiveRow()
+        {
+            if (!IsHandleCreated) return;
+            bool was = syncing;
+            syncing = true;
+            try
+            {
+                var row = ActiveRow;
+                int i = row == null ? -1 : shownRows.IndexOf(row);
+                if (i < 0 || i >= view.RowCount || view.Columns.Count == 0) { if (row == null) view.CurrentCell = null; return; }
+                int c = 0;
+                if (ActiveCell != null) { int ci = shownCols.IndexOf(ActiveCell.Column); if (ci >= 0) c = ci; }
+                else if (view.CurrentCell != null && view.CurrentCell.ColumnIndex >= 0) c = view.CurrentCell.ColumnIndex;
+                if (view.CurrentCell == null || view.CurrentCell.RowIndex != i || view.CurrentCell.ColumnIndex != c)
+                    view.CurrentCell = view.Rows[i].Cells[Math.Min(c, view.Columns.Count - 1)];
+            }
+            catch (InvalidOperationException) { }
+            finally { syncing = was; }
+        }
+
+        private void View_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            var row = RowAt(e.RowIndex);
+            if (row == null) return;
+            if (row.IsGroupByRow) { row.Expanded = !row.Expanded; return; }
+            var cell = CellAt(e.RowIndex, e.ColumnIndex);
+            if (cell != null) DoubleClickCell?.Invoke(this, new DoubleClickCellEventArgs(cell));
+            DoubleClickRow?.Invoke(this, new DoubleClickRowEventArgs(row, e.ColumnIndex < 0 ? RowArea.RowSelectors : RowArea.Cells));
+        }
+
+        private void View_CellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            var row = RowAt(e.RowIndex);
+            if (row != null && row.IsGroupByRow && e.ColumnIndex <= 0) { row.Expanded = !row.Expanded; return; }
+            var cell = CellAt(e.RowIndex, e.ColumnIndex);
+            if (cell != null) ClickCell?.Invoke(this, new ClickCellEventArgs(cell));
+        }
+
+        private void View_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        {
+            var cell = CellAt(e.RowIndex, e.ColumnIndex);
+            if (cell == null || !(view.Columns[e.ColumnIndex] is DataGridViewButtonColumn)) return;
+            if (cell.Activation == Activation.Disabled) return;
+            if (ActiveRow != cell.Row) SetActiveRow(cell.Row, false);
+            ClickCellButton?.Invoke(this, new CellEventArgs(cell));
+        }
+
+        private void View_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            var col = ColAt(e.ColumnIndex);
+            if (col == null || e.Button != MouseButtons.Left) return;
+            var action = col.Band.HeaderClickAction;
+            if (action != HeaderClickAction.SortSingle && action != HeaderClickAction.SortMulti) return;
+            if (!RaiseBeforeSortChange(col.Band)) return;
+            var next = col.SortIndicator == SortIndicator.Ascending ? SortIndicator.Descending : SortIndicator.Ascending;
+            if (action == HeaderClickAction.SortSingle || (ModifierKeys & Keys.Control) == 0)
+                foreach (var other in col.Band.SortedColumns.ToList()) if (other != col && !other.IsGroupByColumn) { col.Band.SortedColumns.RemoveCol(other); other.SetSortIndicatorOnly(SortIndicator.None); }
+            col.SortIndicator = next;
+        }
+
+        private void View_ColumnWidthChanged(object sender, DataGridViewColumnEventArgs e)
+        {
+            if (syncing) return;
+            var col = e.Column.Tag as UltraGridColumn;
+            if (col != null && e.Column.AutoSizeMode != DataGridViewAutoSizeColumnMode.Fill) { syncing = true; try { col.Width = e.Column.Width; colSignature = null; } finally { syncing = false; } }
+        }
+
+        protected override void EndEdit()
+        {
+            if (view.IsCurrentCellInEditMode) view.EndEdit();
+        }
+
+        protected override void OnLostFocus(EventArgs e)
+        {
+            base.OnLostFocus(e);
+        }
+
+        protected override void OnLeave(EventArgs e)
+        {
+            if (view.IsCurrentCellInEditMode) view.EndEdit();
+            base.OnLeave(e);
+        }
+
+        // ---- elements under the mouse ----
+
+        internal override UIElement GetMainElement()
+        {
+            var main = new UltraGridUIElement(this) { Rect = ClientRectangle };
+            if (!IsHandleCreated || view.RowCount == 0 && view.ColumnCount == 0) return main;
+            int first = view.FirstDisplayedScrollingRowIndex;
+            if (view.ColumnHeadersVisible)
+                for (int c = 0; c < view.ColumnCount; c++)
+                {
+                    var rect = view.GetCellDisplayRectangle(c, -1, false);
+                    if (rect.Width > 0) main.ChildElements.Add(new HeaderUIElement(main, ColAt(c)?.Header, Offset(rect)));
+                }
+            if (first < 0) return main;
+            for (int r = first; r < view.RowCount; r++)
+            {
+                var rowRect = view.GetRowDisplayRectangle(r, false);
+                if (rowRect.Height == 0) break;
+                var row = RowAt(r);
+                var rowEl = new RowUIElement(main, row, Offset(rowRect));
+                main.ChildElements.Add(rowEl);
+                if (row == null || row.IsGroupByRow) continue;
+                for (int c = 0; c < view.ColumnCount; c++)
+                {
+                    var rect = view.GetCellDisplayRectangle(c, r, false);
+                    if (rect.Width == 0) continue;
+                    var cell = CellAt(r, c);
+                    var cellEl = new CellUIElement(rowEl, cell, Offset(rect));
+                    rowEl.ChildElements.Add(cellEl);
+                    if (view.Columns[c] is DataGridViewButtonColumn) cellEl.ChildElements.Add(new CellButtonUIElement(cellEl, cell, Offset(rect)));
+                }
+            }
+            return main;
+        }
+
+        private Rectangle Offset(Rectangle r) { r.Offset(view.Left, view.Top); return r; }
+
+        /// <summary>Prints the grid's rows (see UltraGridPrintDocument).</summary>
+        public void Print() { Print(DisplayLayout); }
+        public void Print(UltraGridLayout layout) { Print(layout, new System.Drawing.Printing.PrintDocument()); }
+        public void Print(UltraGridLayout layout, System.Drawing.Printing.PrintDocument document)
+        {
+            var doc = new UltraGridPrintDocument { Grid = this };
+            if (!RaiseBeforePrint(doc)) return;
+            doc.PrinterSettings = document.PrinterSettings;
+            doc.Print();
+        }
+
+        public void PrintPreview() { PrintPreview(DisplayLayout, null); }
+        public void PrintPreview(UltraGridLayout layout, System.Drawing.Printing.PrintDocument document)
+        {
+            var doc = new UltraGridPrintDocument { Grid = this };
+            if (!RaiseBeforePrint(doc)) return;
+            using (var dlg = new PrintPreviewDialog { Document = doc }) dlg.ShowDialog(FindForm());
+        }
+
+        private bool RaiseBeforePrint(UltraGridPrintDocument doc)
+        {
+            var e = new CancelablePrintEventArgs(DisplayLayout);
+            RaiseInitializePrint(e);
+            doc.Title = e.DefaultLogicalPageLayoutInfo.PageHeader;
+            return !e.Cancel;
+        }
+    }
+
+    public class BeforeExitEditModeEventArgs : CancelEventArgs
+    {
+        public BeforeExitEditModeEventArgs(bool forceExit, bool cancellingEditOperation) { ForceExit = forceExit; CancellingEditOperation = cancellingEditOperation; }
+        public bool ForceExit { get; }
+        public bool CancellingEditOperation { get; }
+    }
+    public delegate void BeforeExitEditModeEventHandler(object sender, BeforeExitEditModeEventArgs e);
+
+    /// <summary>The grid's top element; its children are the shown headers, rows and cells.</summary>
+    public class UltraGridUIElement : ControlUIElementBase
+    {
+        public UltraGridUIElement(UltraGridBase grid) : base(grid, grid) { }
+    }
+
+    public class RowUIElement : UIElement
+    {
+        public RowUIElement(UIElement parent, UltraGridRow row, Rectangle rect) : base(parent, row, rect) { }
+        public UltraGridRow Row { get { return (UltraGridRow)Context; } }
+    }
+
+    public class CellUIElement : UIElement
+    {
+        public CellUIElement(UIElement parent, UltraGridCell cell, Rectangle rect) : base(parent, cell, rect) { }
+        public UltraGridCell Cell { get { return (UltraGridCell)Context; } }
+
+        /// <summary>A picture of the cell as the grid shows it.</summary>
+        public Bitmap DrawToBitmap(bool includeChildren, AlphaBlendMode alphaBlendMode)
+        {
+            var grid = Control;
+            var bmp = new Bitmap(Math.Max(1, Rect.Width), Math.Max(1, Rect.Height));
+            if (grid != null && grid.IsHandleCreated && Rect.Width > 0 && Rect.Height > 0)
+            {
+                using (var whole = new Bitmap(Math.Max(1, grid.Width), Math.Max(1, grid.Height)))
+                {
+                    grid.DrawToBitmap(whole, new Rectangle(0, 0, whole.Width, whole.Height));
+                    using (var g = Graphics.FromImage(bmp)) g.DrawImage(whole, new Rectangle(0, 0, Rect.Width, Rect.Height), Rect, GraphicsUnit.Pixel);
+                }
+            }
+            return bmp;
+        }
+
+        protected override object GetOwnContext(Type type)
+        {
+            var cell = Cell;
+            if (cell == null) return null;
+            if (type == null || type.IsInstanceOfType(cell)) return cell;
+            if (type.IsInstanceOfType(cell.Column)) return cell.Column;
+            return null;
+        }
+    }
+
+    public class CellButtonUIElement : UIElement
+    {
+        public CellButtonUIElement(UIElement parent, UltraGridCell cell, Rectangle rect) : base(parent, cell, rect) { }
+    }
+
+    public class HeaderUIElement : UIElement
+    {
+        public HeaderUIElement(UIElement parent, HeaderBase header, Rectangle rect) : base(parent, header, rect) { }
+        public HeaderBase Header { get { return (HeaderBase)Context; } }
+        protected override object GetOwnContext(Type type)
+        {
+            var h = Context as ColumnHeader;
+            if (h != null && type != null && type.IsInstanceOfType(h.Column)) return h.Column;
+            return base.GetOwnContext(type);
+        }
+    }
+}
+
+namespace Infragistics.Win.UltraWinGrid
+{
+    /// <summary>A key that performs a grid action in the grid states it names.</summary>
+    public class GridKeyActionMapping
+    {
+        public GridKeyActionMapping(Keys keyCode, UltraGridAction actionCode, UltraGridState stateDisallowed, UltraGridState stateRequired,
+            Infragistics.Win.SpecialKeys specialKeysDisallowed, Infragistics.Win.SpecialKeys specialKeysRequired)
+        {
+            KeyCode = keyCode; ActionCode = actionCode; StateDisallowed = stateDisallowed; StateRequired = stateRequired;
+            SpecialKeysDisallowed = specialKeysDisallowed; SpecialKeysRequired = specialKeysRequired;
+        }
+        public Keys KeyCode { get; set; }
+        public UltraGridAction ActionCode { get; set; }
+        public UltraGridState StateDisallowed { get; set; }
+        public UltraGridState StateRequired { get; set; }
+        public Infragistics.Win.SpecialKeys SpecialKeysDisallowed { get; set; }
+        public Infragistics.Win.SpecialKeys SpecialKeysRequired { get; set; }
+    }
+
+    public class GridKeyActionMappings : IEnumerable<GridKeyActionMapping>
+    {
+        private readonly List<GridKeyActionMapping> items = new List<GridKeyActionMapping>();
+        public int Count { get { return items.Count; } }
+        public GridKeyActionMapping this[int index] { get { return items[index]; } }
+        public int Add(GridKeyActionMapping mapping) { items.Insert(0, mapping); return 0; }
+        public void Remove(GridKeyActionMapping mapping) { items.Remove(mapping); }
+        public void Remove(int index) { items.RemoveAt(index); }
+        public void Clear() { items.Clear(); }
+        public IEnumerator<GridKeyActionMapping> GetEnumerator() { return items.ToList().GetEnumerator(); }
+        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() { return GetEnumerator(); }
+    }
+
+    /// <summary>The grid's vertical scrolling: the first shown row, moved by line, page or to a row.</summary>
+    public class RowScrollRegion
+    {
+        private readonly UltraGrid grid;
+        internal RowScrollRegion(UltraGrid grid) { this.grid = grid; }
+
+        public int ScrollPosition
+        {
+            get { return Math.Max(0, grid.View.FirstDisplayedScrollingRowIndex); }
+            set { if (grid.View.RowCount > 0) grid.View.FirstDisplayedScrollingRowIndex = Math.Max(0, Math.Min(value, grid.View.RowCount - 1)); }
+        }
+
+        public UltraGridRow FirstRow
+        {
+            get { return grid.ShownRow(grid.View.FirstDisplayedScrollingRowIndex); }
+            set { int i = grid.ShownIndexOf(value); if (i >= 0) ScrollPosition = i; }
+        }
+
+        public void Scroll(RowScrollAction action)
+        {
+            int page = Math.Max(1, grid.View.DisplayedRowCount(false));
+            switch (action)
+            {
+                case RowScrollAction.LineUp: ScrollPosition = ScrollPosition - 1; break;
+                case RowScrollAction.LineDown: ScrollPosition = ScrollPosition + 1; break;
+                case RowScrollAction.PageUp: ScrollPosition = ScrollPosition - page; break;
+                case RowScrollAction.PageDown: ScrollPosition = ScrollPosition + page; break;
+                case RowScrollAction.Top: case RowScrollAction.First: ScrollPosition = 0; break;
+                case RowScrollAction.Bottom: case RowScrollAction.Last: ScrollPosition = grid.ShownRowCount - 1; break;
+            }
+        }
+
+        public void ScrollRowIntoView(UltraGridRow row)
+        {
+            int i = grid.ShownIndexOf(row);
+            if (i < 0 || i >= grid.View.RowCount) return;
+            int first = grid.View.FirstDisplayedScrollingRowIndex, shown = grid.View.DisplayedRowCount(false);
+            if (i < first || i >= first + shown) ScrollPosition = i;
+        }
+    }
+
+    public class ColScrollRegion
+    {
+        private readonly UltraGrid grid;
+        internal ColScrollRegion(UltraGrid grid) { this.grid = grid; }
+        public int Position
+        {
+            get { return grid.View.HorizontalScrollingOffset; }
+            set { grid.View.HorizontalScrollingOffset = Math.Max(0, value); }
+        }
+        public void ScrollColIntoView(UltraGridColumn column)
+        {
+            var dc = grid.View.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Tag == column);
+            if (dc != null && dc.Visible && !dc.Frozen) grid.View.FirstDisplayedScrollingColumnIndex = dc.Index;
+        }
+    }
+}

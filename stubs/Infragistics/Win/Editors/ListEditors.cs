@@ -1,0 +1,610 @@
+// Stand-in for the control suite's editor controls (Infragistics.Win.UltraWinEditors), which no
+// registry serves: the combo editor (on ComboBox), the check editor (on CheckBox), the option
+// set (radio buttons built from its items), the date-time editor (on DateTimePicker), and the
+// picture box, colour picker and track bar. Values, items and events work as the screens use
+// them.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using Infragistics.Shared;
+using Infragistics.Win.UltraWinMaskedEdit;
+
+namespace Infragistics.Win.UltraWinEditors
+{
+    public class CheckedListSettings
+    {
+        public ItemCheckArea ItemCheckArea { get; set; }
+        public string CheckStateMember { get; set; }
+        public string ListSeparator { get; set; } = ", ";
+        public EditorWithComboValueSource EditorValueSource { get; set; }
+        public CheckBoxStyle CheckBoxStyle { get; set; }
+    }
+
+    public enum CheckBoxStyle { None, CheckBox }
+
+    public class UltraComboEditor : ComboBox
+    {
+        private readonly AppearanceHolder appearance;
+        private readonly EditorButtonsHost buttons;
+        private readonly ValueListItemsCollection items = new ValueListItemsCollection();
+        private DropDownStyle dropDownStyle = DropDownStyle.Default;
+        private AutoCompleteMode autoCompleteMode;
+        private Appearance nullTextAppearance;
+        private object lastValue;
+
+        public UltraComboEditor()
+        {
+            appearance = new AppearanceHolder(this);
+            buttons = new EditorButtonsHost(this, b => EditorButtonClick?.Invoke(this, new EditorButtonEventArgs(b, this)));
+            items.ListChanged += (s, e) => RefreshItems();
+        }
+
+        public event EditorButtonEventHandler EditorButtonClick;
+        public event EventHandler ValueChanged;
+        public event EventHandler SelectionChanged;
+        public event EventHandler AfterCloseUp;
+        public event CancelEventHandler BeforeDropDown;
+        public event EventHandler AfterDropDown;
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public Appearance Appearance { get { return appearance.Value; } set { appearance.Value = value; } }
+        public Appearance NullTextAppearance { get { return nullTextAppearance ?? (nullTextAppearance = new Appearance()); } set { nullTextAppearance = value; } }
+
+        public EditorButtonsCollection ButtonsLeft { get { return buttons.ButtonsLeft; } }
+        public EditorButtonsCollection ButtonsRight { get { return buttons.ButtonsRight; } }
+
+        /// <summary>The items to pick from.</summary>
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public new ValueListItemsCollection Items { get { return items; } }
+
+        public CheckedListSettings CheckedListSettings { get; } = new CheckedListSettings();
+
+        /// <summary>The checked items, when the list shows check boxes.</summary>
+        public IList<ValueListItem> CheckedItems
+        {
+            get { return items.Where(i => i.CheckState == CheckState.Checked).ToList(); }
+        }
+
+        public new DropDownStyle DropDownStyle
+        {
+            get { return dropDownStyle; }
+            set { dropDownStyle = value; base.DropDownStyle = value == DropDownStyle.DropDownList ? ComboBoxStyle.DropDownList : ComboBoxStyle.DropDown; }
+        }
+
+        public new AutoCompleteMode AutoCompleteMode
+        {
+            get { return autoCompleteMode; }
+            set
+            {
+                autoCompleteMode = value;
+                base.AutoCompleteMode = value == AutoCompleteMode.Append ? System.Windows.Forms.AutoCompleteMode.Append
+                    : value == AutoCompleteMode.Suggest ? System.Windows.Forms.AutoCompleteMode.Suggest
+                    : value == AutoCompleteMode.SuggestAppend ? System.Windows.Forms.AutoCompleteMode.SuggestAppend
+                    : System.Windows.Forms.AutoCompleteMode.None;
+                if (value != AutoCompleteMode.None && value != AutoCompleteMode.Default) AutoCompleteSource = AutoCompleteSource.ListItems;
+            }
+        }
+
+        public AutoSuggestFilterMode AutoSuggestFilterMode { get; set; }
+        public bool LimitToList { get; set; }
+        public string NullText { get; set; }
+        public string StyleSetName { get; set; }
+        public bool UseAppStyling { get; set; } = true;
+        public DefaultableBoolean UseFlatMode { get; set; }
+        public DefaultableBoolean UseOsThemes { get; set; }
+        public ButtonDisplayStyle DropDownButtonDisplayStyle { get; set; }
+        public bool ReadOnly { get; set; }
+        public bool AlwaysInEditMode { get; set; }
+        public ValueListSortStyle SortStyle { get; set; }
+        public System.Windows.Forms.CharacterCasing CharacterCasing { get; set; }
+        public int MaxLength { get; set; }
+
+        public int DropDownListWidth
+        {
+            get { return DropDownWidth; }
+            set { if (value > 0) DropDownWidth = value; }
+        }
+
+        public new ValueListItem SelectedItem
+        {
+            get { return DataSource == null ? base.SelectedItem as ValueListItem : null; }
+            set { base.SelectedItem = value; }
+        }
+
+        /// <summary>The picked item's data value, the bound value, or the typed text.</summary>
+        [Bindable(true)]
+        public object Value
+        {
+            get
+            {
+                if (DataSource != null) return SelectedIndex >= 0 ? SelectedValue : (LimitToList || Text.Length == 0 ? null : Text);
+                if (base.SelectedItem is ValueListItem item) return item.DataValue;
+                if (CheckedListSettings.EditorValueSource == EditorWithComboValueSource.CheckedItems)
+                    return CheckedItems.Select(i => i.DataValue).ToList();
+                return Text.Length == 0 ? null : Text;
+            }
+            set
+            {
+                if (DataSource != null)
+                {
+                    if (value == null || value is DBNull) SelectedIndex = -1;
+                    else SelectedValue = value;
+                }
+                else
+                {
+                    ValueListItem found = value == null ? null : items.FirstOrDefault(i => Equals(i.DataValue, value) ||
+                        (i.DataValue != null && i.DataValue.ToString() == value.ToString()));
+                    if (found != null) base.SelectedItem = found;
+                    else
+                    {
+                        SelectedIndex = -1;
+                        if (base.DropDownStyle != ComboBoxStyle.DropDownList) Text = value == null || value is DBNull ? string.Empty : value.ToString();
+                    }
+                }
+                RaiseValueChanged();
+            }
+        }
+
+        private void RaiseValueChanged()
+        {
+            object v = Value;
+            if (Equals(v, lastValue)) return;
+            lastValue = v;
+            ValueChanged?.Invoke(this, EventArgs.Empty);
+        }
+
+        private void RefreshItems()
+        {
+            if (DataSource != null) return;
+            object keep = base.SelectedItem;
+            BeginUpdate();
+            try
+            {
+                base.Items.Clear();
+                foreach (ValueListItem i in items) base.Items.Add(i);
+                if (keep != null && items.Contains(keep as ValueListItem)) base.SelectedItem = keep;
+            }
+            finally { EndUpdate(); }
+        }
+
+        protected override void OnSelectedIndexChanged(EventArgs e)
+        {
+            base.OnSelectedIndexChanged(e);
+            SelectionChanged?.Invoke(this, EventArgs.Empty);
+            RaiseValueChanged();
+        }
+
+        protected override void OnTextChanged(EventArgs e)
+        {
+            base.OnTextChanged(e);
+            RaiseValueChanged();
+        }
+
+        protected override void OnDropDown(EventArgs e)
+        {
+            BeforeDropDown?.Invoke(this, new CancelEventArgs());
+            base.OnDropDown(e);
+            AfterDropDown?.Invoke(this, EventArgs.Empty);
+        }
+
+        protected override void OnDropDownClosed(EventArgs e)
+        {
+            base.OnDropDownClosed(e);
+            AfterCloseUp?.Invoke(this, EventArgs.Empty);
+        }
+
+        protected override void OnValidating(CancelEventArgs e)
+        {
+            base.OnValidating(e);
+            if (LimitToList && DataSource == null && SelectedIndex < 0 && Text.Length > 0)
+            {
+                ValueListItem match = items.FirstOrDefault(i => string.Equals(i.DisplayText, Text, StringComparison.CurrentCultureIgnoreCase));
+                if (match != null) base.SelectedItem = match;
+                else Text = string.Empty;
+            }
+        }
+
+        protected override void OnKeyPress(KeyPressEventArgs e)
+        {
+            if (ReadOnly) { e.Handled = true; return; }
+            base.OnKeyPress(e);
+        }
+    }
+
+
+    public class UltraCheckEditor : CheckBox
+    {
+        private readonly AppearanceHolder appearance;
+
+        public UltraCheckEditor()
+        {
+            appearance = new AppearanceHolder(this, ApplyAppearance);
+        }
+
+        private void ApplyAppearance(Appearance a)
+        {
+            a.ApplyTo(this);
+            Image img = a.GetImage(null);
+            if (img != null) Image = img;
+        }
+
+        public event ToggleEditorBase.BeforeCheckStateChangedHandler BeforeCheckStateChanged;
+        public event ToggleEditorBase.AfterCheckStateChangedHandler AfterCheckStateChanged;
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public Appearance Appearance { get { return appearance.Value; } set { appearance.Value = value; } }
+
+        public string StyleSetName { get; set; }
+        public bool UseAppStyling { get; set; } = true;
+        public DefaultableBoolean UseFlatMode { get; set; }
+        public DefaultableBoolean UseOsThemes { get; set; }
+        public TextRenderingMode TextRenderingMode { get; set; }
+        public EmbeddableElementDisplayStyle DisplayStyle { get; set; }
+        public Color BackColorInternal { get { return BackColor; } set { BackColor = value; } }
+
+        /// <summary>The check state as a value (true/false, or null when indeterminate).</summary>
+        [Bindable(true)]
+        public object Value
+        {
+            get { return CheckState == CheckState.Indeterminate ? null : (object)Checked; }
+            set { if (value == null || value is DBNull) CheckState = CheckState.Indeterminate; else Checked = Convert.ToBoolean(value); }
+        }
+
+        protected override void OnClick(EventArgs e)
+        {
+            var cancel = new CancelEventArgs();
+            BeforeCheckStateChanged?.Invoke(this, cancel);
+            if (cancel.Cancel) return;
+            base.OnClick(e);
+        }
+
+        protected override void OnCheckStateChanged(EventArgs e)
+        {
+            base.OnCheckStateChanged(e);
+            AfterCheckStateChanged?.Invoke(this, EventArgs.Empty);
+        }
+    }
+
+    /// <summary>A set of radio buttons made from its items; Value is the checked item's data value.</summary>
+    public class UltraOptionSet : Panel
+    {
+        private readonly AppearanceHolder appearance;
+        private readonly ValueListItemsCollection items = new ValueListItemsCollection();
+        private readonly List<RadioButton> radios = new List<RadioButton>();
+        private int checkedIndex = -1;
+        private UIElementBorderStyle borderStyle;
+        private Point itemOrigin;
+
+        public UltraOptionSet()
+        {
+            appearance = new AppearanceHolder(this);
+            items.ListChanged += (s, e) => Rebuild();
+        }
+
+        public event EventHandler ValueChanged;
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public Appearance Appearance { get { return appearance.Value; } set { appearance.Value = value; } }
+        public Appearance ItemAppearance { get; set; } = new Appearance();
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public ValueListItemsCollection Items { get { return items; } }
+
+        public new UIElementBorderStyle BorderStyle
+        {
+            get { return borderStyle; }
+            set { borderStyle = value; base.BorderStyle = StyleSupport.ToBorderStyle(value); }
+        }
+
+        public Point ItemOrigin { get { return itemOrigin; } set { itemOrigin = value; Rebuild(); } }
+        public int ItemSpacingHorizontal { get; set; }
+        public int ItemSpacingVertical { get; set; }
+        public string StyleSetName { get; set; }
+        public bool UseAppStyling { get; set; } = true;
+        public DefaultableBoolean UseFlatMode { get; set; }
+        public DefaultableBoolean UseOsThemes { get; set; }
+        public TextRenderingMode TextRenderingMode { get; set; }
+        public Color BackColorInternal { get { return BackColor; } set { BackColor = value; } }
+
+        public int CheckedIndex
+        {
+            get { return checkedIndex; }
+            set
+            {
+                if (value < -1 || value >= items.Count) value = -1;
+                if (checkedIndex == value) return;
+                checkedIndex = value;
+                for (int i = 0; i < radios.Count; i++) radios[i].Checked = i == value;
+                ValueChanged?.Invoke(this, EventArgs.Empty);
+            }
+        }
+
+        public ValueListItem CheckedItem
+        {
+            get { return checkedIndex >= 0 && checkedIndex < items.Count ? items[checkedIndex] : null; }
+            set { CheckedIndex = value == null ? -1 : items.IndexOf(value); }
+        }
+
+        [Bindable(true)]
+        public object Value
+        {
+            get { return CheckedItem?.DataValue; }
+            set
+            {
+                int index = -1;
+                for (int i = 0; i < items.Count; i++)
+                    if (Equals(items[i].DataValue, value) || (value != null && items[i].DataValue != null && items[i].DataValue.ToString() == value.ToString())) { index = i; break; }
+                CheckedIndex = index;
+            }
+        }
+
+        public override string Text
+        {
+            get { return CheckedItem?.DisplayText ?? string.Empty; }
+            set { }
+        }
+
+        private void Rebuild()
+        {
+            SuspendLayout();
+            foreach (RadioButton r in radios) { Controls.Remove(r); r.Dispose(); }
+            radios.Clear();
+            int x = itemOrigin.X, y = itemOrigin.Y;
+            int lineHeight = Font.Height + 6;
+            bool horizontal = Height < 2 * lineHeight + itemOrigin.Y;
+            for (int i = 0; i < items.Count; i++)
+            {
+                var r = new RadioButton { Text = items[i].DisplayText, AutoSize = true, Checked = i == checkedIndex, Tag = i, Location = new Point(x, y) };
+                int index = i;
+                r.CheckedChanged += (s, e) => { if (r.Checked) CheckedIndex = index; };
+                Controls.Add(r);
+                radios.Add(r);
+                if (horizontal) x += r.PreferredSize.Width + ItemSpacingHorizontal + 4;
+                else
+                {
+                    y += lineHeight + ItemSpacingVertical;
+                    if (y + lineHeight > Height && Height > lineHeight) { y = itemOrigin.Y; x += 120 + ItemSpacingHorizontal; }
+                }
+            }
+            ResumeLayout();
+        }
+
+        protected override void OnResize(EventArgs eventargs)
+        {
+            base.OnResize(eventargs);
+            if (radios.Count > 0) Rebuild();
+        }
+    }
+
+    public class UltraDateTimeEditor : DateTimePicker
+    {
+        private readonly AppearanceHolder appearance;
+        private bool isNull;
+        private string maskInput;
+        private Appearance nullTextAppearance;
+        private ButtonDisplayStyle spinButtonDisplayStyle = ButtonDisplayStyle.Never;
+
+        public UltraDateTimeEditor()
+        {
+            appearance = new AppearanceHolder(this);
+            Format = DateTimePickerFormat.Custom;
+            ApplyFormat();
+        }
+
+        public event CancelEventHandler BeforeEnterEditMode;
+        public event CancelEventHandler BeforeDropDown;
+        public event EventHandler AfterCloseUp;
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public Appearance Appearance { get { return appearance.Value; } set { appearance.Value = value; } }
+        public Appearance NullTextAppearance { get { return nullTextAppearance ?? (nullTextAppearance = new Appearance()); } set { nullTextAppearance = value; } }
+
+        public string MaskInput { get { return maskInput; } set { maskInput = value; ApplyFormat(); } }
+        public string FormatString { get; set; }
+        public ButtonDisplayStyle DropDownButtonDisplayStyle { get; set; }
+
+        public ButtonDisplayStyle SpinButtonDisplayStyle
+        {
+            get { return spinButtonDisplayStyle; }
+            set { spinButtonDisplayStyle = value; ShowUpDown = value != ButtonDisplayStyle.Never && DropDownButtonDisplayStyle == ButtonDisplayStyle.Never; }
+        }
+
+        public DateTimeIncrement SpinIncrement { get; set; }
+        public SpinWrapBehavior SpinWrapBehavior { get; set; }
+        public bool Nullable { get; set; } = true;
+        public string NullText { get; set; }
+        public bool ReadOnly { get; set; }
+        public MaskedEditTabNavigation TabNavigation { get; set; }
+        public InvalidTextBehavior InvalidTextBehavior { get; set; }
+        public string StyleSetName { get; set; }
+        public bool UseAppStyling { get; set; } = true;
+        public DefaultableBoolean UseFlatMode { get; set; }
+        public DefaultableBoolean UseOsThemes { get; set; }
+
+        /// <summary>The date shown (today's when the editor is empty).</summary>
+        public DateTime DateTime
+        {
+            get { return base.Value; }
+            set { Value = value; }
+        }
+
+        /// <summary>The date, or null when the editor is empty.</summary>
+        [Bindable(true)]
+        public new object Value
+        {
+            get { return isNull ? null : (object)base.Value; }
+            set
+            {
+                bool wasNull = isNull;
+                if (value == null || value is DBNull || (value is string s && s.Trim().Length == 0))
+                {
+                    isNull = true;
+                    ApplyFormat();
+                    if (!wasNull) OnValueChanged(EventArgs.Empty);
+                    return;
+                }
+                DateTime d = value is DateTime dt ? dt : Convert.ToDateTime(value);
+                if (d < MinDate) d = MinDate;
+                if (d > MaxDate) d = MaxDate;
+                isNull = false;
+                ApplyFormat();
+                if (base.Value != d) base.Value = d;
+                else if (wasNull) OnValueChanged(EventArgs.Empty);
+            }
+        }
+
+        private void ApplyFormat()
+        {
+            CustomFormat = isNull ? (string.IsNullOrEmpty(NullText) ? " " : "'" + NullText.Replace("'", "''") + "'") : EditorValues.DateFormat(maskInput);
+        }
+
+        protected override void OnValueChanged(EventArgs eventargs)
+        {
+            if (isNull && Focused) { isNull = false; ApplyFormat(); }
+            base.OnValueChanged(eventargs);
+        }
+
+        /// <summary>Puts the focus on the editor's first date part, ready to type over.</summary>
+        public void SelectAll()
+        {
+            Focus();
+        }
+
+        protected override void OnEnter(EventArgs e)
+        {
+            BeforeEnterEditMode?.Invoke(this, new CancelEventArgs());
+            base.OnEnter(e);
+        }
+
+        protected override void OnDropDown(EventArgs eventargs)
+        {
+            BeforeDropDown?.Invoke(this, new CancelEventArgs());
+            base.OnDropDown(eventargs);
+        }
+
+        protected override void OnCloseUp(EventArgs eventargs)
+        {
+            base.OnCloseUp(eventargs);
+            if (isNull) { isNull = false; ApplyFormat(); OnValueChanged(EventArgs.Empty); }
+            AfterCloseUp?.Invoke(this, EventArgs.Empty);
+        }
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            if (ReadOnly) { e.Handled = true; e.SuppressKeyPress = true; return; }
+            if (Nullable && (e.KeyCode == Keys.Delete || e.KeyCode == Keys.Back)) { Value = null; e.Handled = true; return; }
+            if (SpinIncrement != null && (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down) && ShowUpDown)
+            {
+                Value = SpinIncrement.AddTo(base.Value, e.KeyCode == Keys.Up ? 1 : -1);
+                e.Handled = true;
+                return;
+            }
+            base.OnKeyDown(e);
+        }
+    }
+
+    public class UltraPictureBox : PictureBox
+    {
+        private UIElementBorderStyle borderStyle;
+        private object image;
+
+        /// <summary>An Image (other values show nothing).</summary>
+        public new object Image
+        {
+            get { return image; }
+            set { image = value; base.Image = value as Image; }
+        }
+
+        public ScaleImage ScaleImage
+        {
+            get { return SizeMode == PictureBoxSizeMode.Zoom ? ScaleImage.OnlyWhenNeeded : ScaleImage.Never; }
+            set { SizeMode = value == ScaleImage.Never ? PictureBoxSizeMode.CenterImage : PictureBoxSizeMode.Zoom; }
+        }
+
+        public new UIElementBorderStyle BorderStyle
+        {
+            get { return borderStyle; }
+            set { borderStyle = value; base.BorderStyle = StyleSupport.ToBorderStyle(value); }
+        }
+
+        public Color BorderShadowColor { get; set; }
+        public Appearance Appearance { get; set; } = new Appearance();
+        public bool UseAppStyling { get; set; } = true;
+        public DefaultableBoolean UseOsThemes { get; set; }
+        public Color BackColorInternal { get { return BackColor; } set { BackColor = value; } }
+    }
+
+    /// <summary>Shows a colour; its button opens the colour dialog.</summary>
+    public class UltraColorPicker : TextBox
+    {
+        private Color color = Color.Black;
+
+        public UltraColorPicker()
+        {
+            ReadOnly = true;
+            var pick = new Button { Text = "...", Dock = DockStyle.Right, Width = 22, FlatStyle = FlatStyle.Flat, TabStop = false, Cursor = Cursors.Default };
+            pick.Click += (s, e) =>
+            {
+                using (var dialog = new ColorDialog { Color = color, FullOpen = true })
+                    if (dialog.ShowDialog(FindForm()) == DialogResult.OK) Color = dialog.Color;
+            };
+            Controls.Add(pick);
+            ShowColor();
+        }
+
+        public event EventHandler ColorChanged;
+
+        public Color Color
+        {
+            get { return color; }
+            set
+            {
+                if (color == value) return;
+                color = value;
+                ShowColor();
+                ColorChanged?.Invoke(this, EventArgs.Empty);
+            }
+        }
+
+        [Bindable(true)]
+        public object Value
+        {
+            get { return color; }
+            set { Color = value is Color c ? c : value == null ? Color.Empty : Color.FromName(value.ToString()); }
+        }
+
+        public string StyleSetName { get; set; }
+
+        private void ShowColor()
+        {
+            base.Text = color.IsEmpty ? string.Empty : color.IsNamedColor ? color.Name : ColorTranslator.ToHtml(color);
+            if (!color.IsEmpty && color.A == 255) { BackColor = color; ForeColor = color.GetBrightness() < 0.5f ? Color.White : Color.Black; }
+        }
+    }
+
+    public class TickmarkSettings
+    {
+        private readonly TrackBar owner;
+        internal TickmarkSettings(TrackBar owner) { this.owner = owner; }
+
+        public int Frequency { get { return owner.TickFrequency; } set { owner.TickFrequency = value; } }
+    }
+
+    public class UltraTrackBar : TrackBar
+    {
+        public UltraTrackBar()
+        {
+            TickmarkSettingsMinor = new TickmarkSettings(this);
+            TickmarkSettingsMajor = new TickmarkSettings(this);
+        }
+
+        public int MaxValue { get { return Maximum; } set { Maximum = value; } }
+        public int MinValue { get { return Minimum; } set { Minimum = value; } }
+        public TickmarkSettings TickmarkSettingsMinor { get; }
+        public TickmarkSettings TickmarkSettingsMajor { get; }
+        public string StyleSetName { get; set; }
+    }
+}

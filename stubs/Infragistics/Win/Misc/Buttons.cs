@@ -1,0 +1,324 @@
+// Stand-in for the control suite's misc controls (Infragistics.Win.Misc), which no registry
+// serves: button, label, panel and group boxes, each built on the nearest Windows Forms control
+// so screens show, take input and raise the events their code handles. Appearance settings are
+// kept and applied where Windows Forms has the same thing.
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Infragistics.Win.Misc
+{
+    /// <summary>
+    /// What the misc controls share. The controls stand on different Windows Forms bases, so this
+    /// is an interface; code casts a control to it to set the appearance.
+    /// </summary>
+    public interface ControlBase
+    {
+        Appearance Appearance { get; set; }
+    }
+
+    public enum CollapseUIType { Default, None, CollapseButton, ExpandButton }
+    public enum GroupBoxHeaderClickAction { Default, None, ToggleExpansionState }
+    public enum GroupBoxExpansionIndicator { Default, None, Near, Far }
+    public enum GroupBoxViewStyle { Default, Office2000, XP, Office2003, Office2007, Rectangular }
+    public enum MultipleWindowDisplayStyle { Default, Cascade, Tiled }
+
+    public class UltraButton : Button, ControlBase
+    {
+        private readonly AppearanceHolder appearance;
+        private Appearance hotTrackAppearance, pressedAppearance;
+        private bool hot;
+
+        public UltraButton()
+        {
+            appearance = new AppearanceHolder(this, ApplyAppearance);
+            UseVisualStyleBackColor = true;
+        }
+
+        private void ApplyAppearance(Appearance a)
+        {
+            a.ApplyTo(this);
+            if (!a.BackColor.IsEmpty) UseVisualStyleBackColor = false;
+            Image img = a.GetImage(null);
+            if (img != null || Image != null) Image = img;
+            ImageAlign = a.GetImageAlign(ContentAlignment.MiddleLeft);
+            TextAlign = a.GetTextAlign(ContentAlignment.MiddleCenter);
+            if (Image != null && !string.IsNullOrEmpty(Text)) TextImageRelation = TextImageRelation.ImageBeforeText;
+        }
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public Appearance Appearance { get { return appearance.Value; } set { appearance.Value = value; } }
+
+        public Appearance HotTrackAppearance { get { return hotTrackAppearance ?? (hotTrackAppearance = new Appearance()); } set { hotTrackAppearance = value; } }
+        public Appearance PressedAppearance { get { return pressedAppearance ?? (pressedAppearance = new Appearance()); } set { pressedAppearance = value; } }
+
+        public string StyleSetName { get; set; }
+        public bool UseAppStyling { get; set; } = true;
+        public bool ShowFocusRect { get; set; } = true;
+        public bool ShowOutline { get; set; } = true;
+        public bool AcceptsFocus { get; set; } = true;
+        public DefaultableBoolean UseFlatMode { get; set; }
+        public DefaultableBoolean UseOsThemes { get; set; }
+        public DefaultableBoolean UseHotTracking { get; set; }
+        public UIElementButtonStyle ButtonStyle { get; set; }
+        public TextRenderingMode TextRenderingMode { get; set; }
+        public Size ImageSize { get; set; } = new Size(16, 16);
+
+        public Color BackColorInternal
+        {
+            get { return BackColor; }
+            set { BackColor = value; }
+        }
+
+        protected override bool ShowFocusCues { get { return ShowFocusRect && base.ShowFocusCues; } }
+
+        protected override void OnMouseEnter(EventArgs e)
+        {
+            base.OnMouseEnter(e);
+            if (hotTrackAppearance != null && !hotTrackAppearance.BackColor.IsEmpty)
+            {
+                hot = true;
+                FlatAppearance.MouseOverBackColor = hotTrackAppearance.BackColor;
+            }
+        }
+
+        protected override void OnMouseLeave(EventArgs e)
+        {
+            base.OnMouseLeave(e);
+            hot = false;
+        }
+
+        protected override void OnGotFocus(EventArgs e)
+        {
+            base.OnGotFocus(e);
+            if (!AcceptsFocus && Parent != null) Parent.SelectNextControl(this, true, true, true, true);
+        }
+    }
+
+    public class UltraLabel : Label, ControlBase
+    {
+        private readonly AppearanceHolder appearance;
+        private Appearance hotTrackAppearance;
+        private UIElementBorderStyle borderStyleOuter;
+
+        public UltraLabel()
+        {
+            appearance = new AppearanceHolder(this, ApplyAppearance);
+        }
+
+        private void ApplyAppearance(Appearance a)
+        {
+            a.ApplyTo(this);
+            Image img = a.GetImage(null);
+            if (img != null || Image != null) Image = img;
+            ImageAlign = a.GetImageAlign(ContentAlignment.MiddleLeft);
+            TextAlign = a.GetTextAlign(ContentAlignment.TopLeft);
+        }
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public Appearance Appearance { get { return appearance.Value; } set { appearance.Value = value; } }
+
+        public Appearance HotTrackAppearance { get { return hotTrackAppearance ?? (hotTrackAppearance = new Appearance()); } set { hotTrackAppearance = value; } }
+
+        public string StyleSetName { get; set; }
+        public bool UseAppStyling { get; set; } = true;
+        public DefaultableBoolean UseFlatMode { get; set; }
+        public DefaultableBoolean UseOsThemes { get; set; }
+        public DefaultableBoolean UseHotTracking { get; set; }
+        public TextRenderingMode TextRenderingMode { get; set; }
+
+        public UIElementBorderStyle BorderStyleOuter
+        {
+            get { return borderStyleOuter; }
+            set { borderStyleOuter = value; BorderStyle = StyleSupport.ToBorderStyle(value); }
+        }
+
+        public Color BackColorInternal
+        {
+            get { return BackColor; }
+            set { BackColor = value; }
+        }
+
+        protected override void OnMouseEnter(EventArgs e)
+        {
+            base.OnMouseEnter(e);
+            if (UseHotTracking == DefaultableBoolean.True && hotTrackAppearance != null && !hotTrackAppearance.ForeColor.IsEmpty)
+                ForeColor = hotTrackAppearance.ForeColor;
+        }
+
+        protected override void OnMouseLeave(EventArgs e)
+        {
+            base.OnMouseLeave(e);
+            if (UseHotTracking == DefaultableBoolean.True && hotTrackAppearance != null && !hotTrackAppearance.ForeColor.IsEmpty)
+                ForeColor = Appearance.ForeColor.IsEmpty ? DefaultForeColor : Appearance.ForeColor;
+        }
+    }
+
+    /// <summary>The inner area of an UltraPanel that holds its child controls.</summary>
+    public class UltraPanelClientArea : Panel
+    {
+    }
+
+    public class UltraPanel : Panel, ControlBase
+    {
+        private readonly AppearanceHolder appearance;
+        private readonly UltraPanelClientArea clientArea;
+        private UIElementBorderStyle borderStyle;
+
+        public UltraPanel()
+        {
+            appearance = new AppearanceHolder(this, ApplyAppearance);
+            clientArea = new UltraPanelClientArea { Dock = DockStyle.Fill, Name = "ClientArea" };
+            Controls.Add(clientArea);
+        }
+
+        private void ApplyAppearance(Appearance a)
+        {
+            a.ApplyTo(this);
+            if (a.ImageBackground != null) { BackgroundImage = a.ImageBackground; BackgroundImageLayout = ImageLayout.Stretch; }
+            Invalidate();
+        }
+
+        /// <summary>Child controls go here.</summary>
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public UltraPanelClientArea ClientArea { get { return clientArea; } }
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public Appearance Appearance { get { return appearance.Value; } set { appearance.Value = value; } }
+
+        public new UIElementBorderStyle BorderStyle
+        {
+            get { return borderStyle; }
+            set { borderStyle = value; Padding = value == UIElementBorderStyle.None || value == UIElementBorderStyle.Default ? Padding.Empty : new Padding(1); Invalidate(); }
+        }
+
+        public string StyleSetName { get; set; }
+        public bool UseAppStyling { get; set; } = true;
+        public DefaultableBoolean UseOsThemes { get; set; }
+
+        public override bool AutoScroll
+        {
+            get { return clientArea != null ? clientArea.AutoScroll : base.AutoScroll; }
+            set { if (clientArea != null) clientArea.AutoScroll = value; }
+        }
+
+        public new Size AutoScrollMinSize
+        {
+            get { return clientArea.AutoScrollMinSize; }
+            set { clientArea.AutoScrollMinSize = value; }
+        }
+
+        protected override void OnPaintBackground(PaintEventArgs e)
+        {
+            if (!appearance.HasAppearance || !StyleSupport.PaintBack(e.Graphics, ClientRectangle, appearance.Value))
+                base.OnPaintBackground(e);
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            StyleSupport.DrawBorder(e.Graphics, ClientRectangle, borderStyle, appearance.HasAppearance ? appearance.Value.BorderColor : Color.Empty);
+        }
+    }
+
+    public class UltraGroupBox : GroupBox, ControlBase
+    {
+        private readonly AppearanceHolder appearance;
+
+        public UltraGroupBox()
+        {
+            appearance = new AppearanceHolder(this);
+        }
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public Appearance Appearance { get { return appearance.Value; } set { appearance.Value = value; } }
+
+        public Appearance HeaderAppearance { get; set; } = new Appearance();
+        public Appearance ContentAreaAppearance { get; set; } = new Appearance();
+        public string StyleSetName { get; set; }
+        public bool UseAppStyling { get; set; } = true;
+        public DefaultableBoolean UseOsThemes { get; set; }
+        public UIElementBorderStyle BorderStyle { get; set; }
+        public GroupBoxViewStyle ViewStyle { get; set; }
+    }
+
+    /// <summary>The area of an UltraExpandableGroupBox that holds its child controls.</summary>
+    public class UltraExpandableGroupBoxPanel : Panel
+    {
+    }
+
+    /// <summary>A group box whose header click folds it to its header and back.</summary>
+    public class UltraExpandableGroupBox : UltraGroupBox
+    {
+        private bool expanded = true;
+        private Size expandedSize;
+
+        public event EventHandler ExpandedStateChanged;
+        public event CancelEventHandler ExpandedStateChanging;
+
+        public GroupBoxHeaderClickAction HeaderClickAction { get; set; }
+        public GroupBoxExpansionIndicator ExpansionIndicator { get; set; }
+
+        public Size ExpandedSize
+        {
+            get { return expandedSize.IsEmpty ? Size : expandedSize; }
+            set { expandedSize = value; if (expanded) Size = value; }
+        }
+
+        public bool Expanded
+        {
+            get { return expanded; }
+            set
+            {
+                if (expanded == value) return;
+                var cancel = new CancelEventArgs();
+                ExpandedStateChanging?.Invoke(this, cancel);
+                if (cancel.Cancel) return;
+                if (expanded) expandedSize = Size;
+                expanded = value;
+                foreach (Control c in Controls) c.Visible = value;
+                if (Dock != DockStyle.Fill)
+                    Size = value ? ExpandedSize : new Size(Width, Font.Height + 8);
+                Invalidate();
+                ExpandedStateChanged?.Invoke(this, EventArgs.Empty);
+            }
+        }
+
+        protected override void OnMouseClick(MouseEventArgs e)
+        {
+            base.OnMouseClick(e);
+            if (HeaderClickAction != GroupBoxHeaderClickAction.None && e.Y <= Font.Height + 4) Expanded = !Expanded;
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (ExpansionIndicator == GroupBoxExpansionIndicator.None) return;
+            string mark = expanded ? "\u25B2" : "\u25BC";
+            TextRenderer.DrawText(e.Graphics, mark, Font, new Point(Width - Font.Height - 4, 0), ForeColor);
+        }
+    }
+
+    public class SplitterDragCompletedEventArgs : EventArgs
+    {
+    }
+
+    public delegate void SplitterDragCompletedEventHandler(object sender, SplitterDragCompletedEventArgs e);
+
+    public class UltraSplitter : Splitter
+    {
+        public event SplitterDragCompletedEventHandler SplitterDragCompleted;
+
+        public int RestoreExtent { get; set; }
+        public CollapseUIType CollapseUIType { get; set; }
+        public string StyleSetName { get; set; }
+        public bool UseAppStyling { get; set; } = true;
+
+        protected override void OnSplitterMoved(SplitterEventArgs sevent)
+        {
+            base.OnSplitterMoved(sevent);
+            SplitterDragCompleted?.Invoke(this, new SplitterDragCompletedEventArgs());
+        }
+    }
+}

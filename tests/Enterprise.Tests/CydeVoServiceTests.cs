@@ -1,0 +1,89 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using System.Threading.Tasks;
+using CydeVo;
+using CydeVo.Service;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    /// <summary>
+    /// A one-shot HTTP listener on a free loopback port that records what the service sends and
+    /// answers with the given status and body.
+    /// </summary>
+    internal sealed class OneShotServer : IDisposable
+    {
+        private readonly HttpListener _listener = new HttpListener();
+        private readonly Task _serve;
+        public string BaseUrl { get; }
+        public string Path, Body, Authorization, Method;
+
+        public OneShotServer(int status, string reply)
+        {
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            BaseUrl = $"http://127.0.0.1:{port}";
+            _listener.Prefixes.Add(BaseUrl + "/");
+            _listener.Start();
+            _serve = Task.Run(async () =>
+            {
+                var ctx = await _listener.GetContextAsync();
+                Path = ctx.Request.Url.AbsolutePath;
+                Method = ctx.Request.HttpMethod;
+                Authorization = ctx.Request.Headers["Authorization"];
+                using (var sr = new StreamReader(ctx.Request.InputStream)) Body = sr.ReadToEnd();
+                ctx.Response.StatusCode = status;
+                var bytes = System.Text.Encoding.UTF8.GetBytes(reply);
+                ctx.Response.ContentType = "application/json";
+                ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
+                ctx.Response.Close();
+            });
+        }
+
+        public void Dispose()
+        {
+            if (!_listener.IsListening) return;
+            _serve.Wait(TimeSpan.FromSeconds(5));
+            _listener.Close();
+        }
+    }
+
+    public class CydeVoServiceTests
+    {
+        [Fact]
+        public void PatientSearchPostsQueryWithTokenAndReturnsListSortedByLastName()
+        {
+            string reply = "[{\"PatientID\":7,\"FirstName\":\"Ann\",\"LastName\":\"Smith\"},{\"PatientID\":3,\"FirstName\":\"Bob\",\"LastName\":\"Jones\"}]";
+            using (var server = new OneShotServer(200, reply))
+            {
+                var auth = Connectivity.GetUserAuth(server.BaseUrl, "clinic1", "tok-123");
+                var found = new PatientBp(auth).PatientSearch("sm");
+                server.Dispose();
+
+                Assert.Equal("POST", server.Method);
+                Assert.Equal("/patient/clinic1/patientsearch", server.Path);
+                Assert.Equal("sm", (string)JObject.Parse(server.Body)["SearchText"]);
+                Assert.Equal("Bearer tok-123", server.Authorization);
+                Assert.Equal(new[] { "Jones", "Smith" }, found.ConvertAll(p => p.LastName));
+                Assert.Equal(7, found[1].PatientID);
+            }
+        }
+
+        [Fact]
+        public async Task NonSuccessStatusReachesCallerAsPlainException()
+        {
+            using (var server = new OneShotServer(500, "{}"))
+            {
+                var auth = Connectivity.GetUserAuth(server.BaseUrl, "clinic1", "tok-123");
+                var ex = await Assert.ThrowsAsync<Exception>(() => new PatientService(auth).PatientSearch("x"));
+                Assert.Contains("500", ex.Message);
+            }
+        }
+    }
+}
