@@ -45,7 +45,7 @@ using static NorroTra.DeviceControl;
 using static NorroTra.Methods;
 using ControlForm = ZendeTor.ControlForm;
 using DataTable = System.Data.DataTable;
-using MessagingCenter = ZendeTor.MessagingCenter;
+using MessagingCenter = CydeVo.MessagingCenter;
 using NorroTra.Modules.AppointmentActions;
 using NorroTra.Modules.Reports.Release;
 using Microsoft.Web.WebView2.WinForms;

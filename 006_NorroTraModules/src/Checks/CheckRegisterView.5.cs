@@ -413,7 +413,7 @@ namespace NorroTra.Modules.Checks
         /// Opens the modal detail dialog. Handlers are attached before ShowDialog and removed in
         /// CloseDetail, and the using blocks dispose both form and control when it returns.
         /// </summary>
-        private void EditDetail(UltraGridRow vRow, int chargeId, bool resubmit)
+        private void EditDetail(UltraGridRow vRow, int chargeId = 0, bool resubmit = false)
         {
             using ControlForm frm = new ControlForm();
             using CheckDetailView ctrl = new CheckDetailView();

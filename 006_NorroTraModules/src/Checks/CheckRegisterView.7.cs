@@ -19,7 +19,7 @@ namespace NorroTra.Modules.Checks {
         /// <param name="sourceKey">enum: source</param>
         /// <param name="key">enum: function</param>
         /// <param name="funcIds">enum: function extra id. ex. Memo needs key.visit</param>
-        private void RowFunction(RfSource sourceKey, RfFunc key, List<FuncId> funcIds, UIElement element = null) {
+        private void RowFunction(RfSource sourceKey, RfFunc key, List<FuncId> funcIds = null, UIElement element = null) {
             // Starts with an empty visit (PatientID 0, today's date) so the visit paths have a
             // value even when no visit id is passed. auto_distrib returns early on this empty
             // visit.
@@ -328,7 +328,7 @@ namespace NorroTra.Modules.Checks {
         }
 
         delegate void SetStatusDelegate(string value);
-        private void SetStatus(string value) {
+        private void SetStatus(string value = "") {
             // Calls from another thread are marshalled onto the status bar's thread. An empty
             // value hides the bar.
             if (StatusBar.InvokeRequired) {
