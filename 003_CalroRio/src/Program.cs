@@ -1,4 +1,3 @@
-using DevExpress.Data.Helpers;
 using Exceptionless;
 using Infragistics.Win;
 using Microsoft.Win32;

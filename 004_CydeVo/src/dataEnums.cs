@@ -60,7 +60,21 @@ namespace CydeVo
     id,
     settings,
     eob,
-    cov
+    cov,
+    // The screens name the same six tabs as below; each value is the tab's index on the carrier form.
+    Info = info,
+    General = info,
+    Main = info,
+    CarrierInfo = info,
+    FilingCode = info,
+    Ledger = ledger,
+    CarrierLedger = ledger,
+    IdNo = id,
+    Billing = settings,
+    LoadBilling = settings,
+    SorEob = eob,
+    Fees = eob,
+    Coverage = cov
   }
 
   public enum CompileType

@@ -11,6 +11,7 @@ namespace NorroTra.Modules.Calendar {
     using Infragistics.Win;
     using Infragistics.Win.Misc;
     using System.Data;
+    using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
     public class CalendarEventView : UserControl {
 

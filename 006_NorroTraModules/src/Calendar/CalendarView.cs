@@ -12,6 +12,7 @@ using CydeVo;
 using CydeVo.Model;
 using ZendeTor;
 using NorroTra.Modules.Scheduler;
+using AppointmentEventArgs = Infragistics.Win.UltraWinSchedule.AppointmentEventArgs;
 
 namespace NorroTra.Modules.Calendar
 {

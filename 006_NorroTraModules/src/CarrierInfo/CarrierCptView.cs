@@ -6,6 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinToolbars;
 using CydeVo;
 using CydeVo.Model;
 using ZendeTor;
@@ -13,6 +14,7 @@ using ZendeTor.Images;
 using NorroTra.Model;
 using NorroTra.Modules.Search;
 using NorroTra.Properties;
+using ButtonDisplayStyle = Infragistics.Win.UltraWinGrid.ButtonDisplayStyle;
 
 namespace NorroTra.Modules.CarrierInfo
 {

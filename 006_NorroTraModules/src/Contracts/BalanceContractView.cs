@@ -266,7 +266,7 @@ namespace NorroTra.Modules.Contracts
                 Methods.DisplayEx(e, "BalanceContractView.ToggleHold");
             }
         }
-        private void SelectPayment(decimal amount, int id)
+        private void SelectPayment(decimal amount, int id, int paymentProfileId)
         {
             try
             {
@@ -292,7 +292,7 @@ namespace NorroTra.Modules.Contracts
                         // Closing the search without a choice leaves the schedule unchanged and
                         // skips the reload.
                         if (srch.SelectedRow == null) return;
-                        dataProc.UpdateBalanceContractSchedulePaymentID(id, srch.SelectedRow.RPmtID());
+                        dataProc.UpdateBalanceContractSchedulePaymentID(id, srch.SelectedRow.RPmtID(), paymentProfileId);
                     }
                 }
                 LoadSchedule();
@@ -433,7 +433,7 @@ namespace NorroTra.Modules.Contracts
             if (record.GPaymentID() > 0)
                 OnViewPayment?.Invoke(this, new DateEventArgs(record.GDate(), record.GPaymentID()));
             else
-                SelectPayment(record.GAmount(), record.GId());
+                SelectPayment(record.GAmount(), record.GId(), record.GInt("PaymentProfileID"));
         }
 
         protected override void Dispose(bool disposing)

@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using CydeVo;
 using Infragistics.Win;
+using ButtonDisplayStyle = Infragistics.Win.UltraWinGrid.ButtonDisplayStyle;
 
 namespace NorroTra.Modules.Contracts
 {

@@ -601,6 +601,19 @@ namespace NorroTra.Modules.DoctorHome
 			}
 		}
 
+		private void DayView_MouseEnterElement(object sender, Infragistics.Win.UIElementEventArgs e)
+		{
+			// The calendar's own tooltip is cancelled; entering an appointment shows its subject,
+			// time and note here instead, and MouseLeaveElement clears it.
+			if (!(e.Element is Infragistics.Win.UltraWinSchedule.DayView.AppointmentUIElement element) || element.Appointment == null)
+				return;
+			Infragistics.Win.UltraWinSchedule.Appointment appt = element.Appointment;
+			string text = appt.StartDateTime.ToShortTimeString() + " - " + appt.EndDateTime.ToShortTimeString();
+			if (!string.IsNullOrEmpty(appt.Description))
+				text += Environment.NewLine + appt.Description;
+			Formatting.SetTooltip(ToolTipManager, DayView, text, appt.Subject, true);
+		}
+
 		private void DayView_MouseLeaveElement(object sender, Infragistics.Win.UIElementEventArgs e)
 		{
 			if (!(e.Element is Infragistics.Win.UltraWinSchedule.DayView.AppointmentUIElement))

@@ -1996,7 +1996,7 @@ namespace NorroTra.Modules.EhrVisit
 			var modified = new List<VisitCharge>();
 			var billed = new List<VisitCharge>();
 			var codes = new List<string>();
-			VisitHelpers.CheckVisitBilling(Db, new CheckVisitBillingConfig(PatientCaseID, VisitDate, (int)ChargeTypeS.Patient), out billed, out add, out remove, out modified);
+			VisitHelpers.CheckVisitBilling(Db, new CheckVisitBillingConfig(PatientCaseID, VisitDate, (int)ChargeTypeS.Patient), ref billed, ref add, ref remove, ref modified);
 			var status = Vd.GetVisitStatus(true);
 			if (status.DiagsComplete)
 			{

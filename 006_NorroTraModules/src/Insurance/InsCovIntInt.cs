@@ -6,6 +6,7 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using ZendeTor;
+using ButtonDisplayStyle = Infragistics.Win.ButtonDisplayStyle;
 
 namespace NorroTra.Modules.Insurance
 {

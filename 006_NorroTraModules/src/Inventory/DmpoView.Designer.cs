@@ -24,7 +24,7 @@ namespace NorroTra.Modules.Inventory
             this.NameEditor = new Infragistics.Win.UltraWinGrid.UltraCombo();
             this.ultraLabel3 = new Infragistics.Win.Misc.UltraLabel();
             this.ultraLabel4 = new Infragistics.Win.Misc.UltraLabel();
-            this.DmpoEditor = new NorroTra.Modules.Common.PryzmCheckBox();
+            this.DmpoEditor = new NorroTra.Modules.Common.ObranexCheckBox();
             ((System.ComponentModel.ISupportInitialize)(this.DiscPctEditor)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.CapRateEditor)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.NameEditor)).BeginInit();
@@ -138,6 +138,6 @@ namespace NorroTra.Modules.Inventory
         private Infragistics.Win.Misc.UltraLabel ultraLabel3;
         private Infragistics.Win.Misc.UltraLabel ultraLabel4;
         private Infragistics.Win.Misc.UltraLabel ultraLabel1;
-        private NorroTra.Modules.Common.PryzmCheckBox DmpoEditor;
+        private NorroTra.Modules.Common.ObranexCheckBox DmpoEditor;
     }
 }

@@ -51,7 +51,7 @@ namespace NorroTra
         /// Returns null both for None and for any value without a mapping. Several values share one
         /// resource, for example Open and Bill, or Delete, NoShow and Prohibited.
         /// </summary>
-        public static Image GetAppImage(IImg img)
+        public static Image GetAppImage(this IImg img)
         {
             switch (img)
             {
@@ -326,7 +326,7 @@ namespace NorroTra
         /// <summary>
         /// The style set is always replaced, so omitting style_set_name resets it to an empty name.
         /// </summary>
-        public static void SetLabelText(UltraLabel lbl, string value, string style_set_name = "")
+        public static void SetLabelText(this UltraLabel lbl, string value, string style_set_name = "")
         {
             if (lbl.InvokeRequired)
             {
@@ -408,7 +408,7 @@ namespace NorroTra
             return Rando.Next(Low, High + 1);
         }
 
-        public static bool IsNumeric(string value)
+        public static bool IsNumeric(this string value)
         {
             return value.IsNumeric();
         }
@@ -428,7 +428,7 @@ namespace NorroTra
         /// low three bytes. For example, 0xFF becomes "0000FF", which yields red 255, green 0 and
         /// blue 0.
         /// </summary>
-        public static Color GetArgbColor(int iColor)
+        public static Color GetArgbColor(this int iColor)
         {
             string strColor = iColor.ToString("X");
             strColor = Right("000000" + strColor, 6);
@@ -447,7 +447,7 @@ namespace NorroTra
         /// Same decoding as the overload above, but the channels of the returned colour are also
         /// handed back through the refs. For example, 0x00C8FF gives r = 255, g = 200, b = 0.
         /// </summary>
-        public static Color GetArgbColor(int iColor, ref int r, ref int g, ref int b)
+        public static Color GetArgbColor(this int iColor, ref int r, ref int g, ref int b)
         {
             string strColor = iColor.ToString("X");
             strColor = Right("000000" + strColor, 6);
@@ -515,7 +515,7 @@ namespace NorroTra
         /// Sets the cell background from the packed colour and picks black or white text from its
         /// channels, using 200 as the cut-off for "light".
         /// </summary>
-        public static void FormatApptCell(UltraGridCell dCell, int iColor)
+        public static void FormatApptCell(this UltraGridCell dCell, int iColor)
         {
             int r = 0, g = 0, b = 0;
 
@@ -550,7 +550,7 @@ namespace NorroTra
             }
         }
 
-        public static void FormatApptRow(UltraGridRow dRow, int iColor)
+        public static void FormatApptRow(this UltraGridRow dRow, int iColor)
         {
             // -1 means "no colour", so the row keeps its current appearance.
             if (iColor == -1) { return; }
@@ -558,7 +558,7 @@ namespace NorroTra
             dRow.CellAppearance.ForeColor = Extensions.GetColorFromHex(Extensions.GetContrastColor(iColor));
         }
 
-        public static void FormatApptRow(UltraGridRow dRow, string hexColor)
+        public static void FormatApptRow(this UltraGridRow dRow, string hexColor)
         {
             // A null or empty hex string leaves the row appearance untouched.
             if (hexColor.IsNullOrEmpty()) { return; }
@@ -581,7 +581,7 @@ namespace NorroTra
             btn.SetBackColorAndUnderline(col);
         }
 
-        public static void SetWnlColor(UltraButton btn, WnlType wnl)
+        public static void SetWnlColor(this UltraButton btn, WnlType wnl)
         {
             Methods.SetBackColor(btn, WnlColor(wnl));
         }
@@ -589,7 +589,7 @@ namespace NorroTra
         /// <summary>
         /// None shows pink and Normal shows green; every other value falls back to grey.
         /// </summary>
-        public static Color WnlColor(WnlType wnl)
+        public static Color WnlColor(this WnlType wnl)
         {
             switch (wnl)
             {
@@ -602,7 +602,7 @@ namespace NorroTra
             }
         }
 
-        public static void SetDate(UltraDateTimeEditor editor, DateTime date)
+        public static void SetDate(this UltraDateTimeEditor editor, DateTime date)
         {
             if (editor.InvokeRequired)
             {
@@ -622,7 +622,7 @@ namespace NorroTra
             editor.Value = value;
         }
 
-        public static void SetButtonEnabled(UltraButton editor, bool value)
+        public static void SetButtonEnabled(this UltraButton editor, bool value)
         {
             if (editor.InvokeRequired)
             {
@@ -632,7 +632,7 @@ namespace NorroTra
             editor.Enabled = value;
         }
 
-        public static void SetLabelVisible(UltraLabel editor, bool value)
+        public static void SetLabelVisible(this UltraLabel editor, bool value)
         {
             if (editor.InvokeRequired)
             {
@@ -642,7 +642,7 @@ namespace NorroTra
             editor.Visible = value;
         }
 
-        public static void SetText(UltraTextEditor editor, string value)
+        public static void SetText(this UltraTextEditor editor, string value)
         {
             if (editor.InvokeRequired)
             {
@@ -652,7 +652,7 @@ namespace NorroTra
             editor.Text = value;
         }
 
-        public static void SetText(SearchBox editor, string value, int id)
+        public static void SetText(this SearchBox editor, string value, int id)
         {
             if (editor.InvokeRequired)
             {
@@ -675,7 +675,7 @@ namespace NorroTra
             editor.Value = amount;
         }
 
-        public static void SetMaskedValue(UltraMaskedEdit editor, string value)
+        public static void SetMaskedValue(this UltraMaskedEdit editor, string value)
         {
             if (editor.InvokeRequired)
             {
@@ -703,7 +703,7 @@ namespace NorroTra
             frm.Icon = TheUser.MainPresenter.MyMain.Icon;
             return frm;
         }
-        public static ControlForm InitializeForm(Control ctrl, string title, bool docked=true,bool apply_font=true)
+        public static ControlForm InitializeForm(this Control ctrl, string title, bool docked=true,bool apply_font=true)
         {
             var frm = GetControlForm(title);
             frm.Icon = TheUser.MainPresenter.MyMain.Icon;

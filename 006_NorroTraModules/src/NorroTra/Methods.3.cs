@@ -317,13 +317,13 @@ namespace NorroTra
 
         private static string DisplayName { get { return Constants.DisplayName; } }
 
-        public static bool GetYesNo(string msg, string title, bool exclaim)
+        public static bool GetYesNo(this string msg, string title = "", bool exclaim = false)
         {
             return MessageBox.Show(msg, title == "" ? DisplayName : title, MessageBoxButtons.YesNo,
                 exclaim ? MessageBoxIcon.Exclamation : MessageBoxIcon.Question) == DialogResult.Yes;
         } //GetYesNo
 
-        public static int GetYesNo(string prompt, string title, string YesLabel, string NoLabel, bool CancelVisible = false, bool LeftJustified = false, bool FormattedPrompt = false, int formHeight = 0, EventHandler showWaitCursorHandler = null)
+        public static int GetYesNo(this string prompt, string title, string YesLabel, string NoLabel, bool CancelVisible = false, bool LeftJustified = false, bool FormattedPrompt = false, int formHeight = 0, EventHandler showWaitCursorHandler = null)
         {
             using (var frm = new ControlForm())
             {
@@ -389,7 +389,7 @@ namespace NorroTra
             return GetYesNo("Are you certain you want to " + desc + "?", source, false);
         } //AskUnapply
 
-        public static void DisplayMsg(string msg, string title = "", bool exclaim = false)
+        public static void DisplayMsg(this string msg, string title = "", bool exclaim = false)
         {
             MessageBox.Show(msg, title == "" ? DisplayName : title, MessageBoxButtons.OK,
                 exclaim ? MessageBoxIcon.Exclamation : MessageBoxIcon.Question);
@@ -639,20 +639,20 @@ namespace NorroTra
             return (sbinary);
         } //ByteToString
 
-        public static DateTime Tcd(DateTime aDate, DateTime aTime)
+        public static DateTime Tcd(this DateTime aDate, DateTime aTime)
         {
             // The date and time are joined as strings and parsed again, so the result depends on
             // the current culture and seconds are lost.
             return Convert.ToDateTime(aDate.ToShortDateString() + " " + aTime.ToShortTimeString());
         } //Tcd
 
-        public static DateTime Tcd(DateTime aDate, string aTime)
+        public static DateTime Tcd(this DateTime aDate, string aTime)
         {
             // aTime must be parseable by Convert.ToDateTime; a bad string throws FormatException.
             return Convert.ToDateTime(aDate.ToShortDateString() + " " + Convert.ToDateTime(aTime).ToShortTimeString());
         } //Tcd
 
-        public static DateTime Tcd(DateTime aDate, int aTime)
+        public static DateTime Tcd(this DateTime aDate, int aTime)
         {
             // aTime is minutes past midnight on aDate. Example: 90 becomes the short time for
             // 01:30. The round trip through short date and time strings uses the current culture
@@ -668,7 +668,7 @@ namespace NorroTra
             return Convert.ToDateTime((block / 60) + ":" + (block % 60));
         }
 
-        public static TimeSpan GetSaTimeSpan(int block)
+        public static TimeSpan GetSaTimeSpan(this int block)
         {
             // Only hour and minute are kept, so the date part Convert.ToDateTime adds is dropped.
             return new TimeSpan(ToSaTime(block).Hour, ToSaTime(block).Minute, 0);
@@ -703,7 +703,7 @@ namespace NorroTra
                 String.Format("{0}:{1}", ("00" + ts.Minutes).Right(2), ("00" + ts.Seconds).Right(2));
         } //GetTotalTime
 
-        public static int GetAgeInYears(DateTime aDate, DateTime? refDate = null)
+        public static int GetAgeInYears(this DateTime aDate, DateTime? refDate = null)
         {
             if (!refDate.HasValue)
                 refDate = DateTime.Today;
@@ -730,7 +730,7 @@ namespace NorroTra
             return 4;
         } //GetQuarter
 
-        public static int GetAgeInYears(DateTime birthdate)
+        public static int GetAgeInYears(this DateTime birthdate)
         {
             DateTime today = DateTime.Today;
             // Same rule as the overload that takes a reference date, fixed to today; both must
@@ -773,7 +773,7 @@ namespace NorroTra
                 string.Format("{0}{1}", MyLoc.GetDoctorCode(id), MyLoc.GetDoctorName(id).Trim().Length > 0 ? " - " + MyLoc.GetDoctorName(id).Trim() : "");
         } //GetDoctorDisplay
 
-        public static bool PatientHasCharges(CydeVo.Model.Appt appt, ref decimal Total, bool ProductsOnly = false, bool ServicesOnly = false)
+        public static bool PatientHasCharges(this CydeVo.Model.Appt appt, ref decimal Total, bool ProductsOnly = false, bool ServicesOnly = false)
         {
             // Total is always set from ChargeTotal, even when the result is false.
             Total = appt.ChargeTotal;
@@ -783,7 +783,7 @@ namespace NorroTra
             return (!ProductsOnly && !ServicesOnly) || (ServicesOnly ? (appt.ServiceCount > 0) : (appt.ProductCount > 0));
         } //PatientHasCharges
 
-        public static bool PatientHasCharges(CydeVo.Model.Appt appt, bool ProductsOnly = false, bool ServicesOnly = false)
+        public static bool PatientHasCharges(this CydeVo.Model.Appt appt, bool ProductsOnly = false, bool ServicesOnly = false)
         {
             return (!ProductsOnly && !ServicesOnly) || (ServicesOnly ? (appt.ServiceCount > 0) : (appt.ProductCount > 0));
         } //PatientHasCharges

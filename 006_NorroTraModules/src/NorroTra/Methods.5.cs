@@ -187,7 +187,7 @@ namespace NorroTra
 			$@"{LastName.TitleCase()}, {FirstName.TitleCase()}{(NickName.Length > 0 ? " (" + NickName.TitleCase() + ")" : "")}";
 
 		// Prepend AcctNo
-		public static string PatientIdentifier(DataRow row) =>
+		public static string PatientIdentifier(this DataRow row) =>
 			PatientIdentifier(row.RAcctNo(), row.RLastName(), row.RFirstName(), row.RNickname(), ":");
 		public static string PatientIdentifier(Patient p) =>
 			PatientIdentifier(p.AcctNo, p.LastName, p.FirstName, p.NickName, ":");
@@ -247,7 +247,7 @@ namespace NorroTra
 			return label;
 		}
 
-		public static string GetPatLabel(int PatientID)
+		public static string GetPatLabel(this int PatientID)
 		{
 			var pt = MyLoc.GetMyPatient(PatientID);
 			return pt == null ? "" : PatientIdentifier(pt.AcctNo, pt.LastName, pt.FirstName, pt.NickName);
@@ -256,7 +256,7 @@ namespace NorroTra
 		/// <summary>
 		/// Unlike the other labels, these two use first-name-first order without title casing.
 		/// </summary>
-		public static string GetPatLabel(DataRow patientSearchRow) =>
+		public static string GetPatLabel(this DataRow patientSearchRow) =>
 				patientSearchRow == null ? "" : patientSearchRow.RAcctNo() +
 					": " + patientSearchRow.RFirstName() + " " + patientSearchRow.RLastName();
 
@@ -304,7 +304,7 @@ namespace NorroTra
 			return row;
 		}
 
-		public static DataRow PatientSearch(string searchText, string prompt = "")
+		public static DataRow PatientSearch(this string searchText, string prompt = "")
 		{
 			DataRow row = null;
 			try
@@ -347,7 +347,7 @@ namespace NorroTra
 			return row;
 		}
 
-		public static DataRow PatientSearch(string title, bool multiDb, string searchText, ref int patientID,
+		public static DataRow PatientSearch(this string title, bool multiDb, string searchText, ref int patientID,
 			ref string firstName, ref string lastName, ref string acctNo)
 		{
 			DataRow row = null;
@@ -378,7 +378,7 @@ namespace NorroTra
 			return row;
 		}
 
-		public static DataRow PatientSearch(string title, ref int patientID)
+		public static DataRow PatientSearch(this string title, ref int patientID)
 		{
 			DataRow row = null;
 			try
@@ -617,7 +617,7 @@ namespace NorroTra
 
 		#region Highlight
 
-		public static Color CalculateForeColor(Color back_color)
+		public static Color CalculateForeColor(this Color back_color)
 		{
 			// Perceived brightness uses 0.299/0.587/0.114 weights; pure blue gives 29, under 105,
 			// so white text, while yellow gives 226, so black text.
@@ -746,7 +746,7 @@ namespace NorroTra
 			a.ForeColorDisabled = CalculateForeColor(a.BackColor);
 		}
 
-		public static void UnhighlightRow(UltraGridRow aRow)
+		public static void UnhighlightRow(this UltraGridRow aRow)
 		{
 			if (aRow == null) return;
 			// A disposed grid is checked both before and after the thread test, since Invoke on a

@@ -24,7 +24,7 @@ namespace NorroTra
         /// still returns the row's object ID in ObjId so the caller can create a highlight; a null
         /// row, a group-by row or a row lacking the key columns returns an empty HlCheck.
         /// </summary>
-        public static HlCheck IsHighlight(UltraGridRow aRow, string Context, string ObjectKey)
+        public static HlCheck IsHighlight(this UltraGridRow aRow, string Context, string ObjectKey)
         {
             if (aRow == null)
             {
@@ -880,7 +880,7 @@ namespace NorroTra
         /// trimming, so "M54.5" equals "m545". Two nulls are equal; a null and any string, even an
         /// empty one, are not.
         /// </summary>
-        public static bool CompareDiag(string Code1, string Code2)
+        public static bool CompareDiag(this string Code1, string Code2)
         {
             if (Code1 == null && Code2 == null)
             {

@@ -93,12 +93,12 @@ namespace NorroTra
 
         #region Display Message/Exception
 
-        public static void DisplayEx(Exception ex)
+        public static void DisplayEx(this Exception ex)
         {
             DisplayMsg((ex.InnerException != null) ? ex.InnerException.Message : ex.Message, "Exception", true);
         }
 
-        public static void DisplayEx(Exception ex, string where)
+        public static void DisplayEx(this Exception ex, string where)
         {
             try
             {
@@ -122,7 +122,7 @@ namespace NorroTra
         /// Shows the message and, only when write is true, records it through Connectivity. The
         /// database log is not used here.
         /// </summary>
-        public static void DisplayEx(string errWhere, string errMsg, bool write = false)
+        public static void DisplayEx(this string errWhere, string errMsg, bool write = false)
         {
             DisplayMsg(errWhere + "\r\n" + errMsg, "Exception", true);
             if (write)
@@ -133,7 +133,7 @@ namespace NorroTra
         /// Last-resort logging. Any failure inside Connectivity.LogError is swallowed, so it is
         /// safe to call from catch blocks.
         /// </summary>
-        public static void WriteEx(Exception ex, string where)
+        public static void WriteEx(this Exception ex, string where)
         {
             try
             {
@@ -321,7 +321,7 @@ namespace NorroTra
             return dt;
         }
 
-        public static DataTable AddSelectCol(DataTable TheDT, string Caption = "Select")
+        public static DataTable AddSelectCol(this DataTable TheDT, string Caption = "Select")
         {
             try
             {
@@ -349,7 +349,7 @@ namespace NorroTra
             }
         }
 
-        public static DataRow AddNewRow(DataTable DestDT)
+        public static DataRow AddNewRow(this DataTable DestDT)
         {
             // The row is filled with defaults before it is added to the table, so no string,
             // number or flag column holds DBNull once it is in the table.
@@ -383,7 +383,7 @@ namespace NorroTra
                     }
         }
 
-        public static DataRow AddObjToDt(DataTable dt, object obj)
+        public static DataRow AddObjToDt(this DataTable dt, object obj)
         {
             DataRow dr = AddNewRow(dt);
             // Only public properties whose names match an existing column are copied, and other
@@ -428,7 +428,7 @@ namespace NorroTra
 
         #region Image Definitions
 
-        public static Image GetAppImage(string name)
+        public static Image GetAppImage(this string name)
         {
             // An empty name returns no image. A null name throws here, before any lookup.
             if (name.Length == 0)
@@ -636,7 +636,7 @@ namespace NorroTra
             return img;
         }
 
-        public static Image GetAppImage(Images.Fa fa)
+        public static Image GetAppImage(this Images.Fa fa)
         {
             // None gives no image. Ok is handled before the switch and shares the save icon with
             // Save.

@@ -53,7 +53,7 @@ namespace NorroTra
 		/// Only columns present in both the band and the table are copied. Grid values are written
 		/// as they are, including nulls.
 		/// </summary>
-		public static void AddRow(DataTable dt, UltraGridRow dRow)
+		public static void AddRow(this DataTable dt, UltraGridRow dRow)
 		{
 			var dr = dt.NewRow();
 			foreach (UltraGridColumn c in dRow.Band.Columns)
@@ -149,7 +149,7 @@ namespace NorroTra
 
 		delegate void ExpandRowDelegate(UltraGridRow TheRow, bool expanded);
 
-		public static void ExpandRow(UltraGridRow TheRow, bool expanded)
+		public static void ExpandRow(this UltraGridRow TheRow, bool expanded)
 		{
 			if (TheRow.Band.Layout.Grid.InvokeRequired)
 			{
@@ -194,7 +194,7 @@ namespace NorroTra
 			HideGridCols(layout.Bands[band]);
 		}
 
-		public static void ShowGridCols(UltraGridLayout layout, params string[] cols)
+		public static void ShowGridCols(this UltraGridLayout layout, params string[] cols)
 		{
 			ShowGridCols(layout, 0, cols);
 		}
@@ -205,7 +205,7 @@ namespace NorroTra
 				if (b.Columns.Exists(col)) b.Columns[col].Hidden = false;
 		}
 
-		public static void ShowGridCols(UltraGridLayout layout, int band, params string[] cols)
+		public static void ShowGridCols(this UltraGridLayout layout, int band, params string[] cols)
 		{
 			if (layout == null) return;
 			// A band index past the last band does nothing instead of throwing.
@@ -240,12 +240,12 @@ namespace NorroTra
 		}
 
 	
-		public static void HideGridCol(UltraGridLayout layout, params string[] cols)
+		public static void HideGridCol(this UltraGridLayout layout, params string[] cols)
 		{
 			HideGridCol(layout, 0, cols);
 		}
 
-		public static void HideGridCol(UltraGridLayout layout, int band, params string[] cols)
+		public static void HideGridCol(this UltraGridLayout layout, int band, params string[] cols)
 		{
 			if (layout == null) return;
 			if (layout.Bands.Count >= band + 1)
@@ -348,7 +348,7 @@ namespace NorroTra
 		/// <summary>
 		/// Returns -1 when the grid has no active row scroll region.
 		/// </summary>
-		public static int GetGridScrollPos(UltraGrid grid)
+		public static int GetGridScrollPos(this UltraGrid grid)
         {
 			if (grid.ActiveRowScrollRegion != null)
 				return grid.ActiveRowScrollRegion.ScrollPosition;
@@ -364,7 +364,7 @@ namespace NorroTra
 		}
 
 		delegate void SetGridScrollPosDelegate(UltraGrid grid, int pos);
-		public static void SetGridScrollPos(UltraGrid grid, int pos)
+		public static void SetGridScrollPos(this UltraGrid grid, int pos)
         {
 			if (grid.InvokeRequired)
 			{
@@ -389,7 +389,7 @@ namespace NorroTra
 		/// Each entry holds a band-0 column key and "True" for descending or "False" otherwise, in
 		/// sort priority order. This is the form ApplyGridSort reads back.
 		/// </summary>
-		public static List<CodeAndValue> GetGridSort(UltraGrid grid)
+		public static List<CodeAndValue> GetGridSort(this UltraGrid grid)
         {
 			var ret_list = new List<CodeAndValue>();
 
@@ -409,7 +409,7 @@ namespace NorroTra
         }
 
 		public delegate void ApplyGridSortDelegate(UltraGrid grid, List<CodeAndValue> sort);
-		public static void ApplyGridSort(UltraGrid grid, List<CodeAndValue> sort)
+		public static void ApplyGridSort(this UltraGrid grid, List<CodeAndValue> sort)
         {
 			if (grid.InvokeRequired)
 			{
@@ -742,7 +742,7 @@ namespace NorroTra
 			tbm.Toolbars["tbrMain"].Tools.AddTool("spacer");
 		}
 
-		public static ButtonTool AddToolbarButton(UltraToolbarsManager tbm, string key, string caption, Image image, string toolTip)
+		public static ButtonTool AddToolbarButton(this UltraToolbarsManager tbm, string key, string caption, Image image, string toolTip)
 		{
 			// An existing key returns the existing tool unchanged, without its caption, image or
 			// tooltip being updated. The cast throws if that tool is of another type.
@@ -758,7 +758,7 @@ namespace NorroTra
 			return tool;
 		}
 
-		public static void AddToolbarButton(UltraToolbarsManager tbm, string key, string caption, string image, string toolTip)
+		public static void AddToolbarButton(this UltraToolbarsManager tbm, string key, string caption, string image, string toolTip)
 		{
 			// An existing key is left untouched and nothing is returned.
 			if (tbm.Tools.Exists(key)) return;
@@ -802,7 +802,7 @@ namespace NorroTra
 		}
 
 
-		public static ButtonTool AddToolbarButton(UltraToolbarsManager tbm, string key, string caption, Image image)
+		public static ButtonTool AddToolbarButton(this UltraToolbarsManager tbm, string key, string caption, Image image)
 		{
 			if (tbm.Tools.Exists(key)) return (ButtonTool)tbm.Tools[key];
 
@@ -815,7 +815,7 @@ namespace NorroTra
 			return tool;
 		}
 
-		public static PopupMenuTool AddToolbarMenu(UltraToolbarsManager tbm, string key, string caption, Image image)
+		public static PopupMenuTool AddToolbarMenu(this UltraToolbarsManager tbm, string key, string caption, Image image)
 		{
 			if (tbm.Tools.Exists(key)) return (PopupMenuTool)tbm.Tools[key];
 
@@ -836,7 +836,7 @@ namespace NorroTra
 			return tool;
 		}
 
-		public static LabelTool AddToolbarLabel(UltraToolbarsManager tbm, string key, string caption)
+		public static LabelTool AddToolbarLabel(this UltraToolbarsManager tbm, string key, string caption)
 		{
 			if (tbm.Tools.Exists(key)) return (LabelTool)tbm.Tools[key];
 
@@ -850,7 +850,7 @@ namespace NorroTra
 		}
 
         #region Container Tools
-        public static ControlContainerTool AddContainerTool(UltraToolbarsManager tbm, string key)
+        public static ControlContainerTool AddContainerTool(this UltraToolbarsManager tbm, string key)
         {
             if (tbm.Tools.Exists(key)) return (ControlContainerTool)tbm.Tools[key];
 
@@ -862,7 +862,7 @@ namespace NorroTra
 
             return tool;
         }
-        public static ControlContainerTool AddContainerTool(UltraToolbarsManager tbm, string toolbarKey, string key)
+        public static ControlContainerTool AddContainerTool(this UltraToolbarsManager tbm, string toolbarKey, string key)
         {
 			if (tbm.Tools.Exists(key)) return (ControlContainerTool)tbm.Tools[key];
 
@@ -875,7 +875,7 @@ namespace NorroTra
 			return tool;
 		}
 
-        public static ControlContainerTool AddToolbarControlContainer(UltraToolbarsManager tbm, string key, Control ctrl)
+        public static ControlContainerTool AddToolbarControlContainer(this UltraToolbarsManager tbm, string key, Control ctrl)
         {
             var tool = new ControlContainerTool(key) { Control = ctrl };
 
@@ -886,7 +886,7 @@ namespace NorroTra
             return tool;
         }
 
-        public static PopupMenuTool AddToolbarPopupMenu(UltraToolbarsManager tbm, string toolbar_key, string tool_key, string caption)
+        public static PopupMenuTool AddToolbarPopupMenu(this UltraToolbarsManager tbm, string toolbar_key, string tool_key, string caption)
         {
             PopupMenuTool tool;
             if (!tbm.Tools.Exists(tool_key))
@@ -911,7 +911,7 @@ namespace NorroTra
             return tool;
         }
 
-        public static ButtonTool AddToolbarMenuButton(PopupMenuTool menu_tool, string key, string caption, Image img)
+        public static ButtonTool AddToolbarMenuButton(this PopupMenuTool menu_tool, string key, string caption, Image img)
         {
             // When the key already exists, that tool is placed in this menu if absent and
             // returned. The caption and image passed are ignored.
@@ -988,7 +988,7 @@ namespace NorroTra
             col.Header.Appearance.TextHAlign = HAlign.Right;
         }
 
-        public static void FormatColumn(UltraGridColumn col, Cf cf)
+        public static void FormatColumn(this UltraGridColumn col, Cf cf)
         {
             if (cf.Caption.Length > 0) col.Header.Caption = cf.Caption;
 
@@ -1067,7 +1067,7 @@ namespace NorroTra
             col.FormatFuncCol(caption, image);
         }
 
-        public static void FormatFuncCell(UltraGridCell cell, Image image, bool active, string toolTipText = "")
+        public static void FormatFuncCell(this UltraGridCell cell, Image image, bool active, string toolTipText = "")
         {
             cell.ButtonAppearance.Image = image;
             cell.Activation = active ? Activation.AllowEdit : Activation.Disabled;
@@ -1132,7 +1132,7 @@ namespace NorroTra
             if (caption.Length > 0) col.Header.Caption = caption;
         }
 
-        public static void ShowPatFuncButton(UltraGridColumn col, string caption = "")
+        public static void ShowPatFuncButton(this UltraGridColumn col, string caption = "")
         {
             col.Style = ColumnStyle.EditButton;
             col.ButtonDisplayStyle = ButtonDisplayStyle.OnCellActivate;
@@ -1154,7 +1154,7 @@ namespace NorroTra
             if (caption.Length > 0) col.Header.Caption = caption;
         }
 
-        public static void FormatNotesColumn(UltraGridColumn col)
+        public static void FormatNotesColumn(this UltraGridColumn col)
         {
             // Notes are capped at 3000 characters.
             col.MaxLength = 3000;
@@ -1197,7 +1197,7 @@ namespace NorroTra
             col.Nullable = Nullable.EmptyString; col.NullText = "";
         }
 
-        public static void FormatDoubleColumn(UltraGridColumn col,string caption= "", ColumnStyle style = ColumnStyle.Double)
+        public static void FormatDoubleColumn(this UltraGridColumn col,string caption= "", ColumnStyle style = ColumnStyle.Double)
         {
             if (col == null) return;
 
@@ -1267,7 +1267,7 @@ namespace NorroTra
             col.Hidden = false;
         }
 
-        public static void FormatWriteOffColumn(UltraGridColumn col)
+        public static void FormatWriteOffColumn(this UltraGridColumn col)
         {
             col.Hidden = false;
             col.SetCaption("Write Off");
@@ -1291,7 +1291,7 @@ namespace NorroTra
             cell.ToolTipText = "Write Off";
         }
 
-        public static void FormatPercColumn(UltraGridColumn col, string caption = "", bool showLookup = false, bool showPct = false)
+        public static void FormatPercColumn(this UltraGridColumn col, string caption = "", bool showLookup = false, bool showPct = false)
         {
             if (col == null) return;
 
@@ -1315,7 +1315,7 @@ namespace NorroTra
             col.Nullable = Nullable.EmptyString; col.NullText = "";
         }
 
-        public static void FormatDateColumn(UltraGridColumn col, string caption = "", ColumnStyle style = ColumnStyle.Date,
+        public static void FormatDateColumn(this UltraGridColumn col, string caption = "", ColumnStyle style = ColumnStyle.Date,
             bool rightAlign = false, bool nullable = true, string nullText = "")
         {
             col.Band.FormatDateColumn(col.Key, caption, style, rightAlign, nullable, nullText);
@@ -1331,7 +1331,7 @@ namespace NorroTra
             if (Caption.Length > 0) col.Header.Caption = Caption;
         }
 
-        public static void FormatTimeColumn(UltraGridColumn TheColumn, string Caption = "",
+        public static void FormatTimeColumn(this UltraGridColumn TheColumn, string Caption = "",
             bool Nullable = true, string NullText = "")
         {
             TheColumn.Hidden = false;
@@ -1340,7 +1340,7 @@ namespace NorroTra
             if (Caption.Length > 0) TheColumn.Header.Caption = Caption;
         }
 
-        public static void FormatDateTimeColumn(UltraGridColumn TheColumn, string Caption = "",
+        public static void FormatDateTimeColumn(this UltraGridColumn TheColumn, string Caption = "",
             bool Nullable = true, string NullText = "")
         {
             TheColumn.Hidden = false;
@@ -1357,7 +1357,7 @@ namespace NorroTra
             FormatTimeStampColumn(b.Columns[key], caption, nullable, nullText);
         }
 
-        public static void FormatTimeStampColumn(UltraGridColumn col, string caption = "",
+        public static void FormatTimeStampColumn(this UltraGridColumn col, string caption = "",
             bool nullable = true, string nullText = "")
         {
             if (col == null) return;
@@ -1368,7 +1368,7 @@ namespace NorroTra
             if (caption.Length > 0) col.Header.Caption = caption;
         }
 
-        public static void FormatBillToColumn(UltraGridColumn col, string caption = "", bool isDropDown = true)
+        public static void FormatBillToColumn(this UltraGridColumn col, string caption = "", bool isDropDown = true)
         {
             if (!col.Layout.ValueLists.Exists("billto"))
             {
@@ -1384,7 +1384,7 @@ namespace NorroTra
             if (caption.Length > 0) col.Header.Caption = caption;
         }
 
-        public static void FormatStatusColumn(UltraGridColumn col, string caption = "", bool isDropDown = true, bool less = false)
+        public static void FormatStatusColumn(this UltraGridColumn col, string caption = "", bool isDropDown = true, bool less = false)
         {
             // Items show the short code when less is true, and the description otherwise. Only the
             // call that creates the list gets to choose.
@@ -1422,7 +1422,7 @@ namespace NorroTra
             if (caption.Length > 0) col.Header.Caption = caption;
         }
 
-        public static void FormatItemColumn(UltraGridColumn col, List<ItemCode> data, string caption = "", bool IsDropDown = false)
+        public static void FormatItemColumn(this UltraGridColumn col, List<ItemCode> data, string caption = "", bool IsDropDown = false)
         {
             UltraGridLayout l = col.Layout;
 
@@ -1676,7 +1676,7 @@ namespace NorroTra
             col.MaskDataMode = MaskMode.Raw; col.MaskClipMode = MaskMode.Raw; col.MaskDisplayMode = MaskMode.IncludeLiterals;
         }
 
-        public static void FormatCategoryColumn(UltraGridColumn col, List<Category> data, string caption, bool IsDropDown = false)
+        public static void FormatCategoryColumn(this UltraGridColumn col, List<Category> data, string caption, bool IsDropDown = false)
         {
             UltraGridLayout l = col.Layout;
 
@@ -1693,7 +1693,7 @@ namespace NorroTra
             if (caption.Length > 0) col.Header.Caption = caption;
         }
 
-        public static void FormatTypeOfServiceColumn(UltraGridColumn col, List<IdAndDesc> data, string caption, bool IsDropDown = false)
+        public static void FormatTypeOfServiceColumn(this UltraGridColumn col, List<IdAndDesc> data, string caption, bool IsDropDown = false)
         {
             UltraGridLayout l = col.Layout;
 
@@ -1710,7 +1710,7 @@ namespace NorroTra
             if (caption.Length > 0) col.Header.Caption = caption;
         }
 
-        public static void FormatModifierColumn(UltraGridColumn col, List<IdAndDesc> data, string caption, bool IsDropDown = false)
+        public static void FormatModifierColumn(this UltraGridColumn col, List<IdAndDesc> data, string caption, bool IsDropDown = false)
         {
             UltraGridLayout l = col.Layout;
 
@@ -1729,7 +1729,7 @@ namespace NorroTra
             if (caption.Length > 0) col.Header.Caption = caption;
         }
 
-        public static void FormatCaseTypeColumn(UltraGridColumn col, string caption, bool IsDropDown = false)
+        public static void FormatCaseTypeColumn(this UltraGridColumn col, string caption, bool IsDropDown = false)
         {
             UltraGridLayout l = col.Layout;
 
@@ -1806,7 +1806,7 @@ namespace NorroTra
             col.Style = ColumnStyle.DropDownList;
         }
 
-        public static void FormatFinCatColumn(UltraGridColumn col, UserData data, string caption, bool IsDropDown = false)
+        public static void FormatFinCatColumn(this UltraGridColumn col, UserData data, string caption, bool IsDropDown = false)
         {
             UltraGridLayout l = col.Layout;
 
@@ -1827,7 +1827,7 @@ namespace NorroTra
             if (caption.Length > 0) col.Header.Caption = caption;
         }
 
-        public static void FormatFinCatColumn(UltraGridColumn col, List<FinCat> fincats, string caption, bool IsDropDown = false)
+        public static void FormatFinCatColumn(this UltraGridColumn col, List<FinCat> fincats, string caption, bool IsDropDown = false)
         {
             UltraGridLayout l = col.Layout;
             if (!l.ValueLists.Exists("fincat"))
@@ -1927,7 +1927,7 @@ namespace NorroTra
             if (caption.Length > 0) col.Header.Caption = caption;
         }
 
-        public static void FormatCarrierColumn(UltraGridColumn col, string caption, bool useCode = false, bool includeFuncButton = false)
+        public static void FormatCarrierColumn(this UltraGridColumn col, string caption, bool useCode = false, bool includeFuncButton = false)
         {
             var l = col.Layout;
 
@@ -2089,7 +2089,7 @@ namespace NorroTra
             if (caption.Length > 0) col.Header.Caption = caption;
         }
 
-        public static void FormatDoctorColumn(UltraGridColumn col, string caption = "", bool isDropDown = false)
+        public static void FormatDoctorColumn(this UltraGridColumn col, string caption = "", bool isDropDown = false)
         {
             UltraGridLayout l = col.Band.Layout;
 
@@ -2109,7 +2109,7 @@ namespace NorroTra
             if (caption.Length > 0) col.Header.Caption = caption;
         }
 
-        public static void FormatDoctorColumn(UltraGridColumn col, List<Doctor> list, string caption = "", bool isDropDown = false)
+        public static void FormatDoctorColumn(this UltraGridColumn col, List<Doctor> list, string caption = "", bool isDropDown = false)
         {
             UltraGridLayout l = col.Band.Layout;
 
@@ -2134,7 +2134,7 @@ namespace NorroTra
             if (caption.Length > 0) col.Header.Caption = caption;
         }
 
-        public static void FormatVisitCodeColumn(UltraGridColumn col, List<VisitCode> list, string caption = "", bool isDropDown = false)
+        public static void FormatVisitCodeColumn(this UltraGridColumn col, List<VisitCode> list, string caption = "", bool isDropDown = false)
         {
             UltraGridLayout l = col.Band.Layout;
 
@@ -2160,7 +2160,7 @@ namespace NorroTra
         /// Cells become read-only, and widths fit the visible rows including headers. Returns early
         /// when the combo has no layout.
         /// </summary>
-        public static void SizeCombo(UltraCombo TheCombo, bool ColHeadersVisible = true)
+        public static void SizeCombo(this UltraCombo TheCombo, bool ColHeadersVisible = true)
         {
             UltraGridLayout l = TheCombo.DisplayLayout;
             if (l == null) return;
@@ -2186,7 +2186,7 @@ namespace NorroTra
         }
 
         // UltraGridBase contains UltraGrid and UltraCombo
-        public static void SizeCombo(UltraGridBase TheCombo, bool ColHeadersVisible = true)
+        public static void SizeCombo(this UltraGridBase TheCombo, bool ColHeadersVisible = true)
         {
             UltraGridBand b = TheCombo.DisplayLayout.Bands[0];
 
@@ -2212,7 +2212,7 @@ namespace NorroTra
         /// <summary>
         /// Expects a data source with "ID" and "Description" columns.
         /// </summary>
-        public static void SizeDataValueCombo(UltraCombo TheCombo)
+        public static void SizeDataValueCombo(this UltraCombo TheCombo)
         {
             TheCombo.ValueMember = "ID";
             TheCombo.DisplayMember = "Description";
@@ -2220,7 +2220,7 @@ namespace NorroTra
             SizeCombo(TheCombo, false);
         }
 
-        public static void ReadOnlyGrid(UltraGridBase grid)
+        public static void ReadOnlyGrid(this UltraGridBase grid)
         {
             foreach (UltraGridBand b in grid.DisplayLayout.Bands)
             {
@@ -2229,7 +2229,7 @@ namespace NorroTra
             }
         }
 
-        public static void FormatGrid(UltraGrid grid, DefaultableBoolean RowSelectors = DefaultableBoolean.False, bool ScrollSplitters = false,
+        public static void FormatGrid(this UltraGrid grid, DefaultableBoolean RowSelectors = DefaultableBoolean.False, bool ScrollSplitters = false,
             bool ColHeadersVisible = true, bool CanEdit = true)
         {
             UltraGridLayout l = grid.DisplayLayout;
@@ -2250,7 +2250,7 @@ namespace NorroTra
                 ReadOnlyGrid(grid);
         }
 
-        public static int SizeGrid(UltraGrid grid, DefaultableBoolean RowSelectors = DefaultableBoolean.False, bool ScrollSplitters = false,
+        public static int SizeGrid(this UltraGrid grid, DefaultableBoolean RowSelectors = DefaultableBoolean.False, bool ScrollSplitters = false,
             bool ColHeadersVisible = true, AutoFitStyle fit_style = AutoFitStyle.None)
         {
             // CanEdit keeps its default here, so editability is not changed. Returns the summed
@@ -2273,7 +2273,7 @@ namespace NorroTra
         }
 
 
-        public static void SizeGrid(UltraGridBase grid)
+        public static void SizeGrid(this UltraGridBase grid)
         {
             grid.DisplayLayout.AutoFitStyle = AutoFitStyle.ExtendLastColumn;
             UltraGridBand b = grid.DisplayLayout.Bands[0];
@@ -2289,7 +2289,7 @@ namespace NorroTra
         }
 
 
-        public static int SizeUltraGrid(UltraGrid TheGrid, bool ReadOnlyGrid = true,
+        public static int SizeUltraGrid(this UltraGrid TheGrid, bool ReadOnlyGrid = true,
             bool SetPadding = true, bool ShowRowSelectors = true,
             bool ShowColHeaders = true, bool ColSortable = false,
             bool UseAltRowColor = false, bool ShowBorders = true,
@@ -2391,7 +2391,7 @@ namespace NorroTra
         }
 
 
-        public static void FormatGrid(UltraGrid grid, bool formatHeaders, int rowSpacingBefore,
+        public static void FormatGrid(this UltraGrid grid, bool formatHeaders, int rowSpacingBefore,
             DefaultableBoolean captionVisible = DefaultableBoolean.False)
         {
             grid.DisplayLayout.CaptionVisible = captionVisible;
@@ -2463,7 +2463,7 @@ namespace NorroTra
         /// Returns the preview dialog without showing it; the caller shows it. Returns null after
         /// reporting an error.
         /// </summary>
-        public static UltraPrintPreviewDialog PrintGrid(UltraGrid TheGrid, string DocName, string HeaderLeft = "", string HeaderCenter = "", string HeaderRight = "", string FooterLeft = "", string FooterCenter = "", string FooterRight = "", bool Landscape = true)
+        public static UltraPrintPreviewDialog PrintGrid(this UltraGrid TheGrid, string DocName, string HeaderLeft = "", string HeaderCenter = "", string HeaderRight = "", string FooterLeft = "", string FooterCenter = "", string FooterRight = "", bool Landscape = true)
         {
             try
             {
@@ -2564,7 +2564,7 @@ namespace NorroTra
             return r;
         }
 
-        public static void PrepareDragDrop(UltraGridLayout l)
+        public static void PrepareDragDrop(this UltraGridLayout l)
         {
             l.Override.SelectTypeCell = SelectType.ExtendedAutoDrag;
             l.Override.SelectTypeCol = SelectType.None;
@@ -2572,7 +2572,7 @@ namespace NorroTra
             l.Override.SelectTypeRow = SelectType.ExtendedAutoDrag;
         }
 
-        public static void SizeCols(UltraGrid TheGrid, string ExpCol, int Padding)
+        public static void SizeCols(this UltraGrid TheGrid, string ExpCol, int Padding)
         {
             if (TheGrid == null) return;
             SizeCols(TheGrid.DisplayLayout.Bands[0], ExpCol, Padding);
@@ -2612,7 +2612,7 @@ namespace NorroTra
         /// <summary>
         /// Rows grow to fit wrapped text, up to MaxLines lines.
         /// </summary>
-        public static void AllowGridMultiLine(UltraGrid TheGrid, int MaxLines = 50)
+        public static void AllowGridMultiLine(this UltraGrid TheGrid, int MaxLines = 50)
         {
             TheGrid.DisplayLayout.Override.CellMultiLine = DefaultableBoolean.True;
             TheGrid.DisplayLayout.Override.RowSizing = RowSizing.AutoFree;
@@ -2914,7 +2914,7 @@ namespace NorroTra
             SizeCombo(cbo, false);
         }
 
-        public static void RoundTimeStamp(UltraDateTimeEditor ctrl, DateTime VisitDate)
+        public static void RoundTimeStamp(this UltraDateTimeEditor ctrl, DateTime VisitDate)
         {
             // Skipped when the editor is empty.
             if (ctrl.Value != null)
@@ -3035,7 +3035,7 @@ namespace NorroTra
         }
 
         public delegate void SetGridRowColorDelegate(UltraGridRow dRow, Color color);
-        public static void SetGridRowColor(UltraGridRow dRow, Color color)
+        public static void SetGridRowColor(this UltraGridRow dRow, Color color)
         {
             if (dRow == null) return;
 
@@ -3059,7 +3059,7 @@ namespace NorroTra
             l.Override.SelectTypeRow = SelectType.ExtendedAutoDrag;
         }
 
-        public static void SetRenvatecCellImage(List<RenvatecImage> image_list, UltraGridCell cell, string value, Color col)
+        public static void SetRenvatecCellImage(this List<RenvatecImage> image_list, UltraGridCell cell, string value, Color col)
         {
             // Gainsboro means "no highlight" and clears the background instead of drawing one.
             if(col == Color.Gainsboro) { cell.ButtonAppearance.ImageBackground = null; return; }
@@ -3088,7 +3088,7 @@ namespace NorroTra
             cell.ButtonAppearance.ImageBackground = image;
         }
 
-        public static void AlternateRowColorByDate(UltraGrid grid, string dateCol)
+        public static void AlternateRowColorByDate(this UltraGrid grid, string dateCol)
         {
             if (grid.Rows.Count == 0) return;
             
@@ -3148,7 +3148,7 @@ namespace NorroTra
             grid.PerformAction(UltraGridAction.EnterEditMode, false, false);
         }
 
-        public static bool SetTrendImg(UltraGridRow dRow, string field)
+        public static bool SetTrendImg(this UltraGridRow dRow, string field)
         {
             // The trend value is read from the column named field plus "Trend". 1 shows a green
             // down arrow and -1 a red up arrow. Any other value returns false and leaves the image

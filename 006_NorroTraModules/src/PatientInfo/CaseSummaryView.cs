@@ -15,6 +15,7 @@ using ZendeTor;
 using NorroTra.Model;
 using NorroTra.Modules.Common;
 using NorroTra.Modules.Search;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace NorroTra.Modules.PatientInfo
 {

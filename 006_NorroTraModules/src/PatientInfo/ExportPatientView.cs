@@ -16,6 +16,7 @@ using System.Data;
 namespace NorroTra.Modules.PatientInfo
 {
     using Appointment = CydeVo.Model.Appointment;
+    using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
     public partial class ExportPatientView : UserControl
     {
         private delegate void SetStatusDelegate(string msg);

@@ -13,6 +13,8 @@ namespace NorroTra.Modules.PatientInfo
     using CydeVo.Model;
     using ZendeTor;
     using Search;
+    using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
+    using ButtonDisplayStyle = Infragistics.Win.UltraWinGrid.ButtonDisplayStyle;
 
     /// <summary>
     /// Used to add patient to other groups and atd.

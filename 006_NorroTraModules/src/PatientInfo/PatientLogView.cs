@@ -10,6 +10,7 @@ using CydeVo;
 using NorroTra.Modules.Common;
 using NorroTra.Modules.Search;
 using NorroTra.Properties;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace NorroTra.Modules.PatientInfo
 {

@@ -13,6 +13,7 @@ using NorroTra.Modules.Therapy;
 namespace NorroTra.Modules.PatientInfo
 {
     using Document = CydeVo.Model.Document;
+    using ControlEventArgs = ZendeTor.ControlEventArgs;
     public class TimelinePresenter : IDisposable
     {
         public event EventHandler<ControlEventArgs> OnShowMdiForm;
@@ -129,7 +130,7 @@ namespace NorroTra.Modules.PatientInfo
         /// </summary>
         private void AddNote(int PatientCaseID, DateTime VisitDate)
         {
-            foreach (Document doc in Db.GetDocuments(PatientCaseID, VisitDate, (int)DocTypes.DT_VISIT))
+            foreach (Document doc in Db.GetDocuments(PatientCaseID, VisitDate, (int)DocType.OfficeVisit))
             {
                 // The match is on the exact description text written by InsertDocument below. Only
                 // the first match is opened.
@@ -152,7 +153,7 @@ namespace NorroTra.Modules.PatientInfo
                 HtmlStr = HtmlHelpers.ApplySignature(HtmlStr, Signature);
                 // The document is flagged as signed only when a signature string was produced. The
                 // HTML body is stored only if the insert returned a positive ID.
-                int DocumentID = Db.InsertDocument(PatientCaseID, (int)DocTypes.DT_VISIT, "html", VisitDate, "Additional Treatment", Signature.Length > 0, Signature);
+                int DocumentID = Db.InsertDocument(PatientCaseID, (int)DocType.OfficeVisit, "html", VisitDate, "Additional Treatment", Signature.Length > 0, Signature);
                 if (DocumentID > 0)
                 {
                     Db.InsertDocumentValue(DocumentID, HtmlStr);

@@ -12,6 +12,7 @@ using NorroTra.Modules.Common;
 using CydeVo;
 using CydeVo.Model;
 using ZendeTor;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace NorroTra.Modules.PatientInfo
 {

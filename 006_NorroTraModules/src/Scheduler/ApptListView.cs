@@ -13,6 +13,7 @@ using ZendeTor;
 using Control = System.Windows.Forms.Control;
 using Extensions = CydeVo.Extensions;
 using LinkClickedEventArgs = Infragistics.Win.FormattedLinkLabel.LinkClickedEventArgs;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace NorroTra.Modules.Scheduler
 {

@@ -14,6 +14,7 @@ using CydeVo;
 using CydeVo.Model;
 using ZendeTor;
 using NorroTra.Properties;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 
 

@@ -12,6 +12,7 @@ using NorroTra.Modules.Common;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using System.Collections.Generic;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace NorroTra.Modules.Scheduler
 {

@@ -9,6 +9,7 @@ using CydeVo;
 using CydeVo.Model;
 using ZendeTor;
 using StateButtonTool = Infragistics.Win.UltraWinToolbars.StateButtonTool;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace NorroTra.Modules.Scheduler {
     public partial class SchedAvailView : UserControl {

@@ -9,6 +9,7 @@ using CydeVo;
 using CydeVo.Model;
 using ZendeTor;
 using NorroTra.Properties;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace NorroTra.Modules.Scheduler
 {

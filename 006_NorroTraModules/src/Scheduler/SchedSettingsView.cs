@@ -117,7 +117,7 @@ namespace NorroTra.Modules.Scheduler
     private void RefreshTimeSlotSettings()
     {
       // Reload time slot settings in the open scheduler views
-      SchedForm _SchedView = this.TheUser.MainPresenter.GetSchedForm();
+      ISchedulerView _SchedView = this.TheUser.MainPresenter.GetSchedForm();
       // No schedule form may be open, so there may be nothing to refresh.
       if (_SchedView != null)
         _SchedView.LoadTimeSlotSettings();
@@ -461,7 +461,7 @@ namespace NorroTra.Modules.Scheduler
     private VisitCodeSettingsView VisitCodeSettings;
     private DoctorSchedSettingsView DoctorSettings;
     private ExceptionsView Exceptions;
-    private OfficeHoursView OfficeHours;
+    private OnlineHoursView OfficeHours;
     private ClusterBookSetupView ClusterBooking;
     private ApptRemSetupView ApptRem;
 

@@ -26,6 +26,7 @@ using Infragistics.Win.UltraWinDataSource;
 namespace NorroTra.Modules.Scheduler
 {
     using Appointment = Infragistics.Win.UltraWinSchedule.Appointment;
+    using Day = Infragistics.Win.UltraWinSchedule.Day;
     public partial class SchedulerView : UserControl, ISchedulerView
 	{
 		private void ScoreboardView_OnCollapse(object sender, EventArgs e)
@@ -423,6 +424,24 @@ namespace NorroTra.Modules.Scheduler
 
 				this.ShowDefaultCursor();
 			}
+		}
+
+		private void DayView_MouseEnterElement(object sender, UIElementEventArgs e)
+		{
+			// The calendar's own appointment tooltip is cancelled; entering an appointment shows its
+			// subject, time and note here instead, and MouseLeaveElement clears it.
+			if (!(e.Element is Infragistics.Win.UltraWinSchedule.DayView.AppointmentUIElement element) || element.Appointment == null)
+			{
+				return;
+			}
+
+			Appointment appt = element.Appointment;
+			string text = $"{appt.StartDateTime.ToShortTimeString()} - {appt.EndDateTime.ToShortTimeString()}";
+			if (!string.IsNullOrEmpty(appt.Description))
+			{
+				text += Environment.NewLine + appt.Description;
+			}
+			Formatting.SetTooltip(ToolTipManager, DayView, text, appt.Subject);
 		}
 
 		private void DayView_MouseLeaveElement(object sender, UIElementEventArgs e)

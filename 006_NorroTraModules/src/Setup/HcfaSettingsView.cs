@@ -31,7 +31,7 @@ namespace NorroTra.Modules.Setup
             {
                 using (var Bp = new CommonBp(TheUser.ConnectionString))
                 {
-                    SetGridDt(ListGrid, Bp.GetHcfaFieldList().ObjListToDt());
+                    ListGrid.SetGridDt(Bp.GetHcfaFieldList().ObjListToDt());
 
                     var HcfaSettings = Bp.GetUserHcfaSettingList(TheUser.DesktopUserID);
 
@@ -178,7 +178,7 @@ namespace NorroTra.Modules.Setup
             var layout = e.Layout;
 
             UltraGridBand band = layout.Bands[0];
-            HideGridCol(band, "ID", "Code");
+            band.HideGridCol("ID", "Code");
 
             layout.RemoveActiveAndSelectedAppearances();
 
@@ -201,7 +201,7 @@ namespace NorroTra.Modules.Setup
 
             band.SetColHeader("Description", "Field");
 
-            SizeUltraGrid((UltraGrid)sender, true, true, true, true, false, false, true);
+            ((UltraGrid)sender).SizeUltraGrid(true, true, true, true, false, false, true);
 
             // Only the offset columns are editable, so AfterRowUpdate only ever saves changed x
             // and y values.

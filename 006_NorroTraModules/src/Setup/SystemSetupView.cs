@@ -506,7 +506,7 @@ namespace NorroTra.Modules.Setup
             // is enabled on every visit, not just the first.
             if (key == "diag")
             {
-                ((DiagFavoritesView)ctrl).EnableTimer();
+                ((DiagFavoritesView)ctrl).EnableTimer(true);
             }
         }
 

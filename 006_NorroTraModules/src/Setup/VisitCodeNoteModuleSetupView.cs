@@ -14,6 +14,7 @@ using Infragistics.Win;
 
 using CydeVo;
 using CydeVo.Model;
+using CydeVo.QueryObj;
 
 using ZendeTor;
 using NorroTra.Modules.Common;
@@ -239,8 +240,8 @@ namespace NorroTra.Modules.Setup
                                 VisitCodeID = VisitCodeID,
                                 DoctorID = DoctorID,
                                 NoteModuleID = module.NoteModuleID,
-                                InitialVisit = module.InitialVisit,
-                                Coding = module.Coding,
+                                InitialVisit = view.InitialVisit,
+                                Coding = view.Coding,
                                 CopyData = module.CopyData,
                             });
                         }

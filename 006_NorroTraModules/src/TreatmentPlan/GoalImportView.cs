@@ -10,10 +10,11 @@ using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using Model = CydeVo.Model;
 
 namespace NorroTra.Modules.TreatmentPlan
 {
+    using Model = CydeVo.Model;
+
     public partial class GoalImportView : UserControl, ICtrlView
     {
         #region Constructors

@@ -11,6 +11,9 @@ using System.Windows.Forms;
 using LinkClickedEventArgs = Infragistics.Win.FormattedLinkLabel.LinkClickedEventArgs;
 using Infragistics.Win.Peek;
 
+// The program reads the message box captions through Infragistics.Win.Resources.Customizer.
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("CalroRio")]
+
 namespace Infragistics.Win.Peek
 {
     public enum PeekLocation { Default, AtMouse, BelowControl, AboveControl, Center, Overlap }
