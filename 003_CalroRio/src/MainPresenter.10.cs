@@ -554,7 +554,7 @@ namespace CalroRio
             SlickLoadForm(form);
         }
 
-        public Pcp NewCarePlanFromTemplate(int PatientID, List<PcpTemplate> templates) {
+        public Pcp NewCarePlanFromTemplate(int PatientID, List<CydeVo.Model.PcpTemplate> templates) {
             var template = NorroTra.Modules.Search.SearchHelpers.SelectPcpTemplate(templates, "Select Care Plan Template");
             // Template ID 0 means the user picked none.
             if (template.ID == 0) return null;
@@ -604,7 +604,7 @@ namespace CalroRio
 
         public Pcp NewCarePlanFromTemplate(int PatientCaseID, int TpID)
         {
-            List<PcpTemplate> templates;
+            List<CydeVo.Model.PcpTemplate> templates;
             using (var bp = new TpBp(TheUser.ConnectionString))
             {
                 templates = bp.GetPcpTemplates(TheUser.UserLogin);

@@ -216,7 +216,7 @@ namespace CalroRio
             try
             {
                 IReportView v = TheUser.GetReportView();
-                ControlForm frm = Methods.InitializeForm(v, "Weight Loss Progress Report", true, true);
+                ControlForm frm = Methods.InitializeForm((Control)v, "Weight Loss Progress Report", true, true);
                 v.Initialize(rpt, PatientID, "Weight Loss Progress Report", "Your report is attached", "", true, DateTime.Now.Date);
 
                 SetStatus("Displaying Weight Loss Progress Report...");
@@ -513,7 +513,7 @@ namespace CalroRio
             IReportView v = TheUser.GetReportView();
             // The title is pluralised from the count: 1 gives "1 Encounter Form", 3 gives "3
             // Encounter Forms".
-            ControlForm frm = Methods.InitializeForm(v, string.Format("{0} Encounter Form{1}", e.Count, e.Count == 1 ? "" : "s"), true, true);
+            ControlForm frm = Methods.InitializeForm((Control)v, string.Format("{0} Encounter Form{1}", e.Count, e.Count == 1 ? "" : "s"), true, true);
 
             // The sender must be an EncounterFormPresenter. It is disposed after the report window
             // is shown, even if showing it failed.
@@ -705,7 +705,7 @@ namespace CalroRio
                 r.CreateDocument();
 
                 IReportView v = TheUser.GetReportView();
-                ControlForm frm = Methods.InitializeForm(v, Title, true, true);
+                ControlForm frm = Methods.InitializeForm((Control)v, Title, true, true);
                 v.Initialize(r, 0, Title + " Report", "Your report is attached", "", true, DateFrom);
 
                 SlickLoadForm(frm);
@@ -759,7 +759,7 @@ namespace CalroRio
                 rpt.CreateDocument();
 
                 IReportView v = TheUser.GetReportView();
-                ControlForm frm = Methods.InitializeForm(v, "Daily Schedule", true, true);
+                ControlForm frm = Methods.InitializeForm((Control)v, "Daily Schedule", true, true);
 
                 v.Initialize(rpt, 0, "Daily Schedule Report", "Your report is attached", "", true, DateFrom);
 
@@ -805,7 +805,7 @@ namespace CalroRio
                 rpt.CreateDocument();
 
                 IReportView v = TheUser.GetReportView();
-                ControlForm frm = Methods.InitializeForm(v, "Schedule Reconciliation", true, true);
+                ControlForm frm = Methods.InitializeForm((Control)v, "Schedule Reconciliation", true, true);
 
                 v.Initialize(rpt, 0, "Schedule Reconciliation", "Your report is attached", "", true, ApptDate);
 

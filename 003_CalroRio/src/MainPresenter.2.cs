@@ -234,7 +234,7 @@ namespace CalroRio
         public event EventHandler<FormEventArgs> OnShowForm;
         public event EventHandler<CheckinFormEventArgs> OnShowCheckedIn;
         public event EventHandler<PatientPopupMenuEventArgs> OnShowPatientPopupMenu;
-        public event EventHandler<ControlEventArgs> OnShowPeekPopup;
+        public event EventHandler<ZendeTor.ControlEventArgs> OnShowPeekPopup;
         public event EventHandler OnReloadDiagnosisFavorites;
         public event EventHandler OnShutdown;
 
@@ -403,7 +403,7 @@ namespace CalroRio
         private void Ehr_ShowPatientMenu(object sender, IdEventArgs e) { LoadPatientPopupMenu(e.ID); }
         private void Ehr_ShowSystemSetup(object sender, EventArgs e) { LoadSetup("Daily Visit Settings"); }
         private void Ehr_ShowHistory(object sender, DateEventArgs e) { PfHistory(e.ID, e.Value.Value, true); }
-        private void Ehr_ShowMdiForm(object sender, ControlEventArgs e)
+        private void Ehr_ShowMdiForm(object sender, ZendeTor.ControlEventArgs e)
         {
             var f = new ControlForm();
             InitializeForm(f, e.Control, e.Title);
@@ -451,7 +451,7 @@ namespace CalroRio
 
         private void ChargeEntry_ShowPatientPopup(object sender, ApptEventArgs e) { LoadPatientPopupMenu(e.PatientID); }
         private void ChargeEntry_ShowDailyNote(object sender, VisitEventArgs e) { PfDailyNote(e.PatientCaseID, e.VisitDate); }
-        private void ChargeEntry_ShowMdiForm(object sender, ControlEventArgs e)
+        private void ChargeEntry_ShowMdiForm(object sender, ZendeTor.ControlEventArgs e)
         {
             var f = new ControlForm();
             InitializeForm(f, e.Control, e.Title);

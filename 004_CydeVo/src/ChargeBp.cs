@@ -154,7 +154,7 @@ namespace CydeVo
             return Task.Run(() => svc.GetChargeList(PatientCaseID, VisitDate)).Result;
         }
 
-        public List<ChargeBal> GetCharges(int PatientID, DateTime? DateFrom, DateTime? DateTo)
+        public List<ChargeBal> GetCharges(int PatientID, DateTime? DateFrom = null, DateTime? DateTo = null)
         {
             return Task.Run(() => svc.GetCharges(PatientID, DateFrom, DateTo)).Result;
         }
@@ -184,7 +184,7 @@ namespace CydeVo
             return Task.Run(() => svc.GetChargeVoidsForCase(PatientID, PatientCaseID, FinCatID, DateFrom, DateTo)).Result;
         }
 
-        public List<ChargeBal> GetCarrierChargesByDate(int CarrierID, DateTime? DateFrom, DateTime? DateTo)
+        public List<ChargeBal> GetCarrierChargesByDate(int CarrierID, DateTime? DateFrom = null, DateTime? DateTo = null)
         {
             return Task.Run(() => svc.GetCarrierChargesByDate(CarrierID, DateFrom, DateTo)).Result;
         }
@@ -319,7 +319,7 @@ namespace CydeVo
             return Task.Run(() => svc.UpdateChargeHold(ChargeID, Hold, User, LogDesc)).Result;
         }
 
-        public bool UpdateChargeListHold(List<int> ChargeIDs, bool Hold, string User, string LogDesc)
+        public bool UpdateChargeListHold(List<int> ChargeIDs, bool Hold, string User, string LogDesc = "")
         {
             return Task.Run(() => svc.UpdateChargeListHold(ChargeIDs, Hold, User, LogDesc)).Result;
         }

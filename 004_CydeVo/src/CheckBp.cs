@@ -33,7 +33,7 @@ namespace CydeVo
         public CheckLess GetCheckLess(int ID) => Task.Run(() => svc.GetCheckLess(ID)).Result;
         public List<CheckLess> GetCheckList(List<int> IDs) => 
             Task.Run(() => svc.GetCheckList(IDs)).Result;
-        public List<Check> GetChecksForCarrier(int CarrierID, DateTime? DateFrom, DateTime? DateTo) => 
+        public List<Check> GetChecksForCarrier(int CarrierID, DateTime? DateFrom = null, DateTime? DateTo = null) => 
             Task.Run(() => svc.GetChecksForCarrier(CarrierID, DateFrom, DateTo)).Result;
         public List<Check> GetChecks(List<int> GroupCheckIDs) =>
             Task.Run(() => svc.GetChecks(GroupCheckIDs)).Result;
@@ -118,7 +118,7 @@ namespace CydeVo
             Task.Run(() => svc.DeleteGroupCheckPatient(GroupCheckID, PatientID, ChargeDate)).Result;
         public IdAndDesc DeleteGroupCheck(int GroupCheckID) =>
             Task.Run(() => svc.DeleteGroupCheck(GroupCheckID)).Result;
-        public bool DeleteCheck(int CheckID, string User, string Reason) =>
+        public bool DeleteCheck(int CheckID, string User, string Reason = "") =>
             Task.Run(() => svc.DeleteCheck(CheckID, User, Reason)).Result;
         public int InsertCheck(string User, DateTime CheckDate, string CheckNo, int CarrierID,
             string Notes, int PmtMethodID, int AdjMethodID, decimal Amount, int GroupCheckID) =>

@@ -20,7 +20,7 @@ namespace CydeVo
         /// </summary>
         public PaymentBp(UserAuth auth) => svc = new PaymentService(auth);
 
-        public int InsertPayment(string User, int PatientID, DateTime PaymentDate, int PmtMethodID, decimal Amount, string RefNo, string Notes, int PmtReasonID, int PosID)
+        public int InsertPayment(string User, int PatientID, DateTime PaymentDate, int PmtMethodID, decimal Amount, string RefNo, string Notes, int PmtReasonID = 0, int PosID = 0)
         {
             // Task.Run moves the async call onto a thread-pool thread before blocking on Result,
             // so a captured synchronization context (such as a UI thread) is not needed to finish
@@ -66,12 +66,12 @@ namespace CydeVo
             return Task.Run(() => svc.InsertPmtCharge(User, PmtID, ChargeID, Amount, Deductible, Notes)).Result;
         }
 
-        public bool UnapplyPmt(int PmtID, int ChargeID, int SourceID, int TypeID, string User, string Reason)
+        public bool UnapplyPmt(int PmtID, int ChargeID, int SourceID, int TypeID, string User, string Reason = "")
         {
             return Task.Run(() => svc.UnapplyPmt(PmtID, ChargeID, SourceID, TypeID, User, Reason)).Result;
         }
 
-        public bool UnapplyPmtFromList(int PmtID, List<int> ChargeIDs, string User, string Reason)
+        public bool UnapplyPmtFromList(int PmtID, List<int> ChargeIDs, string User, string Reason = "")
         {
             return Task.Run(() => svc.UnapplyPmtFromList(PmtID, ChargeIDs, User, Reason)).Result;
         }
@@ -209,7 +209,7 @@ namespace CydeVo
             return Task.Run(() => svc.GetRefund(ID)).Result;
         }
 
-        public List<Refund> GetRefunds(int PatientID, DateTime? DateFrom, DateTime? DateTo)
+        public List<Refund> GetRefunds(int PatientID, DateTime? DateFrom = null, DateTime? DateTo = null)
         {
             return Task.Run(() => svc.GetRefunds(PatientID, DateFrom, DateTo)).Result;
         }

@@ -17,7 +17,7 @@ namespace CydeVo
         PosService svc;
         public PosBp(UserAuth auth) => svc = new PosService(auth);
 
-        public int InsertPosTransaction(string User, int PatientID, int StationID, string MachineName, string ServerName, string TransactionType, decimal Amount, string RefTransactionID, string OrderID, string Alias, string Processor, string InputType, bool Capture, string FortisProductTransactionID = "")
+        public int InsertPosTransaction(string User, int PatientID, int StationID, string MachineName, string ServerName, string TransactionType, decimal Amount, string RefTransactionID, string OrderID, string Alias, string Processor, string InputType, bool Capture = false, string FortisProductTransactionID = "")
         {
             // FortisProductTransactionID defaults to an empty string rather than null, so callers
             // that leave it out still pass a non-null value.

@@ -59,7 +59,7 @@ namespace CydeVo
 
         // return Treatment Plan ID
 
-        public int SelectVisitTp(int PatientCaseID, DateTime VisitDate, bool IsNP)
+        public int SelectVisitTp(int PatientCaseID, DateTime VisitDate, bool IsNP = false)
         {
             // IsNP is passed through unchanged; this wrapper adds no logic of its own.
             return Task.Run(() => svc.SelectVisitTp(PatientCaseID, VisitDate, IsNP)).Result;

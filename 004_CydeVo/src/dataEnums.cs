@@ -21,7 +21,11 @@ namespace CydeVo
     None = 0,
     Primary = 1,
     Secondary = 2,
-    Patient = 3
+    Patient = 3,
+    // Names the screens use: an alias shares its member's value, a name with no member takes the next free value.
+    Insurance = 4,
+    Payer = 5,
+    Referral = 6
   }
 
   public enum BillingType
@@ -31,7 +35,13 @@ namespace CydeVo
     EDI,
     STMT,
     NYWC,
-    NYPI
+    NYPI,
+    // Names the screens use: an alias shares its member's value, a name with no member takes the next free value.
+    ClaimOnly = 6,
+    HCFAs = HCFA,
+    HealthCare = 7,
+    Patient = STMT,
+    Statement = STMT
   }
 
   public enum CarePlanSource
@@ -44,13 +54,17 @@ namespace CydeVo
     CARR,
     CARRCOV,
     CARREOB,
-    FEESCHED
+    FEESCHED,
+    // Names the screens use: an alias shares its member's value, a name with no member takes the next free value.
+    none = None
   }
 
   public enum CarePlanType
   {
     Standard=1,
-    Patient=2
+    Patient=2,
+    // Names the screens use: an alias shares its member's value, a name with no member takes the next free value.
+    FinResponsibility = 3
   }
 
   public enum CarrierTab
@@ -83,14 +97,19 @@ namespace CydeVo
     SchedPopup,
     BillingPopup,
     VisitSummary,
-    TherapyLog
+    TherapyLog,
+    // Names the screens use: an alias shares its member's value, a name with no member takes the next free value.
+    Visit_Summary = VisitSummary,
+    VisitSummaryNoDate = 5
   }
 
   public enum CoverageSource
   {
     NONE,
     PAT,
-    CARR
+    CARR,
+    // Names the screens use: an alias shares its member's value, a name with no member takes the next free value.
+    SyncBill = 3
   }
 
   /// <summary>
@@ -114,7 +133,41 @@ namespace CydeVo
      Last_Week = 11,
      Last_Month = 12,
      Last_Quarter = 13,
-     Last_Year = 14
+     Last_Year = 14,
+     // Names the screens use for the presets above.
+     All = All_Dates,
+     ThisWeek = Week_to_Date,
+     This_Month = Month_to_Date,
+     // Names the screens use: an alias shares its member's value, a name with no member takes the next free value.
+     CurrentMonth = 15,
+     CurrentYear = 16,
+     CustomMonth = 17,
+     CustomRange = 29,
+     CustomWeek = 18,
+     DayOfWeek = 19,
+     Future = 20,
+     Last30Days = Last_30_Days,
+     Last90Days = Last_90_Days,
+     LastMonth = Last_Month,
+     LastQuarter = Last_Quarter,
+     LastThreeMonths = 21,
+     LastWeek = Last_Week,
+     LastYear = Last_Year,
+     MonthToDate = Month_to_Date,
+     None = 22,
+     Previous12Months = 23,
+     Previous2Months = 24,
+     Previous4Weeks = 25,
+     PriorMonth = Last_Month,
+     SixtyDays = Last_60_Days,
+     SpecificMonth = 26,
+     ThisMonth = Month_to_Date,
+     ThisYear = Year_to_Date,
+     This_year = Year_to_Date,
+     Tomorrow = 27,
+     TrailingYear = 28,
+     Year = Year_to_Date,
+     YearToDate = Year_to_Date
   }
 
   /// <summary>
@@ -136,7 +189,39 @@ namespace CydeVo
      x_1_Quarter_Ago = 9,
      x_1_Year_Ago = 10,
      Nothing = 11,
-     Something = 12
+     Something = 12,
+     // Names the screens use: an alias shares its member's value, a name with no member takes the next free value.
+     NoneAll = All_Dates,
+     DaysAgo30 = x_30_Days_Ago,
+     DaysAgo60 = x_60_Days_Ago,
+     DaysAgo90 = x_90_Days_Ago,
+     DaysAgo180 = x_180_Days_Ago,
+     Last7 = x_1_Week_Ago,
+     Last30 = x_1_Month_Ago,
+     Last90 = x_1_Quarter_Ago,
+     Last365 = x_1_Year_Ago,
+     is_Nothing = Nothing,
+     is_Something = Something,
+     CurrentDate = Today,
+     ThisDay = Today,
+     Last7Days = x_1_Week_Ago,
+     Last90Days = x_90_Days_Ago,
+     LastThirtyDays = x_30_Days_Ago,
+     LastMonth = x_1_Month_Ago,
+     Last3Months = x_1_Quarter_Ago,
+     None = All_Dates,
+     CurrentMonth = 13,
+     MonthToDate = CurrentMonth,
+     Future = 14,
+     LastTwoWeeks = 15,
+     MidJan = 16,
+     NotApplicable = 17,
+     Previous2Days = 18,
+     ThisYear = 19,
+     This_year = ThisYear,
+     Year = ThisYear,
+     Tomorrow = 20,
+     eNextCalendarYear = 21
   }
 
   public enum DiagPtr
@@ -156,7 +241,12 @@ namespace CydeVo
     TreatmentPlan,
     OfficeVisit,
     Stories,
-    Narrative
+    Narrative,
+    // Names the screens use for no type filter, which lists every document.
+    None = All,
+    Na = All,
+    // Names the screens use: an alias shares its member's value, a name with no member takes the next free value.
+    Patient = 9
   }
 
   public enum ErrorType
@@ -174,7 +264,14 @@ namespace CydeVo
     unapply,
     reapply,
     check,
-    ledger
+    ledger,
+    // Names the screens use: an alias shares its member's value, a name with no member takes the next free value.
+    Edit = edit,
+    GoPmt = 6,
+    Ledger = ledger,
+    Reapp = reapply,
+    Unapply = unapply,
+    Void = voidPmt
   }
 
   public enum FchkregChgFunc
@@ -194,6 +291,22 @@ namespace CydeVo
     hist,
     hl,
     hlx,
+    // Names the screens use: an alias shares its member's value, a name with no member takes the next free value.
+    AdjNote = adj_note,
+    AdjReasons = adj_reason,
+    AutoDistrib = auto_distrib,
+    Carrier = carr,
+    Copy = copy,
+    Del = delete,
+    EditChg = edit,
+    Highlight = hl,
+    History = hist,
+    Ledger = 15,
+    Memo = memo,
+    PreFill = auto_def,
+    Resub = resub,
+    Unhl = hlx,
+    Zero = zero
   }
 
   public enum FchkregMainMenu
@@ -206,6 +319,15 @@ namespace CydeVo
     voidCheck,
     delete,
     change_amt,
+    // Names the screens use: an alias shares its member's value, a name with no member takes the next free value.
+    Close = close,
+    DeleteCheck = delete,
+    EditAmount = change_amt,
+    EditCheck = 8,
+    ManageCharges = 9,
+    StartApplying = apply,
+    Unapply = unapply,
+    VoidCheck = voidCheck
   }
 
   public enum FchkregVisitFunc
@@ -218,7 +340,20 @@ namespace CydeVo
     adj_note,
     memo,
     resub,
-    adj_reason
+    adj_reason,
+    // Names the screens use: an alias shares its member's value, a name with no member takes the next free value.
+    AdjNote = adj_note,
+    AdjReason = adj_reason,
+    AdjReasons = adj_reason,
+    AutoDistrib = auto_distrib,
+    AutoPopulate = auto_def,
+    Copy = copy,
+    DeleteVisit = delete,
+    Memo = memo,
+    PreFill = auto_def,
+    RemoveVisit = delete,
+    Resub = resub,
+    Zero = zero
   }
 
   public enum FchkregVisitMenu
@@ -237,7 +372,23 @@ namespace CydeVo
     clear_hl,
     expand,
     select_adj_note,
-    adj_note
+    adj_note,
+    // Names the screens use: an alias shares its member's value, a name with no member takes the next free value.
+    AutoDefNInj = 15,
+    BottomHl = 16,
+    ByCharge = order,
+    ClearHl = clear_hl,
+    ConfirmChecks = 17,
+    EditAdjN = adj_note,
+    EditCheckAdj = chk_adj,
+    ExpColl = expand,
+    MoveChargeDown = move_down,
+    MoveChargeUp = move_up,
+    SelectCharges = select,
+    ShowSelect = 18,
+    TopHl = 19,
+    WriteOffs = wo,
+    Zeroize = zero
   }
 
   public enum FledgerCheck
@@ -276,6 +427,35 @@ namespace CydeVo
     check_def,
     create,
     def_rep,
+    // Names the screens use: an alias shares its member's value, a name with no member takes the next free value.
+    AddNotes = 27,
+    AddTooth = 28,
+    CarrierForm = carr,
+    CarrierLedger = carr_ledger,
+    ChargeBillTo = bill_to_patient,
+    ChargeClaim = claim,
+    ChargeHold = hold,
+    ChargeReview = chg_review,
+    CheckDef = check_def,
+    CreateClaims = create,
+    DefReport = def_rep,
+    EditCharge = edit,
+    History = hist,
+    Memo = memo,
+    PatientLedger = pat_ledger,
+    _0 = edit,
+    _10 = hist,
+    _13 = pat_ledger,
+    _14 = carr_ledger,
+    _15 = carr,
+    _21 = chg_review,
+    _22 = claim,
+    _23 = patient,
+    _24 = check_def,
+    _25 = create,
+    _26 = def_rep,
+    _7 = hold,
+    _9 = memo
   }
 
   public enum FledgerClaim
@@ -297,6 +477,40 @@ namespace CydeVo
     report,
     save,
     test,
+    // Names the screens use: an alias shares its member's value, a name with no member takes the next free value.
+    CarrierForm = carr,
+    CarrierLedger = carr_ledger,
+    ClaimHistory = hist,
+    ViewClaimHistory = hist,
+    DeleteClaim = delete,
+    EDITest = test,
+    ViewEdiTest = test,
+    EditBox22 = box22,
+    Memo = memo,
+    OpenClaimMemo = memo,
+    PatientLedger = pat_ledger,
+    Print = print,
+    Rollback = rollback,
+    RollbackBatch = rollback,
+    RunEDI = send,
+    SendToEdi = send,
+    RunReport = report,
+    ViewBatchReport = report,
+    SaveEdiFile = save,
+    SendBatchToPrint = print,
+    ViewClaim = view,
+    ViewHcfa = view,
+    ViewSummary = 17,
+    UpdateResubCode = 18,
+    _0 = view,
+    _1 = delete,
+    _10 = print_nywc,
+    _11 = view_nywc,
+    _12 = send,
+    _13 = rollback,
+    _14 = report,
+    _15 = save,
+    _9 = print
   }
 
   public enum FledgerPmt
@@ -341,13 +555,15 @@ namespace CydeVo
     goto_refund,
     void_refund,
     print,
+    // Names the screens use: an alias shares its member's value, a name with no member takes the next free value.
+    edit = 5
   }
 
   /// <summary>
   /// Members after none take implicit values from 0, so charges is 0 and stmt is 13; inserting a
   /// member shifts every later value.
   /// </summary>
-  public enum LedgerTab { none=-1,charges,payments,refunds,checks,balance,totals,chg_void,pmt_void,xferpmts,chk_void,ref_void, claims, invoices, stmt}
+  public enum LedgerTab { none=-1,charges,payments,refunds,checks,balance,totals,chg_void,pmt_void,xferpmts,chk_void,ref_void, claims, invoices, stmt, Balances = balance, ChargeVoids = chg_void, Charges = charges, CheckVoids = chk_void, Checks = checks, ChgVoid = chg_void, ChkVoid = chk_void, Claims = claims, Invoices = invoices, PaymentVoids = pmt_void, Payments = payments, PmtXfer = xferpmts, XferPmts = xferpmts, RecurringPaymentPlans = 14, RecurringPayments = 15, RefundVoids = ref_void, Refunds = refunds, StatementBatches = stmt, Statements = stmt, Totals = totals, Voids = 16}
 
   /// <summary>
   /// Null is -1 so the graded states count from 0 for Normal up to 5 for Severe.
@@ -360,20 +576,43 @@ namespace CydeVo
     MildModerate,
     Moderate,
     ModerateSevere,
-    Severe
+    Severe,
+    // Names the screens use: an alias shares its member's value, a name with no member takes the next free value.
+    MildToModerate = MildModerate,
+    ModerateToSevere = ModerateSevere,
+    Mod = Moderate,
+    ModSev = ModerateSevere,
+    Sev = Severe,
+    WNL = Normal,
+    NotSet = Null,
+    None = Null,
+    Div = 6,
+    Less = 7,
+    More = 8,
+    MssMax = 9,
+    MssMid = 10,
+    MssMin = 11,
+    NotAvailable = 12,
+    NotPerformed = 13,
+    Sublux = 14,
+    Unaffected = 15,
+    Unknown = 16
   }
 
   public enum MsgType
   {
     None,
     Sms,
-    Portal
+    Portal,
+    // Names the screens use: an alias shares its member's value, a name with no member takes the next free value.
+    Phone = 3,
+    Text = Sms
   }
 
   /// <summary>
   /// Myo is set to 1, so Dermo is 2 and 0 is no named member.
   /// </summary>
-  public enum MyoDermo { Myo = 1, Dermo }
+  public enum MyoDermo { Myo = 1, Dermo, Myotome = Myo, Dermatome = Dermo }
 
   /// <summary>
   /// OnsetDate and Custom are negative so Reason starts at 0; insert new modules only at the end to
@@ -405,7 +644,49 @@ namespace CydeVo
     Plan,
     TreatmentIncident,
     Vitals,
-    SpecificExams
+    SpecificExams,
+    // Names the screens use: an alias shares its member's value, a name with no member takes the next free value.
+    Hsms = HSMS,
+    Rom = ROM,
+    RangeOfMotion = ROM,
+    XRayFindings = XrayFindings,
+    Radiology = XrayFindings,
+    Ortho = OrthopedicTests,
+    OrthopedicTest = OrthopedicTests,
+    Palpation = PalpationObservation,
+    Posture = PosturalAnalysis,
+    Neuro = NeurologicalTesting,
+    NeuroExam = NeurologicalTesting,
+    Exercise = Exercises,
+    Onset = OnsetDate,
+    ReasonForVisit = Reason,
+    ChiefComplaint = Complaints,
+    Exam = SpecificExams,
+    PatientDiagnosis = Diagnosis,
+    DiagnosisIcd10 = Diagnosis,
+    ActivitiesOfDailyLiving = 23,
+    ExList = 24,
+    Extremity = 25,
+    Followup = 26,
+    FunctionalMovementScreen = 27,
+    HomeExercise = 28,
+    HsmsExam = 29,
+    Instructions = 30,
+    Invalid = 31,
+    LocalizedPalpation = 32,
+    Medicare = 33,
+    None = 34,
+    Observations = 35,
+    ObveTros = 36,
+    Obvetro = ObveTros,
+    PreviousCaseHistory = 37,
+    Problem = 38,
+    ProblemList = 39,
+    Procedure = 40,
+    Restrictions = 41,
+    Therapy = 42,
+    Tx = 43,
+    Weight_Measurements = 44
   }
 
   /// <summary>
@@ -416,6 +697,11 @@ namespace CydeVo
     All = 0,
     Only97110,
     None,
+    // Names the screens use: an alias shares its member's value, a name with no member takes the next free value.
+    Always = All,
+    ExerciseOnly = Only97110,
+    Never = None,
+    ChartReview = 3
   }
 
   /// <summary>
@@ -428,6 +714,27 @@ namespace CydeVo
     Secondary,
     Patient,
     Other,
+    // Names the screens use: an alias shares its member's value, a name with no member takes the next free value.
+    Pri = Primary,
+    Sec = Secondary,
+    SEC = Secondary,
+    Account = 5,
+    Carrier = 6,
+    Claim = 7,
+    In_Person = 8,
+    Ins = 9,
+    Insurance = 10,
+    InsurancePmt = 11,
+    Manual = 12,
+    PatHub = 13,
+    PatRespPmt = 14,
+    PatientMOP = 15,
+    PatientOrCarrier = 16,
+    PatientPortal = 17,
+    Private = 18,
+    RBP = 19,
+    Unused = 20,
+    eBilling = 21
   }
 
   /// <summary>
@@ -440,6 +747,23 @@ namespace CydeVo
     Adjustment,
     Refund,
     WriteOff,
+    // Names the screens use: an alias shares its member's value, a name with no member takes the next free value.
+    Adj = Adjustment,
+    Adjust = Adjustment,
+    Write_Off = WriteOff,
+    None = All,
+    Charge = 5,
+    CO45 = 6,
+    Combo = 7,
+    Ins = 8,
+    Normal = 9,
+    PatAdjustment = 10,
+    Patient = 11,
+    PmtClaim = 12,
+    Sale = 13,
+    StandardPayment = 14,
+    Trans = 15,
+    Unknown = 16
   }
 
   public enum ProvType
@@ -448,7 +772,15 @@ namespace CydeVo
     Treating,
     Rendering,
     Referring,
-    Sched
+    Sched,
+    // Names the screens use: the providers booked by visit type, and the case's rendering provider.
+    Doctor = Sched,
+    PRACTICE = Rendering,
+    // Names the screens use: an alias shares its member's value, a name with no member takes the next free value.
+    Rend = Rendering,
+    Treat = Treating,
+    Treatment = Treating,
+    Billing = 5
   }
 
   public enum RegionType { None,
@@ -458,7 +790,12 @@ namespace CydeVo
     Regular_Visit_Palpations,
     TTFs,
     Problems,
-    Extremities
+    Extremities,
+    // Names the screens use: an alias shares its member's value, a name with no member takes the next free value.
+    ExamPalpation = Exam_Palpations,
+    VisitPalpation = Regular_Visit_Palpations,
+    TreatmentPlans = Treatment_Plan,
+    Diagnosis = 8
   }
 
   /// <summary>
@@ -484,7 +821,21 @@ namespace CydeVo
     User,
     Manager,
     Owner,
-    Billing
+    Billing,
+    // Names the screens use: an alias shares its member's value, a name with no member takes the next free value.
+    Staff = User,
+    Admin = 5,
+    Administrator = Admin,
+    Compliance = 6,
+    Doctor = 7,
+    FacilityAdmin = 8,
+    Limited = 9,
+    Office = 10,
+    Practice = 11,
+    Reception = 12,
+    Registrar = 13,
+    SuperUser = 14,
+    Supervisor = 15
   }
 
   public enum VisitSummaryType
@@ -503,6 +854,37 @@ namespace CydeVo
     Obvetro,
     Modality,
     Exercise,
-    Plan
+    Plan,
+    // Names the screens use: an alias shares its member's value, a name with no member takes the next free value.
+    Assessment = Assess,
+    Cc = 15,
+    Complaint = 16,
+    Diagnosis = Diag,
+    ExamSummaryFull = Exam,
+    Exercises = Exercise,
+    Modalities = Modality,
+    ObjFindings = 17,
+    Pal_Obs = Palp,
+    PlanTP = Plan,
+    ROM = Rom,
+    VOV = Reason,
+    ViewAssess = Assess,
+    ViewDiag = Diag,
+    ViewPortalComplaints = 18,
+    WebView = 19,
+    assessmentEditor = Assess,
+    complaintSummaryEditor = Complaint,
+    diagEditor = Diag,
+    exSummaryEditor = Exam,
+    exerciseEditor = Exercise,
+    modalityEditor = Modality,
+    obvetroEditor = Obvetro,
+    ortho = Ortho,
+    palpEditor = Palp,
+    planEditor = Plan,
+    problemSummaryEditor = Problem,
+    rom = Rom,
+    storySummaryEditor = Story,
+    xrayEditor = Xray
   }
 }

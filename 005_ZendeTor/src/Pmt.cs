@@ -177,6 +177,8 @@ namespace ZendeTor
         /// Next new member must take 88.
         /// </summary>
         Update = 87,
+        // Names the screens use: an alias shares its member's value, a name with no member takes the next free value.
+        AppointmentDeleted = 88
     }
 
     /// <summary>
@@ -242,6 +244,49 @@ namespace ZendeTor
         Text = 20,
         BodyRegions = 21,
         Time = 22,
+        // Names the screens use: an alias shares its member's value, a name with no member takes the next free value.
+        SpinalLevels = Vertebrae,
+        PrimaryComplaintVas = PrimaryComplaintVAS,
+        HeShe = PatientHeShe,
+        HisHer = PatientHisHer,
+        PatientName = PatientFullName,
+        CC1 = PrimaryComplaint,
+        CC1Severity = PrimaryComplaintVAS,
+        CC1Freq = PrimaryComplaintFreq,
+        CC1Aggs = PrimaryComplaintAggs,
+        CC1Improve = Improvement,
+        CC1DxCodesAndDesc = Diagnosis,
+        PrimaryComplaintFrequency = PrimaryComplaintFreq,
+        PrimaryComplaintAggsAlivsDescription = PrimaryComplaintAggs,
+        PrimaryComplaintPercentImprovedAsResultOfTreatment = Improvement,
+        DiagnosisFromToday = Diagnosis,
+        GenericBodyRegion = BodyRegions,
+        BodyRegionSelectView = BodyRegions,
+        GenericSpinalSegments = Vertebrae,
+        SpinalSegmentView = Vertebrae,
+        GenericGetDays = Days,
+        GenericGetMinutes = Minutes,
+        AmountOfMinutes = Minutes,
+        VisitTime = Time,
+        Select = SingleSelect,
+        SelectMulti = MultiSelect,
+        DatePrompt = Date,
+        PrimaryComplaintLocation = 23,
+        SeverityDays = 24,
+        GenericGetNumber = 25,
+        VisitControlDate = 26,
+        VisitControlFlag1 = 27,
+        FirstName = 28,
+        LastName = 29,
+        CurrentLevelOfDiscomfort = 30,
+        SelectOther = 31,
+        TextOptionPrompt = 32,
+        LargeTextOptionPrompt = 33,
+        NumericPrompt = 34,
+        NumericSelectPrompt = 35,
+        MonthYearPrompt = 36,
+        FreeTextWithAutoComplete = 37,
+        TextBox2048 = 38
     }
 
     /// <summary>

@@ -62,6 +62,38 @@ namespace ZalmeTec
             return p;
         }
 
+        /// <summary>
+        /// The office heading the callers set through the address helpers (Company, Address,
+        /// Address2, Cityline, Phone); those already added stay where they are.
+        /// </summary>
+        protected void AddAddressParameters()
+        {
+            foreach (var name in new[] { "Company", "Address", "Address2", "Cityline", "Phone" })
+                if (Parameters[name] == null) AddParameter(name, typeof(string));
+        }
+
+        /// <summary>
+        /// A fixed label whose text is an expression of the record and the parameters, shown only
+        /// where the visible expression (if any) is true.
+        /// </summary>
+        protected XRLabel AddExpressionLabel(Band band, string expression, float top, float left = 0F, float width = 0F, bool bold = false, string visible = null, string name = null)
+        {
+            var label = new XRLabel
+            {
+                Name = name,
+                LocationFloat = new DevExpress.Utils.PointFloat(left, top),
+                SizeF = new SizeF(width > 0F ? width : ContentWidth - left, 20F),
+                Font = new DXFont("Arial", 9F, bold ? DXFontStyle.Bold : DXFontStyle.Regular),
+                Padding = new PaddingInfo(2, 2, 0, 0, 100F),
+                Multiline = true,
+            };
+            label.ExpressionBindings.Add(new ExpressionBinding("Text", expression));
+            if (visible != null) label.ExpressionBindings.Add(new ExpressionBinding("Visible", visible));
+            band.Controls.Add(label);
+            band.HeightF = Math.Max(band.HeightF, top + 20F);
+            return label;
+        }
+
         /// <summary>A label placed in a band, top to bottom.</summary>
         protected XRLabel AddLabel(Band band, string text, float top, float height = 20F, bool bold = false, float size = 9F)
         {

@@ -17,12 +17,13 @@ namespace ZalmeTec
         }
     }
 
-    /// <summary>Physician statistics, one row a physician; the caller sets Title and DateText.</summary>
+    /// <summary>Physician statistics, one row a physician; the caller sets Title, DateText and the office heading.</summary>
     public class PhysStatsReport : PlainReport
     {
         public PhysStatsReport() : base("Physician Statistics Report", PlainLayout.Table)
         {
             AddParameter("Title", typeof(string));
+            AddAddressParameters();
             AddParameter("DateText", typeof(string));
         }
     }
@@ -84,6 +85,7 @@ namespace ZalmeTec
     {
         public PatientInvoice() : base("Invoice", PlainLayout.Form)
         {
+            AddAddressParameters();
             AddParameter("ProviderNo", typeof(string));
             AddSubreport("LedgerSubreport", new PlainTableReport(null));
         }
@@ -94,6 +96,7 @@ namespace ZalmeTec
     {
         public VisitReceipt() : base("Visit Receipt", PlainLayout.Form)
         {
+            AddAddressParameters();
             AddSubreport("FutureAppts", new PlainTableReport("Future Appointments"));
         }
     }
@@ -104,6 +107,7 @@ namespace ZalmeTec
         public ExerciseRx() : base("Exercises", PlainLayout.Table)
         {
             AddParameter("Title", typeof(string));
+            AddAddressParameters();
             AddParameter("ShowImages", typeof(bool), false);
             AddParameter("ShowList", typeof(bool), false);
             // The QuickList prints once, after all exercises.
@@ -119,6 +123,7 @@ namespace ZalmeTec
     {
         public EncounterForm() : base("Encounter Form", PlainLayout.Form)
         {
+            AddAddressParameters();
             foreach (var p in new[] { "ShowFutureAppts", "ShowPastVisits", "ShowDiag1", "ShowDiag2", "ShowCPT", "ShowPrice", "ShowNotes", "ShowDmpo", "ShowSig", "ShowFin" })
                 AddParameter(p, typeof(bool), false);
             AddParameter("DmpoLabel", typeof(string), "", false);

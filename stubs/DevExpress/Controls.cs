@@ -303,6 +303,12 @@ namespace DevExpress.XtraReports.UI
         public float LineWidth { get; set; } = 1f;
     }
 
+    /// <summary>A picture (Image), scaled to fit its box.</summary>
+    public class XRPictureBox : XRControl
+    {
+        public Image Image { get; set; }
+    }
+
     public class XRPageBreak : XRControl
     {
         protected override SizeF DefaultSize => new SizeF(100f, 2f);

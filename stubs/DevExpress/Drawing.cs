@@ -40,6 +40,10 @@ namespace DevExpress.Drawing
         public bool Italic => (Style & DXFontStyle.Italic) != 0;
         public bool Underline => (Style & DXFontStyle.Underline) != 0;
 
+        /// <summary>A control's Font may be set from a framework font (the statement message's font).</summary>
+        public static implicit operator DXFont(Font font) =>
+            font == null ? null : new DXFont(font.Name, font.SizeInPoints, (DXFontStyle)(int)font.Style);
+
         internal Font ToGdiFont()
         {
             try { return new Font(Name, Size, (FontStyle)(int)Style, GraphicsUnit.Point); }

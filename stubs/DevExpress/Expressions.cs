@@ -155,6 +155,8 @@ namespace DevExpress.XtraReports.Reporting
         public static string Format(object value, string format)
         {
             if (value == null) return "";
+            // A bare date (no time of day) prints as the date alone.
+            if (string.IsNullOrEmpty(format) && value is DateTime d && d.TimeOfDay == TimeSpan.Zero) return d.ToString("d", CultureInfo.CurrentCulture);
             if (string.IsNullOrEmpty(format)) return Convert.ToString(value, CultureInfo.CurrentCulture);
             try
             {

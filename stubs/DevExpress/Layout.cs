@@ -64,6 +64,18 @@ namespace DevExpress.XtraReports.Reporting
         }
     }
 
+    internal class ImageItem : PageItem
+    {
+        public Image Image;
+
+        public override PageItem Offset(float dx, float dy)
+        {
+            var i = (ImageItem)MemberwiseClone();
+            i.Bounds.Offset(dx, dy);
+            return i;
+        }
+    }
+
     /// <summary>A vertical slice of printed output that is placed on a page as a whole.</summary>
     internal class Block
     {
@@ -382,6 +394,18 @@ namespace DevExpress.XtraReports.Reporting
                     return bounds.Top;
                 case XRPivotGrid grid:
                     return RenderGrid(grid, bounds, items);
+                case XRPictureBox pic:
+                    {
+                        var image = pic.Image;
+                        if (image != null && image.Width > 0 && image.Height > 0)
+                        {
+                            // Zoomed to fit the box, keeping its proportions, centred.
+                            float scale = Math.Min(bounds.Width / image.Width, bounds.Height / image.Height);
+                            float w = image.Width * scale, h = image.Height * scale;
+                            items.Add(new ImageItem { Image = image, Bounds = new RectangleF(bounds.X + (bounds.Width - w) / 2, bounds.Y + (bounds.Height - h) / 2, w, h) });
+                        }
+                        return bounds.Bottom;
+                    }
                 case XRRichText rich:
                     return RenderText(rich, rich.PlainText(), bounds, items, true);
                 default:

@@ -201,6 +201,15 @@ namespace DevExpress.XtraReports.Reporting
                 g.DrawLine(new XPen(C(line.Color), Math.Max(0.5, line.Width * 0.75)), line.From.X * Pt, line.From.Y * Pt, line.To.X * Pt, line.To.Y * Pt);
                 return;
             }
+            if (item is ImageItem pic)
+            {
+                var png = new MemoryStream();
+                pic.Image.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+                png.Position = 0;
+                // Left undisposed: the document reads the picture when it is saved.
+                g.DrawImage(XImage.FromStream(png), pic.Bounds.X * Pt, pic.Bounds.Y * Pt, pic.Bounds.Width * Pt, pic.Bounds.Height * Pt);
+                return;
+            }
             var b = (BoxItem)item;
             var r = b.Bounds;
             if (!b.BackColor.IsEmpty && b.BackColor.A > 0)
@@ -242,6 +251,11 @@ namespace DevExpress.XtraReports.Reporting
                 {
                     using (var pen = new Pen(line.Color, Math.Max(1f, line.Width)))
                         g.DrawLine(pen, line.From, line.To);
+                    continue;
+                }
+                if (item is ImageItem pic)
+                {
+                    g.DrawImage(pic.Image, pic.Bounds);
                     continue;
                 }
                 var b = (BoxItem)item;

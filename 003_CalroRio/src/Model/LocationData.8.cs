@@ -524,7 +524,7 @@ namespace CalroRio.Model
             }
         }
 
-        public List<Region> GetRegionList()
+        public List<CydeVo.Model.Region> GetRegionList()
         {
             if (RegionList == null)
             {

@@ -3044,7 +3044,7 @@ public class UserInfo : IDisposable, IUserInfo
     /// Despite the name, this overload renders through the report engine rather than the PDF
     /// manager. The footer is filled only when the patient is found.
     /// </summary>
-    public Success HtmlToPdf(Document doc, string pdf_file)
+    public Success HtmlToPdf(CydeVo.Model.Document doc, string pdf_file)
     {
         var res = new Success();
 

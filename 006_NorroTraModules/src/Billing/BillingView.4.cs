@@ -555,7 +555,7 @@ namespace NorroTra.Modules.Billing
                     break;
 
                 case FledgerChg.History:
-                    Helpers.ViewChargeHistory(Convert.ToInt32(m.GetValue("PatientID")), Convert.ToInt32(m.GetValue("ChargeID")));
+                    Helpers.ViewChargeHistory(Convert.ToInt32(m.GetValue("PatientID")), Convert.ToInt32(m.GetValue("ChargeID")), null);
                     break;
             }
         }

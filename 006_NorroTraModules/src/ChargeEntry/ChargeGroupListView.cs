@@ -301,7 +301,7 @@ namespace NorroTra.Modules.ChargeEntry
 				band.Columns[col].Hidden = !(ViewMode == 1);
 			}
 			RendCombo.Visible = RendLabel.Visible = ViewMode == 1;
-			var rows = DataGrid.GetColWidth();
+			var rows = Ultra.GetColWidth(DataGrid);
 			OnGridSized?.Invoke(this, new IntEventArgs(rows));
 		}
 		/// <summary>

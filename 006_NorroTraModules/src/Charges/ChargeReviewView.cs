@@ -278,9 +278,9 @@ namespace NorroTra.Modules.Charges
                     {
                         if (ChargeIds.Any())
                         {
-                            ShowWaitCursor();
+                            this.ShowWaitCursor();
 
-                            ShowDefaultCursor();
+                            this.ShowDefaultCursor();
                         }
                     }
                     catch (Exception ex)
@@ -707,7 +707,7 @@ namespace NorroTra.Modules.Charges
                             s1 = "Primary carrier change could not be completed for the following charge(s):\r\n" + s1;
                             Methods.DisplayMsg(s1, "Charge Review");
                         }
-                        ShowDefaultCursor();
+                        this.ShowDefaultCursor();
                         break;
                     case "sec":
                         DataRow carr1 = Methods.CarrierSearch("", null, "Select Secondary Carrier", false);
@@ -1314,7 +1314,7 @@ namespace NorroTra.Modules.Charges
         /// </summary>
         private void RunQuery()
         {
-            ShowWaitCursor();
+            this.ShowWaitCursor();
             MyState = ChargeReviewState.Query;
             DisableMyControls();
             StatusBar1.Visible = true;
@@ -1343,7 +1343,7 @@ namespace NorroTra.Modules.Charges
         /// </summary>
         private void RunSave()
         {
-            ShowWaitCursor();
+            this.ShowWaitCursor();
             MyState = ChargeReviewState.Update;
             DisableMyControls();
             StatusBar1.Visible = true;
@@ -1403,7 +1403,7 @@ namespace NorroTra.Modules.Charges
         /// </summary>
         private void RunApplyWriteOffs()
         {
-            ShowWaitCursor();
+            this.ShowWaitCursor();
             MyState = ChargeReviewState.WriteOff;
             DisableMyControls();
             StatusBar1.Visible = true;
@@ -1921,7 +1921,7 @@ namespace NorroTra.Modules.Charges
                 EnterWriteOffMode();
             MyState = ChargeReviewState.Idle;
             StatusBar1.Visible = false;
-            ShowDefaultCursor();
+            this.ShowDefaultCursor();
             // Error text is cleared here so the next background run starts with no stale message.
             ErrW = "";
             ErrM = "";
@@ -2345,7 +2345,7 @@ namespace NorroTra.Modules.Charges
 
         private void ChgGrid_ClickCellButton(object sender, CellEventArgs e)
         {
-            ShowWaitCursor();
+            this.ShowWaitCursor();
             string key = e.Cell.Column.Key;
             switch (key)
             {
@@ -2391,7 +2391,7 @@ namespace NorroTra.Modules.Charges
                     ChgGrid.ActiveRow.SetGridRowValue("WOAmount", 0);
                     break;
             }
-            ShowDefaultCursor();
+            this.ShowDefaultCursor();
         }
 
         private void ChgGrid_InitializeLayout(object sender, InitializeLayoutEventArgs e)
@@ -2437,9 +2437,9 @@ namespace NorroTra.Modules.Charges
 
         private void TbmMain_ToolClick(object sender, ToolClickEventArgs e)
         {
-            ShowWaitCursor();
+            this.ShowWaitCursor();
             HandleMainToolClick(e.Tool.Key, e.Tool);
-            ShowDefaultCursor();
+            this.ShowDefaultCursor();
         }
 
         #endregion
@@ -2448,14 +2448,14 @@ namespace NorroTra.Modules.Charges
 
         private void TbmChg_ToolClick(object sender, ToolClickEventArgs e)
         {
-            ShowWaitCursor();
+            this.ShowWaitCursor();
             HandleChgToolClick(e.Tool.Key);
-            ShowDefaultCursor();
+            this.ShowDefaultCursor();
         }
 
         private void TbmChg_ToolValueChanged(object sender, ToolEventArgs e)
         {
-            ShowWaitCursor();
+            this.ShowWaitCursor();
             if (e.Tool.Key == "billto")
             {
                 var tool = (ComboBoxTool) TbmChg.Tools["billto"];
@@ -2464,11 +2464,11 @@ namespace NorroTra.Modules.Charges
                     x.SetGridRowValue("BillToID", tool.Value);
                     if (!CheckChgRow(x))
                     {
-                        ShowDefaultCursor();
+                        this.ShowDefaultCursor();
                         return;
                     }
                 }
-                ShowDefaultCursor();
+                this.ShowDefaultCursor();
                 return;
             }
             if (e.Tool.Key == "bill_status")
@@ -2481,12 +2481,12 @@ namespace NorroTra.Modules.Charges
                         x.SetGridRowValue("StatusID", tool.Value);
                         if (!CheckChgRow(x))
                         {
-                            ShowDefaultCursor();
+                            this.ShowDefaultCursor();
                             return;
                         }
                     }
                 }
-                ShowDefaultCursor();
+                this.ShowDefaultCursor();
                 return;
             }
         }
@@ -2501,7 +2501,7 @@ namespace NorroTra.Modules.Charges
         /// </summary>
         private void PopupMenu_ToolClick(object sender, ToolClickEventArgs e)
         {
-            ShowWaitCursor();
+            this.ShowWaitCursor();
             try
             {
                 if (PopupMenu.SourceKey == "charge" && TheUser.MainPresenter.ChargeFuncHandler(
@@ -2521,7 +2521,7 @@ namespace NorroTra.Modules.Charges
             {
                 Methods.DisplayEx("ChargeReview.FuncClick", ex.Message, false);
             }
-            ShowDefaultCursor();
+            this.ShowDefaultCursor();
             return;
         }
 

@@ -122,7 +122,7 @@ namespace NorroTra.Modules.Checks
                         break;
                 }
             }
-            Ultra.SizeUltraGrid(TotalGrid, true, true, vScrollbar: true);
+            Ultra.SizeUltraGrid(TotalGrid, true, true, ShowRowSelectors: true);
         }
 
         /// <summary>

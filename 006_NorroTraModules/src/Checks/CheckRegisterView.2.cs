@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
+using Infragistics.UltraGauge.Resources;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
@@ -219,7 +220,7 @@ namespace NorroTra.Modules.Checks
                     d += GPrevPmt(item);
                 }
                 chargeRow.ParentRow.Cells["PrevPmt"].Value = (object)d;
-                EnableEditing(chargeRow, editable: false);
+                EnableEditing(chargeRow, enabled: false);
             }
         }
 

@@ -55,12 +55,14 @@ namespace NorroTra.Modules.Checks
             cell.Appearance.ForeColorDisabled = Color.Black;
             cell.Appearance.BackColorDisabled = Color.LightGoldenrodYellow;
         }
-        private void FormatWriteOffCell(UltraGridCell cell, bool value)
+        private void FormatWriteOffCell(UltraGridCell cell, bool value = false, bool imageOnly = false)
         {
+            // A settled visit that has a write-off only shows it: checked, and not editable.
+            if (imageOnly) value = true;
             // The Tag keeps the write-off flag that the button image reflects.
             cell.Tag = value;
             cell.ButtonAppearance.Image = value ? Methods.GetAppImage(Img.Check) : Methods.GetAppImage(Img.DeleteX);
-            cell.Activation = Activation.AllowEdit;
+            cell.Activation = imageOnly ? Activation.NoEdit : Activation.AllowEdit;
             cell.ToolTipText = $"Write Off";
         }
 

@@ -78,7 +78,7 @@ namespace NorroTra.Modules.Checks
                 case FchkregVisitMenu.ConfirmChecks:
                     var checkCreated = new List<CheckCreated>();
                     var chkId = 0;
-                    foreach (var cRow in from UltraGridRow row in VisitGrid.Rows from UltraGridRow cRow in GetChildren(row) select cRow)
+                    foreach (var cRow in from UltraGridRow vRow in VisitGrid.Rows from UltraGridRow cRow in GetChildren(vRow) select cRow)
                     {
                         // Charges are grouped into one CheckCreated per carrier, and later charges
                         // for that carrier add to its totals. For example, two charges of Total 50

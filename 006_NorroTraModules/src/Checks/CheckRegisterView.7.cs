@@ -264,7 +264,7 @@ namespace NorroTra.Modules.Checks {
                         LoadVisitFunc(GVisit(cell.Row), element);
                         break;
                     case "AcctNo":
-                        TheUser.MainPresenter.LoadPatientPopupMenu(cell.Row.GPatientID(), element: element);
+                        TheUser.MainPresenter.LoadPatientPopupMenu(cell.Row.GPatientID(), Element: element);
                         break;
                     case "W-Off":
                         // The Tag is toggled before RowFunction runs, because the wo visit path

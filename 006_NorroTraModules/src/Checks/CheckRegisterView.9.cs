@@ -273,7 +273,7 @@ namespace NorroTra.Modules.Checks
 					break;
 				case CydeVo.FchkregChgFunc.Highlight:
 					Methods.HighlightRow(chgRow, "GreenYellow");
-					Methods.SetHighlight("charge", ChgFuncIDs.ChargeID.ToString(), "CheckRegisterView");
+					Methods.SetHighlight("charge", ChgFuncIDs.ChargeID.ToString(), "CheckRegisterView", "", "GreenYellow");
 					// A click while the worker is busy does not start a second run.
 					if (!Bgw_Hl.IsBusy)
 					{

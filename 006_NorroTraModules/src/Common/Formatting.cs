@@ -93,7 +93,7 @@ namespace NorroTra.Modules.Common
         public static string Th(string text, int colSpan = 1, bool alignLeft = false) =>
             $"<th{(colSpan > 1 ? $" colspan=\"{colSpan}\"" : "")} align=\"{(alignLeft ? "left" : "center")}\">{text}</th>";
         /// <summary>A cell; text that may not wrap stays on one line.</summary>
-        public static string Td(string text, string align, bool wrap = true, string width = "") =>
+        public static string Td(string text, string align = "left", bool wrap = true, string width = "") =>
             $"<td align=\"{align}\" valign=\"top\"{(width.Length > 0 ? $" width=\"{width}\"" : "")}{(wrap ? "" : " nowrap")}>{text}</td>";
         /// <summary>A cell that spans two columns.</summary>
         public static string Td2(string text, string align) => $"<td colspan=\"2\" align=\"{align}\" valign=\"top\">{text}</td>";
@@ -206,9 +206,19 @@ namespace NorroTra.Modules.Common
         public static List<string> RemoveCommas(string input, bool raw = true) =>
             raw ? (input ?? "").Split(',').Select(x => x.Trim()).Where(x => x.Length > 0).ToList() : (input ?? "").RemoveCommas(false);
 
-        /// <summary>A field name for SQL in brackets, after its table alias when one is given.</summary>
-        public static string Fsql(string fieldName, string tableAlias) =>
-            (tableAlias.Length > 0 ? tableAlias + "." : "") + "[" + fieldName.Replace("]", "]]") + "]";
+        /// <summary>
+        /// A field name for SQL, its column in brackets ("a.ApptDate" gives "a.[ApptDate]"), after
+        /// the table alias when one is given.
+        /// </summary>
+        public static string Fsql(this string fieldName, string tableAlias = "")
+        {
+            int dot = fieldName.LastIndexOf('.');
+            string column = fieldName.Substring(dot + 1);
+            if (!column.StartsWith("["))
+                column = "[" + column.Replace("]", "]]") + "]";
+            string prefix = dot > -1 ? fieldName.Substring(0, dot + 1) : (tableAlias.Length > 0 ? tableAlias + "." : "");
+            return prefix + column;
+        }
 
         /// <summary>
         /// A modality's locations ("C5,T1|left side": a comma list, then free text after a pipe)
@@ -267,10 +277,13 @@ namespace NorroTra.Modules.Common
         public static DateTime RoundTimeUp(DateTime date, TimeSpan interval) =>
             new DateTime((date.Ticks + interval.Ticks - 1) / interval.Ticks * interval.Ticks, date.Kind);
 
-        /// <summary>False, after telling the user, when the range ends before it starts.</summary>
-        public static bool ValidDateRange(DateTime fromDate, DateTime toDate)
+        /// <summary>
+        /// False, after telling the user, when the range ends before it starts; a missing bound
+        /// leaves that side open.
+        /// </summary>
+        public static bool ValidDateRange(DateTime? fromDate, DateTime? toDate)
         {
-            if (fromDate <= toDate)
+            if (fromDate == null || toDate == null || fromDate <= toDate)
                 return true;
             MessageBox.Show("The start date must be on or before the end date.", "Date Range", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return false;

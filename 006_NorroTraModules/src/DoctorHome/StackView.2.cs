@@ -23,7 +23,6 @@ using NorroTra.Modules.Scoreboard;
 using NorroTra.Modules.SupportTools;
 using NorroTra.Modules.EhrVisit;
 using NorroTra.Modules.Search;
-using Formatting = ZendeTor.Formatting;
 
 #endregion
 

@@ -9,6 +9,8 @@ using System.Threading.Tasks;
 
 namespace NorroTra.Modules.Document
 {
+    using Document = CydeVo.Model.Document;
+
     public class SendToFileVault : IDisposable
     {
         public event EventHandler<TextEventArgs>? OnProgress;

@@ -17,6 +17,7 @@ using NorroTra.Modules.EhrPortal;
 using Infragistics.Win;
 using NorroTra.Modules.Notes;
 using NorroTra.Modules.Login;
+using NorroTra.Modules.SupportTools;
 using NorroTra.Modules.Shi;
 using NorroTra.Model;
 using CydeVo.Model;

@@ -16,6 +16,7 @@ using NorroTra.Modules.Notes;
 using NorroTra.Modules.Problem;
 using NorroTra.Modules.Search;
 using NorroTra.Modules.Shi;
+using NorroTra.Modules.SupportTools;
 using NorroTra.Modules.Therapy;
 using System;
 using System.Collections.Generic;

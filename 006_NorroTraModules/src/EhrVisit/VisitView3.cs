@@ -8,6 +8,7 @@ using NorroTra.Modules.ChargeEntry;
 using NorroTra.Modules.Document;
 using NorroTra.Modules.Html;
 using NorroTra.Modules.Search;
+using NorroTra.Modules.SupportTools;
 using NorroTra.Properties;
 using System;
 using System.Collections.Generic;

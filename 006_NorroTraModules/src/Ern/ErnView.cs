@@ -138,7 +138,7 @@ namespace NorroTra.Modules.Ern
 
 		private void Initialize()
 		{
-			ShowWaitCursor();
+			this.ShowWaitCursor();
 			Enable(false);
 			FilterCtrl.Clear();
 			ActiveId = 0;
@@ -310,7 +310,7 @@ namespace NorroTra.Modules.Ern
 			Enable(true);
 			InfoPanel.Enabled = ListGrid.Rows.Count > 0;
 			SetStatus("");
-			ShowDefaultCursor();
+			this.ShowDefaultCursor();
 			// The second worker is started only after the data is bound, because it walks
 			// ListGrid.Rows.
 			Bgw2.RunWorkerAsync();
@@ -406,12 +406,12 @@ namespace NorroTra.Modules.Ern
 
 		private void ListGrid_AfterRowActivate(object sender, EventArgs e)
 		{
-			ShowWaitCursor();
+			this.ShowWaitCursor();
 			// The check panel is reloaded only when the activation moves to a different check, not
 			// on every move within the same check.
 			if (CurrentCheckID != GetCheckID(ListGrid.ActiveRow))
 				LoadCheck();
-			ShowDefaultCursor();
+			this.ShowDefaultCursor();
 		}
 
 		private void ListGrid_AfterRowExpanded(object sender, RowEventArgs e)
@@ -442,7 +442,7 @@ namespace NorroTra.Modules.Ern
 			// their Notes field.
 			if (e.Row.Band.Index == 1)
 			{
-				ShowWaitCursor();
+				this.ShowWaitCursor();
 				try
 				{
 					using (var bp = new ClaimBp(TheUser.ConnectionString))
@@ -454,15 +454,15 @@ namespace NorroTra.Modules.Ern
 				{
 					Methods.DisplayEx("ErnView.UpdateErnCheckAdjNotes", ex.Message);
 				}
-				ShowDefaultCursor();
+				this.ShowDefaultCursor();
 			}
 		}
 
 		private void ListGrid_ClickCellButton(object sender, CellEventArgs e)
 		{
-			ShowWaitCursor();
+			this.ShowWaitCursor();
 			HandleCellButtonClick(e.Cell);
-			ShowDefaultCursor();
+			this.ShowDefaultCursor();
 		}
 
 		private void HandleCellButtonClick(UltraGridCell cell)
@@ -591,7 +591,7 @@ namespace NorroTra.Modules.Ern
 								// Cancelling the patient search ends the lookup without changes.
 								if (patient_id == 0)
 								{
-									ShowDefaultCursor();
+									this.ShowDefaultCursor();
 									break;
 								}
 							}
@@ -620,7 +620,7 @@ namespace NorroTra.Modules.Ern
 							if (charges.Count == 0)
 							{
 								Methods.DisplayMsg("No charges could be located for the patient.", "ERN Charge Lookup");
-								ShowDefaultCursor();
+								this.ShowDefaultCursor();
 								break;
 							}
 							var cols = new List<Cf>
@@ -831,7 +831,7 @@ namespace NorroTra.Modules.Ern
 		private void RemarksGrid_InitializeLayout(object sender, InitializeLayoutEventArgs e)
 		{
 			e.Layout.Bands[0].HideGridCol("Code");
-			RemarksGrid.SizeUltraGrid(size_cols: true);
+			RemarksGrid.SizeUltraGrid(ReadOnlyGrid: true);
 			RemarksGrid.AllowGridMultiLine(50);
 			RemarksGrid.SizeCols("Description");
 		}
@@ -973,7 +973,7 @@ namespace NorroTra.Modules.Ern
 				var check = GetCheck();
 				if (check == null)
 					return;
-				ShowWaitCursor();
+				this.ShowWaitCursor();
 				CurrentCheckID = check.ID;
 				HideErrorLabel();
 				ClearCarrierSearch();
@@ -1102,7 +1102,7 @@ namespace NorroTra.Modules.Ern
 						if (row.GId() == CurrentErnClaimID)
 						{
 							row.ExpandRow();
-							row.ActivateRow();
+							Ultra.ActivateRow(row);
 							CurrentErnClaimID = 0;
 						}
 						if (row.GBool("Ignored"))
@@ -1317,7 +1317,7 @@ namespace NorroTra.Modules.Ern
 								{
 									claim_row.SetGridRowValue("Ignored", true);
 									ValidateCharges();
-									ShowDefaultCursor();
+									this.ShowDefaultCursor();
 									return;
 								}
 							}
@@ -1345,7 +1345,7 @@ namespace NorroTra.Modules.Ern
 								{
 									claim_row.SetGridRowValue("Ignored", false);
 									ValidateCharges();
-									ShowDefaultCursor();
+									this.ShowDefaultCursor();
 									return;
 								}
 							}
@@ -1433,7 +1433,7 @@ namespace NorroTra.Modules.Ern
 
 		private void PatSearch_RecSelected(int ernClaimID, int patientId)
 		{
-			ShowWaitCursor();
+			this.ShowWaitCursor();
 			if (ClmSearchDs != null)
 			{
 				ClmSearchDs.Dispose();
@@ -1546,7 +1546,7 @@ namespace NorroTra.Modules.Ern
 
 		private void CarrierSearch_OnSearch(object sender, TextEventArgs e)
 		{
-			ShowWaitCursor();
+			this.ShowWaitCursor();
 			// When the displayed text still equals the stored display, the search starts empty.
 			// Otherwise the text the user typed becomes the search term.
 			var dRow = Methods.CarrierSearch(CarrierSearch.Display == CarrierSearch.DisplayText ? "" : CarrierSearch.DisplayText, null, "", false, true);
@@ -1575,7 +1575,7 @@ namespace NorroTra.Modules.Ern
 					LoadCheck();
 				}
 			}
-			ShowDefaultCursor();
+			this.ShowDefaultCursor();
 		}
 
 		private void ProcessCheck_OnDisplay(object sender, TextEventArgs e)
@@ -1589,9 +1589,9 @@ namespace NorroTra.Modules.Ern
 
 		private void Tbm_ToolClick(object sender, ToolClickEventArgs e)
 		{
-			ShowWaitCursor();
+			this.ShowWaitCursor();
 			HandleMainToolClick(e.Tool.Key);
-			ShowDefaultCursor();
+			this.ShowDefaultCursor();
 		}
 
 		private void HandleMainToolClick(string key)
@@ -1609,7 +1609,7 @@ namespace NorroTra.Modules.Ern
 				case "reproc":
 					if (ListGrid.ActiveRow == null)
 						break;
-					ShowWaitCursor();
+					this.ShowWaitCursor();
 					var check = GetCheck();
 					var check_ids = new List<int>();
 					if (check == null)
@@ -1644,12 +1644,12 @@ namespace NorroTra.Modules.Ern
 								}
 							}
 						}
-						ShowDefaultCursor();
+						this.ShowDefaultCursor();
 						break;
 					}
 					if (!Methods.GetYesNo("Are you certain you want to reprocess the ERN file?", "Reprocess ERN File"))
 					{
-						ShowDefaultCursor();
+						this.ShowDefaultCursor();
 						break;
 					}
 					try
@@ -1662,7 +1662,7 @@ namespace NorroTra.Modules.Ern
 					catch (Exception ex)
 					{
 						Methods.DisplayEx("ErnView.Reprocess.DeleteFile", ex.Message);
-						ShowDefaultCursor();
+						this.ShowDefaultCursor();
 						return;
 					}
 					try
@@ -1675,7 +1675,7 @@ namespace NorroTra.Modules.Ern
 					catch (Exception ex)
 					{
 						Methods.DisplayEx("ErnView.Reprocess.Update", ex.Message);
-						ShowDefaultCursor();
+						this.ShowDefaultCursor();
 						return;
 					}
 					Methods.DisplayMsg("The ERN file is set to be reprocessed.  Please allow up to 20 minutes for the processing operation.  ERN Processing occurs every 20 minutes starting on the hour.", "Reprocess ERN File");
@@ -1689,7 +1689,7 @@ namespace NorroTra.Modules.Ern
 		#region Button Handlers
 		private void IgnoreButton_Click(object sender, EventArgs e)
 		{
-			ShowWaitCursor();
+			this.ShowWaitCursor();
 			var check = GetCheck();
 			if (check == null)
 				return;
@@ -1716,31 +1716,31 @@ namespace NorroTra.Modules.Ern
 			MoveToNextCheck();
 			TheUser.MainPresenter.CheckUnapplied();
 			TheUser.MainPresenter.CheckErn();
-			ShowDefaultCursor();
+			this.ShowDefaultCursor();
 		}
 
 		private void ProcessButton_Click(object sender, EventArgs e)
 		{
 			// Pending grid edits are committed before GetCheck reads the row values.
 			ListGrid.UpdateData();
-			ShowWaitCursor();
+			this.ShowWaitCursor();
 			var check = GetCheck();
 			if (check == null)
 			{
-				ShowDefaultCursor();
+				this.ShowDefaultCursor();
 				return;
 			}
 			if (check.Claims.Where(x => !x.Ignored && !x.HasCharges).Any())
 			{
 				Methods.DisplayMsg("This ERN Check has invalid charge references.\r\nIt cannot be processed until these are corrected.\r\nExpand claims that are highlighted red and click the Charge flag for charges with a Charge # of 0.", "ERN Processing");
-				ShowDefaultCursor();
+				this.ShowDefaultCursor();
 				return;
 			}
 			if (CarrierSearch.ID == 0)
 			{
 				Methods.DisplayMsg("A Master Carrier has not been specified.  The ERN check cannot be processed.", "ERN Processing");
 				CarrierSearch.Focus();
-				ShowDefaultCursor();
+				this.ShowDefaultCursor();
 				return;
 			}
 
@@ -1760,7 +1760,7 @@ namespace NorroTra.Modules.Ern
 			{
 				Methods.DisplayEx(ex, "ERN.CreateCheck");
 			}
-			ShowDefaultCursor();
+			this.ShowDefaultCursor();
 		}
 		#endregion
 
@@ -1782,9 +1782,9 @@ namespace NorroTra.Modules.Ern
 
 		private void PopupMenu_ToolClick(object sender, ToolClickEventArgs e)
 		{
-			ShowWaitCursor();
+			this.ShowWaitCursor();
 			PopupMenuClickHandler(e.Tool.Key);
-			ShowDefaultCursor();
+			this.ShowDefaultCursor();
 		}
 
 		#endregion

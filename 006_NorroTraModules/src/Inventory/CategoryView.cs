@@ -132,7 +132,7 @@ namespace NorroTra.Modules.Inventory
 				using (var view = new CodeAndDescriptionView(false, true))
 				{
 					Methods.InitializeForm(cfm, view, "New Category");
-					view.Initialize();
+					view.Initialize("", "");
 					cfm.ShowDialog();
 					if (view.Saved)
 					{

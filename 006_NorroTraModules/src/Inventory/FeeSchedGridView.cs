@@ -287,7 +287,7 @@ namespace NorroTra.Modules.Inventory
                 var items = new List<Item>();
                 // The query asks for type 1 for products and 2 for services. It then keeps only
                 // active items of that type that are not already on this schedule.
-                foreach (var curItem in InvData.GetItemList(key == "product" ? 1 : 2))
+                foreach (var curItem in InvData.GetItemList(key == "product" ? 1 : 2, false))
                     if (curItem.Active
                         && curItem.ItemType.ToLower() == key
                         && !InvData.GetFeeSchedItemList().Where(x => x.ItemID == curItem.ID

@@ -406,7 +406,7 @@ namespace NorroTra.Modules.Inventory
             if (Updating) return;
             // Every early return below other than the null default restores the cursor first, and
             // the final line covers the normal path and the catch.
-            ShowWaitCursor();
+            this.ShowWaitCursor();
 
             try
             {
@@ -414,7 +414,7 @@ namespace NorroTra.Modules.Inventory
                 {
                     if (new[] { "Active", "EncPrint", "CanEditPrice", "CanEditDesc", "UsePrevVisitPrice", "PCP" }.Contains(e.Cell.Column.Key))
                     {
-                        ShowDefaultCursor();
+                        this.ShowDefaultCursor();
                         return;
                     }
 
@@ -432,7 +432,7 @@ namespace NorroTra.Modules.Inventory
                     }
 
                     InvData.UpdateItemField(e.Cell.Row.GId(), e.Cell.Column.Key, e.Cell.Value);
-                    ShowDefaultCursor();
+                    this.ShowDefaultCursor();
                 }
                 else if (e.Cell.Band.Index == 1)
                 {
@@ -470,7 +470,7 @@ namespace NorroTra.Modules.Inventory
                 ex.WriteEx("ItemGridView.DataGrid_AfterCellUpdate");
             }
 
-            ShowDefaultCursor();
+            this.ShowDefaultCursor();
         }
 
         private void DataGrid_AfterCellActivate(object sender, EventArgs e)
@@ -642,9 +642,9 @@ namespace NorroTra.Modules.Inventory
 
         private void TbmMain_ToolClick(object sender, ToolClickEventArgs e)
         {
-            ShowWaitCursor();
+            this.ShowWaitCursor();
             HandleToolClick(e.Tool.Key);
-            ShowDefaultCursor();
+            this.ShowDefaultCursor();
         }
 
         private void Item_OnSave(object sender, EventArgs e)

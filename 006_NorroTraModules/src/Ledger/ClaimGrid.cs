@@ -183,7 +183,7 @@ namespace NorroTra.Modules.Ledger
             serviceBand.FormatCurrencyColumn("SecPaid", "Sec. Paid", ColumnStyle.Double, true, HAlign.Right);
             serviceBand.FormatCurrencyColumn("PriAllowed", "Pri. Allowed", ColumnStyle.Double, true, HAlign.Right);
             serviceBand.FormatCurrencyColumn("Balance", "", ColumnStyle.Double, true, HAlign.Right);
-            SizeUltraGrid((UltraGrid)sender, true, true, false, true, true, false, true, false, false, false);
+            Ultra.SizeUltraGrid((UltraGrid)sender, true, true, false, true, true, false, true, false, false, false);
 
             claimBand.FormatFuncCol("func", Methods.GetAppImage(ZendeTor.Images.Img.v_grid_green));
             serviceBand.FormatFuncCol("func", Methods.GetAppImage(ZendeTor.Images.Img.grid_cell));
@@ -476,7 +476,7 @@ namespace NorroTra.Modules.Ledger
             band.FormatCurrencyColumn("Balance", "", ColumnStyle.Double, true, HAlign.Right);
             if (PatientID == 0)
                 band.ShowPatFuncButton("PatLabel", "Patient");
-            SizeUltraGrid(this,  true, true, false, true, false, false, true, true, false, false);
+            Ultra.SizeUltraGrid(this,  true, true, false, true, false, false, true, true, false, false);
 
             band.FormatFuncCol("func", Methods.GetAppImage(ZendeTor.Images.Img.grid_cell));
             // Description is held to a width of 350 after auto sizing, which may otherwise widen

@@ -882,16 +882,16 @@ namespace NorroTra.Modules.Ledger
             // summary. Credit is added for every type.
             foreach (var item in pay)
             {
-                if (item.TypeID == PmtType.Payment)
+                if (item.TypeID == (int)PmtType.Payment)
                 {
                     rv.Paid += item.Amount;
                     rv.Refunded += item.Refunded;
                 }
-                else if (item.TypeID == PmtType.Adjustment)
+                else if (item.TypeID == (int)PmtType.Adjustment)
                 {
                     rv.Adj += item.Amount;
                 }
-                else if (item.TypeID == PmtType.WriteOff)
+                else if (item.TypeID == (int)PmtType.WriteOff)
                 {
                     rv.WriteOff += item.Amount;
                 }
@@ -961,16 +961,16 @@ namespace NorroTra.Modules.Ledger
             }
             foreach (var item in pay)
             {
-                if (item.TypeID == PmtType.Payment)
+                if (item.TypeID == (int)PmtType.Payment)
                 {
                     rv.Paid += item.Amount;
                     rv.Refunded += item.Refunded;
                 }
-                else if (item.TypeID == PmtType.Adjustment)
+                else if (item.TypeID == (int)PmtType.Adjustment)
                 {
                     rv.Adj += item.Amount;
                 }
-                else if (item.TypeID == PmtType.WriteOff)
+                else if (item.TypeID == (int)PmtType.WriteOff)
                 {
                     rv.WriteOff += item.Amount;
                 }

@@ -460,14 +460,14 @@ namespace NorroTra.Modules.Ledger
                 if (e.Row.Band.Index == 1)
                     TheUser.MainPresenter.LoadChargeFunc(e.Menu, e.Grid, CarrierID == 0 ? PatientID == 0 ? "loc_ledger" : "pat_ledger" : "carr_ledger", e.Row.GChargeID(), View.Font, "charge");
                 else if (e.Row.Band.Index == 2)
-                    TheUser.MainPresenter.LoadAppFunc(e.Menu, e.Grid, View.Font, e.Row.GPmtID(), e.Row.GChargeID());
+                    TheUser.MainPresenter.LoadAppFunc(e.Menu, e.Grid, View.Font, e.Row.GPmtID(), e.Row.GChargeID(), false);
             }
             else
             {
                 if (e.Row.Band.Index == 0)
                     TheUser.MainPresenter.LoadChargeFunc(e.Menu, e.Grid, CarrierID == 0 ? PatientID == 0 ? "loc_ledger" : "pat_ledger" : "carr_ledger", e.Row.GChargeID(), View.Font, "charge");
                 else if (e.Row.Band.Index == 1)
-                    TheUser.MainPresenter.LoadAppFunc(e.Menu, e.Grid, View.Font, e.Row.GPmtID(), e.Row.GChargeID());
+                    TheUser.MainPresenter.LoadAppFunc(e.Menu, e.Grid, View.Font, e.Row.GPmtID(), e.Row.GChargeID(), false);
             }
         }
 
@@ -655,7 +655,7 @@ namespace NorroTra.Modules.Ledger
         private void View_OnShowPopupMenu(object sender, GridMenuEventArgs e)
         {
             if(e.SourceKey == "check")
-                TheUser.MainPresenter.LoadCheckFunc(e.Menu, e.Grid, View.Font, e.Row.GCheckID());
+                TheUser.MainPresenter.LoadCheckFunc(e.Menu, e.Grid, View.Font, e.Row.GCheckID(), 0, false);
             else if (e.SourceKey == "chk_void")
                 TheUser.MainPresenter.LoadCheckVoidFunc(e.Menu, e.Grid, e.Row);
             else if (e.SourceKey == "refund_void")

@@ -433,7 +433,7 @@ namespace NorroTra.Modules.Ledger
             // pointer.
             Point mouseLocation = new Point(Control.MousePosition.X + 10, Control.MousePosition.Y + 10);
 
-            this.toolTipManager.SetTooltip(this.MyGrid, notes, $"Transfer Date: {cell.Row.GDateTimeNull("TransferDate").Value.NiceDate()}", true);
+            Formatting.SetTooltip(this.toolTipManager, this.MyGrid, notes, $"Transfer Date: {cell.Row.GDateTimeNull("TransferDate").Value.NiceDate()}", true);
 
             this.toolTipManager.ShowToolTip(this.MyGrid, mouseLocation);
         }

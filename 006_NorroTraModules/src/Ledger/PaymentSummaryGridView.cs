@@ -1,5 +1,6 @@
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinDataSource;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinToolTip;

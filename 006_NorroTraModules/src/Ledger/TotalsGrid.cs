@@ -85,7 +85,7 @@ namespace NorroTra.Modules.Ledger
                     if (!tCol.Hidden && tCol.DataType.ToString() == "System.Decimal")
                         tBand.FormatCurrencyColumn(tCol.Key, "", ColumnStyle.Currency, true, HAlign.Right);
 
-            Ultra.SizeUltraGrid(e.Layout.Grid, true, true, false, true, false, false, true, false, false, false, AutoFitStyle.None, 1);
+            Ultra.SizeUltraGrid((UltraGrid)e.Layout.Grid, true, true, false, true, false, false, true, false, false, false, AutoFitStyle.None, 1);
             // Expands every child band under the first row and then removes the indicators, so the
             // totals always show fully expanded and cannot be collapsed.
             tLay.Grid.Rows[0].ExpandAll();

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using ZendeTor;
 using Zxcvbn;
+using Result = Zxcvbn.Result;
 using CydeVo;
 
 namespace NorroTra.Modules.Login

@@ -21,6 +21,7 @@ using System.Windows.Forms;
 using static NorroTra.Constants;
 using static NorroTra.Ultra;
 using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
+using ButtonDisplayStyle = Infragistics.Win.UltraWinGrid.ButtonDisplayStyle;
 
 namespace NorroTra
 {
@@ -1511,7 +1512,7 @@ namespace NorroTra
             return Ultra.AddToolbarStateButton(tbm, key, caption, image, pressed_image, toolTip);
         }
 
-        public static void SetToolCaption(this UltraToolbarsManager tbm, string key, string value)
+        public static void SetToolCaption(this UltraToolbarsManager tbm, string key, string value = "")
         {
             tbm.Tools[key].SharedProps.Caption = value;
         }
@@ -1884,7 +1885,7 @@ namespace NorroTra
                 col.LockWidth(23);
         }
 
-        public static void FormatButtonCol(this UltraGridBand band, string key, string caption, Image image, HAlign textHalign = HAlign.Default)
+        public static void FormatButtonCol(this UltraGridBand band, string key, string caption, Image image = null, HAlign textHalign = HAlign.Default)
         {
             if (!band.CheckCol(key))
                 return;

@@ -32,17 +32,11 @@ using Microsoft.Win32;
 using ZendeTor.Images;
 using NorroTra.Modules;
 using NorroTra.Modules.Reports;
-using WinFormHtmlEditor;
 using ZalmeTec;
-using OopFactory.X12.Parsing.Model;
 using IImg = ZendeTor.Images.Img;
-using static NorroTra.Modules.Common.Constants;
-using static NorroTra.Modules.Clam;
 using System.ServiceModel.Channels;
 using System.Net.Http.Headers;
 using System.ServiceModel.Security;
-using static ZalmeTec.Report.ReportLoader;
-using static ZalmeTec.Util;
 namespace NorroTra
 {
     public static partial class Methods
@@ -303,6 +297,7 @@ namespace NorroTra
         /// synchronous Invoke. The return stops the property from also being set off-thread. The
         /// other setters below follow the same pattern.
         /// </summary>
+        private delegate void ShowWaitCursorDelegate(UserControl ctrl);
         public static void ShowWaitCursor(UserControl ctrl)
         {
             if (ctrl.InvokeRequired)
@@ -313,6 +308,7 @@ namespace NorroTra
             ctrl.Cursor = Cursors.WaitCursor;
         }
 
+        private delegate void ShowDefaultCursorDelegate(UserControl ctrl);
         public static void ShowDefaultCursor(UserControl ctrl)
         {
             if (ctrl.InvokeRequired)
@@ -326,6 +322,7 @@ namespace NorroTra
         /// <summary>
         /// The style set is always replaced, so omitting style_set_name resets it to an empty name.
         /// </summary>
+        private delegate void SetLabelTextDelegate(UltraLabel lbl, string value, string style_set_name);
         public static void SetLabelText(this UltraLabel lbl, string value, string style_set_name = "")
         {
             if (lbl.InvokeRequired)
@@ -337,6 +334,7 @@ namespace NorroTra
             lbl.StyleSetName = style_set_name;
         }
 
+        private delegate void SetLinkLabelTextDelegate(UltraFormattedLinkLabel lbl, string value, string style_set_name);
         public static void SetLabelText(UltraFormattedLinkLabel lbl, string value, string style_set_name = "")
         {
             if (lbl.InvokeRequired)
@@ -351,6 +349,7 @@ namespace NorroTra
         /// <summary>
         /// Unlike the overload above, this leaves StyleSetName as it is.
         /// </summary>
+        private delegate void SetLabelText2Delegate(UltraFormattedLinkLabel lbl, string value);
         public static void SetLabelText(UltraFormattedLinkLabel lbl, string value)
         {
             if (lbl.InvokeRequired)
@@ -361,6 +360,7 @@ namespace NorroTra
             lbl.Value = value;
         }
 
+        private delegate void SetButtonVisibleDelegate(UltraButton btn, bool value);
         public static void SetButtonVisible(UltraButton btn, bool value)
         {
             if (btn.InvokeRequired)
@@ -371,6 +371,7 @@ namespace NorroTra
             btn.Visible = value;
         }
 
+        private delegate void SetControlVisibleDelegate(System.Windows.Forms.Control ctrl, bool value);
         public static void SetControlVisible(System.Windows.Forms.Control ctrl, bool value)
         {
             if (ctrl.InvokeRequired)
@@ -408,7 +409,7 @@ namespace NorroTra
             return Rando.Next(Low, High + 1);
         }
 
-        public static bool IsNumeric(this string value)
+        public static bool IsNumeric(string value)
         {
             return value.IsNumeric();
         }

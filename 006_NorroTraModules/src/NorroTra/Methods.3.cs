@@ -37,7 +37,6 @@ using System.Text;
 using System.Web;
 using System.Windows.Forms;
 using System.Xml.Linq;
-using XpressLink2;
 using static System.Net.Mime.MediaTypeNames;
 using static System.Net.WebRequestMethods;
 using static Infragistics.Win.ValueList;
@@ -46,13 +45,11 @@ using Application = System.Windows.Forms.Application;
 using Bitmap = System.Drawing.Bitmap;
 using Clipboard = System.Windows.Forms.Clipboard;
 using ComboBox = Infragistics.Win.UltraWinEditors.UltraComboEditor;
-using Constants = NorroTra.Modules.Common.Constants;
+using Constants = NorroTra.Constants;
 using File = System.IO.File;
 using Font = System.Drawing.Font;
 using Form = System.Windows.Forms.Form;
-using FreqCode = CydeVo.Model.FreqCode;
 using MaskedEditor = Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit;
-using Message = CydeVo.Message;
 
 namespace NorroTra
 {
@@ -639,14 +636,14 @@ namespace NorroTra
             return (sbinary);
         } //ByteToString
 
-        public static DateTime Tcd(this DateTime aDate, DateTime aTime)
+        public static DateTime Tcd(DateTime aDate, DateTime aTime)
         {
             // The date and time are joined as strings and parsed again, so the result depends on
             // the current culture and seconds are lost.
             return Convert.ToDateTime(aDate.ToShortDateString() + " " + aTime.ToShortTimeString());
         } //Tcd
 
-        public static DateTime Tcd(this DateTime aDate, string aTime)
+        public static DateTime Tcd(DateTime aDate, string aTime)
         {
             // aTime must be parseable by Convert.ToDateTime; a bad string throws FormatException.
             return Convert.ToDateTime(aDate.ToShortDateString() + " " + Convert.ToDateTime(aTime).ToShortTimeString());

@@ -34,7 +34,6 @@ using System.Xml;
 using System.Xml.Schema;
 using System.Xml.Serialization;
 using DevExpress.XtraReports.UI;
-using XpressLink2;
 
 namespace NorroTra
 {

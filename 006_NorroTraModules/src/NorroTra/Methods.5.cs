@@ -717,6 +717,7 @@ namespace NorroTra
 			GetHighlights(true);
 		}
 
+		private delegate void HighlightRowDelegate(UltraGridRow aRow, string HiColor);
 		public static void HighlightRow(UltraGridRow aRow, string HiColor = "GreenYellow")
 		{
 			if (aRow == null) return;
@@ -746,6 +747,7 @@ namespace NorroTra
 			a.ForeColorDisabled = CalculateForeColor(a.BackColor);
 		}
 
+		private delegate void UnhighlightRowDelegate(UltraGridRow aRow);
 		public static void UnhighlightRow(this UltraGridRow aRow)
 		{
 			if (aRow == null) return;

@@ -42,6 +42,18 @@ namespace NorroTra
 		static ILocationData MyLoc { get { return TheUser.Location; } }
 		#endregion
 
+		/// <summary>
+		/// Toolbar keys of the check register: the number, as a string, is the key. Main toolbar
+		/// tools carry the values of CydeVo.FchkregMainMenu, visit toolbar tools those of
+		/// CydeVo.FchkregVisitMenu, which the ToolClick handlers convert the key back into.
+		/// </summary>
+		public enum ToolButtonTools
+		{
+			Close = 0, New = 1, Apply = 2, Unapply = 3, Refresh = 4, Void = 5, Delete = 6,
+			CheckAdj = 0, SelectCharges = 1, CarrierBreakdown = 2, ResetOrder = 3, WriteOff = 4, ZeroAll = 5, AutopopAll = 6,
+			MoveUp = 7, MoveDown = 8, NextHl = 9, PrevHl = 10, ClearHl = 11, Collapse = 12, SelectVisits = 13, EnterAdjNote = 14
+		}
+
 		#region Grid Related
 
 		public static void RemoveActiveAndSelectedAppearances(UltraGridLayout l)
@@ -149,7 +161,7 @@ namespace NorroTra
 
 		delegate void ExpandRowDelegate(UltraGridRow TheRow, bool expanded);
 
-		public static void ExpandRow(this UltraGridRow TheRow, bool expanded)
+		public static void ExpandRow(this UltraGridRow TheRow, bool expanded = true)
 		{
 			if (TheRow.Band.Layout.Grid.InvokeRequired)
 			{
@@ -189,7 +201,7 @@ namespace NorroTra
 		}
 
 
-		public static void HideGridCols(UltraGridLayout layout, int band = 0)
+		public static void HideGridCols(this UltraGridLayout layout, int band = 0)
 		{
 			HideGridCols(layout.Bands[band]);
 		}
@@ -302,7 +314,12 @@ namespace NorroTra
 			band.SetColHeader(key, caption);
 		}
 
-		public static void SetColHeader(UltraGridColumn col, string caption)
+		public static void SetColHeader(this UltraGridColumn col, string caption)
+		{
+			col.Header.Caption = caption;
+		}
+
+		public static void SetColHeader(this UltraGridLayout layout, UltraGridColumn col, string caption)
 		{
 			col.Header.Caption = caption;
 		}
@@ -770,12 +787,12 @@ namespace NorroTra
 			if (toolTip.Length > 0) tool.SharedProps.ToolTipText = toolTip;
 		}
 
-        public static StateButtonTool AddToolbarStateButton(this UltraToolbarsManager tbm, string key, string caption, string image, string pressed_image, string toolTip)
+        public static StateButtonTool AddToolbarStateButton(this UltraToolbarsManager tbm, string key, string caption, string image, string pressed_image, string toolTip = "")
         {
             return AddToolbarStateButton(tbm, key, caption, Methods.GetAppImage(image), Methods.GetAppImage(pressed_image), toolTip);
         }
 
-        public static StateButtonTool AddToolbarStateButton(UltraToolbarsManager tbm, string key, string caption, Image image, Image pressed_image, string toolTip)
+        public static StateButtonTool AddToolbarStateButton(this UltraToolbarsManager tbm, string key, string caption, Image image, Image pressed_image, string toolTip = "")
         {
             // Like the button overloads, an existing key returns the existing tool without
             // applying the new caption or images.
@@ -911,7 +928,7 @@ namespace NorroTra
             return tool;
         }
 
-        public static ButtonTool AddToolbarMenuButton(this PopupMenuTool menu_tool, string key, string caption, Image img)
+        public static ButtonTool AddToolbarMenuButton(this PopupMenuTool menu_tool, string key, string caption, Image img = null)
         {
             // When the key already exists, that tool is placed in this menu if absent and
             // returned. The caption and image passed are ignored.
@@ -935,7 +952,7 @@ namespace NorroTra
             return tool;
         }
 
-        public static StateButtonTool AddToolbarMenuStateButton(PopupMenuTool menu_tool, string key, string caption, Image img)
+        public static StateButtonTool AddToolbarMenuStateButton(this PopupMenuTool menu_tool, string key, string caption, Image img = null)
         {
             // Unlike AddToolbarMenuButton, no check is made for an existing key.
             var tool = new StateButtonTool(key)
@@ -1041,7 +1058,7 @@ namespace NorroTra
             FormatButtonColumn(b.Columns[key], caption, buttonDisplay);
         }
 
-        public static void FormatButtonColumn(UltraGridColumn col, string caption = "", ButtonDisplayStyle buttonDisplay = ButtonDisplayStyle.OnCellActivate)
+        public static void FormatButtonColumn(this UltraGridColumn col, string caption = "", ButtonDisplayStyle buttonDisplay = ButtonDisplayStyle.OnCellActivate)
         {
             if (col == null) return;
 
@@ -2572,12 +2589,12 @@ namespace NorroTra
             l.Override.SelectTypeRow = SelectType.ExtendedAutoDrag;
         }
 
-        public static void SizeCols(this UltraGrid TheGrid, string ExpCol, int Padding)
+        public static void SizeCols(this UltraGrid TheGrid, string ExpCol, int Padding = 0)
         {
             if (TheGrid == null) return;
             SizeCols(TheGrid.DisplayLayout.Bands[0], ExpCol, Padding);
         }
-        public static void SizeCols(UltraGridBand b, string ExpCol, int Padding)
+        public static void SizeCols(UltraGridBand b, string ExpCol, int Padding = 0)
         {
             if (b == null) return;
             if (!CheckGridCol(b, ExpCol)) return;

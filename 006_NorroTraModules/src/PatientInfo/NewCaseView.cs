@@ -8,7 +8,6 @@ using Infragistics.Win.UltraWinGrid;
 using ZendeTor;
 using CydeVo;
 using CydeVo.Model;
-using NorroTra.Extensions;
 
 namespace NorroTra.Modules.PatientInfo
 {

@@ -137,7 +137,7 @@ namespace NorroTra.Modules.PatientInfo
                         // A row with ID 0 has not been stored yet, so it is inserted and the new
                         // ID is written back into the row; without this, the next edit of that row
                         // would insert a second record instead of updating it.
-                        row.SetGridRowValue("ID", bp.InsertPatientSurgery(PatientID, row.GName(), row.GValue()));
+                        row.SetGridRowValue("ID", bp.InsertPatientSurgery(PatientID, row.GName(), row.GValue(), false, false));
                     }
                     else
                     {
@@ -183,7 +183,7 @@ namespace NorroTra.Modules.PatientInfo
                 {
                     using (var bp = new EhrBp(Db.DbConnStr))
                     {
-                        bp.InsertPatientSurgery(PatientID, res.Response1, res.Response2);
+                        bp.InsertPatientSurgery(PatientID, res.Response1, res.Response2, false, false);
                     }
                     // The grid is reloaded so the new record appears with its stored ID.
                     LoadData();

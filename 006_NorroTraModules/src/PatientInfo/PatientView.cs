@@ -1104,7 +1104,7 @@ namespace NorroTra.Modules.PatientInfo
                 }
             }
 
-            PatientData.InsertPatientGroupPatient(groupId);
+            PatientData.InsertPatientGroupPatient(new List<int> { groupId });
             SetGroupTool();
 
             if (!Methods.GetYesNo("'" + groupDesc + "' has been created. Would you like to add other patients to this group?", "Patient Group Added"))

@@ -16,7 +16,7 @@ public static class PaymentHelpers
 
     #region InsertPayment
     public static int InsertPayment(int PatientID, DateTime PaymentDate, int PmtMethodID, decimal Amount, string RefNo,
-                                               string Notes, int PmtReasonID, int PosID)
+                                               string Notes, int PmtReasonID = 0, int PosID = 0)
     {
         // Errors are shown to the user rather than thrown, so callers only get a result.
         try

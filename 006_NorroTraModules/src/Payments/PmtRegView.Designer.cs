@@ -1217,7 +1217,7 @@ namespace NorroTra.Modules.Payments
                     this.Pat.LoadOC();
                     if (this.ReceiptEditor.Checked == true)
                     {
-                        this.TheUser.MainPresenter.CreatePatientReceipt(this.PatientID, this.PatPmtDateEditor.DateTime);
+                        this.TheUser.MainPresenter.CreatePatientReceipt(this.PatientID, this.PatPmtDateEditor.DateTime, 0);
                     }
 
                     this.LoadData();
@@ -1262,7 +1262,7 @@ namespace NorroTra.Modules.Payments
 
             if (PrintReceipt == true)
             {
-                this.TheUser.MainPresenter.CreatePatientReceipt(this.PatientID, this.PatPmtDateEditor.DateTime);
+                this.TheUser.MainPresenter.CreatePatientReceipt(this.PatientID, this.PatPmtDateEditor.DateTime, 0);
             }
 
             this.CheckZeroBalCharges();

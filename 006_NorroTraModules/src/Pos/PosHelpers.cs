@@ -52,7 +52,7 @@ namespace NorroTra.Modules.Pos
 							// can use Fortis.
 							if (!TheUser.SysUser && TheUser.GetUserFacilitySetting("FortisUserId").Length == 0)
 							{
-								Methods.DisplayMsg("Your user account has not been enabled to use Fortis.", "Fortis User Not Enabled", manageTransaction: false);
+								Methods.DisplayMsg("Your user account has not been enabled to use Fortis.", "Fortis User Not Enabled", exclaim: false);
 								return Merch.None;
 							}
 							return Merch.Fortis;
@@ -70,7 +70,7 @@ namespace NorroTra.Modules.Pos
 				{
 					if (!TheUser.SysUser && TheUser.GetUserFacilitySetting("FortisUserId").Length == 0)
 					{
-						Methods.DisplayMsg("Your user account has not been enabled to use Fortis.", "Fortis User Not Enabled", manageTransaction: false);
+						Methods.DisplayMsg("Your user account has not been enabled to use Fortis.", "Fortis User Not Enabled", exclaim: false);
 						return Merch.None;
 					}
 					return Merch.Fortis;
@@ -169,7 +169,7 @@ namespace NorroTra.Modules.Pos
 			{
 				return new List<PaymentProfile>();
 			}
-			List<PaymentProfile> paymentProfiles = MyLoc.GetMyPatient(PatientID).GetPaymentProfiles(isActive: false);
+			List<PaymentProfile> paymentProfiles = MyLoc.GetMyPatient(PatientID).GetPaymentProfiles(IncludeDeleted: false);
 			foreach (PaymentProfile item in paymentProfiles)
 			{
 				// Masks account numbers to their last four digits. For example, "4111111111111111"
@@ -475,7 +475,7 @@ namespace NorroTra.Modules.Pos
 				{
 					if (processTransaction != null && processTransaction.ResponseDescription.Length > 0)
 					{
-						Methods.DisplayMsg("The refund transaction failed with the following message:\r\n" + processTransaction.ResponseDescription, "Refund Failed", wordWrap: true);
+						Methods.DisplayMsg("The refund transaction failed with the following message:\r\n" + processTransaction.ResponseDescription, "Refund Failed", exclaim: true);
 					}
 					return false;
 				}
@@ -627,7 +627,7 @@ namespace NorroTra.Modules.Pos
 				// before display.
 				if (ReceiptText.StartsWith("+"))
 				{
-					using (OpenEdgeDtg openEdgeDtg = new OpenEdgeDtg(isVal: false))
+					using (OpenEdgeDtg openEdgeDtg = new OpenEdgeDtg(test_mode: false))
 					{
 						ReceiptText = openEdgeDtg.FormatReceipt(ReceiptText);
 					}
@@ -658,7 +658,7 @@ namespace NorroTra.Modules.Pos
 				IReportView reportView = TheUser.GetReportView();
 				// The title notes a captured signature whenever Sig is non-empty, even if decoding
 				// it failed.
-				ControlForm obj = Methods.InitializeForm(reportView, "Credit Card Receipt" + (flag ? " - SIGNATURE CAPTURED" : ""), zoom100: true, printImmediately: true);
+				ControlForm obj = Methods.InitializeForm(reportView, "Credit Card Receipt" + (flag ? " - SIGNATURE CAPTURED" : ""), docked: true, apply_font: true);
 				reportView.Initialize(xtraReport, PatientID, EmailContent, "", receiptEmailHtml);
 				TheUser.MainPresenter.SlickLoadForm(obj);
 				if (image != null)
@@ -779,7 +779,7 @@ namespace NorroTra.Modules.Pos
 					text = text.Replace("$ADDRESS$", statementSetting);
 				}
 				text = text.Replace("$CITYLINE$", statementSetting3 + ", " + statementSetting4 + " " + statementSetting5);
-				text = text.Replace("$PHONE$", MyLoc.GetStatementSetting("Phone").FormatPhone(allowExt: true));
+				text = text.Replace("$PHONE$", MyLoc.GetStatementSetting("Phone").FormatPhone(includeParen: true));
 				// EntryDate is shifted by the location's UTC offset in hours, so it is stored in
 				// UTC. For example, 15:00 with an offset of -5 prints as 10:00.
 				text = text.Replace("$DATE$", posTransaction.EntryDate.AddHours(MyLoc.UtcOffset).NiceDateTime());
@@ -807,7 +807,7 @@ namespace NorroTra.Modules.Pos
 				htmlReport.Parameters["PageNoVisible"].Value = false;
 				htmlReport.CreateDocument();
 				IReportView reportView = TheUser.GetReportView();
-				ControlForm obj = Methods.InitializeForm(reportView, "Credit Card Receipt", zoom100: true, printImmediately: true);
+				ControlForm obj = Methods.InitializeForm(reportView, "Credit Card Receipt", docked: true, apply_font: true);
 				reportView.Initialize(htmlReport, posTransaction.PatientID, EmailContent, "", receiptEmailHtml);
 				TheUser.MainPresenter.SlickLoadForm(obj);
 			}
@@ -822,7 +822,7 @@ namespace NorroTra.Modules.Pos
 			OpenEdgeCredentials credential = MyLoc.GetOpenEdgeCredential();
 			if (credential == null)
 			{
-				Methods.DisplayEx("OpenEdgeLookup.GetCredentials", "Credentials not found for StationID = 1", manageTransaction: false);
+				Methods.DisplayEx("OpenEdgeLookup.GetCredentials", "Credentials not found for StationID = 1", write: false);
 				return null;
 			}
 			using (OpenEdgeDtg openEdgeDtg = new OpenEdgeDtg(TheUser.Location.OpenEdgeTestMode))
@@ -838,7 +838,7 @@ namespace NorroTra.Modules.Pos
 			OpenEdgeCredentials credential = MyLoc.GetOpenEdgeCredential();
 			if (credential == null)
 			{
-				Methods.DisplayEx("OpenEdgeLookup.GetCredentials", "Credentials not found for StationID = 1", manageTransaction: false);
+				Methods.DisplayEx("OpenEdgeLookup.GetCredentials", "Credentials not found for StationID = 1", write: false);
 				return null;
 			}
 			using (OpenEdgeDtg openEdgeDtg = new OpenEdgeDtg(TheUser.Location.OpenEdgeTestMode))
@@ -853,7 +853,7 @@ namespace NorroTra.Modules.Pos
 			Payment payment;
 			using (PaymentBp paymentBp = new PaymentBp(TheUser.ConnectionString))
 			{
-				payment = paymentBp.GetPayment(PaymentID, loadClaimOverride: false, loadTransfers: true);
+				payment = paymentBp.GetPayment(PaymentID, IncludePmtCharge: false, IncludeTransferLog: true);
 			}
 			List<int> list = new List<int>();
 			decimal d;

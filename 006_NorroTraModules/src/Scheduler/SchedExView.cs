@@ -34,7 +34,7 @@ namespace NorroTra.Modules.Scheduler
         {
             Initialize(r.ID, r.Allow, r.DoctorID, r.VisitCodeID, r.AllDayEvent, r.DateFrom, r.DateTo, r.Note, r.Online, showOnline);
         }
-        public void Initialize(int id, bool allow, int doctorId, int visitCodeId, bool allDayEvent, DateTime? startDateTime, DateTime? endDateTime, string note, bool online, bool showOnline)
+        public void Initialize(int id, bool allow, int doctorId = 0, int visitCodeId = 0, bool allDayEvent = false, DateTime? startDateTime = null, DateTime? endDateTime = null, string note = "", bool online = false, bool showOnline = false)
         {
             // ParentForm must already be set, so the control has to be hosted on its form before
             // Initialize is called.

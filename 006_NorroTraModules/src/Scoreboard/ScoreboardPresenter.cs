@@ -1,4 +1,3 @@
-using DevExpress.XtraPrinting.Shape;
 using Infragistics.Win;
 using CydeVo;
 using CydeVo.Model;

@@ -5,6 +5,7 @@ using Infragistics.Win.UltraWinTabControl;
 using NorroTra.Properties;
 using NorroTra.Modules.Common;
 using Infragistics.Win.UltraWinDataSource;
+using ButtonDisplayStyle = Infragistics.Win.UltraWinGrid.ButtonDisplayStyle;
 
 namespace NorroTra.Modules.Search
 {

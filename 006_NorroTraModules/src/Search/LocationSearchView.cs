@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
-using OopFactory.X12.Parsing.Model;
 using CydeVo;
 using CydeVo.BusinessProcess;
 using CydeVo.Model;

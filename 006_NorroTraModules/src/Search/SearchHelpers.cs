@@ -9,9 +9,8 @@ using CydeVo.Model;
 using NorroTra.Model;
 using NorroTra.Modules.EhrData;
 using NorroTra.Modules.PatientInfo;
-using static CydeVo.Constants;
 using static NorroTra.Constants;
-using static NorroTra.Model.DatabaseTable;
+using PcpTemplate = CydeVo.Model.PcpTemplate;
 
 namespace NorroTra.Modules.Search
 {

@@ -6,7 +6,6 @@ using CydeVo.Model;
 using CydeVo.QueryObj;
 using System;
 using System.Windows.Forms;
-using static ZendeTor.Constants;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.Misc;
 

@@ -63,8 +63,8 @@ namespace CalroRio.Modules.Report
                 PrintView = TheUser.GetReportView();
                 PrintView.Initialize(rptPrint);
                 PrintView.HideMenu();
-                TabMain.Tabs["print"].TabPage.Controls.Add(PrintView);
-                PrintView.Dock = DockStyle.Fill;
+                TabMain.Tabs["print"].TabPage.Controls.Add((Control)PrintView);
+                ((Control)PrintView).Dock = DockStyle.Fill;
             } //else
 
             if (rptPortal == null)
@@ -86,8 +86,8 @@ namespace CalroRio.Modules.Report
                 PortalView = TheUser.GetReportView();
                 PortalView.Initialize(rptPortal);
                 PortalView.HideMenu();
-                TabMain.Tabs["portal"].TabPage.Controls.Add(PortalView);
-                PortalView.Dock = DockStyle.Fill;
+                TabMain.Tabs["portal"].TabPage.Controls.Add((Control)PortalView);
+                ((Control)PortalView).Dock = DockStyle.Fill;
             } //else
         } //Initialize
 
@@ -113,8 +113,8 @@ namespace CalroRio.Modules.Report
             PrintView = TheUser.GetReportView();
             PrintView.Initialize(rptPrint);
             PrintView.HideMenu();
-            TabMain.Tabs["print"].TabPage.Controls.Add(PrintView);
-            PrintView.Dock = DockStyle.Fill;
+            TabMain.Tabs["print"].TabPage.Controls.Add((Control)PrintView);
+            ((Control)PrintView).Dock = DockStyle.Fill;
         } //Initialize
         
         /// <summary>

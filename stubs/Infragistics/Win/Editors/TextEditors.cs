@@ -159,10 +159,10 @@ namespace Infragistics.Win.UltraWinEditors
                 if (v == null) return DBNull.Value;
                 return Box(v.Value);
             }
-            set { SetValue(EditorValues.ToDecimal(value), true); }
+            set { StoreValue(EditorValues.ToDecimal(value), true); }
         }
 
-        private void SetValue(decimal? v, bool show)
+        private void StoreValue(decimal? v, bool show)
         {
             if (v != null)
             {
@@ -196,7 +196,7 @@ namespace Infragistics.Win.UltraWinEditors
         protected override void OnTextChanged(EventArgs e)
         {
             base.OnTextChanged(e);
-            if (!settingText && Focused) SetValue(EditorValues.ToDecimal(Text), false);
+            if (!settingText && Focused) StoreValue(EditorValues.ToDecimal(Text), false);
         }
 
         protected override void OnEnter(EventArgs e)
@@ -207,7 +207,7 @@ namespace Infragistics.Win.UltraWinEditors
 
         protected override void OnLeave(EventArgs e)
         {
-            SetValue(EditorValues.ToDecimal(Text), true);
+            StoreValue(EditorValues.ToDecimal(Text), true);
             base.OnLeave(e);
             ShowValue();
         }
@@ -225,7 +225,7 @@ namespace Infragistics.Win.UltraWinEditors
             if (e.Handled || ReadOnly || (e.KeyCode != Keys.Up && e.KeyCode != Keys.Down)) return;
             decimal step = EditorValues.ToDecimal(SpinIncrement) ?? 1m;
             decimal current = value ?? 0m;
-            SetValue(current + (e.KeyCode == Keys.Up ? step : -step), true);
+            StoreValue(current + (e.KeyCode == Keys.Up ? step : -step), true);
             e.Handled = true;
         }
     }
@@ -252,5 +252,13 @@ namespace Infragistics.Win.UltraWinEditors
         protected override decimal? DefaultValue { get { return 0m; } }
 
         protected override object Box(decimal d) { return d; }
+
+        /// <summary>The amount, as a decimal (0 when the editor is empty).</summary>
+        [Bindable(true)]
+        public new decimal Value
+        {
+            get { object v = base.Value; return v is decimal ? (decimal)v : 0m; }
+            set { base.Value = value; }
+        }
     }
 }

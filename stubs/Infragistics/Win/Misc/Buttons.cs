@@ -36,6 +36,13 @@ namespace Infragistics.Win.Misc
             UseVisualStyleBackColor = true;
         }
 
+        /// <summary>Space around the text, as a size: the width on the left and right, the height above and below.</summary>
+        public new Size Padding
+        {
+            get { return new Size(base.Padding.Left, base.Padding.Top); }
+            set { base.Padding = new Padding(value.Width, value.Height, value.Width, value.Height); }
+        }
+
         private void ApplyAppearance(Appearance a)
         {
             a.ApplyTo(this);
@@ -105,6 +112,13 @@ namespace Infragistics.Win.Misc
         public UltraLabel()
         {
             appearance = new AppearanceHolder(this, ApplyAppearance);
+        }
+
+        /// <summary>Space around the text, as a size: the width on the left and right, the height above and below.</summary>
+        public new Size Padding
+        {
+            get { return new Size(base.Padding.Left, base.Padding.Top); }
+            set { base.Padding = new Padding(value.Width, value.Height, value.Width, value.Height); }
         }
 
         private void ApplyAppearance(Appearance a)
