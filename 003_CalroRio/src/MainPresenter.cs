@@ -30,7 +30,6 @@ using CydeVo;
 using Azure.Storage.Blobs;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
-using DevExpress.XtraPrinting.Native;
 using NorroTra.Modules.Utilities;
 using CalroRio.Properties;
 

@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using DevExpress.XtraPrinting.Native;
 using DevExpress.XtraReports.UI;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;

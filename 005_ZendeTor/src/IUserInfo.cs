@@ -56,6 +56,7 @@ namespace ZendeTor
         bool IsCorporate { get; }
         bool IsHealthCore { get; }
         bool IsHsWorx { get; }
+        bool IsZendaDex { get; }
         string LastName { get; }
         ILocationData Location { get; }
         int LocationID { get; }
@@ -153,7 +154,7 @@ namespace ZendeTor
         void HasMessage(MessageType messageType);
         void DisplayStatus(string message);
         void HasMessage(MessageType messageType, int ID);
-        void HasPatientMessage(MessageType messageType, int PatientID, MessageSource messageSource);
+        void HasPatientMessage(MessageType messageType, int PatientID, MessageSource messageSource = MessageSource.Unknown);
         void HasPatientCaseMessage(MessageType messageType, int PatientCaseID, MessageSource messageSource);
         void ShowDesktopAlert(string message, string img);
         void ShowWaitCursor(string status);

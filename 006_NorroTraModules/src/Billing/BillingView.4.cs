@@ -19,6 +19,7 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using DateRange = CydeVo.DateRange;
 
 
 namespace NorroTra.Modules.Billing

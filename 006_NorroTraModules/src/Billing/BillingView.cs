@@ -17,6 +17,7 @@ using Infragistics.Win.Misc;
 using ZendeTor.Images;
 using NorroTra.Modules.Common;
 using NorroTra.Modules.Reports;
+using DateRange = NorroTra.Modules.Common.DateRange;
 
 namespace NorroTra.Modules.Billing
 {

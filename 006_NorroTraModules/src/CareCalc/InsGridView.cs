@@ -10,6 +10,7 @@ using Infragistics.Win.UltraWinGrid;
 using NorroTra.Modules.Common;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinDataSource;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace NorroTra.Modules.CareCalc
 {

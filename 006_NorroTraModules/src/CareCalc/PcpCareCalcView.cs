@@ -15,6 +15,7 @@ using NorroTra.Modules.TpPcp;
 using NorroTra.Properties;
 using ZalmeTec;
 using HAlign = Infragistics.Win.HAlign;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace NorroTra.Modules.CareCalc
 {

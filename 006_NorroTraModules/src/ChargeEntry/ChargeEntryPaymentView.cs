@@ -206,7 +206,7 @@ namespace NorroTra.Modules.ChargeEntry
             // afterwards.
             if (!AdjReasonsLoaded)
             {
-                AdjReasonEditor.LoadData(pmtType: PmtType.Adjustment, pmtSource: PmtSource.Account);
+                AdjReasonEditor.LoadData(type: PmtType.Adjustment, source: PmtSource.Account);
                 AdjReasonsLoaded = true;
             }
             Loading = false;

@@ -11,6 +11,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
+using DateRange = NorroTra.Modules.Common.DateRange;
 
 namespace NorroTra.Modules.Charges
 {

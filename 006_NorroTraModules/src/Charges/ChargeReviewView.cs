@@ -19,6 +19,7 @@ using NorroTra.Modules.Common;
 using NorroTra.Modules.Diagnosis;
 using NorroTra.Modules.Search;
 using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
+using DateRange = CydeVo.DateRange;
 
 namespace NorroTra.Modules.Charges
 {

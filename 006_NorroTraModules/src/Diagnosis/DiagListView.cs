@@ -9,6 +9,7 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using CydeVo.Model;
 using ZendeTor;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace NorroTra.Modules.Diagnosis
 {

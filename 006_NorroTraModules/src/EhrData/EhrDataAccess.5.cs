@@ -1,4 +1,3 @@
-using DevExpress.XtraPrinting.Native;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinDataSource;
 using Infragistics.Win.UltraWinToolbars;

@@ -13,6 +13,7 @@ using ZendeTor;
 using CydeVo;
 using CydeVo.Model;
 using NorroTra.Modules.EhrVisit;
+using ButtonDisplayStyle = Infragistics.Win.UltraWinGrid.ButtonDisplayStyle;
 
 namespace NorroTra.Modules.EhrExam
 {

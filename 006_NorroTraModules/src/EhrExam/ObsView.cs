@@ -8,6 +8,8 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.Misc;
+using ButtonDisplayStyle = Infragistics.Win.UltraWinGrid.ButtonDisplayStyle;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace NorroTra.Modules.EhrExam
 {

@@ -17,6 +17,7 @@ using CydeVo.Model;
 using ZalmeTec;
 using NorroTra.Modules.Search;
 using NorroTra.Modules.EhrVisit;
+using ButtonDisplayStyle = Infragistics.Win.UltraWinGrid.ButtonDisplayStyle;
 
 namespace NorroTra.Modules.EhrExam
 {

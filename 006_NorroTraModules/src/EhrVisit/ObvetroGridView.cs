@@ -10,6 +10,7 @@ using Infragistics.Shared;
 using ZendeTor;
 using CydeVo;
 using CydeVo.Model;
+using ButtonDisplayStyle = Infragistics.Win.UltraWinGrid.ButtonDisplayStyle;
 
 namespace NorroTra.Modules.EhrVisit
 {

@@ -8,6 +8,7 @@ using CydeVo;
 using ZendeTor;
 using CydeVo.Model;
 using NorroTra.Modules.Problem;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace NorroTra.Modules.EhrVisit
 {

@@ -15,6 +15,8 @@ using NorroTra.Modules.Pos;
 using ZendeTor.Images;
 using CydeVo.Model;
 using NorroTra.Modules.ChargeEntry;
+using ButtonDisplayStyle = Infragistics.Win.UltraWinGrid.ButtonDisplayStyle;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace NorroTra.Modules.EhrVisit
 {

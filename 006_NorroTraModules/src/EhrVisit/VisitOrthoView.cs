@@ -16,6 +16,8 @@ namespace NorroTra.Modules.EhrVisit
     using System.Linq;
     using System.Threading;
     using System.Windows.Forms;
+    using ButtonDisplayStyle = Infragistics.Win.UltraWinGrid.ButtonDisplayStyle;
+    using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
     public class VisitOrthoView : UserControl
     {

@@ -19,6 +19,7 @@ using NorroTra.Modules.Html;
 using NorroTra.Modules.Notes;
 using NorroTra.Modules.Search;
 using NorroTra.Properties;
+using ButtonDisplayStyle = Infragistics.Win.UltraWinGrid.ButtonDisplayStyle;
 
 namespace NorroTra.Modules.EhrVisit
 {

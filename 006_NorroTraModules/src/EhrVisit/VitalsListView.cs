@@ -19,6 +19,7 @@ using Infragistics.Win.UltraWinToolbars;
 using CydeVo.Model;
 using ZendeTor;
 using NorroTra.Modules.Common;
+using Appearance = Infragistics.Win.Appearance;
 
 #endregion
 

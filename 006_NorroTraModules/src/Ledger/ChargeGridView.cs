@@ -16,6 +16,7 @@ using ZendeTor;
 using ZendeTor.Images;
 using NorroTra.Modules.Common;
 using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
+using DateRange = CydeVo.DateRange;
 
 namespace NorroTra.Modules.Ledger
 {

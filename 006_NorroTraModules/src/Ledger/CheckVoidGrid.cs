@@ -8,6 +8,7 @@ using CydeVo;
 using ZendeTor;
 using NorroTra.Modules.Common;
 using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
+using DateRange = CydeVo.DateRange;
 
 namespace NorroTra.Modules.Ledger
 {

@@ -19,6 +19,7 @@ using static System.Windows.Forms.MessageBoxDefaultButton;
 using static System.Windows.Forms.MessageBoxIcon;
 using ButtonDisplayStyle = Infragistics.Win.UltraWinGrid.ButtonDisplayStyle;
 using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
+using DateRange = CydeVo.DateRange;
 
 namespace NorroTra.Modules.Ledger
 {

@@ -15,6 +15,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
+using DateRange = CydeVo.DateRange;
 
 namespace NorroTra.Modules.Ledger
 {

@@ -10,6 +10,7 @@ using System.Linq;
 using CydeVo;
 using ZendeTor;
 using NorroTra.Modules.Common;
+using DateRange = CydeVo.DateRange;
 
 namespace NorroTra.Modules.Ledger
 {

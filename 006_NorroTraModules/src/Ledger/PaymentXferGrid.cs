@@ -7,6 +7,7 @@ using NorroTra.Modules;
 using NorroTra.Modules.Common;
 using CydeVo;
 using ZendeTor;
+using DateRange = CydeVo.DateRange;
 
 namespace NorroTra.Modules.Ledger
 {

@@ -12,6 +12,7 @@ using NorroTra.Modules.Common;
 using CydeVo;
 using ZendeTor;
 using Infragistics.Win;
+using DateRange = CydeVo.DateRange;
 
 namespace NorroTra.Modules.Ledger {
 	public partial class RefundGrid : UserControl, ILedgerGridView {

@@ -292,12 +292,12 @@ namespace NorroTra
             return false;
         }
 
+        private delegate void ShowWaitCursorDelegate(UserControl ctrl);
         /// <summary>
         /// Called from a worker thread, this re-enters itself on the control's UI thread through a
         /// synchronous Invoke. The return stops the property from also being set off-thread. The
         /// other setters below follow the same pattern.
         /// </summary>
-        private delegate void ShowWaitCursorDelegate(UserControl ctrl);
         public static void ShowWaitCursor(UserControl ctrl)
         {
             if (ctrl.InvokeRequired)
@@ -319,10 +319,10 @@ namespace NorroTra
             ctrl.Cursor = Cursors.Default;
         }
 
+        private delegate void SetLabelTextDelegate(UltraLabel lbl, string value, string style_set_name);
         /// <summary>
         /// The style set is always replaced, so omitting style_set_name resets it to an empty name.
         /// </summary>
-        private delegate void SetLabelTextDelegate(UltraLabel lbl, string value, string style_set_name);
         public static void SetLabelText(this UltraLabel lbl, string value, string style_set_name = "")
         {
             if (lbl.InvokeRequired)
@@ -346,10 +346,10 @@ namespace NorroTra
             lbl.StyleSetName = style_set_name;
         }
 
+        private delegate void SetLabelText2Delegate(UltraFormattedLinkLabel lbl, string value);
         /// <summary>
         /// Unlike the overload above, this leaves StyleSetName as it is.
         /// </summary>
-        private delegate void SetLabelText2Delegate(UltraFormattedLinkLabel lbl, string value);
         public static void SetLabelText(UltraFormattedLinkLabel lbl, string value)
         {
             if (lbl.InvokeRequired)

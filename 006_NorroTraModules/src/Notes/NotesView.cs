@@ -13,6 +13,7 @@ using CydeVo.Model;
 using ZendeTor;
 using NorroTra.Modules.Common;
 using NorroTra.Properties;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace NorroTra.Modules.Notes
 {

@@ -13,6 +13,7 @@ using CydeVo;
 using CydeVo.Model;
 using ZendeTor;
 using NorroTra.Modules.Common;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace NorroTra.Modules.Notes
 {

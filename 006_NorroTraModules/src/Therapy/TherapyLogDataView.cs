@@ -15,6 +15,7 @@ using Infragistics.Win.UltraWinToolTip;
 using System.Threading;
 using System.Collections.Generic;
 using NorroTra.Modules.Common;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace NorroTra.Modules.Therapy
 {

@@ -29,6 +29,9 @@ using NorroTra.Modules.Search;
 using NorroTra.Modules.TreatmentPlan;
 using Control = System.Windows.Forms.Control;
 using Timer = System.Windows.Forms.Timer;
+using Appearance = Infragistics.Win.Appearance;
+using ButtonDisplayStyle = Infragistics.Win.UltraWinGrid.ButtonDisplayStyle;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace NorroTra.Modules.Therapy
 {

@@ -21,6 +21,7 @@ using Infragistics.Win.Misc;
 using CydeVo.Model;
 using NorroTra.Modules.Common;
 using Panel = System.Windows.Forms.Panel;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace NorroTra.Modules.TpPcp
 {

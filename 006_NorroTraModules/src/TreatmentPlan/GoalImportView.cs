@@ -14,6 +14,7 @@ using System.Windows.Forms;
 namespace NorroTra.Modules.TreatmentPlan
 {
     using Model = CydeVo.Model;
+    using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
     public partial class GoalImportView : UserControl, ICtrlView
     {

@@ -9,6 +9,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinGrid;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 #endregion
 namespace NorroTra.Modules.TreatmentPlan {
     /// <summary>
