@@ -124,14 +124,14 @@ namespace CalroRio
                 // With no appointments the report is skipped and the status line cleared before
                 // returning.
                 if (sweetie.Count == 0) {
-                    DisplayMsg("There are no future appointments for the patient.", "");
+                    Methods.DisplayMsg("There are no future appointments for the patient.", "");
                     SetStatus("");
                     return;
                 }
 
                 SetStatus("Displaying future appointments...");
                 var drpt = new FutureApptReport {DataSource = sweetie};
-                SetRptAddressParams(drpt);
+                Methods.SetRptAddressParams(drpt);
                 var name = GetPatientName(PatientID);
                 ApplyRptParam(drpt, "PatientName", name);
                 drpt.CreateDocument();
@@ -312,7 +312,7 @@ namespace CalroRio
                     }
                     catch
                     {  //user tried to open a file while there is a copy still in the Vault
-                        DisplayMsg("It appears there is already a copy of this file open.", "FileVault");
+                        Methods.DisplayMsg("It appears there is already a copy of this file open.", "FileVault");
                         return;
                     }
                 }
@@ -321,7 +321,7 @@ namespace CalroRio
                     // An empty Reason means the download reported failure without a message, so
                     // nothing is shown.
                     if(result1.Reason.Length > 0) {
-                        DisplayMsg(result1.Reason, "View File");
+                        Methods.DisplayMsg(result1.Reason, "View File");
                     }
                     return;
                 }
@@ -613,7 +613,7 @@ namespace CalroRio
             if (templates.Count == 0)
             {
                 // With no templates the user may open template setup; null is returned either way.
-                if (GetYesNo("No Care Plan Templates have been created.  Would you like to create one now?", "Care Plan Template"))
+                if (Methods.GetYesNo("No Care Plan Templates have been created.  Would you like to create one now?", "Care Plan Template"))
                 {
                     TheUser.MainPresenter.LoadSetup("tp_setup");
                 }

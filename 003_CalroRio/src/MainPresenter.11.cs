@@ -6,30 +6,14 @@ using CydeVo;
 using CydeVo.Model;
 using ZendeTor;
 using NorroTra;
-using NorroTra.Data;
-using NorroTra.Device;
-using NorroTra.Interface;
 using NorroTra.Model;
-using NorroTra.Modules.Admin;
 using NorroTra.Modules.Appointment;
-using NorroTra.Modules.AppointmentV2;
-using NorroTra.Modules.Case;
-using NorroTra.Modules.CaseV2;
-using NorroTra.Modules.Clients;
-using NorroTra.Modules.Communication;
 using NorroTra.Modules.Contracts;
-using NorroTra.Modules.DirectBilling;
-using NorroTra.Modules.Forms;
-using NorroTra.Modules.FormsV2;
-using NorroTra.Modules.Patient;
 using NorroTra.Modules.PatientInfo;
 using NorroTra.Modules.Payments;
 using NorroTra.Modules.Reports;
 using NorroTra.Modules.Scheduler;
-using NorroTra.Modules.Statements;
 using NorroTra.Modules.Utilities;
-using NorroTra.View;
-using NorroTra.View.Code;
 using Squirrel;
 using System;
 using System.Collections.Generic;
@@ -38,18 +22,13 @@ using System.Data;
 using System.Linq;
 using System.Net.Http;
 using System.Windows.Forms;
-using static CydeVo.Data.Constants;
 using static CydeVo.JsonHelpers;
 using static CydeVo.Extensions;
-using static NorroTra.DeviceControl;
 using static NorroTra.Methods;
 using ControlForm = ZendeTor.ControlForm;
 using DataTable = System.Data.DataTable;
 using MessagingCenter = CydeVo.MessagingCenter;
-using NorroTra.Modules.AppointmentActions;
-using NorroTra.Modules.Reports.Release;
 using Microsoft.Web.WebView2.WinForms;
-using NorroTra.Modules.Help;
 using Persits.PDF;
 using System.Web;
 
@@ -89,7 +68,7 @@ namespace CalroRio
                         new NorroTra.Modules.Search.SearchPresenter
                     (
                             PatientDesc + " Checklists",
-                            ObjListToDt(l),
+                            Methods.ObjListToDt(l),
                             msg,
                             null,
                             new List<Cf>
@@ -135,7 +114,7 @@ namespace CalroRio
                 // description, so a completed checklist with the same name can be added again.
                 if (bp.GetPatientCheckLists(PatientID).Any(x => x.Complete == false && x.Description.Equals(description, StringComparison.OrdinalIgnoreCase)))
                 {
-                    DisplayMsg("This patient already has an active checklist with this description.", "Add Checklist");
+                    Methods.DisplayMsg("This patient already has an active checklist with this description.", "Add Checklist");
                     return 0;
                 }
                 // The header row is inserted before its items because each item needs the returned
@@ -152,19 +131,19 @@ namespace CalroRio
                 foreach (var s in itms.OrderBy(x => x.ID))
                 {
 
-                    var x = CreateFromJsonString<CheckListItemData>(s.Data);
+                    var x = JsonHelpers.CreateFromJsonString<CheckListItemData>(s.Data);
 
                     if (x.IsPortal)
                     {
                         // Only the last portal item is kept in p, and it alone drives the portal
                         // email offer below.
                         p = new CheckListItemDataPortal { TaskType = x.TaskType, InsInfo = x.InsInfo, FacilityFormIDs = x.FacilityFormIDs };
-                        bp.InsertPatientCheckListItem(CheckListOutID, s.Description, ToJson(p));
+                        bp.InsertPatientCheckListItem(CheckListOutID, s.Description, JsonHelpers.ToJson(p));
                     }
                     else if (x.IsForm)
                     {
                         var f = new CheckListItemDataForm { FacilityFormID = x.FacilityFormID, Folder = x.Folder, KioskPortal = x.KioskPortal };
-                        bp.InsertPatientCheckListItem(CheckListOutID, s.Description, ToJson(f));
+                        bp.InsertPatientCheckListItem(CheckListOutID, s.Description, JsonHelpers.ToJson(f));
                         // Form IDs are collected so the forms can be sent together when there is
                         // no portal item.
                         forms.Add(x.FacilityFormID);
@@ -172,12 +151,12 @@ namespace CalroRio
                     else if (x.IsTask)
                     {
                         var t = new CheckListItemDataTask { TaskDescription = x.TaskDescription };
-                        bp.InsertPatientCheckListItem(CheckListOutID, s.Description, ToJson(t));
+                        bp.InsertPatientCheckListItem(CheckListOutID, s.Description, JsonHelpers.ToJson(t));
                     }
                     else if (x.IsCustom)
                     {
                         var t = new CheckListItemDataCustom { IsCustom = true };
-                        bp.InsertPatientCheckListItem(CheckListOutID, s.Description, ToJson(t));
+                        bp.InsertPatientCheckListItem(CheckListOutID, s.Description, JsonHelpers.ToJson(t));
                     }
 
                 }
@@ -189,7 +168,7 @@ namespace CalroRio
                 // offered, even if form items were also added.
                 if (AskSendEmail && p != null)
                 {
-                    if (GetYesNo("Would you like to email the Patient Portal Link at this time?", "Send Patient Portal Link"))
+                    if (Methods.GetYesNo("Would you like to email the Patient Portal Link at this time?", "Send Patient Portal Link"))
                     {
                         var pat = MyLoc.GetPatient(PatientID);
                         var email = GetValue(PatientDesc + " Email Address", "Please confirm the " + PatientDesc.ToLower() + "'s email address", pat.Email);
@@ -198,7 +177,7 @@ namespace CalroRio
                             // The patient's first name is passed as stored here, while the
                             // form-only branch title-cases it.
                             var ret = TheUser.SendNewPatientEmail(PatientID, email, pat.FirstName, null, p.TaskType, p.InsInfo, MyLoc.GetFacilityForms(p.FacilityFormIDs));
-                            if (ret.Value) DisplayMsg("The email was sent successfully.", PatientDesc + " Portal Link");
+                            if (ret.Value) Methods.DisplayMsg("The email was sent successfully.", PatientDesc + " Portal Link");
                         }
 
                     }
@@ -206,7 +185,7 @@ namespace CalroRio
                 else if (AskSendEmail && forms.Count > 0)
                 {
                     var ff = MyLoc.GetFacilityForms(forms);
-                    if (GetYesNo("Would you like to send the form" + (forms.Count == 1 ? "" : "s") + " to the patient portal and kiosk along with an email alerting the patient?", "Form Tasks"))
+                    if (Methods.GetYesNo("Would you like to send the form" + (forms.Count == 1 ? "" : "s") + " to the patient portal and kiosk along with an email alerting the patient?", "Form Tasks"))
                     {
                         var email = GetValue(MyLoc.PatientDesc + " Email Address", "Please confirm the " + PatientDesc.ToLower() + "'s email address", MyLoc.GetPatientEmail(PatientID));
                         if (email.Length > 0 && EmailIsValid(email))
@@ -239,7 +218,7 @@ namespace CalroRio
                         new NorroTra.Modules.Search.SearchPresenter
                     (
                             PatientDesc + " Checklists",
-                            ObjListToDt(l),
+                            Methods.ObjListToDt(l),
                             "Select the checklist you would like to view.",
                             null,
                             new List<Cf>
@@ -392,7 +371,7 @@ namespace CalroRio
                             if (o.ID != AppointID)
                                 cntother++;
                         }
-                        if (cntother > 0 && GetYesNo(GetPatLabel(GetPatient(PatientID)) + " has " + cntother + " other appointment" + (cntother > 1 ? "s" : "") + " scheduled for " + appt.ApptDate.NiceDate() + ".  Do you want to reschedule " + (cntother > 1 ? "these appointments" : "this appointment") + " as well?"))
+                        if (cntother > 0 && Methods.GetYesNo(GetPatLabel(GetPatient(PatientID)) + " has " + cntother + " other appointment" + (cntother > 1 ? "s" : "") + " scheduled for " + appt.ApptDate.NiceDate() + ".  Do you want to reschedule " + (cntother > 1 ? "these appointments" : "this appointment") + " as well?"))
                         {
                             foreach (var o in others)
                             {
@@ -437,7 +416,7 @@ namespace CalroRio
                 // here.
                 if (!GetPatient(PatientID).Active)
                 {
-                    if (GetYesNo("The patient has been marked Inactive.  Do you want to activate the patient and continue scheduling?", "Patient Scheduling"))
+                    if (Methods.GetYesNo("The patient has been marked Inactive.  Do you want to activate the patient and continue scheduling?", "Patient Scheduling"))
                         GetPatient(PatientID).Activate();
                     else
                         return;
@@ -655,7 +634,7 @@ namespace CalroRio
             if (Shiitake)
             {
                 r = TheUser.SendIntakeForm(PatientID, Email, FirstName);
-                if (r.Value) DisplayMsg("The email was sent successfully.", PatientDesc + " Intake Form");
+                if (r.Value) Methods.DisplayMsg("The email was sent successfully.", PatientDesc + " Intake Form");
             }
             else
             {
@@ -681,11 +660,11 @@ namespace CalroRio
 
                 }
                 r = TheUser.SendNewPatientEmail(PatientID, Email, FirstName, ApptDateTime, t, fi, forms);
-                if (r.Value) DisplayMsg("The email was sent successfully.", PatientDesc + " Portal Link");
+                if (r.Value) Methods.DisplayMsg("The email was sent successfully.", PatientDesc + " Portal Link");
             }
             // A failure message is shown only when the send reports a reason; a silent failure
             // shows nothing.
-            if (!r.Value && r.Reason.Length > 0) DisplayMsg(r.Reason, "Email Failed", true);
+            if (!r.Value && r.Reason.Length > 0) Methods.DisplayMsg(r.Reason, "Email Failed", true);
         }
 
         /// <summary>
@@ -720,10 +699,10 @@ namespace CalroRio
             ss = TheUser.SendNewPatientEmail(PatientID, Email, FirstName, ApptDateTime, HistoryType, InsInfo, Forms);
             if (ss.Value)
             {
-                DisplayMsg("The email was sent successfully.", PatientDesc + " Portal Link");
+                Methods.DisplayMsg("The email was sent successfully.", PatientDesc + " Portal Link");
                 return true;
             }
-            else if (ss.Reason.Length > 0) DisplayMsg(ss.Reason, "Email Failed", true);
+            else if (ss.Reason.Length > 0) Methods.DisplayMsg(ss.Reason, "Email Failed", true);
             return false;
         }
 
@@ -739,7 +718,7 @@ namespace CalroRio
             {
                 l = bp.GetCaseList(PatientID, true);
             }
-            if (!l.Where(x => x.Complaints > 0).Any()) { DisplayMsg("There are no cases with complaints to reactivate", "No Cases"); return; }
+            if (!l.Where(x => x.Complaints > 0).Any()) { Methods.DisplayMsg("There are no cases with complaints to reactivate", "No Cases"); return; }
             if (l.Where(x => x.Complaints > 0).Count() == 1)
             {
                 id = l.Where(x => x.Complaints > 0).First().ID;
@@ -750,7 +729,7 @@ namespace CalroRio
                     new NorroTra.Modules.Search.SearchPresenter
                     (
                         "Select Case",
-                        ObjListToDt(l.Where(x => x.Complaints > 0).ToList()),
+                        Methods.ObjListToDt(l.Where(x => x.Complaints > 0).ToList()),
                         "Select the case to reactivate",
                         null,
                         new List<Cf>
@@ -774,8 +753,8 @@ namespace CalroRio
             }
             // Any reason text is shown and ends the method, so the success message appears only
             // when no reason is given.
-            if (ss.Reason.Length > 0) { DisplayMsg(ss.Reason, "Reactivation Link", false); return; }
-            if (ss.Value) DisplayMsg("The reactivation link was sent successfully", "Reactivation Link");
+            if (ss.Reason.Length > 0) { Methods.DisplayMsg(ss.Reason, "Reactivation Link", false); return; }
+            if (ss.Value) Methods.DisplayMsg("The reactivation link was sent successfully", "Reactivation Link");
         }
 
         #endregion
@@ -818,7 +797,7 @@ namespace CalroRio
                                 {
                                     PatientID = t.ID,
                                     ID = t.Value,
-                                    Payload = ToJson(da)
+                                    Payload = JsonHelpers.ToJson(da)
                                 };
                                 MessagingCenter.HasMessage(args, true);
                             }

@@ -4,16 +4,11 @@ using System.Windows.Forms;
 using ZendeTor.Images;
 using System.Linq;
 using Infragistics.Win.UltraWinToolbars;
-using CalroRio.Modules.PatientLedger;
-using CalroRio.Modules.Ledgers;
-using CalroRio.Modules.Report.Licensing;
 using CydeVo;
 using CydeVo.Model;
 using ZendeTor;
 using NorroTra;
 using CalroRio.Modules.Report;
-using CalroRio.Modules.Task;
-using NorroTra.Modules.Communication;
 
 namespace CalroRio
 {

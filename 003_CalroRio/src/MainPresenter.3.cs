@@ -10,7 +10,6 @@ using CydeVo.Model;
 using NorroTra;
 using NorroTra.Modules;
 using ZendeTor;
-using NorroTra.Reports;
 using System.Web;
 using System.Linq;
 using System.Windows.Forms;
@@ -23,8 +22,6 @@ using Microsoft.Web.WebView2.WinForms;
 using Persits.PDF;
 using static NorroTra.Constants;
 using static CydeVo.JsonHelpers;
-using static NorroTra.AppKeys;
-using static NorroTra.DocumentHelpers;
 using static CydeVo.Extensions;
 using static NorroTra.Modules.EhrVisit.VisitHelpers;
 using static NorroTra.Modules.Pos.PosHelpers;
@@ -133,7 +130,7 @@ namespace CalroRio
                 new RepCriteria("ItemID", true, true, false, false, e.ID.ToString())
             };
 
-            var userView = new UserView(1, ToJson(repCriteria), true);
+            var userView = new UserView(1, JsonHelpers.ToJson(repCriteria), true);
 
             LoadReportOptions(0, 0, userView);
         }
@@ -425,7 +422,7 @@ namespace CalroRio
                         break;
 
                     case MessageType.RoomChanged:
-                        e.Payload = ToJson(new IdAndDesc(GetPushInt("AppointId", PushData), GetPushString("Room", PushData)));
+                        e.Payload = JsonHelpers.ToJson(new IdAndDesc(GetPushInt("AppointId", PushData), GetPushString("Room", PushData)));
                         MessagingCenter.HasMessage(e);
                         break;
 
@@ -458,7 +455,7 @@ namespace CalroRio
                     return;
                 }
 
-                var dict = CreateFromJsonString<Dictionary<string, object>>(e.Response.Message);
+                var dict = JsonHelpers.CreateFromJsonString<Dictionary<string, object>>(e.Response.Message);
                 var chan = "";
                 var dbKey = "";
                 // SplitOnce splits at the first '-' only, so a DB key containing dashes stays

@@ -1,4 +1,3 @@
-using CydeVo.EngineObjects;
 using CydeVo.Model;
 using ZendeTor;
 using NorroTra;

@@ -129,7 +129,7 @@ namespace CalroRio
         /// </summary>
         private void CheckSearchView_OnDelete(object sender, CheckSearchEventArgs e)
         {
-            if (GetYesNo($"Are you certain you would like to delete {e.Identity}?", "", false))
+            if (Methods.GetYesNo($"Are you certain you would like to delete {e.Identity}?", "", false))
             {
                 if (e.GroupCheckID > 0)
                 {
@@ -394,12 +394,12 @@ namespace CalroRio
                     }
                     else if (recentList[0].VisitDate == DateTime.Now.Date)
                     {
-                        if (GetYesNo("Would you like to change today's visit to this case?", "New Default Case", false))
+                        if (Methods.GetYesNo("Would you like to change today's visit to this case?", "New Default Case", false))
                         {
                             UpdatePatientVisitObjectCase(recentList[0], PatientCaseID);
                         }
                     }
-                    else if (GetYesNo($"Would you like to change the {recentList[0].VisitCode} " +
+                    else if (Methods.GetYesNo($"Would you like to change the {recentList[0].VisitCode} " +
                                       $"visit on {recentList[0].VisitDate.NiceDate()} to this case?", "New Default Case", false))
                     {
                         UpdatePatientVisitObjectCase(recentList[0], PatientCaseID);
@@ -612,7 +612,7 @@ namespace CalroRio
                 if (Msg.Length > 0)
                 {
 
-                    DisplayMsg(Msg, $"New {PatientDesc}", true);
+                    Methods.DisplayMsg(Msg, $"New {PatientDesc}", true);
                     return;
                 }
 
@@ -657,7 +657,7 @@ namespace CalroRio
 
                         // Confirmation is asked only for an on-to-off change. Declining leaves
                         // every setting unchanged.
-                        if (active & !v.Active && !GetYesNo("Are you certain you want to turn off OpenEdge?", "OpenEdge", false))
+                        if (active & !v.Active && !Methods.GetYesNo("Are you certain you want to turn off OpenEdge?", "OpenEdge", false))
                         {
                             return;
                         }
@@ -768,7 +768,7 @@ namespace CalroRio
                 // An empty reason keeps the dialog open and shows a message.
                 if (reason.Length == 0)
                 {
-                    DisplayMsg("You must supply a reason for cancelling this appointment.",
+                    Methods.DisplayMsg("You must supply a reason for cancelling this appointment.",
                         "Cancel Appointment", false);
                     return;
                 }
@@ -799,7 +799,7 @@ namespace CalroRio
                 var prompt = $"{GetPatLabel(GetPatient(appt.PatientID), false)} has {cnt} other "
                              + $"appointment{(cnt > 1 ? "s" : "")} scheduled for {appt.ApptDate.NiceDate()}." +
                              $"\r\nDo you want to cancel {(cnt > 1 ? "these appointments" : "this appointment")} as well?";
-                if (cnt > 0 && GetYesNo(prompt, "Cancel Appointments", false))
+                if (cnt > 0 && Methods.GetYesNo(prompt, "Cancel Appointments", false))
                 {
                     var idl = new List<int>();
                     foreach (var a in apptList)
@@ -925,14 +925,14 @@ namespace CalroRio
 
                 if (TheUser.PlayCheckinSound)
                 {
-                    PlayChime();
+                    Methods.PlayChime();
                 }
 
                 if (TheUser.ShowCheckinDesktopAlert)
                 {
                     var a = appt.NameWithNN.TitleCase();
 
-                    ShowDesktopAlert("New Sign In", $"{a} signed in", GetAppImage("cal32"));
+                    ShowDesktopAlert("New Sign In", $"{a} signed in", Methods.GetAppImage("cal32"));
                 }
 
                 if (TheUser.ShowCheckinPopups)

@@ -412,9 +412,9 @@ namespace ZendeTor
         /// Both the source and type parameters accept lists. The overloads below accept a single
         /// type, or a single source and a single type.
         /// </summary>
-        List<PmtMethod> GetPmtMethodList(List<PmtSource> source_list, List<PmtType> type_list, bool ActiveOnly, bool IncludeNone);
+        List<PmtMethod> GetPmtMethodList(List<PmtSource> source_list, List<PmtType> type_list, bool ActiveOnly = true, bool IncludeNone = false);
         List<PmtMethod> GetPmtMethodList(PmtSource source, PmtType type, bool ActiveOnly, bool IncludeNone);
-        List<PmtMethod> GetPmtMethodList(List<PmtSource> source_list, PmtType type, bool ActiveOnly, bool IncludeNone);
+        List<PmtMethod> GetPmtMethodList(List<PmtSource> source_list, PmtType type, bool ActiveOnly = true, bool IncludeNone = false);
         List<PmtMethod> GetPmtMethodListForPos();
         int GetPatCcMethodId();
         List<IdAndDesc> GetPosList();

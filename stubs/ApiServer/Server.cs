@@ -102,7 +102,9 @@ namespace ApiServer
             {
                 string name = Path.GetFileNameWithoutExtension(file);
                 // Seed values may name the server's own address, e.g. a facility's EndpointUrl.
-                string text = File.ReadAllText(file).Replace("{BaseUrl}", BaseUrl);
+                // {Today} and {Year} date seed records (e.g. an appointment) from the day the server starts.
+                string text = File.ReadAllText(file).Replace("{BaseUrl}", BaseUrl)
+                    .Replace("{Today}", DateTime.Today.ToString("yyyy-MM-dd")).Replace("{Year}", DateTime.Today.Year.ToString());
                 if (name.Equals("routes", StringComparison.OrdinalIgnoreCase))
                 {
                     foreach (var prop in JObject.Parse(text).Properties())
@@ -146,7 +148,7 @@ namespace ApiServer
                     body = reader.ReadToEnd();
                 }
                 var segments = context.Request.Url.AbsolutePath.Trim('/').Split('/').Select(Uri.UnescapeDataString).ToList();
-                var answer = Answer(segments, context.Request.Headers["Authorization"], body);
+                var answer = Answer(segments, context.Request.Headers["Authorization"], body, context.Request.ContentType);
                 Write(response, answer.Item1, answer.Item2, answer.Item3);
             }
             catch (Exception ex)
@@ -170,7 +172,7 @@ namespace ApiServer
         /// Finds the route ("area/name", after an optional database segment), checks the token,
         /// binds the path segments after the name to its keys and runs its action.
         /// </summary>
-        private Tuple<int, string, string> Answer(List<string> segments, string authorization, string body)
+        private Tuple<int, string, string> Answer(List<string> segments, string authorization, string body, string contentType = null)
         {
             if (segments.Count < 2)
             {
@@ -198,6 +200,12 @@ namespace ApiServer
             }
             var values = segments.Skip(rest).Select(s => (JToken)s).ToList();
             string db = rest == 3 ? segments[1] : null;
+            if (route.Form != null)
+            {
+                // A form post (e.g. e-mail: a JSON message field and a file part) is read as the
+                // JSON of the named field, with the names of the files posted beside it.
+                body = FormBody(route.Form, body, contentType);
+            }
             JToken posted = string.IsNullOrWhiteSpace(body) ? null : JToken.Parse(body);
             if (posted != null && posted.Type != JTokenType.Object && posted.Type != JTokenType.Array)
             {
@@ -301,8 +309,21 @@ namespace ApiServer
 
         private Tuple<int, string, string> Run(Route route, string db, List<JToken> values, JObject posted)
         {
+            if (route.Action == "composite")
+            {
+                // One object whose fields are the answers of the route's parts, each run on the same request.
+                var composite = new JObject();
+                foreach (var part in route.Parts)
+                {
+                    var answer = JToken.Parse(Run(part.Value, db, values, (JObject)posted?.DeepClone()).Item2);
+                    if (part.Key.Length > 0) composite[part.Key] = answer;
+                    else if (answer is JObject record) composite.Merge(record); // the part named "" gives the object's own fields
+                }
+                return Json(composite);
+            }
             var records = Collection(route.Collection);
             var criteria = Criteria(route, records, values, posted);
+            criteria.AddRange(route.Where);
             if (db != null && route.DbField != null)
             {
                 // The database segment of the path names the facility the records belong to.
@@ -328,6 +349,16 @@ namespace ApiServer
                     return Reply(route, new JArray(matches.Select(r => Join(route, r))));
                 case "count":
                     return Reply(route, matches.Count);
+                case "sum":
+                    // One row per group of the "groupBy" fields, with the "sum" fields added up.
+                    return Reply(route, new JArray(matches.GroupBy(r => string.Join("\u0001", route.GroupBy.Select(g => Get(r, g)?.ToString())))
+                        .Select(g =>
+                        {
+                            var row = new JObject();
+                            foreach (var field in route.GroupBy) row[field] = Get(g.First(), field)?.DeepClone();
+                            foreach (var field in route.Sum) row[field] = g.Sum(r => (decimal?)Get(r, field) ?? 0);
+                            return row;
+                        })));
                 case "exists":
                     if (matches.Any() && route.SetCode != null)
                     {
@@ -341,12 +372,14 @@ namespace ApiServer
                     var found = matches.Count == 0 ? null : Get(matches[0], route.Field);
                     return Reply(route, found ?? route.Default ?? JValue.CreateNull());
                 case "insert":
-                    return Reply(route, Insert(route, records, posted, values));
+                    return Reply(route, Insert(route, records, posted, values, db));
                 case "update":
                 case "save":
                     if (!matches.Any())
                     {
-                        return route.Action == "save" ? Reply(route, Insert(route, records, posted, values)) : Reply(route, false);
+                        if (route.Action == "update") return Reply(route, false);
+                        var added = Insert(route, records, posted, values, db);
+                        return route.Answer == null ? Json(true) : Reply(route, added);
                     }
                     foreach (var record in matches)
                     {
@@ -381,12 +414,13 @@ namespace ApiServer
             var criteria = new List<KeyValuePair<string, JToken>>();
             for (int i = 0; i < route.Keys.Count && i < values.Count; i++)
             {
-                criteria.Add(new KeyValuePair<string, JToken>(route.Keys[i], values[i]));
+                // An empty key name passes over a path segment that doesn't filter.
+                if (route.Keys[i].Length > 0) criteria.Add(new KeyValuePair<string, JToken>(route.Keys[i], values[i]));
             }
             if (posted == null) return criteria;
             var match = route.Match ?? (route.Action == "update" || route.Action == "save" || route.Action == "delete" || route.Action == "setfield" ? new List<string> { route.IdField } : null);
             var fields = new HashSet<string>(records.SelectMany(r => r.Properties().Select(p => p.Name)), StringComparer.OrdinalIgnoreCase);
-            fields.UnionWith(route.Map.Values.Where(v => v.StartsWith(">=") || v.StartsWith("<=")));
+            fields.UnionWith(route.Map.Values.Where(v => v.StartsWith(">=") || v.StartsWith("<=") || v.StartsWith("~")));
             foreach (var prop in posted.Properties())
             {
                 string field = route.Map.TryGetValue(prop.Name, out var mapped) ? mapped : prop.Name;
@@ -400,11 +434,12 @@ namespace ApiServer
             return criteria;
         }
 
-        private static JObject Insert(Route route, List<JObject> records, JObject posted, List<JToken> values)
+        private static JObject Insert(Route route, List<JObject> records, JObject posted, List<JToken> values, string db)
         {
             var record = new JObject();
             foreach (var def in route.Defaults) record[def.Key] = def.Value.DeepClone();
-            for (int i = 0; i < route.Keys.Count && i < values.Count; i++) record[route.Keys[i]] = values[i];
+            for (int i = 0; i < route.Keys.Count && i < values.Count; i++) if (route.Keys[i].Length > 0) record[route.Keys[i]] = values[i];
+            if (db != null && route.DbField != null) record[route.DbField] = db;
             Merge(route, record, posted);
             if (IsDefault(record[route.IdField]))
             {
@@ -450,10 +485,15 @@ namespace ApiServer
         }
 
         /// <summary>
-        /// A criterion's field may carry an operator: "&gt;=ApptDate" or "&lt;=ApptDate" for a range.
+        /// A criterion's field may carry an operator: "&gt;=ApptDate" or "&lt;=ApptDate" for a range,
+        /// "~ChargeDate" for the same day at any time.
         /// </summary>
         private static bool Test(JObject record, string field, JToken value)
         {
+            if (field.StartsWith("~"))
+            {
+                return AsDate(Get(record, field.Substring(1)))?.Date is DateTime day && AsDate(value)?.Date == day;
+            }
             if (field.StartsWith(">=") || field.StartsWith("<="))
             {
                 var have = Get(record, field.Substring(2));
@@ -461,7 +501,59 @@ namespace ApiServer
                 int order = Compare(have, value);
                 return field[0] == '>' ? order >= 0 : order <= 0;
             }
+            if (value is JArray any)
+            {
+                // A posted list (e.g. PatientIDs) matches a record holding any of its values.
+                return any.Any(v => Same(Get(record, field), v));
+            }
             return Same(Get(record, field), value);
+        }
+
+        /// <summary>
+        /// The JSON text of one field of a url-encoded or multipart form, with "Files" listing the
+        /// file parts' names. Any other body is read as JSON already.
+        /// </summary>
+        private static string FormBody(string field, string body, string contentType)
+        {
+            contentType = contentType ?? "";
+            var fields = new Dictionary<string, string>();
+            var files = new JArray();
+            int b = contentType.IndexOf("boundary=", StringComparison.OrdinalIgnoreCase);
+            if (b >= 0)
+            {
+                string boundary = "--" + contentType.Substring(b + 9).Trim('"', ' ');
+                foreach (var part in body.Split(new[] { boundary }, StringSplitOptions.None))
+                {
+                    int split = part.IndexOf("\r\n\r\n", StringComparison.Ordinal);
+                    if (split < 0) continue;
+                    string head = part.Substring(0, split);
+                    string name = Header(head, "name"), fileName = Header(head, "filename");
+                    string value = part.Substring(split + 4);
+                    if (value.EndsWith("\r\n")) value = value.Substring(0, value.Length - 2);
+                    if (fileName != null) files.Add(new JObject { ["Name"] = name, ["FileName"] = fileName, ["Length"] = value.Length });
+                    else if (name != null) fields[name] = value;
+                }
+            }
+            else if (contentType.StartsWith("application/x-www-form-urlencoded", StringComparison.OrdinalIgnoreCase))
+            {
+                foreach (var pair in body.Split('&').Select(p => p.Split(new[] { '=' }, 2)))
+                {
+                    fields[Uri.UnescapeDataString(pair[0].Replace('+', ' '))] = pair.Length > 1 ? Uri.UnescapeDataString(pair[1].Replace('+', ' ')) : "";
+                }
+            }
+            else
+            {
+                return body;
+            }
+            var posted = fields.TryGetValue(field, out string json) && json.TrimStart().StartsWith("{") ? JObject.Parse(json) : new JObject();
+            posted["Files"] = files;
+            return posted.ToString(Formatting.None);
+        }
+
+        private static string Header(string head, string name)
+        {
+            var m = System.Text.RegularExpressions.Regex.Match(head, "[; ]" + name + "=\"([^\"]*)\"");
+            return m.Success ? m.Groups[1].Value : null;
         }
 
         private static JToken Get(JObject record, string field)
@@ -483,6 +575,8 @@ namespace ApiServer
             {
                 result[prop.Name] = prop.Value.DeepClone();
             }
+            // Fields of the joined record the answer must not carry (e.g. a user's password).
+            foreach (var omit in route.Join.Omit) result.Remove(omit);
             return result;
         }
 
@@ -574,6 +668,11 @@ namespace ApiServer
         public List<string> IdCopy { get; set; } = new List<string>();
         public string DbField { get; set; }
         public JoinSpec Join { get; set; }
+        public string Form { get; set; }
+        public Dictionary<string, JToken> Where { get; set; } = new Dictionary<string, JToken>();
+        public List<string> GroupBy { get; set; } = new List<string>();
+        public List<string> Sum { get; set; } = new List<string>();
+        public Dictionary<string, Route> Parts { get; set; } = new Dictionary<string, Route>();
     }
 
     /// <summary>
@@ -584,5 +683,6 @@ namespace ApiServer
         public string Collection { get; set; }
         public string Key { get; set; }
         public string To { get; set; } = "ID";
+        public List<string> Omit { get; set; } = new List<string>();
     }
 }

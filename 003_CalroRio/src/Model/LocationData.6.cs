@@ -292,7 +292,7 @@ namespace CalroRio.Model
 
             return TheList;
         } // LocationData.GetPmtMethodList
-        public List<PmtMethod> GetPmtMethodList(List<PmtSource> source_list, List<PmtType> type_list, bool ActiveOnly, bool IncludeNone)
+        public List<PmtMethod> GetPmtMethodList(List<PmtSource> source_list, List<PmtType> type_list, bool ActiveOnly = true, bool IncludeNone = false)
         {
             List<PmtMethod> TheList = new List<PmtMethod>();
             // The placeholder has ID 0 and is always first, so a selection of "NONE" maps to 0.
@@ -332,7 +332,7 @@ namespace CalroRio.Model
 
             return GetPmtMethodList(source_list, type_list, ActiveOnly, IncludeNone);
         }
-        public List<PmtMethod> GetPmtMethodList(List<PmtSource> source_list, PmtType type, bool ActiveOnly, bool IncludeNone)
+        public List<PmtMethod> GetPmtMethodList(List<PmtSource> source_list, PmtType type, bool ActiveOnly = true, bool IncludeNone = false)
         {
             List<PmtType> type_list = new List<PmtType>() { type };
 

@@ -394,6 +394,9 @@ public class UserInfo : IDisposable, IUserInfo
         get { return AllianceName.ToUpper().StartsWith("HEALTHSOURCE") == false; }
     }
 
+    // The same alliance test as IsZendaDex, under the name the interface gives it.
+    public bool IsHsWorx => IsZendaDex;
+
     public int AllianceID
     {
         get

@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
+using CydeVo;
 using CydeVo.Model;
 using ZendeTor;
 

@@ -2,6 +2,7 @@ using Infragistics.Documents.Excel;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinGrid;
+using CydeVo;
 using CydeVo.Model;
 using ZendeTor;
 using NorroTra.Properties;

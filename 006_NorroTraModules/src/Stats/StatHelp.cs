@@ -73,7 +73,7 @@ namespace NorroTra.Modules.Stats
     /// Returns an empty string when the calc is absent from the set or has category ID 0, which is
     /// treated as uncategorised.
     /// </summary>
-    public static string GetCategory(List<StatSetCalcListItem> statSet, int statCalcId)
+    public static string GetCategory(this List<StatSetCalcListItem> statSet, int statCalcId)
     {
       var q = statSet.Where(x => x.StatCalcID == statCalcId);
       if (!q.Any()) return "";
@@ -122,7 +122,7 @@ namespace NorroTra.Modules.Stats
       return key;
     }
 
-    public static string GetColName(string key, List<StatColumnName> columns)
+    public static string GetColName(this string key, List<StatColumnName> columns)
     {
       var q = columns.Where(x => StartsWith(key, x.Code));
       return q.Any() ? q.First().Code : key;
@@ -171,7 +171,7 @@ namespace NorroTra.Modules.Stats
       }
     }
 
-    public static bool IsDataColumn(string key, List<StatColumnName> columns)
+    public static bool IsDataColumn(this string key, List<StatColumnName> columns)
     {
       return columns.Where(x => StartsWith(key, x.Code)).Any();
     }
@@ -194,7 +194,7 @@ namespace NorroTra.Modules.Stats
 
     }
 
-    public static void FormatGrid(UltraGridLayout l)
+    public static void FormatGrid(this UltraGridLayout l)
     {
       l.ScrollBounds = ScrollBounds.ScrollToLastItem;
       l.ScrollStyle = ScrollStyle.Immediate;

@@ -5,7 +5,6 @@ namespace CalroRio.Modules.PINarrative
     using System.Drawing;
     using System.Linq;
     using System.Windows.Forms;
-    using CalroRio.GlobalClasses;
     using Infragistics.Win.Misc;
     using Infragistics.Win.UltraWinEditors;
     using Infragistics.Win.UltraWinGrid;

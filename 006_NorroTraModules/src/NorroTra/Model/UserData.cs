@@ -886,17 +886,17 @@ namespace NorroTra.Model
 
         public int GetTimeInSeconds(string time, string sets, bool laterality, string side)
         {
-            return Extensions.GetTimeInSeconds(time, sets, laterality, side);
+            return CydeVo.Extensions.GetTimeInSeconds(time, sets, laterality, side);
         }
 
         public int GetTimeInSeconds(string time, int sets)
         {
-            return Extensions.GetTimeInSeconds(time, sets);
+            return CydeVo.Extensions.GetTimeInSeconds(time, sets);
         }
 
         public int GetTimeInSeconds(VisitRx value)
         {
-            return Extensions.GetTimeInSeconds(value);
+            return CydeVo.Extensions.GetTimeInSeconds(value);
         }
 
         public int GetTimeInMinutes(int seconds)
@@ -1072,7 +1072,7 @@ namespace NorroTra.Model
                     // comparing, so the order check follows that helper's view of the visit day.
                     // The seconds between them are raw timestamps, though. ok is true only when
                     // both stamps exist and the start compares earlier than the end.
-                    if (Extensions.Tcd(d.VisitDate, (DateTime)d.StartTimeStamp) < Extensions.Tcd(d.VisitDate, (DateTime)d.EndTimeStamp))
+                    if (CydeVo.Extensions.Tcd(d.VisitDate, (DateTime)d.StartTimeStamp) < CydeVo.Extensions.Tcd(d.VisitDate, (DateTime)d.EndTimeStamp))
                     {
                         ok = true;
                         active_time = Convert.ToInt32(((DateTime)d.EndTimeStamp).Subtract((DateTime)d.StartTimeStamp).TotalSeconds);

@@ -85,6 +85,13 @@ namespace Infragistics.Win.FormattedLinkLabel
         private Appearance linkAppearance, visitedLinkAppearance;
         private UIElementBorderStyle borderStyle;
 
+        /// <summary>Space around the text, as a size: the width on the left and right, the height above and below.</summary>
+        public new Size Padding
+        {
+            get { return new Size(base.Padding.Left, base.Padding.Top); }
+            set { base.Padding = new Padding(value.Width, value.Height, value.Width, value.Height); }
+        }
+
         public UltraFormattedLinkLabel()
         {
             appearance = new AppearanceHolder(this);
