@@ -98,7 +98,7 @@ namespace CalroRio
             }
         }
 
-        public void PfEdit(int PatientID, bool loadEhr) {
+        public void PfEdit(int PatientID, bool loadEhr = false) {
             LoadPatientForm(PatientID, false, true, "", false, false, false, false, false, loadEhr);
         }
 

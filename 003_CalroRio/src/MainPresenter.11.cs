@@ -249,7 +249,7 @@ namespace CalroRio
                     }
                 }
                 var v = new PatientCheckListView();
-                var f = InitializeForm(v, PatientFormTitle("Checklist", PatientID));
+                var f = Methods.InitializeForm(v, PatientFormTitle("Checklist", PatientID));
                 v.Initialize(PatientCheckListID, PatientID);
                 SlickLoadForm(f);
             }
@@ -294,7 +294,7 @@ namespace CalroRio
                 // The form is shown before Initialize runs, so an exception during loading leaves
                 // the form open while null is returned.
                 var v = GetPmtRegView();
-                var f = InitializeForm((Control)v, PatientFormTitle("Payment Register", PatientID));
+                var f = Methods.InitializeForm((Control)v, PatientFormTitle("Payment Register", PatientID));
                 SlickLoadForm(f);
                 v.Initialize(PatientID, PmtID);
                 if (ShowCredits) v.ShowCredits();
@@ -323,7 +323,7 @@ namespace CalroRio
                 {
                     return (ControlForm)v.ParentForm;
                 }
-                return InitializeForm(new MarketingListView(), "Marketing List");
+                return Methods.InitializeForm(new MarketingListView(), "Marketing List");
             }
             catch (Exception ex)
             {
@@ -444,7 +444,7 @@ namespace CalroRio
                 // provider is schedulable.
                 if (Doctor == "") foreach (IPatientCaseViewModel pc in GetPatient(PatientID).GetCases()) if (pc.IsDefault && MyLoc.IsSchedulableDoctor(pc.TreatProvID)) { Doctor = MyLoc.GetDoctorCode(pc.TreatProvID); break; }
                 v = new SchedMultiView();
-                f = InitializeForm(v);
+                f = Methods.InitializeForm(v, "");
                 SlickLoadForm(f);
                 v.Initialize(PatientID, VisitCode, Doctor);
                 v.LoadHandlers();

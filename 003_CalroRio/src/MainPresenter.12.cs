@@ -431,7 +431,7 @@ namespace CalroRio
         {
             MyMain.BackgroundImage = img;
         }
-        public void SetStatus(string msg)
+        public void SetStatus(string msg = "")
         {
             MyMain.SetStatusBarText("status", msg);
         }
@@ -439,7 +439,7 @@ namespace CalroRio
         {
             SetStatus(e.Value);
         }
-        public void ShowDesktopAlert(string caption, string msg, Image image, bool msg_link, CodeAndValue data = null)
+        public void ShowDesktopAlert(string caption, string msg, Image image, bool msg_link = false, CodeAndValue data = null)
         {
             MyMain.ShowDesktopAlert(caption, msg, image, msg_link, data);
         }

@@ -108,7 +108,7 @@ namespace CalroRio
             // The a flag is "1" for roles above Admin and for system, corporate or consultant
             // users, otherwise "0". The base address comes from the facility setting, so an empty
             // setting yields a relative "/Dashboard" URL.
-            var url = $"{TheUser.Location.GetFacilitySetting("WebResponseHandler")}/Dashboard?f={TheUser.Location.Key}&u={TheUser.DesktopUserID}&a={(TheUser.UserRole > UserRoleType.Admin || TheUser.SysUser || TheUser.IsCorporate || TheUser.IsConsultant ? "1" : "0")}";
+            var url = $"{TheUser.Location.GetFacilitySetting("WebResponseHandler")}/Dashboard?f={TheUser.Location.Key}&u={TheUser.DesktopUserID}&a={(TheUser.UserRole > UserRole.Admin || TheUser.SysUser || TheUser.IsCorporate || TheUser.IsConsultant ? "1" : "0")}";
 
             // A single dashboard window is reused: if it still exists it is re-pointed to the new
             // URL instead of opening a second form.

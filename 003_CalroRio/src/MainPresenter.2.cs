@@ -486,7 +486,7 @@ namespace CalroRio
             // The handler is attached before Start so a completion raised during Start is still
             // received.
             p.OnTranComplete += ProcessTransaction_OnTranComplete;
-            p.Start(TranType.Sale, e.PaymentProfileID, e.StoreCard);
+            p.Start(NorroTra.Modules.Pos.TranType.Sale, e.PaymentProfileID, e.StoreCard);
         }
         private void ProcessTransactionComplete(NorroTra.Modules.Pos.ProcessTransaction p)
         {

@@ -934,7 +934,7 @@ namespace CalroRio
             }
         }
 
-        private void InitializeForm(ControlForm frm, Control ctrl, string title)
+        private void InitializeForm(ControlForm frm, Control ctrl, string title = "")
         {
             Methods.InitializeForm(frm, ctrl, title);
         }

@@ -247,7 +247,7 @@ namespace CalroRio
       }
     }
 
-    private void CheckUnreadMessages(int patientId, MsgType msgType)
+    private void CheckUnreadMessages(int patientId = 0, MsgType msgType = MsgType.None)
     {
       try
       {

@@ -12,6 +12,7 @@ using NorroTra.Modules.Charges;
 using NorroTra.Modules.ChargeEntry;
 using NorroTra.Modules.Checks;
 using NorroTra.Modules.Common;
+using DateRange = CydeVo.DateRange;
 using NorroTra.Modules.EhrData;
 using NorroTra.Modules.EhrStack;
 using NorroTra.Modules.PatientInfo;
@@ -768,7 +769,7 @@ namespace CalroRio
         /// <summary>
         /// load all check batches for one master carrier; check with check id takes priority
         /// </summary>
-        public void LoadChkRegForm(int CarrierGroupID, int CarrierID, int GroupCheckID, int CheckID)
+        public void LoadChkRegForm(int CarrierGroupID, int CarrierID, int GroupCheckID = 0, int CheckID = 0)
         {
             try
             {

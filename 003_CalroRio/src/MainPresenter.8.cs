@@ -14,6 +14,7 @@ using System.Runtime.CompilerServices;
 using System.Timers;
 using System.Windows.Forms;
 using NorroTra.Modules.Common;
+using DateRange = CydeVo.DateRange;
 using NorroTra.Modules.Search;
 using NorroTra.Modules.PatientInfo;
 using NorroTra.Modules.Messages;

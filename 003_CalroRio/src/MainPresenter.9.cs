@@ -703,7 +703,7 @@ namespace CalroRio
                 };
                 // Builds report criteria that limit the ledger report to the one patient, then
                 // opens the options for view vwID.
-                var cr = new UserView(vwID, l.ToJson(), true);
+                var cr = new ZendeTor.UserView(vwID, l.ToJson(), true);
                 LoadReportOptions(vwID, 0, cr);
             }
             catch (Exception ex)

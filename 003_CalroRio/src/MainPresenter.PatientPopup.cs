@@ -157,7 +157,7 @@ namespace CalroRio
                     return;
                 }
                 config.PatientID = PatientID;
-                config.PatientName = pat.GetPatLabel(true);
+                config.PatientName = Methods.GetPatLabel(pat, true);
                 config.HasCoverage = pat.HasIns;
                 config.OnSchedule = OnSchedule;
                 config.Wellness = WellnessContract;
@@ -1016,7 +1016,7 @@ namespace CalroRio
             }
         }
 
-        public void LoadUnappliedChecks(int CarrierID)
+        public void LoadUnappliedChecks(int CarrierID = 0)
         {
             try
             {

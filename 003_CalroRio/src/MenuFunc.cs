@@ -785,7 +785,7 @@ namespace CalroRio
         /// no menu or no parent control to show it on.
         /// </summary>
         public static void LoadAppFunc(IPopupMenu menu, Control ParentCtrl, Font font,
-            int PmtID, int ChargeID, bool FromPmt)
+            int PmtID, int ChargeID, bool FromPmt = false)
         {
             try
             {

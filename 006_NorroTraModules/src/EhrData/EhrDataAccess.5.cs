@@ -11,7 +11,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using static NorroTra.Controls.UserControlReportSetup;
 
 namespace NorroTra.Modules.EhrData
 {

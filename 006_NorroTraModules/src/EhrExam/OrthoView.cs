@@ -18,6 +18,7 @@ using ZalmeTec;
 using NorroTra.Modules.Search;
 using NorroTra.Modules.EhrVisit;
 using ButtonDisplayStyle = Infragistics.Win.UltraWinGrid.ButtonDisplayStyle;
+using LinkClickedEventArgs = Infragistics.Win.FormattedLinkLabel.LinkClickedEventArgs;
 
 namespace NorroTra.Modules.EhrExam
 {

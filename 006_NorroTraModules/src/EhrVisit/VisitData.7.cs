@@ -8,7 +8,6 @@ using CydeVo.Model;
 using ZendeTor;
 using ZalmeTec;
 using SoftCircuits.HtmlMonkey;
-using static CydeVo.Constants;
 using NorroTra.Modules.DoctorHome;
 using NorroTra.Modules.Html;
 using NorroTra.Modules.Search;

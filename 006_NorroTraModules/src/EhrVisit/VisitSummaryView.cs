@@ -7,7 +7,6 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinListView;
 using Infragistics.Win.UltraWinMaskedEdit;
 using Infragistics.Win.UltraWinSchedule;
-using Infragistics.Win.UltraWinSchedule.Calendar;
 using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinToolTip;
 using CydeVo;

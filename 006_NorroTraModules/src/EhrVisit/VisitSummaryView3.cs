@@ -25,9 +25,7 @@ using CydeVo;
 using Infragistics;
 using ZendeTor;
 using CydeVo.Model;
-using static NorroTra.HelpData;
 using NorroTra.Modules.Diagnosis;
-using static NorroTra.Modules.MriTask.MriTaskScanView;
 
 namespace NorroTra.Modules.EhrVisit
 {

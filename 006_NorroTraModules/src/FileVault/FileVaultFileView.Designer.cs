@@ -21,6 +21,7 @@ namespace NorroTra.Modules.FileVault
             this.OpenButton = new Infragistics.Win.Misc.UltraButton();
             this.ArchiveButton = new Infragistics.Win.Misc.UltraButton();
             this.DeleteButton = new Infragistics.Win.Misc.UltraButton();
+            this.CloseButton = new Infragistics.Win.Misc.UltraButton();
             this.FileGrid = new Infragistics.Win.UltraWinGrid.UltraGrid();
             ((System.ComponentModel.ISupportInitialize)(this.FileGrid)).BeginInit();
             this.ToolPanel.SuspendLayout();
@@ -33,6 +34,7 @@ namespace NorroTra.Modules.FileVault
             this.ToolPanel.Controls.Add(this.OpenButton);
             this.ToolPanel.Controls.Add(this.ArchiveButton);
             this.ToolPanel.Controls.Add(this.DeleteButton);
+            this.ToolPanel.Controls.Add(this.CloseButton);
             this.ToolPanel.Dock = System.Windows.Forms.DockStyle.Top;
             this.ToolPanel.Name = "ToolPanel";
             this.ToolPanel.Size = new System.Drawing.Size(700, 36);
@@ -77,6 +79,15 @@ namespace NorroTra.Modules.FileVault
             this.DeleteButton.Text = "Delete";
             this.DeleteButton.Click += new System.EventHandler(this.DeleteButton_Click);
             // 
+            // CloseButton
+            // 
+            this.CloseButton.Name = "CloseButton";
+            this.CloseButton.Size = new System.Drawing.Size(90, 28);
+            this.CloseButton.TabIndex = 5;
+            this.CloseButton.Text = "Close";
+            this.CloseButton.Visible = false;
+            this.CloseButton.Click += new System.EventHandler(this.CloseButton_Click);
+            // 
             // FileGrid
             // 
             this.FileGrid.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -107,6 +118,7 @@ namespace NorroTra.Modules.FileVault
         private Infragistics.Win.Misc.UltraButton OpenButton;
         private Infragistics.Win.Misc.UltraButton ArchiveButton;
         private Infragistics.Win.Misc.UltraButton DeleteButton;
+        private Infragistics.Win.Misc.UltraButton CloseButton;
         private Infragistics.Win.UltraWinGrid.UltraGrid FileGrid;
     }
 }

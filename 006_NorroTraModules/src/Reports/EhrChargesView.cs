@@ -167,8 +167,8 @@ namespace NorroTra.Modules.Reports
             band.FormatDateColumn("ChargeDate", "DOS");
             band.FormatDateColumn("OnsetDate", "Onset");
             Ultra.FormatTimeStampColumn(band, "EntryDate", "Entered");
-            band.FormatFuncCol("Delete", Methods.GetAppImage("delete"), toolTip: "Forget these charges", width: 23);
-            band.FormatFuncCol("func", Methods.GetAppImage(ZendeTor.Images.Img.Edit), toolTip: "Enter these charges", width: 23);
+            band.FormatFuncCol("Delete", Methods.GetAppImage("delete"), toolTip: "Forget these charges", colWidth: 23);
+            band.FormatFuncCol("func", Methods.GetAppImage(ZendeTor.Images.Img.Edit), toolTip: "Enter these charges", colWidth: 23);
             Ultra.SizeUltraGrid((UltraGrid)sender);
         }
 

@@ -2,6 +2,7 @@ using Infragistics.Win.UltraWinGrid;
 using CydeVo;
 using CydeVo.Model;
 using ZendeTor;
+using NorroTra.Modules.Common;
 using System;
 using System.Collections;
 using System.CodeDom;

@@ -4,6 +4,7 @@ using Infragistics.Win.UltraWinGrid;
 using CydeVo;
 using CydeVo.Model;
 using ZendeTor;
+using NorroTra.Modules.Common;
 using NorroTra.Modules.Html;
 using NorroTra.Modules.Search;
 using System;

@@ -891,7 +891,7 @@ namespace NorroTra.Modules.Reports
         /// </summary>
         private int SelectPaymentMethod()
         {
-            var pmtMethods = TheUser.Location.GetPmtMethodList(PmtSource.Patient, PmtType.Sale, true).Where(x => x.Swipe).ToList();
+            var pmtMethods = TheUser.Location.GetPmtMethodList(PmtSource.Patient, PmtType.Sale, true, false).Where(x => x.Swipe).ToList();
             if (pmtMethods.Count == 1)
             {
                 return pmtMethods[0].ID;

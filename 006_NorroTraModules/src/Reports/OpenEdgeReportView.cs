@@ -554,7 +554,7 @@ namespace NorroTra.Modules.Reports
 
         private int SelectPaymentMethod()
         {
-            List<PmtMethod> ways = TheUser.Location.GetPmtMethodList(PmtSource.PatHub, PmtType.StandardPayment, true).Where(x => x.Swipe).ToList();
+            List<PmtMethod> ways = TheUser.Location.GetPmtMethodList(PmtSource.PatHub, PmtType.StandardPayment, true, false).Where(x => x.Swipe).ToList();
             // With exactly one swipe method, that method is used without asking. With none, the
             // picker opens empty. The picker returns 0 on cancel, and callers treat 0 as abort.
             if(ways.Count == 1) { return ways[0].ID; }

@@ -1,5 +1,6 @@
 using Infragistics.Win;
 using CydeVo;
+using NorroTra.Modules.Common;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

@@ -263,7 +263,7 @@ namespace NorroTra.Modules.Reports {
         private void LocationEditor_OnSearch(object sender, TextEventArgs e) {
             this.ShowWaitCursor();
             // The search runs the query on the UI thread and does not redraw the grids.
-            if (Helpers.LocationSearch(LocationEditor, ToolTipManager, LocData, SelectedConsultants)) {
+            if (Helpers.LocationSearch(LocationEditor, ToolTipManager, LocData, SelectedConsultants, null, false)) {
                 RunReport();
             } else {
                 this.ShowDefaultCursor();

@@ -390,7 +390,7 @@ namespace NorroTra.Modules.Reports {
                     band.FormatDateColumn("PaymentDate", "Payment Date", ColumnStyle.Date);
                 }
 
-                Ultra.FormatPmtMethodColumn(band.Columns["PmtMethodID"], MyLoc.GetPmtMethodList(), "Method");
+                Ultra.FormatPmtMethodColumn(band.Columns["PmtMethodID"], MyLoc.GetPmtMethodList(false), "Method");
                 band.FormatCurrencyColumn("Amount");
                 band.SetColHeader("RefNo", "Ref. No");
                 Ultra.SizeUltraGrid(gridView.Grid, true, true, false, true, false, false, true, false, false, false, AutoFitStyle.None, 1);

@@ -385,9 +385,9 @@ namespace NorroTra.Modules.Setup
 
     private void TbmMain_ToolClick(object sender, ToolClickEventArgs e)
     {
-      this.ShowWaitCursor((UserControl) this);
+      Methods.ShowWaitCursor((UserControl) this);
       this.HandleToolClick(e.Tool.Key);
-      this.ShowDefaultCursor((UserControl) this);
+      Methods.ShowDefaultCursor((UserControl) this);
     }
 
     private void ListGrid_AfterRowActivate(object sender, EventArgs e)

@@ -1,5 +1,6 @@
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
+using CydeVo;
 using ZendeTor;
 using System;
 using System.Data;

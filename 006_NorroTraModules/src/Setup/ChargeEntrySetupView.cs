@@ -8,6 +8,7 @@ using System.Linq;
 using System.Windows.Forms;
 using CydeVo;
 using ZendeTor;
+using NorroTra.Modules.Common;
 
 namespace NorroTra.Modules.Setup
 {

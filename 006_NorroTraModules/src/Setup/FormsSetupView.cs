@@ -277,9 +277,9 @@ namespace NorroTra.Modules.Setup {
 
         #region EVENTS
         private void ListGrid_AfterRowActivate(object sender, EventArgs e) {
-            ShowWaitCursor();
+            this.ShowWaitCursor();
             LoadRec();
-            ShowDefaultCursor();
+            this.ShowDefaultCursor();
         }
         private void ListGrid_InitializeLayout(object sender, InitializeLayoutEventArgs e) {
             UltraGridLayout layout = e.Layout;
@@ -314,7 +314,7 @@ namespace NorroTra.Modules.Setup {
             
         }
         private void ListGrid_ClickCellButton(object sender, CellEventArgs e) {
-            ShowWaitCursor();
+            this.ShowWaitCursor();
             try {
                 using (FormBp formBp = new FormBp(TheUser.ConnectionString)) {
                     if (e.Cell.Column.Key == "Active") {
@@ -348,10 +348,10 @@ namespace NorroTra.Modules.Setup {
             catch (Exception ex) {
                 Methods.DisplayEx(ex, "FormsSetupView");
             }
-            ShowDefaultCursor();
+            this.ShowDefaultCursor();
         }
         private void ListGrid_AfterCellUpdate(object sender, CellEventArgs e) {
-            ShowWaitCursor();
+            this.ShowWaitCursor();
             try {
                 using (FormBp formBp = new FormBp(TheUser.ConnectionString)) {
                     if (e.Cell.Row.GFacilityFormID() > 0) {
@@ -363,7 +363,7 @@ namespace NorroTra.Modules.Setup {
             catch (Exception ex) {
                 Methods.DisplayEx(ex, "FormsSetupView");
             }
-            ShowDefaultCursor();
+            this.ShowDefaultCursor();
         }
 
         private void HtmlView_OnSave(object sender, EventArgs e) {

@@ -372,7 +372,7 @@ namespace NorroTra.Modules.Setup
                     List<CydeVo.Model.OrthoTest> tests;
                     using (var bp = new CydeVo.OrthoBp(TheUser.ConnectionString))
                     {
-                        tests = bp.GetOrthoList();
+                        tests = bp.GetOrthoList(false);
                     }
                     for (var i = tests.Count - 1; i >= 0; i--)
                     {

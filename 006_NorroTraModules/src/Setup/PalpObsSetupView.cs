@@ -264,7 +264,7 @@ namespace NorroTra.Modules.Setup
                 {
                     // Any failure is reported to the user and gives false. Callers go on
                     // regardless.
-                    Db.UpdateObs(dRow.GId(), dRow.GName(), display, dRow.Index + 1);
+                    Db.UpdateObs(dRow.GId(), dRow.GName(), display, dRow.Index + 1, 0);
                 }
                 else
                 {

@@ -841,7 +841,7 @@ namespace NorroTra.Modules.Setup
             ProtocolEditor.ClearData();
 
             if (RegionID > 0)
-                ProtocolEditor.LoadData(new Protocol(0, RegionID));
+                ProtocolEditor.LoadData(new Protocol(0, RegionID, ""));
 
             ShowProtocolPanel();
         }

@@ -6,6 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 using CydeVo;
 using ZendeTor;
+using Infragistics.Win.UltraWinGrid;
 using NorroTra.Model;
 using NorroTra.Modules.Search;
 

@@ -308,7 +308,7 @@ namespace NorroTra.Modules.Stats
             {
                 using (var date = new DateView())
                 {
-                    Menu.Methods.InitializeForm(frm, date, "Select Stat Date");
+                    Methods.InitializeForm(frm, date, "Select Stat Date");
                     // Today is passed as both the initial and the maximum date. A null
                     // SelectedDate means the dialog was cancelled.
                     date.Initialize("Select the end date of the stat set", DateTime.Now.Date, DateTime.Now.Date);

@@ -11,6 +11,7 @@ using CydeVo.Model;
 using ZendeTor;
 using NorroTra.Modules.Common;
 using NorroTra.Properties;
+using Region = CydeVo.Model.Region;
 
 namespace NorroTra.Modules.Therapy
 {

@@ -12,9 +12,6 @@ using System.Data;
 using System.Linq;
 using System.Web;
 using System.Web.UI;
-using static CydeVo.Constants;
-using static CydeVo.Executor;
-using static CydeVo.NodeTag;
 
 namespace NorroTra.Modules.Therapy
 {

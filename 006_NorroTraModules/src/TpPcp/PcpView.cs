@@ -15,7 +15,6 @@ using CydeVo.Model;
 using CydeVo;
 using NorroTra.Properties;
 using Infragistics.Win.Misc;
-using Infragistics.Shared.Serialization;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinTabControl;
 

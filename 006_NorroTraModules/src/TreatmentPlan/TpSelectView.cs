@@ -8,7 +8,6 @@ using Infragistics.Win.UltraWinTree;
 using CydeVo;
 using ZendeTor;
 using NorroTra.Modules.Common;
-using static CydeVo.Enumerations;
 using ZendeTor.Images;
 using Appearance = Infragistics.Win.Appearance;
 
