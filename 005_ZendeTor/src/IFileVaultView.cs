@@ -11,6 +11,6 @@ namespace ZendeTor {
         /// <summary>
         /// Category is passed here as a string but exposed back as an SfCategory.
         /// </summary>
-        void Initialize(string Category, int EntityID, bool ShowClose);
+        void Initialize(string Category, int EntityID, bool ShowClose = false);
     }
 }

@@ -369,7 +369,7 @@ namespace CalroRio.Modules.PINarrative
             band.SetVisiblePosition("ReportDate", 1);
             band.SetVisiblePosition("Recipient", 2);
             band.SetVisiblePosition("edit", 3);
-            band.FormatDateColumn("ReportDate", "Report Date", ColumnStyle.Date, false, true, "", false);
+            band.FormatDateColumn("ReportDate", "Report Date", Infragistics.Win.UltraWinGrid.ColumnStyle.Date, false, true, "", false);
             ((UltraGrid)sender).SizeUltraGrid(true, true, true, true, false, false, true);
             band.FormatFuncCol("edit", "", Methods.GetAppImage("edit"), true);
             band.FormatFuncCol("report", "", Methods.GetAppImage("text"), true);

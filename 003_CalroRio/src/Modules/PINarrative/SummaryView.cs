@@ -894,7 +894,7 @@ namespace CalroRio.Modules.PINarrative {
         /// PrognosisButton_Click.
         /// </summary>
         private void Prognosis_OnComplete(object sender, EventArgs e) {
-            Prognosis = (((PrognosisView)sender)).Html;
+            Prognosis = (((NorroTra.Modules.TreatmentPlan.PrognosisView)sender)).Html;
             GenerateText();
             ((System.Windows.Forms.UserControl)sender).ParentForm.Close();
         }
