@@ -43,7 +43,7 @@ namespace CalroRio
                 {
                     MyImg = Methods.GetAppImage(ImgID);
                 }
-                List<string> UserNames = Extensions.RemoveCommas(UserNamesString, false);
+                List<string> UserNames = CydeVo.Extensions.RemoveCommas(UserNamesString, false);
                 if (MessageTypeId == MessageType.AlertPopupMsg && Body != null && Body.Length > 0)
                 {
                     if (UserName == TheUser.UserLogin || UserNames.Contains(TheUser.DesktopUserID.ToString()))
@@ -51,7 +51,7 @@ namespace CalroRio
                         //User was specific
                         Methods.PlayChime();
                         CodeAndValue obj = null;
-                        if (!Extensions.IsNullOrEmpty(Payload))
+                        if (!CydeVo.Extensions.IsNullOrEmpty(Payload))
                         {
                             try
                             {
@@ -181,7 +181,7 @@ namespace CalroRio
                 else
                 {
                     string UserNamesString = GetPushString("users", push_data);
-                    List<string> UserNames = Extensions.RemoveCommas(UserNamesString, false);
+                    List<string> UserNames = CydeVo.Extensions.RemoveCommas(UserNamesString, false);
                     if (!UserNames.Contains(TheUser.DesktopUserID.ToString())) return;
 
                     if (MessageTypeId == MessageType.CheckTaskAlerts)
@@ -195,7 +195,7 @@ namespace CalroRio
                         string Body = GetPushString("msg", push_data);
                         string payload = GetPushString("payload", push_data);
                         CodeAndValue obj = null;
-                        if (!Extensions.IsNullOrEmpty(payload))
+                        if (!CydeVo.Extensions.IsNullOrEmpty(payload))
                         {
                             try
                             {
@@ -367,7 +367,7 @@ namespace CalroRio
                 case "calc":
                     {
                         ShowCalcForm();
-                        if (Extensions.IsEqual(TheUser.UserLogin, "devuser"))
+                        if (CydeVo.Extensions.IsEqual(TheUser.UserLogin, "devuser"))
                         {
                             var mf = new ControlForm();
                             var c = new UserControl1();

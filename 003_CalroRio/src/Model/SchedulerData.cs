@@ -455,7 +455,7 @@ namespace CalroRio.Model
             if (temp.Any())
             {
                 // Uses the earliest stored block for that day, set on today's date.
-                date = Extensions.Tcd(DateTime.Now.Date, temp.First().TimeBlock.FromSaTime());
+                date = CydeVo.Extensions.Tcd(DateTime.Now.Date, temp.First().TimeBlock.FromSaTime());
             }
             return date;
         }
@@ -855,8 +855,8 @@ namespace CalroRio.Model
                             }
                         }
 
-                        r.StartDateTime = Extensions.Tcd(r.ApptDate, r.StartTime.FromSaTime()); ;
-                        r.EndDateTime = Extensions.Tcd(r.ApptDate, r.EndTime.FromSaTime());
+                        r.StartDateTime = CydeVo.Extensions.Tcd(r.ApptDate, r.StartTime.FromSaTime()); ;
+                        r.EndDateTime = CydeVo.Extensions.Tcd(r.ApptDate, r.EndTime.FromSaTime());
 
                         break;
                     }
@@ -885,8 +885,8 @@ namespace CalroRio.Model
                             r.SubjectWithNN = r.GetSubjectWithNN();
                         }
                     }
-                    r.ApptDateTime = r.StartDateTime = Extensions.Tcd(r.ApptDate, r.StartTime.FromSaTime());
-                    r.EndDateTime = Extensions.Tcd(r.ApptDate, r.EndTime.FromSaTime());
+                    r.ApptDateTime = r.StartDateTime = CydeVo.Extensions.Tcd(r.ApptDate, r.StartTime.FromSaTime());
+                    r.EndDateTime = CydeVo.Extensions.Tcd(r.ApptDate, r.EndTime.FromSaTime());
 
                     break;
                 }
@@ -2254,7 +2254,7 @@ namespace CalroRio.Model
                     if (vc.VisitCodeID == VisitCodeID && vc.StartDateTime > DateTime.Now)
                     {
                         vc.EndTime = vc.StartTime + Value;
-                        vc.EndDateTime = Extensions.Tcd(vc.ApptDate, vc.EndTime.FromSaTime());
+                        vc.EndDateTime = CydeVo.Extensions.Tcd(vc.ApptDate, vc.EndTime.FromSaTime());
                     }
                 }
             }
@@ -2263,7 +2263,7 @@ namespace CalroRio.Model
                 if (vc.VisitCodeID == VisitCodeID && vc.ApptDateTime > DateTime.Now)
                 {
                     vc.EndTime = vc.StartTime + Value;
-                    vc.EndDateTime = Extensions.Tcd(vc.ApptDate, vc.EndTime.FromSaTime());
+                    vc.EndDateTime = CydeVo.Extensions.Tcd(vc.ApptDate, vc.EndTime.FromSaTime());
                 }
             }
             // Only the calendar event is raised, even when day list rows changed.

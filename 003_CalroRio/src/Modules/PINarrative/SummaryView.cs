@@ -1008,7 +1008,7 @@ namespace CalroRio.Modules.PINarrative {
 
         private void PrognosisButton_Click(object sender, EventArgs e) {
             using (var cf = new ControlForm()) {
-                using (var pv = new PrognosisView()) {
+                using (var pv = new NorroTra.Modules.TreatmentPlan.PrognosisView()) {
                     NorroTra.Methods.InitializeForm(cf, pv, "Prognosis for PI Narrative");
                     pv.Initialize(PatientID, PatientCaseID, true);
                     pv.OnComplete += new EventHandler(Prognosis_OnComplete);

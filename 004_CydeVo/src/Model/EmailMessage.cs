@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace CalroRio.Model
+namespace CydeVo.Model
 {
     /// <summary>
     /// The message UserInfo.SendEmail posts as JSON to the API's email/{db}/send route.
