@@ -172,7 +172,7 @@ namespace CalroRio
                     {
                         var pat = MyLoc.GetPatient(PatientID);
                         var email = GetValue(PatientDesc + " Email Address", "Please confirm the " + PatientDesc.ToLower() + "'s email address", pat.Email);
-                        if (email.Length > 0 && EmailIsValid(email))
+                        if (email.Length > 0 && Methods.EmailIsValid(email))
                         {
                             // The patient's first name is passed as stored here, while the
                             // form-only branch title-cases it.
@@ -188,7 +188,7 @@ namespace CalroRio
                     if (Methods.GetYesNo("Would you like to send the form" + (forms.Count == 1 ? "" : "s") + " to the patient portal and kiosk along with an email alerting the patient?", "Form Tasks"))
                     {
                         var email = GetValue(MyLoc.PatientDesc + " Email Address", "Please confirm the " + PatientDesc.ToLower() + "'s email address", MyLoc.GetPatientEmail(PatientID));
-                        if (email.Length > 0 && EmailIsValid(email))
+                        if (email.Length > 0 && Methods.EmailIsValid(email))
                             TheUser.SendNewPatientEmail(PatientID, email, MyLoc.GetPatient(PatientID).FirstName.TitleCase(), null, "", false, ff);
                     }
                 }

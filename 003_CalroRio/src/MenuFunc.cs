@@ -1062,7 +1062,7 @@ namespace CalroRio
                 }
                 else if (key == FledgerPmtChg.hist)
                 {
-                    Helpers.ViewChargeHistory(PatientID, ChargeID);
+                    Helpers.ViewChargeHistory(PatientID, ChargeID, null);
                 }
                 else if (key == FledgerPmtChg.goto_charge)
                 {
@@ -1670,7 +1670,7 @@ namespace CalroRio
                 }
                 else if (key == FledgerChg.hist)
                 {
-                    Helpers.ViewChargeHistory(PatientID, ChargeID);
+                    Helpers.ViewChargeHistory(PatientID, ChargeID, null);
                 }
                 else if (key == FledgerChg.invoice)
                 {

@@ -453,7 +453,7 @@ namespace ZendeTor
         /// <summary>
         /// ActiveOnly has no default and must be passed explicitly.
         /// </summary>
-        List<RefSource> GetReferralSources(bool ActiveOnly, bool refresh = false, bool include_none = false);
+        List<RefSource> GetReferralSources(bool ActiveOnly = true, bool refresh = false, bool include_none = false);
         List<Room> GetRooms();
         List<IdAndDesc> GetSignatureSources();
         /// <summary>

@@ -45,7 +45,7 @@ namespace ZendeTor
         bool IsDisposed { get; }
         void Close();
         object Invoke(Delegate Method);
-        object Invoke(Delegate Method, object[] args);
+        object Invoke(Delegate Method, params object[] args);
         Size ClientSize { get; }
         string UserName { get; set; }
         string StyleSetName { get; set; }

@@ -28,7 +28,7 @@ namespace ZendeTor
         /// Only rpt, patientID, subject, body, html and encryptEmail are required. fileDate, the
         /// print-direct label and the print-direct image are optional.
         /// </summary>
-        void Initialize(XtraReport rpt, int patientID, string subject, string body = "", string html = "", bool encryptEmail = false, DateTime? fileDate = null, string printDirectLabel="", Image printDirectImage=null);
+        void Initialize(XtraReport rpt, int patientID, string subject = "", string body = "", string html = "", bool encryptEmail = false, DateTime? fileDate = null, string printDirectLabel="", Image printDirectImage=null);
         void Initialize(XtraReport rpt);
         void IsEnc(List<Encounter1> encData);
         void Print();

@@ -169,7 +169,7 @@ namespace CalroRio.Model
             }
         }
 
-        public List<RefSource> GetReferralSources(bool ActiveOnly, bool refresh = false, bool include_none = false)
+        public List<RefSource> GetReferralSources(bool ActiveOnly = true, bool refresh = false, bool include_none = false)
         {
             if (ReferralSources == null || refresh)
             {

@@ -262,7 +262,7 @@ public class UserInfo : IDisposable, IUserInfo
             Success res;
             using (var bp = new CommonBp(ConnectionString))
             {
-                res = bp.UpdateUserEmail(usr: ID, userId: ID, email: value);
+                res = bp.UpdateUserEmail(ThisUserID: ID, UserID: ID, Email: value);
             }
             if (res.Value)
             {
@@ -291,7 +291,7 @@ public class UserInfo : IDisposable, IUserInfo
             Success res;
             using (var bp = new CommonBp(ConnectionString))
             {
-                res = bp.UpdateUserMobilePhone(usr: ID, userId: ID, mobilePhone: value);
+                res = bp.UpdateUserMobilePhone(ThisUserID: ID, UserID: ID, MobilePhone: value);
             }
             if (res.Value)
             {

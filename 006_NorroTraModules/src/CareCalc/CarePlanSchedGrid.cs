@@ -9,6 +9,7 @@ using CydeVo.Model;
 using ZendeTor;
 using NorroTra.Model;
 using NorroTra.Modules.Search;
+using NorroTra.Modules.Common;
 
 namespace NorroTra.Modules.CareCalc
 {

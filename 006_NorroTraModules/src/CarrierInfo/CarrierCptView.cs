@@ -346,7 +346,7 @@ namespace NorroTra.Modules.CarrierInfo
 			{
 				new Cf("Code"),
 				new Cf("Description")
-			}, addNewBtn: true, multiselect: false, showPrefs: true, hasLightBlue: false, autoApplyOnPrefs: false, disableColFilters: false, 0, "", null, dialogResult: true))
+			}))
 			{
 				searchPresenter.Start();
 				num = searchPresenter.SelectedID;

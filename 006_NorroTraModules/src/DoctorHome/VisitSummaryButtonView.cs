@@ -10,7 +10,7 @@ using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinMaskedEdit;
 
 using Extensions = CydeVo.Extensions;
-using GraphicsExtension = CydeVo.GraphicsExtension;
+using GraphicsExtension = NorroTra.GraphicsExtension;
 using IntEventArgs = ZendeTor.IntEventArgs;
 
 namespace NorroTra.Modules.DoctorHome

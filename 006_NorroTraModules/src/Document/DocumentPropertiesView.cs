@@ -5,7 +5,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using ZendeTor;
-using Db = CydeVo.DataBuild;
 using Dml = CydeVo.Model;
 
 namespace NorroTra.Modules.Document

@@ -398,7 +398,7 @@ namespace NorroTra.Modules.PatientInfo
 			};
 
             using (var obj = new SearchPresenter("Select Guarantor", Methods.ObjListToDt(TheUser.Location.GetContacts(), "", true),
-					searchText, dtCols: dt, allowAdd: true, addOptions: new System.Collections.Generic.List<string>{"New Guarantor" }))
+					searchText, visibleCols: dt, funcs: new System.Collections.Generic.List<string>{"New Guarantor" }))
 				{
 
 					obj.OnShowWaitCursor += GuarSearch_OnShowWaitCursor;

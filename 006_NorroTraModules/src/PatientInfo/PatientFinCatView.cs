@@ -434,8 +434,8 @@ namespace NorroTra.Modules.PatientInfo
 
             // The contact list includes a blank row. Only a SelectedID above 0 changes the
             // guarantor.
-            using (SearchPresenter Search = new SearchPresenter("Select Guarantor", TheUser.Location.GetContacts().ObjListToDt(includeBlank: true), searchText, columnFormats: columnFormats,
-                addEnabled: true, showFunction: true, showOnClick: true, functionButtons: new List<string>() { "New Guarantor" }))
+            using (SearchPresenter Search = new SearchPresenter("Select Guarantor", TheUser.Location.GetContacts().ObjListToDt(includeBlank: true), searchText, visibleCols: columnFormats,
+                funcs: new List<string>() { "New Guarantor" }))
             {
                 Search.OnShowWaitCursor += GuarSearch_OnShowWaitCursor;
                 Search.OnFunction += GuarSearch_OnFunction;

@@ -180,7 +180,7 @@ namespace NorroTra.Modules.PatientInfo
                 cols.Add(new Cf("Company"));
             }
 
-            using (var d = new Search.SearchPresenter("Other Patient Records", Methods.ObjListToDt(OtherPatients), "There are other patient accounts linked to this email in the Patient Portal.", cols: cols))
+            using (var d = new Search.SearchPresenter("Other Patient Records", Methods.ObjListToDt(OtherPatients), "There are other patient accounts linked to this email in the Patient Portal.", visibleCols: cols))
             {
                 d.Start();
                 if (d.SelectedRow == null)

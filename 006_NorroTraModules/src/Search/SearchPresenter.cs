@@ -41,7 +41,7 @@ namespace NorroTra.Modules.Search
         private bool Maximized { get { return View.Maximized; } }
         private bool TopPanelVisible { get; set; }
 
-        public SearchPresenter(string patientSearchTitle, string patientSearchPrompt, string patientSearchText, bool showLocation, List<PatientSearchValue> searchData = null, List<string> funcs = null, UserAuth auth = null)
+        public SearchPresenter(string patientSearchTitle, string patientSearchPrompt = "", string patientSearchText = "", bool showLocation = false, List<PatientSearchValue> searchData = null, List<string> funcs = null, UserAuth auth = null)
         {
             // An empty prompt is replaced by the standard patient prompt; a null prompt would
             // throw here, so callers must pass at least an empty string.
@@ -114,10 +114,8 @@ namespace NorroTra.Modules.Search
                             false, true, false, 0,
                             showLocation: showLocation,
                             showInactive: true,
-                            columnAutoSizeMode: true,
-                            showRowAlternate: false,
                             highlightRow: false,
-                            boldLabel: false,
+                            labelBold: false,
                             promptHeight: 0,
                             selectButtonDescription: "",
                             borderStyle: UIElementBorderStyle.None,
@@ -177,8 +175,7 @@ namespace NorroTra.Modules.Search
                 View.OnComplete += View_OnComplete;
             }
 
-            // A width or height of 0 keeps the view's own size; a fixed width also turns off
-            // column auto-sizing in the Initialize call below.
+            // A width or height of 0 keeps the view's own size.
             if (formWidth > 0)
                 View.Width = formWidth;
 
@@ -192,7 +189,7 @@ namespace NorroTra.Modules.Search
                             multiSelect, multiLine, selectAndGo, 
                             selectedId, selectedValue, funcs, extendLastColumn, 
                             useEvents, useSearchEvent, showColor, rowHeight, 
-                            showRowAlternate: false, showInactive: showInactive, columnAutoSizeMode: formWidth == 0, 
+                            showInactive: showInactive, 
                             highlightRow: highlightRow, boldLabel: labelBold, promptHeight: promptHeight, selectButtonDescription: selectButtonDescription,
                             borderStyle: borderStyle, buttonStyleSet: buttonStyleSet, functionButtonStyleSet: functionButtonStyleSet);
         }
@@ -229,7 +226,7 @@ namespace NorroTra.Modules.Search
         /// Replaces the grid contents; locationFieldVisible controls whether the location column is
         /// shown, as RunPatientSearch passes hasLocations here.
         /// </summary>
-        public void LoadData(DataTable dt, bool locationFieldVisible)
+        public void LoadData(DataTable dt, bool locationFieldVisible = false)
         {
             View.SetGridDatasource(dt, locationFieldVisible);
         }

@@ -328,7 +328,7 @@ namespace NorroTra.Modules.Setup
             dataTable.Rows.Add(MyLoc.GetFacilitySetting("OnlineNpProviders") == "[ANY]", "", "Any Treating Provider");
             // Only providers scheduled for the current new-patient visit code are offered, so the
             // visit code should be chosen before the providers.
-            foreach (Doctor schedDoctor in MyLoc.GetSchedDoctors(visitCodeID: MyLoc.GetVisitCodeID(MyLoc.GetFacilitySetting("OnlineVisitCodeNp"))))
+            foreach (Doctor schedDoctor in MyLoc.GetSchedDoctors(FilterVcID: MyLoc.GetVisitCodeID(MyLoc.GetFacilitySetting("OnlineVisitCodeNp"))))
             {
                 // A provider is pre-checked when its code appears in the stored comma list.
                 dataTable.Rows.Add(MyLoc.GetFacilitySetting("OnlineNpProviders").RemoveCommas().Contains(schedDoctor.Code), schedDoctor.Code, schedDoctor.Name);
@@ -408,7 +408,7 @@ namespace NorroTra.Modules.Setup
             dataTable.Rows.Add(MyLoc.GetFacilitySetting(GetExProvidersCode(sender)) == "[LAST]", "", "Last Treating Provider");
             // Providers are filtered by the visit code stored for the same threshold, over or
             // under.
-            foreach (Doctor schedDoctor in MyLoc.GetSchedDoctors(visitCodeID: MyLoc.GetVisitCodeID(GetExProvidersVisitCode(sender))))
+            foreach (Doctor schedDoctor in MyLoc.GetSchedDoctors(FilterVcID: MyLoc.GetVisitCodeID(GetExProvidersVisitCode(sender))))
             {
                 dataTable.Rows.Add(MyLoc.GetFacilitySetting(GetExProvidersCode(sender)).RemoveCommas().Contains(schedDoctor.Code), schedDoctor.Code, schedDoctor.Name);
             }

@@ -15,6 +15,7 @@ namespace NorroTra.Modules.TreatmentPlan
 {
     using Model = CydeVo.Model;
     using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
+    using HAlign = Infragistics.Win.HAlign;
 
     public partial class GoalImportView : UserControl, ICtrlView
     {

@@ -106,7 +106,7 @@ namespace Infragistics.Win.UltraWinGrid
         NextCellInRow, PrevCellInRow, NextRow, PrevRow, FirstRowInGrid, DeleteRows, UndoCell, UndoRow
     }
 
-    public enum RowScrollAction { LineUp, LineDown, PageUp, PageDown, Top, Bottom, First, Last }
+    public enum RowScrollAction { LineUp, LineDown, PageUp, PageDown, Top, Bottom, First, Last, FirstRow, LastRow }
 
     [System.Flags]
     public enum UltraGridState

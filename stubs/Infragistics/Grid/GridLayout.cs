@@ -110,7 +110,7 @@ namespace Infragistics.Win.UltraWinGrid
 
     public enum RowSizingArea { Default, RowSelectorsOnly, RowBordersOnly, EntireRow }
     public enum GroupBySummaryDisplayStyle { Default, Text, SummaryCells, SummaryCellsAlwaysBelowDescription }
-    [Flags] public enum AutoResizeColumnWidthOptions { Default = 0, IncludeCells = 1, IncludeHeader = 2, IncludeSummaryRows = 4, All = 7 }
+    [Flags] public enum AutoResizeColumnWidthOptions { Default = 0, IncludeCells = 1, IncludeHeader = 2, IncludeSummaryRows = 4, All = 7, IncludeMemberSpacing = 8 }
 
     public class GroupByBox
     {
@@ -125,9 +125,21 @@ namespace Infragistics.Win.UltraWinGrid
     }
 
     /// <summary>A count-only collection of scroll regions; the grid shows one of each.</summary>
-    public class ScrollRegionsCollection
+    /// <summary>The grid's row scroll regions: one, the grid's own scrolling (none on a drop-down).</summary>
+    public class RowScrollRegionsCollection
     {
-        public int Count { get { return 1; } }
+        private readonly UltraGridLayout layout;
+        internal RowScrollRegionsCollection(UltraGridLayout layout) { this.layout = layout; }
+        public int Count { get { return layout.Grid is UltraGrid ? 1 : 0; } }
+        public RowScrollRegion this[int index] { get { if (index >= Count) throw new ArgumentOutOfRangeException(nameof(index)); return ((UltraGrid)layout.Grid).ActiveRowScrollRegion; } }
+    }
+
+    public class ColScrollRegionsCollection
+    {
+        private readonly UltraGridLayout layout;
+        internal ColScrollRegionsCollection(UltraGridLayout layout) { this.layout = layout; }
+        public int Count { get { return layout.Grid is UltraGrid ? 1 : 0; } }
+        public ColScrollRegion this[int index] { get { if (index >= Count) throw new ArgumentOutOfRangeException(nameof(index)); return ((UltraGrid)layout.Grid).ActiveColScrollRegion; } }
     }
 
     /// <summary>The grid's whole setup: bands, shared override, appearances and scrolling.</summary>
@@ -157,8 +169,10 @@ namespace Infragistics.Win.UltraWinGrid
         public ValueListsCollection ValueLists { get; } = new ValueListsCollection();
         public AppearancesCollection Appearances { get; } = new AppearancesCollection();
         public GroupByBox GroupByBox { get; } = new GroupByBox();
-        public ScrollRegionsCollection RowScrollRegions { get; } = new ScrollRegionsCollection();
-        public ScrollRegionsCollection ColScrollRegions { get; } = new ScrollRegionsCollection();
+        public RowScrollRegionsCollection RowScrollRegions { get { return rowScrollRegions ?? (rowScrollRegions = new RowScrollRegionsCollection(this)); } }
+        public ColScrollRegionsCollection ColScrollRegions { get { return colScrollRegions ?? (colScrollRegions = new ColScrollRegionsCollection(this)); } }
+        private RowScrollRegionsCollection rowScrollRegions;
+        private ColScrollRegionsCollection colScrollRegions;
 
         public Appearance Appearance { get { return appearance ?? (appearance = new Appearance()); } set { appearance = value; Changed(); } }
         public Appearance CaptionAppearance { get { return captionAppearance ?? (captionAppearance = new Appearance()); } set { captionAppearance = value; } }
@@ -435,7 +449,7 @@ namespace Infragistics.Win.UltraWinGrid
         public bool Fixed { get; set; }
         public FixedHeaderIndicator FixedHeaderIndicator { get; set; }
         public string ToolTipText { get; set; }
-        public int TextOrientation { get; set; }
+        public TextOrientationInfo TextOrientation { get; set; }
         public bool Enabled { get; set; } = true;
         public bool Selected { get; set; }
         public EmbeddableEditorBase Editor { get; set; }
@@ -490,6 +504,8 @@ namespace Infragistics.Win.UltraWinGrid
         public UltraGridColumn(string key, int visiblePosition) : this(key) { Header.VisiblePositionValue = visiblePosition; }
 
         public UltraGridColumn(string key, int visiblePosition, int id) : this(key) { Header.VisiblePositionValue = visiblePosition; }
+
+        public UltraGridColumn(string key, int visiblePosition, object valueList) : this(key) { Header.VisiblePositionValue = visiblePosition; }
 
         public UltraGridColumn(string key, int visiblePosition, object valueList, int groupId, SortIndicator sortIndicator, bool hidden) : this(key)
         {
@@ -634,8 +650,9 @@ namespace Infragistics.Win.UltraWinGrid
 
     public class UltraGridGroup : KeyedSubObjectBase
     {
-        public UltraGridGroup() { Header = new GroupHeader(this); }
-        public UltraGridGroup(string key, int id) : base(key) { Header = new GroupHeader(this) { Caption = key }; Id = id; }
+        public UltraGridGroup() { Header = new GroupHeader(this); Columns = new GroupColumnsCollection(this); }
+        public UltraGridGroup(string key, int id) : base(key) { Header = new GroupHeader(this) { Caption = key }; Id = id; Columns = new GroupColumnsCollection(this); }
+        public UltraGridGroup(int id) : this(string.Empty, id) { }
         internal int Id;
         public GroupHeader Header { get; }
         public UltraGridBand Band { get; internal set; }
@@ -645,7 +662,24 @@ namespace Infragistics.Win.UltraWinGrid
         public int Width { get; set; }
         public bool Hidden { get; set; }
         public RowLayoutGroupInfo RowLayoutGroupInfo { get; } = new RowLayoutGroupInfo();
-        public IEnumerable<UltraGridColumn> Columns { get { return Band == null ? Enumerable.Empty<UltraGridColumn>() : Band.Columns.Where(c => c.Group == this); } }
+        public GroupColumnsCollection Columns { get; }
+    }
+
+    /// <summary>The columns shown under a group header: the band's columns whose Group is this group.</summary>
+    public class GroupColumnsCollection : IEnumerable<UltraGridColumn>, IEnumerable
+    {
+        private readonly UltraGridGroup group;
+        internal GroupColumnsCollection(UltraGridGroup group) { this.group = group; }
+        private IEnumerable<UltraGridColumn> Items { get { return group.Band == null ? Enumerable.Empty<UltraGridColumn>() : group.Band.Columns.Where(c => c.Group == group); } }
+        public int Count { get { return Items.Count(); } }
+        public UltraGridColumn this[int index] { get { return Items.ElementAt(index); } }
+        public UltraGridColumn this[string key] { get { return Items.First(c => c.Key == key); } }
+        public bool Exists(string key) { return Items.Any(c => c.Key == key); }
+        /// <summary>Puts <paramref name="column"/> under this group.</summary>
+        public void Add(UltraGridColumn column) { if (column != null) column.Group = group; }
+        public void Remove(UltraGridColumn column) { if (column != null && column.Group == group) column.Group = null; }
+        public IEnumerator<UltraGridColumn> GetEnumerator() { return Items.ToList().GetEnumerator(); }
+        IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
     }
 
     public class RowLayoutGroupInfo

@@ -23,8 +23,8 @@ namespace Infragistics.Win.UltraWinDataSource
 
         public UltraDataBand Band { get { return band; } }
         public UltraDataRowsCollection Rows { get { return rows; } }
-        public DefaultableBoolean AllowAdd { get; set; }
-        public DefaultableBoolean AllowDelete { get; set; }
+        public bool AllowAdd { get; set; } = true;
+        public bool AllowDelete { get; set; } = true;
         public bool ReadOnly { get; set; }
 
         /// <summary>Drops all bands, columns and rows; the data source starts again with an empty "Band 0".</summary>
@@ -324,9 +324,10 @@ namespace Infragistics.Win.UltraWinDataSource
         bool ICollection.IsSynchronized { get { return false; } }
         void ICollection.CopyTo(Array array, int index) { ((ICollection)items).CopyTo(array, index); }
         object IBindingList.AddNew() { return Add(); }
-        bool IBindingList.AllowNew { get { return true; } }
+        private UltraDataSource Source { get { var b = Band; while (b != null && b.ParentBand != null) b = b.ParentBand; return b?.Owner; } }
+        bool IBindingList.AllowNew { get { return Source == null || Source.AllowAdd; } }
         bool IBindingList.AllowEdit { get { return true; } }
-        bool IBindingList.AllowRemove { get { return true; } }
+        bool IBindingList.AllowRemove { get { return Source == null || Source.AllowDelete; } }
         bool IBindingList.SupportsChangeNotification { get { return true; } }
         bool IBindingList.SupportsSearching { get { return false; } }
         bool IBindingList.SupportsSorting { get { return false; } }

@@ -25,7 +25,13 @@ namespace Infragistics.Win.UltraWinGrid
         private sealed class GridView : DataGridView
         {
             public GridView() { DoubleBuffered = true; }
+            internal ScrollBar VScroll { get { return VerticalScrollBar; } }
+            internal ScrollBar HScroll { get { return HorizontalScrollBar; } }
         }
+
+        /// <summary>The shown scrollbars' places in the grid's client coordinates (empty when hidden).</summary>
+        internal Rectangle VScrollRect { get { var b = view.VScroll; return b != null && b.Visible ? Offset(b.Bounds) : Rectangle.Empty; } }
+        internal Rectangle HScrollRect { get { var b = view.HScroll; return b != null && b.Visible ? Offset(b.Bounds) : Rectangle.Empty; } }
 
         public UltraGrid()
         {
@@ -565,6 +571,9 @@ namespace Infragistics.Win.UltraWinGrid
         internal override UIElement GetMainElement()
         {
             var main = new UltraGridUIElement(this) { Rect = ClientRectangle };
+            main.ChildElements.Add(new RowColRegionIntersectionUIElement(main, Offset(view.DisplayRectangle)));
+            if (VScrollRect.Width > 0) main.ChildElements.Add(new RowScrollbarUIElement(main, VScrollRect));
+            if (HScrollRect.Height > 0) main.ChildElements.Add(new ColScrollbarUIElement(main, HScrollRect));
             if (!IsHandleCreated || view.RowCount == 0 && view.ColumnCount == 0) return main;
             int first = view.FirstDisplayedScrollingRowIndex;
             if (view.ColumnHeadersVisible)
@@ -639,6 +648,22 @@ namespace Infragistics.Win.UltraWinGrid
         public UltraGridUIElement(UltraGridBase grid) : base(grid, grid) { }
     }
 
+    /// <summary>The area where a row scroll region and a column scroll region meet: the rows' area.</summary>
+    public class RowColRegionIntersectionUIElement : UIElement
+    {
+        public RowColRegionIntersectionUIElement(UIElement parent, Rectangle rect) : base(parent, null, rect) { }
+    }
+
+    public class RowScrollbarUIElement : UIElement
+    {
+        public RowScrollbarUIElement(UIElement parent, Rectangle rect) : base(parent, null, rect) { }
+    }
+
+    public class ColScrollbarUIElement : UIElement
+    {
+        public ColScrollbarUIElement(UIElement parent, Rectangle rect) : base(parent, null, rect) { }
+    }
+
     public class RowUIElement : UIElement
     {
         public RowUIElement(UIElement parent, UltraGridRow row, Rectangle rect) : base(parent, row, rect) { }
@@ -649,22 +674,6 @@ namespace Infragistics.Win.UltraWinGrid
     {
         public CellUIElement(UIElement parent, UltraGridCell cell, Rectangle rect) : base(parent, cell, rect) { }
         public UltraGridCell Cell { get { return (UltraGridCell)Context; } }
-
-        /// <summary>A picture of the cell as the grid shows it.</summary>
-        public Bitmap DrawToBitmap(bool includeChildren, AlphaBlendMode alphaBlendMode)
-        {
-            var grid = Control;
-            var bmp = new Bitmap(Math.Max(1, Rect.Width), Math.Max(1, Rect.Height));
-            if (grid != null && grid.IsHandleCreated && Rect.Width > 0 && Rect.Height > 0)
-            {
-                using (var whole = new Bitmap(Math.Max(1, grid.Width), Math.Max(1, grid.Height)))
-                {
-                    grid.DrawToBitmap(whole, new Rectangle(0, 0, whole.Width, whole.Height));
-                    using (var g = Graphics.FromImage(bmp)) g.DrawImage(whole, new Rectangle(0, 0, Rect.Width, Rect.Height), Rect, GraphicsUnit.Pixel);
-                }
-            }
-            return bmp;
-        }
 
         protected override object GetOwnContext(Type type)
         {
@@ -753,8 +762,8 @@ namespace Infragistics.Win.UltraWinGrid
                 case RowScrollAction.LineDown: ScrollPosition = ScrollPosition + 1; break;
                 case RowScrollAction.PageUp: ScrollPosition = ScrollPosition - page; break;
                 case RowScrollAction.PageDown: ScrollPosition = ScrollPosition + page; break;
-                case RowScrollAction.Top: case RowScrollAction.First: ScrollPosition = 0; break;
-                case RowScrollAction.Bottom: case RowScrollAction.Last: ScrollPosition = grid.ShownRowCount - 1; break;
+                case RowScrollAction.Top: case RowScrollAction.First: case RowScrollAction.FirstRow: ScrollPosition = 0; break;
+                case RowScrollAction.Bottom: case RowScrollAction.Last: case RowScrollAction.LastRow: ScrollPosition = grid.ShownRowCount - 1; break;
             }
         }
 
@@ -775,6 +784,11 @@ namespace Infragistics.Win.UltraWinGrid
         {
             get { return grid.View.HorizontalScrollingOffset; }
             set { grid.View.HorizontalScrollingOffset = Math.Max(0, value); }
+        }
+        /// <summary>The element where this region meets <paramref name="rowRegion"/>; its parent holds the scrollbars.</summary>
+        public RowColRegionIntersectionUIElement GetUIElement(RowScrollRegion rowRegion)
+        {
+            return (RowColRegionIntersectionUIElement)grid.GetMainElement().GetDescendant(typeof(RowColRegionIntersectionUIElement));
         }
         public void ScrollColIntoView(UltraGridColumn column)
         {

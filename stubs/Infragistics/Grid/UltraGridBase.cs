@@ -41,8 +41,7 @@ namespace Infragistics.Win.UltraWinGrid
         public string StyleLibraryName { get; set; }
         public Infragistics.Win.UIElementBorderStyle BorderStyle { get; set; }
         public bool UseAppStyling { get; set; }
-        public bool UseOsThemes { get; set; }
-        public DefaultableBoolean UseOsThemesValue { get; set; }
+        public DefaultableBoolean UseOsThemes { get; set; }
         public bool UpdateModeIsImmediate { get { return true; } }
         public UpdateMode UpdateMode { get; set; }
         public Infragistics.Win.EmbeddableElementDisplayStyle DisplayStyle { get; set; }

@@ -105,6 +105,29 @@ namespace Infragistics.Win
         {
             Control?.Invalidate(Rect);
         }
+
+        /// <summary>A picture of the element as its control shows it.</summary>
+        public Bitmap DrawToBitmap(bool includeChildren, AlphaBlendMode alphaBlendMode)
+        {
+            var control = Control;
+            var bmp = new Bitmap(Math.Max(1, Rect.Width), Math.Max(1, Rect.Height));
+            if (control != null && control.IsHandleCreated && Rect.Width > 0 && Rect.Height > 0)
+            {
+                using (var whole = new Bitmap(Math.Max(1, control.Width), Math.Max(1, control.Height)))
+                {
+                    control.DrawToBitmap(whole, new Rectangle(0, 0, whole.Width, whole.Height));
+                    using (var g = Graphics.FromImage(bmp)) g.DrawImage(whole, new Rectangle(0, 0, Rect.Width, Rect.Height), Rect, GraphicsUnit.Pixel);
+                }
+            }
+            return bmp;
+        }
+    }
+
+    /// <summary>The text shown inside another element, such as a cell button's caption.</summary>
+    public class DependentTextUIElement : UIElement
+    {
+        public DependentTextUIElement(UIElement parent, string text, Rectangle rect) : base(parent, null, rect) { Text = text; }
+        public string Text { get; }
     }
 
     /// <summary>The top element of a control: its whole client area.</summary>
