@@ -172,7 +172,7 @@ namespace CydeVo
 		/// Which row counts as "last" depends on the order the service returns. Returns null when
 		/// there is none.
 		/// </summary>
-		public Appointment GetLastPatientAppointment(int PatientID, string DateTo)
+		public Appointment GetLastPatientAppointment(int PatientID, string DateTo = "")
 		{
 			var list = GetPatientAppointments(PatientID, "", DateTo);
 			if (list.Count > 0)

@@ -44,7 +44,7 @@ namespace CydeVo
 		/// <param name="ErrWhere">Business Process that generated error</param>
 		/// <param name="ErrMsg">Error Message that was generated</param>
 		/// <param name="Displayed">Has this error been displayed to the User</param>
-		public bool LogError(string UserLogin, string Version, int FacilityID, string ErrWhere, string ErrMsg, bool Displayed) {
+		public bool LogError(string UserLogin, string Version, int FacilityID, string ErrWhere, string ErrMsg, bool Displayed = false) {
 			// Every wrapper in this class uses the same pattern. Task.Run starts the service's
 			// async call on a thread-pool thread, and .Result then blocks the calling thread until
 			// it finishes. Because the call starts on the pool, its continuations do not try to
@@ -847,13 +847,13 @@ namespace CydeVo
 			return System.Threading.Tasks.Task.Run(() => this.svc.UpdateReviewRequestQueued(ID)).Result;
 		}
 
-		public bool UpdateReviewRequestSent(int ID, bool Sent, string FailedReason) {
+		public bool UpdateReviewRequestSent(int ID, bool Sent, string FailedReason = "") {
 			// FailedReason is sent whether Sent is true or false. Interpreting it is left to the
 			// service.
 			return System.Threading.Tasks.Task.Run(() => this.svc.UpdateReviewRequestSent(ID, Sent, FailedReason)).Result;
 		}
 
-		public System.Collections.Generic.List<ReviewRequestSent> GetReviewRequestsSent(int FacilityID, int PatientID, DateTime? DateFrom, DateTime? DateTo) {
+		public System.Collections.Generic.List<ReviewRequestSent> GetReviewRequestsSent(int FacilityID, int PatientID, DateTime? DateFrom = null, DateTime? DateTo = null) {
 			// Nullable date bounds pass through to the service as given.
 			return System.Threading.Tasks.Task.Run(() => this.svc.GetReviewRequestsSent(FacilityID, PatientID, DateFrom, DateTo)).Result;
 		}

@@ -897,7 +897,7 @@ namespace CydeVo
             return Task.Run(() => svc.ResetTreatmentPlan(ID, ResetPlan1, ResetPlan2)).Result;
         }
 
-        public List<WeightLog> GetWeightLog(int PatientID, bool Top7)
+        public List<WeightLog> GetWeightLog(int PatientID, bool Top7 = false)
         {
             return Task.Run(() => svc.GetWeightLog(PatientID, Top7)).Result;
         }

@@ -155,7 +155,7 @@ namespace NorroTra.Modules.CarrierInfo
 
 		private void FormatDataGrid()
 		{
-			Ultra.SizeUltraGrid(CptGrid, allowRowColCopy: true, allowSort: true, saveRecords: false, setColHeight: true, showEditButtons: true, allowVscroll: false, setImageHeight: true);
+			Ultra.SizeUltraGrid(CptGrid, ColSortable: true);
 			// Only the amount and percentage columns are editable. The code column is used only
 			// through its delete button.
 			CptGrid.DisplayLayout.Bands[0].SetCellActivation(Activation.AllowEdit, "Allowed", "Amount", "Adjust", "PmtPerc");
@@ -303,7 +303,7 @@ namespace NorroTra.Modules.CarrierInfo
 				using (CarrierSearchView carrierSearchView = new CarrierSearchView())
 				{
 					Methods.InitializeForm(controlForm, carrierSearchView, "Select Carrier");
-					carrierSearchView.Initialize(payerOnly: false, noPatPay: true);
+					carrierSearchView.Initialize(false, true);
 					controlForm.WindowState = FormWindowState.Maximized;
 					controlForm.ShowDialog();
 					carrierId = carrierSearchView.SelectedID;
@@ -391,10 +391,10 @@ namespace NorroTra.Modules.CarrierInfo
 			layout.RemoveActiveAndSelectedAppearances();
 			Ultra.HideGridCol(ultraGridBand, "ID");
 			ultraGridBand.FormatFuncColumn("CptCode", Resources.trash_alt, "CPT Code", ButtonDisplayStyle.Always, Infragistics.Win.UltraWinGrid.ColumnStyle.EditButton, HAlign.Left);
-			Ultra.FormatCurrencyColumn(ultraGridBand.Columns["Allowed"], "", Infragistics.Win.UltraWinGrid.ColumnStyle.Currency, isRequired: true);
-			Ultra.FormatCurrencyColumn(ultraGridBand.Columns["Amount"], "Paid", Infragistics.Win.UltraWinGrid.ColumnStyle.Currency, isRequired: true);
-			Ultra.FormatCurrencyColumn(ultraGridBand.Columns["Adjust"], "Adj.", Infragistics.Win.UltraWinGrid.ColumnStyle.Currency, isRequired: true);
-			Ultra.FormatPercColumn(ultraGridBand.Columns["PmtPerc"], "Percentage", allowNull: false);
+			Ultra.FormatCurrencyColumn(ultraGridBand.Columns["Allowed"], "", Infragistics.Win.UltraWinGrid.ColumnStyle.Currency);
+			Ultra.FormatCurrencyColumn(ultraGridBand.Columns["Amount"], "Paid", Infragistics.Win.UltraWinGrid.ColumnStyle.Currency);
+			Ultra.FormatCurrencyColumn(ultraGridBand.Columns["Adjust"], "Adj.", Infragistics.Win.UltraWinGrid.ColumnStyle.Currency);
+			Ultra.FormatPercColumn(ultraGridBand.Columns["PmtPerc"], "Percentage");
 			FormatDataGrid();
 		}
 

@@ -253,6 +253,11 @@ namespace NorroTra.Modules.Common
             return Methods.GetValue(this.Values, Code);
         }
 
+        public int GetInt(string Code)
+        {
+            return Convert.ToInt32(GetValue(Code));
+        }
+
         public bool CheckValue(string Code)
         {
             return Methods.GetValue(this.Values, Code).ToString().ToLower() == "true";

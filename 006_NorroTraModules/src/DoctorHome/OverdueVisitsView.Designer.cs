@@ -5,6 +5,8 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using ZendeTor;
 using NorroTra.Modules.Common;
+using CydeVo;
+using DateRange = NorroTra.Modules.Common.DateRange;
 
 namespace NorroTra.Modules.DoctorHome
 {
@@ -332,7 +334,7 @@ namespace NorroTra.Modules.DoctorHome
         // header checkbox state change - save new state
         private void DataGrid_BeforeHeaderCheckStateChanged(object sender, Infragistics.Win.UltraWinGrid.BeforeHeaderCheckStateChangedEventArgs e)
         {
-            ShowWaitCursor();
+            this.ShowWaitCursor();
             Loading = true;
             SelectedChanged();
         }
@@ -341,7 +343,7 @@ namespace NorroTra.Modules.DoctorHome
             DataGrid.UpdateData();
             Loading = false;
             SelectedChanged();
-            ShowDefaultCursor();
+            this.ShowDefaultCursor();
         }
 
         // cell change
@@ -365,9 +367,9 @@ namespace NorroTra.Modules.DoctorHome
             {
                 if (ShowExcluded)
                 {
-                    ShowWaitCursor();
+                    this.ShowWaitCursor();
                     Unexclude(e.Cell.Row.GPatientID(), e.Cell.Row.GDateTime("VisitDate"));
-                    ShowDefaultCursor();
+                    this.ShowDefaultCursor();
                 }
 
                 SelectedChanged();
@@ -396,18 +398,18 @@ namespace NorroTra.Modules.DoctorHome
 
                 if (dCell.Column.Key == "Name")
                 {
-                    ShowWaitCursor();
+                    this.ShowWaitCursor();
                     OnShowPatientMenu?.Invoke(this, new IdEventArgs(dCell.Row.GPatientID()));
-                    ShowDefaultCursor();
+                    this.ShowDefaultCursor();
                 }
 
                 if (dCell.Column.Key == "DCdisp")
                 {
                     if (dCell.Row.GBool("DocumentationComplete"))
                     {
-                        ShowWaitCursor();
+                        this.ShowWaitCursor();
                         OnLoadVisit?.Invoke(this, new IdAndDateEventArgs(dCell.Row.GPatientID(), dCell.Row.GDateTime("VisitDate")));
-                        ShowDefaultCursor();
+                        this.ShowDefaultCursor();
                     }
                 }
             }
@@ -416,14 +418,14 @@ namespace NorroTra.Modules.DoctorHome
 
         private void FinButton_Click(object sender, EventArgs e)
         {
-            ShowWaitCursor();
+            this.ShowWaitCursor();
             OnFinished?.Invoke(this, EventArgs.Empty);
-            ShowDefaultCursor();
+            this.ShowDefaultCursor();
         }
 
         private void ExcludeButton_Click(object sender, EventArgs e)
         {
-            ShowWaitCursor();
+            this.ShowWaitCursor();
 
             if (ShowExcluded)
             {
@@ -433,12 +435,12 @@ namespace NorroTra.Modules.DoctorHome
             {
                 Exclude();
             }
-            ShowDefaultCursor();
+            this.ShowDefaultCursor();
         }
 
         private void DatePrevButton_Click(object sender, EventArgs e)
         {
-            ShowWaitCursor();
+            this.ShowWaitCursor();
             try
             {
                 if (DateFrom.Value.Year < DateTime.Now.Year)
@@ -459,12 +461,12 @@ namespace NorroTra.Modules.DoctorHome
             }
 
             LoadData();
-            ShowDefaultCursor();
+            this.ShowDefaultCursor();
         }
 
         private void DateNextButton_Click(object sender, EventArgs e)
         {
-            ShowWaitCursor();
+            this.ShowWaitCursor();
             try
             {
                 if (DateFrom.Value.AddYears(1).Year == DateTime.Now.Year)
@@ -490,35 +492,35 @@ namespace NorroTra.Modules.DoctorHome
             }
 
             LoadData();
-            ShowDefaultCursor();
+            this.ShowDefaultCursor();
         }
 
         private void VisitDateRangeEditor_DateChanged(object sender, EventArgs e)
         {
-            ShowWaitCursor();
+            this.ShowWaitCursor();
             LoadData();
-            ShowDefaultCursor();
+            this.ShowDefaultCursor();
         }
 
         private void VisitDateRangeEditor_OnAllDatesSelected(object sender, EventArgs e)
         {
-            ShowWaitCursor();
+            this.ShowWaitCursor();
             OnAllDatesSelected?.Invoke(this, EventArgs.Empty);
-            ShowDefaultCursor();
+            this.ShowDefaultCursor();
         }
 
         private void FilterDoctorCheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            ShowWaitCursor();
+            this.ShowWaitCursor();
             LoadData();
-            ShowDefaultCursor();
+            this.ShowDefaultCursor();
         }
 
         private void ExcludedCheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            ShowWaitCursor();
+            this.ShowWaitCursor();
             LoadData();
-            ShowDefaultCursor();
+            this.ShowDefaultCursor();
         }
 
         // search text changed
@@ -538,9 +540,9 @@ namespace NorroTra.Modules.DoctorHome
         // popup menu tool click
         private void PopupMenu_ToolClick(object sender, Infragistics.Win.UltraWinToolbars.ToolClickEventArgs e)
         {
-            ShowWaitCursor();
+            this.ShowWaitCursor();
             HandlePopupMenuToolClick(e.Tool.Key);
-            ShowDefaultCursor();
+            this.ShowDefaultCursor();
         }
 
         protected override void Dispose(bool disposing)

@@ -6,6 +6,7 @@ using System.Drawing;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using CydeVo;
 
 namespace NorroTra.Modules.DoctorHome
 {
@@ -81,7 +82,7 @@ namespace NorroTra.Modules.DoctorHome
 						}), false, "", null, "", ref isCancel, 0, false);
 						if (!isCancel && input.Length > 0)
 						{
-							string html = Html.HtmlHelpers.GenerateReport(MyLoc.GetDocConfig(patientCaseId, date), Db.GetPatient(patientId).Patient, "Additional Treatment", new DateTime?(date), input + Formatting.GetBr(3), true, DoctorID);
+							string html = Html.HtmlHelpers.GenerateReport(MyLoc.GetDocConfig(patientCaseId, date), Db.GetPatient(patientId).Patient, "Additional Treatment", date, input + Formatting.GetBr(3), true, DoctorID);
 							string signature = Html.HtmlHelpers.GetSignature(DoctorID);
 							html = Html.HtmlHelpers.ApplySignature(html, signature, false, null);
 							// The document is marked signed only when the provider has a non-empty
@@ -596,7 +597,7 @@ namespace NorroTra.Modules.DoctorHome
 				this.ShowWaitCursor();
 				Infragistics.Win.UltraWinSchedule.TimeSlot timeSlotFromPoint = DayView.GetTimeSlotFromPoint(e.Location);
 				if (timeSlotFromPoint != null)
-					StartNewVisit(0, 0, new DateTime?(CalInfo.ActiveDay.Date.Tcd(timeSlotFromPoint.StartTime)));
+					StartNewVisit(0, 0, new DateTime?(CydeVo.Extensions.Tcd(CalInfo.ActiveDay.Date, timeSlotFromPoint.StartTime)));
 				this.ShowDefaultCursor();
 			}
 		}

@@ -100,8 +100,8 @@ namespace NorroTra.Modules.DoctorHome
         this.TbmMain.Tools["support"].SharedProps.Visible = false;
       // Both date editors are made non-nullable, because VisitDate, VisitDateFrom and VisitDateTo
       // read .Value directly and would throw on null.
-      this.VisitDateEditor.DateNullable = new bool?(false);
-      this.VisitDateRangeEditor.DatesNullable = new bool?(false);
+      this.VisitDateEditor.DateNullable = false;
+      this.VisitDateRangeEditor.DatesNullable = false;
       this.DoctorTool = (ButtonTool) this.TbmMain.Tools["prov"];
       this.SearchEditor.ShowSearchButton();
       this.VisitGrid = new Infragistics.Win.UltraWinGrid.UltraGrid();

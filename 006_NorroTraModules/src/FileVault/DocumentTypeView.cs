@@ -9,6 +9,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using Extensions = CydeVo.Extensions;
+using ShowExpansionIndicator = Infragistics.Win.UltraWinGrid.ShowExpansionIndicator;
 
 namespace NorroTra.Modules.FileVault
 {
@@ -297,7 +298,7 @@ namespace NorroTra.Modules.FileVault
                             if (this.FileTypes[i].Description == this.PopupMenu.Key)
                             {
                                 // disable on disk and remove from list
-                                foreach (var typeId in Extensions.RemoveCommas(this.FileTypes[i].TypeIDs, false))
+                                foreach (var typeId in CydeVo.Extensions.RemoveCommas(this.FileTypes[i].TypeIDs, false))
                                     bp.DeleteType(Convert.ToInt32(typeId));
                                 this.FileTypes.RemoveAt(i);
                             }

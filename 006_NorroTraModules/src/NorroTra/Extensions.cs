@@ -743,6 +743,30 @@ namespace NorroTra
             return Formatting.Bold(input);
         }
 
+        /// <summary>
+        /// Appends copies of the source rows to the table (Methods.AddDataRows).
+        /// </summary>
+        public static void AddDataRows(this DataTable destDt, DataTable sourceDt, bool addMissingCols = true)
+        {
+            Methods.AddDataRows(destDt, sourceDt, addMissingCols);
+        }
+
+        /// <summary>
+        /// The text in an HTML font tag of the colour, e.g. "green".
+        /// </summary>
+        public static string FontColor(this string input, string color)
+        {
+            return "<font color=\"" + color + "\">" + input + "</font>";
+        }
+
+        /// <summary>
+        /// The text coloured for the formatted-text editors and labels, e.g. "red".
+        /// </summary>
+        public static string FontColorFt(this string input, string color)
+        {
+            return "<span style=\"color:" + color + ";\">" + input + "</span>";
+        }
+
         public static string Para(this string input)
         {
             return Formatting.Para(input);
@@ -1671,7 +1695,7 @@ namespace NorroTra
             }
         }
 
-        public static void CheckColWidth(this UltraGridBand band, int idx, int width)
+        public static void CheckColWidth(this UltraGridBand band, int idx, int width = 100)
         {
             if (band.Columns[idx].Width > width)
                 band.Columns[idx].Width = width;

@@ -613,7 +613,7 @@ namespace NorroTra
             editor.DateTime = date;
         }
 
-        public static void SetValue(UltraCurrencyEditor editor, decimal value)
+        public static void SetValue(this UltraCurrencyEditor editor, decimal value)
         {
             if (editor.InvokeRequired)
             {
@@ -725,7 +725,7 @@ namespace NorroTra
             return TheUser.MainPresenter.GetControlForm(title);
         }
 
-        public static string GetValue(string title,string prompt,string currentValue,int maxLength)
+        public static string GetValue(string title,string prompt,string currentValue = "",int maxLength = 100)
         {
             return GetValue(title, prompt,null,null,maxLength,false, currentValue);
         }
@@ -755,7 +755,7 @@ namespace NorroTra
         /// The Saved flag and the value are returned together, so a cancel can be told apart from
         /// an empty entry.
         /// </summary>
-        public static Saved GetValueSaved(string title,string prompt, string currentValue, int maxLength, bool topPanelVisible = true,bool labelBold=false, Infragistics.Win.UIElementBorderStyle borderStyle = Infragistics.Win.UIElementBorderStyle.Solid,bool colorBorder=false,string buttonStyleSet="")
+        public static Saved GetValueSaved(string title,string prompt, string currentValue = "", int maxLength = 100, bool topPanelVisible = true,bool labelBold=false, Infragistics.Win.UIElementBorderStyle borderStyle = Infragistics.Win.UIElementBorderStyle.Solid,bool colorBorder=false,string buttonStyleSet="")
         {
             using (var frm = new ControlForm())
             {

@@ -848,12 +848,12 @@ namespace NorroTra
 
         public static void LoadMessageCenter(int patientId)
         {
-            TheUser.MainPresenter.LoadMessages(patientId);
+            TheUser.MainPresenter.LoadMessages(patientId, false, false);
         } //LoadMessageCenter
 
         public static void LoadPortalMessages(int patientId)
         {
-            TheUser.MainPresenter.LoadMessages(patientId, portalMessagesOnly: true);
+            TheUser.MainPresenter.LoadMessages(patientId, false, true);
         } //LoadPortalMessages
 
         public static void ApplyRptParam(DevExpress.XtraReports.UI.XtraReport rpt, string ParamName, object Setting)

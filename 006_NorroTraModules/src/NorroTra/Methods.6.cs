@@ -443,10 +443,10 @@ namespace NorroTra
                     }
                 }
 
-                // An empty Title picks a default based on the mode; the group-only dialog also
-                // gets an x value of 600.
+                // An empty Title picks a default based on the mode; the group-only dialog is also
+                // 600 wide.
                 var Title1 = Title.Length == 0 ? OnlyCarrierGroups ? "Select Master Carrier" : "Select Carrier" : Title;
-                using (var presenter = new Modules.Search.SearchPresenter(Title1, uDT, Cols: cols, DefaultId: DefaultCarrierID, useEvents: UseEvents, OnlyCarrierGroups: OnlyCarrierGroups, x: OnlyCarrierGroups ? 600 : 0))
+                using (var presenter = new Modules.Search.SearchPresenter(Title1, uDT, visibleCols: cols, selectedId: DefaultCarrierID, useEvents: UseEvents, formWidth: OnlyCarrierGroups ? 600 : 0))
                 {
                     presenter.Start(SearchText);
                     return presenter.SelectedRow;

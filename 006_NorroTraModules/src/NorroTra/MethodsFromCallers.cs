@@ -326,5 +326,359 @@ namespace NorroTra
         }
 
         #endregion
+
+        #region Memos
+
+        /// <summary>
+        /// Asks for a memo and adds it to the charge. Nothing is written when the prompt is cancelled
+        /// or left empty.
+        /// </summary>
+        public static void ChargeMemo(int chargeId)
+        {
+            ChargeMemoDialog(new List<int> { chargeId });
+        }
+
+        public static void ChargeMemo(List<int> chargeIds)
+        {
+            ChargeMemoDialog(chargeIds);
+        }
+
+        /// <summary>
+        /// Asks once for a memo and adds it to every charge in the list. True when the memo was
+        /// written to at least one charge.
+        /// </summary>
+        public static bool ChargeMemoDialog(List<int> chargeIds)
+        {
+            if (chargeIds == null || chargeIds.Count == 0)
+                return false;
+
+            var memo = GetTextSaved("Charge Memo", "Please enter the memo for " + (chargeIds.Count == 1 ? "this charge" : "these charges"));
+            if (!memo.Value || memo.Data.Trim().Length == 0)
+                return false;
+
+            var added = false;
+            try
+            {
+                using (var bp = new ChargeBp(TheUser.ConnectionString))
+                {
+                    foreach (var id in chargeIds.Distinct())
+                        added |= bp.InsertChargeMemo(id, TheUser.UserLogin, memo.Data.Trim());
+                }
+            }
+            catch (Exception ex)
+            {
+                DisplayEx("ChargeMemo", ex.Message);
+            }
+            return added;
+        }
+
+        public static void ClaimMemo(int claimId)
+        {
+            var memo = GetTextSaved("Claim Memo", "Please enter the memo for this claim");
+            if (!memo.Value || memo.Data.Trim().Length == 0)
+                return;
+
+            try
+            {
+                using (var bp = new ClaimBp(TheUser.ConnectionString))
+                    bp.InsertClaimMemo(TheUser.UserLogin, claimId, memo.Data.Trim());
+            }
+            catch (Exception ex)
+            {
+                DisplayEx("ClaimMemo", ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Puts "COPAY date" in front of the note, the way the payment register's copay button does.
+        /// </summary>
+        public static void CopayNote(UltraTextEditor editor, DateTime date)
+        {
+            editor.Text = "COPAY " + date.NiceDate() + (editor.Text.Length > 0 ? ": " + editor.Text : "  ");
+        }
+
+        #endregion
+
+        #region Providers, locations and lists
+
+        /// <summary>
+        /// Shows the name of the provider whose ID the search box holds, or clears it when the ID
+        /// is 0.
+        /// </summary>
+        public static void SetDoc(SearchBox ctrl)
+        {
+            if (ctrl.ID > 0)
+            {
+                ctrl.Display = ctrl.DisplayText = MyLoc.GetDoctorName(ctrl.ID);
+                ctrl.ShowClearButton();
+                ctrl.HideSearchButton();
+            }
+            else
+            {
+                ctrl.Display = ctrl.DisplayText = "";
+                ctrl.HideClearButton();
+                ctrl.ShowSearchButton();
+            }
+        }
+
+        /// <summary>
+        /// The facility (database) with this ID, or null when it cannot be had.
+        /// </summary>
+        public static Database GetLocation(int id)
+        {
+            return TheUser.GetDatabase(id);
+        }
+
+        public static string GetLocationName(int id)
+        {
+            var db = GetLocation(id);
+            return db == null ? "" : db.Location;
+        }
+
+        /// <summary>
+        /// Orders the providers by the saved comma list of provider IDs (the user's SchedDoctorOrder
+        /// setting); a provider not in the list keeps its own position as its place, as the doctor
+        /// order setup shows it.
+        /// </summary>
+        public static List<Doctor> ApplySchedDoctorOrder(this List<Doctor> docs, string order)
+        {
+            return ApplySchedOrder(docs, x => x.ID, order);
+        }
+
+        public static List<SchedDoctor> ApplySchedDoctorOrder(this List<SchedDoctor> docs, string order)
+        {
+            return ApplySchedOrder(docs, x => x.ID, order);
+        }
+
+        private static List<T> ApplySchedOrder<T>(List<T> docs, Func<T, int> id, string order)
+        {
+            if (docs == null || string.IsNullOrEmpty(order))
+                return docs;
+
+            var ids = CydeVo.Extensions.RemoveCommas(order, false);
+            return docs.Select((d, i) => new { d, ord = ids.IndexOf(id(d).ToString()) >= 0 ? ids.IndexOf(id(d).ToString()) : i })
+                       .OrderBy(x => x.ord).Select(x => x.d).ToList();
+        }
+
+        /// <summary>
+        /// Fills a case combo with the patient's cases (value PatientCaseID; Code, Description and
+        /// isDefault shown), with a "None" row of ID 0 first when includeNone is set.
+        /// </summary>
+        public static void SetCaseList(UltraCombo editor, IPatientData pat, bool includeNone, bool activeOnly)
+        {
+            var dt = new DataTable();
+            dt.Columns.Add("PatientCaseID", typeof(int));
+            dt.Columns.Add("Code");
+            dt.Columns.Add("Description");
+            dt.Columns.Add("isDefault", typeof(bool));
+            dt.Columns.Add("Active", typeof(bool));
+
+            if (includeNone)
+                dt.Rows.Add(0, "", "None", false, true);
+
+            if (pat != null)
+                foreach (var c in pat.GetCases().Where(x => x.Active || !activeOnly))
+                    dt.Rows.Add(c.ID, c.CaseType, c.Description, c.IsDefault, c.Active);
+
+            editor.DataSource = dt;
+            editor.ValueMember = "PatientCaseID";
+            editor.DisplayMember = "Description";
+        }
+
+        /// <summary>
+        /// Fills a financial class combo with the patient's financial classes (value
+        /// PatientFinCatID; EntryDate, FinCat, Description and Active shown).
+        /// </summary>
+        public static void SetPatientFinCatList(UltraCombo editor, IPatientData pat, bool activeOnly)
+        {
+            var dt = new DataTable();
+            dt.Columns.Add("PatientFinCatID", typeof(int));
+            dt.Columns.Add("EntryDate", typeof(DateTime));
+            dt.Columns.Add("FinCat");
+            dt.Columns.Add("Description");
+            dt.Columns.Add("Active", typeof(bool));
+
+            if (pat != null)
+                foreach (var f in pat.GetFinCats(activeOnly))
+                    dt.Rows.Add(f.ID, f.EntryDate, f.FinCat, f.Description, f.Active);
+
+            editor.DataSource = dt;
+            editor.ValueMember = "PatientFinCatID";
+            editor.DisplayMember = "FinCat";
+        }
+
+        /// <summary>
+        /// True when the payment method combo lists a row with this ID.
+        /// </summary>
+        public static bool PmtMethodExists(UltraCombo editor, int id)
+        {
+            var key = string.IsNullOrEmpty(editor.ValueMember) ? "ID" : editor.ValueMember;
+            foreach (UltraGridRow row in editor.Rows)
+            {
+                if (row.Band.Columns.Exists(key) && Convert.ToInt32(row.Cells[key].Value) == id)
+                    return true;
+            }
+            return false;
+        }
+
+        public static void FormatPmtMethodCombo(UltraCombo cbo)
+        {
+            Ultra.FormatPmtMethodCbo(cbo);
+        }
+
+        /// <summary>
+        /// Fills a combo with the twelve months (value 1-12), showing their names.
+        /// </summary>
+        public static void FormatMonthCombo(UltraCombo cbo, bool abbreviated = true)
+        {
+            var dt = new DataTable();
+            dt.Columns.Add("ID", typeof(int));
+            dt.Columns.Add("Description");
+            for (int n = 1; n <= 12; n++)
+                dt.Rows.Add(n, Constants.GetMonthName(n, abbreviated));
+
+            cbo.DataSource = dt;
+            cbo.ValueMember = "ID";
+            cbo.DisplayMember = "Description";
+            cbo.DisplayLayout.Bands[0].Columns["ID"].Hidden = true;
+            cbo.SizeCombo();
+        }
+
+        /// <summary>
+        /// Lets the user tick any number of the items; the ticked ones come back (none when the
+        /// list is cancelled).
+        /// </summary>
+        public static List<IdAndDesc> MultiSelectCodeAndDesc(List<IdAndDesc> list, string title)
+        {
+            var ret = new List<IdAndDesc>();
+            var dt = new DataTable();
+            dt.Columns.Add("ID", typeof(int));
+            dt.Columns.Add("Code");
+            dt.Columns.Add("Description");
+            foreach (var rec in list)
+                dt.Rows.Add(rec.ID, rec.Code ?? "", rec.Description ?? "");
+
+            using (var search = new Modules.Search.SearchPresenter(title, dt, "", new List<string> { "ID" }, multiSelect: true))
+            {
+                search.Start();
+                if (search.SelectedRows != null)
+                    foreach (DataRow row in search.SelectedRows.Rows)
+                        ret.AddRange(list.Where(x => x.ID == Convert.ToInt32(row["ID"])));
+            }
+            return ret;
+        }
+
+        #endregion
+
+        #region Files
+
+        /// <summary>
+        /// The name a file is stored under in the file vault: category, patient, date and a random
+        /// ten-character key, e.g. "12_345_20240131_k3j9x0a1b2.pdf".
+        /// </summary>
+        public static string GetStoredName(int categoryId, int patientId, string extension)
+        {
+            return categoryId + "_" + patientId + "_" + DateTime.Now.FileDate() + "_" + GetUniqueKey(10).ToLower() + "." + extension.TrimStart('.');
+        }
+
+        /// <summary>
+        /// Packs the file into a zip encrypted (AES-256) with the user's data encryption password,
+        /// asking for that password first when it is not set.
+        /// </summary>
+        public static Success ZipandEncrypt(FileInfo source, FileInfo zipFile)
+        {
+            try
+            {
+                if (string.IsNullOrEmpty(TheUser.Pwd) && !SetPwd())
+                    return new Success("Your data encryption password has not been set.");
+
+                if (zipFile.Exists)
+                    zipFile.Delete();
+
+                using (var zip = new Ionic.Zip.ZipFile())
+                {
+                    zip.Password = TheUser.Pwd;
+                    zip.Encryption = Ionic.Zip.EncryptionAlgorithm.WinZipAes256;
+                    zip.AddFile(source.FullName, "");
+                    zip.Save(zipFile.FullName);
+                }
+                return new Success(true);
+            }
+            catch (Exception ex)
+            {
+                return new Success(ex.Message);
+            }
+        }
+
+        public static DataTable CopyDt(DataTable dt)
+        {
+            return dt == null ? null : dt.Copy();
+        }
+
+        /// <summary>
+        /// Writes the table as comma separated text: a header line of column names, then one line a
+        /// row; a value holding a comma, quote or line break is quoted.
+        /// </summary>
+        public static void ExportDtToCsv(DataTable dt, string fileName)
+        {
+            Func<object, string> field = v =>
+            {
+                var s = v == null || v == DBNull.Value ? "" : v.ToString();
+                return s.IndexOfAny(new[] { ',', '"', '\r', '\n' }) >= 0 ? "\"" + s.Replace("\"", "\"\"") + "\"" : s;
+            };
+
+            using (var w = new StreamWriter(fileName, false))
+            {
+                w.WriteLine(string.Join(",", dt.Columns.Cast<DataColumn>().Select(c => field(c.ColumnName))));
+                foreach (DataRow row in dt.Rows)
+                    w.WriteLine(string.Join(",", row.ItemArray.Select(field)));
+            }
+        }
+
+        /// <summary>
+        /// Lets the user pick a folder; "" when cancelled.
+        /// </summary>
+        public static string GetDirectory(string title, string initialDirectory)
+        {
+            using (var dlg = new FolderBrowserDialog { Description = title, SelectedPath = initialDirectory ?? "" })
+            {
+                return dlg.ShowDialog() == DialogResult.OK ? dlg.SelectedPath : "";
+            }
+        }
+
+        #endregion
+
+        #region Sound
+
+        /// <summary>
+        /// The short sound for an arrival or a new message; the program carries no sound file of
+        /// its own, so the system's notification sound plays.
+        /// </summary>
+        public static void PlayChime()
+        {
+            try
+            {
+                System.Media.SystemSounds.Asterisk.Play();
+            }
+            catch (Exception ex)
+            {
+                LogError("PlayChime", ex.Message);
+            }
+        }
+
+        #endregion
+
+        #region Values
+
+        /// <summary>
+        /// The object stored under the code, or null when the list has none.
+        /// </summary>
+        public static object GetValue(this List<ObjAndCode> values, string code)
+        {
+            var rec = values?.FirstOrDefault(x => x.Code == code);
+            return rec?.Object;
+        }
+
+        #endregion
     }
 }

@@ -1,4 +1,5 @@
 using CydeVo.Model;
+using OfficeHour = CydeVo.Model.OfficeHoursTime;
 using System;
 
 namespace NorroTra

@@ -1091,7 +1091,7 @@ namespace NorroTra
             cell.ToolTipText = toolTipText;
         }
 
-        public static void FormatFuncColumn(UltraGridColumn col, Image img, string caption = "", ButtonDisplayStyle buttonDisplay = ButtonDisplayStyle.OnCellActivate, ColumnStyle columnStyle = ColumnStyle.EditButton)
+        public static void FormatFuncColumn(this UltraGridColumn col, Image img, string caption = "", ButtonDisplayStyle buttonDisplay = ButtonDisplayStyle.OnCellActivate, ColumnStyle columnStyle = ColumnStyle.EditButton)
         {
             if (col == null) return;
 

@@ -22,7 +22,7 @@ namespace NorroTra.Modules.PatientInfo
         /// Fills both combos and the complaint list. Call once after construction: rows are
         /// appended, so a second call would duplicate every case type and financial class.
         /// </summary>
-        public void Initialize(int patientId, bool mustBeDefault, IPatientCaseViewModel copyCase)
+        public void Initialize(int patientId, bool mustBeDefault = false, IPatientCaseViewModel copyCase = null)
         {
             PatientID = patientId;
 

@@ -251,9 +251,9 @@ namespace NorroTra.Modules.PatientInfo
         {
             var b = e.Layout.Bands[0];
             Ultra.HideGridCol(b, new[] { "ID", "TaskTypeID", "Complete", "Info" });
-            b.FormatDateColumn("EntryDate", "Entered", CvTime: false);
+            b.FormatDateColumn("EntryDate", "Entered");
             b.SetColHeader("CreatedBy", "Created By");
-            b.FormatDateColumn("DateCompleted", "Completed", CvTime: false);
+            b.FormatDateColumn("DateCompleted", "Completed");
             Ultra.SizeUltraGrid(TaskGrid, true, true, false, true, false, false, true, false, false, false, AutoFitStyle.None, 1);
             b.Layout.AutoFitStyle = AutoFitStyle.ExtendLastColumn;
         }

@@ -118,7 +118,7 @@ namespace NorroTra.Modules.Scheduler {
             
             Ultra.HideGridCols(band);
             Ultra.ShowGridCols(band,
-                colNames: new[] {"Doctor", "DOW", "ApptDate", "ApptTime", "DocCount", "Select"});
+                cols: new[] {"Doctor", "DOW", "ApptDate", "ApptTime", "DocCount", "Select"});
 
             layout.CaptionAppearance.FontData.Bold = DefaultableBoolean.True;
             layout.CaptionAppearance.BackColor = System.Drawing.Color.WhiteSmoke;

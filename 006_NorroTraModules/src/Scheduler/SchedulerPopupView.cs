@@ -93,7 +93,7 @@ namespace NorroTra.Modules.Scheduler
         /// Scheduled and ApptList. toSched is the target count shown on the Save button; 0 hides
         /// the "n/m" form.
         /// </summary>
-        public void Initialize(int patientId, int patientCaseId, DateTime apptDate, int visitCodeId, ApptLess lastAppt, int toSched, string firstName = "", string lastName = "")
+        public void Initialize(int patientId, int patientCaseId, DateTime apptDate, int visitCodeId, ApptLess lastAppt, int toSched = 0, string firstName = "", string lastName = "")
         {
 
             PatientID = patientId;

@@ -190,7 +190,7 @@ namespace NorroTra.Modules.Search
                             selectedId, selectedValue, funcs, extendLastColumn, 
                             useEvents, useSearchEvent, showColor, rowHeight, 
                             showInactive: showInactive, 
-                            highlightRow: highlightRow, boldLabel: labelBold, promptHeight: promptHeight, selectButtonDescription: selectButtonDescription,
+                            highlightRow: highlightRow, labelBold: labelBold, promptHeight: promptHeight, selectButtonDescription: selectButtonDescription,
                             borderStyle: borderStyle, buttonStyleSet: buttonStyleSet, functionButtonStyleSet: functionButtonStyleSet);
         }
 

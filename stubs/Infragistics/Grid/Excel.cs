@@ -110,6 +110,9 @@ namespace Infragistics.Documents.Excel
             using (var fs = File.Create(fileName)) Save(fs);
         }
 
+        /// <summary>Saves to a file; the second argument (save options) is not needed for the .xlsx written here.</summary>
+        public void Save(string fileName, object options) { Save(fileName); }
+
         /// <summary>Writes the workbook as an Office Open XML (.xlsx) package.</summary>
         public void Save(Stream stream)
         {

@@ -315,6 +315,14 @@ namespace Infragistics.Win.UltraWinGrid
         {
             foreach (var col in Columns) if (sizeHiddenColumns || !col.Hidden) col.PerformAutoResize(autoSizeType);
         }
+        public void PerformAutoResizeColumns(bool sizeHiddenColumns, PerformAutoSizeType autoSizeType, bool includeHeader)
+        {
+            PerformAutoResizeColumns(sizeHiddenColumns, autoSizeType);
+        }
+        public void PerformAutoResizeColumns(bool sizeHiddenColumns, PerformAutoSizeType autoSizeType, AutoResizeColumnWidthOptions options)
+        {
+            PerformAutoResizeColumns(sizeHiddenColumns, autoSizeType);
+        }
         public string SummaryFooterCaption { get; set; }
         public bool CardView { get; set; }
         public bool HeaderVisible { get; set; }

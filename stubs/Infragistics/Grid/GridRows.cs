@@ -407,7 +407,12 @@ namespace Infragistics.Win.UltraWinGrid
             }
         }
 
-        public bool Activated { get { return IsActiveRow; } }
+        /// <summary>True for the grid's active row; set to true it activates this row, to false it leaves the grid with none.</summary>
+        public bool Activated
+        {
+            get { return IsActiveRow; }
+            set { if (Grid == null) return; if (value) Grid.ActiveRow = this; else if (IsActiveRow) Grid.ActiveRow = null; }
+        }
 
         /// <summary>Makes this the grid's active row (raising its activate events).</summary>
         public bool Activate()

@@ -34,6 +34,7 @@ namespace Infragistics.Win.UltraWinSchedule
         public TimeRange this[int index] { get { return items[index]; } }
         public void Add(TimeRange range) { items.Add(range); }
         public bool Contains(TimeRange range) { return items.Contains(range); }
+        public bool Remove(TimeRange range) { return items.Remove(range); }
         public void Clear() { items.Clear(); }
         public IEnumerator<TimeRange> GetEnumerator() { return items.GetEnumerator(); }
         IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
@@ -62,28 +63,28 @@ namespace Infragistics.Win.UltraWinSchedule
     }
 
     /// <summary>The calendar's settings for one date, which win over its weekday settings.</summary>
-    public class DateSettings
+    public class CalendarDateSettings
     {
-        internal DateSettings(DateTime date) { Date = date.Date; }
+        internal CalendarDateSettings(DateTime date) { Date = date.Date; }
         public DateTime Date { get; }
         public DefaultableBoolean IsWorkDay { get; set; }
         public WorkingHoursCollection WorkingHours { get; } = new WorkingHoursCollection();
     }
 
-    public class DateSettingsCollection : IEnumerable<DateSettings>
+    public class DateSettingsCollection : IEnumerable<CalendarDateSettings>
     {
-        private readonly List<DateSettings> items = new List<DateSettings>();
+        private readonly List<CalendarDateSettings> items = new List<CalendarDateSettings>();
         public int Count { get { return items.Count; } }
 
-        public DateSettings Add(DateTime date)
+        public CalendarDateSettings Add(DateTime date)
         {
             var s = items.Find(x => x.Date == date.Date);
-            if (s == null) items.Add(s = new DateSettings(date));
+            if (s == null) items.Add(s = new CalendarDateSettings(date));
             return s;
         }
 
         public void Clear() { items.Clear(); }
-        public IEnumerator<DateSettings> GetEnumerator() { return items.GetEnumerator(); }
+        public IEnumerator<CalendarDateSettings> GetEnumerator() { return items.GetEnumerator(); }
         IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
     }
 

@@ -447,6 +447,15 @@ namespace Infragistics.Win.UltraWinSchedule
         /// <summary>The owner whose column holds this point.</summary>
         public Owner OwnerFromPoint(Point point) { return GetOwnerFromPoint(point); }
 
+        /// <summary>Scrolls so the slot with this index (from the top of the day) is in view.</summary>
+        public void EnsureTimeSlotVisible(int slotIndex, bool scrollToTop)
+        {
+            int y = Math.Max(0, slotIndex) * TimeSlotHeight;
+            if (scrollToTop || y < scroll || y > scroll + ColumnsArea.Height - TimeSlotHeight) scroll = y;
+            UpdateScroll();
+            Invalidate();
+        }
+
         /// <summary>Scrolls so the slot holding this time is in view.</summary>
         public void EnsureTimeSlotVisible(DateTime time, bool scrollToTop)
         {

@@ -471,6 +471,8 @@ namespace Infragistics.Win.UltraWinToolbars
 
         public bool Contains(ToolBase tool) { return items.Contains(tool); }
 
+        public bool Contains(string key) { return Exists(key); }
+
         public int IndexOf(ToolBase tool) { return items.IndexOf(tool); }
 
         public void Add(ToolBase tool)

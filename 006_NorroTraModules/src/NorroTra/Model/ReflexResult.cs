@@ -27,7 +27,7 @@ namespace NorroTra.Model
             }
         }
 
-        public ReflexResult(string Code, string Description, int Value, bool Abnormal)
+        public ReflexResult(string Code, string Description, int Value, bool Abnormal = false)
         {
             this.Code = Code;
             this.Description = Description;

@@ -72,6 +72,37 @@ namespace Infragistics.Win.Misc
         public TextRenderingMode TextRenderingMode { get; set; }
         public Size ImageSize { get; set; } = new Size(16, 16);
 
+        /// <summary>A picture whose dark pixels give the button its outline (the button's Region).</summary>
+        public Image ShapeImage { get { return shapeImage; } set { shapeImage = value; ApplyShape(); } }
+        private Image shapeImage;
+
+        protected override void OnSizeChanged(EventArgs e)
+        {
+            base.OnSizeChanged(e);
+            if (shapeImage != null) ApplyShape();
+        }
+
+        private void ApplyShape()
+        {
+            if (shapeImage == null) { Region = null; return; }
+            if (Width <= 0 || Height <= 0) return;
+            using (var bmp = new Bitmap(shapeImage, Width, Height))
+            {
+                var region = new Region(Rectangle.Empty);
+                for (int y = 0; y < bmp.Height; y++)
+                {
+                    int start = -1;
+                    for (int x = 0; x <= bmp.Width; x++)
+                    {
+                        bool dark = x < bmp.Width && bmp.GetPixel(x, y).GetBrightness() < 0.5f && bmp.GetPixel(x, y).A > 0;
+                        if (dark && start < 0) start = x;
+                        else if (!dark && start >= 0) { region.Union(new Rectangle(start, y, x - start, 1)); start = -1; }
+                    }
+                }
+                Region = region;
+            }
+        }
+
         public Color BackColorInternal
         {
             get { return BackColor; }

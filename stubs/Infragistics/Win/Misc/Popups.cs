@@ -253,6 +253,8 @@ namespace Infragistics.Win.Misc
         public DefaultableBoolean TreatTextAsLink { get; set; }
         public DefaultableBoolean UseOsThemes { get; set; }
 
+        public void Show(string caption, string text, Image image) { Show(new UltraDesktopAlertShowWindowInfo(image, caption, text)); }
+
         public void Show(UltraDesktopAlertShowWindowInfo info)
         {
             if (info == null) return;

@@ -55,6 +55,7 @@ namespace Infragistics.Win.UltraWinTabControl
         private Appearance appearance;
 
         public UltraTab() { }
+        public UltraTab(bool fromDesigner) { }
         public UltraTab(string key) : base(key) { }
         public UltraTab(string key, string text) : base(key) { this.text = text ?? string.Empty; }
 
