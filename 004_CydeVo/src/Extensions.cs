@@ -850,7 +850,7 @@ namespace CydeVo
             return return_blob;
         }
 
-        public static List<string> RemoveTilde(this string input, bool unique)
+        public static List<string> RemoveTilde(this string input, bool unique = false)
         {
             var return_list = new List<string>();
             if (input.Length > 0)

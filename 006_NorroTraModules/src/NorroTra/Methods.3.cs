@@ -267,7 +267,7 @@ namespace NorroTra
             }
         } //GetNameAndDescription
 
-        public static NumericResult GetNumeric(string title, string prompt, string current_value, bool show_quick = false, bool int_only = true)
+        public static NumericResult GetNumeric(string title, string prompt, string current_value = "", bool show_quick = false, bool int_only = true)
         {
             // "0" is cleared so the pad starts empty rather than making the user delete the zero.
             if (current_value == "0")
@@ -478,7 +478,7 @@ namespace NorroTra
             return result.Data;
         } //GetRefundWOReason
 
-        public static DateResult GetDate(string title, string prompt, DateTime? currentValue, DateTime? maxDate, Form parentForm = null)
+        public static DateResult GetDate(string title, string prompt, DateTime? currentValue = null, DateTime? maxDate = null, Form parentForm = null)
         {
             using (var frm = new ControlForm())
             {

@@ -691,7 +691,7 @@ namespace NorroTra
         /// spaces are kept as given, and a bare name is dropped when a longer entry already starts
         /// with it. For example "C1, C1 L" gives only "C1 L". Blank items are skipped.
         /// </summary>
-        public static List<ObvetroVert> ObvetroLocationsHandler(string locations, bool forPalp)
+        public static List<ObvetroVert> ObvetroLocationsHandler(string locations, bool forPalp = false)
         {
             var retVal = new List<ObvetroVert>();
             var list = locations.RemoveCommas();

@@ -1905,7 +1905,7 @@ namespace NorroTra
             col.Header.Caption = caption;
         }
 
-        public static void FormatCarrierTypeColumn(UltraGridColumn col, string caption)
+        public static void FormatCarrierTypeColumn(UltraGridColumn col, string caption = "")
         {
             UltraGridLayout l = col.Layout;
 
@@ -1926,7 +1926,7 @@ namespace NorroTra
             if (caption.Length > 0) col.Header.Caption = caption;
         }
 
-        public static void FormatCarrierGroupColumn(UltraGridColumn col, string caption, bool useCode)
+        public static void FormatCarrierGroupColumn(UltraGridColumn col, string caption, bool useCode = false)
         {
             UltraGridLayout l = col.Layout;
 
@@ -2547,7 +2547,7 @@ namespace NorroTra
             return null;
         }
 
-        public static int RowSelectorWidth(UltraGridBase g, int band)
+        public static int RowSelectorWidth(UltraGridBase g, int band = 0)
         {
             return g.DisplayLayout.Bands[band].RowSelectorWidthResolved;
         }

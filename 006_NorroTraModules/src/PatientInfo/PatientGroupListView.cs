@@ -265,7 +265,7 @@ namespace NorroTra.Modules.PatientInfo
             parentBand.SetColStyle("PatientGroupTypeID", ColumnStyle.DropDownList);
             parentBand.SetColMaxLength("Description", 50);
             parentBand.FormatFuncColumn("Description", Resources.plus, "Group", ButtonDisplayStyle.Always, ColumnStyle.EditButton, HAlign.Left);
-            parentBand.FormatFuncCol("delete", Resources.trash_alt, HAlign.Center, format: string.Empty, width: 23);
+            parentBand.FormatFuncCol("delete", Resources.trash_alt, HAlign.Center, colWidth: 23);
 
             // Child Band
             childBand.HideGridCols();
@@ -277,7 +277,7 @@ namespace NorroTra.Modules.PatientInfo
             // to 50 characters.
             childBand.SetColStyle("Role", ColumnStyle.DropDown);
             childBand.SetColMinWidth("Role", 120);
-            childBand.FormatFuncCol("delete", Resources.trash_alt, HAlign.Center, format: string.Empty, width: 23);
+            childBand.FormatFuncCol("delete", Resources.trash_alt, HAlign.Center, colWidth: 23);
 
             // Sizing
             ((UltraGrid)sender).SizeUltraGrid(false, true, false, true, false, false, true, false, false, false);

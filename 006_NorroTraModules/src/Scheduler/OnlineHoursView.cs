@@ -13,6 +13,7 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using System.Collections.Generic;
 using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
+using Roles = CydeVo.UserRole;
 
 namespace NorroTra.Modules.Scheduler
 {
