@@ -116,7 +116,7 @@ namespace ZendeTor
         /// </summary>
         void CopyVisitData(int SourceFacilityID, int PrevVisitID, int VisitID,
             bool SubluxPalpsObs, bool Rom, bool Ortho, bool Posture, bool Hsms,
-            bool Neuro, bool Exams, bool AddInfo, bool ObveTro, bool Modalities, bool Ex, bool Story);
+            bool Neuro, bool Exams, bool AddInfo, bool ObveTro, bool Modalities, bool Ex, bool Story = false);
         void CopyVisitRom(int VisitID, List<ExamRom> RomList, ExamRom rom);
         void CopyVisitText(int SourceFacilityID, int SourceVisitID, int DestVisitID, string Code);
         /// <summary>
@@ -429,7 +429,7 @@ namespace ZendeTor
         /// <summary>
         /// ExpDate is nullable, so stage changes may clear it.
         /// </summary>
-        void UpdateTpStageOfCare(int TpID, string StageOfCare, DateTime? ExpDate, bool NoReExam);
+        void UpdateTpStageOfCare(int TpID, string StageOfCare, DateTime? ExpDate = null, bool NoReExam = false);
         void UpdateTpStartDate(int TpID, DateTime StartDate);
         void UpdateTpText(int ID, int Ordinal, string Value);
         void UpdateTpValue(int ID, string Value);
@@ -539,7 +539,7 @@ namespace ZendeTor
         CydeVo.Model.Appointment GetAppt(int PatientID, DateTime ApptDate);
         List<Appt> GetApptListByDate(DateTime VisitDate);
         bool GetAutoFilterFeeSched();
-        List<string> GetBodyRegionList(int RegionTypeID, int RegionAreaID);
+        List<string> GetBodyRegionList(int RegionTypeID, int RegionAreaID = 0);
         List<CalendarEvent> GetCalendarEvents(string User, DateTime VisitDate);
         List<PatientCarePlan> GetCarePlanList(int PatientID, bool ActiveOnly = true);
         /// <summary>
@@ -1178,7 +1178,7 @@ namespace ZendeTor
             string Locations, string CPTCode, string Goals, bool DoNotBill);
         int InsertTpRx(int TpID, int Ordinal, int RxProtocolID, int RxID, string Description, int Sets, string Reps,
             string Weight, string Rest, string Frequency, string Notes);
-        int InsertTpText(string Category, int Ordinal, string Value, bool isDefault);
+        int InsertTpText(string Category, int Ordinal, string Value, bool isDefault = false);
         int InsertTpValue(int TpID, string Category, string Code, string Value);
 
         /// <summary>
@@ -1207,9 +1207,9 @@ namespace ZendeTor
             string Weight, string Rest, string MinSet, bool Laterality, string Side, int TimeInSeconds);
         
         int InsertXray(int PatientCaseID, string OrderDate, int ContactID, string XrayDate);
-        int InsertXraySeries(int XrayID, string Description, string CptCode, string MedicalNecessity);
+        int InsertXraySeries(int XrayID, string Description, string CptCode, string MedicalNecessity = "");
         int InsertXraySeriesSetup(string Description, string CptCode, string Views);
-        int InsertXraySeriesView(int XraySeriesID, string Description, bool Taken, string ImageUrl);
+        int InsertXraySeriesView(int XraySeriesID, string Description, bool Taken, string ImageUrl = "");
 
         bool IsJointExtremity(string JointName);
         bool IsMechanicalTraction(string Name, int ModalityID);

@@ -4,7 +4,7 @@ namespace ZendeTor {
 	/// <summary>
 	/// Contract for the therapy log screen.
 	/// </summary>
-	public interface ITherapyLogView {
+	public interface ITherapyLogView : IDisposable {
 		int SingleTherapyLogID { get; }
 		/// <summary>
 		/// TherapyLogID 0 and a null VisitDate are the defaults when no log or date is given;

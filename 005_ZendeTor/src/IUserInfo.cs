@@ -155,7 +155,7 @@ namespace ZendeTor
         void DisplayStatus(string message);
         void HasMessage(MessageType messageType, int ID);
         void HasPatientMessage(MessageType messageType, int PatientID, MessageSource messageSource = MessageSource.Unknown);
-        void HasPatientCaseMessage(MessageType messageType, int PatientCaseID, MessageSource messageSource);
+        void HasPatientCaseMessage(MessageType messageType, int PatientCaseID, MessageSource messageSource = MessageSource.Unknown);
         void ShowDesktopAlert(string message, string img);
         void ShowWaitCursor(string status);
         void ShowDefaultCursor();
@@ -163,7 +163,7 @@ namespace ZendeTor
         void DisplayForm(ControlForm frm);
         void InsertUserPatientAccess(int PatientID);
         void LoadCarrier(int ID, CarrierTab tab = CarrierTab.General);
-        void ReloadFinCatIns(int PatientID, int PatientFinCatID, MessageSource MessageSource);
+        void ReloadFinCatIns(int PatientID, int PatientFinCatID, MessageSource MessageSource = MessageSource.Unknown);
         /// <summary>
         /// These two overloads return a Task and must be awaited, while the other send methods are
         /// synchronous.

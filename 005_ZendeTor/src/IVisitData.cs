@@ -487,7 +487,7 @@ namespace ZendeTor
         /// <summary>
         /// start and viewIdx default to 0.
         /// </summary>
-        Saved FormatHtmlForSummary(string input, bool showPrompts, int start = 0, int viewIdx = 0);
+        Saved FormatHtmlForSummary(string input, bool showPrompts = false, int start = 0, int viewIdx = 0);
 
         #endregion
 

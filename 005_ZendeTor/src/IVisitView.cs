@@ -5,7 +5,7 @@ namespace ZendeTor
     /// <summary>
     /// Host view of a whole visit; the events ask the host to open forms, patients or other visits.
     /// </summary>
-    public interface IVisitView
+    public interface IVisitView : IDisposable
     {
         event EventHandler OnComplete;
         /// <summary>

@@ -297,6 +297,8 @@ namespace NorroTra.Modules.Common
 
         public static Color GetPinkColor() => Color.Pink;
 
+        public static Infragistics.Win.FormattedLinkLabel.ContextMenuItems GetContextMenuItemsAll() => Infragistics.Win.FormattedLinkLabel.ContextMenuItems.All;
+
         /// <summary>Width in pixels of text in the control's font.</summary>
         public static int GetTextSize(Control control, string text) =>
             TextRenderer.MeasureText(text ?? "", control.Font).Width;

@@ -31,7 +31,7 @@ namespace NorroTra.Modules.EhrExam
         }
 
         public event EventHandler<CellEventArgs> ObsSelected;
-        public event EventHandler<ObsEventArgs> OnNewObs;
+        public event EventHandler<ZendeTor.ObsEventArgs> OnNewObs;
         public event EventHandler OnComplete;
 
         public bool CanClose { get; set; } = true;
@@ -76,7 +76,7 @@ namespace NorroTra.Modules.EhrExam
                 Methods.DisplayMsg("Please enter the observation.");
                 return;
             }
-            OnNewObs?.Invoke(this, new ObsEventArgs(new Obs { Name = name, ModType = "", Display = true }));
+            OnNewObs?.Invoke(this, new ZendeTor.ObsEventArgs(new Obs { Name = name, ModType = "", Display = true }));
         }
 
         private void CancelButton_Click(object sender, EventArgs e)

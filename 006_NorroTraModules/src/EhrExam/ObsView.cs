@@ -10,6 +10,7 @@ using System.Windows.Forms;
 using Infragistics.Win.Misc;
 using ButtonDisplayStyle = Infragistics.Win.UltraWinGrid.ButtonDisplayStyle;
 using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
+using ObsEventArgs = ZendeTor.ObsEventArgs;
 
 namespace NorroTra.Modules.EhrExam
 {

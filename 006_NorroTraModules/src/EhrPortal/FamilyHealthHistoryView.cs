@@ -6,11 +6,12 @@ using ZendeTor;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Model = CydeVo.Model;
 using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace NorroTra.Modules.EhrPortal
 {
+    using Model = CydeVo.Model;
+
     public partial class FamilyHealthHistoryView : UserControl, ICtrlView, IFamilyHistoryView
     {
         private ButtonTool CloseButton;
@@ -67,7 +68,7 @@ namespace NorroTra.Modules.EhrPortal
         {
         }
 
-        public void LoadData(int patientId, int portalId)
+        public void LoadData(int patientId, int portalId = 0)
         {
             PatientID = patientId;
             PortalID = portalId;

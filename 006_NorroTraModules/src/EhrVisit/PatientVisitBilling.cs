@@ -16,7 +16,7 @@ namespace NorroTra.Modules.EhrVisit
         /// When the caller says the log is signed, that wins. Otherwise the therapy log's own
         /// Signed flag is used, and a missing log counts as unsigned.
         /// </summary>
-        public PatientVisitBilling(IVisitData vd, bool loadCharges, bool therapyLogSigned)
+        public PatientVisitBilling(IVisitData vd, bool loadCharges, bool therapyLogSigned = false)
         {
             // Init
             Vd = vd;

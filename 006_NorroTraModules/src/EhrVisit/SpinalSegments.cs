@@ -45,7 +45,7 @@ namespace  NorroTra.Modules.EhrVisit
 
         #region Main methods
 
-        public void LoadValues (string prompt, string values)
+        public void LoadValues (string prompt, string values = "")
         {
             // The prompt label stays hidden when the prompt is empty.
             if (prompt.Length > 0) { PromptLabel.Text = prompt; PromptLabel.Visible = true; }

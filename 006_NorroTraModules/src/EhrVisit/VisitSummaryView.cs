@@ -148,7 +148,7 @@ namespace NorroTra.Modules.EhrVisit
             Formatting.SetTooltip(toolTipMgr, QuickNoteButton, "View the <i><b>Quick Note</b></i>", "", true);
         }
 
-        public void Initialize(IVisitData vd, CydeVo.Model.Doctor doc, bool allowImport)
+        public void Initialize(IVisitData vd, CydeVo.Model.Doctor doc, bool allowImport = false)
         {
             Vd = vd;
             Doc = doc;
@@ -815,7 +815,7 @@ namespace NorroTra.Modules.EhrVisit
         /// Returns the first primary complaint, or null when there is none. The primary list is
         /// fetched twice.
         /// </summary>
-        private Complaint PrimaryComplaint => Vd.GetProblemList(primary: true).Count > 0 ? Vd.GetProblemList(primary: true)[0] : null;
+        private Complaint PrimaryComplaint => Vd.GetProblemList(false, true).Count > 0 ? Vd.GetProblemList(false, true)[0] : null;
 
         #endregion Proper-like Data
 

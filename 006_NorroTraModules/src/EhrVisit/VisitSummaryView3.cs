@@ -109,7 +109,7 @@ namespace NorroTra.Modules.EhrVisit
             this.Alerts = new List<string>();
         }
 
-        public void Initialize(IVisitData vd, Doctor doc, bool allowImport)
+        public void Initialize(IVisitData vd, Doctor doc, bool allowImport = false)
         {
             this.Vd = vd;
             this.Doc = doc;

@@ -854,7 +854,7 @@ namespace NorroTra.Modules.EhrVisit
 			{
 				// AppointID is filled here. The room picker works only when an appointment exists,
 				// so with no room the caption reads "Assign Room" only in that case.
-				RoomTool.SharedProps.Caption = Db.GetPatientVisitRoom(PatientID, VisitDate, out AppointID).Trim();
+				RoomTool.SharedProps.Caption = Db.GetPatientVisitRoom(PatientID, VisitDate, ref AppointID).Trim();
 				if (RoomTool.SharedProps.Caption.Length == 0)
 				{
 					RoomTool.SharedProps.Caption = AppointID > 0 ? "Assign Room" : "";
@@ -1071,9 +1071,9 @@ namespace NorroTra.Modules.EhrVisit
 		{
 			try
 			{
-				bool vitalsLogged;
-				string tooltip;
-				Db.CheckVitals(PatientID, VisitDate, out vitalsLogged, out tooltip);
+				bool vitalsLogged = false;
+				string tooltip = "";
+				Db.CheckVitals(PatientID, VisitDate, ref vitalsLogged, ref tooltip);
 				if (vitalsLogged)
 				{
 					VitalsButton.ShowGreenLight();
@@ -1211,8 +1211,8 @@ namespace NorroTra.Modules.EhrVisit
 
 		private string GenerateHtml()
 		{
-			bool OrthoCompleted;
-			var changes = SoapHelpers.GetNoteHtml(Vd, out OrthoCompleted, Vd.NoVisit && Vd.NonVisitType == "Treatment Plan");
+			bool OrthoCompleted = false;
+			var changes = SoapHelpers.GetNoteHtml(Vd, ref OrthoCompleted, Vd.NoVisit && Vd.NonVisitType == "Treatment Plan");
 
 			// When the ortho check reports completion, an empty string is returned and callers
 			// treat zero length as "do not show or save a report".

@@ -461,7 +461,7 @@ namespace NorroTra.Modules.EhrVisit
 		{
 			if (ShowRoom)
 			{
-				RoomTool.SharedProps.Caption = Db.GetPatientVisitRoom(PatientID, VisitDate, out AppointID).Trim();
+				RoomTool.SharedProps.Caption = Db.GetPatientVisitRoom(PatientID, VisitDate, ref AppointID).Trim();
 
 				if (RoomTool.SharedProps.Caption.Length == 0)
 				{

@@ -91,7 +91,7 @@ namespace NorroTra.Modules.Hsms
 		/// All Passed and Unable. Cancel stays hidden until Unlock. LoadData runs last so the
 		/// buttons and headers reflect obs_list, which is kept by reference and changed in place.
 		/// </summary>
-		public void Initialize(List<ExamHsms> obs_list, bool ShowReturn, bool Locked, string DateLabel)
+		public void Initialize(List<ExamHsms> obs_list, bool ShowReturn, bool Locked = false, string DateLabel = "Today")
 		{
 			this.UpdateMode = false;
 			this.ObsList = obs_list;

@@ -66,7 +66,7 @@ namespace NorroTra.Modules.Shi
     private const string ViewGraph = "View Graph";
     private const string NewDataPoint = "Add New Data Point";
 
-    public ShiPresenter(IEhrDataAccess db, int patientCaseId, DateTime visitDate, int treatProvId, IVisitData vd, ControlForm mainForm, bool finishedVisible = true)
+    public ShiPresenter(IEhrDataAccess db, int patientCaseId, DateTime visitDate, int treatProvId, IVisitData vd, ControlForm mainForm = null, bool finishedVisible = true)
     {
       Db = db;
       PatientCaseID = patientCaseId;

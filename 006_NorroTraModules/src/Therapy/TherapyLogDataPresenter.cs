@@ -1653,7 +1653,7 @@ namespace NorroTra.Modules.Therapy
         /// <param name="chg_list"></param>
         /// <param name="added"></param>
         /// <param name="removed"></param>
-        public void ResumeCheckVisitBilling(List<VisitCharge> chg_list, List<VisitCharge> added, List<VisitCharge> removed, List<VisitCharge> units, bool noTherapyProvided)
+        public void ResumeCheckVisitBilling(List<VisitCharge> chg_list, List<VisitCharge> added, List<VisitCharge> removed, List<VisitCharge> units, bool noTherapyProvided = false)
         {
             var msg = "";
             var remove_list = new List<string>();

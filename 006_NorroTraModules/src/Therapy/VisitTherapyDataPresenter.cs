@@ -1736,7 +1736,7 @@ namespace NorroTra.Modules.Therapy
 
             CheckRecord();
 
-            e.TimeOk = Data.TherapyLogTimeCheck(TherapyLog, ModalityList, ExerciseList, out TotalTime, out ActiveTime, out Performed, out Alert);
+            e.TimeOk = Data.TherapyLogTimeCheck(TherapyLog, ModalityList, ExerciseList, ref TotalTime, ref ActiveTime, ref Performed, ref Alert);
 
             e.TotalTime = TotalTime;
             e.ActiveTime = ActiveTime;

@@ -140,7 +140,7 @@ namespace NorroTra.Modules.TreatmentPlan
         /// then months, each ascending by number. A unit not starting with one of those three words
         /// is never shown. The intro is only added when at least one timeframe produced output.
         /// </summary>
-        public static List<DivFormat> GetTpGoalsHtml(List<PatientCaseGoal> goals, string intro, bool bulletFormat)
+        public static List<DivFormat> GetTpGoalsHtml(List<PatientCaseGoal> goals, string intro = "", bool bulletFormat = false)
         {
             List<DivFormat> result = new List<DivFormat>();
             List<string> arr = new List<string>();

@@ -16,6 +16,10 @@ namespace Infragistics.Win.FormattedLinkLabel
 {
     public enum TextSectionBreakMode { Default, None, Word, ParagraphBreak, OnlyParagraphBreak }
 
+    /// <summary>The editor's right-click commands (the screens ask for all of them).</summary>
+    [Flags]
+    public enum ContextMenuItems { None = 0, All = -1 }
+
     public class LinkClickedEventArgs : EventArgs
     {
         public LinkClickedEventArgs(string linkRef, string linkText) : this(linkRef, linkText, MouseButtons.Left) { }
@@ -207,14 +211,23 @@ namespace Infragistics.Win.FormattedLinkLabel
         public string StyleSetName { get; set; }
         public DefaultableBoolean UseFlatMode { get; set; }
         public bool UseAppStyling { get; set; } = true;
-        public ToolStripItemCollection ContextMenuItems
+        /// <summary>The editing commands offered on a right-click; None leaves no menu.</summary>
+        public ContextMenuItems ContextMenuItems
         {
-            get
+            get { return contextMenuItems; }
+            set
             {
-                if (ContextMenuStrip == null) ContextMenuStrip = new ContextMenuStrip();
-                return ContextMenuStrip.Items;
+                contextMenuItems = value;
+                if (value == ContextMenuItems.None) { ContextMenuStrip = null; return; }
+                var menu = new ContextMenuStrip();
+                menu.Items.Add("Cut", null, (s, e) => Cut());
+                menu.Items.Add("Copy", null, (s, e) => Copy());
+                menu.Items.Add("Paste", null, (s, e) => Paste());
+                menu.Items.Add("Select All", null, (s, e) => SelectAll());
+                ContextMenuStrip = menu;
             }
         }
+        private ContextMenuItems contextMenuItems;
 
         /// <summary>The markup; the editor shows its text with the links underlined.</summary>
         [Bindable(true)]
