@@ -521,7 +521,7 @@ namespace CalroRio
             if (caseDt.Rows.Count > 1)
             {
                 // Multiple cases.  Ask which one the Pcp is for.
-                using (var search = new SearchPresenter("Select Patient Case", caseDt, cols: new List<Cf> {new Cf("Description")}))
+                using (var search = new SearchPresenter("Select Patient Case", caseDt, visibleCols: new List<Cf> {new Cf("Description")}))
                 {
                     search.Start();
                     if (search.Cancelled) return;
@@ -572,7 +572,7 @@ namespace CalroRio
             if (caseDt.Rows.Count > 1)
             {
                 // Multiple cases.  Ask which one the Pcp is for.
-                using (var search = new SearchPresenter("Select Patient Case", caseDt, cols: new List<Cf> { new Cf("Description") }))
+                using (var search = new SearchPresenter("Select Patient Case", caseDt, visibleCols: new List<Cf> { new Cf("Description") }))
                 {
                     search.Start();
                     if (search.Cancelled) return null;

@@ -835,7 +835,8 @@ namespace CydeVo
     Reception = 12,
     Registrar = 13,
     SuperUser = 14,
-    Supervisor = 15
+    Supervisor = 15,
+    Reporting = 16
   }
 
   public enum VisitSummaryType

@@ -302,7 +302,7 @@ namespace ZendeTor
         /// </summary>
         Doctor GetDoc(ProvType type, int DoctorID = -2, string Code = "", bool IncludeStaff = false, bool IncludeAny = false, int FilterVcID = 0, bool FirstAvailable = false);
         List<Doctor> GetDoctorRendering();
-        List<Doctor> GetDoctorsForSched(bool NP);
+        List<Doctor> GetDoctorsForSched(bool NP = false);
         List<DocumentType> GetDocumentTypes();
         string GetDocumentType(int ID);
         List<Doctor> GetReferringDoctors(bool IncludeAny = false, bool IncludeBlank = false);
@@ -413,7 +413,7 @@ namespace ZendeTor
         /// type, or a single source and a single type.
         /// </summary>
         List<PmtMethod> GetPmtMethodList(List<PmtSource> source_list, List<PmtType> type_list, bool ActiveOnly = true, bool IncludeNone = false);
-        List<PmtMethod> GetPmtMethodList(PmtSource source, PmtType type, bool ActiveOnly, bool IncludeNone);
+        List<PmtMethod> GetPmtMethodList(PmtSource source, PmtType type, bool ActiveOnly, bool IncludeNone = false);
         List<PmtMethod> GetPmtMethodList(List<PmtSource> source_list, PmtType type, bool ActiveOnly = true, bool IncludeNone = false);
         List<PmtMethod> GetPmtMethodListForPos();
         int GetPatCcMethodId();

@@ -276,9 +276,9 @@ namespace ZendeTor
         //payment popup menu functions methods
         void LoadPmtFunc(IPopupMenu menu, Control ParentCtrl, Font font, string SourceKey, int PaymentID);
         //called from each view/form that has payment functionality
-        bool PmtFuncHandler(string key, IPopupMenu menu, UserControl ctrl, string Title);
+        bool PmtFuncHandler(string key, IPopupMenu menu, UserControl ctrl, string Title = "");
         //called from each view/form that has payment functionality
-        bool PmtFuncHandler(CydeVo.FledgerPmt key, IPopupMenu menu, UserControl ctrl, string Title);
+        bool PmtFuncHandler(CydeVo.FledgerPmt key, IPopupMenu menu, UserControl ctrl, string Title = "");
 
         void LoadInvFunc(IPopupMenu menu, Control ParentCtrl, Font font, UltraGrid InvoiceGrid, int InvoiceID, int PatientID, int PatientCaseID, DateTime ChargeDate);
         //charge popup menu functions methods

@@ -993,7 +993,7 @@ namespace NorroTra.Modules.EhrData
                 // The search starts the day after RefDate, so an appointment on RefDate itself is
                 // never returned. Entries flagged Noappt are skipped and the earliest match wins.
                 // For example, a RefDate of 3/10 searches from 3/11 onward.
-                foreach (Appointment appt in ab.GetPatientAppointments(PatientID, RefDate.AddDays(1).ToShortDateString(), "").Where(x => !x.Noappt).OrderBy(o => o.ApptDate))
+                foreach (CydeVo.Model.Appointment appt in ab.GetPatientAppointments(PatientID, RefDate.AddDays(1).ToShortDateString(), "").Where(x => !x.Noappt).OrderBy(o => o.ApptDate))
                 {
                     if (codes.Count > 0)
                     {

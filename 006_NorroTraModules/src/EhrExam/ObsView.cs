@@ -10,10 +10,11 @@ using System.Windows.Forms;
 using Infragistics.Win.Misc;
 using ButtonDisplayStyle = Infragistics.Win.UltraWinGrid.ButtonDisplayStyle;
 using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
-using ObsEventArgs = ZendeTor.ObsEventArgs;
 
 namespace NorroTra.Modules.EhrExam
 {
+    using ObsEventArgs = ZendeTor.ObsEventArgs;
+
     public partial class ObsView : UserControl
     {
         public ObsView(int regionId, bool leftRight)

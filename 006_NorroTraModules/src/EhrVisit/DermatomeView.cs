@@ -35,7 +35,7 @@ namespace NorroTra.Modules.EhrVisit
 
     private Image GetImage(string name)
     {
-      return Common.Constants.GetImage(Url, name, false);
+      return NorroTra.Constants.GetImage(Url, name, false);
     }
 
     /// <summary>

@@ -17,7 +17,7 @@ namespace NorroTra.Modules.EhrVisit
     /// care, techniques, therapies and goals. A line's button opens its editor on the right; every
     /// change is written through the visit data and raised with the reloaded plan.
     /// </summary>
-    public class TpSummaryView : UserControl
+    public class TpSummaryView : UserControl, ICtrlView
     {
         private System.ComponentModel.IContainer components;
         private UltraPanel ToolPanel;
@@ -60,6 +60,8 @@ namespace NorroTra.Modules.EhrVisit
         #endregion
 
         #region Properties
+
+        public bool CanClose { get; set; } = true;
 
         private IVisitData Vd { get; set; }
         private bool CanShowPcp { get; set; }

@@ -95,11 +95,11 @@ namespace NorroTra.Modules.EhrVisit
                 int ordinal = 0;
                 // The new ordinal follows the last unresolved complaint in list order; with none
                 // it is 1.
-                foreach (Complaint p in this.Vd.GetProblemList(false, true))
+                foreach (Complaint c in this.Vd.GetProblemList(false, true))
                 {
-                    if (!p.Resolved)
+                    if (!c.Resolved)
                     {
-                        ordinal = p.Ordinal + 1;
+                        ordinal = c.Ordinal + 1;
                     }
                 }
                 if (ordinal == 0) ordinal = 1;

@@ -781,7 +781,7 @@ namespace NorroTra.Modules.EhrVisit
             this.Renvatec.Name = "Renvatec";
             this.Renvatec.Size = new System.Drawing.Size(159, 210);
             this.Renvatec.TabIndex = 334;
-            this.Renvatec.ValueChanged += new System.EventHandler<NorroTra.Modules.Common.RenvatecEventArgs>(this.Renvatec_ValueChanged);
+            this.Renvatec.ValueChanged += new System.EventHandler<NorroTra.RenvatecEventArgs>(this.Renvatec_ValueChanged);
             // 
             // SetupButton
             // 

@@ -282,7 +282,7 @@ namespace NorroTra.Modules.EhrXray
 
             MyReportView = new VisitHtmlViewer() { Dock = DockStyle.Fill };
             OnShowReport?.Invoke(this, EventArgs.Empty);
-            DateTime dateOfBirth = Db.GetPatientDOB(x.PatientCaseID);
+            DateTime? dateOfBirth = Db.GetPatientDOB(x.PatientCaseID);
             // The signature is looked up for this doctor, case and report date.
             Signature sig = Db.GetSignature(DoctorID, PatientCaseID, reportDate.Value);
 

@@ -1,4 +1,5 @@
 using Infragistics.Win.UltraWinTabControl;
+using Infragistics.Win.UltraWinTabs;
 using CydeVo.Model;
 using ZendeTor;
 using System;
