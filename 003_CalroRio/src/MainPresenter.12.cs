@@ -68,9 +68,9 @@ namespace CalroRio
                             // New guests are stored inactive and with status 6. The Active flag
                             // must be written before the status, in the same order as the other
                             // overload.
-                            pBp.UpdatePatientField(MyLoc.ID, g.ID, "Active", false, null);
+                            pBp.UpdatePatientField(MyLoc.ID, g.ID, "Active", false);
                             //#82616 - Guests Setup with Pending Status
-                            pBp.UpdatePatientField(MyLoc.ID, g.ID, "PatientStatusID", 6, null);
+                            pBp.UpdatePatientField(MyLoc.ID, g.ID, "PatientStatusID", 6);
                         }
                     }
                     else
@@ -149,9 +149,9 @@ namespace CalroRio
                         g.ID = suc.ID;
                         using (PatientBp pBp = new PatientBp(TheUser.ConnectionString))
                         {
-                            pBp.UpdatePatientField(MyLoc.ID, g.ID, "Active", false, null);
+                            pBp.UpdatePatientField(MyLoc.ID, g.ID, "Active", false);
                             //#82616 - Guests Setup with Pending Status
-                            pBp.UpdatePatientField(MyLoc.ID, g.ID, "PatientStatusID", 6, null);
+                            pBp.UpdatePatientField(MyLoc.ID, g.ID, "PatientStatusID", 6);
                         }
                     }
                     else

@@ -749,10 +749,10 @@ namespace CydeVo
 
         /// <summary>
         /// Splits on commas, then on the exact text " and " with spaces around it, so "a,b and c"
-        /// gives three items. Unique comparison is case-sensitive, unlike RemoveTilde. A null input
-        /// throws on Length.
+        /// gives three items; raw splits on commas only. Unique comparison is case-sensitive, unlike
+        /// RemoveTilde. A null input throws on Length.
         /// </summary>
-        public static List<string> RemoveCommas(this string input, bool unique = false)
+        public static List<string> RemoveCommas(this string input, bool unique = false, bool raw = false)
         {
             var return_list = new List<string>();
             if (input.Length > 0)
@@ -762,7 +762,7 @@ namespace CydeVo
                 {
                     if (ele.Trim().Length > 0)
                     {
-                        var sub_split = ele.Split(new string[] { " and " }, StringSplitOptions.None);
+                        var sub_split = raw ? new[] { ele } : ele.Split(new string[] { " and " }, StringSplitOptions.None);
                         foreach (var ele2 in sub_split)
                         {
                             if (ele2.Trim().Length > 0)
@@ -850,8 +850,10 @@ namespace CydeVo
             return return_blob;
         }
 
-        public static List<string> RemoveTilde(this string input, bool unique = false)
+        /// <summary>Raw gives the pieces as they stand, untrimmed and blanks kept.</summary>
+        public static List<string> RemoveTilde(this string input, bool unique = false, bool raw = false)
         {
+            if (raw) return input.Split('~').ToList();
             var return_list = new List<string>();
             if (input.Length > 0)
             {

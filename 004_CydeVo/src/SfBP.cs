@@ -293,7 +293,7 @@ namespace CydeVo
             return Task.Run(() => { return svc.GetFiles(CategoryID, CategoryLabelID); }).Result;
         }
 
-        public List<SfFile> SearchFiles(int UserID, bool IsPrimary, int CategoryID, int EntityID, int EntityTreeID, string TypeID, bool Archived, bool Deleted, string SearchText)
+        public List<SfFile> SearchFiles(int UserID, bool IsPrimary, int CategoryID, int EntityID, int EntityTreeID, string TypeID, bool Archived, bool Deleted = false, string SearchText = "")
         {
             return Task.Run(() => { return svc.SearchFiles(UserID, IsPrimary, CategoryID, EntityID, EntityTreeID, TypeID, Archived, Deleted, SearchText); }).Result;
         }

@@ -563,7 +563,7 @@ namespace ZendeTor
         PatientCommPref GetCommPref(int PatientID);
 
         Contact GetContact(int ID);
-        List<Contact> GetContactList(int ContactTypeID);
+        List<Contact> GetContactList(int ContactTypeID = 0);
 
         int GetContactTypeID(string Code);
         List<IdAndDesc> GetContactTypeList();
@@ -1002,7 +1002,7 @@ namespace ZendeTor
         List<ExamHsms> GetVisitHsmsList(int VisitID);
 
         int GetVisitID(int PatientCaseID, DateTime VisitDate);
-        List<VisitAll> GetVisitList(int PatientCaseID, int Complete);
+        List<VisitAll> GetVisitList(int PatientCaseID, int Complete = -1);
         List<VisitAll> GetVisitList(int PatientCaseID, int Complete, DateTime DateTo);
 
         VisitModality GetVisitModality(int ID);
@@ -1163,7 +1163,7 @@ namespace ZendeTor
         int InsertRos(int PatientCaseID, DateTime VisitDate);
         int InsertRosValue(int RosID, string SystemName, string Question, bool Yes, string Detail);
         int InsertShin(int PatientCaseID, DateTime VisitDate, int TreatProvID);
-        int InsertTherapyLog(int PatientCaseID, DateTime VisitDate, int AppointID);
+        int InsertTherapyLog(int PatientCaseID, DateTime VisitDate, int AppointID = 0);
         /// <summary>
         /// The nullable times let a log be inserted without start or end.
         /// </summary>

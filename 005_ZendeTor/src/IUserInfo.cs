@@ -230,7 +230,7 @@ namespace ZendeTor
         /// replaceIfExists controls whether an upload overwrites a file already stored under the
         /// same name.
         /// </summary>
-        Success UploadFileVaultFile(Stream blob, string blobFileName, bool replaceIfExists);
+        Success UploadFileVaultFile(Stream blob, string blobFileName, bool replaceIfExists = false);
         Success DownloadFileVaultFile(string storedFileName, string filePath);
         Success UploadExerciseImage(string documentContainer, Stream blob, string blobFileName);
         Success UploadEmailExport(Stream blob, string blobFileName);

@@ -38,7 +38,7 @@ namespace ZendeTor
         /// <summary>
         /// allowImport controls whether the summary offers importing data.
         /// </summary>
-        void Initialize(IVisitData visitData, Doctor doc, bool allowImport);
+        void Initialize(IVisitData visitData, Doctor doc, bool allowImport = false);
         void LoadAll();
         void LoadAssessment();
         void LoadObvetro();

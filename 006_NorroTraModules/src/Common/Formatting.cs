@@ -27,8 +27,9 @@ namespace NorroTra.Modules.Common
         public static string GetBr(int count) => Repeat(Br, count);
         /// <summary>Line break of the formatted text editors.</summary>
         public static string GetFtBr(int count) => Repeat("<br/>", count);
-        public static string GetRet(int count) => Repeat(Lf, count);
-        public static string Nbsp(int count = 1) => Repeat("&nbsp;", count);
+        public static string GetRet(this int count) => Repeat(Lf, count);
+        public static string Nbsp() => Nbsp(1);
+        public static string Nbsp(this int count) => Repeat("&nbsp;", count);
         public static string Edsp(int count = 1) => Repeat("&ensp;", count);
 
         /// <summary>Line feeds become HTML breaks.</summary>
@@ -45,7 +46,7 @@ namespace NorroTra.Modules.Common
         #endregion
 
         #region Inline HTML
-        public static string Span(string text, string cssClass) => $"<span class=\"{cssClass}\">{text}</span>";
+        public static string Span(this string text, string cssClass) => $"<span class=\"{cssClass}\">{text}</span>";
         public static string AfontCss(string text, string cssClass) => $"<font class=\"{cssClass}\">{text}</font>";
         public static string Div(string innerHtml, string cssClass, string id) =>
             $"<div{(id.Length > 0 ? $" id=\"{id}\"" : "")}{(cssClass.Length > 0 ? $" class=\"{cssClass}\"" : "")}>{innerHtml}</div>";
@@ -57,14 +58,14 @@ namespace NorroTra.Modules.Common
         public static string SoapBold(string text, bool italicize = false) =>
             italicize ? $"<b><i>{text}</i></b>" : $"<b>{text}</b>";
         public static string Italics(string text) => $"<i>{text}</i>";
-        public static string Undl(string text) => $"<u>{text}</u>";
+        public static string Undl(this string text) => $"<u>{text}</u>";
         public static string BoldUndl(string text) => Bold(Undl(text));
 
         public static string WrapUl(string items) => $"<ul>{items}</ul>";
         public static string WrapLi(string item) => $"<li>{item}</li>";
 
         /// <summary>A link whose reference is the text itself.</summary>
-        public static string LinkText(string text) => LinkText(text, text);
+        public static string LinkText(this string text) => LinkText(text, text);
         public static string LinkText(string linkRef, string text) => $"<a href=\"{linkRef}\">{text}</a>";
         public static string ImgLink(string linkRef, string imageName, string toolTip) =>
             $"<a href=\"{linkRef}\" title=\"{toolTip}\"><img src=\"{imageName}\" alt=\"{toolTip}\" /></a>";
@@ -89,14 +90,14 @@ namespace NorroTra.Modules.Common
         public static string Table(string rows, string cssClass, int width, bool border, int cellPadding, int cellSpacing) =>
             "<table" + (cssClass.Length > 0 ? $" class=\"{cssClass}\"" : "") + (width > 0 ? $" width=\"{width}\"" : "") +
             $" border=\"{(border ? 1 : 0)}\" cellpadding=\"{cellPadding}\" cellspacing=\"{cellSpacing}\">{rows}</table>";
-        public static string Tr(string cells) => $"<tr>{cells}</tr>";
+        public static string Tr(this string cells) => $"<tr>{cells}</tr>";
         public static string Th(string text, int colSpan = 1, bool alignLeft = false) =>
             $"<th{(colSpan > 1 ? $" colspan=\"{colSpan}\"" : "")} align=\"{(alignLeft ? "left" : "center")}\">{text}</th>";
         /// <summary>A cell; text that may not wrap stays on one line.</summary>
         public static string Td(string text, string align = "left", bool wrap = true, string width = "") =>
             $"<td align=\"{align}\" valign=\"top\"{(width.Length > 0 ? $" width=\"{width}\"" : "")}{(wrap ? "" : " nowrap")}>{text}</td>";
         /// <summary>A cell that spans two columns.</summary>
-        public static string Td2(string text, string align) => $"<td colspan=\"2\" align=\"{align}\" valign=\"top\">{text}</td>";
+        public static string Td2(this string text, string align) => $"<td colspan=\"2\" align=\"{align}\" valign=\"top\">{text}</td>";
         #endregion
 
         #region Tables as nodes
@@ -192,7 +193,7 @@ namespace NorroTra.Modules.Common
             new List<string> { mod1, mod2, mod3, mod4 }.AddCommas(true);
 
         /// <summary>Items joined by commas, blanks left out.</summary>
-        public static string AddCommas(IList list)
+        public static string AddCommas(this IList list)
         {
             string text = "";
             foreach (var item in list) {
@@ -224,7 +225,7 @@ namespace NorroTra.Modules.Common
         /// A modality's locations ("C5,T1|left side": a comma list, then free text after a pipe)
         /// as one line of text.
         /// </summary>
-        public static string ModalityLoc(string value)
+        public static string ModalityLoc(this string value)
         {
             var pieces = (value ?? "").Split('|');
             var list = RemoveCommas(pieces[0]);
@@ -300,11 +301,11 @@ namespace NorroTra.Modules.Common
         public static Infragistics.Win.FormattedLinkLabel.ContextMenuItems GetContextMenuItemsAll() => Infragistics.Win.FormattedLinkLabel.ContextMenuItems.All;
 
         /// <summary>Width in pixels of text in the control's font.</summary>
-        public static int GetTextSize(Control control, string text) =>
+        public static int GetTextSize(this Control control, string text) =>
             TextRenderer.MeasureText(text ?? "", control.Font).Width;
 
         /// <summary>Sets the control's tooltip; no text turns it off.</summary>
-        public static void SetTooltip(UltraToolTipManager manager, Control control, string text = "", string title = "", bool formatted = false)
+        public static void SetTooltip(this UltraToolTipManager manager, Control control, string text = "", string title = "", bool formatted = false)
         {
             if (manager == null || control == null)
                 return;

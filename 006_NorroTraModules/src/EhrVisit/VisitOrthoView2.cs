@@ -707,7 +707,7 @@ namespace NorroTra.Modules.EhrVisit
             notes_presenter.Disposed += Notes_Disposed;
             notes_presenter.OnSave += Notes_Saved;
 
-            notes_presenter.LoadData(notes: dRow.GNotes(), personName: "Orthopedic Tests");
+            notes_presenter.LoadData("Orthopedic Tests", dRow.GNotes(), true, Vd);
 
             using (ControlForm form = new ControlForm())
             {

@@ -178,7 +178,7 @@ namespace NorroTra.Modules.Html
             return html;
         }
 
-        public static string ReportHeader(string html, string title, CydeVo.Model.Patient pat, DateTime reportDate, int doctorId)
+        public static string ReportHeader(this string html, string title, CydeVo.Model.Patient pat, DateTime reportDate, int doctorId)
         {
             if(pat != null) {
                 if(pat.DOB != null)
@@ -225,7 +225,7 @@ namespace NorroTra.Modules.Html
             return html;
         }
 
-        public static string FormatHtml(string html, bool includeSignature = true, bool includeSignatureDate = false)
+        public static string FormatHtml(this string html, bool includeSignature = true, bool includeSignatureDate = false)
         {
             var logo = Constants.TheUser.Location.GetLogoPath();
             html = html.Replace("$LOGOPATH$", logo.Item1);
@@ -347,7 +347,7 @@ namespace NorroTra.Modules.Html
                 (includeDate ? Formatting.Nbsp(3) + Formatting.Span("Date: " + (date != null ? ((DateTime)date).NiceDate() : DateLine), css_text) : "") +
                 Formatting.Stamp(Signature_End);
         }
-        public static string ApplySignature(string html, string signature, bool includeDate = false, DateTime? date = null)
+        public static string ApplySignature(this string html, string signature, bool includeDate = false, DateTime? date = null)
         {
             if(html.Contains("$SIGNATURE$")) {
                 html = html.Replace("$SIGNATURE$", FullSignatureLine(signature, includeDate, date));
@@ -412,7 +412,7 @@ namespace NorroTra.Modules.Html
             return html.Replace("$SIGNATURE$", "");
         }
 
-        public static string ReplaceHtml(string html, string new_html, string StartStamp, string EndStamp)
+        public static string ReplaceHtml(this string html, string new_html, string StartStamp, string EndStamp)
         {
             try {
                 int start = FindStampStart(html, StartStamp);
@@ -513,14 +513,14 @@ namespace NorroTra.Modules.Html
         public static string GetDivFormat(string cssClass, string innerHtml, string link = "") =>
             $"<div padding-bottom=\"5\">{Formatting.AfontCss(innerHtml, cssClass)}{link}</div>";
 
-        public static string ListToDivs(DivFormat input)
+        public static string ListToDivs(this DivFormat input)
         {
             List<DivFormat> list = new List<DivFormat>();
             if(input != null)
                 list.Add(input);
             return ListToDivs(list);
         }
-        public static string ListToDivs(List<DivFormat> input)
+        public static string ListToDivs(this List<DivFormat> input)
         {
             string text = "";
             string prevClass = "";
@@ -649,7 +649,7 @@ namespace NorroTra.Modules.Html
             }
             return input;
         }
-        public static string StripHtml(string input)
+        public static string StripHtml(this string input)
         {
             var doc = HtmlDocument.FromHtml(input);
             var nodes = doc.Find("p");
@@ -668,7 +668,7 @@ namespace NorroTra.Modules.Html
             input = input.Replace("&nbsp;", " ");
             return input;
         }
-        public static string GetIdFromLink(string input)
+        public static string GetIdFromLink(this string input)
         {
             try {
                 int start = input.IndexOf("id=");
@@ -680,7 +680,7 @@ namespace NorroTra.Modules.Html
             }
             return "";
         }
-        public static string GetIdFromLink(HtmlElementNode n)
+        public static string GetIdFromLink(this HtmlElementNode n)
         {
             if(!n.Attributes.Contains("id"))
                 return "";
@@ -790,7 +790,7 @@ namespace NorroTra.Modules.Html
             return text;
         }
 
-        public static string GetBulletList(List<string> values)
+        public static string GetBulletList(this List<string> values)
         {
             string text = "";
             Ul(ref text);

@@ -487,7 +487,7 @@ namespace NorroTra
             }
             return true;
         }
-        public static bool EmailIsValid(string email)
+        public static bool EmailIsValid(this string email)
         {
             // Null, empty or whitespace-only input is rejected before any pattern is tried.
             if (email == null) { return false; }
@@ -503,7 +503,7 @@ namespace NorroTra
 #pragma warning restore CS0618 // Type or member is obsolete
         }
 
-        public static bool PhoneIsValid(string input)
+        public static bool PhoneIsValid(this string input)
         {
             if (input == null) { return false; }
             // Valid only when StripStr leaves exactly 10 characters. Nothing else about the text

@@ -174,7 +174,7 @@ namespace NorroTra
         {
             using (var frm = new ControlForm())
             {
-                using (var view = new GetTextView(false))
+                using (var view = new ValuePrompt(false))
                 {
                     InitializeForm(frm, view, title);
                     view.Initialize(prompt, max_length);
@@ -190,7 +190,7 @@ namespace NorroTra
         {
             using (var frm = new ControlForm())
             {
-                using (var view = new GetTextView(false))
+                using (var view = new ValuePrompt(false))
                 {
                     InitializeForm(frm, view, title);
                     view.Initialize(prompt, max_length);
@@ -267,7 +267,7 @@ namespace NorroTra
             }
         } //GetNameAndDescription
 
-        public static NumericResult GetNumeric(string title, string prompt, string current_value = "", bool show_quick = false, bool int_only = true)
+        public static NumericResult GetNumeric(this string title, string prompt, string current_value = "", bool show_quick = false, bool int_only = true)
         {
             // "0" is cleared so the pad starts empty rather than making the user delete the zero.
             if (current_value == "0")
@@ -314,8 +314,10 @@ namespace NorroTra
 
         private static string DisplayName { get { return Constants.DisplayName; } }
 
-        public static bool GetYesNo(this string msg, string title = "", bool exclaim = false)
+        /// <summary>new_ctrl asks through the program's own Yes/No view instead of a message box.</summary>
+        public static bool GetYesNo(this string msg, string title = "", bool exclaim = false, bool new_ctrl = false)
         {
+            if (new_ctrl) return GetYesNo(msg, title, "Yes", "No") == 1;
             return MessageBox.Show(msg, title == "" ? DisplayName : title, MessageBoxButtons.YesNo,
                 exclaim ? MessageBoxIcon.Exclamation : MessageBoxIcon.Question) == DialogResult.Yes;
         } //GetYesNo
@@ -478,7 +480,7 @@ namespace NorroTra
             return result.Data;
         } //GetRefundWOReason
 
-        public static DateResult GetDate(string title, string prompt, DateTime? currentValue = null, DateTime? maxDate = null, Form parentForm = null)
+        public static DateResult GetDate(this string title, string prompt, DateTime? currentValue = null, DateTime? maxDate = null, Form parentForm = null)
         {
             using (var frm = new ControlForm())
             {
@@ -542,7 +544,7 @@ namespace NorroTra
 
             using (ControlForm frm = new ControlForm())
             {
-                using (CalcView view = new CalcView())
+                using (NumPadView view = new NumPadView())
                 {
                     InitializeForm(frm, view, title);
                     view.Initialize(prompt, current_value);

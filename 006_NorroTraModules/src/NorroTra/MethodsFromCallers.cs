@@ -347,7 +347,7 @@ namespace NorroTra
         /// Asks once for a memo and adds it to every charge in the list. True when the memo was
         /// written to at least one charge.
         /// </summary>
-        public static bool ChargeMemoDialog(List<int> chargeIds)
+        public static bool ChargeMemoDialog(this List<int> chargeIds)
         {
             if (chargeIds == null || chargeIds.Count == 0)
                 return false;
@@ -374,20 +374,48 @@ namespace NorroTra
 
         public static void ClaimMemo(int claimId)
         {
+            ClaimMemoDialog(claimId);
+        }
+
+        /// <summary>Asks for a memo and adds it to the claim. True when the memo was written.</summary>
+        public static bool ClaimMemoDialog(this int claimId)
+        {
             var memo = GetTextSaved("Claim Memo", "Please enter the memo for this claim");
             if (!memo.Value || memo.Data.Trim().Length == 0)
-                return;
+                return false;
 
             try
             {
                 using (var bp = new ClaimBp(TheUser.ConnectionString))
-                    bp.InsertClaimMemo(TheUser.UserLogin, claimId, memo.Data.Trim());
+                    return bp.InsertClaimMemo(TheUser.UserLogin, claimId, memo.Data.Trim());
             }
             catch (Exception ex)
             {
                 DisplayEx("ClaimMemo", ex.Message);
             }
+            return false;
         }
+
+        /// <summary>A report view, which is a control, in a form of its own.</summary>
+        public static ControlForm InitializeForm(IReportView view, string title, bool docked = true, bool apply_font = true) =>
+            InitializeForm((Control)view, title, docked, apply_font);
+
+        /// <summary>The XML a DataSet wrote read back into a DataSet (its schema read or inferred).</summary>
+        public static DataSet GetDSfromXML(this string xml)
+        {
+            var ds = new DataSet();
+            using (var reader = new StringReader(xml ?? ""))
+                ds.ReadXml(reader, XmlReadMode.Auto);
+            return ds;
+        }
+
+        /// <summary>A myotome, dermatome or reflex level of the cervical spine ("C5", "C6 Biceps").</summary>
+        public static bool UpperCervical(this string name) =>
+            (name ?? "").Trim().Length > 1 && char.ToUpper(name.Trim()[0]) == 'C' && char.IsDigit(name.Trim()[1]);
+
+        /// <summary>A blank value becomes a line of underscores of the given length, to be filled in.</summary>
+        public static string CheckBlank(this string value, int length) =>
+            string.IsNullOrWhiteSpace(value) ? new string('_', Math.Max(length, 1)) : value;
 
         /// <summary>
         /// Puts "COPAY date" in front of the note, the way the payment register's copay button does.

@@ -333,7 +333,7 @@ namespace NorroTra
 		/// Band 0's filters are cleared first, so a blank or whitespace-only text leaves the grid
 		/// unfiltered. OR across columns keeps a row if any column checked matches.
 		/// </summary>
-		public static void FilterGrid(this UltraGrid grid, string filterText, FilterComparisionOperator filterComp = FilterComparisionOperator.Contains, bool includeHidden = false)
+		public static void FilterGrid(this UltraGrid grid, string filterText = "", FilterComparisionOperator filterComp = FilterComparisionOperator.Contains, bool includeHidden = false)
 		{
 			ClearGridFilters(grid);
 			if (filterText.Trim().Length == 0) return;
@@ -1053,7 +1053,7 @@ namespace NorroTra
             }
         }
 
-        public static void FormatButtonColumn(UltraGridBand b, string key, string caption = "", ButtonDisplayStyle buttonDisplay = ButtonDisplayStyle.OnCellActivate)
+        public static void FormatButtonColumn(this UltraGridBand b, string key, string caption = "", ButtonDisplayStyle buttonDisplay = ButtonDisplayStyle.OnCellActivate)
         {
             FormatButtonColumn(b.Columns[key], caption, buttonDisplay);
         }
@@ -1420,7 +1420,7 @@ namespace NorroTra
             if (caption.Length > 0) col.Header.Caption = caption;
         }
 
-        public static void FormatItemTypeColumn(UltraGridColumn col, List<IdAndDescription> data, string caption, bool IsDropDown = false)
+        public static void FormatItemTypeColumn(UltraGridColumn col, List<IdAndDescription> data, string caption = "", bool IsDropDown = false)
         {
             UltraGridLayout l = col.Layout;
 
@@ -1746,7 +1746,7 @@ namespace NorroTra
             if (caption.Length > 0) col.Header.Caption = caption;
         }
 
-        public static void FormatCaseTypeColumn(this UltraGridColumn col, string caption, bool IsDropDown = false)
+        public static void FormatCaseTypeColumn(this UltraGridColumn col, string caption = "", bool IsDropDown = false)
         {
             UltraGridLayout l = col.Layout;
 
@@ -1844,7 +1844,7 @@ namespace NorroTra
             if (caption.Length > 0) col.Header.Caption = caption;
         }
 
-        public static void FormatFinCatColumn(this UltraGridColumn col, List<FinCat> fincats, string caption, bool IsDropDown = false)
+        public static void FormatFinCatColumn(this UltraGridColumn col, List<FinCat> fincats, string caption = "", bool IsDropDown = false)
         {
             UltraGridLayout l = col.Layout;
             if (!l.ValueLists.Exists("fincat"))

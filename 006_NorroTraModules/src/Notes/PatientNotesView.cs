@@ -577,7 +577,7 @@ namespace NorroTra.Modules.Notes
                 report.CreateDocument();
 
                 var reportViewer = TheUser.GetReportView();
-                var rvForm = Methods.InitializeForm(reportViewer, "Patient Notes Report", true, true);
+                var rvForm = Methods.InitializeForm((Control)reportViewer, "Patient Notes Report", true, true);
                 reportViewer.Initialize(report, PatientID, "Patient Notes Report", "Your report is attached", "", true);
 
                 TheUser.MainPresenter.SlickLoadForm(rvForm);

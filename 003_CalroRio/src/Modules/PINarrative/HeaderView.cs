@@ -291,7 +291,7 @@ namespace CalroRio.Modules.PINarrative
             this.ShowWaitCursor();
             // The contact list is turned into a table for the search grid, and each Cf pair maps a
             // column to its header.
-            using (SearchPresenter srp = new SearchPresenter("Select Contact", Db.GetContactList().ObjListToDt(), "",
+            using (SearchPresenter srp = new SearchPresenter("Select Contact", Db.GetContactList().ObjListToDt(), "", null,
                 new List<Cf>() {
                     new Cf("ContactType", "Type"),
                     new Cf("MailToName", "Name"),
