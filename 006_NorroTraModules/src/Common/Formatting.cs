@@ -27,9 +27,8 @@ namespace NorroTra.Modules.Common
         public static string GetBr(int count) => Repeat(Br, count);
         /// <summary>Line break of the formatted text editors.</summary>
         public static string GetFtBr(int count) => Repeat("<br/>", count);
-        public static string GetRet(this int count) => Repeat(Lf, count);
-        public static string Nbsp() => Nbsp(1);
-        public static string Nbsp(this int count) => Repeat("&nbsp;", count);
+        public static string GetRet(int count) => Repeat(Lf, count);
+        public static string Nbsp(int count = 1) => Repeat("&nbsp;", count);
         public static string Edsp(int count = 1) => Repeat("&ensp;", count);
 
         /// <summary>Line feeds become HTML breaks.</summary>
@@ -46,7 +45,7 @@ namespace NorroTra.Modules.Common
         #endregion
 
         #region Inline HTML
-        public static string Span(this string text, string cssClass) => $"<span class=\"{cssClass}\">{text}</span>";
+        public static string Span(string text, string cssClass) => $"<span class=\"{cssClass}\">{text}</span>";
         public static string AfontCss(string text, string cssClass) => $"<font class=\"{cssClass}\">{text}</font>";
         public static string Div(string innerHtml, string cssClass, string id) =>
             $"<div{(id.Length > 0 ? $" id=\"{id}\"" : "")}{(cssClass.Length > 0 ? $" class=\"{cssClass}\"" : "")}>{innerHtml}</div>";
@@ -58,14 +57,14 @@ namespace NorroTra.Modules.Common
         public static string SoapBold(string text, bool italicize = false) =>
             italicize ? $"<b><i>{text}</i></b>" : $"<b>{text}</b>";
         public static string Italics(string text) => $"<i>{text}</i>";
-        public static string Undl(this string text) => $"<u>{text}</u>";
+        public static string Undl(string text) => $"<u>{text}</u>";
         public static string BoldUndl(string text) => Bold(Undl(text));
 
         public static string WrapUl(string items) => $"<ul>{items}</ul>";
         public static string WrapLi(string item) => $"<li>{item}</li>";
 
         /// <summary>A link whose reference is the text itself.</summary>
-        public static string LinkText(this string text) => LinkText(text, text);
+        public static string LinkText(string text) => LinkText(text, text);
         public static string LinkText(string linkRef, string text) => $"<a href=\"{linkRef}\">{text}</a>";
         public static string ImgLink(string linkRef, string imageName, string toolTip) =>
             $"<a href=\"{linkRef}\" title=\"{toolTip}\"><img src=\"{imageName}\" alt=\"{toolTip}\" /></a>";
@@ -90,14 +89,14 @@ namespace NorroTra.Modules.Common
         public static string Table(string rows, string cssClass, int width, bool border, int cellPadding, int cellSpacing) =>
             "<table" + (cssClass.Length > 0 ? $" class=\"{cssClass}\"" : "") + (width > 0 ? $" width=\"{width}\"" : "") +
             $" border=\"{(border ? 1 : 0)}\" cellpadding=\"{cellPadding}\" cellspacing=\"{cellSpacing}\">{rows}</table>";
-        public static string Tr(this string cells) => $"<tr>{cells}</tr>";
+        public static string Tr(string cells) => $"<tr>{cells}</tr>";
         public static string Th(string text, int colSpan = 1, bool alignLeft = false) =>
             $"<th{(colSpan > 1 ? $" colspan=\"{colSpan}\"" : "")} align=\"{(alignLeft ? "left" : "center")}\">{text}</th>";
         /// <summary>A cell; text that may not wrap stays on one line.</summary>
         public static string Td(string text, string align = "left", bool wrap = true, string width = "") =>
             $"<td align=\"{align}\" valign=\"top\"{(width.Length > 0 ? $" width=\"{width}\"" : "")}{(wrap ? "" : " nowrap")}>{text}</td>";
         /// <summary>A cell that spans two columns.</summary>
-        public static string Td2(this string text, string align) => $"<td colspan=\"2\" align=\"{align}\" valign=\"top\">{text}</td>";
+        public static string Td2(string text, string align) => $"<td colspan=\"2\" align=\"{align}\" valign=\"top\">{text}</td>";
         #endregion
 
         #region Tables as nodes
@@ -225,7 +224,7 @@ namespace NorroTra.Modules.Common
         /// A modality's locations ("C5,T1|left side": a comma list, then free text after a pipe)
         /// as one line of text.
         /// </summary>
-        public static string ModalityLoc(this string value)
+        public static string ModalityLoc(string value)
         {
             var pieces = (value ?? "").Split('|');
             var list = RemoveCommas(pieces[0]);
@@ -245,6 +244,11 @@ namespace NorroTra.Modules.Common
         /// commas. The free text after a pipe in the JSON form goes to loc.
         /// </summary>
         public static string GetSpecialTractionText(string value, bool formatted, ref string loc)
+        {
+            var lines = GetSpecialTractionList(value, ref loc);
+            return formatted ? string.Join(GetFtBr(1), lines) : lines.AddCommas(true);
+        }
+        public static List<string> GetSpecialTractionList(string value, ref string loc)
         {
             value = value ?? "";
             List<NameAndSettings> devices;
@@ -270,7 +274,7 @@ namespace NorroTra.Modules.Common
                     .Select(s => s.Code.Length > 0 && s.Value.Length > 0 ? $"{s.Code}: {s.Value}" : s.Code + s.Value).ToList();
                 lines.Add(d.Name + (settings.Count > 0 ? " (" + settings.AddCommas(true) + ")" : ""));
             }
-            return formatted ? string.Join(GetFtBr(1), lines) : lines.AddCommas(true);
+            return lines;
         }
         #endregion
 
@@ -301,11 +305,11 @@ namespace NorroTra.Modules.Common
         public static Infragistics.Win.FormattedLinkLabel.ContextMenuItems GetContextMenuItemsAll() => Infragistics.Win.FormattedLinkLabel.ContextMenuItems.All;
 
         /// <summary>Width in pixels of text in the control's font.</summary>
-        public static int GetTextSize(this Control control, string text) =>
+        public static int GetTextSize(Control control, string text) =>
             TextRenderer.MeasureText(text ?? "", control.Font).Width;
 
         /// <summary>Sets the control's tooltip; no text turns it off.</summary>
-        public static void SetTooltip(this UltraToolTipManager manager, Control control, string text = "", string title = "", bool formatted = false)
+        public static void SetTooltip(UltraToolTipManager manager, Control control, string text = "", string title = "", bool formatted = false)
         {
             if (manager == null || control == null)
                 return;

@@ -1893,7 +1893,7 @@ namespace NorroTra
         /// <summary>
         /// Format column as Func
         /// </summary>
-        public static void FormatFuncCol(this UltraGridBand band, string key, string caption, Image image, bool lockWidth = true)
+        public static void FormatFuncCol(this UltraGridBand band, string key, string caption, Image image = null, bool lockWidth = true)
         {
             if (!band.CheckCol(key))
                 return;
@@ -1973,7 +1973,7 @@ namespace NorroTra
             col.CellAppearance.TextHAlign = textAlign;
         }
 
-        public static void FormatFuncCol(this UltraGridColumn col, Image image)
+        public static void FormatFuncCol(this UltraGridColumn col, Image image = null)
         {
             col.Header.Caption = "";
             col.Style = ColumnStyle.Button;
@@ -4074,5 +4074,36 @@ namespace NorroTra
             return ((int)input).ToString();
         }
         #endregion
+
+        #region Formatting as extensions
+        public static string Span(this string text, string cssClass) => Formatting.Span(text, cssClass);
+        public static string Undl(this string text) => Formatting.Undl(text);
+        public static string LinkText(this string text) => Formatting.LinkText(text);
+        public static string Tr(this string cells) => Formatting.Tr(cells);
+        public static string Td2(this string text, string align) => Formatting.Td2(text, align);
+        public static string ModalityLoc(this string value) => Formatting.ModalityLoc(value);
+        public static string GetRet(this int count) => Formatting.GetRet(count);
+        public static string Nbsp(this int count) => Formatting.Nbsp(count);
+        public static int GetTextSize(this Control control, string text) => Formatting.GetTextSize(control, text);
+        public static void SetTooltip(this Infragistics.Win.UltraWinToolTip.UltraToolTipManager manager, Control control, string text = "", string title = "", bool formatted = false) =>
+            Formatting.SetTooltip(manager, control, text, title, formatted);
+        #endregion
+
+        /// <summary>string.Format with the text as the format.</summary>
+        public static string FmtStr(this string format, params object[] args) => string.Format(format, args);
+
+        /// <summary>A thin line down the middle of the image, between its left and right halves.</summary>
+        public static void DrawSplitLine(this Bitmap img)
+        {
+            using (var g = Graphics.FromImage(img))
+                g.DrawLine(Pens.Gray, img.Width / 2, 0, img.Width / 2, img.Height);
+        }
+
+        /// <summary>Special traction settings, one device with its settings an item.</summary>
+        public static List<string> GetSpecialTractionList(this string value)
+        {
+            string loc = "";
+            return Formatting.GetSpecialTractionList(value, ref loc);
+        }
     }
 }

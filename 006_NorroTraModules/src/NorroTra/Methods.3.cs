@@ -322,8 +322,10 @@ namespace NorroTra
                 exclaim ? MessageBoxIcon.Exclamation : MessageBoxIcon.Question) == DialogResult.Yes;
         } //GetYesNo
 
-        public static int GetYesNo(this string prompt, string title, string YesLabel, string NoLabel, bool CancelVisible = false, bool LeftJustified = false, bool FormattedPrompt = false, int formHeight = 0, EventHandler showWaitCursorHandler = null)
+        /// <summary>Without new_ctrl a plain Yes/No message box asks (1 yes, 0 no).</summary>
+        public static int GetYesNo(this string prompt, string title, string YesLabel, string NoLabel, bool CancelVisible = false, bool LeftJustified = false, bool FormattedPrompt = false, int formHeight = 0, EventHandler showWaitCursorHandler = null, bool new_ctrl = true)
         {
+            if (!new_ctrl) return GetYesNo(prompt, title) ? 1 : 0;
             using (var frm = new ControlForm())
             {
                 using (var view = new YesNoView())

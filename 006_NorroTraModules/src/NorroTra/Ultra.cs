@@ -775,7 +775,7 @@ namespace NorroTra
 			return tool;
 		}
 
-		public static void AddToolbarButton(this UltraToolbarsManager tbm, string key, string caption, string image, string toolTip)
+		public static void AddToolbarButton(this UltraToolbarsManager tbm, string key, string caption, string image, string toolTip = "")
 		{
 			// An existing key is left untouched and nothing is returned.
 			if (tbm.Tools.Exists(key)) return;

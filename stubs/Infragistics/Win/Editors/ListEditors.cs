@@ -25,7 +25,7 @@ namespace Infragistics.Win.UltraWinEditors
 
     public enum CheckBoxStyle { None, CheckBox }
 
-    public class UltraComboEditor : ComboBox
+    public class UltraComboEditor : ComboBox, ISupportInitialize
     {
         private readonly AppearanceHolder appearance;
         private readonly EditorButtonsHost buttons;
@@ -148,6 +148,9 @@ namespace Infragistics.Win.UltraWinEditors
             }
         }
 
+        public void BeginInit() { }
+        public void EndInit() { }
+
         private void RaiseValueChanged()
         {
             object v = Value;
@@ -215,7 +218,7 @@ namespace Infragistics.Win.UltraWinEditors
     }
 
 
-    public class UltraCheckEditor : CheckBox
+    public class UltraCheckEditor : CheckBox, ISupportInitialize
     {
         private readonly AppearanceHolder appearance;
 
@@ -230,6 +233,9 @@ namespace Infragistics.Win.UltraWinEditors
             Image img = a.GetImage(null);
             if (img != null) Image = img;
         }
+
+        public void BeginInit() { }
+        public void EndInit() { }
 
         public event ToggleEditorBase.BeforeCheckStateChangedHandler BeforeCheckStateChanged;
         public event ToggleEditorBase.AfterCheckStateChangedHandler AfterCheckStateChanged;
@@ -269,7 +275,7 @@ namespace Infragistics.Win.UltraWinEditors
     }
 
     /// <summary>A set of radio buttons made from its items; Value is the checked item's data value.</summary>
-    public class UltraOptionSet : Panel
+    public class UltraOptionSet : Panel, ISupportInitialize
     {
         private readonly AppearanceHolder appearance;
         private readonly ValueListItemsCollection items = new ValueListItemsCollection();
@@ -277,6 +283,7 @@ namespace Infragistics.Win.UltraWinEditors
         private int checkedIndex = -1;
         private UIElementBorderStyle borderStyle;
         private Point itemOrigin;
+        private bool initializing;
 
         public UltraOptionSet()
         {
@@ -347,8 +354,13 @@ namespace Infragistics.Win.UltraWinEditors
             set { }
         }
 
+        /// <summary>The buttons are made once, at EndInit, from the items and size the designer set.</summary>
+        public void BeginInit() { initializing = true; }
+        public void EndInit() { initializing = false; Rebuild(); }
+
         private void Rebuild()
         {
+            if (initializing) return;
             SuspendLayout();
             foreach (RadioButton r in radios) { Controls.Remove(r); r.Dispose(); }
             radios.Clear();
@@ -379,7 +391,7 @@ namespace Infragistics.Win.UltraWinEditors
         }
     }
 
-    public class UltraDateTimeEditor : DateTimePicker
+    public class UltraDateTimeEditor : DateTimePicker, ISupportInitialize
     {
         private readonly AppearanceHolder appearance;
         private bool isNull;
@@ -455,6 +467,11 @@ namespace Infragistics.Win.UltraWinEditors
                 else if (wasNull) OnValueChanged(EventArgs.Empty);
             }
         }
+
+        public void BeginInit() { }
+
+        /// <summary>Shows the date (or the null text) through the mask the designer set.</summary>
+        public void EndInit() { ApplyFormat(); }
 
         private void ApplyFormat()
         {
@@ -538,7 +555,7 @@ namespace Infragistics.Win.UltraWinEditors
     }
 
     /// <summary>Shows a colour; its button opens the colour dialog.</summary>
-    public class UltraColorPicker : TextBox
+    public class UltraColorPicker : TextBox, ISupportInitialize
     {
         private Color color = Color.Black;
 
@@ -577,6 +594,9 @@ namespace Infragistics.Win.UltraWinEditors
         }
 
         public string StyleSetName { get; set; }
+
+        public void BeginInit() { }
+        public void EndInit() { }
 
         private void ShowColor()
         {

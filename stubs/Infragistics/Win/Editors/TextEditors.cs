@@ -12,7 +12,7 @@ using Infragistics.Win.UltraWinMaskedEdit;
 namespace Infragistics.Win.UltraWinEditors
 {
     /// <summary>What the TextBox-based editors share: appearance, buttons and settings.</summary>
-    public abstract class TextEditorControlBase : TextBox
+    public abstract class TextEditorControlBase : TextBox, ISupportInitialize
     {
         private readonly AppearanceHolder appearance;
         private readonly EditorButtonsHost buttons;
@@ -65,6 +65,9 @@ namespace Infragistics.Win.UltraWinEditors
         public EmbeddableElementDisplayStyle DisplayStyle { get; set; }
 
         public Color BackColorInternal { get { return BackColor; } set { BackColor = value; } }
+
+        public virtual void BeginInit() { }
+        public virtual void EndInit() { }
 
         protected virtual void OnEditorButtonClick(EditorButtonEventArgs e)
         {
@@ -134,6 +137,9 @@ namespace Infragistics.Win.UltraWinEditors
         protected override HorizontalAlignment TextAlignDefault { get { return HorizontalAlignment.Right; } }
 
         public string MaskInput { get { return maskInput; } set { maskInput = value; ShowValue(); } }
+
+        /// <summary>Shows the value through the format, mask and null settings the designer set last.</summary>
+        public override void EndInit() { ShowValue(); }
         public string FormatString { get; set; }
         public char PromptChar { get; set; } = '_';
         public MaskMode MaskDisplayMode { get; set; }

@@ -201,8 +201,10 @@ namespace Infragistics.Win.Misc
     }
 
     /// <summary>The inner area of an UltraPanel that holds its child controls.</summary>
-    public class UltraPanelClientArea : Panel
+    public class UltraPanelClientArea : Panel, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 
     public class UltraPanel : Panel, ControlBase
@@ -267,7 +269,7 @@ namespace Infragistics.Win.Misc
         }
     }
 
-    public class UltraGroupBox : GroupBox, ControlBase
+    public class UltraGroupBox : GroupBox, ControlBase, ISupportInitialize
     {
         private readonly AppearanceHolder appearance;
 
@@ -275,6 +277,9 @@ namespace Infragistics.Win.Misc
         {
             appearance = new AppearanceHolder(this);
         }
+
+        public void BeginInit() { }
+        public void EndInit() { }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public Appearance Appearance { get { return appearance.Value; } set { appearance.Value = value; } }

@@ -112,7 +112,7 @@ namespace Infragistics.Win.Misc
     }
 
     /// <summary>Shows Content with a caption in a drop-down near the mouse or an element.</summary>
-    public class UltraPeekPopup : Component
+    public class UltraPeekPopup : Component, ISupportInitialize
     {
         private readonly PopupHost host = new PopupHost();
         private Appearance captionAppearance;
@@ -125,6 +125,9 @@ namespace Infragistics.Win.Misc
         }
 
         public UltraPeekPopup(IContainer container) : this() { container?.Add(this); }
+
+        public void BeginInit() { }
+        public void EndInit() { }
 
         public event EventHandler Opened;
         public event EventHandler Closed;
@@ -229,7 +232,7 @@ namespace Infragistics.Win.Misc
     public delegate void DesktopAlertLinkClickedHandler(object sender, DesktopAlertLinkClickedEventArgs e);
 
     /// <summary>Shows small alert windows in the corner of the screen that close by themselves.</summary>
-    public class UltraDesktopAlert : Component
+    public class UltraDesktopAlert : Component, ISupportInitialize
     {
         private static readonly Regex Anchor = new Regex("<a[^>]*href=\"([^\"]*)\"[^>]*>(.*?)</a>", RegexOptions.IgnoreCase);
         private static readonly Regex Tag = new Regex("<[^>]+>");
@@ -237,6 +240,9 @@ namespace Infragistics.Win.Misc
 
         public UltraDesktopAlert() { }
         public UltraDesktopAlert(IContainer container) { container?.Add(this); }
+
+        public void BeginInit() { }
+        public void EndInit() { }
 
         public event DesktopAlertLinkClickedHandler DesktopAlertLinkClicked;
 

@@ -230,7 +230,7 @@ namespace Infragistics.Win.UltraWinTabControl
     public delegate void TabClosingEventHandler(object sender, TabClosingEventArgs e);
 
     /// <summary>What the tab control and the tab strip share.</summary>
-    public abstract class UltraTabControlBase : TabControl
+    public abstract class UltraTabControlBase : TabControl, ISupportInitialize
     {
         private readonly UltraTabsCollection tabs;
         private readonly AppearanceHolder appearance;
@@ -249,6 +249,9 @@ namespace Infragistics.Win.UltraWinTabControl
         public event ActiveTabChangedEventHandler ActiveTabChanged;
         public event ActiveTabChangingEventHandler ActiveTabChanging;
         public event TabClosingEventHandler TabClosing;
+
+        public void BeginInit() { }
+        public void EndInit() { }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public UltraTabsCollection Tabs { get { return tabs; } }
