@@ -24,7 +24,7 @@ namespace CydeVo
         /// Blocks the caller until the service returns; any exception from the service surfaces
         /// wrapped in an AggregateException from Result.
         /// </summary>
-        public int InsertShin(int PatientCaseID, DateTime VisitDate, int TreatProvID, int def)
+        public int InsertShin(int PatientCaseID, DateTime VisitDate, int TreatProvID, int def = 0)
         {
             return Task.Run(() => {
                 return svc.InsertShin(PatientCaseID, VisitDate, TreatProvID, def);

@@ -36,6 +36,7 @@ namespace ZendeTor
         int FacilityID { get; }
         string Hisher(int patientId);
         bool IsHsworx { get; }
+        bool IsZendadex { get; }
         bool Hsms { get; }
         List<CodeAndDesc> HsmsExplained { get; }
         /// <summary>

@@ -34,7 +34,7 @@ namespace CydeVo.Model
         public int StatSetID { get; set; }
         public int CommsFacilityID { get; set; }
         public string ApplicationTitle { get; set; }
-        public string StyleSetName { get; set; }
+        public string StyleSetName { get; set; } = "";
         public string EndpointUrl { get; set; }
         public bool IsDesktop { get; set; }
         public bool Training { get; set; }

@@ -17,7 +17,7 @@ namespace NorroTra.Modules.CareCalc
     /// discounted plan. Opened for a patient it loads and saves that patient's care plan; opened
     /// from setup (no patient) it edits the clinic's standard plan.
     /// </summary>
-    public class StdCareCalcView : UserControl, IStdCareCalcView
+    public class StdCareCalcView : UserControl, IStdCareCalcView, ISetupView
     {
         private System.ComponentModel.IContainer components = null;
         private UltraPanel ToolPanel;

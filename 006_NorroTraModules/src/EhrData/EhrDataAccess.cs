@@ -90,6 +90,7 @@ namespace NorroTra.Modules.EhrData
         }
 
         public bool IsHsworx => TheUser.IsHsWorx;
+        public bool IsZendadex => TheUser.IsZendaDex;
         public bool Hsms => CheckFeature("HSMS");
         public int DoctorID => TheUser.GetUserDoctor().ID;
         public List<VisitType> VisitTypeList => TheUser.GetVisitTypes();

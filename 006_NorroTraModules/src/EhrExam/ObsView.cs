@@ -24,7 +24,7 @@ namespace NorroTra.Modules.EhrExam
             RegionID = regionId;
             LeftRight = leftRight;
 
-            Ultra.FormatGrid(DataGrid, true);
+            Ultra.FormatGrid(DataGrid, DefaultableBoolean.True);
         }
 
         public void Initialize(IEhrDataAccess db, IPatientData pt, List<ExamObs> obs)

@@ -25,7 +25,7 @@ namespace NorroTra.Modules.EhrVisit
         /// <summary>
         /// Resets the panel for a new question; showNav false hides Accept and Cancel.
         /// </summary>
-        public void Initialize(IPatientData pt, string title, string prompt, bool required, string answer, List<string> pastChoices, string customTextType, bool showNav = true)
+        public void Initialize(IPatientData pt, string title, string prompt, bool required, string answer, List<string> pastChoices = null, string customTextType = "", bool showNav = true)
         {
             Pt = pt;
             Title = title;

@@ -264,14 +264,14 @@ namespace NorroTra.Modules.EhrVisit
             UltraGridBand bndSelected = SelectedGrid.DisplayLayout.Bands[0];
 
             // Adjust grid column widths
-            bndSelected.FormatFuncCol("Select", "", GetAppImage(Fa.RemoveFromList), true);
+            bndSelected.FormatFuncCol("Select", "", Methods.GetAppImage(Fa.RemoveFromList), true);
 
             // Call SizeUltraGrid to size the grid to match the columns - this does much more than just size the grid.
             // It sets the Appearance & Layout properties!
-            SizeUltraGrid(SelectedGrid, sColumns: true, sRows: true, sHeaders: false, sCaptions: true,
-                                allCols: false, allRows: false, allHeaders: true, allCaptions: false,
-                                colHeader: false, rowHeader: false,
-                                afsFlag: AutoFitStyle.None, colIndex: 1);      
+            Ultra.SizeUltraGrid(SelectedGrid, true, true, false, true,
+                                false, false, true, false,
+                                false, false,
+                                AutoFitStyle.None, 1);      
 
             // The widths are adjusted after SizeUltraGrid, because that call recalculates the
             // column widths and would overwrite earlier changes.
@@ -287,7 +287,7 @@ namespace NorroTra.Modules.EhrVisit
 
             // Call SizeUltraGrid to size the grid to match the columns - this does much more than just size the grid.
             // It sets the Appearance & Layout properties!
-            SizeUltraGrid(UnselectedGrid, true, true, false, true,
+            Ultra.SizeUltraGrid(UnselectedGrid, true, true, false, true,
                                 false, false, true, false,
                                 false, false, AutoFitStyle.None, 1);
 
@@ -316,8 +316,8 @@ namespace NorroTra.Modules.EhrVisit
 
         private void FeeSchedEditor_InitializeLayout(object sender, InitializeLayoutEventArgs e)
         {
-            HideGridCol(e.Layout.Bands[0], "ID");
-            SizeCombo(FeeSchedEditor);
+            Ultra.HideGridCol(e.Layout.Bands[0], "ID");
+            FeeSchedEditor.SizeCombo();
         }
 
         private void FeeSchedEditor_ValueChanged(object sender, EventArgs e)
@@ -361,10 +361,10 @@ namespace NorroTra.Modules.EhrVisit
             UltraGridBand pBand = pLayout.Bands[0];
            
             // Hide BandZero columns
-            HideGridCols(pBand);
+            Ultra.HideGridCols(pBand);
 
             // Show only the selected columns
-            ShowGridCols(pBand, "Select", "Code", "CPTCode", "Description", "Mod1", "Mod2", "Mod3", "Mod4");
+            Ultra.ShowGridCols(pBand, "Select", "Code", "CPTCode", "Description", "Mod1", "Mod2", "Mod3", "Mod4");
 
             // Override properties
             pLayout.Override.ActiveAppearancesEnabled = Infragistics.Win.DefaultableBoolean.False; // Removes blue highlight that appears when moving mouse over the grids.
@@ -387,10 +387,10 @@ namespace NorroTra.Modules.EhrVisit
             UltraGridBand pBand = pLayout.Bands[0];
 
             // Hide BandZero columns
-            HideGridCols(pBand);
+            Ultra.HideGridCols(pBand);
 
             // Show only the selected columns
-            ShowGridCols(pBand, "Select", "Code", "CPTCode", "Description", "Mod1", "Mod2", "Mod3", "Mod4");
+            Ultra.ShowGridCols(pBand, "Select", "Code", "CPTCode", "Description", "Mod1", "Mod2", "Mod3", "Mod4");
 
             // Override properties
             pLayout.Override.ActiveAppearancesEnabled = Infragistics.Win.DefaultableBoolean.False; // Removes blue highlight that appears when moving mouse over the grids.
@@ -401,7 +401,7 @@ namespace NorroTra.Modules.EhrVisit
             // Set the column headers
             pBand.SetColHeader("CptCode", "CPT Code");
             // The Select column is fixed at 23 pixels to hold just the add-to-list icon.
-            pBand.FormatFuncCol("Select", GetAppImage(Fa.AddToList), Infragistics.Win.HAlign.Center, "", 23);
+            pBand.FormatFuncCol("Select", Methods.GetAppImage(Fa.AddToList), Infragistics.Win.HAlign.Center, "", 23);
 
             SizeUnselectedGrid();
         }

@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinDataSource;
 using  CydeVo;
 
 namespace  NorroTra.Modules.EhrVisit

@@ -368,7 +368,7 @@ namespace NorroTra.Modules.EhrVisit {
                 }
 
                 List<CustomTextPlaceholderValue> customValueList = m.Values.CreateFromJsonString<List<CustomTextPlaceholderValue>>();
-                using (SearchPresenter search = new SearchPresenter(m.Description, customValueList.ObjListToDt(), m.Prompt, new List<string> { "Ordinal" }, null, allow_select: false, allow_edit: false, allow_new: false, allow_multi: phType == PhType.SelectMulti)) {
+                using (SearchPresenter search = new SearchPresenter(m.Description, customValueList.ObjListToDt(), m.Prompt, new List<string> { "Ordinal" }, null, multiSelect: phType == PhType.SelectMulti)) {
                     search.Start();
                     if (phType == PhType.SelectMulti) {
                         if (search.SelectedRows == null) {

@@ -408,7 +408,7 @@ namespace NorroTra.Modules.EhrVisit
             var nmh = (NoteModuleHtmlView)sender;
             var html = MyLoc.GetNoteModuleHtml(nmh.NoteModuleID);
             nmh.Html = Vd.FormatHtmlForSummary(html).Data;
-            Vd.UpdateVisitNoteModule(nmh.NoteModuleID, nmh.Description);
+            Vd.UpdateVisitNoteModule(nmh.NoteModuleID, nmh.Description, nmh.Summary, nmh.Html);
         }
 
         private void HtmlEditor_OnHtmlChanged(object sender, TextEventArgs e)

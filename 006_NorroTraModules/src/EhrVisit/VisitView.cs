@@ -3393,7 +3393,7 @@ namespace NorroTra.Modules.EhrVisit
         {
             this.ShowWaitCursor();
             var v = new DemographicsView();
-            v.Initialize(Db, PatientID);
+            v.Initialize(Db, PatientID, false);
             DisplayControl(v, "Patient Demographics");
             v.OnComplete += Demographics_OnComplete;
             this.ShowDefaultCursor();

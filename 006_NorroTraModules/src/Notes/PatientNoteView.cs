@@ -121,10 +121,10 @@ namespace NorroTra.Modules.Notes
                 UserCanEdit;
             // unlocked new notes button
             NewNotesUnlockedLabel.Visible = NewNotesUnlockedButton.Visible =
-                (int)TheUser.UserRole > (int)UserRoleType.staff;
-            // This relies on the numeric order of UserRoleType. Only roles numbered above staff
+                (int)TheUser.UserRole > (int)CydeVo.UserRole.Staff;
+            // This relies on the numeric order of UserRole. Only roles numbered above staff
             // see and use the new-notes setting.
-            if ((int)TheUser.UserRole > (int)UserRoleType.staff)
+            if ((int)TheUser.UserRole > (int)CydeVo.UserRole.Staff)
             {
                 NewNotesUnlocked = TheUser.CheckUserFacilitySetting("NewNotesUnlocked");
                 SetChecked(NewNotesUnlockedButton, NewNotesUnlocked);

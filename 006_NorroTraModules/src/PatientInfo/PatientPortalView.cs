@@ -285,7 +285,7 @@ namespace NorroTra.Modules.PatientInfo
                     if (Messages == null)
                     {
                         using (var bp = new MessageBp(TheUser.ConnectionString))
-                            Messages = bp.GetMessageList(PatientID);
+                            Messages = bp.GetMessageList(PatientID, 0, -1, false, true);
                     }
 
                     PatientMessage pMsg = null;

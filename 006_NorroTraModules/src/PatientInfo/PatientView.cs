@@ -396,7 +396,7 @@ namespace NorroTra.Modules.PatientInfo
             LoadControl(DiagPresenter.View);
             // The diagnosis list always shows the default case, not the case selected on the case
             // tab.
-            DiagPresenter.LoadDiags(PatientData.DefCaseID);
+            DiagPresenter.LoadDiags(PatientData.DefCaseID, false);
         }
 
         private void ShowContractTab(bool visible)

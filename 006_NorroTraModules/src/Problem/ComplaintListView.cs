@@ -42,7 +42,7 @@ namespace NorroTra.Modules.Problem
             // reload while the case list is bound and its first row selected. LoadData then runs
             // once, from Initialize.
             this.Loading = true;
-            this.TbmMain.FormatToolbarManager(IconSize.Size16);
+            this.TbmMain.FormatToolbarManager();
 
             this.TbmMain.SetToolImage("close");
             this.TbmMain.SetToolImage("refresh");

@@ -25,7 +25,7 @@ namespace NorroTra.Modules.Problem
         public ProblemListView()
         {
             InitializeComponent();
-            Tbm.FormatToolbarManager(Images.Size16);
+            Tbm.FormatToolbarManager();
             Tbm.AddButtonTool("add", "Add New", "add");
             Tbm.AddToolbarSpacer();
             Tbm.AddButtonTool("refresh", "", "refresh");

@@ -628,7 +628,7 @@ namespace NorroTra.Modules.Reports
                         ControlForm.InitializeForm(MyControl, "Statement Message for " + Name);
                         using (var MyPresenter = new Notes.NotesPresenter(MyControl, new Model.MicroNotesParm("StmtNotes")))
                         {
-                            MyPresenter.LoadData("", Value);
+                            MyPresenter.LoadData("", Value, false, 3000);
                             ControlForm.ShowDialog();
                             // The database and the grid cell are only updated when the notes
                             // dialog reports a save. Cancelling changes nothing.

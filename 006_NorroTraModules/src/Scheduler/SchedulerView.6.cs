@@ -313,7 +313,7 @@ namespace NorroTra.Modules.Scheduler
                                  TheUser.MainPresenter.ShowNoteText();
                            }
                            else
-                              TheUser.MainPresenter.AddPatientNote( row.GPatientID(), "No Show Note for " + Methods.GetPatLabel( row.GPatientID() ), (int)ObranexSettings.PNoteTypes.Patient );
+                              TheUser.MainPresenter.AddPatientNote( row.GPatientID(), "No Show Note for " + Methods.GetPatLabel( row.GPatientID() ) );
                         }
                      }
                      // Only the first row for this patient is used.

@@ -261,7 +261,7 @@ namespace NorroTra.Modules.Setup
                     new Cf("VisitCode", "Visit Code"),
                     new Cf("Description"),
                     new Cf("Minutes", ColType.Int)
-                }, true, selector: searchBox.DisplayText))
+                }, true, selectedValue: searchBox.DisplayText))
                 {
                     searchPresenter.Start();
                     // A SelectedID of 0 means nothing was picked, and the stored visit code is
@@ -334,7 +334,7 @@ namespace NorroTra.Modules.Setup
                 dataTable.Rows.Add(MyLoc.GetFacilitySetting("OnlineNpProviders").RemoveCommas().Contains(schedDoctor.Code), schedDoctor.Code, schedDoctor.Name);
             }
 
-            using (SearchPresenter searchPresenter = new SearchPresenter("Select Provider(s)", dataTable, "", null, isMultiSelect: true, hasWAll: true))
+            using (SearchPresenter searchPresenter = new SearchPresenter("Select Provider(s)", dataTable, "", null, multiSelect: true))
             {
                 searchPresenter.OnMultiSelection += Search_OnMultiSelection;
                 searchPresenter.Start();
@@ -413,7 +413,7 @@ namespace NorroTra.Modules.Setup
                 dataTable.Rows.Add(MyLoc.GetFacilitySetting(GetExProvidersCode(sender)).RemoveCommas().Contains(schedDoctor.Code), schedDoctor.Code, schedDoctor.Name);
             }
 
-            using (SearchPresenter searchPresenter = new SearchPresenter("Select Provider(s)", dataTable, "", null, isMultiSelect: true, hasWAll: true))
+            using (SearchPresenter searchPresenter = new SearchPresenter("Select Provider(s)", dataTable, "", null, multiSelect: true))
             {
                 searchPresenter.OnMultiSelection += Search_OnMultiSelection;
                 searchPresenter.Start();

@@ -191,7 +191,7 @@ namespace NorroTra.Modules.Stats
             vBand.FormatCurrencyColumn("Collections", "Collections", ColumnStyle.Currency, true, HAlign.Right);
 
             // Sizing runs after the captions and formats are set, so widths fit the final headers.
-            Ultra.SizeUltraGrid(vGrid.Grid, true, true, false, true, true, false, true);
+            Ultra.SizeUltraGrid((UltraGrid)vGrid.Grid, true, true, false, true, true, false, true);
         }
 
         private void RunButton_Click(object sender, EventArgs e)

@@ -1004,8 +1004,7 @@ namespace NorroTra.Modules.Therapy
                 new Cf("LastName", "Last Name"), new Cf("FirstName", "First Name"), new Cf("Case") };
 
             using (var presenter = new SearchPresenter("Hidden Therapy Log Patients", Methods.ObjListToDt(Hidden),
-                       "Select records you would like to un-hide", columns: columns, multiselect: true,
-                       showDetails: true))
+                       "Select records you would like to un-hide", visibleCols: columns, multiSelect: true))
             {
                 presenter.Start();
                 if (presenter.SelectedRows == null)

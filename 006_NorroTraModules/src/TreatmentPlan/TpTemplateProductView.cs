@@ -108,7 +108,7 @@ namespace NorroTra.Modules.TreatmentPlan
 
                 using (var inventoryBp = new InventoryBp(TheUser.ConnectionString))
                 {
-                    inventoryItems = inventoryBp.GetItems().OrderBy(x => x.Description).ToList();
+                    inventoryItems = inventoryBp.GetItems(1, 0).OrderBy(x => x.Description).ToList();
                 }
 
                 // Codes already in SelectedItems are left out, so the dialog only offers products

@@ -91,6 +91,9 @@ namespace SoftCircuits.HtmlMonkey
 
         internal bool IsVoid => HtmlParser.VoidTags.Contains(TagName.ToLowerInvariant());
 
+        /// <summary>The text of the element: its text nodes and those of its child elements, in order.</summary>
+        public string Text => string.Concat(Children.Select(c => c is HtmlElementNode e ? e.Text : (c as HtmlTextNode)?.Text));
+
         public override string InnerHtml
         {
             get
