@@ -163,7 +163,7 @@ namespace NorroTra.Modules.EhrPortal
             Ultra.HideGridCols(band);
             Ultra.ShowGridCols(band, new string[] { "ReportDate", "Name", "Active", "Form", "Dosage", "Frequency", "Notes", "edit", "delete" });
             Ultra.FormatDateColumn(band.Columns["ReportDate"], "Report Date");
-            Ultra.SizeUltraGrid(SuppGrid, true, true, autoSizeHeight: true);
+            Ultra.SizeUltraGrid(SuppGrid, true, true);
             if (!Read_Only)
             {
                 band.FormatFuncCol("edit", Methods.GetAppImage(Images.Img.Edit));

@@ -363,7 +363,7 @@ namespace NorroTra.Modules.EhrVisit
             }
             else
             {
-                using (SearchPresenter p = new SearchPresenter("Select Previous Test", Prev.ObjListToDt(hide_id: true), "", new List<string> { "ID", "VisitType" },
+                using (SearchPresenter p = new SearchPresenter("Select Previous Test", Prev.ObjListToDt(), "", new List<string> { "ID", "VisitType" },
                     null, false, false, true, false, true, false, 0, "", null, true, false, false, false, true, 0, 0, 0, false, false, 0, "", true, UIElementBorderStyle.None, "", ""))
                 {
                     p.Start();

@@ -860,7 +860,7 @@ namespace NorroTra.Modules.EhrVisit
             CheckCloseControl();
             if (ctrl as IVisitControl != null)
             { (ctrl as IVisitControl).VisitSummary = this; }
-            ctrl.AddControlToPanel(ControlPanel);
+            ControlPanel.AddControlToPanel(ctrl);
             if (dock) { ctrl.Dock = DockStyle.Fill; }
             if (summary_button != VisitSummaryType.None)
             {

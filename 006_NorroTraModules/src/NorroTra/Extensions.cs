@@ -1817,6 +1817,8 @@ namespace NorroTra
                     band.Columns[key].CellActivation = activation;
         }
 
+        public static void SetCellActivation(this UltraGridBand band, Activation activation, List<string> keys) => band.SetCellActivation(activation, keys.ToArray());
+
         public static void SetColVisible(this UltraGridBand band, string key, string caption = "")
         {
             band.Columns[key].Hidden = false;

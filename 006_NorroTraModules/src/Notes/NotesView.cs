@@ -213,7 +213,7 @@ namespace NorroTra.Modules.Notes
 			foreach (MicroNote x in list.OrderBy(x => x.Ordinal))
 				GridDataSource.Rows.Add(x.ID, x.Description, x.Value, x.Ordinal, x.IsHtml);
 
-			int min_width = Ultra.SizeGrid(ListGrid, DefaultableBoolean.False, fitColumns: false, hideHeaders: false, fitMethod: AutoFitStyle.ExtendLastColumn);
+			int min_width = Ultra.SizeGrid(ListGrid, DefaultableBoolean.False, fit_style: AutoFitStyle.ExtendLastColumn);
 			if (Expanded == false)
 			{
 				// Adds 17 to the grid's fitted width and caps the panel at 225. For example, a

@@ -1419,7 +1419,7 @@ namespace NorroTra.Modules.Reports
 
                     if (futureAppt.Count > 0)
                     {
-                        data3 += Td(futureAppt.AddCommas(preserveSlash: true));
+                        data3 += Td(futureAppt.AddCommas());
                     }
                     Table1.Add(Table(Tr(data3), 3, false));
                 }

@@ -60,7 +60,7 @@ namespace NorroTra.Modules.Reports {
             UltraGridBand band0 = e.Layout.Bands[0];
             band0.Columns["Label"].CellAppearance.FontData.Bold = DefaultableBoolean.True;
             band0.Columns["Label"].CellAppearance.TextHAlign = band0.Columns["Value"].CellAppearance.TextHAlign = HAlign.Right;
-            Ultra.SizeUltraGrid((UltraGrid)sender, true, true, wrap: false, rowsbold: false, balloon: false, acceptsnew: false, filters: false, savegroups: false, status: false, LoadFromListOnly: false);
+            Ultra.SizeUltraGrid((UltraGrid)sender, true, true);
         }
 
 

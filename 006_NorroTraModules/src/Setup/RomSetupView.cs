@@ -221,7 +221,7 @@ namespace NorroTra.Modules.Setup
 
             // Sizing happens after columns are hidden and widths set, so only the visible columns
             // count.
-            Ultra.SizeUltraGrid(sender as UltraGrid, rows: true);
+            Ultra.SizeUltraGrid(sender as UltraGrid, ShowRowSelectors: true);
 
             RomGrid.DisplayLayout.Bands[1].SetCellActivation(Activation.AllowEdit, "Degree", "Mild", "MildModerate", "Moderate", "ModerateSevere", "Severe");
 

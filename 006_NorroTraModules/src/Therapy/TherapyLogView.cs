@@ -1093,8 +1093,7 @@ namespace NorroTra.Modules.Therapy
         {
             var view = new PatientNoteView();
             var frm = Methods.InitializeForm(view,
-                TheUser.MainPresenter.PatientFormTitle("New Clinical Note", patientId),
-                loadDefaults: true);
+                TheUser.MainPresenter.PatientFormTitle("New Clinical Note", patientId));
             view.Initialize(patientId, 0, TheUser.Location.GetNoteTypeID("Clinical"));
             TheUser.DisplayForm(frm);
 
@@ -1638,17 +1637,17 @@ namespace NorroTra.Modules.Therapy
 
         private void SearchBox_OnSearchTextChanged(object sender, TextEventArgs e)
         {
-            Ultra.FilterGrid(ListGrid, e.Value, auto_filter: true);
+            Ultra.FilterGrid(ListGrid, e.Value);
         }
 
         private void SearchBox_OnSearch(object sender, TextEventArgs e)
         {
-            Ultra.FilterGrid(ListGrid, e.Value, auto_filter: true);
+            Ultra.FilterGrid(ListGrid, e.Value);
         }
 
         private void SearchBox_OnClear(object sender, EventArgs e)
         {
-            Ultra.FilterGrid(ListGrid, "", auto_filter: false);
+            Ultra.FilterGrid(ListGrid, "");
         }
 
         private void CheckedInOnlyEditor_CheckedChanged(object sender, EventArgs e)

@@ -386,7 +386,7 @@ namespace NorroTra.Modules.TreatmentPlan
             band.HideGridCols();
             band.ShowGridCols("Select", "Text");
             band.Override.DefaultRowHeight = 35;
-            this.DataGrid.SizeUltraGrid(true, true, false, false, false, false, true, columnFit: AutoFitStyle.ExtendLastColumn);
+            this.DataGrid.SizeUltraGrid(true, true, false, false, false, false, true, FitStyle: AutoFitStyle.ExtendLastColumn);
             band.Columns["Select"].FormatFuncCol();
             band.Columns["Text"].CellActivation = Activation.AllowEdit;
         }
