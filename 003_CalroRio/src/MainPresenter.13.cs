@@ -829,12 +829,7 @@ namespace CalroRio
                 // The window title uses only ChargeID, while the grid title above lists every ID.
                 var frm = Methods.InitializeForm(repGrid, PatientFormTitle("History for Charge #" + ChargeID, PatientID), true, true);
                 repGrid.Initialize(title: "History for Charge #" + sIds,
-                    banner: "",
-                    parent: null,
-                    MyLookup: null,
-                    ObjIds: null,
-                    wherein: "",
-                    flags: "");
+                    lookup: null);
                 // The memo context, charge IDs and patient ID are stored on the grid, where the
                 // toolbar handler can read them.
                 repGrid.SetValue("memo_context", "charge");
@@ -953,7 +948,7 @@ namespace CalroRio
                 band.SortedColumns.Add("ChargeID", false, false);
             }
 
-            grid.SizeUltraGrid(autoSize:true, header:true, nCols: 1);
+            grid.SizeUltraGrid(ShowColHeaders: true);
             layout.Override.ColumnAutoSizeMode = ColumnAutoSizeMode.AllRowsInBand;
             layout.Override.ColumnSizingArea = ColumnSizingArea.EntireColumn;
             layout.Override.RowSizing = RowSizing.AutoFree;

@@ -75,7 +75,7 @@ namespace NorroTra.Modules.EhrPortal
         /// ProblemList is replaced by the portal's own stored problem list.
         /// </summary>
         public List<DivFormat> CreateHtml(int PortalID, List<Complaint> ProblemList,
-            bool ShowOats, bool ShowVitals = true)
+            bool ShowOats = true, bool ShowVitals = true)
         {
             var htmlList = new List<DivFormat>();
             string s;

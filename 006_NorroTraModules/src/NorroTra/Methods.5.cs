@@ -445,8 +445,8 @@ namespace NorroTra
 		#region Create New Patient from Quick Patient
 
 		public static Success CreatePatient(string AcctNo, string FirstName, string MI, string LastName,
-			int RefSourceID, string Note, string Email, int ReferringPatID, int CaseTypeID, int FinCatID,
-			int EmployStatID, int MaritalStatID)
+			int RefSourceID, string Note, string Email, int ReferringPatID, int CaseTypeID, int FinCatID = 0,
+			int EmployStatID = 0, int MaritalStatID = 0)
 		{
 			var s = new Success();
 			try

@@ -1083,7 +1083,7 @@ namespace NorroTra
         /// current value is null throws, and types other than string, decimal, int and bool are
         /// left unchanged.
         /// </summary>
-        public static void SetPropertyValue(object obj, PropertyInfo p, object value)
+        public static void SetPropertyValue(this object obj, PropertyInfo p, object value)
         {
             if (p.GetValue(obj).GetType() == typeof(string))
             {

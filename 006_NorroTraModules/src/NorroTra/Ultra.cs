@@ -819,7 +819,7 @@ namespace NorroTra
 		}
 
 
-		public static ButtonTool AddToolbarButton(this UltraToolbarsManager tbm, string key, string caption, Image image)
+		public static ButtonTool AddToolbarButton(this UltraToolbarsManager tbm, string key, string caption, Image image = null)
 		{
 			if (tbm.Tools.Exists(key)) return (ButtonTool)tbm.Tools[key];
 

@@ -39,7 +39,7 @@ public static class PaymentHelpers
     #endregion
 
     #region InsertPmtCharge
-    public static Success InsertPmtCharge(int PmtID, int ChargeID, decimal Amount, decimal Deductible, string Notes)
+    public static Success InsertPmtCharge(int PmtID, int ChargeID, decimal Amount, decimal Deductible, string Notes = "")
     {
         try
         {

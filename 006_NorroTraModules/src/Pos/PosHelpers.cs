@@ -317,7 +317,7 @@ namespace NorroTra.Modules.Pos
 			}
 		}
 
-		public static bool ShowRefund(int PmtID, string Reason)
+		public static bool ShowRefund(int PmtID, string Reason = "")
 		{
 			try
 			{

@@ -287,7 +287,7 @@ namespace NorroTra.Modules.Problem
 		/// A "quality-symptom" pair is reversed and lowered, for example "Sharp-Pain" gives "pain
 		/// sharp"; parts with more than one dash are dropped.
 		/// </summary>
-		public static List<string> ParseSymptoms(string input)
+		public static List<string> ParseSymptoms(this string input)
 		{
 			List<string> results = new List<string>();
 			foreach (string part in input.RemoveCommas())

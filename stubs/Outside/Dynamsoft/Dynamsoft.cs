@@ -151,6 +151,7 @@ namespace Dynamsoft.Forms
         }
 
         public double SelectionRectAspectRatio { get; set; }
+        public bool IfFitWindow { get; set; }
         public int BackgroundColor { get; set; }
         public bool EnableKeyboardInteractive { get; set; } = true;
         public bool MouseShape { get; set; }

@@ -218,6 +218,23 @@ namespace Infragistics.Win.Misc
             appearance = new AppearanceHolder(this, ApplyAppearance);
             clientArea = new UltraPanelClientArea { Dock = DockStyle.Fill, Name = "ClientArea" };
             Controls.Add(clientArea);
+            // An auto-sized panel follows what its client area holds (a docked toolbar, say).
+            clientArea.Layout += (s, e) => { if (AutoSize) Parent?.PerformLayout(); };
+        }
+
+        /// <summary>An auto-sized panel is as tall as its top- and bottom-docked children and as wide
+        /// as its left- and right-docked ones.</summary>
+        public override Size GetPreferredSize(Size proposedSize)
+        {
+            int w = 0, h = 0;
+            foreach (Control c in clientArea.Controls)
+            {
+                if (!c.Visible) continue;
+                if (c.Dock == DockStyle.Top || c.Dock == DockStyle.Bottom) h += c.Height;
+                else if (c.Dock == DockStyle.Left || c.Dock == DockStyle.Right) w += c.Width;
+            }
+            Size b = base.GetPreferredSize(proposedSize);
+            return new Size(Math.Max(b.Width, w + Padding.Horizontal), Math.Max(b.Height, h + Padding.Vertical));
         }
 
         private void ApplyAppearance(Appearance a)
