@@ -1,0 +1,63 @@
+using System.Globalization;
+using System.Threading;
+using NorroTra.Modules.Edi;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    public class BillingTests
+    {
+        // A small 271 made for the test: active coverage for health plan and chiropractic, an
+        // in-network individual deductible given as a yearly total and an amount used, and the
+        // chiropractic coinsurance (a fraction) and copay.
+        private const string Reply271 =
+            "ISA*00*          *00*          *ZZ*ACMEHEALTH     *ZZ*BACKCLINIC     *261201*1200*^*00501*000000001*0*T*:~" +
+            "GS*HB*ACMEHEALTH*BACKCLINIC*20261201*1200*1*X*005010X279A1~" +
+            "ST*271*0001*005010X279A1~" +
+            "BHT*0022*11*1*20261201*1200~" +
+            "HL*1**20*1~" +
+            "NM1*PR*2*ACME HEALTH*****PI*87726~" +
+            "HL*2*1*21*1~" +
+            "NM1*1P*2*BACK CLINIC*****XX*1234567893~" +
+            "HL*3*2*22*0~" +
+            "NM1*IL*1*DOE*JOHN****MI*XYZ123456~" +
+            "DMG*D8*19800115*M~" +
+            "EB*1*IND*30^33**GOLD PPO~" +
+            "EB*C*IND*30***23*500*****Y~" +
+            "EB*C*IND*30***24*120*****Y~" +
+            "EB*A*IND*33*****.2****Y~" +
+            "EB*B*IND*33***27*25*****Y~" +
+            "SE*14*0001~" +
+            "GE*1*1~" +
+            "IEA*1*000000001~";
+
+        [Fact]
+        public void Eligibility271GivesDeductibleAndChiroBenefits()
+        {
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+            try
+            {
+                using (var edi = new Edi271())
+                {
+                    edi.Start(Reply271, "30");
+                    var eb = edi.Eb;
+
+                    Assert.Equal("ACME HEALTH", eb.SourceName);
+                    Assert.Equal("JOHN DOE", eb.SubscriberName);
+                    Assert.Equal("$500.00 per Service Year", eb.DeductibleInIndYear);
+                    // Remaining is worked out from the yearly total less the amount used.
+                    Assert.Equal("$380.00 Remaining", eb.DeductibleInIndRemain);
+                    Assert.Equal("GOLD PPO, Individual", eb.ChiroCoverage);
+                    Assert.Equal("20%", eb.ChiroInNetCoins);
+                    Assert.Equal("$25.00", eb.ChiroInNetCopay);
+                    Assert.Equal("", eb.ChiroOutNetCopay);
+                }
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+    }
+}
