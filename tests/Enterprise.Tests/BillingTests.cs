@@ -1,6 +1,14 @@
+using System;
+using System.Collections.Generic;
 using System.Globalization;
+using System.Linq;
+using System.Net.Http;
 using System.Threading;
+using CydeVo;
+using CydeVo.Model;
+using NLog;
 using NorroTra.Modules.Edi;
+using NorroTra.Modules.Login;
 using Xunit;
 
 namespace Enterprise.Tests
@@ -57,6 +65,48 @@ namespace Enterprise.Tests
             finally
             {
                 Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        private static UserAuth LoginAuth(ApiServer.Server server)
+        {
+            using (var login = new LoginHandler(new ResilientHttpClient(new HttpClient(), LogManager.GetCurrentClassLogger())))
+            {
+                Assert.True(login.ValidateLogin(server.BaseUrl, "frontdesk", "Desk#2024", "RIVER-MAIN"));
+                return Connectivity.GetUserAuth(server.BaseUrl, login.LoginResult.DbName, login.LoginResult.Token);
+            }
+        }
+
+        [Fact]
+        public void ChargesEnteredForASeedVisitComeBackOnThatVisitsCharges()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var auth = LoginAuth(server);
+
+                // The seed visit: patient 2, case 2, on 10 March 2025.
+                var visitDate = new DateTime(2025, 3, 10);
+                var charges = new List<PendingCharge>
+                {
+                    new PendingCharge { PatientCaseID = 2, CptCode = "98940", Description = "Spinal manipulation", Units = 1, UnitPrice = 45m, Subtotal = 45m, Total = 45m },
+                    new PendingCharge { PatientCaseID = 2, CptCode = "97110", Description = "Therapeutic exercise", Units = 2, UnitPrice = 30m, Subtotal = 60m, Total = 60m },
+                };
+                using (var bp = new ChargeBp(auth))
+                {
+                    int invoiceId = bp.CreateInvoice("frontdesk", 2, 2, visitDate, ref charges);
+                    Assert.True(invoiceId > 0);
+                    Assert.All(charges, c => Assert.True(c.ChargeID > 0));
+
+                    var back = bp.GetChargeList(2, visitDate);
+                    Assert.Equal(2, back.Count);
+                    var manip = back.Single(c => c.CPTCode == "98940");
+                    Assert.Equal(charges[0].ChargeID, manip.ChargeID);
+                    Assert.Equal(invoiceId, manip.InvoiceID);
+                    Assert.Equal(2, manip.PatientID);
+                    Assert.Equal("Spinal manipulation", manip.ChargeDesc);
+                    Assert.Equal(45m, manip.Total);
+                    Assert.Equal(60m, back.Single(c => c.CPTCode == "97110").Total);
+                }
             }
         }
     }
