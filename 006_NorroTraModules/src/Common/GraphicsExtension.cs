@@ -1,41 +1,17 @@
 using System.Drawing;
-using System.Drawing.Drawing2D;
-using System.Windows.Forms;
 
 namespace NorroTra
 {
     /// <summary>
-    /// The round status lights shown on buttons, tabs, toolbar tools and grid cells.
+    /// The round status lights shown on buttons, tabs, toolbar tools and grid cells. The screens
+    /// name it bare from NorroTra's namespaces; the drawing is CydeVo.GraphicsExtension's.
     /// </summary>
     public static class GraphicsExtension
     {
-        public static Image GetGreenIndicator()
-        {
-            return GetIndicator(Color.FromArgb(46, 184, 46));
-        }
+        public static Image GetGreenIndicator() => CydeVo.GraphicsExtension.GetGreenIndicator();
 
-        public static Image GetOrangeIndicator()
-        {
-            return GetIndicator(Color.FromArgb(255, 153, 0));
-        }
+        public static Image GetOrangeIndicator() => CydeVo.GraphicsExtension.GetOrangeIndicator();
 
-        public static Image GetRedIndicator()
-        {
-            return GetIndicator(Color.FromArgb(220, 40, 40));
-        }
-
-        private static Image GetIndicator(Color color, int size = 16)
-        {
-            var bm = new Bitmap(size, size);
-            using (Graphics g = Graphics.FromImage(bm))
-            using (var brush = new SolidBrush(color))
-            using (var pen = new Pen(ControlPaint.Dark(color)))
-            {
-                g.SmoothingMode = SmoothingMode.AntiAlias;
-                g.FillEllipse(brush, 2, 2, size - 5, size - 5);
-                g.DrawEllipse(pen, 2, 2, size - 5, size - 5);
-            }
-            return bm;
-        }
+        public static Image GetRedIndicator() => CydeVo.GraphicsExtension.GetRedIndicator();
     }
 }
