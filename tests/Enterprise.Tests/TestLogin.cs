@@ -1,0 +1,53 @@
+using System;
+using System.Net.Http;
+using System.Windows.Forms;
+using CalroRio.Modules.App;
+using CydeVo;
+using NLog;
+using ZendeTor;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    /// <summary>Constants.TheUser is shared by the whole program, so the tests that log in run apart from the others.</summary>
+    [CollectionDefinition("TheUser", DisableParallelization = true)]
+    public class TheUserCollection { }
+
+    /// <summary>The login form as a double: once shown it signs in with the typed values, and closes itself when the login fails.</summary>
+    internal class LogOnDouble : Form, ILogOnView
+    {
+        public event EventHandler OnHandleLogin;
+        public event EventHandler OnHandleForgot;
+        public string ApplicationTitle { get; set; } = "CydaTia";
+        public string Username { get; set; } = "frontdesk";
+        public string Password { get; set; } = "Desk#2024";
+        public bool ErrorVisible { get; set; }
+        public string ErrorMsg { get; set; }
+        public void CheckSavePassword() { }
+
+        protected override void OnShown(EventArgs e)
+        {
+            base.OnShown(e);
+            OnHandleLogin?.Invoke(this, EventArgs.Empty);
+            if (ErrorVisible) Close();
+        }
+    }
+
+    internal static class TestLogin
+    {
+        /// <summary>The program's start path (AppStart over UserInfo) with the login form as a double.</summary>
+        public static AppStart NewAppStart(ApiServer.Server server, string user = "frontdesk", string password = "Desk#2024") =>
+            new AppStart(new CalroRio.Model.UserInfo(new ResilientHttpClient(new HttpClient(), LogManager.GetCurrentClassLogger())),
+                Guid.NewGuid(), server.BaseUrl, "CydaTia")
+            { AppVersion = "1.0.0", LoginView = new LogOnDouble { Username = user, Password = password } };
+
+        /// <summary>Logs the seed user in as the program does, which makes the user Constants.TheUser.</summary>
+        public static IUserInfo LogIn(ApiServer.Server server)
+        {
+            var app = NewAppStart(server);
+            app.GetUserName();
+            Assert.True(app.CompleteLogin());
+            return app.TheUser;
+        }
+    }
+}
