@@ -343,7 +343,8 @@ namespace ApiServer
             switch (route.Action)
             {
                 case "one":
-                    return Reply(route, matches.Count == 0 ? null : Join(route, matches[0]));
+                    // With no match, a route's "default" (e.g. an empty header record) answers in its place.
+                    return Reply(route, matches.Count == 0 ? route.Default?.DeepClone() : Join(route, matches[0]));
                 case "list":
                 case "search":
                     return Reply(route, new JArray(matches.Select(r => Join(route, r))));
@@ -441,6 +442,8 @@ namespace ApiServer
             for (int i = 0; i < route.Keys.Count && i < values.Count; i++) if (route.Keys[i].Length > 0) record[route.Keys[i]] = values[i];
             if (db != null && route.DbField != null) record[route.DbField] = db;
             Merge(route, record, posted);
+            // A field the post leaves out starts as another field's value (e.g. a new charge's Balance is its Total).
+            foreach (var copy in route.Copy) if (record[copy.Key] == null) record[copy.Key] = record[copy.Value]?.DeepClone();
             if (IsDefault(record[route.IdField]))
             {
                 record[route.IdField] = records.Select(r => (int?)r[route.IdField] ?? 0).DefaultIfEmpty(0).Max() + 1;
@@ -666,6 +669,7 @@ namespace ApiServer
         public bool Anonymous { get; set; }
         public List<string> Flatten { get; set; } = new List<string>();
         public List<string> IdCopy { get; set; } = new List<string>();
+        public Dictionary<string, string> Copy { get; set; } = new Dictionary<string, string>();
         public string DbField { get; set; }
         public JoinSpec Join { get; set; }
         public string Form { get; set; }

@@ -2,17 +2,17 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
-using System.Net.Http;
 using System.Threading;
 using CydeVo;
 using CydeVo.Model;
-using NLog;
 using NorroTra.Modules.Edi;
-using NorroTra.Modules.Login;
+using NorroTra.Modules.Ledger;
+using ZendeTor;
 using Xunit;
 
 namespace Enterprise.Tests
 {
+    [Collection("TheUser")]
     public class BillingTests
     {
         // A small 271 made for the test: active coverage for health plan and chiropractic, an
@@ -68,21 +68,12 @@ namespace Enterprise.Tests
             }
         }
 
-        private static UserAuth LoginAuth(ApiServer.Server server)
-        {
-            using (var login = new LoginHandler(new ResilientHttpClient(new HttpClient(), LogManager.GetCurrentClassLogger())))
-            {
-                Assert.True(login.ValidateLogin(server.BaseUrl, "frontdesk", "Desk#2024", "RIVER-MAIN"));
-                return Connectivity.GetUserAuth(server.BaseUrl, login.LoginResult.DbName, login.LoginResult.Token);
-            }
-        }
-
         [Fact]
-        public void ChargesEnteredForASeedVisitComeBackOnThatVisitsCharges()
+        public void ChargesEnteredForASeedVisitComeBackOnThatVisitsChargesAndInTheCaseTotals()
         {
             using (var server = new ApiServer.Server().Start(0))
             {
-                var auth = LoginAuth(server);
+                var user = TestLogin.LogIn(server);
 
                 // The seed visit: patient 2, case 2, on 10 March 2025.
                 var visitDate = new DateTime(2025, 3, 10);
@@ -91,7 +82,7 @@ namespace Enterprise.Tests
                     new PendingCharge { PatientCaseID = 2, CptCode = "98940", Description = "Spinal manipulation", Units = 1, UnitPrice = 45m, Subtotal = 45m, Total = 45m },
                     new PendingCharge { PatientCaseID = 2, CptCode = "97110", Description = "Therapeutic exercise", Units = 2, UnitPrice = 30m, Subtotal = 60m, Total = 60m },
                 };
-                using (var bp = new ChargeBp(auth))
+                using (var bp = new ChargeBp(user.ConnectionString))
                 {
                     int invoiceId = bp.CreateInvoice("frontdesk", 2, 2, visitDate, ref charges);
                     Assert.True(invoiceId > 0);
@@ -107,6 +98,26 @@ namespace Enterprise.Tests
                     Assert.Equal(45m, manip.Total);
                     Assert.Equal(60m, back.Single(c => c.CPTCode == "97110").Total);
                 }
+
+                // The Totals tab of the patient's ledger on that case.
+                var view = new LedgerView();
+                view.Initialize(false, new LedgerOptions(2));
+                view.PatientCaseID = 2;
+                var data = new LedgerData(view, new LedgerPresenter(view)) { TabKey = LedgerTab.Totals };
+                data.Start();
+                Assert.Equal("", data.LoadDataError);
+
+                // The case's earlier charge of 45 is billed to the primary carrier with 15 left;
+                // the new 105 is not billed yet, so it counts both as pre-bill and as the patient's.
+                var ar = data.TotalsAR;
+                Assert.Equal(150m, ar.Charges);
+                Assert.Equal(25m, ar.Paid);
+                Assert.Equal(5m, ar.Adj);
+                Assert.Equal(120m, ar.Balance);
+                Assert.Equal(105m, ar.PreBal);
+                Assert.Equal(15m, ar.PriBal);
+                Assert.Equal(0m, ar.SecBal);
+                Assert.Equal(105m, ar.PatBal);
             }
         }
     }
