@@ -202,9 +202,9 @@ namespace NorroTra.Modules.Common
             }
             return text;
         }
-        /// <summary>A comma list split into its trimmed items; raw keeps " and " inside an item.</summary>
-        public static List<string> RemoveCommas(string input, bool raw = true) =>
-            raw ? (input ?? "").Split(',').Select(x => x.Trim()).Where(x => x.Length > 0).ToList() : (input ?? "").RemoveCommas(false);
+        /// <summary>A comma list split into its trimmed items (CydeVo's RemoveCommas).</summary>
+        public static List<string> RemoveCommas(string input, bool unique = false, bool raw = false) =>
+            (input ?? "").RemoveCommas(unique, raw);
 
         /// <summary>
         /// A field name for SQL, its column in brackets ("a.ApptDate" gives "a.[ApptDate]"), after

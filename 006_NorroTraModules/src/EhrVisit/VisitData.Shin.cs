@@ -214,33 +214,18 @@ namespace NorroTra.Modules.EhrVisit
         }
 
         /// <summary>
-        /// Sets the technique's locations, extremity and custom text, adding the technique when
-        /// the visit has none by that name.
+        /// Sets the technique's locations, extremity and custom text through UpdateObvetro, which
+        /// adds the technique when the visit has none by that name; with all three empty it goes.
         /// </summary>
         private void UpdateVisitObvetro(string Name, string Locations, string Extremity, string Custom)
         {
             var rec = ObvetroList.FirstOrDefault(x => x.Name.IsEqual(Name));
-            if (rec == null)
-            {
-                ObvetroList.Add(new VisitObvetro
-                {
-                    Name = Name,
-                    Locations = Locations,
-                    Extremity = Extremity,
-                    Custom = Custom,
-                    ID = Db.InsertVisitObveTro(VisitID, Name, "", Locations, "", Extremity, Custom)
-                });
-                return;
-            }
-            if (Locations.Length == 0 && Extremity.Length == 0 && Custom.Length == 0)
+            if (rec != null && Locations.Length == 0 && Extremity.Length == 0 && Custom.Length == 0)
             {
                 DeleteObvetro(Name);
                 return;
             }
-            rec.Locations = Locations;
-            rec.Extremity = Extremity;
-            rec.Custom = Custom;
-            Db.UpdateVisitObveTro(rec.ID, rec.Value, Locations, rec.CptCode, Extremity, Custom);
+            UpdateObvetro(new VisitObvetro { Name = Name, Value = rec?.Value ?? "", Locations = Locations, CptCode = rec?.CptCode ?? "", Extremity = Extremity, Custom = Custom });
         }
 
         private void UpdateTpObvetro(string Name, string Locations)

@@ -47,19 +47,11 @@ namespace NorroTra.Modules.EhrVisit
         }
 
         /// <summary>
-        /// Deep tendon reflex grade, 0 to 4.
+        /// Deep tendon reflex grade, 0 to 4, as Constants.GetReflexResultList names it.
         /// </summary>
         public static string ReflexDesc(int value)
         {
-            switch (value)
-            {
-                case 0: return "absent";
-                case 1: return "hypoactive";
-                case 2: return "normal";
-                case 3: return "hyperactive";
-                case 4: return "clonus";
-                default: return "";
-            }
+            return Constants.GetReflexResultList().FirstOrDefault(x => x.Value == value)?.Description ?? "";
         }
 
         /// <summary>
@@ -72,13 +64,12 @@ namespace NorroTra.Modules.EhrVisit
             return value;
         }
 
+        /// <summary>
+        /// A dermatome grade ("0", "1", "2") as Constants.GetDermatomeResultList names it.
+        /// </summary>
         public static string DermoValue(string value)
         {
-            var v = value.ToLower();
-            if (v.StartsWith("hypo") || v.StartsWith("dec")) return "decreased sensation";
-            if (v.StartsWith("hyper") || v.StartsWith("inc")) return "increased sensation";
-            if (v.StartsWith("absent") || v == "none") return "absent sensation";
-            return value;
+            return Constants.GetDermatomeResultList().FirstOrDefault(x => x.Code == value)?.Description ?? value;
         }
 
         /// <summary>
@@ -191,18 +182,9 @@ namespace NorroTra.Modules.EhrVisit
             return db.GetOrthoPictures(name).Where(x => x.Picture.Length > 0).Select(x => x.Picture).ToList();
         }
 
-        /// <summary>
-        /// The locations before the pipe as a list; the custom text after it goes to custom.
-        /// </summary>
         public static List<string> ModalityLoc(string input, ref string custom)
         {
-            custom = "";
-            List<string> result = input.RemovePipes();
-            if (result.Count == 0)
-                return result;
-            if (result.Count > 1)
-                custom = result[1];
-            return result[0].RemoveCommas(false);
+            return TreatmentPlan.TpHelpers.ModalityLoc(input, ref custom);
         }
 
         /// <summary>
@@ -315,8 +297,8 @@ namespace NorroTra.Modules.EhrVisit
                 var f = new List<string>();
                 if (MyoAbnormal(v.MyoLeft)) f.Add("myotome L " + MyoValue(v.MyoLeft));
                 if (MyoAbnormal(v.MyoRight)) f.Add("myotome R " + MyoValue(v.MyoRight));
-                if (v.DermoLeft.Abnormal()) f.Add("dermatome L " + DermoValue(v.DermoLeft));
-                if (v.DermoRight.Abnormal()) f.Add("dermatome R " + DermoValue(v.DermoRight));
+                if (FindingAbnormal(v.DermoLeft, "2")) f.Add("dermatome L " + DermoValue(v.DermoLeft));
+                if (FindingAbnormal(v.DermoRight, "2")) f.Add("dermatome R " + DermoValue(v.DermoRight));
                 if (ReflexAbnormal(v.ReflexLeft)) f.Add("reflex L " + ReflexDesc(v.ReflexLeft));
                 if (ReflexAbnormal(v.ReflexRight)) f.Add("reflex R " + ReflexDesc(v.ReflexRight));
                 if (f.Count > 0) s.Add(v.Name + ": " + f.AddCommas(true));
@@ -503,13 +485,8 @@ namespace NorroTra.Modules.EhrVisit
             var v = db.GetVital(patientId, date.Value);
             if (v == null || v.ID == 0)
                 return list;
-            if (v.Height_ft > 0 || v.Height_in > 0) list.Add("Height: " + v.Height_ft.ToString() + "' " + v.Height_in.ToString() + "\"");
-            if (v.Weight > 0) list.Add("Weight: " + v.Weight.ToString("0.#") + " lbs");
-            if (v.BMI > 0) list.Add("BMI: " + v.BMI.ToString("0.0") + (v.BMIFollowUp.Length > 0 ? " (" + v.BMIFollowUp + ")" : ""));
-            if (v.BP.Length > 0) list.Add("Blood Pressure: " + v.BP);
-            if (v.Pulse > 0) list.Add("Pulse: " + v.Pulse.ToString());
-            if (v.Temperature > 0) list.Add("Temperature: " + v.Temperature.ToString("0.0") + " " + v.CorF);
-            if (v.Respirations > 0) list.Add("Respirations: " + v.Respirations.ToString());
+            // The same lines as the vitals text of the data access, one an item.
+            list.AddRange(db.GetVitalStr(v).Split(new[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries));
             return list;
         }
 
@@ -555,7 +532,7 @@ namespace NorroTra.Modules.EhrVisit
             foreach (var v in vertebrae)
             {
                 bool cervical = v.Name.ToUpper().StartsWith("C");
-                int md = (MyoAbnormal(v.MyoLeft) ? 1 : 0) + (MyoAbnormal(v.MyoRight) ? 1 : 0) + (v.DermoLeft.Abnormal() ? 1 : 0) + (v.DermoRight.Abnormal() ? 1 : 0);
+                int md = (MyoAbnormal(v.MyoLeft) ? 1 : 0) + (MyoAbnormal(v.MyoRight) ? 1 : 0) + (FindingAbnormal(v.DermoLeft, "2") ? 1 : 0) + (FindingAbnormal(v.DermoRight, "2") ? 1 : 0);
                 int rf = (ReflexAbnormal(v.ReflexLeft) ? 1 : 0) + (ReflexAbnormal(v.ReflexRight) ? 1 : 0);
                 bool mdTested = v.MyoLeft.Length + v.MyoRight.Length + v.DermoLeft.Length + v.DermoRight.Length > 0;
                 bool rfTested = v.ReflexLeft > -1 || v.ReflexRight > -1;
@@ -809,8 +786,16 @@ namespace NorroTra.Modules.EhrVisit
 
         private static bool MyoAbnormal(string value)
         {
-            var v = value.Trim();
-            return v.Length > 0 && v != "5" && v != "5/5" && !v.Normal();
+            return FindingAbnormal(value, "5");
+        }
+
+        /// <summary>
+        /// As MyoDermoReflexGrid colours a cell: the normal grade, or it with "*", is normal; an
+        /// empty value or "-1" is no finding; anything else is abnormal.
+        /// </summary>
+        private static bool FindingAbnormal(string value, string normal)
+        {
+            return value.Length > 0 && value != "-1" && value != normal && value != normal + "*";
         }
 
         private static bool ReflexAbnormal(int value)

@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
@@ -305,15 +304,15 @@ namespace NorroTra.Modules.Ledger
         /// <summary>
         /// Passes a grid's menu and date events on as this view's events and sets it up with the
         /// options' date range for its tab. The events are read when raised, so handlers attached
-        /// later are reached.
+        /// later are reached; a date change refills the tab once the grid is set up.
         /// </summary>
         private Control Hook(ILedgerGridView grid, LedgerTab tab)
         {
             grid.OnShowPatientPopupMenu += (s, e) => OnLoadPatientPopupMenu?.Invoke(this, e);
             grid.OnShowPopupMenu += (s, e) => MenuEvent(tab)?.Invoke(this, e);
             grid.OnPopupMenuToolClick += (s, e) => ToolClickEvent(tab)?.Invoke(this, e);
-            grid.OnDateChanged += (s, e) => { Loaded.Remove(tab); FillTab(tab); };
             grid.Initialize(tab, DateRangeOf(tab));
+            grid.OnDateChanged += (s, e) => { Loaded.Remove(tab); FillTab(tab); };
             return (Control)grid;
         }
 
@@ -606,11 +605,11 @@ namespace NorroTra.Modules.Ledger
         /// Two lists as parent and child tables of one DataSet, joined on the key columns, so a
         /// grid shows each parent row with its child rows.
         /// </summary>
-        private static DataSet Related(IEnumerable parents, string parentKey, IEnumerable children, string childKey)
+        private static DataSet Related<TP, TC>(IEnumerable<TP> parents, string parentKey, IEnumerable<TC> children, string childKey)
         {
             var ds = new DataSet();
-            var p = ToTable(parents, "Parent");
-            var c = ToTable(children, "Child");
+            var p = parents.ObjListToDt("Parent");
+            var c = children.ObjListToDt("Child");
             ds.Tables.Add(p);
             ds.Tables.Add(c);
             if (p.Columns.Contains(parentKey) && c.Columns.Contains(childKey))
@@ -618,20 +617,6 @@ namespace NorroTra.Modules.Ledger
             return ds;
         }
 
-        /// <summary>
-        /// The simple (value and string) properties of each item as the columns of a table.
-        /// </summary>
-        private static DataTable ToTable(IEnumerable list, string name)
-        {
-            var dt = new DataTable(name);
-            if (list == null) return dt;
-            var type = list.GetType().GetGenericArguments().FirstOrDefault();
-            if (type == null) return dt;
-            var props = type.GetProperties().Where(x => x.PropertyType.IsValueType || x.PropertyType == typeof(string)).ToList();
-            foreach (var x in props) dt.Columns.Add(x.Name, System.Nullable.GetUnderlyingType(x.PropertyType) ?? x.PropertyType);
-            foreach (var item in list) dt.Rows.Add(props.Select(x => x.GetValue(item) ?? DBNull.Value).ToArray());
-            return dt;
-        }
         #endregion
 
         #region Control events

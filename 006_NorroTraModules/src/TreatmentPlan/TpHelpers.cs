@@ -493,7 +493,7 @@ namespace NorroTra.Modules.TreatmentPlan
         /// custom text returned through custom. custom is always reset, so a previous modality's
         /// value never carries over.
         /// </summary>
-        private static List<string> ModalityLoc(string input, ref string custom)
+        internal static List<string> ModalityLoc(string input, ref string custom)
         {
             custom = "";
             List<string> result = input.RemovePipes();
