@@ -563,7 +563,7 @@ namespace CydeVo
   /// Members after none take implicit values from 0, so charges is 0 and stmt is 13; inserting a
   /// member shifts every later value.
   /// </summary>
-  public enum LedgerTab { none=-1,charges,payments,refunds,checks,balance,totals,chg_void,pmt_void,xferpmts,chk_void,ref_void, claims, invoices, stmt, Balances = balance, ChargeVoids = chg_void, Charges = charges, CheckVoids = chk_void, Checks = checks, ChgVoid = chg_void, ChkVoid = chk_void, Claims = claims, Invoices = invoices, PaymentVoids = pmt_void, Payments = payments, PmtXfer = xferpmts, XferPmts = xferpmts, RecurringPaymentPlans = 14, RecurringPayments = 15, RefundVoids = ref_void, Refunds = refunds, StatementBatches = stmt, Statements = stmt, Totals = totals, Voids = 16}
+  public enum LedgerTab { none=-1,charges,payments,refunds,checks,balance,totals,chg_void,pmt_void,xferpmts,chk_void,ref_void, claims, invoices, stmt, Balances = balance, ChargeVoids = chg_void, Charges = charges, CheckVoids = chk_void, Checks = checks, ChgVoid = chg_void, ChkVoid = chk_void, Claims = claims, Invoices = invoices, PaymentVoids = pmt_void, Payments = payments, PmtXfer = xferpmts, XferPmts = xferpmts, RecurringPaymentPlans = 14, RecurringPayments = 15, RefundVoids = ref_void, Refunds = refunds, StatementBatches = stmt, Statements = stmt, Totals = totals, Voids = pmt_void}
 
   /// <summary>
   /// Null is -1 so the graded states count from 0 for Normal up to 5 for Severe.

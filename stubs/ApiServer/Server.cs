@@ -322,14 +322,17 @@ namespace ApiServer
                 return Json(composite);
             }
             var records = Collection(route.Collection);
-            var criteria = Criteria(route, records, values, posted);
+            // Records are tested as they answer, so the fields of a join filter too (e.g. the
+            // PatientID of a charge's case).
+            var rows = records.Select(r => Join(route.Join, r)).ToList();
+            var criteria = Criteria(route, rows, values, posted);
             criteria.AddRange(route.Where);
             if (db != null && route.DbField != null)
             {
                 // The database segment of the path names the facility the records belong to.
                 criteria.Add(new KeyValuePair<string, JToken>(route.DbField, db));
             }
-            var matches = records.Where(r => criteria.All(c => Test(r, c.Key, c.Value))).ToList();
+            var matches = records.Where((r, i) => criteria.All(c => Test(rows[i], c.Key, c.Value))).ToList();
             if (route.Action == "search")
             {
                 string text = (string)posted?[route.TextField] ?? (values.Count > route.Keys.Count ? (string)values[route.Keys.Count] : "");
@@ -344,10 +347,10 @@ namespace ApiServer
             {
                 case "one":
                     // With no match, a route's "default" (e.g. an empty header record) answers in its place.
-                    return Reply(route, matches.Count == 0 ? route.Default?.DeepClone() : Join(route, matches[0]));
+                    return Reply(route, matches.Count == 0 ? route.Default?.DeepClone() : Join(route.Join, matches[0]));
                 case "list":
                 case "search":
-                    return Reply(route, new JArray(matches.Select(r => Join(route, r))));
+                    return Reply(route, new JArray(matches.Select(r => Join(route.Join, r))));
                 case "count":
                     return Reply(route, matches.Count);
                 case "sum":
@@ -358,6 +361,8 @@ namespace ApiServer
                             var row = new JObject();
                             foreach (var field in route.GroupBy) row[field] = Get(g.First(), field)?.DeepClone();
                             foreach (var field in route.Sum) row[field] = g.Sum(r => (decimal?)Get(r, field) ?? 0);
+                            // A field the row answers under another name (e.g. an invoice's DOS is its ChargeDate).
+                            foreach (var copy in route.Copy) row[copy.Key] = row[copy.Value]?.DeepClone();
                             return row;
                         })));
                 case "exists":
@@ -566,20 +571,20 @@ namespace ApiServer
 
         /// <summary>
         /// With a join, a record (e.g. a user's access to a facility) answers as the joined record
-        /// (the facility) overlaid with its own fields.
+        /// (the facility) overlaid with its own fields; the joined record may be joined in turn.
         /// </summary>
-        private JObject Join(Route route, JObject record)
+        private JObject Join(JoinSpec join, JObject record)
         {
-            if (route.Join == null) return record;
-            var joined = Collection(route.Join.Collection).FirstOrDefault(j => Same(Get(j, route.Join.To), Get(record, route.Join.Key)));
+            if (join == null) return record;
+            var joined = Collection(join.Collection).FirstOrDefault(j => Same(Get(j, join.To), Get(record, join.Key)));
             if (joined == null) return record;
-            var result = (JObject)joined.DeepClone();
+            var result = (JObject)Join(join.Join, joined).DeepClone();
             foreach (var prop in record.Properties())
             {
                 result[prop.Name] = prop.Value.DeepClone();
             }
             // Fields of the joined record the answer must not carry (e.g. a user's password).
-            foreach (var omit in route.Join.Omit) result.Remove(omit);
+            foreach (var omit in join.Omit) result.Remove(omit);
             return result;
         }
 
@@ -688,5 +693,9 @@ namespace ApiServer
         public string Key { get; set; }
         public string To { get; set; } = "ID";
         public List<string> Omit { get; set; } = new List<string>();
+        /// <summary>
+        /// A further join of the joined record (e.g. a claim's invoice to the invoice's case).
+        /// </summary>
+        public JoinSpec Join { get; set; }
     }
 }

@@ -120,5 +120,23 @@ namespace Enterprise.Tests
                 Assert.Equal(105m, ar.PatBal);
             }
         }
+
+        [Fact]
+        public void EveryTabOfAPatientsLedgerLoadsWithoutError()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                TestLogin.LogIn(server);
+                var view = new LedgerView();
+                view.Initialize(false, new LedgerOptions(2));
+                var presenter = new LedgerPresenter(view);
+                foreach (var tab in Enum.GetValues(typeof(LedgerTab)).Cast<LedgerTab>().Distinct().Where(t => t != LedgerTab.none))
+                {
+                    var data = new LedgerData(view, presenter) { TabKey = tab };
+                    data.Start();
+                    Assert.True(string.IsNullOrEmpty(data.LoadDataError), tab + ": " + data.LoadDataError);
+                }
+            }
+        }
     }
 }

@@ -290,6 +290,11 @@ namespace NorroTra.Modules.Ledger
                 case LedgerTab.Statements:
                     var statements = new UltraGrid();
                     statements.DoubleClickRow += (s, e) => OnDisplayStatement?.Invoke(this, new DisplayStmtEventArgs(e.Row.GInt("StatementBatchID"), e.Row.GInt("PatientID")));
+                    // LedgerData narrows the batches by this tab's date range (GetDateRange), shown above the grid.
+                    StatementDates = new NorroTra.Modules.Common.ReportDateRange { Dock = DockStyle.Top };
+                    StatementDates.Initialize("Statement Date", "between:1");
+                    StatementDates.DateChanged += (s, e) => { Loaded.Remove(tab); FillTab(tab); };
+                    TabControl.Tabs[tab.ToString()].TabPage.Controls.Add(StatementDates);
                     view = statements;
                     break;
                 default: view = new UltraGrid(); break;
@@ -297,6 +302,7 @@ namespace NorroTra.Modules.Ledger
 
             view.Dock = DockStyle.Fill;
             TabControl.Tabs[tab.ToString()].TabPage.Controls.Add(view);
+            view.BringToFront();
             Views[tab] = view;
             return view;
         }
@@ -370,9 +376,16 @@ namespace NorroTra.Modules.Ledger
             }
         }
 
+        private NorroTra.Modules.Common.ReportDateRange StatementDates;
+
         private ILedgerGridView Grid(LedgerTab tab) => GetView(tab) as ILedgerGridView;
 
-        public IReportDateRange GetDateRange(LedgerTab key) => Grid(key)?.DateRangeControl;
+        public IReportDateRange GetDateRange(LedgerTab key)
+        {
+            // The statements tab holds its date range beside its grid; the other tabs' grids hold their own.
+            if (key == LedgerTab.Statements) { GetView(key); return StatementDates; }
+            return Grid(key)?.DateRangeControl;
+        }
         public ILedgerGridView GetChgGrid() => Grid(LedgerTab.Charges);
         public ILedgerGridView GetPmtGrid() => Grid(LedgerTab.Payments);
         public ILedgerGridView GetInvoiceGrid() => Grid(LedgerTab.Invoices);

@@ -396,9 +396,21 @@ namespace NorroTra
             return false;
         }
 
-        /// <summary>A report view, which is a control, in a form of its own.</summary>
-        public static ControlForm InitializeForm(IReportView view, string title, bool docked = true, bool apply_font = true) =>
-            InitializeForm((Control)view, title, docked, apply_font);
+        /// <summary>
+        /// A report view, which is a control, in a form of its own. printImmediately prints the
+        /// report once the form shows, as the report is handed to the view after this call.
+        /// </summary>
+        public static ControlForm InitializeForm(IReportView view, string title, bool docked = true, bool apply_font = true, bool printImmediately = false)
+        {
+            var frm = InitializeForm((Control)view, title, docked, apply_font);
+            if (printImmediately)
+                frm.Shown += (s, e) =>
+                {
+                    try { view.Print(); }
+                    catch (Exception ex) { LogError("InitializeForm.Print", ex); }
+                };
+            return frm;
+        }
 
         /// <summary>The XML a DataSet wrote read back into a DataSet (its schema read or inferred).</summary>
         public static DataSet GetDSfromXML(this string xml)

@@ -475,7 +475,7 @@ namespace NorroTra.Modules.Pos
 				{
 					if (processTransaction != null && processTransaction.ResponseDescription.Length > 0)
 					{
-						Methods.DisplayMsg("The refund transaction failed with the following message:\r\n" + processTransaction.ResponseDescription, "Refund Failed", exclaim: true);
+						Methods.DisplayMsg("The refund transaction failed with the following message:\r\n" + processTransaction.ResponseDescription, "Refund Failed");
 					}
 					return false;
 				}
@@ -658,7 +658,7 @@ namespace NorroTra.Modules.Pos
 				IReportView reportView = TheUser.GetReportView();
 				// The title notes a captured signature whenever Sig is non-empty, even if decoding
 				// it failed.
-				ControlForm obj = Methods.InitializeForm((Control)reportView, "Credit Card Receipt" + (flag ? " - SIGNATURE CAPTURED" : ""), docked: true, apply_font: true);
+				ControlForm obj = Methods.InitializeForm(reportView, "Credit Card Receipt" + (flag ? " - SIGNATURE CAPTURED" : ""), printImmediately: true);
 				reportView.Initialize(xtraReport, PatientID, EmailContent, "", receiptEmailHtml);
 				TheUser.MainPresenter.SlickLoadForm(obj);
 				if (image != null)
@@ -807,7 +807,7 @@ namespace NorroTra.Modules.Pos
 				htmlReport.Parameters["PageNoVisible"].Value = false;
 				htmlReport.CreateDocument();
 				IReportView reportView = TheUser.GetReportView();
-				ControlForm obj = Methods.InitializeForm((Control)reportView, "Credit Card Receipt", docked: true, apply_font: true);
+				ControlForm obj = Methods.InitializeForm(reportView, "Credit Card Receipt", printImmediately: true);
 				reportView.Initialize(htmlReport, posTransaction.PatientID, EmailContent, "", receiptEmailHtml);
 				TheUser.MainPresenter.SlickLoadForm(obj);
 			}
