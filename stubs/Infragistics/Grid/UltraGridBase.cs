@@ -181,7 +181,7 @@ namespace Infragistics.Win.UltraWinGrid
             Binding = true;
             try
             {
-                if (raiseLayout) OnInitializeLayout(new InitializeLayoutEventArgs(DisplayLayout));
+                if (raiseLayout && list != null) OnInitializeLayout(new InitializeLayoutEventArgs(DisplayLayout));
                 var fresh = rows.Load(list);
                 rows.Arrange();
                 foreach (var r in fresh) RaiseInitializeRow(r, false);
@@ -491,10 +491,15 @@ namespace Infragistics.Win.UltraWinGrid
         protected virtual void OnInitializeLayout(InitializeLayoutEventArgs e) { InitializeLayout?.Invoke(this, e); }
         protected virtual void OnInitializeRowsCollection(InitializeRowsCollectionEventArgs e) { InitializeRowsCollection?.Invoke(this, e); }
 
+        private readonly HashSet<UltraGridRow> initializingRows = new HashSet<UltraGridRow>();
+
         internal void RaiseInitializeRow(UltraGridRow row, bool reInitialize)
         {
             if (row.IsGroupByRow) { InitializeGroupByRow?.Invoke(this, new InitializeGroupByRowEventArgs((UltraGridGroupByRow)row, reInitialize)); return; }
-            InitializeRow?.Invoke(this, new InitializeRowEventArgs(row, reInitialize));
+            // A handler that sets the row's own cells does not raise InitializeRow for that row again.
+            if (!initializingRows.Add(row)) return;
+            try { InitializeRow?.Invoke(this, new InitializeRowEventArgs(row, reInitialize)); }
+            finally { initializingRows.Remove(row); }
         }
 
         protected virtual void OnAfterRowActivate(EventArgs e) { AfterRowActivate?.Invoke(this, e); }
