@@ -2,11 +2,9 @@ namespace CydeVo.Model
 {
     /// <summary>
     /// Reference text for an orthopedic test: how it is done and what a positive result means.
+    /// The service and the screens name it so; the record is the orthopedic procedure row.
     /// </summary>
-    public class OrthoTestDescribed
+    public class OrthoTestDescribed : ExamModel.OrthoProcedure
     {
-        public string Name { get; set; } = "";
-        public string Procedure { get; set; } = "";
-        public string Positive { get; set; } = "";
     }
 }

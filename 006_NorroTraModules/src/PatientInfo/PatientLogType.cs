@@ -1,14 +1,15 @@
 namespace NorroTra.Modules
 {
     /// <summary>
-    /// The kind of record a patient log row points to (PatientLog.TypeID).
+    /// The kind of record a patient log row points to (PatientLog.TypeID). PatientLogView treats
+    /// type 1 as a case history (portal) row; the other numbers follow the order its switches list.
     /// </summary>
     public enum PatientLogType
     {
-        Visit = 1,
-        Document = 2,
-        Portal = 3,
-        Xray = 4,
-        Tp = 5
+        Portal = 1,
+        Xray = 2,
+        Tp = 3,
+        Visit = 4,
+        Document = 5
     }
 }
