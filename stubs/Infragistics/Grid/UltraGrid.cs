@@ -1,6 +1,7 @@
 // Stand-in for the control suite's grid (Infragistics.Win.UltraWinGrid), which no registry serves:
 // the grid control. It shows the top band's rows in a DataGridView (virtual mode: cells read and
-// write the grid's own cells), applies the layout's captions, widths, order, styles and
+// write the grid's own cells), with an expanded row's child-band rows under it (each in its own
+// band's columns, place by place, indented), applies the layout's captions, widths, order, styles and
 // appearances that Windows Forms has, and turns the view's clicks, edits and moves into the grid
 // events the screens handle.
 using System;
@@ -16,7 +17,6 @@ namespace Infragistics.Win.UltraWinGrid
     public class UltraGrid : UltraGridBase
     {
         private readonly GridView view;
-        private List<UltraGridColumn> shownCols = new List<UltraGridColumn>();
         private List<UltraGridRow> shownRows = new List<UltraGridRow>();
         private string colSignature;
         private bool syncing;
@@ -119,7 +119,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         internal override Rectangle CellBounds(UltraGridCell cell)
         {
-            int r = shownRows.IndexOf(cell.Row), c = shownCols.IndexOf(cell.Column);
+            int r = shownRows.IndexOf(cell.Row), c = ViewIndexOf(cell.Column);
             if (!IsHandleCreated || r < 0 || c < 0 || r >= view.RowCount || c >= view.ColumnCount) return new Rectangle(0, 0, cell.Column.Width, view.RowTemplate.Height);
             var rect = view.GetCellDisplayRectangle(c, r, false);
             if (rect.Width == 0) rect = new Rectangle(0, 0, view.Columns[c].Width, view.Rows[r].Height);
@@ -178,7 +178,36 @@ namespace Infragistics.Win.UltraWinGrid
                 yield return r;
                 if (r.IsGroupByRow && r.Expanded)
                     foreach (var c in Flatten(((UltraGridGroupByRow)r).Rows)) yield return c;
+                else if (r.Expanded && DisplayLayout.ViewStyle != ViewStyle.SingleBand)
+                    foreach (var cb in r.ChildBands)
+                        if (!cb.Band.Hidden) foreach (var c in Flatten(cb.Rows)) yield return c;
             }
+        }
+
+        private readonly Dictionary<UltraGridBand, List<UltraGridColumn>> bandCols = new Dictionary<UltraGridBand, List<UltraGridColumn>>();
+
+        /// <summary>A band's shown columns in order; a child band's rows show them in the view's columns, place by place.</summary>
+        private List<UltraGridColumn> ShownColumns(UltraGridBand band)
+        {
+            List<UltraGridColumn> cols;
+            if (!bandCols.TryGetValue(band, out cols))
+                bandCols[band] = cols = band.Columns.Where(c => !c.Hidden && !c.IsChaptered).OrderBy(c => c.Header.VisiblePosition).ThenBy(c => c.Index).ToList();
+            return cols;
+        }
+
+        /// <summary>The view column a cell shows in (-1 when none).</summary>
+        private int ViewIndexOf(UltraGridColumn col)
+        {
+            int i = col == null ? -1 : ShownColumns(col.Band).IndexOf(col);
+            return i < view.ColumnCount ? i : -1;
+        }
+
+        /// <summary>Pixels a band's rows are indented: the bands' indentations from the top band down.</summary>
+        private int IndentOf(UltraGridBand band)
+        {
+            int px = 0;
+            for (var b = band; b != null && b.ParentBand != null; b = b.ParentBand) px += b.Indentation >= 0 ? b.Indentation : 16;
+            return px;
         }
 
         protected override void SyncView()
@@ -188,13 +217,13 @@ namespace Infragistics.Win.UltraWinGrid
             try
             {
                 var band = DisplayLayout.Bands[0];
-                var cols = band.Columns.Where(c => !c.Hidden && !c.IsChaptered).OrderBy(c => c.Header.VisiblePosition).ThenBy(c => c.Index).ToList();
+                bandCols.Clear();
+                var cols = ShownColumns(band);
                 string sig = string.Join("|", cols.Select(c => c.Key + ":" + c.Header.Caption + ":" + c.Style + ":" + (c.ValueList != null) + ":" + c.Width + ":" + c.Editable + ":" + c.DataType.Name + ":" + c.SortIndicator))
                     + DisplayLayout.AutoFitStyle + band.ColHeadersVisible;
                 if (sig != colSignature)
                 {
                     colSignature = sig;
-                    shownCols = cols;
                     view.Columns.Clear();
                     foreach (var c in cols) view.Columns.Add(MakeColumn(c));
                     if (DisplayLayout.AutoFitStyle == AutoFitStyle.ResizeAllColumns)
@@ -314,7 +343,9 @@ namespace Infragistics.Win.UltraWinGrid
         private UltraGridCell CellAt(int r, int c)
         {
             var row = RowAt(r); var col = ColAt(c);
-            return row == null || col == null || row.IsGroupByRow ? null : row.Cells[col];
+            if (row == null || col == null || row.IsGroupByRow) return null;
+            if (row.Band != col.Band) { var own = ShownColumns(row.Band); if (c >= own.Count) return null; col = own[c]; }
+            return row.Cells[col];
         }
 
         private void View_CellValueNeeded(object sender, DataGridViewCellValueEventArgs e)
@@ -322,9 +353,8 @@ namespace Infragistics.Win.UltraWinGrid
             var row = RowAt(e.RowIndex);
             if (row == null) return;
             if (row.IsGroupByRow) { e.Value = e.ColumnIndex == 0 ? (row.Expanded ? "- " : "+ ") + row.Description : null; return; }
-            var col = ColAt(e.ColumnIndex);
-            if (col == null) return;
-            var cell = row.Cells[col];
+            var cell = CellAt(e.RowIndex, e.ColumnIndex);
+            if (cell == null) return;
             var dc = view.Columns[e.ColumnIndex];
             if (dc is DataGridViewCheckBoxColumn) e.Value = UltraGridCell.ToBool(cell.Value);
             else if (dc is DataGridViewImageColumn)
@@ -364,9 +394,9 @@ namespace Infragistics.Win.UltraWinGrid
             }
             if (row.HasAppearance) ApplyStyle(e.CellStyle, row.Appearance);
             if (row.HasCellAppearance) ApplyStyle(e.CellStyle, row.CellAppearance);
-            var col = ColAt(e.ColumnIndex);
-            if (col == null) return;
-            var cell = row.Cells[col];
+            if (e.ColumnIndex == 0 && row.Band != DisplayLayout.Bands[0]) e.CellStyle.Padding = new Padding(IndentOf(row.Band), 0, 0, 0);
+            var cell = CellAt(e.RowIndex, e.ColumnIndex);
+            if (cell == null) return;
             if (cell.HasAppearance) ApplyStyle(e.CellStyle, cell.Appearance);
             if (cell.Activation == Activation.Disabled) e.CellStyle.ForeColor = SystemColors.GrayText;
             if (!string.IsNullOrEmpty(cell.ToolTipText)) view.Rows[e.RowIndex].Cells[e.ColumnIndex].ToolTipText = cell.ToolTipText;
@@ -400,7 +430,7 @@ namespace Infragistics.Win.UltraWinGrid
         {
             if (editBox != null) editBox.TextChanged -= EditBox_TextChanged;
             editBox = e.Control as TextBox;
-            var col = view.CurrentCell != null ? ColAt(view.CurrentCell.ColumnIndex) : null;
+            var col = view.CurrentCell != null ? CellAt(view.CurrentCell.RowIndex, view.CurrentCell.ColumnIndex)?.Column : null;
             if (editBox != null)
             {
                 editBox.TextChanged += EditBox_TextChanged;
@@ -494,7 +524,7 @@ namespace Infragistics.Win.UltraWinGrid
                 int i = row == null ? -1 : shownRows.IndexOf(row);
                 if (i < 0 || i >= view.RowCount || view.Columns.Count == 0) { if (row == null) view.CurrentCell = null; return; }
                 int c = 0;
-                if (ActiveCell != null) { int ci = shownCols.IndexOf(ActiveCell.Column); if (ci >= 0) c = ci; }
+                if (ActiveCell != null) { int ci = ViewIndexOf(ActiveCell.Column); if (ci >= 0) c = ci; }
                 else if (view.CurrentCell != null && view.CurrentCell.ColumnIndex >= 0) c = view.CurrentCell.ColumnIndex;
                 if (view.CurrentCell == null || view.CurrentCell.RowIndex != i || view.CurrentCell.ColumnIndex != c)
                     view.CurrentCell = view.Rows[i].Cells[Math.Min(c, view.Columns.Count - 1)];
@@ -594,8 +624,8 @@ namespace Infragistics.Win.UltraWinGrid
                 for (int c = 0; c < view.ColumnCount; c++)
                 {
                     var rect = view.GetCellDisplayRectangle(c, r, false);
-                    if (rect.Width == 0) continue;
                     var cell = CellAt(r, c);
+                    if (rect.Width == 0 || cell == null) continue;
                     var cellEl = new CellUIElement(rowEl, cell, Offset(rect));
                     rowEl.ChildElements.Add(cellEl);
                     if (view.Columns[c] is DataGridViewButtonColumn) cellEl.ChildElements.Add(new CellButtonUIElement(cellEl, cell, Offset(rect)));

@@ -22,6 +22,7 @@ namespace Infragistics.Win.UltraWinGrid
         private string dataMember = string.Empty;
         private int initCount;
         private bool bindPending;
+        private bool layoutPending;
         private IBindingList watched;
         private RowsCollection rows;
         private UltraGridRow activeRow;
@@ -99,7 +100,9 @@ namespace Infragistics.Win.UltraWinGrid
         public void EndInit()
         {
             if (initCount > 0) initCount--;
-            if (initCount == 0 && bindPending) { bindPending = false; Bind(true); }
+            // A source set in the designer binds now; its InitializeLayout waits until the grid is
+            // created, after the form's constructor has loaded what the handler reads.
+            if (initCount == 0 && bindPending) { bindPending = false; layoutPending = !IsHandleCreated; Bind(!layoutPending); }
             OnLayoutChanged();
         }
 
@@ -167,6 +170,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         private void Bind(bool raiseLayout)
         {
+            if (raiseLayout) layoutPending = false;
             if (watched != null) { watched.ListChanged -= OnListChanged; watched = null; }
             var list = ResolveList();
             var band0 = EnsureBand0();
@@ -394,6 +398,7 @@ namespace Infragistics.Win.UltraWinGrid
         protected override void OnHandleCreated(EventArgs e)
         {
             base.OnHandleCreated(e);
+            if (layoutPending) { layoutPending = false; OnInitializeLayout(new InitializeLayoutEventArgs(DisplayLayout)); }
             SyncView();
         }
 

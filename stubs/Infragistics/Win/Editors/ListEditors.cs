@@ -131,6 +131,8 @@ namespace Infragistics.Win.UltraWinEditors
                 if (DataSource != null)
                 {
                     if (value == null || value is DBNull) SelectedIndex = -1;
+                    // A list bound with no value field (e.g. plain strings) holds the values themselves.
+                    else if (string.IsNullOrEmpty(ValueMember)) base.SelectedItem = value;
                     else SelectedValue = value;
                 }
                 else

@@ -1,0 +1,79 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using CydeVo;
+using CydeVo.Model;
+using Infragistics.Win.UltraWinGrid;
+using NorroTra.Modules.Billing;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    [Collection("TheUser")]
+    public class ClaimTests
+    {
+        private static IEnumerable<Control> All(Control c) => new[] { c }.Concat(c.Controls.Cast<Control>().SelectMany(All));
+
+        [Fact]
+        public void BulkBillingMakesOneClaimOfAVisitsUnbilledChargesForTheCasesCarrier()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var user = TestLogin.LogIn(server);
+                var charges = new List<PendingCharge>
+                {
+                    new PendingCharge { PatientCaseID = 2, CptCode = "98940", Description = "Spinal manipulation", Units = 1, UnitPrice = 45m, Subtotal = 45m, Total = 45m },
+                    new PendingCharge { PatientCaseID = 2, CptCode = "97110", Description = "Therapeutic exercise", Units = 2, UnitPrice = 30m, Subtotal = 60m, Total = 60m },
+                };
+                int invoiceId;
+                using (var bp = new ChargeBp(user.ConnectionString))
+                {
+                    invoiceId = bp.CreateInvoice("frontdesk", 2, 2, new DateTime(2025, 3, 10), ref charges);
+                }
+
+                // The view's worker reports back through the window's message loop, pumped here.
+                var context = SynchronizationContext.Current;
+                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                using (var form = new Form())
+                {
+                    var view = new BillingView { Dock = DockStyle.Fill };
+                    form.Controls.Add(view);
+                    form.Show();
+                    view.Initialize();
+
+                    // The unbilled charges fall in one group: the case's carrier, on paper claims.
+                    var group = ((UltraGrid)view.Controls.Find("ChargeTypeGrid", true).Single()).Rows.Single();
+                    Assert.Equal("HCFA Paper", group.Cells["Description"].Value);
+                    Assert.Equal(2, group.Cells["Count"].Value);
+                    Assert.Equal(105m, group.Cells["Total"].Value);
+                    group.Activate();
+
+                    var tabs = view.Controls.Find("TabMain", true).Single();
+                    All(view).OfType<ToolStrip>().SelectMany(s => s.Items.Find("create_claims", true)).Single().PerformClick();
+                    var wait = Stopwatch.StartNew();
+                    while ((!tabs.Enabled || server.Records("claims").Count == 0) && wait.Elapsed < TimeSpan.FromSeconds(30))
+                    {
+                        Application.DoEvents();
+                        Thread.Sleep(10);
+                    }
+                }
+                SynchronizationContext.SetSynchronizationContext(context);
+
+                // One bill master for the group, and one claim of the visit's invoice under it, to the primary carrier.
+                var master = Assert.Single(server.Records("billmasters"));
+                Assert.Equal(1, (int)master["EntityID"]);
+                Assert.Equal(1, (int)master["BillTypeID"]);
+                Assert.Equal("frontdesk", (string)master["User"]);
+                var claim = Assert.Single(server.Records("claims"));
+                Assert.Equal(invoiceId, (int)claim["InvoiceID"]);
+                Assert.Equal((int)BillTo.Primary, (int)claim["BillToID"]);
+                Assert.Equal(1, (int)claim["BillTypeID"]);
+                Assert.Equal((int)master["ID"], (int)claim["BillMasterID"]);
+                Assert.Equal("frontdesk", (string)claim["User"]);
+            }
+        }
+    }
+}

@@ -1,0 +1,70 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinEditors;
+using NorroTra.Modules.PatientInfo;
+using NorroTra.Modules.Search;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    [Collection("TheUser")]
+    public class NewPatientTests
+    {
+        [Fact]
+        public void NewPatientIsCreatedWithTheNextAccountNumberAndIsFoundByTheSearch()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var user = TestLogin.LogIn(server);
+                int created = 0;
+                using (var form = new Form())
+                {
+                    // As the main window's New Patient tool opens it: the view in its form, then the presenter.
+                    var view = new NewPatientView { Dock = DockStyle.Fill };
+                    form.Controls.Add(view);
+                    var presenter = new NewPatientPresenter(view);
+                    presenter.OnComplete += (s, e) => created = e.ID;
+                    string msg = "";
+                    Assert.True(presenter.LoadData(0, null, ref msg), msg);
+                    form.Show();
+
+                    // What the user types and picks; a typed field hands its value on when it loses the focus.
+                    Control Field(Control c, string name) => c.Controls.Find(name, true).Single();
+                    var leave = typeof(Control).GetMethod("OnLeave", BindingFlags.Instance | BindingFlags.NonPublic);
+                    Field(view, "FirstNameEditor").Text = "Ada";
+                    Field(view, "LastNameEditor").Text = "Lovelace";
+                    var dob = (UltraDateTimeEditor)Field(Field(view, "DobEditor"), "DateFromEditor");
+                    dob.Value = new DateTime(1990, 5, 1);
+                    foreach (var typed in new[] { Field(view, "FirstNameEditor"), Field(view, "LastNameEditor"), dob })
+                        leave.Invoke(typed, new object[] { EventArgs.Empty });
+                    ((UltraComboEditor)Field(view, "GenderEditor")).Value = "F";
+                    new[] { "CreateButton", "Create2Button" }.Select(n => Field(view, n)).Cast<Button>().Single(b => b.Visible).PerformClick();
+                    Assert.False(form.Visible);
+                }
+
+                // The patient the program sent: typed name, the next account number, the facility's state, the first case type.
+                var patient = server.Records("patients").Single(p => (string)p["LastName"] == "Lovelace");
+                Assert.Equal(created, (int)patient["PatientID"]);
+                Assert.Equal("Ada", (string)patient["FirstName"]);
+                Assert.Equal("F", (string)patient["Sex"]);
+                Assert.Equal(new DateTime(1990, 5, 1), (DateTime)patient["DOB"]);
+                Assert.Equal("1005", (string)patient["AcctNo"]);
+                Assert.Equal("TX", (string)patient["State"]);
+                Assert.Equal(1, (int)patient["CaseTypeID"]);
+                // The account counter moves on, and the saved entry is marked with the new patient.
+                Assert.Equal("1006", (string)server.Records("sysparms").Single(p => (string)p["Code"] == "NextAcctNo")["Value"]);
+                var entry = Assert.Single(server.Records("newpatienttemps"));
+                Assert.Equal(created, (int)entry["PatientID"]);
+                Assert.Equal("frontdesk", (string)entry["ProcessedBy"]);
+
+                using (var search = new SearchPresenter("Patient Search", "", "lovel", auth: user.ConnectionString))
+                {
+                    var row = Assert.Single(search.SearchGrid.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>());
+                    Assert.Equal("Lovelace", row.Cells["LastName"].Value);
+                }
+            }
+        }
+    }
+}
