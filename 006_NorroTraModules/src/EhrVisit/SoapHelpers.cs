@@ -320,7 +320,7 @@ namespace NorroTra.Modules.EhrVisit
 
                 list.Add(new DivFormat(css_bold, "Review of Current Complaints"));
                 HtmlHelpers.Ul(ref ul);
-                foreach (var p in vd.GetProblemList(IncludeResolved))
+                foreach (var p in vd.GetProblemList(include_resolved: IncludeResolved))
                 {
                     // Location is preferred. Region is used only when no location was recorded.
                     if (p.Location.Length > 0)

@@ -379,7 +379,7 @@ namespace NorroTra.Modules.EhrVisit
 
         public static string GetModalitySummary(VisitAll visit, PatientVisitStatus status, TherapyLog therapyLog, List<Modality> modalities, ref List<string> details)
         {
-            bool bypass = therapyLog == null && TheUser != null && TheUser.Location.CheckFacilitySetting("ByPassTherapyLog");
+            bool bypass = therapyLog == null && TheUser != null && TheUser.Location.CheckSysParm("EhrByPassTherapyLog");
             return GetModalitySummary(visit.ModalityList, status, bypass, ref details);
         }
 
