@@ -476,7 +476,7 @@ namespace ApiServer
         /// Answers as the route's "answer" says: "id", "true", "record", "raw" (the text of the
         /// value, unquoted), or by default the JSON of the result; "wrap" puts it in an object.
         /// </summary>
-        private static Tuple<int, string, string> Reply(Route route, JToken result)
+        private Tuple<int, string, string> Reply(Route route, JToken result)
         {
             JObject record = result as JObject;
             switch (route.Answer)
@@ -488,7 +488,13 @@ namespace ApiServer
                 case "raw":
                     return Tuple.Create(200, result == null || result.Type == JTokenType.Null ? "" : (string)result.ToString(), "text/plain");
             }
-            if (route.Wrap != null) result = new JObject { [route.Wrap] = result ?? JValue.CreateNull() };
+            if (route.Wrap != null)
+            {
+                var wrapped = new JObject { [route.Wrap] = result ?? JValue.CreateNull() };
+                // Other keys of the wrapper answer whole collections (e.g. the columns a list shows).
+                foreach (var with in route.With) wrapped[with.Key] = new JArray(Collection(with.Value).Select(r => r.DeepClone()));
+                result = wrapped;
+            }
             return Json(result ?? JValue.CreateNull());
         }
 
@@ -665,6 +671,7 @@ namespace ApiServer
         public JToken Default { get; set; }
         public string Answer { get; set; }
         public string Wrap { get; set; }
+        public Dictionary<string, string> With { get; set; } = new Dictionary<string, string>();
         public string Sort { get; set; }
         public string IdField { get; set; } = "ID";
         public Dictionary<string, JToken> Defaults { get; set; } = new Dictionary<string, JToken>();
