@@ -2,8 +2,8 @@
 // the grid control. It shows the top band's rows in a DataGridView (virtual mode: cells read and
 // write the grid's own cells), with an expanded row's child-band rows under it (each in its own
 // band's columns, place by place, indented), applies the layout's captions, widths, order, styles and
-// appearances that Windows Forms has, and turns the view's clicks, edits and moves into the grid
-// events the screens handle.
+// appearances that Windows Forms has, shows formatted-text cells as their plain text, and turns the
+// view's clicks (a link's too), edits and moves into the grid events the screens handle.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -76,7 +76,7 @@ namespace Infragistics.Win.UltraWinGrid
                 dragStart = new Point(-10000, -10000);
                 SelectionDrag(this, new CancelEventArgs());
             };
-            view.MouseUp += (s, e) => OnMouseUp(Shift(e));
+            view.MouseUp += (s, e) => { ClickFormattedLink(e); OnMouseUp(Shift(e)); };
             view.MouseClick += (s, e) => OnMouseClick(Shift(e));
             view.MouseMove += (s, e) => OnMouseMove(Shift(e));
             view.MouseDoubleClick += (s, e) => OnMouseDoubleClick(Shift(e));
@@ -363,7 +363,40 @@ namespace Infragistics.Win.UltraWinGrid
                 if (v is byte[]) { try { using (var ms = new System.IO.MemoryStream((byte[])v)) e.Value = Image.FromStream(ms); } catch (Exception) { e.Value = null; } }
                 else e.Value = v as Image;
             }
-            else e.Value = cell.Text;
+            else e.Value = IsFormatted(cell) ? FormattedLinkLabel.FormattedText.Parse(cell.Text, null) : cell.Text;
+        }
+
+        /// <summary>A formatted-text cell shows its markup's plain text.</summary>
+        private static bool IsFormatted(UltraGridCell cell)
+        {
+            var style = cell.Style != ColumnStyle.Default ? cell.Style : cell.Column.Style;
+            var editor = cell.EditorComponent ?? cell.Column.EditorComponent;
+            return style == ColumnStyle.FormattedText || style == ColumnStyle.HTML
+                || editor is FormattedLinkLabel.UltraFormattedLinkLabel || editor is FormattedLinkLabel.UltraFormattedTextEditor;
+        }
+
+        /// <summary>A click on a link's text in a formatted cell raises its link label's LinkClicked, before the grid's MouseUp.</summary>
+        private void ClickFormattedLink(MouseEventArgs e)
+        {
+            var hit = view.HitTest(e.X, e.Y);
+            var cell = hit.Type == DataGridViewHitTestType.Cell ? CellAt(hit.RowIndex, hit.ColumnIndex) : null;
+            var label = cell == null ? null : (cell.EditorComponent ?? cell.Column.EditorComponent) as FormattedLinkLabel.UltraFormattedLinkLabel;
+            if (label == null) return;
+            var links = new List<Tuple<int, int, string>>();
+            string text = FormattedLinkLabel.FormattedText.Parse(cell.Text, links);
+            var style = view.Rows[hit.RowIndex].Cells[hit.ColumnIndex].InheritedStyle;
+            var rect = view.GetCellDisplayRectangle(hit.ColumnIndex, hit.RowIndex, false);
+            var flags = TextFormatFlags.NoPadding | TextFormatFlags.SingleLine;
+            int free = rect.Width - style.Padding.Horizontal - TextRenderer.MeasureText(text, style.Font, Size.Empty, flags).Width;
+            int left = rect.X + style.Padding.Left + 2 + (style.Alignment.ToString().EndsWith("Right") ? free : style.Alignment.ToString().EndsWith("Center") ? free / 2 : 0);
+            foreach (var l in links)
+            {
+                int start = left + TextRenderer.MeasureText(text.Substring(0, l.Item1), style.Font, Size.Empty, flags).Width;
+                int end = start + TextRenderer.MeasureText(text.Substring(l.Item1, l.Item2), style.Font, Size.Empty, flags).Width;
+                if (l.Item2 == 0 || e.X < start || e.X > end) continue;
+                label.RaiseLinkClicked(new FormattedLinkLabel.LinkClickedEventArgs(l.Item3, text.Substring(l.Item1, l.Item2), e.Button));
+                return;
+            }
         }
 
         private void View_CellValuePushed(object sender, DataGridViewCellValueEventArgs e)

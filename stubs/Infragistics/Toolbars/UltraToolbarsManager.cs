@@ -450,6 +450,13 @@ namespace Infragistics.Win.UltraWinToolbars
             return area;
         }
 
+        /// <summary>Shows a container tool's control at its own size, not at the size its visible children take up now.</summary>
+        private sealed class ContainerHost : ToolStripControlHost
+        {
+            public ContainerHost(Control control) : base(control) { }
+            public override Size GetPreferredSize(Size constrainingSize) { return Control.Size; }
+        }
+
         private void FillStrip(ToolStrip strip, UltraToolbar toolbar, bool vertical)
         {
             bool afterSpring = false;
@@ -574,7 +581,7 @@ namespace Infragistics.Win.UltraWinToolbars
                 {
                     ToolStripControlHost host;
                     if (!hosts.TryGetValue(tool, out host) || host.Control != control || host.IsDisposed)
-                        hosts[tool] = host = new ToolStripControlHost(control);
+                        hosts[tool] = host = new ContainerHost(control);
                     host.Owner?.Items.Remove(host);
                     item = host;
                 }

@@ -162,6 +162,13 @@ namespace Infragistics.Win.FormattedLinkLabel
             set { Value = value; }
         }
 
+        /// <summary>A grid cell that shows this label's markup hands on a click on one of its links.</summary>
+        internal void RaiseLinkClicked(LinkClickedEventArgs args)
+        {
+            LinkClicked?.Invoke(this, args);
+            FormattedText.Open(args);
+        }
+
         protected override void OnLinkClicked(LinkLabelLinkClickedEventArgs e)
         {
             base.OnLinkClicked(e);

@@ -153,6 +153,24 @@ namespace Infragistics.Win.UltraWinEditors
         public void BeginInit() { }
         public void EndInit() { }
 
+        private bool listChanging;
+        private int keepIndex;
+        private string keepText;
+
+        /// <summary>The bound list. Items added to or removed from it are no pick: they raise no SelectionChanged, and leave an empty selection and its text as they were.</summary>
+        [AttributeProvider(typeof(IListSource))]
+        public new object DataSource
+        {
+            get { return base.DataSource; }
+            set
+            {
+                var list = value as IBindingList;
+                if (list != null) list.ListChanged += (s, e) => { if (base.DataSource == list) { listChanging = true; keepIndex = SelectedIndex; keepText = Text; } };
+                base.DataSource = value;
+                if (list != null) list.ListChanged += (s, e) => { if (listChanging && keepIndex < 0 && SelectedIndex >= 0) { SelectedIndex = -1; Text = keepText; } listChanging = false; };
+            }
+        }
+
         private void RaiseValueChanged()
         {
             object v = Value;
@@ -178,6 +196,7 @@ namespace Infragistics.Win.UltraWinEditors
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
             base.OnSelectedIndexChanged(e);
+            if (listChanging) return;
             SelectionChanged?.Invoke(this, EventArgs.Empty);
             RaiseValueChanged();
         }
