@@ -237,6 +237,9 @@ namespace Infragistics.Win.UltraWinTabControl
         private UltraTabSharedControlsPage sharedControlsPage;
         private UltraTab selectedTab;
         private bool syncing;
+        // Tabs laid down in InitializeComponent before its handlers are attached select the first
+        // one unheard; the control announces that tab once it is created.
+        private bool announced;
 
         protected UltraTabControlBase()
         {
@@ -387,6 +390,7 @@ namespace Infragistics.Win.UltraWinTabControl
                     PlaceSharedPage();
                     if (shown != null)
                     {
+                        announced = SelectedTabChanged != null;
                         SelectedTabChanged?.Invoke(this, new SelectedTabChangedEventArgs(previous, shown));
                         ActiveTabChanged?.Invoke(this, new ActiveTabChangedEventArgs(previous, shown));
                     }
@@ -419,6 +423,15 @@ namespace Infragistics.Win.UltraWinTabControl
             var active = new ActiveTabChangingEventArgs(tab);
             if (!changing.Cancel) ActiveTabChanging?.Invoke(this, active);
             e.Cancel = changing.Cancel || active.Cancel;
+        }
+
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            if (announced || selectedTab == null || SelectedTabChanged == null) return;
+            announced = true;
+            SelectedTabChanged(this, new SelectedTabChangedEventArgs(null, selectedTab));
+            ActiveTabChanged?.Invoke(this, new ActiveTabChangedEventArgs(null, selectedTab));
         }
 
         protected override void OnSelectedIndexChanged(EventArgs e)
