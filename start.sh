@@ -36,6 +36,8 @@ csharp -e "Microsoft.Win32.Registry.SetValue(@\"HKEY_CURRENT_USER\\Software\\$TI
 
 cd "$APP_DIR"
 export MONO_IOMAP=all
+# Amounts and dates follow the locale; with none set (C/POSIX) Mono formats money as "¤0.00".
+case "${LANG:-C}" in C|C.*|POSIX) export LANG=en_US.UTF-8 ;; esac
 if [ -z "$DISPLAY" ]; then
     xvfb-run -a mono CalroRio.exe "$@"
 else
