@@ -75,6 +75,8 @@ namespace ZendeTor
             MyControl = ctrl;
             if (docked) ctrl.Dock = DockStyle.Fill;
             ClientPanel.Controls.Add(ctrl);
+            // The control added last is the one shown (a form may host one screen after another).
+            ctrl.BringToFront();
             if (title.Length > 0) Title = title;
         }
 
