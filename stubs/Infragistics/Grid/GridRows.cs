@@ -627,16 +627,22 @@ namespace Infragistics.Win.UltraWinGrid
             set { SetValue(value, true); }
         }
 
-        /// <summary>Writes <paramref name="value"/> to the item (converted to the field's type) and raises the update events.</summary>
+        /// <summary>
+        /// Writes <paramref name="value"/> to the item (converted to the field's type) and raises the
+        /// update events. A value equal to the one the cell holds changes nothing and raises nothing,
+        /// so a handler that writes a cell of its own grid from AfterCellUpdate comes to rest.
+        /// </summary>
         public void SetValue(object value, bool storeInUndo)
         {
             var grid = Row.Grid;
+            var item = Row.ListObject;
+            bool bound = Column.Descriptor != null && item != null;
+            object v = bound ? Convert(value, Column.Descriptor.PropertyType, item is DataRowView) : value;
+            if (Equals(v, RawValue)) return;
             if (grid != null && !grid.RaiseBeforeCellUpdate(this, value)) return;
             OriginalValue = RawValue;
-            var item = Row.ListObject;
-            if (Column.Descriptor != null && item != null)
+            if (bound)
             {
-                object v = Convert(value, Column.Descriptor.PropertyType, item is DataRowView);
                 Column.Descriptor.SetValue(item, v);
                 var eo = item as IEditableObject;
                 if (eo != null && item is DataRowView) eo.EndEdit();

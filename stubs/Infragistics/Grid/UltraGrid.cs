@@ -224,6 +224,8 @@ namespace Infragistics.Win.UltraWinGrid
                 if (sig != colSignature)
                 {
                     colSignature = sig;
+                    // An edit in progress is ended before its column goes (Mono's view fails mid-edit).
+                    if (view.CurrentCell != null) { view.EndEdit(); view.CurrentCell = null; }
                     view.Columns.Clear();
                     foreach (var c in cols) view.Columns.Add(MakeColumn(c));
                     if (DisplayLayout.AutoFitStyle == AutoFitStyle.ResizeAllColumns)
@@ -404,6 +406,9 @@ namespace Infragistics.Win.UltraWinGrid
             var cell = CellAt(e.RowIndex, e.ColumnIndex);
             if (cell == null) return;
             object v = e.Value;
+            // The view hands back what it was shown whenever an edit ends, changed or not: that is no update.
+            object shown = view.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn ? (object)UltraGridCell.ToBool(cell.Value) : cell.Text;
+            if (Equals(v, shown) || v == null && Equals(shown, "")) return;
             var vl = cell.ValueList ?? cell.Column.ValueList;
             if (vl != null && v is string)
             {
@@ -587,6 +592,15 @@ namespace Infragistics.Win.UltraWinGrid
         private void View_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
             var cell = CellAt(e.RowIndex, e.ColumnIndex);
+            // Mono's check box cell toggles without marking the cell dirty: the toggle is committed here.
+            var box = view.CurrentCell as DataGridViewCheckBoxCell;
+            if (cell != null && box != null && box.ColumnIndex == e.ColumnIndex && box.RowIndex == e.RowIndex &&
+                UltraGridCell.ToBool(box.EditedFormattedValue) != UltraGridCell.ToBool(cell.Value))
+            {
+                view.CommitEdit(DataGridViewDataErrorContexts.Commit);
+                RaiseCellChange(cell);
+                return;
+            }
             if (cell == null || !(view.Columns[e.ColumnIndex] is DataGridViewButtonColumn)) return;
             if (cell.Activation == Activation.Disabled) return;
             if (ActiveRow != cell.Row) SetActiveRow(cell.Row, false);
