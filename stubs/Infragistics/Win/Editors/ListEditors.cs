@@ -420,11 +420,17 @@ namespace Infragistics.Win.UltraWinEditors
         private Appearance nullTextAppearance;
         private ButtonDisplayStyle spinButtonDisplayStyle = ButtonDisplayStyle.Never;
 
+        private bool droppedDown, settingValue;
+        private string typed;
+
         public UltraDateTimeEditor()
         {
             appearance = new AppearanceHolder(this);
             Format = DateTimePickerFormat.Custom;
             ApplyFormat();
+            // Mono raises DropDown without OnDropDown and never raises CloseUp: the calendar hands
+            // the focus back when it closes, so that is taken as the close-up (OnGotFocus).
+            base.DropDown += (s, e) => { droppedDown = true; BeforeDropDown?.Invoke(this, new CancelEventArgs()); };
         }
 
         public event CancelEventHandler BeforeEnterEditMode;
@@ -484,8 +490,10 @@ namespace Infragistics.Win.UltraWinEditors
                 if (d > MaxDate) d = MaxDate;
                 isNull = false;
                 ApplyFormat();
-                if (base.Value != d) base.Value = d;
-                else if (wasNull) OnValueChanged(EventArgs.Empty);
+                if (base.Value == d) { if (wasNull) OnValueChanged(EventArgs.Empty); return; }
+                settingValue = true;
+                try { base.Value = d; }
+                finally { settingValue = false; }
             }
         }
 
@@ -496,13 +504,111 @@ namespace Infragistics.Win.UltraWinEditors
 
         private void ApplyFormat()
         {
-            CustomFormat = isNull ? (string.IsNullOrEmpty(NullText) ? " " : "'" + NullText.Replace("'", "''") + "'") : EditorValues.DateFormat(maskInput);
+            ShowFormat(isNull ? (string.IsNullOrEmpty(NullText) ? " " : "'" + NullText.Replace("'", "''") + "'") : EditorValues.DateFormat(maskInput));
         }
 
+        /// <summary>Mono's picker redraws nothing when its format changes, so the new text is painted here.</summary>
+        private void ShowFormat(string format)
+        {
+            CustomFormat = format;
+            Invalidate();
+        }
+
+        /// <summary>A date the user typed, spun or picked in the calendar ends the empty state.</summary>
         protected override void OnValueChanged(EventArgs eventargs)
         {
-            if (isNull && Focused) { isNull = false; ApplyFormat(); }
+            if (isNull && !settingValue && (Focused || droppedDown)) { isNull = false; ApplyFormat(); }
             base.OnValueChanged(eventargs);
+        }
+
+        /// <summary>
+        /// Typing fills the date's mask from its first part, as in a masked editor: digits go into
+        /// the parts in turn, a separator closes a part early ("3/15/1988" and "03151988" give the
+        /// same date), and the date is set once the last part is full or the editor is left.
+        /// </summary>
+        protected override void OnKeyPress(KeyPressEventArgs e)
+        {
+            var fields = MaskFields();
+            bool digit = char.IsDigit(e.KeyChar), sep = e.KeyChar == '/' || e.KeyChar == '-' || e.KeyChar == '.';
+            if (ReadOnly || fields == null || !digit && !sep) { base.OnKeyPress(e); return; }
+            e.Handled = true;
+            string t = typed ?? "";
+            int start = 0, i = 0;
+            while (i < fields.Count && t.Length >= start + fields[i].Item2) start += fields[i++].Item2;
+            if (i == fields.Count) return;
+            if (digit) t += e.KeyChar;
+            else if (t.Length > start) t = t.Substring(0, start) + t.Substring(start).PadLeft(fields[i].Item2, '0');
+            typed = t;
+            if (t.Length == fields.Sum(f => f.Item2)) EndTyping();
+            else ShowFormat("'" + MaskText(fields, t) + "'");
+        }
+
+        protected override void OnLeave(EventArgs e)
+        {
+            if (typed != null) EndTyping();
+            base.OnLeave(e);
+        }
+
+        /// <summary>The date's numeric parts (letter and width) in order, or null when the format has a named part.</summary>
+        private List<Tuple<char, int>> MaskFields()
+        {
+            var fmt = EditorValues.DateFormat(maskInput);
+            var fields = new List<Tuple<char, int>>();
+            for (int i = 0; i < fmt.Length; i++)
+            {
+                char c = fmt[i];
+                if (!char.IsLetter(c)) continue;
+                int n = 1;
+                while (i + 1 < fmt.Length && fmt[i + 1] == c) { n++; i++; }
+                if ("yMdHhms".IndexOf(c) < 0 || c == 'M' && n > 2) return null;
+                fields.Add(Tuple.Create(c, c == 'y' && n > 2 ? 4 : 2));
+            }
+            return fields.Count > 0 ? fields : null;
+        }
+
+        private string MaskText(List<Tuple<char, int>> fields, string t)
+        {
+            var fmt = EditorValues.DateFormat(maskInput);
+            var sb = new System.Text.StringBuilder();
+            int f = -1, pos = 0;
+            for (int i = 0; i < fmt.Length; i++)
+            {
+                if (!char.IsLetter(fmt[i])) { sb.Append(fmt[i] == '\'' ? ' ' : fmt[i]); continue; }
+                if (i > 0 && fmt[i - 1] == fmt[i]) continue;
+                f++;
+                for (int k = 0; k < fields[f].Item2; k++, pos++) sb.Append(pos < t.Length ? t[pos] : '_');
+            }
+            return sb.ToString();
+        }
+
+        /// <summary>Sets the typed date (a two-digit year is read as the culture reads it); an unfinished or impossible one is dropped.</summary>
+        private void EndTyping()
+        {
+            var fields = MaskFields();
+            string t = typed;
+            typed = null;
+            if (fields != null)
+            {
+                string fmt = "";
+                int pos = 0;
+                foreach (var f in fields)
+                {
+                    int n = Math.Min(f.Item2, t.Length - pos);
+                    if (n <= 0) break;
+                    fmt += new string(f.Item1 == 'h' ? 'H' : f.Item1, f.Item1 == 'y' && n < 4 ? 2 : f.Item2);
+                    pos += n;
+                    if (n < f.Item2 && !(f.Item1 == 'y' && n == 2)) { fmt = null; break; }
+                }
+                DateTime d;
+                if (fmt != null && pos == t.Length && fmt.Length >= fields.Count &&
+                    DateTime.TryParseExact(t, fmt, System.Globalization.CultureInfo.CurrentCulture, System.Globalization.DateTimeStyles.None, out d))
+                {
+                    if (!fmt.Contains('H')) d = d.Add(base.Value.TimeOfDay);
+                    Value = d;
+                    return;
+                }
+            }
+            ApplyFormat();
         }
 
         /// <summary>Puts the focus on the editor's first date part, ready to type over.</summary>
@@ -517,14 +623,15 @@ namespace Infragistics.Win.UltraWinEditors
             base.OnEnter(e);
         }
 
-        protected override void OnDropDown(EventArgs eventargs)
+        protected override void OnGotFocus(EventArgs e)
         {
-            BeforeDropDown?.Invoke(this, new CancelEventArgs());
-            base.OnDropDown(eventargs);
+            base.OnGotFocus(e);
+            if (droppedDown) OnCloseUp(EventArgs.Empty);
         }
 
         protected override void OnCloseUp(EventArgs eventargs)
         {
+            droppedDown = false;
             base.OnCloseUp(eventargs);
             if (isNull) { isNull = false; ApplyFormat(); OnValueChanged(EventArgs.Empty); }
             AfterCloseUp?.Invoke(this, EventArgs.Empty);
@@ -533,7 +640,14 @@ namespace Infragistics.Win.UltraWinEditors
         protected override void OnKeyDown(KeyEventArgs e)
         {
             if (ReadOnly) { e.Handled = true; e.SuppressKeyPress = true; return; }
-            if (Nullable && (e.KeyCode == Keys.Delete || e.KeyCode == Keys.Back)) { Value = null; e.Handled = true; return; }
+            if (typed != null && e.KeyCode == Keys.Back)
+            {
+                typed = typed.Substring(0, Math.Max(0, typed.Length - 1));
+                ShowFormat("'" + MaskText(MaskFields(), typed) + "'");
+                e.Handled = true;
+                return;
+            }
+            if (Nullable && (e.KeyCode == Keys.Delete || e.KeyCode == Keys.Back)) { typed = null; Value = null; e.Handled = true; return; }
             if (SpinIncrement != null && (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down) && ShowUpDown)
             {
                 Value = SpinIncrement.AddTo(base.Value, e.KeyCode == Keys.Up ? 1 : -1);
