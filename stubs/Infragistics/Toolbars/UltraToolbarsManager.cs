@@ -7,6 +7,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win;
 
@@ -280,11 +281,39 @@ namespace Infragistics.Win.UltraWinToolbars
                 if (dockWithin != null) dockWithin.HandleCreated -= Container_HandleCreated;
                 dockWithin = value;
                 if (dockWithin != null) dockWithin.HandleCreated += Container_HandleCreated;
+                if (dockWithin != null && shortcuts == null) Application.AddMessageFilter(shortcuts = new ShortcutFilter(this));
                 Invalidate();
             }
         }
 
         private void Container_HandleCreated(object sender, EventArgs e) { BuildIfDirty(); }
+
+        private ShortcutFilter shortcuts;
+
+        /// <summary>
+        /// A key pressed anywhere in the container's window (its MDI children too) that is a tool's
+        /// Shortcut clicks that tool, whether it sits on a toolbar or in a menu.
+        /// </summary>
+        private sealed class ShortcutFilter : IMessageFilter
+        {
+            private readonly UltraToolbarsManager manager;
+            public ShortcutFilter(UltraToolbarsManager manager) { this.manager = manager; }
+
+            public bool PreFilterMessage(ref Message m)
+            {
+                if (m.Msg != 0x100 && m.Msg != 0x104) return false; // WM_KEYDOWN, WM_SYSKEYDOWN
+                var keys = ((Keys)(int)(long)m.WParam & Keys.KeyCode) | Control.ModifierKeys;
+                var form = (manager.dockWithin as Form) ?? manager.dockWithin?.FindForm();
+                var target = Control.FromChildHandle(m.HWnd);
+                var active = Form.ActiveForm;
+                bool ours = target != null ? target.TopLevelControl == form : active != null && (active == form || active.MdiParent == form);
+                if (form == null || !ours || !manager.enabled) return false;
+                var tool = manager.Tools.FirstOrDefault(t => t.SharedProps.Shortcut != Shortcut.None && (Keys)t.SharedProps.Shortcut == keys && t.SharedProps.Visible && t.SharedProps.Enabled);
+                if (tool == null) return false;
+                manager.Click(tool);
+                return true;
+            }
+        }
 
         public void BeginInit() { initializing = true; }
 
@@ -700,6 +729,7 @@ namespace Infragistics.Win.UltraWinToolbars
             if (disposing)
             {
                 IsDisposedManager = true;
+                if (shortcuts != null) Application.RemoveMessageFilter(shortcuts);
                 if (dockWithin != null) dockWithin.HandleCreated -= Container_HandleCreated;
                 foreach (var c in new List<Control>(contextMenus.Keys)) c.MouseUp -= Context_MouseUp;
                 contextMenus.Clear();
