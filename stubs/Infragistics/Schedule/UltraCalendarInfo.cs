@@ -184,7 +184,6 @@ namespace Infragistics.Win.UltraWinSchedule
             SelectedDateRanges = new SelectedDateRanges(this);
             DataBindingsForAppointments = new AppointmentsDataBinding(this);
             DataBindingsForOwners = new OwnersDataBinding(this);
-            activeDay = new Day(this, DateTime.Today);
         }
 
         public UltraCalendarInfo(IContainer container) : this() { container?.Add(this); }
@@ -236,10 +235,14 @@ namespace Infragistics.Win.UltraWinSchedule
         public void BeginInit() { }
         public void EndInit() { }
 
-        /// <summary>The day the views show; setting it raises AfterActiveDayChanged.</summary>
+        /// <summary>
+        /// The day the views show (today until one is set); setting it raises
+        /// AfterActiveDayChanged, the first time even for today, so a screen that sets its
+        /// opening day gets its handler run.
+        /// </summary>
         public Day ActiveDay
         {
-            get { return activeDay; }
+            get { return activeDay ?? new Day(this, DateTime.Today); }
             set
             {
                 if (value == null) return;
