@@ -197,20 +197,34 @@ namespace Infragistics.Win.UltraWinSchedule
 
         protected virtual bool OnBeforeAppointmentsMoved(List<Appointment> list) { return true; }
 
+        /// <summary>
+        /// A double-click opens the appointment dialog (through BeforeDisplayAppointmentDialog, which
+        /// the screens cancel for their own): for the appointment under the mouse, or on an empty
+        /// place for a new one there, not yet added and with no DataKey.
+        /// </summary>
         protected override void OnMouseDoubleClick(MouseEventArgs e)
         {
             var a = GetAppointmentFromPoint(e.Location);
+            DateTime t;
+            Owner o;
             if (a != null)
             {
                 var c = new CancelableAppointmentEventArgs(a);
                 AppointmentDoubleClicked?.Invoke(this, c);
-                if (!c.Cancel && OnBeforeAppointmentEdit(a)) CalendarInfo.OnBeforeDisplayAppointmentDialog(a);
+                if (!c.Cancel) CalendarInfo.OnBeforeDisplayAppointmentDialog(a);
+            }
+            else if (e.Button == MouseButtons.Left && TryGetTimeAndOwner(e.Location, out t, out o))
+            {
+                var n = NewAppointmentAt(t);
+                n.Subject = "New Appointment";
+                n.OwnerKey = o == null || o.IsUnassigned ? string.Empty : o.Key;
+                CalendarInfo.OnBeforeDisplayAppointmentDialog(n);
             }
             base.OnMouseDoubleClick(e);
         }
 
-        /// <summary>Asks the view's edit event; false if a handler cancelled.</summary>
-        protected virtual bool OnBeforeAppointmentEdit(Appointment a) { return true; }
+        /// <summary>A new appointment at this place: the whole day in a day's box.</summary>
+        protected virtual Appointment NewAppointmentAt(DateTime time) { return new Appointment(time.Date, time.Date.AddDays(1)) { AllDayEvent = true }; }
 
         protected override void OnKeyDown(KeyEventArgs e)
         {
@@ -472,12 +486,7 @@ namespace Infragistics.Win.UltraWinSchedule
             return !e.Cancel;
         }
 
-        protected override bool OnBeforeAppointmentEdit(Appointment a)
-        {
-            var e = new CancelableAppointmentEventArgs(a);
-            BeforeAppointmentEdited?.Invoke(this, e);
-            return !e.Cancel;
-        }
+        protected override Appointment NewAppointmentAt(DateTime time) { return new Appointment(time, time.AddMinutes(Minutes)); }
 
         protected override bool OnBeforeDelete(List<Appointment> list)
         {
@@ -567,14 +576,6 @@ namespace Infragistics.Win.UltraWinSchedule
                 CalendarInfo.SelectedDateRanges.Add(t);
                 CalendarInfo.ActiveDay = CalendarInfo.GetDay(t, true);
             }
-        }
-
-        protected override bool OnBeforeAppointmentEdit(Appointment a)
-        {
-            var e = new BeforeAppointmentEditEventArgs(a);
-            BeforeAppointmentEdit?.Invoke(this, e);
-            if (!e.Cancel) AfterAppointmentEdit?.Invoke(this, new AfterAppointmentEditEventArgs(a));
-            return !e.Cancel;
         }
 
         protected override bool OnBeforeDelete(List<Appointment> list)
@@ -672,12 +673,13 @@ namespace Infragistics.Win.UltraWinSchedule
                 {
                     var d = start.AddDays(i);
                     var r = new Rectangle((int)(area.X + i % 7 * cell), (int)(area.Y + (2 + i / 7) * cell), (int)cell, (int)cell);
-                    bool inMonth = d.Month == month.Month;
-                    if (d == CalendarInfo.ActiveDay.Date) g.FillRectangle(Brushes.LightSteelBlue, r);
+                    bool inMonth = d.Month == month.Month, allowed = d >= CalendarInfo.MinDate.Date && d <= CalendarInfo.MaxDate.Date;
+                    if (d == CalendarInfo.ActiveDay.Date && inMonth) g.FillRectangle(Brushes.LightSteelBlue, r);
                     var font = busy.Contains(d) ? new Font(Font, FontStyle.Bold) : Font;
-                    TextRenderer.DrawText(g, d.Day.ToString(), font, r, inMonth ? ForeColor : Color.Silver, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+                    TextRenderer.DrawText(g, d.Day.ToString(), font, r, inMonth && allowed ? ForeColor : Color.Silver, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
                     if (font != Font) font.Dispose();
-                    if (inMonth) dayRects.Add(new KeyValuePair<Rectangle, DateTime>(r, d));
+                    // a day outside the calendar's MinDate..MaxDate can't be picked
+                    if (inMonth && allowed) dayRects.Add(new KeyValuePair<Rectangle, DateTime>(r, d));
                 }
             }
         }
