@@ -564,7 +564,8 @@ namespace Infragistics.Win.UltraWinGrid
         public DefaultableBoolean AllowRowFiltering { get; set; }
         public DefaultableBoolean AllowGroupBy { get; set; }
         public CellDisplayStyle CellDisplayStyle { get; set; }
-        public ButtonDisplayStyle ButtonDisplayStyle { get; set; }
+        /// <summary>When the cell buttons show; Always only where a screen sets it.</summary>
+        public ButtonDisplayStyle ButtonDisplayStyle { get; set; } = ButtonDisplayStyle.OnMouseEnter;
         public CellClickAction CellClickAction { get; set; }
         public AutoCompleteMode AutoCompleteMode { get; set; }
         public Activation CellActivation { get { return activation; } set { activation = value; Changed(); } }

@@ -602,7 +602,9 @@ namespace Infragistics.Win.UltraWinGrid
                 return;
             }
             if (cell == null || !(view.Columns[e.ColumnIndex] is DataGridViewButtonColumn)) return;
-            if (cell.Activation == Activation.Disabled) return;
+            // A disabled cell takes no click, but a button its column always shows still does
+            // (a panel of buttons in a grid no one edits).
+            if (cell.Activation == Activation.Disabled && cell.Column.ButtonDisplayStyle != ButtonDisplayStyle.Always) return;
             if (ActiveRow != cell.Row) SetActiveRow(cell.Row, false);
             ClickCellButton?.Invoke(this, new CellEventArgs(cell));
         }

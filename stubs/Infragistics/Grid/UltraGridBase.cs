@@ -171,6 +171,9 @@ namespace Infragistics.Win.UltraWinGrid
         private void Bind(bool raiseLayout)
         {
             if (raiseLayout) layoutPending = false;
+            // Rows bound before the grid is created are initialized with its layout, once the
+            // constructor that reads them has run (OnHandleCreated).
+            bool deferRows = layoutPending;
             if (watched != null) { watched.ListChanged -= OnListChanged; watched = null; }
             var list = ResolveList();
             var band0 = EnsureBand0();
@@ -188,7 +191,7 @@ namespace Infragistics.Win.UltraWinGrid
                 if (raiseLayout && list != null) OnInitializeLayout(new InitializeLayoutEventArgs(DisplayLayout));
                 var fresh = rows.Load(list);
                 rows.Arrange();
-                foreach (var r in fresh) RaiseInitializeRow(r, false);
+                if (!deferRows) foreach (var r in fresh) RaiseInitializeRow(r, false);
                 OnInitializeRowsCollection(new InitializeRowsCollectionEventArgs(rows));
             }
             finally { Binding = false; }
@@ -398,7 +401,17 @@ namespace Infragistics.Win.UltraWinGrid
         protected override void OnHandleCreated(EventArgs e)
         {
             base.OnHandleCreated(e);
-            if (layoutPending) { layoutPending = false; OnInitializeLayout(new InitializeLayoutEventArgs(DisplayLayout)); }
+            if (layoutPending)
+            {
+                layoutPending = false;
+                Binding = true;
+                try
+                {
+                    OnInitializeLayout(new InitializeLayoutEventArgs(DisplayLayout));
+                    if (rows != null) foreach (var r in rows.AllDataRows().ToList()) RaiseInitializeRow(r, false);
+                }
+                finally { Binding = false; }
+            }
             SyncView();
         }
 
