@@ -19,6 +19,9 @@ namespace CalroRio
         {
             Tabs.Dock = DockStyle.Fill;
             Controls.Add(Tabs);
+            // Room for one PatientFinCatView (1048 x 532) under the tab strip; the hosting form
+            // takes its size from this control.
+            Size = new System.Drawing.Size(1060, 570);
         }
 
         public int PatientID { get; private set; }

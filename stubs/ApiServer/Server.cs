@@ -16,7 +16,7 @@ using Newtonsoft.Json.Linq;
 
 namespace ApiServer
 {
-    public class Server : IDisposable
+    public partial class Server : IDisposable
     {
         private readonly string _dataDir;
         private readonly object _sync = new object();
@@ -207,6 +207,7 @@ namespace ApiServer
                 body = FormBody(route.Form, body, contentType);
             }
             JToken posted = string.IsNullOrWhiteSpace(body) ? null : JToken.Parse(body);
+            if (route.Keys.Any(k => k.StartsWith("="))) posted = PathValues(route, values, posted as JObject);
             if (posted != null && posted.Type != JTokenType.Object && posted.Type != JTokenType.Array)
             {
                 // A bare value posted as the body binds to the next key, like a path segment.
@@ -347,10 +348,10 @@ namespace ApiServer
             {
                 case "one":
                     // With no match, a route's "default" (e.g. an empty header record) answers in its place.
-                    return Reply(route, matches.Count == 0 ? route.Default?.DeepClone() : Join(route.Join, matches[0]));
+                    return Reply(route, matches.Count == 0 ? route.Default?.DeepClone() : Answered(route, matches[0]));
                 case "list":
                 case "search":
-                    return Reply(route, new JArray(matches.Select(r => Join(route.Join, r))));
+                    return Reply(route, new JArray(matches.Select(r => Answered(route, r))));
                 case "count":
                     return Reply(route, matches.Count);
                 case "sum":
@@ -378,7 +379,7 @@ namespace ApiServer
                     var found = matches.Count == 0 ? null : Get(matches[0], route.Field);
                     return Reply(route, found ?? route.Default ?? JValue.CreateNull());
                 case "insert":
-                    return Reply(route, Insert(route, records, posted, values, db));
+                    return Reply(route, Fill(route, Insert(route, records, posted, values, db)));
                 case "update":
                 case "save":
                     if (!matches.Any())
@@ -402,6 +403,8 @@ namespace ApiServer
                         record[existing?.Name ?? name] = posted[route.ValueField]?.DeepClone();
                     }
                     return Reply(route, matches.Any());
+                case "replace":
+                    return Reply(route, Replace(route, records, matches, posted));
                 case "delete":
                     foreach (var record in matches) records.Remove(record);
                     return Reply(route, matches.Any());
@@ -421,7 +424,7 @@ namespace ApiServer
             for (int i = 0; i < route.Keys.Count && i < values.Count; i++)
             {
                 // An empty key name passes over a path segment that doesn't filter.
-                if (route.Keys[i].Length > 0) criteria.Add(new KeyValuePair<string, JToken>(route.Keys[i], values[i]));
+                if (route.Keys[i].Length > 0 && route.Keys[i][0] != '=') criteria.Add(new KeyValuePair<string, JToken>(route.Keys[i], values[i]));
             }
             if (posted == null) return criteria;
             var match = route.Match ?? (route.Action == "update" || route.Action == "save" || route.Action == "delete" || route.Action == "setfield" ? new List<string> { route.IdField } : null);
@@ -689,6 +692,9 @@ namespace ApiServer
         public List<string> GroupBy { get; set; } = new List<string>();
         public List<string> Sum { get; set; } = new List<string>();
         public Dictionary<string, Route> Parts { get; set; } = new Dictionary<string, Route>();
+        public List<FillSpec> Fill { get; set; } = new List<FillSpec>();
+        public List<RollupSpec> Rollup { get; set; } = new List<RollupSpec>();
+        public List<string> Stamp { get; set; } = new List<string>();
     }
 
     /// <summary>

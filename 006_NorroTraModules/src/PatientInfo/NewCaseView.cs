@@ -283,6 +283,11 @@ namespace NorroTra.Modules.PatientInfo
                 // Providers and dates are not parameters of the create, so a copied case gets them
                 // through a second write with UpdateCase.
                 var result = MyPatient.CreatePatientCase((int)CaseTypeEditor.Value, txtCaseDesc.Text, chkDefault.Checked, finCatId, 0, 0);
+                // A failed create has already shown its error and answers null.
+                if (result == null)
+                {
+                    return 0;
+                }
                 NewPatientCaseID = result.ID;
 
                 if (CopyID > 0)

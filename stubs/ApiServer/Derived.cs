@@ -1,0 +1,146 @@
+// Part of the stand-in for the clinic's web API (see Server.cs): the fields a record takes from
+// other records, as the API fills them in itself. A new record may copy fields from the record
+// it names in another collection (a new policy's carrier code from its carrier, a policy from
+// the entry it is made from), and a record may answer with totals over the records that point
+// to it (a contract's balance and next draft over its draft schedule).
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Newtonsoft.Json.Linq;
+
+namespace ApiServer
+{
+    public partial class Server
+    {
+        /// <summary>
+        /// A record as a route answers it: joined, with its rollup fields, and where a list route
+        /// names a "field", that field's value alone (e.g. a list of e-mail addresses).
+        /// </summary>
+        private JToken Answered(Route route, JObject record)
+        {
+            var answer = Rollup(route, Join(route.Join, record));
+            return route.Action == "list" && route.Field != null ? Get(answer, route.Field) : answer;
+        }
+
+        /// <summary>
+        /// Copies into a new record each "fill" field it holds no value for, from the record of the
+        /// other collection whose To field equals the new record's Key field. With no fields named,
+        /// all the other record's fields are copied but its key.
+        /// </summary>
+        private JObject Fill(Route route, JObject record)
+        {
+            // The time the API takes a new record (e.g. a note's EntryDate), where the post leaves it empty.
+            foreach (var stamp in route.Stamp)
+            {
+                if (IsDefault(Get(record, stamp))) record[stamp] = DateTime.Now;
+            }
+            foreach (var fill in route.Fill)
+            {
+                var other = Collection(fill.Collection).FirstOrDefault(o => Same(Get(o, fill.To), Get(record, fill.Key)));
+                if (other == null) continue;
+                var fields = fill.Fields.Count > 0 ? fill.Fields
+                    : other.Properties().Where(p => p.Name != fill.To).ToDictionary(p => p.Name, p => p.Name);
+                foreach (var field in fields)
+                {
+                    var value = Get(other, field.Value);
+                    if (value == null || !IsDefault(Get(record, field.Key))) continue;
+                    var existing = record.Properties().FirstOrDefault(p => p.Name.Equals(field.Key, System.StringComparison.OrdinalIgnoreCase));
+                    record[existing?.Name ?? field.Key] = value.DeepClone();
+                }
+            }
+            return record;
+        }
+
+        /// <summary>
+        /// A copy of the answered record with each "rollup" field worked out over the records of
+        /// another collection whose Key field holds the record's To field (and that pass its
+        /// "where"): their count, or the sum, least or greatest of their Of field (null when none).
+        /// </summary>
+        private JObject Rollup(Route route, JObject record)
+        {
+            if (route.Rollup.Count == 0 || record == null) return record;
+            record = (JObject)record.DeepClone();
+            foreach (var rollup in route.Rollup)
+            {
+                var rows = Collection(rollup.Collection).Where(r => Same(Get(r, rollup.Key), Get(record, rollup.To))
+                    && rollup.Where.All(w => Test(r, w.Key, w.Value))).ToList();
+                var values = rows.Select(r => Get(r, rollup.Of)).Where(v => v != null && v.Type != JTokenType.Null).ToList();
+                var order = Comparer<JToken>.Create(Compare);
+                switch (rollup.Op)
+                {
+                    case "count":
+                        record[rollup.Field] = rows.Count;
+                        break;
+                    case "sum":
+                        record[rollup.Field] = values.Sum(v => (decimal)v);
+                        break;
+                    case "min":
+                        record[rollup.Field] = values.OrderBy(v => v, order).FirstOrDefault()?.DeepClone() ?? JValue.CreateNull();
+                        break;
+                    case "max":
+                        record[rollup.Field] = values.OrderByDescending(v => v, order).FirstOrDefault()?.DeepClone() ?? JValue.CreateNull();
+                        break;
+                }
+            }
+            return record;
+        }
+
+        /// <summary>
+        /// The records the route matches give way to the list posted in its "field" (e.g. the
+        /// policies of a financial class, posted whole), each taking the matched fields' values.
+        /// </summary>
+        private static JToken Replace(Route route, List<JObject> records, List<JObject> matches, JObject posted)
+        {
+            foreach (var record in matches) records.Remove(record);
+            foreach (var item in (posted?[route.Field] as JArray ?? new JArray()).OfType<JObject>())
+            {
+                var record = (JObject)item.DeepClone();
+                foreach (var field in route.Match ?? new List<string>()) record[field] = posted[field]?.DeepClone();
+                records.Add(record);
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// A path segment bound to a key named "=Field" is a value to write, not to match: it goes
+        /// into the posted body (e.g. the new policy ID of updatepatientinstemppatientinsid/7/12).
+        /// </summary>
+        private static JObject PathValues(Route route, List<JToken> values, JObject posted)
+        {
+            for (int i = 0; i < route.Keys.Count && i < values.Count; i++)
+            {
+                if (!route.Keys[i].StartsWith("=")) continue;
+                posted = posted ?? new JObject();
+                posted[route.Keys[i].Substring(1)] = values[i];
+            }
+            return posted;
+        }
+    }
+
+    /// <summary>
+    /// Fields a new record copies from the record of Collection whose To field equals its Key
+    /// field: Fields maps each field of the new record to the other record's field.
+    /// </summary>
+    public class FillSpec
+    {
+        public string Collection { get; set; }
+        public string Key { get; set; }
+        public string To { get; set; } = "ID";
+        public Dictionary<string, string> Fields { get; set; } = new Dictionary<string, string>();
+    }
+
+    /// <summary>
+    /// One answered Field: Op ("count", "sum", "min", "max") over the Of field of the records of
+    /// Collection whose Key field holds the answered record's To field and that pass Where.
+    /// </summary>
+    public class RollupSpec
+    {
+        public string Collection { get; set; }
+        public string Key { get; set; }
+        public string To { get; set; } = "ID";
+        public string Field { get; set; }
+        public string Op { get; set; } = "count";
+        public string Of { get; set; }
+        public Dictionary<string, JToken> Where { get; set; } = new Dictionary<string, JToken>();
+    }
+}

@@ -1,0 +1,121 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using CydeVo;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinGrid;
+using NorroTra;
+using NorroTra.Modules.Contracts;
+using NorroTra.Modules.PatientInfo;
+using ZendeTor;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    [Collection("TheUser")]
+    public class PatientContractTests
+    {
+        private static Control Field(Control c, string name) => c.Controls.Find(name, true).Single();
+
+        [Fact]
+        public void NewCaseWithANewFinancialClassAndItsPrimaryPolicyIsReadBack()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var user = TestLogin.LogIn(server);
+                var patient = user.Location.GetMyPatient(1);
+                int before = patient.GetCases().Count;
+
+                // Patient Info → Utilities → Add Case, as PatientView.AddNewCase hosts it: case type
+                // Insurance and a new Commercial financial class.
+                int caseId = 0;
+                using (var form = new ControlForm())
+                using (var view = new NewCaseView())
+                {
+                    view.Initialize(1);
+                    form.InitializeForm(view, "New Case");
+                    view.OnSave += (s, e) => caseId = e.ID;
+                    form.Show();
+                    ((UltraCombo)Field(view, "CaseTypeEditor")).Value = 2;
+                    var finCats = (UltraCombo)Field(view, "PatientFinCatEditor");
+                    finCats.SelectedRow = finCats.Rows.Cast<UltraGridRow>().Single(r => r.GInt("PatientFinCatID") == 0 && (string)r.Cells["Code"].Value == "COMM");
+                    Field(view, "txtCaseDesc").Text = "Neck pain after fall";
+                    ((Button)Field(view, "SaveButton")).PerformClick();
+                    Assert.False(form.Visible);
+                }
+                Assert.True(caseId > 0);
+
+                // Add Insurance (BCBS), then PRI ticked for it on the case's financial class.
+                var policy = patient.CreatePatientIns(1, user.UserLogin);
+                patient.GetFinCat(patient.GetCase(caseId).PatientFinCatID).UpdatePatientFinCatIns(policy.ID, 1);
+
+                // Read back as Patient Info loads the patient again.
+                user.Location.RemovePatient(1);
+                var reread = user.Location.GetMyPatient(1);
+                Assert.Equal(before + 1, reread.GetCases().Count);
+                var newCase = reread.GetCase(caseId);
+                Assert.Equal("Neck pain after fall", newCase.Description);
+                Assert.Equal("Insurance", newCase.CaseType);
+                var finCat = reread.GetFinCat(newCase.PatientFinCatID);
+                Assert.Equal("COMM", finCat.FinCat);
+                var link = Assert.Single(finCat.GetPatientFinCatInsList());
+                Assert.Equal(policy.ID, link.PatientInsID);
+                Assert.Equal(1, link.BillToID);
+                var ins = reread.GetInsAll().Single(i => i.ID == policy.ID);
+                Assert.Equal("Blue Shield Plan", ins.CarrierDesc);
+                Assert.Equal("Garcia", ins.LastName);
+            }
+        }
+
+        [Fact]
+        public void BalanceContractIsSavedWithItsDraftsAndListedForThePatient()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                // A user of the North clinic, whose autopay setup turns contracts on and whose card
+                // processor keeps the patient's card on file.
+                var app = TestLogin.NewAppStart(server, "northdesk", "North#2024");
+                app.GetUserName();
+                Assert.True(app.CompleteLogin());
+                var user = app.TheUser;
+                Assert.True(user.Location.BalanceContractOn);
+
+                int contractId = 0;
+                using (var form = new Form())
+                {
+                    var view = new NewBalanceContractView { Dock = DockStyle.Fill };
+                    form.Controls.Add(view);
+                    view.OnSave += (s, e) => contractId = e.Value;
+                    view.Initialize(1, 0);
+                    form.Show();
+                    Field(view, "DescriptionEditor").Text = "Balance after X-rays";
+                    ((UltraCurrencyEditor)Field(view, "TotalEditor")).Value = 250m;
+                    ((UltraNumericEditor)Field(view, "PaymentsEditor")).Value = 3;
+                    var start = ((UltraDateTimeEditor)Field(view, "StartDateEditor")).DateTime.Date;
+                    var methods = (UltraCombo)Field(view, "PaymentMethodEditor");
+                    methods.SelectedRow = methods.Rows.Cast<UltraGridRow>().Single(r => r.GId() == 1);
+                    ((Button)Field(view, "SaveButton")).PerformClick();
+                    Assert.True(contractId > 0);
+
+                    // The contract tab's list, read again: three monthly drafts of the total, the
+                    // last taking the cents left over.
+                    user.Location.RemovePatient(1);
+                    var contract = Assert.Single(user.Location.GetMyPatient(1).GetBalanceContractList(true));
+                    Assert.Equal(contractId, contract.ID);
+                    Assert.Equal("Balance after X-rays", contract.Description);
+                    Assert.Equal(3, contract.NumberOfPayments);
+                    Assert.Equal(250m, contract.Balance);
+                    Assert.Equal(start, contract.NextDraftDate);
+                    using (var bp = new ContractBp(user.ConnectionString))
+                    {
+                        var drafts = bp.GetBalanceContractSchedule(contractId);
+                        Assert.Equal(new[] { 83.33m, 83.33m, 83.34m }, drafts.Select(d => d.Amount));
+                        Assert.Equal(start.AddMonths(2), drafts.Last().DraftDate);
+                        Assert.All(drafts, d => Assert.Equal(1, d.PaymentProfileID));
+                    }
+                    Assert.True(user.Location.GetBalanceContractImage(1).Display);
+                }
+            }
+        }
+    }
+}
