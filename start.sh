@@ -18,6 +18,10 @@ if stale "$API" stubs/ApiServer; then
     dotnet build stubs/ApiServer/ApiServer.csproj
 fi
 
+# API_PORT=<port> starts another program against a stand-in that is already running there.
+if [ -n "$API_PORT" ]; then
+    PORT=$API_PORT
+else
 PORT=$(python3 -c 'import socket; s=socket.socket(); s.bind(("127.0.0.1", 0)); print(s.getsockname()[1]); s.close()')
 mono "$API" "$PORT" &
 API_PID=$!
@@ -26,6 +30,7 @@ for i in $(seq 50); do
     (exec 3<>/dev/tcp/127.0.0.1/$PORT) 2>/dev/null && break
     sleep 0.2
 done
+fi
 
 # Program.Main names the application ZENDADEX when its folder says so, else CydaTia, and reads the
 # API address from HKCU\Software\<title>\APIEndpoint (Mono keeps it under ~/.mono/registry).

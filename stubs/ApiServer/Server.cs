@@ -23,6 +23,7 @@ namespace ApiServer
         private readonly Dictionary<string, List<JObject>> _collections = new Dictionary<string, List<JObject>>(StringComparer.OrdinalIgnoreCase);
         private readonly Dictionary<string, Route> _routes = new Dictionary<string, Route>(StringComparer.OrdinalIgnoreCase);
         private readonly HashSet<string> _tokens = new HashSet<string>();
+        private readonly PubSub _pubSub = new PubSub();
         private HttpListener _listener;
         private Thread _thread;
 
@@ -148,6 +149,11 @@ namespace ApiServer
                     body = reader.ReadToEnd();
                 }
                 var segments = context.Request.Url.AbsolutePath.Trim('/').Split('/').Select(Uri.UnescapeDataString).ToList();
+                if (segments[0].Equals("pubsub", StringComparison.OrdinalIgnoreCase))
+                {
+                    Write(response, 200, _pubSub.Answer(segments, body, context.Request.QueryString).ToString(Formatting.None), "application/json");
+                    return;
+                }
                 var answer = Answer(segments, context.Request.Headers["Authorization"], body, context.Request.ContentType);
                 Write(response, answer.Item1, answer.Item2, answer.Item3);
             }
