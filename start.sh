@@ -34,6 +34,31 @@ TITLE=CydaTia
 case "${APP_DIR,,}" in *zendadex*) TITLE=ZENDADEX ;; esac
 csharp -e "Microsoft.Win32.Registry.SetValue(@\"HKEY_CURRENT_USER\\Software\\$TITLE\", \"APIEndpoint\", \"http://127.0.0.1:$PORT\");"
 
+# The clearinghouse's eligibility SOAP service is the API stand-in's eligibility/service.asmx: the
+# program's config names it in the NorroTra_EligibilityWS_Eligibility setting.
+python3 - "$APP_DIR/CalroRio.exe.config" "http://127.0.0.1:$PORT/eligibility/service.asmx" <<'PY'
+import re, sys
+path, url = sys.argv[1:]
+text = re.sub(r'\s*<configSections>(?:(?!</configSections>).)*NorroTra\.Properties\.Settings.*?</configSections>|\s*<applicationSettings>.*?</applicationSettings>', '', open(path).read(), flags=re.S)
+sys_ = 'System, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089'
+block = ('<configSections><sectionGroup name="applicationSettings" type="System.Configuration.ApplicationSettingsGroup, %s">'
+         '<section name="NorroTra.Properties.Settings" type="System.Configuration.ClientSettingsSection, %s" requirePermission="false" />'
+         '</sectionGroup></configSections>\n  <applicationSettings><NorroTra.Properties.Settings>'
+         '<setting name="NorroTra_EligibilityWS_Eligibility" serializeAs="String"><value>%s</value></setting>'
+         '</NorroTra.Properties.Settings></applicationSettings>') % (sys_, sys_, url)
+open(path, 'w').write(text.replace('<configuration>', '<configuration>\n  ' + block, 1))
+PY
+
+# The clinic's printer: where Debian's CUPS and its PDF printer (cups, printer-driver-cups-pdf) are
+# installed and no printer is set up, start the scheduler and make the PDF printer the default; a
+# printed page then lands as a PDF in ~/PDF.
+if command -v cupsd >/dev/null && [ -e /usr/lib/cups/backend/cups-pdf ]; then
+    cups_up() { lpstat -r 2>/dev/null | grep -qx 'scheduler is running'; }
+    cups_up || cupsd
+    for i in $(seq 50); do cups_up && break; sleep 0.2; done
+    lpstat -d 2>/dev/null | grep -q ': ' || { lpadmin -p PDF -E -v cups-pdf:/ -P /usr/share/ppd/cups-pdf/CUPS-PDF_opt.ppd && lpadmin -d PDF; } || true
+fi
+
 cd "$APP_DIR"
 export MONO_IOMAP=all
 # Amounts and dates follow the locale; with none set (C/POSIX) Mono formats money as "¤0.00".

@@ -16,7 +16,7 @@ using Newtonsoft.Json.Linq;
 
 namespace ApiServer
 {
-    public class Server : IDisposable
+    public partial class Server : IDisposable
     {
         private readonly string _dataDir;
         private readonly object _sync = new object();
@@ -189,6 +189,7 @@ namespace ApiServer
             {
                 return Json(Authenticate(JObject.Parse(body)));
             }
+            if (IsEligibility(name)) return Eligibility(body);
             if (!_routes.TryGetValue(name, out Route route))
             {
                 return NotFound(segments.Count > 2 ? $"{name} (or, after a database name, {segments[0]}/{segments[2]})" : name);

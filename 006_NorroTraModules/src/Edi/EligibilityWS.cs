@@ -1,43 +1,54 @@
-// Stands in for the generated SOAP client of the clearinghouse eligibility service (the
-// NorroTra_EligibilityWS_Eligibility setting names its address). That service can't be had here
-// and nothing may call out to it, so this is a plain stand-in: every inquiry answers that the
-// service is not available, and Edi270 shows that message and saves nothing.
+// The program's SOAP client of the clearinghouse's eligibility web service (Edi270 calls
+// DoInquiry with the EDI setup's login in the AuthSOAPHeader). It posts to the address in the
+// NorroTra_EligibilityWS_Eligibility setting, which the program's config names.
+using System.Web.Services;
+using System.Web.Services.Protocols;
+using System.Xml.Serialization;
+
 namespace NorroTra.EligibilityWS
 {
-    public class AuthSOAPHeader
+    [XmlType(Namespace = Eligibility.Ns)]
+    [XmlRoot(Namespace = Eligibility.Ns, IsNullable = false)]
+    public class AuthSOAPHeader : SoapHeader
     {
         public string User { get; set; }
         public string Password { get; set; }
     }
 
+    [XmlType(Namespace = Eligibility.Ns)]
     public class MyNameValue
     {
         public string Name { get; set; }
         public string Value { get; set; }
     }
 
+    [XmlType(Namespace = Eligibility.Ns)]
     public enum WSResponseDataType
     {
         RawPayerData
     }
 
+    [XmlType(Namespace = Eligibility.Ns)]
     public enum WSResultCode
     {
         Ok,
         Failure
     }
 
+    [XmlType(Namespace = Eligibility.Ns)]
     public class WSEligibilityInquiry
     {
         public MyNameValue[] Parameters { get; set; }
         public WSResponseDataType ResponseDataType { get; set; }
     }
 
+    [XmlType(Namespace = Eligibility.Ns)]
     public class WSProcessingInfo
     {
         public string[] AllMessages { get; set; } = new string[0];
     }
 
+    [XmlType(Namespace = Eligibility.Ns)]
     public class WSEligibilityResponse
     {
         public WSResultCode SuccessCode { get; set; }
@@ -45,17 +56,24 @@ namespace NorroTra.EligibilityWS
         public WSProcessingInfo ExtraProcessingInfo { get; set; } = new WSProcessingInfo();
     }
 
-    public class Eligibility
+    [WebServiceBinding(Name = "EligibilitySoap", Namespace = Ns)]
+    public class Eligibility : SoapHttpClientProtocol
     {
+        public const string Ns = "urn:eligibility";
+
+        public Eligibility()
+        {
+            Url = Properties.Settings.Default.NorroTra_EligibilityWS_Eligibility;
+        }
+
         public AuthSOAPHeader AuthSOAPHeaderValue { get; set; }
 
-        public WSEligibilityResponse DoInquiry(WSEligibilityInquiry inquiry)
+        [SoapHeader("AuthSOAPHeaderValue")]
+        [SoapDocumentMethod(Ns + "/DoInquiry", RequestNamespace = Ns, ResponseNamespace = Ns,
+            Use = System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle = SoapParameterStyle.Wrapped)]
+        public WSEligibilityResponse DoInquiry(WSEligibilityInquiry Inquiry)
         {
-            return new WSEligibilityResponse
-            {
-                SuccessCode = WSResultCode.Failure,
-                ExtraProcessingInfo = new WSProcessingInfo { AllMessages = new[] { "The eligibility service is not available here." } }
-            };
+            return (WSEligibilityResponse)Invoke("DoInquiry", new object[] { Inquiry })[0];
         }
     }
 }

@@ -1,0 +1,106 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using CydeVo;
+using NorroTra.Modules.Edi;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    [Collection("TheUser")]
+    public class BillingEligibilityTests
+    {
+        /// <summary>Points the program's NorroTra_EligibilityWS_Eligibility setting at the test's own server, as start.sh does in the config.</summary>
+        private static void UseClearinghouse(ApiServer.Server server)
+        {
+            var type = typeof(Edi270).Assembly.GetType("NorroTra.Properties.Settings");
+            var settings = type.GetProperty("Default").GetValue(null);
+            type.GetProperty("Item", new[] { typeof(string) }).SetValue(settings, server.BaseUrl + "/eligibility/service.asmx", new object[] { "NorroTra_EligibilityWS_Eligibility" });
+        }
+
+        /// <summary>Runs an action that may show message boxes; each one shown is closed and its title kept.</summary>
+        private static List<string> ClosingDialogs(Action action)
+        {
+            var seen = new List<string>();
+            using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    {
+                        seen.Add(form.Text);
+                        form.Close();
+                    }
+                };
+                timer.Start();
+                action();
+            }
+            return seen;
+        }
+
+        [Fact]
+        public void EligibilityInquiryForASeedPolicySavesTheClearinghouses271AndAWrongLoginSavesNothing()
+        {
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+            try
+            {
+                using (var server = new ApiServer.Server().Start(0))
+                {
+                    var user = TestLogin.LogIn(server);
+                    UseClearinghouse(server);
+                    var setup = user.Location.GetEdiSetupForEb();
+                    // The criteria EbViewer takes from seed patient 2's BCBS policy.
+                    var criteria = new List<Data>
+                    {
+                        new Data("GediPayerID", "BS001"), new Data("NPI", "1234567893"), new Data("ProviderLastName", "Lopez"),
+                        new Data("InsuredFirstName", "Thanh"), new Data("InsuredLastName", "Nguyen"),
+                        new Data("InsuranceNum", "BS123456"), new Data("InsuredDob", "9/30/1975"), new Data("InsuredGender", "M"),
+                    };
+
+                    int saved = 0;
+                    using (var edi = new Edi270())
+                    {
+                        edi.Initialize(setup, 2, "frontdesk", "Blue Shield Plan", criteria);
+                        edi.OnRecordSaved += (s, e) => saved = e.Value;
+                        Assert.Empty(ClosingDialogs(() => edi.Start(new CodeAndDescription("33", "Chiropractic"))));
+                    }
+                    Assert.True(saved > 0);
+
+                    string x12;
+                    using (var bp = new CarrierBp(user.ConnectionString))
+                    {
+                        Assert.Equal("33", bp.GetEbQueryList(2).Single(q => q.ID == saved).ServiceType);
+                        x12 = bp.GetEbQueryData(saved);
+                    }
+                    using (var edi = new Edi271())
+                    {
+                        edi.Start(x12, "33");
+                        Assert.Equal("THANH NGUYEN", edi.Eb.SubscriberName.ToUpper());
+                        Assert.Equal("BS123456", edi.Eb.SubscriberMemberID);
+                        Assert.Equal("$500.00 per Service Year", edi.Eb.DeductibleInIndYear);
+                        Assert.Equal("$380.00 Remaining", edi.Eb.DeductibleInIndRemain);
+                        Assert.Equal("$25.00", edi.Eb.ChiroInNetCopay);
+                        Assert.Equal("20%", edi.Eb.ChiroInNetCoins);
+                    }
+
+                    int before = server.Records("ebqueries").Count;
+                    setup.EBPwd = "not-the-password";
+                    using (var edi = new Edi270())
+                    {
+                        edi.Initialize(setup, 2, "frontdesk", "Blue Shield Plan", criteria);
+                        Assert.Single(ClosingDialogs(() => edi.Start(new CodeAndDescription("33", "Chiropractic"))));
+                    }
+                    Assert.Equal(before, server.Records("ebqueries").Count);
+                }
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+    }
+}
