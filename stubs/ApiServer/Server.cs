@@ -16,7 +16,7 @@ using Newtonsoft.Json.Linq;
 
 namespace ApiServer
 {
-    public class Server : IDisposable
+    public partial class Server : IDisposable
     {
         private readonly string _dataDir;
         private readonly object _sync = new object();
@@ -191,7 +191,10 @@ namespace ApiServer
             }
             if (!_routes.TryGetValue(name, out Route route))
             {
-                return NotFound(segments.Count > 2 ? $"{name} (or, after a database name, {segments[0]}/{segments[2]})" : name);
+                // The segment after the area is a database name when a facility has it.
+                bool afterDb;
+                lock (_sync) afterDb = segments.Count > 2 && Collection("facilities").Any(f => Same(Get(f, "DbName"), segments[1]));
+                return NotFound(afterDb ? segments[0] + "/" + segments[2] : name);
             }
             if (!route.Anonymous && !Authorized(authorization))
             {
@@ -343,6 +346,7 @@ namespace ApiServer
             {
                 matches = matches.OrderBy(r => Get(r, route.Sort)?.ToString(), StringComparer.OrdinalIgnoreCase).ToList();
             }
+            matches = Order(route, matches);
             switch (route.Action)
             {
                 case "one":
@@ -369,7 +373,8 @@ namespace ApiServer
                     if (matches.Any() && route.SetCode != null)
                     {
                         // Stands in for the e-mailed code: kept on the record and shown on the console.
-                        string code = new Random().Next(100000, 999999).ToString();
+                        // Five digits, as the reset form takes them (one box each).
+                        string code = new Random().Next(10000, 100000).ToString();
                         matches[0][route.SetCode] = code;
                         Console.WriteLine($"{route.SetCode} for {matches[0]["Username"]}: {code}");
                     }
@@ -390,6 +395,8 @@ namespace ApiServer
                     foreach (var record in matches)
                     {
                         Merge(route, record, posted);
+                        // Fields the route sets itself (e.g. a check-in's status).
+                        foreach (var assign in route.Assign) record[assign.Key] = assign.Value.DeepClone();
                         foreach (var clear in route.Clear) record.Remove(clear);
                     }
                     return route.Answer == null ? Json(true) : Reply(route, matches[0]);
@@ -478,6 +485,7 @@ namespace ApiServer
         /// </summary>
         private Tuple<int, string, string> Reply(Route route, JToken result)
         {
+            result = Shape(route, result);
             JObject record = result as JObject;
             switch (route.Answer)
             {
@@ -657,7 +665,7 @@ namespace ApiServer
     /// <summary>
     /// One entry of data/routes.json.
     /// </summary>
-    public class Route
+    public partial class Route
     {
         public string Collection { get; set; }
         public string Action { get; set; } = "list";
