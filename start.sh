@@ -11,7 +11,7 @@ APP=003_CalroRio/bin/Debug/net48/CalroRio.exe
 API=stubs/ApiServer/bin/Debug/net48/ApiServer.exe
 
 stale() { [ ! -f "$1" ] || [ -n "$(find "${@:2}" -newer "$1" \( -name '*.cs' -o -name '*.resx' -o -name '*.csproj' -o -name '*.json' \) -not -path '*/obj/*' -not -path '*/bin/*' -print -quit)" ]; }
-if stale "$APP" 00[3-7]_*/ stubs/Infragistics stubs/DevExpress stubs/Outside; then
+if stale "$APP" 00[3-7]_*/ stubs/Infragistics stubs/DevExpress stubs/Outside stubs/WebView2; then
     dotnet build 003_CalroRio/CalroRio.csproj
 fi
 if stale "$API" stubs/ApiServer; then
@@ -33,6 +33,15 @@ APP_DIR=$(cd "$(dirname "$APP")" && pwd)
 TITLE=CydaTia
 case "${APP_DIR,,}" in *zendadex*) TITLE=ZENDADEX ;; esac
 csharp -e "Microsoft.Win32.Registry.SetValue(@\"HKEY_CURRENT_USER\\Software\\$TITLE\", \"APIEndpoint\", \"http://127.0.0.1:$PORT\");"
+
+# Methods.CheckWebView2 looks for the WebView2 runtime's key, which an installed runtime writes
+# under HKCU\Software\Microsoft\EdgeUpdate\Clients\{F3017226-...}. Mono has no such runtime; the
+# stand-in (stubs/WebView2, built beside the program) is registered there the same way, and only
+# when it is there.
+if [ -f "$APP_DIR/WebView2.dll" ]; then
+    WV2='HKEY_CURRENT_USER\Software\Microsoft\EdgeUpdate\Clients\{F3017226-FE2A-4295-8BDF-00C3A9A7E4C5}'
+    csharp -e "Microsoft.Win32.Registry.SetValue(@\"$WV2\", \"name\", \"WebView2 stand-in (stubs/WebView2)\"); Microsoft.Win32.Registry.SetValue(@\"$WV2\", \"pv\", \"0.0.0.0\"); Microsoft.Win32.Registry.SetValue(@\"$WV2\", \"location\", \"$APP_DIR\");"
+fi
 
 cd "$APP_DIR"
 export MONO_IOMAP=all

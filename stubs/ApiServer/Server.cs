@@ -148,7 +148,8 @@ namespace ApiServer
                     body = reader.ReadToEnd();
                 }
                 var segments = context.Request.Url.AbsolutePath.Trim('/').Split('/').Select(Uri.UnescapeDataString).ToList();
-                var answer = Answer(segments, context.Request.Headers["Authorization"], body, context.Request.ContentType);
+                var answer = segments[0].Equals("pages", StringComparison.OrdinalIgnoreCase) ? Page(segments, context.Request.QueryString)
+                    : Answer(segments, context.Request.Headers["Authorization"], body, context.Request.ContentType);
                 Write(response, answer.Item1, answer.Item2, answer.Item3);
             }
             catch (Exception ex)
