@@ -11,7 +11,7 @@ APP=003_CalroRio/bin/Debug/net48/CalroRio.exe
 API=stubs/ApiServer/bin/Debug/net48/ApiServer.exe
 
 stale() { [ ! -f "$1" ] || [ -n "$(find "${@:2}" -newer "$1" \( -name '*.cs' -o -name '*.resx' -o -name '*.csproj' -o -name '*.json' \) -not -path '*/obj/*' -not -path '*/bin/*' -print -quit)" ]; }
-if stale "$APP" 00[3-7]_*/ stubs/Infragistics stubs/DevExpress stubs/Outside; then
+if stale "$APP" 00[3-7]_*/ stubs/Infragistics stubs/DevExpress stubs/Outside stubs/WebView2; then
     dotnet build 003_CalroRio/CalroRio.csproj
 fi
 if stale "$API" stubs/ApiServer; then
@@ -64,10 +64,25 @@ if command -v cupsd >/dev/null && [ -e /usr/lib/cups/backend/cups-pdf ]; then
     lpstat -d 2>/dev/null | grep -q ': ' || { lpadmin -p PDF -E -v cups-pdf:/ -P /usr/share/ppd/cups-pdf/CUPS-PDF_opt.ppd && lpadmin -d PDF; } || true
 fi
 
+# Methods.CheckWebView2 looks for the WebView2 runtime's key, which an installed runtime writes
+# under HKCU\Software\Microsoft\EdgeUpdate\Clients\{F3017226-...}. Mono has no such runtime; the
+# stand-in (stubs/WebView2, built beside the program) is registered there the same way, and only
+# when it is there.
+if [ -f "$APP_DIR/WebView2.dll" ]; then
+    WV2='HKEY_CURRENT_USER\Software\Microsoft\EdgeUpdate\Clients\{F3017226-FE2A-4295-8BDF-00C3A9A7E4C5}'
+    csharp -e "Microsoft.Win32.Registry.SetValue(@\"$WV2\", \"name\", \"WebView2 stand-in (stubs/WebView2)\"); Microsoft.Win32.Registry.SetValue(@\"$WV2\", \"pv\", \"0.0.0.0\"); Microsoft.Win32.Registry.SetValue(@\"$WV2\", \"location\", \"$APP_DIR\");"
+fi
+
 cd "$APP_DIR"
 export MONO_IOMAP=all
 # Amounts and dates follow the locale; with none set (C/POSIX) Mono formats money as "¤0.00".
 case "${LANG:-C}" in C|C.*|POSIX) export LANG=en_US.UTF-8 ;; esac
+# Mono opens an X input method and gives each window an input context; XFilterEvent hands every
+# event to them. The login, location, splash and main forms each run a message loop on a thread
+# of their own over the one X connection, and a context torn down on one thread while another
+# filters crashed the first login (SIGSEGV in XplatUIX11.XFilterEvent). The program types plain
+# text only, so Mono's input-method handling is turned off.
+export MONO_WINFORMS_XIM_STYLE=disabled
 if [ -z "$DISPLAY" ]; then
     xvfb-run -a mono CalroRio.exe "$@"
 else

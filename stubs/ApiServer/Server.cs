@@ -154,7 +154,8 @@ namespace ApiServer
                     Write(response, 200, _pubSub.Answer(segments, body, context.Request.QueryString).ToString(Formatting.None), "application/json");
                     return;
                 }
-                var answer = Answer(segments, context.Request.Headers["Authorization"], body, context.Request.ContentType);
+                var answer = segments[0].Equals("pages", StringComparison.OrdinalIgnoreCase) ? Page(segments, context.Request.QueryString)
+                    : Answer(segments, context.Request.Headers["Authorization"], body, context.Request.ContentType);
                 Write(response, answer.Item1, answer.Item2, answer.Item3);
             }
             catch (Exception ex)
@@ -198,7 +199,10 @@ namespace ApiServer
             if (IsEligibility(name)) return Eligibility(body);
             if (!_routes.TryGetValue(name, out Route route))
             {
-                return NotFound(segments.Count > 2 ? $"{name} (or, after a database name, {segments[0]}/{segments[2]})" : name);
+                // The segment after the area is a database name when a facility has it.
+                bool afterDb;
+                lock (_sync) afterDb = segments.Count > 2 && Collection("facilities").Any(f => Same(Get(f, "DbName"), segments[1]));
+                return NotFound(afterDb ? segments[0] + "/" + segments[2] : name);
             }
             if (!route.Anonymous && !Authorized(authorization))
             {
@@ -350,6 +354,7 @@ namespace ApiServer
             {
                 matches = matches.OrderBy(r => Get(r, route.Sort)?.ToString(), StringComparer.OrdinalIgnoreCase).ToList();
             }
+            matches = Order(route, matches);
             switch (route.Action)
             {
                 case "one":
@@ -376,7 +381,8 @@ namespace ApiServer
                     if (matches.Any() && route.SetCode != null)
                     {
                         // Stands in for the e-mailed code: kept on the record and shown on the console.
-                        string code = new Random().Next(100000, 999999).ToString();
+                        // Five digits, as the reset form takes them (one box each).
+                        string code = new Random().Next(10000, 100000).ToString();
                         matches[0][route.SetCode] = code;
                         Console.WriteLine($"{route.SetCode} for {matches[0]["Username"]}: {code}");
                     }
@@ -397,6 +403,8 @@ namespace ApiServer
                     foreach (var record in matches)
                     {
                         Merge(route, record, posted);
+                        // Fields the route sets itself (e.g. a check-in's status).
+                        foreach (var assign in route.Assign) record[assign.Key] = assign.Value.DeepClone();
                         foreach (var clear in route.Clear) record.Remove(clear);
                     }
                     return route.Answer == null ? Json(true) : Reply(route, matches[0]);
@@ -485,6 +493,7 @@ namespace ApiServer
         /// </summary>
         private Tuple<int, string, string> Reply(Route route, JToken result)
         {
+            result = Shape(route, result);
             JObject record = result as JObject;
             switch (route.Answer)
             {
@@ -664,7 +673,7 @@ namespace ApiServer
     /// <summary>
     /// One entry of data/routes.json.
     /// </summary>
-    public class Route
+    public partial class Route
     {
         public string Collection { get; set; }
         public string Action { get; set; } = "list";
