@@ -134,6 +134,20 @@ namespace ZendeTor
             base.OnLocationChanged(e);
         }
 
+        /// <summary>
+        /// A shown dialog that its control hides (ParentForm.Hide()) ends as a cancelled dialog,
+        /// the way Windows ends it; Mono would end the loop but leave the other windows disabled.
+        /// </summary>
+        protected override void SetVisibleCore(bool value)
+        {
+            if (!value && Modal && Visible && DialogResult == DialogResult.None)
+            {
+                DialogResult = DialogResult.Cancel;
+                return;
+            }
+            base.SetVisibleCore(value);
+        }
+
         protected override void OnFormClosing(FormClosingEventArgs e)
         {
             if (e.CloseReason == CloseReason.UserClosing && !closeSignalled) CloseButtonClicked = true;

@@ -70,7 +70,8 @@ namespace ApiServer
             var policy = Collection("patientins").FirstOrDefault(p => Same(Get(p, "IDNum"), V("InsuranceNum"))
                 && (Same(Get(p, "PayerID"), V("GediPayerID")) || carriers.Any(k => Same(k["ID"], Get(p, "CarrierID")) && Same(Get(k, "PayerID"), V("GediPayerID"))))
                 && (V("InsuredLastName").Length == 0 || Same(Get(p, "LastName"), V("InsuredLastName"))));
-            var carrier = policy == null ? null : carriers.FirstOrDefault(k => Same(k["ID"], Get(policy, "CarrierID")));
+            var carrier = policy == null ? carriers.FirstOrDefault(k => Same(Get(k, "PayerID"), V("GediPayerID")))
+                : carriers.FirstOrDefault(k => Same(k["ID"], Get(policy, "CarrierID")));
 
             int control = ++_eligibilityControl;
             var now = DateTime.Now;

@@ -358,9 +358,10 @@ namespace DevExpress.XtraReports.Reporting
             set
             {
                 report = value;
+                // The old pages' boxes go first: a box still shown must not paint a freed image.
+                Controls.Clear();
                 foreach (var i in images) i.Dispose();
                 images.Clear();
-                Controls.Clear();
                 if (report == null) return;
                 int y = 10;
                 foreach (var page in report.EnsurePages())
