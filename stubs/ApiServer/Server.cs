@@ -341,16 +341,21 @@ namespace ApiServer
             }
             if (route.Sort != null)
             {
-                matches = matches.OrderBy(r => Get(r, route.Sort)?.ToString(), StringComparer.OrdinalIgnoreCase).ToList();
+                // "-Field" sorts from the last (e.g. a patient's last vitals first).
+                // Dates sort as dates, whatever text they were posted in.
+                Func<JObject, string> key = r => Get(r, route.Sort.TrimStart('-')) is JToken v ? AsDate(v)?.ToString("s") ?? v.ToString() : null;
+                matches = route.Sort.StartsWith("-")
+                    ? matches.OrderByDescending(key, StringComparer.OrdinalIgnoreCase).ToList()
+                    : matches.OrderBy(key, StringComparer.OrdinalIgnoreCase).ToList();
             }
             switch (route.Action)
             {
                 case "one":
                     // With no match, a route's "default" (e.g. an empty header record) answers in its place.
-                    return Reply(route, matches.Count == 0 ? route.Default?.DeepClone() : Join(route.Join, matches[0]));
+                    return Reply(route, matches.Count == 0 ? route.Default?.DeepClone() : Copied(route, Join(route.Join, matches[0])));
                 case "list":
                 case "search":
-                    return Reply(route, new JArray(matches.Select(r => Join(route.Join, r))));
+                    return Reply(route, new JArray(matches.Select(r => Copied(route, Join(route.Join, r)))));
                 case "count":
                     return Reply(route, matches.Count);
                 case "sum":
@@ -582,16 +587,34 @@ namespace ApiServer
         private JObject Join(JoinSpec join, JObject record)
         {
             if (join == null) return record;
-            var joined = Collection(join.Collection).FirstOrDefault(j => Same(Get(j, join.To), Get(record, join.Key)));
-            if (joined == null) return record;
-            var result = (JObject)Join(join.Join, joined).DeepClone();
-            foreach (var prop in record.Properties())
+            // Keys may be several, comma-separated, each matched to its To field (e.g. a log's case and date to its visit's).
+            string[] keys = join.Key.Split(','), tos = join.To.Split(',');
+            var joined = Collection(join.Collection).FirstOrDefault(j => keys.Select((k, i) => Same(Get(j, tos[i]), Get(record, k))).All(same => same));
+            var result = record;
+            if (joined != null)
             {
-                result[prop.Name] = prop.Value.DeepClone();
+                result = (JObject)Join(join.Join, joined).DeepClone();
+                foreach (var prop in record.Properties())
+                {
+                    result[prop.Name] = prop.Value.DeepClone();
+                }
+                // Fields of the joined record the answer must not carry (e.g. a user's password).
+                foreach (var omit in join.Omit) result.Remove(omit);
             }
-            // Fields of the joined record the answer must not carry (e.g. a user's password).
-            foreach (var omit in join.Omit) result.Remove(omit);
+            // Further records joined by the record's own keys (e.g. a visit's modality: its visit and its modality).
+            foreach (var also in join.Also) result = Join(also, result);
             return result;
+        }
+
+        /// <summary>
+        /// A field the record answers under another name where it lacks it (e.g. a log's Display is its patient's Name).
+        /// </summary>
+        private static JObject Copied(Route route, JObject record)
+        {
+            if (route.Copy.Count == 0) return record;
+            record = (JObject)record.DeepClone();
+            foreach (var copy in route.Copy) if (IsDefault(record[copy.Key])) record[copy.Key] = record[copy.Value]?.DeepClone();
+            return record;
         }
 
         private static bool IsDefault(JToken value)
@@ -704,5 +727,6 @@ namespace ApiServer
         /// A further join of the joined record (e.g. a claim's invoice to the invoice's case).
         /// </summary>
         public JoinSpec Join { get; set; }
+        public List<JoinSpec> Also { get; set; } = new List<JoinSpec>();
     }
 }
