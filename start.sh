@@ -11,13 +11,17 @@ APP=003_CalroRio/bin/Debug/net48/CalroRio.exe
 API=stubs/ApiServer/bin/Debug/net48/ApiServer.exe
 
 stale() { [ ! -f "$1" ] || [ -n "$(find "${@:2}" -newer "$1" \( -name '*.cs' -o -name '*.resx' -o -name '*.csproj' -o -name '*.json' \) -not -path '*/obj/*' -not -path '*/bin/*' -print -quit)" ]; }
-if stale "$APP" 00[3-7]_*/ stubs/Infragistics stubs/DevExpress stubs/Outside; then
+if stale "$APP" 00[3-7]_*/ stubs/Infragistics stubs/DevExpress stubs/Outside stubs/WebView2; then
     dotnet build 003_CalroRio/CalroRio.csproj
 fi
 if stale "$API" stubs/ApiServer; then
     dotnet build stubs/ApiServer/ApiServer.csproj
 fi
 
+# API_PORT=<port> starts another program against a stand-in that is already running there.
+if [ -n "$API_PORT" ]; then
+    PORT=$API_PORT
+else
 PORT=$(python3 -c 'import socket; s=socket.socket(); s.bind(("127.0.0.1", 0)); print(s.getsockname()[1]); s.close()')
 mono "$API" "$PORT" &
 API_PID=$!
@@ -26,6 +30,7 @@ for i in $(seq 50); do
     (exec 3<>/dev/tcp/127.0.0.1/$PORT) 2>/dev/null && break
     sleep 0.2
 done
+fi
 
 # Program.Main names the application ZENDADEX when its folder says so, else CydaTia, and reads the
 # API address from HKCU\Software\<title>\APIEndpoint (Mono keeps it under ~/.mono/registry).
@@ -34,10 +39,50 @@ TITLE=CydaTia
 case "${APP_DIR,,}" in *zendadex*) TITLE=ZENDADEX ;; esac
 csharp -e "Microsoft.Win32.Registry.SetValue(@\"HKEY_CURRENT_USER\\Software\\$TITLE\", \"APIEndpoint\", \"http://127.0.0.1:$PORT\");"
 
+# The clearinghouse's eligibility SOAP service is the API stand-in's eligibility/service.asmx: the
+# program's config names it in the NorroTra_EligibilityWS_Eligibility setting.
+python3 - "$APP_DIR/CalroRio.exe.config" "http://127.0.0.1:$PORT/eligibility/service.asmx" <<'PY'
+import re, sys
+path, url = sys.argv[1:]
+text = re.sub(r'\s*<configSections>(?:(?!</configSections>).)*NorroTra\.Properties\.Settings.*?</configSections>|\s*<applicationSettings>.*?</applicationSettings>', '', open(path).read(), flags=re.S)
+sys_ = 'System, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089'
+block = ('<configSections><sectionGroup name="applicationSettings" type="System.Configuration.ApplicationSettingsGroup, %s">'
+         '<section name="NorroTra.Properties.Settings" type="System.Configuration.ClientSettingsSection, %s" requirePermission="false" />'
+         '</sectionGroup></configSections>\n  <applicationSettings><NorroTra.Properties.Settings>'
+         '<setting name="NorroTra_EligibilityWS_Eligibility" serializeAs="String"><value>%s</value></setting>'
+         '</NorroTra.Properties.Settings></applicationSettings>') % (sys_, sys_, url)
+open(path, 'w').write(text.replace('<configuration>', '<configuration>\n  ' + block, 1))
+PY
+
+# The clinic's printer: where Debian's CUPS and its PDF printer (cups, printer-driver-cups-pdf) are
+# installed and no printer is set up, start the scheduler and make the PDF printer the default; a
+# printed page then lands as a PDF in ~/PDF.
+if command -v cupsd >/dev/null && [ -e /usr/lib/cups/backend/cups-pdf ]; then
+    cups_up() { lpstat -r 2>/dev/null | grep -qx 'scheduler is running'; }
+    cups_up || cupsd
+    for i in $(seq 50); do cups_up && break; sleep 0.2; done
+    lpstat -d 2>/dev/null | grep -q ': ' || { lpadmin -p PDF -E -v cups-pdf:/ -P /usr/share/ppd/cups-pdf/CUPS-PDF_opt.ppd && lpadmin -d PDF; } || true
+fi
+
+# Methods.CheckWebView2 looks for the WebView2 runtime's key, which an installed runtime writes
+# under HKCU\Software\Microsoft\EdgeUpdate\Clients\{F3017226-...}. Mono has no such runtime; the
+# stand-in (stubs/WebView2, built beside the program) is registered there the same way, and only
+# when it is there.
+if [ -f "$APP_DIR/WebView2.dll" ]; then
+    WV2='HKEY_CURRENT_USER\Software\Microsoft\EdgeUpdate\Clients\{F3017226-FE2A-4295-8BDF-00C3A9A7E4C5}'
+    csharp -e "Microsoft.Win32.Registry.SetValue(@\"$WV2\", \"name\", \"WebView2 stand-in (stubs/WebView2)\"); Microsoft.Win32.Registry.SetValue(@\"$WV2\", \"pv\", \"0.0.0.0\"); Microsoft.Win32.Registry.SetValue(@\"$WV2\", \"location\", \"$APP_DIR\");"
+fi
+
 cd "$APP_DIR"
 export MONO_IOMAP=all
 # Amounts and dates follow the locale; with none set (C/POSIX) Mono formats money as "¤0.00".
 case "${LANG:-C}" in C|C.*|POSIX) export LANG=en_US.UTF-8 ;; esac
+# Mono opens an X input method and gives each window an input context; XFilterEvent hands every
+# event to them. The login, location, splash and main forms each run a message loop on a thread
+# of their own over the one X connection, and a context torn down on one thread while another
+# filters crashed the first login (SIGSEGV in XplatUIX11.XFilterEvent). The program types plain
+# text only, so Mono's input-method handling is turned off.
+export MONO_WINFORMS_XIM_STYLE=disabled
 if [ -z "$DISPLAY" ]; then
     xvfb-run -a mono CalroRio.exe "$@"
 else

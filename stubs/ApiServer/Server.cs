@@ -23,6 +23,7 @@ namespace ApiServer
         private readonly Dictionary<string, List<JObject>> _collections = new Dictionary<string, List<JObject>>(StringComparer.OrdinalIgnoreCase);
         private readonly Dictionary<string, Route> _routes = new Dictionary<string, Route>(StringComparer.OrdinalIgnoreCase);
         private readonly HashSet<string> _tokens = new HashSet<string>();
+        private readonly PubSub _pubSub = new PubSub();
         private HttpListener _listener;
         private Thread _thread;
 
@@ -148,7 +149,13 @@ namespace ApiServer
                     body = reader.ReadToEnd();
                 }
                 var segments = context.Request.Url.AbsolutePath.Trim('/').Split('/').Select(Uri.UnescapeDataString).ToList();
-                var answer = Answer(segments, context.Request.Headers["Authorization"], body, context.Request.ContentType);
+                if (segments[0].Equals("pubsub", StringComparison.OrdinalIgnoreCase))
+                {
+                    Write(response, 200, _pubSub.Answer(segments, body, context.Request.QueryString).ToString(Formatting.None), "application/json");
+                    return;
+                }
+                var answer = segments[0].Equals("pages", StringComparison.OrdinalIgnoreCase) ? Page(segments, context.Request.QueryString)
+                    : Answer(segments, context.Request.Headers["Authorization"], body, context.Request.ContentType);
                 Write(response, answer.Item1, answer.Item2, answer.Item3);
             }
             catch (Exception ex)
@@ -189,9 +196,13 @@ namespace ApiServer
             {
                 return Json(Authenticate(JObject.Parse(body)));
             }
+            if (IsEligibility(name)) return Eligibility(body);
             if (!_routes.TryGetValue(name, out Route route))
             {
-                return NotFound(segments.Count > 2 ? $"{name} (or, after a database name, {segments[0]}/{segments[2]})" : name);
+                // The segment after the area is a database name when a facility has it.
+                bool afterDb;
+                lock (_sync) afterDb = segments.Count > 2 && Collection("facilities").Any(f => Same(Get(f, "DbName"), segments[1]));
+                return NotFound(afterDb ? segments[0] + "/" + segments[2] : name);
             }
             if (!route.Anonymous && !Authorized(authorization))
             {
@@ -342,8 +353,14 @@ namespace ApiServer
             }
             if (route.Sort != null)
             {
-                matches = matches.OrderBy(r => Get(r, route.Sort)?.ToString(), StringComparer.OrdinalIgnoreCase).ToList();
+                // "-Field" sorts from the last (e.g. a patient's last vitals first).
+                // Dates sort as dates, whatever text they were posted in.
+                Func<JObject, string> key = r => Get(r, route.Sort.TrimStart('-')) is JToken v ? AsDate(v)?.ToString("s") ?? v.ToString() : null;
+                matches = route.Sort.StartsWith("-")
+                    ? matches.OrderByDescending(key, StringComparer.OrdinalIgnoreCase).ToList()
+                    : matches.OrderBy(key, StringComparer.OrdinalIgnoreCase).ToList();
             }
+            matches = Order(route, matches);
             switch (route.Action)
             {
                 case "one":
@@ -370,7 +387,8 @@ namespace ApiServer
                     if (matches.Any() && route.SetCode != null)
                     {
                         // Stands in for the e-mailed code: kept on the record and shown on the console.
-                        string code = new Random().Next(100000, 999999).ToString();
+                        // Five digits, as the reset form takes them (one box each).
+                        string code = new Random().Next(10000, 100000).ToString();
                         matches[0][route.SetCode] = code;
                         Console.WriteLine($"{route.SetCode} for {matches[0]["Username"]}: {code}");
                     }
@@ -391,6 +409,8 @@ namespace ApiServer
                     foreach (var record in matches)
                     {
                         Merge(route, record, posted);
+                        // Fields the route sets itself (e.g. a check-in's status).
+                        foreach (var assign in route.Assign) record[assign.Key] = assign.Value.DeepClone();
                         foreach (var clear in route.Clear) record.Remove(clear);
                     }
                     return route.Answer == null ? Json(true) : Reply(route, matches[0]);
@@ -481,6 +501,7 @@ namespace ApiServer
         /// </summary>
         private Tuple<int, string, string> Reply(Route route, JToken result)
         {
+            result = Shape(route, result);
             JObject record = result as JObject;
             switch (route.Answer)
             {
@@ -585,16 +606,34 @@ namespace ApiServer
         private JObject Join(JoinSpec join, JObject record)
         {
             if (join == null) return record;
-            var joined = Collection(join.Collection).FirstOrDefault(j => Same(Get(j, join.To), Get(record, join.Key)));
-            if (joined == null) return record;
-            var result = (JObject)Join(join.Join, joined).DeepClone();
-            foreach (var prop in record.Properties())
+            // Keys may be several, comma-separated, each matched to its To field (e.g. a log's case and date to its visit's).
+            string[] keys = join.Key.Split(','), tos = join.To.Split(',');
+            var joined = Collection(join.Collection).FirstOrDefault(j => keys.Select((k, i) => Same(Get(j, tos[i]), Get(record, k))).All(same => same));
+            var result = record;
+            if (joined != null)
             {
-                result[prop.Name] = prop.Value.DeepClone();
+                result = (JObject)Join(join.Join, joined).DeepClone();
+                foreach (var prop in record.Properties())
+                {
+                    result[prop.Name] = prop.Value.DeepClone();
+                }
+                // Fields of the joined record the answer must not carry (e.g. a user's password).
+                foreach (var omit in join.Omit) result.Remove(omit);
             }
-            // Fields of the joined record the answer must not carry (e.g. a user's password).
-            foreach (var omit in join.Omit) result.Remove(omit);
+            // Further records joined by the record's own keys (e.g. a visit's modality: its visit and its modality).
+            foreach (var also in join.Also) result = Join(also, result);
             return result;
+        }
+
+        /// <summary>
+        /// A field the record answers under another name where it lacks it (e.g. a log's Display is its patient's Name).
+        /// </summary>
+        private static JObject Copied(Route route, JObject record)
+        {
+            if (route.Copy.Count == 0) return record;
+            record = (JObject)record.DeepClone();
+            foreach (var copy in route.Copy) if (IsDefault(record[copy.Key])) record[copy.Key] = record[copy.Value]?.DeepClone();
+            return record;
         }
 
         private static bool IsDefault(JToken value)
@@ -660,7 +699,7 @@ namespace ApiServer
     /// <summary>
     /// One entry of data/routes.json.
     /// </summary>
-    public class Route
+    public partial class Route
     {
         public string Collection { get; set; }
         public string Action { get; set; } = "list";
@@ -710,5 +749,6 @@ namespace ApiServer
         /// A further join of the joined record (e.g. a claim's invoice to the invoice's case).
         /// </summary>
         public JoinSpec Join { get; set; }
+        public List<JoinSpec> Also { get; set; } = new List<JoinSpec>();
     }
 }
