@@ -102,6 +102,23 @@ namespace ApiServer
         }
 
         /// <summary>
+        /// The records the route matches copied as new records, each with its "copy" fields set
+        /// from the posted fields they name (e.g. a case's diagnoses copied to a new case).
+        /// </summary>
+        private static JToken CopyRecords(Route route, List<JObject> records, List<JObject> matches, JObject posted)
+        {
+            int next = records.Select(r => (int?)r[route.IdField] ?? 0).DefaultIfEmpty(0).Max();
+            foreach (var record in matches)
+            {
+                var copy = (JObject)record.DeepClone();
+                copy[route.IdField] = ++next;
+                foreach (var field in route.Copy) copy[field.Key] = posted?[field.Value]?.DeepClone();
+                records.Add(copy);
+            }
+            return true;
+        }
+
+        /// <summary>
         /// A path segment bound to a key named "=Field" is a value to write, not to match: it goes
         /// into the posted body (e.g. the new policy ID of updatepatientinstemppatientinsid/7/12).
         /// </summary>

@@ -425,6 +425,8 @@ namespace ApiServer
                     return Reply(route, matches.Any());
                 case "replace":
                     return Reply(route, Replace(route, records, matches, posted));
+                case "copy":
+                    return Reply(route, CopyRecords(route, records, matches, posted));
                 case "delete":
                     foreach (var record in matches) records.Remove(record);
                     return Reply(route, matches.Any());

@@ -1601,9 +1601,9 @@ namespace NorroTra.Modules.PatientInfo
         private void NewCase_OnSave(object sender, IdAndIntEventArgs e)
         {
             LoadCases(e.ID);
-            // e.Value holds the second case ID reported by the new-case view. When that case is
-            // the default, the main presenter is told about the new default.
-            if (e.Value > 0 && PatientData.GetCase(e.Value).IsDefault)
+            // e.Value holds the default case from before the save. When the new case has become
+            // the default, the main presenter is told, with the one it replaces.
+            if (e.Value > 0 && PatientData.GetCase(e.ID).IsDefault)
                 TheUser.MainPresenter.NewDefaultCase(PatientID, e.ID, e.Value);
 
             // Diagnoses follow the default case, so they are refreshed after any new case.
