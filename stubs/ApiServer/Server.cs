@@ -396,8 +396,7 @@ namespace ApiServer
                     foreach (var record in matches)
                     {
                         Merge(route, record, posted);
-                        // Fields the route sets itself (e.g. a check-in's status).
-                        foreach (var assign in route.Assign) record[assign.Key] = assign.Value.DeepClone();
+                        Assign(route, record);
                         foreach (var clear in route.Clear) record.Remove(clear);
                     }
                     return route.Answer == null ? Json(true) : Reply(route, matches[0]);

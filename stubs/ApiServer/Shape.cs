@@ -1,5 +1,6 @@
 // Part of the clinic web API stand-in (see Server.cs): route options for the rows a route
-// answers (newest first, distinct, at most so many, dates as text) and the fields an update sets.
+// answers (newest first, distinct, at most so many, dates as text) and the fields an update sets
+// (fixed values, or a field looked up in another collection).
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
@@ -52,6 +53,30 @@ namespace ApiServer
             }
             return shaped;
         }
+
+        /// <summary>
+        /// Fields an update sets itself: "assign" gives fixed values (e.g. a check-in's status),
+        /// "lookup" reads a field from the record another collection has under the updated
+        /// record's key (e.g. the status code of the new ApptStatusID).
+        /// </summary>
+        private void Assign(Route route, JObject record)
+        {
+            foreach (var assign in route.Assign) record[assign.Key] = assign.Value.DeepClone();
+            foreach (var lookup in route.Lookup)
+            {
+                var found = Collection(lookup.Value.Collection).FirstOrDefault(r => Same(Get(r, lookup.Value.To), Get(record, lookup.Value.Key)));
+                if (found != null) record[lookup.Key] = Get(found, lookup.Value.Field)?.DeepClone();
+            }
+        }
+    }
+
+    /// <summary>A field read from the record of another collection whose To field holds this record's Key field.</summary>
+    public class LookupSpec
+    {
+        public string Collection { get; set; }
+        public string Key { get; set; }
+        public string To { get; set; } = "ID";
+        public string Field { get; set; }
     }
 
     public partial class Route
@@ -61,5 +86,6 @@ namespace ApiServer
         public int Take { get; set; }
         public Dictionary<string, string> Dates { get; set; } = new Dictionary<string, string>();
         public Dictionary<string, JToken> Assign { get; set; } = new Dictionary<string, JToken>();
+        public Dictionary<string, LookupSpec> Lookup { get; set; } = new Dictionary<string, LookupSpec>();
     }
 }
