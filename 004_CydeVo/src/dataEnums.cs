@@ -604,8 +604,8 @@ namespace CydeVo
     None,
     Sms,
     Portal,
-    // Names the screens use: an alias shares its member's value, a name with no member takes the next free value.
-    Phone = 3,
+    // Other names the screens use for a member: a phone message is a text (SMS) message.
+    Phone = Sms,
     Text = Sms
   }
 

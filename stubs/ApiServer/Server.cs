@@ -16,7 +16,7 @@ using Newtonsoft.Json.Linq;
 
 namespace ApiServer
 {
-    public class Server : IDisposable
+    public partial class Server : IDisposable
     {
         private readonly string _dataDir;
         private readonly object _sync = new object();
@@ -213,9 +213,10 @@ namespace ApiServer
                 body = FormBody(route.Form, body, contentType);
             }
             JToken posted = string.IsNullOrWhiteSpace(body) ? null : JToken.Parse(body);
-            if (posted != null && posted.Type != JTokenType.Object && posted.Type != JTokenType.Array)
+            if (posted != null && posted.Type != JTokenType.Object)
             {
-                // A bare value posted as the body binds to the next key, like a path segment.
+                // A bare value or list posted as the body binds to the next key, like a path segment
+                // (a list matches a record holding any of its values).
                 values.Add(posted);
             }
             if (posted is JObject obj)
@@ -236,7 +237,10 @@ namespace ApiServer
             }
             lock (_sync)
             {
-                return Run(route, db, values, posted as JObject);
+                var before = Snapshot(route);
+                var answer = Run(route, db, values, posted as JObject);
+                Written(route, db, before, posted as JObject);
+                return answer;
             }
         }
 
@@ -412,7 +416,7 @@ namespace ApiServer
                     foreach (var record in matches) records.Remove(record);
                     return Reply(route, matches.Any());
                 default:
-                    throw new InvalidOperationException("Unknown action " + route.Action);
+                    return Custom(route, db, matches, posted);
             }
         }
 
@@ -484,6 +488,7 @@ namespace ApiServer
         /// </summary>
         private Tuple<int, string, string> Reply(Route route, JToken result)
         {
+            result = Counted(route, result);
             JObject record = result as JObject;
             switch (route.Answer)
             {
@@ -663,7 +668,7 @@ namespace ApiServer
     /// <summary>
     /// One entry of data/routes.json.
     /// </summary>
-    public class Route
+    public partial class Route
     {
         public string Collection { get; set; }
         public string Action { get; set; } = "list";

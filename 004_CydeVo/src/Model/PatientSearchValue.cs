@@ -5,7 +5,8 @@ namespace CydeVo.Model
     /// <summary>
     /// One row of a patient search. ID and PatientID both carry the patient's ID, for the search
     /// grid's selected ID and for patient lookups. FacilityID and Location are set by the caller
-    /// when a search runs across locations. DOB comes as display text.
+    /// when a search runs across locations. DOB comes as display text. ActiveCases counts the
+    /// patient's active cases (booking asks for cases when there is more than one).
     /// </summary>
     public class PatientSearchValue
     {
@@ -24,5 +25,6 @@ namespace CydeVo.Model
         public string CellPhone { get; set; } = "";
         public string Email { get; set; } = "";
         public bool Active { get; set; }
+        public int ActiveCases { get; set; }
     }
 }

@@ -1,0 +1,435 @@
+// Part of the stand-in for the clinic's web API (see Server.cs). The scheduling answers a route
+// table can't give by itself: the columns an appointment answers beside what was posted (times,
+// codes, status, location, subject) and a log line for each booking or change, the open-slot
+// search of the multi-scheduler, several appointments booked at once, a check-in, the daily
+// schedule and appointment list reports, counts of related records (a patient's active cases),
+// and the message center's lists and sends (a sent text or portal message is kept as an outgoing
+// message; no text or e-mail leaves this machine).
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using Newtonsoft.Json.Linq;
+
+namespace ApiServer
+{
+    public partial class Route
+    {
+        /// <summary>
+        /// "appt": the appts records the route answers carry their derived columns; after a write,
+        /// each record it added or changed keeps them and gets a line in appthistory.
+        /// </summary>
+        public string Shape { get; set; }
+
+        /// <summary>Fields a "mark" action sets to the time of the request.</summary>
+        public List<string> Stamp { get; set; } = new List<string>();
+
+        /// <summary>Fields answered as the number of another collection's records pointing at the record.</summary>
+        public Dictionary<string, CountSpec> Count { get; set; } = new Dictionary<string, CountSpec>();
+    }
+
+    /// <summary>Counts the records of Collection whose Key equals the answered record's To field and that match Where.</summary>
+    public class CountSpec
+    {
+        public string Collection { get; set; }
+        public string Key { get; set; }
+        public string To { get; set; } = "ID";
+        public Dictionary<string, JToken> Where { get; set; } = new Dictionary<string, JToken>();
+    }
+
+    public partial class Server
+    {
+        private const string TimeFormat = "h:mm tt";
+
+        /// <summary>The appointments as they stand before a shaping route runs, by ID.</summary>
+        private Dictionary<int, JObject> Snapshot(Route route)
+        {
+            if (route.Shape != "appt") return null;
+            var before = new Dictionary<int, JObject>();
+            foreach (var r in Collection("appts")) before[(int?)r["ID"] ?? 0] = (JObject)r.DeepClone();
+            return before;
+        }
+
+        /// <summary>
+        /// After a shaping route ran: each appointment it added or changed gets its derived columns,
+        /// and the booking or the change is logged with the posting user.
+        /// </summary>
+        private void Written(Route route, string db, Dictionary<int, JObject> before, JObject posted)
+        {
+            if (before == null) return;
+            string user = (string)(posted?["User"] ?? posted?["Username"]) ?? "";
+            var history = Collection("appthistory");
+            foreach (var appt in Collection("appts"))
+            {
+                int id = (int?)appt["ID"] ?? 0;
+                before.TryGetValue(id, out JObject old);
+                if (old != null && JToken.DeepEquals(old, appt)) continue;
+                DeriveAppt(appt, db);
+                string desc = old == null ? Booked(appt) : Changes(DeriveAppt(old, db), appt);
+                if (desc.Length == 0) continue;
+                if (old != null) appt["HasHistory"] = true;
+                history.Add(new JObject
+                {
+                    ["ID"] = history.Select(h => (int?)h["ID"] ?? 0).DefaultIfEmpty(0).Max() + 1,
+                    ["AppointID"] = id, ["EntryDate"] = Now(), ["User"] = user, ["LogDesc"] = desc
+                });
+            }
+        }
+
+        /// <summary>Answered records get their derived columns and counts (on a copy; the stored records stay).</summary>
+        private JToken Counted(Route route, JToken result)
+        {
+            if ((route.Shape != "appt" && route.Count.Count == 0) || result == null) return result;
+            result = result.DeepClone();
+            foreach (var record in (result as JArray ?? new JArray(result)).OfType<JObject>())
+            {
+                if (route.Shape == "appt") DeriveAppt(record, null);
+                foreach (var count in route.Count)
+                {
+                    record[count.Key] = Collection(count.Value.Collection).Count(r => Same(Get(r, count.Value.Key), Get(record, count.Value.To))
+                        && count.Value.Where.All(w => Same(Get(r, w.Key), w.Value)));
+                }
+            }
+            return result;
+        }
+
+        private Tuple<int, string, string> Custom(Route route, string db, List<JObject> matches, JObject posted)
+        {
+            switch (route.Action)
+            {
+                case "checkin":
+                    // The status whose code is SI, stamped with the time of the check-in.
+                    var signedIn = Collection("apptstatuses").FirstOrDefault(s => Same(s["Code"], "SI"));
+                    foreach (var appt in matches)
+                    {
+                        appt["ApptStatusID"] = signedIn?["ID"];
+                        appt["CheckinTime"] = Now();
+                    }
+                    return Reply(route, matches.Any());
+                case "mark":
+                    // An update that also sets the route's fixed values ("defaults") and stamps the time.
+                    foreach (var record in matches)
+                    {
+                        Merge(route, record, posted);
+                        foreach (var set in route.Defaults) record[set.Key] = set.Value.DeepClone();
+                        foreach (var field in route.Stamp) record[field] = Now();
+                    }
+                    return Reply(route, matches.Any());
+                case "send":
+                    return Send(route, posted, db);
+                case "messages":
+                    return Reply(route, Messages(matches, posted ?? new JObject()));
+                case "insertmany":
+                    return Reply(route, InsertMany(posted, db));
+                case "apptsearch":
+                    return Reply(route, ApptSearch(posted));
+                case "dailyschedule":
+                    return Reply(route, DailySchedule(matches, (string)posted?["GroupBy"] ?? ""));
+                case "appointmentlist":
+                    return Reply(route, AppointmentList(matches, (string)posted?["SortBy"] ?? ""));
+                default:
+                    throw new InvalidOperationException("Unknown action " + route.Action);
+            }
+        }
+
+        /// <summary>The time now as the seed writes times (no zone).</summary>
+        private static DateTime Now()
+        {
+            return DateTime.SpecifyKind(DateTime.Now, DateTimeKind.Unspecified);
+        }
+
+        private JObject Find(string collection, JToken id, string field = "ID")
+        {
+            return id == null ? null : Collection(collection).FirstOrDefault(r => Same(Get(r, field), id));
+        }
+
+        /// <summary>
+        /// The columns an appointment answers from what was posted: its ID as AppointID; the end
+        /// from the posted minutes or else the visit type's length; the times as date-times; the
+        /// provider and visit codes, color, status code and location by their IDs; the subject.
+        /// </summary>
+        private JObject DeriveAppt(JObject appt, string db)
+        {
+            appt["AppointID"] = appt["ID"];
+            var vc = Find("visitcodes", appt["VisitCodeID"]);
+            DateTime date = AsDate(appt["ApptDate"])?.Date ?? DateTime.Today;
+            int start = (int?)appt["StartTime"] ?? 0;
+            if (appt["EndTime"] == null || appt["EndTime"].Type == JTokenType.Null)
+            {
+                int minutes = (int?)appt["Minutes"] ?? 0;
+                appt["EndTime"] = start + (minutes > 0 ? minutes : (int?)vc?["Minutes"] ?? 0);
+            }
+            int end = (int)appt["EndTime"];
+            appt["ApptDate"] = date;
+            appt["Minutes"] = end - start;
+            appt["ApptDateTime"] = appt["StartDateTime"] = date.AddMinutes(start);
+            appt["EndDateTime"] = date.AddMinutes(end);
+            appt["Doctor"] = Find("doctors", appt["DoctorID"])?["Code"] ?? "";
+            appt["VisitCode"] = vc?["Code"] ?? "";
+            appt["Color"] = appt["IColor"] = vc?["Color"] ?? 0;
+            var status = Find("apptstatuses", appt["ApptStatusID"]);
+            appt["Status"] = appt["ApptStatus"] = status?["Code"] ?? "";
+            appt["Noappt"] = status?["Noappt"] ?? false;
+            var facility = (int?)appt["FacilityID"] > 0 ? Find("facilities", appt["FacilityID"]) : db == null ? null : Find("facilities", db, "DbName");
+            if (facility != null)
+            {
+                appt["FacilityID"] = facility["ID"];
+                appt["Location"] = facility["Name"];
+            }
+            if (appt["PatientCaseIDs"] is JArray cases) appt["PatientCaseIDs"] = string.Join(",", cases);
+            appt["Notes"] = appt["Notes"] ?? appt["Note"] ?? "";
+            appt["Note"] = appt["Notes"];
+            var patient = Find("patients", appt["PatientID"]);
+            if (patient != null)
+            {
+                string name = $"{patient["LastName"]}, {patient["FirstName"]}";
+                string nick = (string)patient["NickName"] ?? "";
+                appt["Subject"] = $"{appt["VisitCode"]}: {name}";
+                appt["SubjectWithNN"] = $"{appt["VisitCode"]}: {name}{(nick.Length > 0 ? $" ({nick})" : "")}";
+            }
+            return appt;
+        }
+
+        private static string When(JObject appt)
+        {
+            return $"{(DateTime)appt["StartDateTime"]:MM/dd/yyyy} {((DateTime)appt["StartDateTime"]).ToString(TimeFormat, CultureInfo.InvariantCulture)}";
+        }
+
+        private string StatusName(JToken id)
+        {
+            return (string)Find("apptstatuses", id)?["Description"] ?? "";
+        }
+
+        private string Booked(JObject appt)
+        {
+            return $"Booked {appt["VisitCode"]} with {appt["Doctor"]} on {When(appt)} ({appt["Minutes"]} min), {StatusName(appt["ApptStatusID"])}";
+        }
+
+        /// <summary>What a change did to the appointment, field by field ("Time 10:30 AM to 11:30 AM; ...").</summary>
+        private string Changes(JObject old, JObject now)
+        {
+            var parts = new List<string>();
+            void Compare(string label, string a, string b)
+            {
+                if (a != b) parts.Add($"{label} {(a.Length > 0 ? a : "(none)")} to {(b.Length > 0 ? b : "(none)")}");
+            }
+            Compare("Time", When(old), When(now));
+            Compare("Length", $"{old["Minutes"]} min", $"{now["Minutes"]} min");
+            Compare("Provider", (string)old["Doctor"], (string)now["Doctor"]);
+            Compare("Visit type", (string)old["VisitCode"], (string)now["VisitCode"]);
+            Compare("Room", (string)old["Room"] ?? "", (string)now["Room"] ?? "");
+            Compare("Status", StatusName(old["ApptStatusID"]), StatusName(now["ApptStatusID"]));
+            Compare("Reason", (string)old["Reason"] ?? "", (string)now["Reason"] ?? "");
+            Compare("Note", (string)old["Notes"] ?? "", (string)now["Notes"] ?? "");
+            Compare("Cases", (string)old["PatientCaseIDs"] ?? "", (string)now["PatientCaseIDs"] ?? "");
+            return string.Join("; ", parts);
+        }
+
+        /// <summary>
+        /// A message sent to a patient (text or portal reply): kept as an outgoing message of the
+        /// route's type, dated now, under the patient's name; MarkAllAsRead marks the patient's
+        /// incoming messages of that type read. Answers the new ID or a Success.
+        /// </summary>
+        private Tuple<int, string, string> Send(Route route, JObject posted, string db)
+        {
+            var messages = Collection(route.Collection);
+            var sent = Insert(route, messages, posted, new List<JToken>(), db);
+            sent["EntryDate"] = Now();
+            var patient = Find("patients", sent["PatientID"]);
+            if (patient != null)
+            {
+                sent["Name"] = $"{patient["LastName"]}, {patient["FirstName"]}";
+                sent["AcctNo"] = patient["AcctNo"];
+            }
+            if ((bool?)posted?["MarkAllAsRead"] == true)
+            {
+                foreach (var m in messages.Where(m => Same(m["PatientID"], sent["PatientID"]) && Same(m["Type"], sent["Type"]) && !((bool?)m["Out"] ?? false)))
+                    m["Read"] = true;
+            }
+            if (route.Answer != null) return Reply(route, sent);
+            return Json(new JObject { ["Value"] = true, ["Reason"] = "", ["ID"] = sent[route.IdField], ["Url"] = "" });
+        }
+
+        /// <summary>
+        /// The message center's list: the types asked ("sms", "portal"; none: all), from the last
+        /// Days days (-1: any), incoming messages only with InOnly (their replies stay, so a reply
+        /// shows beside its message), unread ones with UnreadOnly, archived ones only with
+        /// IncludeArchived. Each answers also under the names the portal list reads.
+        /// </summary>
+        private JArray Messages(List<JObject> matches, JObject q)
+        {
+            var types = (q["Types"] as JArray)?.Select(t => ((string)t ?? "").ToLowerInvariant()).ToList();
+            int days = (int?)q["Days"] ?? -1;
+            var list = new JArray();
+            foreach (var m in matches)
+            {
+                bool reply = ((bool?)m["Out"] ?? false) && ((int?)m["ParentID"] ?? 0) > 0;
+                bool incoming = !((bool?)m["Out"] ?? false);
+                if (types != null && types.Count > 0 && !types.Contains(((string)m["Type"] ?? "").ToLowerInvariant())) continue;
+                if (days >= 0 && AsDate(m["EntryDate"]) < DateTime.Today.AddDays(-days)) continue;
+                if ((bool?)q["InOnly"] == true && !incoming && !reply) continue;
+                if (incoming && (bool?)q["UnreadOnly"] == true && ((bool?)m["Read"] ?? false)) continue;
+                if (incoming && (bool?)q["IncludeArchived"] != true && ((bool?)m["Archived"] ?? false)) continue;
+                var row = (JObject)m.DeepClone();
+                row["Date"] = row["EntryDate"];
+                row["UserLogin"] = row["User"];
+                row["FromPatient"] = incoming;
+                row["FromName"] = incoming ? row["Name"] : row["User"];
+                row["Patient"] = row["Name"];
+                row["Subject"] = row["Subject"] ?? "";
+                list.Add(row);
+            }
+            return list;
+        }
+
+        /// <summary>The multi-scheduler's booking: one pending appointment for each slot posted, answered with its ID and date.</summary>
+        private JArray InsertMany(JObject posted, string db)
+        {
+            var appts = Collection("appts");
+            var pending = Collection("apptstatuses").FirstOrDefault(s => Same(s["Code"], ""));
+            var answer = new JArray();
+            foreach (var slot in (posted?["Appointments"] as JArray ?? new JArray()).OfType<JObject>())
+            {
+                int id = appts.Select(r => (int?)r["ID"] ?? 0).DefaultIfEmpty(0).Max() + 1;
+                appts.Add(new JObject
+                {
+                    ["ID"] = id, ["PatientID"] = posted["PatientID"], ["FacilityID"] = posted["FacilityID"], ["DoctorID"] = slot["DoctorID"],
+                    ["VisitCodeID"] = slot["VisitCodeID"], ["ApptStatusID"] = pending?["ID"], ["ApptDate"] = slot["ApptDate"],
+                    ["StartTime"] = slot["StartTime"], ["PatientCaseIDs"] = slot["PatientCaseIds"], ["Notes"] = posted["Note"] ?? "", ["Room"] = ""
+                });
+                answer.Add(new JObject { ["ID"] = id, ["Date"] = slot["ApptDate"] });
+            }
+            return answer;
+        }
+
+        /// <summary>
+        /// Open slots for a visit type: on each day from StartDate through NoDays more whose day
+        /// number (Sunday 1) is in Dow, for the provider asked (0: each provider linked to the visit
+        /// type), at each start in the provider's hours (5-minute blocks, else the clinic's) where
+        /// the whole visit fits, stepping by the visit's length, within the time asked ("am", "pm",
+        /// "9am", "6pm +"), not already past, and not closed by a schedule exception. DocCount
+        /// counts the provider's booked appointments overlapping the slot; MaxBook is the link's limit.
+        /// </summary>
+        private JArray ApptSearch(JObject q)
+        {
+            var answer = new JArray();
+            var vc = Find("visitcodes", q["VisitCodeID"]);
+            int minutes = Math.Max(5, (int?)vc?["Minutes"] ?? 0);
+            string dow = (string)q["Dow"] ?? "", time = ((string)q["Time"] ?? "").Replace(" ", "").ToLowerInvariant();
+            int doctorId = (int?)q["DoctorID"] ?? 0, noDays = (int?)q["NoDays"] ?? 0;
+            DateTime first = AsDate(q["StartDate"])?.Date ?? DateTime.Today;
+            var setup = Collection("schedsetupdaytimes").Where(t => ((int?)t["VisitCodeID"] ?? 0) == 0).ToList();
+            for (var day = first; day <= first.AddDays(noDays); day = day.AddDays(1))
+            {
+                int dayId = (int)day.DayOfWeek + 1;
+                if (!dow.Contains(dayId.ToString())) continue;
+                foreach (var doctor in Collection("doctors").Where(d => doctorId <= 0 || Same(d["ID"], doctorId)))
+                {
+                    var link = Collection("doctorvisitcodes").FirstOrDefault(l => Same(l["DoctorID"], doctor["ID"]) && Same(l["VisitCodeID"], vc?["ID"]));
+                    if (link == null) continue;
+                    int owner = setup.Any(t => Same(t["DoctorID"], doctor["ID"])) ? (int)doctor["ID"] : 0;
+                    var blocks = new HashSet<int>(setup.Where(t => (int)t["DoctorID"] == owner && (int)t["DayID"] == dayId).Select(t => (int)t["TimeBlock"]));
+                    foreach (var ex in Collection("schedex").Where(x => ((int?)x["DoctorID"] ?? 0) == 0 || Same(x["DoctorID"], doctor["ID"])))
+                    {
+                        if (day < AsDate(ex["DateFrom"])?.Date || day > AsDate(ex["DateTo"])?.Date) continue;
+                        bool allDay = (bool?)ex["AllDayEvent"] ?? true, allow = (bool?)ex["Allow"] ?? false;
+                        for (int t = allDay ? 0 : (int?)ex["TimeBlockFrom"] ?? 0; t <= (allDay ? 1435 : (int?)ex["TimeBlockTo"] ?? 0); t += 5)
+                        {
+                            if (allow && !allDay) blocks.Add(t);
+                            else if (!allow) blocks.Remove(t);
+                        }
+                    }
+                    var booked = Collection("appts").Where(a => Same(a["DoctorID"], doctor["ID"]) && AsDate(a["ApptDate"])?.Date == day
+                        && !((bool?)Find("apptstatuses", a["ApptStatusID"])?["Noappt"] ?? false)).ToList();
+                    foreach (int start in blocks.Where(t => !blocks.Contains(t - 5)).OrderBy(t => t))
+                    {
+                        for (int t = start; Enumerable.Range(0, minutes / 5).All(i => blocks.Contains(t + i * 5)); t += minutes)
+                        {
+                            var at = day.AddMinutes(t);
+                            if (!InTime(time, t) || at <= DateTime.Now) continue;
+                            answer.Add(new JObject
+                            {
+                                ["ApptID"] = 0, ["ApptDate"] = day, ["DOW"] = day.DayOfWeek.ToString().Substring(0, 2), ["ApptTime"] = at,
+                                ["ApptTimeStr"] = at.ToString(TimeFormat, CultureInfo.InvariantCulture), ["Doctor"] = doctor["Code"], ["DoctorID"] = doctor["ID"],
+                                ["DocCount"] = booked.Count(a => (int)a["StartTime"] < t + minutes && (int)a["EndTime"] > t), ["MaxBook"] = link["MaxBook"] ?? 0
+                            });
+                        }
+                    }
+                }
+            }
+            return new JArray(answer.OrderBy(r => (DateTime)r["ApptTime"]).ThenBy(r => (string)r["Doctor"]));
+        }
+
+        /// <summary>Whether a start (minutes after midnight) is in the time asked: "" any, "am", "pm", one hour ("9am", "12pm") or "6pm+" (6 pm on).</summary>
+        private static bool InTime(string time, int start)
+        {
+            int hour = start / 60;
+            if (time.Length == 0) return true;
+            if (time == "am") return hour < 12;
+            if (time == "pm") return hour >= 12;
+            bool orLater = time.EndsWith("+");
+            string digits = new string(time.TakeWhile(char.IsDigit).ToArray());
+            if (digits.Length == 0) return true;
+            int asked = int.Parse(digits) % 12 + (time.Contains("pm") ? 12 : 0);
+            return orLater ? hour >= asked : hour == asked;
+        }
+
+        /// <summary>The patient and provider of an appointment, found once for the report rows.</summary>
+        private Tuple<JObject, JObject, JObject> People(JObject appt)
+        {
+            return Tuple.Create(Find("patients", appt["PatientID"]) ?? new JObject(), Find("doctors", appt["DoctorID"]) ?? new JObject(),
+                DeriveAppt((JObject)appt.DeepClone(), null));
+        }
+
+        /// <summary>
+        /// The daily schedule's rows: the booked appointments and no-shows of the range (not the
+        /// cancelled or rescheduled ones), each with the value of the column it is grouped by
+        /// (the visit type's code or the provider's name).
+        /// </summary>
+        private JArray DailySchedule(List<JObject> appts, string groupBy)
+        {
+            var rows = new JArray();
+            foreach (var p in appts.Select(People).OrderBy(p => (DateTime)p.Item3["StartDateTime"]))
+            {
+                var appt = p.Item3;
+                bool noShow = Same(appt["Status"], "NS");
+                if ((bool)appt["Noappt"] && !noShow) continue;
+                rows.Add(new JObject
+                {
+                    ["AcctNo"] = p.Item1["AcctNo"], ["ApptDate"] = ((DateTime)appt["ApptDate"]).ToString("MM/dd/yyyy"), ["NoShow"] = noShow,
+                    ["ApptTime"] = ((DateTime)appt["StartDateTime"]).ToString(TimeFormat, CultureInfo.InvariantCulture),
+                    ["StartTime"] = appt["StartTime"], ["EndTime"] = appt["EndTime"], ["LastName"] = p.Item1["LastName"], ["FirstName"] = p.Item1["FirstName"],
+                    ["CellPhone"] = p.Item1["CellPhone"], ["HomePhone"] = p.Item1["HomePhone"], ["WorkPhone"] = p.Item1["WorkPhone"], ["Source"] = p.Item1["RefSource"] ?? "",
+                    ["DoctorFirst"] = p.Item2["FirstName"], ["DoctorLast"] = p.Item2["LastName"], ["Location"] = appt["Location"] ?? "", ["VisitCode"] = appt["VisitCode"],
+                    ["GroupBy"] = groupBy, ["Value"] = groupBy == "Doctor" ? p.Item2["Name"] : appt["VisitCode"]
+                });
+            }
+            return rows;
+        }
+
+        /// <summary>
+        /// The appointment list of the range (a recall list asks for the appointments that are no
+        /// visit: cancelled, rescheduled, no-show), ordered by the column asked or by time, with the
+        /// count of appointments and of patients by visit type and by status.
+        /// </summary>
+        private JObject AppointmentList(List<JObject> appts, string sortBy)
+        {
+            var rows = appts.Select(People).Select(p => new JObject
+            {
+                ["ApptDate"] = p.Item3["ApptDate"], ["StartTime"] = ((DateTime)p.Item3["StartDateTime"]).ToString(TimeFormat, CultureInfo.InvariantCulture),
+                ["EndTime"] = ((DateTime)p.Item3["EndDateTime"]).ToString(TimeFormat, CultureInfo.InvariantCulture), ["AcctNo"] = p.Item1["AcctNo"],
+                ["VisitCode"] = p.Item3["VisitCode"], ["PhysCode"] = p.Item2["Code"], ["ApptText"] = p.Item3["Subject"] ?? "", ["NoShow"] = Same(p.Item3["Status"], "NS"),
+                ["StatusCode"] = p.Item3["Status"], ["PatientName"] = $"{p.Item1["LastName"]}, {p.Item1["FirstName"]}", ["Memo"] = p.Item1["Memo"] ?? "",
+                ["Phone1"] = p.Item1["HomePhone"], ["Phone2"] = p.Item1["WorkPhone"], ["PatientID"] = p.Item3["PatientID"], ["AppointID"] = p.Item3["ID"],
+                ["CellPhone"] = p.Item1["CellPhone"], ["Note"] = p.Item3["Notes"] ?? "", ["At"] = p.Item3["StartDateTime"]
+            }).ToList();
+            rows = (sortBy.Length > 0 && sortBy != "ApptDate" && rows.All(r => r[sortBy] != null) ? rows.OrderBy(r => (string)r[sortBy]).ThenBy(r => (DateTime)r["At"]) : rows.OrderBy(r => (DateTime)r["At"])).ToList();
+            JArray Summary(string field) => new JArray(rows.GroupBy(r => (string)r[field] ?? "").OrderBy(g => g.Key).Select(g => new JObject
+            {
+                [field] = g.Key, ["Count"] = g.Count(), ["PatCount"] = g.Select(r => (int)r["PatientID"]).Distinct().Count()
+            }));
+            foreach (var r in rows) r.Remove("At");
+            return new JObject { ["Appointments"] = new JArray(rows), ["AppointmentVisits"] = Summary("VisitCode"), ["AppointmentStatus"] = Summary("StatusCode") };
+        }
+    }
+}
