@@ -219,9 +219,10 @@ namespace ApiServer
             }
             JToken posted = string.IsNullOrWhiteSpace(body) ? null : JToken.Parse(body);
             if (route.Keys.Any(k => k.StartsWith("="))) posted = PathValues(route, values, posted as JObject);
-            if (posted != null && posted.Type != JTokenType.Object && posted.Type != JTokenType.Array)
+            if (posted != null && posted.Type != JTokenType.Object)
             {
-                // A bare value posted as the body binds to the next key, like a path segment.
+                // A bare value or list posted as the body binds to the next key, like a path segment
+                // (a list matches a record holding any of its values).
                 values.Add(posted);
             }
             if (posted is JObject obj)
@@ -242,7 +243,10 @@ namespace ApiServer
             }
             lock (_sync)
             {
-                return Run(route, db, values, posted as JObject);
+                var before = Snapshot(route);
+                var answer = Run(route, db, values, posted as JObject);
+                Written(route, db, before, posted as JObject);
+                return answer;
             }
         }
 
@@ -428,7 +432,7 @@ namespace ApiServer
                     foreach (var record in matches) records.Remove(record);
                     return Reply(route, matches.Any());
                 default:
-                    throw new InvalidOperationException("Unknown action " + route.Action);
+                    return Custom(route, db, matches, posted);
             }
         }
 
@@ -500,7 +504,7 @@ namespace ApiServer
         /// </summary>
         private Tuple<int, string, string> Reply(Route route, JToken result)
         {
-            result = Shape(route, result);
+            result = Counted(route, Shape(route, result));
             JObject record = result as JObject;
             switch (route.Answer)
             {
