@@ -91,12 +91,17 @@ namespace ZalmeTec
         }
     }
 
-    /// <summary>A visit receipt with the patient's future appointments (FutureAppts).</summary>
+    /// <summary>
+    /// A visit receipt: the visit's charge lines (ChargeList of the receipt record), then the
+    /// patient's future appointments (FutureAppts).
+    /// </summary>
     public class VisitReceipt : PlainReport
     {
         public VisitReceipt() : base("Visit Receipt", PlainLayout.Form)
         {
             AddAddressParameters();
+            var charges = AddSubreport("ChargeList", new PlainTableReport("Charges", "ChargeDate", "Item", "ChargeDesc", "Units", "UnitPrice", "Tax", "Total"));
+            charges.BeforePrint += (s, e) => charges.ReportSource.DataSource = (GetCurrentRow() as CydeVo.Model.VisitReceipt)?.ChargeList;
             AddSubreport("FutureAppts", new PlainTableReport("Future Appointments"));
         }
     }

@@ -16,7 +16,7 @@ using Newtonsoft.Json.Linq;
 
 namespace ApiServer
 {
-    public class Server : IDisposable
+    public partial class Server : IDisposable
     {
         private readonly string _dataDir;
         private readonly object _sync = new object();
@@ -406,7 +406,8 @@ namespace ApiServer
                     foreach (var record in matches) records.Remove(record);
                     return Reply(route, matches.Any());
                 default:
-                    throw new InvalidOperationException("Unknown action " + route.Action);
+                    // The actions worked out in code (Ledger.cs).
+                    return Reply(route, Compute(route, values, posted, matches));
             }
         }
 

@@ -1,0 +1,587 @@
+// Part of the stand-in for the clinic's web API (see Server.cs): the answers a plain route can't
+// give, because they change several collections at once or are worked out from them. A route
+// names one of these as its "action": payments applied to charges, refunds, transfers and voids
+// kept in step with the charges' and payments' balances; a patient's balances, a visit receipt
+// and an invoice worked out from the charges and payments; the fee list with each item's default
+// price; the stock of products from what was received and sold.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using Newtonsoft.Json.Linq;
+
+namespace ApiServer
+{
+    public partial class Server
+    {
+        private static readonly CultureInfo UsCulture = CultureInfo.GetCultureInfo("en-US");
+
+        /// <summary>
+        /// Runs a route whose action is worked out here; matches are the route's records that meet
+        /// its criteria.
+        /// </summary>
+        private JToken Compute(Route route, List<JToken> values, JObject posted, List<JObject> matches)
+        {
+            posted = posted ?? new JObject();
+            string user = (string)posted["User"] ?? "";
+            switch (route.Action)
+            {
+                case "feelist":
+                    return FeeList(route, posted, matches);
+                case "mark":
+                    // Sets the route's "defaults" on the matching records (e.g. a charge group processed).
+                    foreach (var record in matches)
+                    {
+                        foreach (var def in route.Defaults) record[def.Key] = def.Value.DeepClone();
+                    }
+                    return matches.Any();
+                case "values":
+                    // One field's distinct values (e.g. the names of a user's favourite groups).
+                    return new JArray(matches.Select(r => Get(r, route.Field)).Where(v => v != null).Distinct(new JTokenEqualityComparer()));
+                case "max":
+                    return matches.Select(r => Get(r, route.Field)).Where(v => v != null && v.Type != JTokenType.Null)
+                        .OrderByDescending(v => v, Comparer<JToken>.Create(Compare)).FirstOrDefault() ?? JValue.CreateNull();
+                case "insertpayment":
+                    return InsertPayment(posted);
+                case "getpayment":
+                    return GetPayment(Int(posted["ID"] ?? (values.Count > 0 ? values[0] : null)));
+                case "applypayment":
+                    foreach (var app in posted["App"] as JArray ?? new JArray(posted))
+                    {
+                        Apply(Int(app["PmtID"]), Int(app["ChargeID"]), Dec(app["Amount"]), Dec(app["Deductible"]), (string)app["Notes"] ?? "", user);
+                    }
+                    return posted["App"] != null ? (JToken)true : new JObject { ["Value"] = true, ["Reason"] = "", ["Url"] = "" };
+                case "createrefund":
+                    return CreateRefund(posted, user);
+                case "transferpayment":
+                    return TransferPayment(posted, user);
+                case "voidpayment":
+                    VoidPayment(Int(posted["ID"]), user, (string)posted["Reason"] ?? "", new HashSet<int>());
+                    return true;
+                case "voidcharge":
+                    return VoidCharge(Int(posted["ChargeID"]), user, (string)posted["Reason"] ?? "");
+                case "chargeclaimids":
+                    var charge = Record("charges", "ChargeID", Int(values.FirstOrDefault()));
+                    return new JArray(Collection("claims").Where(c => charge != null && Same(c["InvoiceID"], charge["InvoiceID"]) && Int(c["ClmID"]) == Int(charge["ClmID"]))
+                        .Select(c => Int(c["ClaimID"] ?? c["ID"])));
+                case "patientstats":
+                    return PatientStats(Int(posted["PatientID"] ?? (values.Count > 0 ? values[0] : null)));
+                case "visitreceipt":
+                    return VisitReceipt(Int(posted["PatientID"]), Date(posted["VisitDate"]) ?? DateTime.Today);
+                case "patientinvoice":
+                    return PatientInvoice(Int(posted["PatientCaseID"]), Date(posted["DOS"]) ?? DateTime.Today);
+                case "iteminventory":
+                    return ItemInventory(posted);
+                case "processinventory":
+                    foreach (var temp in Collection("iteminventorytemps").ToList())
+                    {
+                        AddRecord("iteminventoryadjs", new JObject { ["EntryDate"] = DateTime.Now, ["User"] = user, ["ItemID"] = temp["ItemID"], ["Qty"] = temp["Qty"], ["Notes"] = temp["Notes"], ["Received"] = true });
+                    }
+                    Collection("iteminventorytemps").Clear();
+                    return true;
+            }
+            throw new InvalidOperationException("Unknown action " + route.Action);
+        }
+
+        private static int Int(JToken value)
+        {
+            return value == null || value.Type == JTokenType.Null || value.ToString().Length == 0 ? 0 : Convert.ToInt32(value.ToString(), CultureInfo.InvariantCulture);
+        }
+
+        private static decimal Dec(JToken value)
+        {
+            return value == null || value.Type == JTokenType.Null ? 0m : (decimal)value;
+        }
+
+        private static DateTime? Date(JToken value)
+        {
+            if (value == null || value.Type == JTokenType.Null) return null;
+            if (value.Type == JTokenType.Date) return (DateTime)value;
+            return DateTime.TryParse((string)value, UsCulture, DateTimeStyles.None, out DateTime d) ? d : (DateTime?)null;
+        }
+
+        private JObject Record(string collection, string idField, int id)
+        {
+            return id == 0 ? null : Collection(collection).FirstOrDefault(r => Int(r[idField] ?? r["ID"]) == id);
+        }
+
+        /// <summary>
+        /// Adds a record with the next ID, copied to the collection's own ID field (e.g. PmtID).
+        /// </summary>
+        private JObject AddRecord(string collection, JObject record, string idCopy = null)
+        {
+            var records = Collection(collection);
+            int id = records.Select(r => Int(r["ID"])).DefaultIfEmpty(0).Max() + 1;
+            record["ID"] = id;
+            if (idCopy != null) record[idCopy] = id;
+            records.Add(record);
+            return record;
+        }
+
+        private JObject Patient(int patientId)
+        {
+            return Record("patients", "ID", patientId) ?? new JObject();
+        }
+
+        private static string PatLabel(JObject patient)
+        {
+            return $"{patient["LastName"]}, {patient["FirstName"]}";
+        }
+
+        private int ChargePatientID(JObject charge)
+        {
+            return Int(charge["PatientID"] ?? Record("patientcases", "ID", Int(charge["PatientCaseID"]))?["PatientID"]);
+        }
+
+        private IEnumerable<JObject> PatientCharges(int patientId)
+        {
+            return Collection("charges").Where(c => ChargePatientID(c) == patientId);
+        }
+
+        // ---- fees ----
+
+        /// <summary>
+        /// The fee schedules' items, and with IncludeDefaults every item at its default price
+        /// (fee schedule 0), as the program builds one from an item that has no entry.
+        /// </summary>
+        private JToken FeeList(Route route, JObject posted, List<JObject> matches)
+        {
+            var list = new JArray(matches.Select(r => Join(route.Join, r)));
+            if ((bool?)posted["IncludeDefaults"] == true)
+            {
+                foreach (var item in Collection("items"))
+                {
+                    list.Add(new JObject
+                    {
+                        ["ID"] = 0, ["FeeSchedID"] = 0, ["FeeSched"] = "<DEFAULT>", ["ItemID"] = item["ID"], ["CategoryID"] = item["CategoryID"],
+                        ["Category"] = item["Category"], ["ItemTypeID"] = item["ItemTypeID"], ["Code"] = item["Code"], ["Description"] = item["Description"],
+                        ["UnitPrice"] = item["DefUnitPrice"], ["ExpPrice"] = 0, ["CptCode"] = item["CptCode"] ?? "", ["DefUnits"] = item["DefUnits"],
+                        ["CanEditDesc"] = item["CanEditDesc"], ["CanEditPrice"] = item["CanEditPrice"], ["Locked"] = item["Locked"] ?? false,
+                        ["ItemActive"] = item["Active"], ["EncPrint"] = item["EncPrint"], ["Ins"] = false, ["TypeOfServiceID"] = 1
+                    });
+                }
+            }
+            return list;
+        }
+
+        // ---- payments ----
+
+        private JToken InsertPayment(JObject posted)
+        {
+            var method = Record("pmtmethods", "ID", Int(posted["PmtMethodID"])) ?? new JObject();
+            var patient = Patient(Int(posted["PatientID"]));
+            decimal amount = Dec(posted["Amount"]);
+            var payment = AddRecord("payments", new JObject
+            {
+                ["PatientID"] = Int(posted["PatientID"]), ["AcctNo"] = patient["AcctNo"], ["LastName"] = patient["LastName"], ["FirstName"] = patient["FirstName"],
+                ["PatLabel"] = PatLabel(patient), ["PaymentDate"] = Date(posted["PaymentDate"])?.Date ?? DateTime.Today, ["EntryDate"] = DateTime.Now,
+                ["PmtMethodID"] = Int(posted["PmtMethodID"]), ["PmtMethod"] = method["Code"], ["PmtMethodDesc"] = method["Description"],
+                ["PmtCode"] = method["Code"], ["PmtDesc"] = method["Description"], ["SourceID"] = method["SourceID"], ["TypeID"] = method["TypeID"],
+                ["ExcFromStats"] = method["ExcFromStats"] ?? false, ["Amount"] = amount, ["Applied"] = 0m, ["Credit"] = amount, ["Refunded"] = 0m,
+                ["RefNo"] = posted["RefNo"] ?? "", ["Notes"] = posted["Notes"] ?? "", ["PmtReasonID"] = Int(posted["PmtReasonID"]), ["PosID"] = Int(posted["PosID"]),
+                ["CheckID"] = 0, ["User"] = posted["User"] ?? "", ["TransactionID"] = "", ["Processor"] = "", ["PmtChargeList"] = new JArray()
+            }, "PmtID");
+            return payment["PmtID"];
+        }
+
+        /// <summary>
+        /// A payment with its applications and the transfers it took part in.
+        /// </summary>
+        private JToken GetPayment(int pmtId)
+        {
+            var payment = Record("payments", "PmtID", pmtId);
+            if (payment == null) return JValue.CreateNull();
+            var result = (JObject)payment.DeepClone();
+            result["PmtChargeList"] = result["PmtChargeList"] ?? new JArray();
+            result["PmtTransfers"] = new JArray(Collection("pmttransfers").Where(t => Int(t["FromPmtID"]) == pmtId || Int(t["ToPmtID"]) == pmtId).Select(t => t.DeepClone()));
+            return result;
+        }
+
+        private static void Balance(JObject payment)
+        {
+            payment["Credit"] = Dec(payment["Amount"]) - Dec(payment["Applied"]) - Dec(payment["Refunded"]);
+        }
+
+        private static void BalanceCharge(JObject charge)
+        {
+            charge["Balance"] = Dec(charge["Total"]) - Dec(charge["Paid"]) - Dec(charge["Adj"]) - Dec(charge["WriteOff"]);
+        }
+
+        /// <summary>
+        /// The charge field a payment of this type counts in: payments in Paid (and in the paid
+        /// column of their source), adjustments in Adj, write-offs in WriteOff.
+        /// </summary>
+        private static void AddToCharge(JObject charge, JObject payment, decimal amount)
+        {
+            int type = Int(payment["TypeID"]);
+            string field = type == 2 ? "Adj" : type == 4 ? "WriteOff" : "Paid";
+            charge[field] = Dec(charge[field]) + amount;
+            if (type == 1)
+            {
+                int source = Int(payment["SourceID"]);
+                string paid = source == 1 ? "PriPmt" : source == 2 ? "SecPmt" : "PatPmt";
+                charge[paid] = Dec(charge[paid]) + amount;
+            }
+            BalanceCharge(charge);
+        }
+
+        /// <summary>
+        /// Applies part of a payment to a charge: the application is kept with the payment, with
+        /// the charge and in pmtcharges, and the charge's balance and the payment's credit follow.
+        /// </summary>
+        private void Apply(int pmtId, int chargeId, decimal amount, decimal deductible, string notes, string user)
+        {
+            var payment = Record("payments", "PmtID", pmtId);
+            var charge = Record("charges", "ChargeID", chargeId);
+            if (payment == null || charge == null || amount == 0) return;
+            AddToCharge(charge, payment, amount);
+            payment["Applied"] = Dec(payment["Applied"]) + amount;
+            Balance(payment);
+            var now = DateTime.Now;
+            var app = new JObject
+            {
+                ["PmtID"] = pmtId, ["ChargeID"] = chargeId, ["PaymentDate"] = payment["PaymentDate"], ["DateApplied"] = now, ["EntryDate"] = now,
+                ["PmtMethodID"] = payment["PmtMethodID"], ["PmtMethod"] = payment["PmtCode"], ["PmtCode"] = payment["PmtCode"],
+                ["SourceID"] = payment["SourceID"], ["TypeID"] = payment["TypeID"], ["Amount"] = amount, ["TotalAmount"] = payment["Amount"],
+                ["Deductible"] = deductible, ["RefNo"] = payment["RefNo"], ["Notes"] = notes, ["CheckID"] = payment["CheckID"] ?? 0,
+                ["TransactionID"] = payment["TransactionID"] ?? "", ["User"] = user
+            };
+            AddRecord("pmtcharges", (JObject)app.DeepClone());
+            if (!(charge["Payments"] is JArray chargePayments)) charge["Payments"] = chargePayments = new JArray();
+            chargePayments.Add(app.DeepClone());
+            if (!(payment["PmtChargeList"] is JArray list)) payment["PmtChargeList"] = list = new JArray();
+            list.Add(new JObject
+            {
+                ["PmtID"] = pmtId, ["ChargeID"] = chargeId, ["ChargeDate"] = charge["ChargeDate"], ["ItemTypeID"] = charge["ItemTypeID"] ?? 0,
+                ["ItemID"] = charge["ItemID"] ?? 0, ["Item"] = charge["Item"], ["CPTCode"] = Get(charge, "CPTCode"), ["Total"] = charge["Total"],
+                ["Amount"] = amount, ["Deductible"] = deductible, ["Notes"] = notes, ["DateApplied"] = now, ["CheckID"] = payment["CheckID"] ?? 0,
+                ["PosID"] = payment["PosID"] ?? 0, ["TransactionID"] = payment["TransactionID"] ?? "", ["Refunded"] = false
+            });
+        }
+
+        /// <summary>
+        /// Takes back from a charge what a payment had applied to it (all of it when amount is
+        /// null); the amount goes back to the payment's credit.
+        /// </summary>
+        private decimal Unapply(JObject payment, int chargeId, decimal? amount = null)
+        {
+            int pmtId = Int(payment["PmtID"]);
+            Func<JObject, bool> mine = a => Int(a["PmtID"]) == pmtId && Int(a["ChargeID"]) == chargeId;
+            var pmtcharges = Collection("pmtcharges");
+            decimal applied = pmtcharges.Where(mine).Sum(a => Dec(a["Amount"]));
+            decimal take = Math.Min(amount ?? applied, applied);
+            if (take <= 0) return 0;
+            var charge = Record("charges", "ChargeID", chargeId);
+            if (charge != null) AddToCharge(charge, payment, -take);
+            payment["Applied"] = Dec(payment["Applied"]) - take;
+            Balance(payment);
+            CutBack(pmtcharges.Where(mine), take, a => pmtcharges.Remove(a));
+            CutBack((charge?["Payments"] as JArray ?? new JArray()).OfType<JObject>().Where(mine), take, a => a.Remove());
+            CutBack((payment["PmtChargeList"] as JArray ?? new JArray()).OfType<JObject>().Where(mine), take, a => a.Remove());
+            return take;
+        }
+
+        /// <summary>
+        /// Cuts an amount from the applications, from the last one made; one cut to nothing goes.
+        /// </summary>
+        private static void CutBack(IEnumerable<JObject> apps, decimal take, Action<JObject> remove)
+        {
+            foreach (var app in apps.Reverse().ToList())
+            {
+                if (take <= 0) break;
+                decimal cut = Math.Min(take, Dec(app["Amount"]));
+                app["Amount"] = Dec(app["Amount"]) - cut;
+                take -= cut;
+                if (Dec(app["Amount"]) == 0) remove(app);
+            }
+        }
+
+        /// <summary>
+        /// Refunds a payment: the chosen applications are taken back from their charges (a product
+        /// returned goes back to stock, a write-off covers what the refund leaves owing) and the
+        /// whole amount counts as refunded.
+        /// </summary>
+        private JToken CreateRefund(JObject posted, string user)
+        {
+            int pmtId = Int(posted["PmtID"]);
+            var payment = Record("payments", "PmtID", pmtId);
+            if (payment == null) return 0;
+            var patient = Patient(Int(payment["PatientID"]));
+            var refundDate = Date(posted["RefundDate"])?.Date ?? DateTime.Today;
+            var refund = AddRecord("refunds", new JObject
+            {
+                ["PatientID"] = payment["PatientID"], ["LastName"] = patient["LastName"], ["FirstName"] = patient["FirstName"], ["AcctNo"] = patient["AcctNo"],
+                ["PatLabel"] = PatLabel(patient), ["EntryDate"] = DateTime.Now, ["User"] = user, ["Amount"] = Dec(posted["Amount"]), ["Reason"] = posted["Reason"] ?? "",
+                ["PosID"] = 0, ["TransactionID"] = "", ["Processor"] = "", ["PmtID"] = pmtId, ["PaymentDate"] = payment["PaymentDate"], ["RefundDate"] = refundDate,
+                ["Collections"] = false, ["IsVoid"] = false, ["PmtIsVoid"] = false
+            }, "RefundID");
+            foreach (var app in posted["Charges"] as JArray ?? new JArray())
+            {
+                int chargeId = Int(app["ChargeID"]);
+                var charge = Record("charges", "ChargeID", chargeId) ?? new JObject();
+                decimal taken = Unapply(payment, chargeId, Dec(app["Amount"]));
+                int writeOffId = 0;
+                if ((bool?)app["WriteOff"] == true && Int(posted["WriteOffMethodID"]) > 0)
+                {
+                    writeOffId = (int)InsertPayment(new JObject { ["User"] = user, ["PatientID"] = payment["PatientID"], ["PaymentDate"] = refundDate, ["PmtMethodID"] = posted["WriteOffMethodID"], ["Amount"] = taken, ["Notes"] = app["WriteOffReason"] ?? "" });
+                    Apply(writeOffId, chargeId, taken, 0, (string)app["WriteOffReason"] ?? "", user);
+                }
+                if ((bool?)app["ReturnToInventory"] == true)
+                {
+                    AddRecord("iteminventoryadjs", new JObject { ["EntryDate"] = DateTime.Now, ["User"] = user, ["ItemID"] = charge["ItemID"], ["Qty"] = Int(charge["Units"]), ["Notes"] = $"Returned, refund #{refund["RefundID"]}", ["Received"] = false });
+                }
+                AddRecord("refundcharges", new JObject
+                {
+                    ["RefundID"] = refund["RefundID"], ["PatientID"] = payment["PatientID"], ["ChargeID"] = chargeId, ["PmtID"] = pmtId, ["Item"] = charge["Item"],
+                    ["ItemTypeID"] = charge["ItemTypeID"] ?? 0, ["CPTCode"] = Get(charge, "CPTCode"), ["ChargeDate"] = charge["ChargeDate"], ["Units"] = charge["Units"],
+                    ["Amount"] = taken, ["Deductible"] = Dec(app["Deductible"]), ["Notes"] = app["WriteOffReason"] ?? "", ["EntryDate"] = DateTime.Now,
+                    ["Voided"] = false, ["WO"] = writeOffId > 0, ["WriteOffID"] = writeOffId, ["User"] = user
+                });
+            }
+            payment["Refunded"] = Dec(payment["Refunded"]) + Dec(posted["Amount"]);
+            Balance(payment);
+            return refund["RefundID"];
+        }
+
+        // The dates the ledger's tabs filter on (TransferDate, VoidDate, RefundDate) are kept as
+        // days, as the tabs' date ranges end at a day.
+
+        /// <summary>
+        /// Moves part of a payment's credit (or of what it applied to one charge) to another
+        /// patient as a new payment of the same method and date.
+        /// </summary>
+        private JToken TransferPayment(JObject posted, string user)
+        {
+            var from = Record("payments", "PmtID", Int(posted["FromPmtID"]));
+            decimal amount = Dec(posted["Amount"]);
+            if (from == null) return new JObject { ["Status"] = 1, ["ErrDesc"] = "Payment not found.", ["ToPmtID"] = 0 };
+            if (Int(posted["FromChgID"]) > 0) Unapply(from, Int(posted["FromChgID"]), amount);
+            if (amount <= 0 || amount > Dec(from["Credit"]))
+                return new JObject { ["Status"] = 1, ["ErrDesc"] = $"Only {Dec(from["Credit"]):c} of Payment #{from["PmtID"]} is available to transfer.", ["ToPmtID"] = 0 };
+            decimal original = Dec(from["Amount"]);
+            var toPatient = Patient(Int(posted["ToPatientID"]));
+            var now = DateTime.Now;
+            var to = (JObject)from.DeepClone();
+            foreach (var field in new[] { "PatientID", "AcctNo", "LastName", "FirstName" }) to[field] = field == "PatientID" ? (JToken)Int(posted["ToPatientID"]) : toPatient[field];
+            to["PatLabel"] = PatLabel(toPatient);
+            to["Amount"] = amount;
+            to["Applied"] = 0m;
+            to["Refunded"] = 0m;
+            to["PmtChargeList"] = new JArray();
+            to["EntryDate"] = now;
+            to["User"] = user;
+            foreach (var p in new[] { from, to })
+            {
+                p["TransferNotes"] = posted["Reason"] ?? "";
+                p["TransferDate"] = now.Date;
+            }
+            AddRecord("payments", to, "PmtID");
+            Balance(to);
+            from["Amount"] = original - amount;
+            Balance(from);
+            var fromPatient = Patient(Int(from["PatientID"]));
+            AddRecord("pmttransfers", new JObject
+            {
+                ["FromPmtID"] = from["PmtID"], ["ToPmtID"] = to["PmtID"], ["OrigPmtAmount"] = original, ["Amount"] = amount,
+                ["FromPatientID"] = from["PatientID"], ["FromPatLabel"] = PatLabel(fromPatient), ["ToPatientID"] = to["PatientID"], ["ToPatLabel"] = PatLabel(toPatient),
+                ["User"] = user, ["Reason"] = posted["Reason"] ?? "", ["TransferDate"] = now.Date, ["FromPaymentDate"] = from["PaymentDate"], ["ToPaymentDate"] = to["PaymentDate"]
+            });
+            return new JObject { ["Status"] = 0, ["ErrDesc"] = "", ["ToPmtID"] = to["PmtID"], ["PaymentDate"] = to["PaymentDate"] };
+        }
+
+        /// <summary>
+        /// Voids a payment, and the payments a transfer made of it or it was made from: what they
+        /// applied goes back onto the charges, and each moves to the voided payments.
+        /// </summary>
+        private void VoidPayment(int pmtId, string user, string reason, HashSet<int> done)
+        {
+            var payment = Record("payments", "PmtID", pmtId);
+            if (payment == null || !done.Add(pmtId)) return;
+            foreach (int chargeId in Collection("pmtcharges").Where(a => Int(a["PmtID"]) == pmtId).Select(a => Int(a["ChargeID"])).Distinct().ToList())
+            {
+                Unapply(payment, chargeId);
+            }
+            Collection("payments").Remove(payment);
+            var voided = (JObject)payment.DeepClone();
+            voided["VoidDate"] = DateTime.Today;
+            voided["VoidReason"] = reason;
+            voided["VoidUser"] = user;
+            Collection("voidedpayments").Add(voided);
+            foreach (var refund in Collection("refunds").Where(r => Int(r["PmtID"]) == pmtId)) refund["PmtIsVoid"] = true;
+            foreach (var t in Collection("pmttransfers").Where(t => Int(t["FromPmtID"]) == pmtId || Int(t["ToPmtID"]) == pmtId).ToList())
+            {
+                VoidPayment(Int(t["FromPmtID"]) == pmtId ? Int(t["ToPmtID"]) : Int(t["FromPmtID"]), user, reason, done);
+            }
+        }
+
+        /// <summary>
+        /// Voids a charge: what was applied to it goes back to its payments' credit and the charge
+        /// moves to the voided charges.
+        /// </summary>
+        private JToken VoidCharge(int chargeId, string user, string reason)
+        {
+            var charge = Record("charges", "ChargeID", chargeId);
+            if (charge == null) return false;
+            foreach (int pmtId in Collection("pmtcharges").Where(a => Int(a["ChargeID"]) == chargeId).Select(a => Int(a["PmtID"])).Distinct().ToList())
+            {
+                var payment = Record("payments", "PmtID", pmtId);
+                if (payment != null) Unapply(payment, chargeId);
+            }
+            Collection("charges").Remove(charge);
+            var voided = (JObject)charge.DeepClone();
+            voided["PatientID"] = ChargePatientID(charge);
+            voided["VoidDate"] = DateTime.Today;
+            voided["VoidUser"] = user;
+            voided["VoidReason"] = reason;
+            Collection("chargevoids").Add(voided);
+            return true;
+        }
+
+        // ---- worked-out answers ----
+
+        /// <summary>
+        /// A patient's balances from the charges and payments: the patient's share is the balance
+        /// of charges not billed to a carrier (RespParty other than 1 or 2), as in the ledger.
+        /// </summary>
+        private JToken PatientStats(int patientId)
+        {
+            var charges = PatientCharges(patientId).ToList();
+            var payments = Collection("payments").Where(p => Int(p["PatientID"]) == patientId).OrderBy(p => Date(p["PaymentDate"])).ThenBy(p => Int(p["PmtID"])).ToList();
+            int year = DateTime.Today.Year;
+            var ytd = payments.Where(p => Date(p["PaymentDate"])?.Year == year).ToList();
+            Func<Func<JObject, bool>, decimal> ytdSum = f => ytd.Where(f).Sum(p => Dec(p["Amount"]));
+            var dates = charges.Select(c => Date(c["ChargeDate"])).Where(d => d != null).Select(d => d.Value.Date).Distinct().OrderBy(d => d).ToList();
+            var next = Collection("appts").Where(a => Int(a["PatientID"]) == patientId && Date(a["ApptDateTime"] ?? a["ApptDate"]) >= DateTime.Now)
+                .OrderBy(a => Date(a["ApptDateTime"] ?? a["ApptDate"])).ToList();
+            var last = payments.LastOrDefault(p => Int(p["TypeID"]) == 1 && Int(p["SourceID"]) == 3);
+            return new JObject
+            {
+                ["PatientID"] = patientId,
+                ["YtdCharges"] = charges.Where(c => Date(c["ChargeDate"])?.Year == year).Sum(c => Dec(c["Total"])),
+                ["YtdPatPmt"] = ytdSum(p => Int(p["TypeID"]) == 1 && Int(p["SourceID"]) == 3),
+                ["YtdPriPmt"] = ytdSum(p => Int(p["TypeID"]) == 1 && Int(p["SourceID"]) == 1),
+                ["YtdSecPmt"] = ytdSum(p => Int(p["TypeID"]) == 1 && Int(p["SourceID"]) == 2),
+                ["YtdOthPmt"] = ytdSum(p => Int(p["TypeID"]) == 1 && Int(p["SourceID"]) > 3),
+                ["YtdAdjPmt"] = ytdSum(p => Int(p["TypeID"]) == 2),
+                ["YtdWO"] = ytdSum(p => Int(p["TypeID"]) == 4),
+                ["YtdVisits"] = dates.Count(d => d.Year == year),
+                ["CurrentBal"] = charges.Sum(c => Dec(c["Balance"])),
+                ["CurrentPatBal"] = charges.Where(c => Int(c["RespParty"]) != 1 && Int(c["RespParty"]) != 2).Sum(c => Dec(c["Balance"])),
+                ["Credit"] = payments.Sum(p => Dec(p["Credit"])),
+                ["LastPmtMethodID"] = last == null ? 0 : Int(last["PmtMethodID"]),
+                ["LastPmtDate"] = last?["PaymentDate"],
+                ["LastPmtAmount"] = last == null ? 0m : Dec(last["Amount"]),
+                ["LastPmtNote"] = last?["Notes"] ?? "",
+                ["FirstVisitDate"] = dates.Count == 0 ? null : (DateTime?)dates.First(),
+                ["LastVisitDate"] = dates.Count == 0 ? null : (DateTime?)dates.Last(),
+                ["NextAppt"] = next.Count == 0 ? "" : $"{Date(next[0]["ApptDateTime"] ?? next[0]["ApptDate"]):d} {next[0]["VisitCode"]}",
+                ["NextApptDateTime"] = next.Count == 0 ? "" : Date(next[0]["ApptDateTime"] ?? next[0]["ApptDate"])?.ToString("g", UsCulture),
+                ["FutureAppts"] = next.Count
+            };
+        }
+
+        /// <summary>
+        /// The receipt of one visit: its charges, the payments taken that day and what they and
+        /// earlier payments applied to the visit, and the patient's balances.
+        /// </summary>
+        private JToken VisitReceipt(int patientId, DateTime visitDate)
+        {
+            var patient = Patient(patientId);
+            var charges = PatientCharges(patientId).Where(c => Date(c["ChargeDate"])?.Date == visitDate.Date).OrderBy(c => Int(c["ChargeID"])).ToList();
+            var ids = new HashSet<int>(charges.Select(c => Int(c["ChargeID"])));
+            var payments = Collection("payments").Where(p => Int(p["PatientID"]) == patientId).ToList();
+            var today = payments.Where(p => Date(p["PaymentDate"])?.Date == visitDate.Date && Int(p["TypeID"]) == 1).ToList();
+            var apps = Collection("pmtcharges").Where(a => ids.Contains(Int(a["ChargeID"]))).ToList();
+            var stats = (JObject)PatientStats(patientId);
+            int ordinal = 0;
+            return new JObject
+            {
+                ["PatientID"] = patientId, ["VisitDate"] = visitDate.Date, ["AcctNo"] = patient["AcctNo"],
+                ["PatientName"] = $"{patient["FirstName"]} {patient["LastName"]}", ["PatientAddress"] = patient["Address1"] ?? patient["Address"] ?? "",
+                ["PatientCityline"] = $"{patient["City"]}, {patient["State"]} {patient["Zip"]}".Trim(' ', ','),
+                ["Charges"] = charges.Sum(c => Dec(c["Total"])),
+                ["Payments"] = today.Sum(p => Dec(p["Amount"])),
+                ["Applied"] = apps.Where(a => Int(a["TypeID"]) == 1 && today.Any(p => Int(p["PmtID"]) == Int(a["PmtID"]))).Sum(a => Dec(a["Amount"])),
+                ["AppliedPrev"] = apps.Where(a => Int(a["TypeID"]) == 1 && !today.Any(p => Int(p["PmtID"]) == Int(a["PmtID"]))).Sum(a => Dec(a["Amount"])),
+                ["Adjustments"] = apps.Where(a => Int(a["TypeID"]) != 1).Sum(a => Dec(a["Amount"])),
+                ["VisitBalance"] = charges.Sum(c => Dec(c["Balance"])),
+                ["PatientBalance"] = stats["CurrentPatBal"],
+                ["CreditBalance"] = stats["Credit"],
+                ["ChargeList"] = new JArray(charges.Select(c => new JObject
+                {
+                    ["PatientID"] = patientId, ["ChargeDate"] = c["ChargeDate"], ["Ordinal"] = ++ordinal, ["ChargeDesc"] = c["ChargeDesc"], ["Item"] = c["Item"],
+                    ["Units"] = c["Units"], ["UnitPrice"] = c["UnitPrice"], ["SubTotal"] = Get(c, "SubTotal"), ["Tax"] = c["Tax"] ?? 0,
+                    ["Total"] = c["Total"], ["RendProvID"] = c["RendProvID"] ?? 0
+                })),
+                ["FutureApptList"] = new JArray(Collection("appts").Where(a => Int(a["PatientID"]) == patientId && Date(a["ApptDate"])?.Date > visitDate.Date)
+                    .OrderBy(a => Date(a["ApptDateTime"] ?? a["ApptDate"])).Select(a => a.DeepClone()))
+            };
+        }
+
+        /// <summary>
+        /// The invoice of one case and date of service: the charges with what was paid and
+        /// adjusted on each, and the case's diagnoses.
+        /// </summary>
+        private JToken PatientInvoice(int patientCaseId, DateTime dos)
+        {
+            var pcase = Record("patientcases", "ID", patientCaseId) ?? new JObject();
+            int patientId = Int(pcase["PatientID"]);
+            var patient = Patient(patientId);
+            var charges = Collection("charges").Where(c => Int(c["PatientCaseID"]) == patientCaseId && Date(c["ChargeDate"])?.Date == dos.Date).ToList();
+            if (charges.Count == 0) return JValue.CreateNull();
+            var doctor = Record("doctors", "ID", Int(charges[0]["RendProvID"])) ?? new JObject();
+            var header = new JObject
+            {
+                ["PatientID"] = patientId, ["PatientName"] = $"{patient["FirstName"]} {patient["LastName"]}", ["PatientAddress"] = patient["Address1"] ?? patient["Address"] ?? "",
+                ["PatientCityline"] = $"{patient["City"]}, {patient["State"]} {patient["Zip"]}".Trim(' ', ','), ["AcctNo"] = patient["AcctNo"], ["CaseNo"] = patientCaseId,
+                ["Instructions"] = "", ["ReleaseNote"] = "", ["ProviderName"] = doctor["Name"] ?? "", ["License"] = doctor["License"] ?? "", ["InsurancePIN"] = "",
+                ["SSNorEIN"] = "", ["DoctorCode"] = doctor["Code"] ?? "",
+                ["TotalCharge"] = charges.Sum(c => Dec(c["Total"])), ["TotalPmt"] = charges.Sum(c => Dec(c["Paid"])),
+                ["TotalAdj"] = charges.Sum(c => Dec(c["Adj"]) + Dec(c["WriteOff"])), ["TotalDue"] = charges.Sum(c => Dec(c["Balance"])),
+                ["TotalBal"] = PatientCharges(patientId).Sum(c => Dec(c["Balance"])), ["Icd10"] = true
+            };
+            var diags = Collection("patientcasediags").Where(d => Int(d["PatientCaseID"]) == patientCaseId).OrderBy(d => Int(d["Rank"])).ToList();
+            for (int n = 1; n <= 12; n++)
+            {
+                header["Diag" + n] = (string)charges[0]["Diag" + n] ?? (n <= diags.Count ? (string)diags[n - 1]["Code"] : "") ?? "";
+                header["Diag" + n + "Desc"] = "";
+            }
+            var ledgers = new JArray(charges.Select(c => new JObject
+            {
+                ["PatientID"] = patientId, ["ChargeID"] = c["ChargeID"], ["DoctorCode"] = doctor["Code"] ?? "", ["DOS"] = c["ChargeDate"],
+                ["Description"] = c["ChargeDesc"], ["CptCode"] = Get(c, "CPTCode"), ["DiagPointer"] = c["DiagPointer"] ?? "", ["Units"] = c["Units"],
+                ["Modifiers"] = string.Join(" ", new[] { "Mod1", "Mod2", "Mod3", "Mod4" }.Select(m => (string)c[m]).Where(m => !string.IsNullOrEmpty(m))),
+                ["Charge"] = c["Total"], ["Paid"] = c["Paid"] ?? 0, ["Adjustment"] = Dec(c["Adj"]) + Dec(c["WriteOff"]), ["PmtSource"] = 0
+            }));
+            header["Ledgers"] = ledgers;
+            return new JObject { ["Header"] = header, ["Ledgers"] = ledgers.DeepClone() };
+        }
+
+        /// <summary>
+        /// Each product's stock: what was received, adjusted (e.g. returned) and sold on charges.
+        /// </summary>
+        private JToken ItemInventory(JObject posted)
+        {
+            var from = Date(posted["DateFrom"]);
+            var to = Date(posted["DateTo"]);
+            var adjs = Collection("iteminventoryadjs");
+            var sold = Collection("charges").Where(c => Int(c["ItemID"]) > 0).ToList();
+            return new JArray(Collection("items").Where(i => Int(i["ItemTypeID"]) == 1 && ((bool?)posted["ActiveOnly"] != true || (bool?)i["Active"] == true)).Select(i =>
+            {
+                int id = Int(i["ID"]);
+                var mine = sold.Where(c => Int(c["ItemID"]) == id).ToList();
+                int received = adjs.Where(a => Int(a["ItemID"]) == id && (bool?)a["Received"] == true).Sum(a => Int(a["Qty"]));
+                int adjusted = adjs.Where(a => Int(a["ItemID"]) == id && (bool?)a["Received"] != true).Sum(a => Int(a["Qty"]));
+                int units = mine.Sum(c => Int(c["Units"]));
+                return new JObject
+                {
+                    ["ID"] = id, ["Active"] = i["Active"], ["Category"] = i["Category"], ["Code"] = i["Code"], ["Description"] = i["Description"],
+                    ["OnHand"] = received + adjusted - units, ["Received"] = received, ["Adjusted"] = adjusted,
+                    ["UnitsSold"] = mine.Where(c => (from == null || Date(c["ChargeDate"]) >= from) && (to == null || Date(c["ChargeDate"]) <= to)).Sum(c => Int(c["Units"])),
+                    ["UnitsSoldYtd"] = mine.Where(c => Date(c["ChargeDate"])?.Year == DateTime.Today.Year).Sum(c => Int(c["Units"])),
+                    ["InventoryAdj"] = new JArray(adjs.Where(a => Int(a["ItemID"]) == id).Select(a => a.DeepClone()))
+                };
+            }));
+        }
+    }
+}

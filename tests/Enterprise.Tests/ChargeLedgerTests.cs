@@ -1,0 +1,139 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using CydeVo;
+using CydeVo.Model;
+using NorroTra.Modules.Ledger;
+using ZendeTor;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    [Collection("TheUser")]
+    public class ChargeLedgerTests
+    {
+        private static List<PendingCharge> Charges(params FeeSchedItem[] items) => items.Select((f, i) => new PendingCharge
+        {
+            PatientCaseID = 1, PatientFinCatID = 1, ChargeGroupID = 1, Ordinal = i, ItemID = f.ItemID, Item = f.Code, ItemTypeID = f.ItemTypeID,
+            CptCode = f.CptCode, Description = f.Description, Units = 1, UnitPrice = f.UnitPrice, Subtotal = f.UnitPrice, Total = f.UnitPrice, Diag1 = "M54.50"
+        }).ToList();
+
+        private static LedgerData Tab(LedgerView view, int patientId, LedgerTab tab)
+        {
+            var data = new LedgerData(view, new LedgerPresenter(view)) { TabKey = tab };
+            data.Start();
+            Assert.Equal("", data.LoadDataError ?? "");
+            return data;
+        }
+
+        /// <summary>
+        /// Charge entry's Process with a desk payment, step by step as ChargeEntryPresenter takes
+        /// it: the items come from the location's fee list (fee schedule 0 is every item's default
+        /// price), the invoice is written, the charge group is marked processed, the cash payment
+        /// is applied to each row; the ledger and the product's stock read it back.
+        /// </summary>
+        [Fact]
+        public void ChargesProcessedWithADeskPaymentShowPaidInTheLedgerAndTakeTheProductFromStock()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var user = TestLogin.LogIn(server);
+                var fees = user.Location.InventoryData.GetFeeSchedItemList();
+                FeeSchedItem Default(string code) => fees.Single(f => f.FeeSchedID == 0 && f.Code == code);
+                Assert.Contains(fees, f => f.FeeSchedID == 1 && f.Code == "98940");
+                var rows = Charges(Default("98940"), Default("97110"), Default("GEL4"));
+                Assert.Equal(12m, rows[2].Total);
+
+                var today = DateTime.Today;
+                using (var cbp = new ChargeBp(user.ConnectionString))
+                using (var pbp = new PaymentBp(user.ConnectionString))
+                {
+                    int invoiceId = cbp.CreateInvoice("frontdesk", 1, 1, today, ref rows);
+                    Assert.True(cbp.UpdatePendingChargesProcessed(1, "frontdesk"));
+                    int pmtId = pbp.InsertPayment("frontdesk", 1, today, 1, 92m, "R-1001", "");
+                    foreach (var row in rows) Assert.True(pbp.InsertPmtCharge("frontdesk", pmtId, row.ChargeID, row.Total, 0, "").Value);
+                    Assert.Empty(cbp.GetPendingChargeGroupListForPatient(1));
+                }
+
+                var view = new LedgerView();
+                view.Initialize(false, new LedgerOptions(1));
+                var charges = Tab(view, 1, LedgerTab.Charges).ChargeData;
+                Assert.Equal(new[] { "98940", "97110", "GEL4" }, charges.Select(c => c.Item));
+                Assert.All(charges, c => Assert.Equal(0m, c.Balance));
+                var pmt = Assert.Single(Tab(view, 1, LedgerTab.Payments).PaymentData);
+                Assert.Equal("CASH", pmt.PmtMethod);
+                Assert.Equal(92m, pmt.Applied);
+                Assert.Equal(0m, pmt.Credit);
+                Assert.Equal(3, pmt.PmtChargeList.Count);
+                var invoice = Assert.Single(Tab(view, 1, LedgerTab.Invoices).Invoices);
+                Assert.Equal(92m, invoice.PatPmt);
+
+                // Twelve received, one sold.
+                user.InventoryData.Refresh();
+                var gel = user.InventoryData.GetItemInventoryList().Single(i => i.Code == "GEL4");
+                Assert.Equal(1, gel.UnitsSold);
+                Assert.Equal(11, gel.OnHand);
+            }
+        }
+
+        /// <summary>
+        /// A payment applied to two charges leaves a credit; a refund of part of it, a transfer of
+        /// more than is left (refused) and of part of it, and a void of a second payment each
+        /// change what the ledger's Totals and the patient's stats work out.
+        /// </summary>
+        [Fact]
+        public void RefundTransferAndVoidChangeTheBalancesTheLedgerWorksOut()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var user = TestLogin.LogIn(server);
+                var fees = user.Location.InventoryData.GetFeeSchedItemList().Where(f => f.FeeSchedID == 0).ToList();
+                var rows = Charges(fees.Single(f => f.Code == "98940"), fees.Single(f => f.Code == "97110"), fees.Single(f => f.Code == "GEL4"));
+                var today = DateTime.Today;
+                int first, second;
+                using (var cbp = new ChargeBp(user.ConnectionString))
+                using (var pbp = new PaymentBp(user.ConnectionString))
+                {
+                    cbp.CreateInvoice("frontdesk", 1, 1, today, ref rows);
+                    // As Patient Payment applies: 100 CASH, 45 and 35 to the two services.
+                    first = pbp.InsertPayment("frontdesk", 1, today, 1, 100m, "", "");
+                    Assert.True(pbp.InsertPmtChargeList("frontdesk", new List<AppliedPmtRaw>
+                    {
+                        new AppliedPmtRaw { PmtID = first, ChargeID = rows[0].ChargeID, Amount = 45m },
+                        new AppliedPmtRaw { PmtID = first, ChargeID = rows[1].ChargeID, Amount = 35m },
+                    }));
+                    second = pbp.InsertPayment("frontdesk", 1, today, 2, 12m, "204", "");
+                    pbp.InsertPmtCharge("frontdesk", second, rows[2].ChargeID, 12m, 0, "");
+
+                    Assert.True(pbp.CreateRefund(1, 0, first, "frontdesk", 5m, "Overpaid", today, new List<RefundChargeApp>()) > 0);
+                    Assert.NotEqual(0, pbp.TransferPayment(first, 0, 1, 50m, 2, "frontdesk", "Family").Status);
+                    var moved = pbp.TransferPayment(first, 0, 1, 5m, 2, "frontdesk", "Family");
+                    Assert.Equal(0, moved.Status);
+                    Assert.Equal(5m, pbp.GetPayment(moved.ToPmtID).Credit);
+                    Assert.True(pbp.VoidPayment(second, "frontdesk", "Wrong card"));
+                }
+
+                var view = new LedgerView();
+                view.Initialize(false, new LedgerOptions(1));
+                var ar = Tab(view, 1, LedgerTab.Totals).TotalsAR;
+                Assert.Equal(92m, ar.Charges);
+                Assert.Equal(12m, ar.Balance);
+                Assert.Equal(95m, ar.Paid);
+                Assert.Equal(5m, ar.Refunded);
+                Assert.Equal(10m, ar.Credits);
+                Assert.Equal(12m, ar.PatBal);
+                Assert.Equal(5m, Assert.Single(Tab(view, 1, LedgerTab.Refunds).Refunds).Amount);
+                Assert.Equal(second, Assert.Single(Tab(view, 1, LedgerTab.Voids).PaymentVoids).PmtID);
+                Assert.Equal(5m, Assert.Single(Tab(view, 1, LedgerTab.XferPmts).XferPmts).Amount);
+
+                using (var bp = new PatientBp(user.ConnectionString))
+                {
+                    var stats = bp.GetPatientStats(1);
+                    Assert.Equal(12m, stats.CurrentBal);
+                    Assert.Equal(12m, stats.CurrentPatBal);
+                    Assert.Equal(10m, stats.Credit);
+                }
+            }
+        }
+    }
+}
