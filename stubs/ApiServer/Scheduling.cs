@@ -93,7 +93,7 @@ namespace ApiServer
             return result;
         }
 
-        private Tuple<int, string, string> Custom(Route route, string db, List<JObject> matches, JObject posted)
+        private Tuple<int, string, string> Custom(Route route, string db, List<JToken> values, List<JObject> matches, JObject posted)
         {
             switch (route.Action)
             {
@@ -128,7 +128,7 @@ namespace ApiServer
                 case "appointmentlist":
                     return Reply(route, AppointmentList(matches, (string)posted?["SortBy"] ?? ""));
                 default:
-                    throw new InvalidOperationException("Unknown action " + route.Action);
+                    return Reply(route, Compute(route, values, posted, matches));
             }
         }
 

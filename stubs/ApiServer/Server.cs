@@ -432,7 +432,8 @@ namespace ApiServer
                     foreach (var record in matches) records.Remove(record);
                     return Reply(route, matches.Any());
                 default:
-                    return Custom(route, db, matches, posted);
+                    // The actions worked out in code (Scheduling.cs, then Ledger.cs).
+                    return Custom(route, db, values, matches, posted);
             }
         }
 
