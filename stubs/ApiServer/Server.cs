@@ -407,7 +407,8 @@ namespace ApiServer
                     foreach (var record in matches) records.Remove(record);
                     return Reply(route, matches.Any());
                 default:
-                    throw new InvalidOperationException("Unknown action " + route.Action);
+                    // An action of its own (e.g. making a claim) is worked in Billing.cs.
+                    return Custom(route, values, posted) ?? throw new InvalidOperationException("Unknown action " + route.Action);
             }
         }
 

@@ -44,8 +44,8 @@ namespace Enterprise.Tests
                     form.Show();
                     view.Initialize();
 
-                    // The unbilled charges fall in one group: the case's carrier, on paper claims.
-                    var group = ((UltraGrid)view.Controls.Find("ChargeTypeGrid", true).Single()).Rows.Single();
+                    // The visit's charges fall in one group: the case's carrier, on paper claims (the seed's Medicare charges bill electronically).
+                    var group = ((UltraGrid)view.Controls.Find("ChargeTypeGrid", true).Single()).Rows.Single(r => (string)r.Cells["Description"].Value == "HCFA Paper");
                     Assert.Equal("HCFA Paper", group.Cells["Description"].Value);
                     Assert.Equal(2, group.Cells["Count"].Value);
                     Assert.Equal(105m, group.Cells["Total"].Value);

@@ -669,17 +669,17 @@ namespace NorroTra.Modules.Billing {
         }
 
         /// <summary>
-        /// The func button is enabled only for batches still in processing; every other batch gets
-        /// a disabled button.
+        /// The func button is disabled for batches still in processing; every other batch gets a
+        /// working button.
         /// </summary>
         private void ClaimTypeGrid_InitializeRow(object sender, InitializeRowEventArgs e) {
             if (CheckProcessing(e.Row)) {
                 e.Row.CellAppearance.BackColor = Color.LightYellow;
-                e.Row.SetCellActivation(Activation.NoEdit, "func");
+                e.Row.SetCellActivation(Activation.Disabled, "func");
                 e.Row.ToolTipText = "Batch is in Processing";
             } else {
                 e.Row.CellAppearance.BackColor = Color.White;
-                e.Row.SetCellActivation(Activation.Disabled, "func");
+                e.Row.SetCellActivation(Activation.NoEdit, "func");
                 e.Row.ToolTipText = "";
             }
         }

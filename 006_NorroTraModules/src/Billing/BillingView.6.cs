@@ -89,13 +89,13 @@ namespace NorroTra.Modules.Billing
       if (e.Row.GBool("Ready") || e.Row.GBool("Processing"))
       {
         e.Row.CellAppearance.BackColor = Color.LightYellow;
-        e.Row.SetCellActivation(Activation.NoEdit, "func");
+        e.Row.SetCellActivation(Activation.Disabled, "func");
         e.Row.ToolTipText = "Batch is in Processing";
       }
       else
       {
         e.Row.CellAppearance.BackColor = Color.White;
-        e.Row.SetCellActivation(Activation.Disabled, "func");
+        e.Row.SetCellActivation(Activation.NoEdit, "func");
         e.Row.ToolTipText = "";
       }
     }
