@@ -432,8 +432,8 @@ namespace ApiServer
                     foreach (var record in matches) records.Remove(record);
                     return Reply(route, matches.Any());
                 default:
-                    // The actions worked out in code (Scheduling.cs, then Ledger.cs).
-                    return Custom(route, db, values, matches, posted);
+                    // The actions worked out in code: billing's (Billing.cs), else the scheduler's (Scheduling.cs), else the ledger's (Ledger.cs).
+                    return Custom(route, values, posted) ?? Custom(route, db, values, matches, posted);
             }
         }
 
