@@ -33,6 +33,32 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void RangeOfMotionFindingSavedThroughTheEditorIsShownInTheSummaryOnReopening()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var db = SignIn(server);
+                var visit = new VisitData(db, 2);
+                visit.LoadData();
+                Assert.Equal("", VisitHelpers.GetRomSummary(db.GetRomJointList(), visit.GetRomList(false), false));
+                visit.UpdateRom(new ExamRom { Joint = "Cervical", Test = "Flexion", Rotation = "Active", Result = "Moderate", Pain = "Mild", Degree = 30 });
+
+                // The ROM editor shows the finding in its grid and hands its rows back to be saved, as VisitRomView does.
+                using (var editor = new RomView())
+                {
+                    editor.Initialize(visit, VisitHelpers.GetJointID(db, "Cervical"));
+                    editor.LoadData(visit.GetRomByJoint("Cervical"));
+                    foreach (var rom in editor.GetValues()) visit.UpdateRom(rom);
+                }
+
+                var reopened = new VisitData(db, 2);
+                reopened.LoadData();
+                Assert.Equal("Cervical: Flexion Active 30°, moderate, pain mild",
+                    VisitHelpers.GetRomSummary(db.GetRomJointList(), reopened.GetRomList(false), false));
+            }
+        }
+
+        [Fact]
         public void TherapyLogOfTwoModalitiesIsListedForTheDayAndReadBackWithItsModalities()
         {
             using (var server = new ApiServer.Server().Start(0))

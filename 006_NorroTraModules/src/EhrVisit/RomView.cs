@@ -545,8 +545,8 @@ namespace NorroTra.Modules.EhrVisit
                 Test = dRow.GTest(),
                 ID = dRow.GInt(r + "ID"),
                 Rotation = r,
-                Result = dRow.GString(r + "_LOM").GetRenvatecLabel(false),
-                Pain = dRow.GString(r + "_Pain").GetRenvatecLabel(true)
+                Result = dRow.GString(r + "_LOM").ToRenvatecString(),
+                Pain = dRow.GString(r + "_Pain").ToRenvatecString()
             };
 
             if (!dRow.Cells[r + "_Degree"].IsCellDbNull())
@@ -562,7 +562,7 @@ namespace NorroTra.Modules.EhrVisit
                 rom.Degree = -1;
 
             if (r == "Resisted" && IsExtremity)
-                rom.Weakness = dRow.GString("Weakness").GetRenvatecLabel(false);
+                rom.Weakness = dRow.GString("Weakness").ToRenvatecString();
 
             rom.Notes = dRow.GString(r + "_Note");
 
