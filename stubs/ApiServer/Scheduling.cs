@@ -21,9 +21,6 @@ namespace ApiServer
         /// </summary>
         public string Shape { get; set; }
 
-        /// <summary>Fields a "mark" action sets to the time of the request.</summary>
-        public List<string> Stamp { get; set; } = new List<string>();
-
         /// <summary>Fields answered as the number of another collection's records pointing at the record.</summary>
         public Dictionary<string, CountSpec> Count { get; set; } = new Dictionary<string, CountSpec>();
     }

@@ -737,6 +737,7 @@ namespace ApiServer
         public Dictionary<string, Route> Parts { get; set; } = new Dictionary<string, Route>();
         public List<FillSpec> Fill { get; set; } = new List<FillSpec>();
         public List<RollupSpec> Rollup { get; set; } = new List<RollupSpec>();
+        /// <summary>Fields set to the time of the request: on a new record where the post leaves them empty, by a "mark" or a check-in.</summary>
         public List<string> Stamp { get; set; } = new List<string>();
     }
 
