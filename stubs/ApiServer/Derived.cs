@@ -13,13 +13,11 @@ namespace ApiServer
     public partial class Server
     {
         /// <summary>
-        /// A record as a route answers it: joined, with its copied and rollup fields, and where a list route
-        /// names a "field", that field's value alone (e.g. a list of e-mail addresses).
+        /// A record as a route answers it: joined, with its copied and rollup fields.
         /// </summary>
         private JToken Answered(Route route, JObject record)
         {
-            var answer = Rollup(route, Copied(route, Join(route.Join, record)));
-            return route.Action == "list" && route.Field != null ? Get(answer, route.Field) : answer;
+            return Rollup(route, Copied(route, Join(route.Join, record)));
         }
 
         /// <summary>

@@ -219,9 +219,10 @@ namespace ApiServer
             }
             JToken posted = string.IsNullOrWhiteSpace(body) ? null : JToken.Parse(body);
             if (route.Keys.Any(k => k.StartsWith("="))) posted = PathValues(route, values, posted as JObject);
-            if (posted != null && posted.Type != JTokenType.Object && posted.Type != JTokenType.Array)
+            if (posted != null && posted.Type != JTokenType.Object)
             {
-                // A bare value posted as the body binds to the next key, like a path segment.
+                // A bare value or list posted as the body binds to the next key, like a path segment
+                // (a list matches a record holding any of its values).
                 values.Add(posted);
             }
             if (posted is JObject obj)
@@ -242,7 +243,10 @@ namespace ApiServer
             }
             lock (_sync)
             {
-                return Run(route, db, values, posted as JObject);
+                var before = Snapshot(route);
+                var answer = Run(route, db, values, posted as JObject);
+                Written(route, db, before, posted as JObject);
+                return answer;
             }
         }
 
@@ -409,8 +413,7 @@ namespace ApiServer
                     foreach (var record in matches)
                     {
                         Merge(route, record, posted);
-                        // Fields the route sets itself (e.g. a check-in's status).
-                        foreach (var assign in route.Assign) record[assign.Key] = assign.Value.DeepClone();
+                        Assign(route, record);
                         foreach (var clear in route.Clear) record.Remove(clear);
                     }
                     return route.Answer == null ? Json(true) : Reply(route, matches[0]);
@@ -431,7 +434,8 @@ namespace ApiServer
                     foreach (var record in matches) records.Remove(record);
                     return Reply(route, matches.Any());
                 default:
-                    throw new InvalidOperationException("Unknown action " + route.Action);
+                    // The actions worked out in code: billing's (Billing.cs), else the scheduler's (Scheduling.cs), else the ledger's (Ledger.cs).
+                    return Custom(route, values, posted) ?? Custom(route, db, values, matches, posted);
             }
         }
 
@@ -503,7 +507,7 @@ namespace ApiServer
         /// </summary>
         private Tuple<int, string, string> Reply(Route route, JToken result)
         {
-            result = Shape(route, result);
+            result = Counted(route, Shape(route, result));
             JObject record = result as JObject;
             switch (route.Answer)
             {
@@ -735,6 +739,7 @@ namespace ApiServer
         public Dictionary<string, Route> Parts { get; set; } = new Dictionary<string, Route>();
         public List<FillSpec> Fill { get; set; } = new List<FillSpec>();
         public List<RollupSpec> Rollup { get; set; } = new List<RollupSpec>();
+        /// <summary>Fields set to the time of the request: on a new record where the post leaves them empty, by a "mark" or a check-in.</summary>
         public List<string> Stamp { get; set; } = new List<string>();
     }
 
