@@ -13,13 +13,11 @@ namespace ApiServer
     public partial class Server
     {
         /// <summary>
-        /// A record as a route answers it: joined, with its rollup fields, and where a list route
-        /// names a "field", that field's value alone (e.g. a list of e-mail addresses).
+        /// A record as a route answers it: joined, with its copied and rollup fields.
         /// </summary>
         private JToken Answered(Route route, JObject record)
         {
-            var answer = Rollup(route, Copied(route, Join(route.Join, record)));
-            return route.Action == "list" && route.Field != null ? Get(answer, route.Field) : answer;
+            return Rollup(route, Copied(route, Join(route.Join, record)));
         }
 
         /// <summary>
@@ -97,6 +95,23 @@ namespace ApiServer
                 var record = (JObject)item.DeepClone();
                 foreach (var field in route.Match ?? new List<string>()) record[field] = posted[field]?.DeepClone();
                 records.Add(record);
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// The records the route matches copied as new records, each with its "copy" fields set
+        /// from the posted fields they name (e.g. a case's diagnoses copied to a new case).
+        /// </summary>
+        private static JToken CopyRecords(Route route, List<JObject> records, List<JObject> matches, JObject posted)
+        {
+            int next = records.Select(r => (int?)r[route.IdField] ?? 0).DefaultIfEmpty(0).Max();
+            foreach (var record in matches)
+            {
+                var copy = (JObject)record.DeepClone();
+                copy[route.IdField] = ++next;
+                foreach (var field in route.Copy) copy[field.Key] = posted?[field.Value]?.DeepClone();
+                records.Add(copy);
             }
             return true;
         }
