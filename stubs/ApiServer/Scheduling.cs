@@ -77,7 +77,7 @@ namespace ApiServer
         }
 
         /// <summary>Answered records get their derived columns and counts (on a copy; the stored records stay).</summary>
-        private JToken Counted(Route route, JToken result)
+        private JToken Shaped(Route route, JToken result)
         {
             if ((route.Shape != "appt" && route.Count.Count == 0) || result == null) return result;
             result = result.DeepClone();

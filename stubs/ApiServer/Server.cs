@@ -488,7 +488,7 @@ namespace ApiServer
         /// </summary>
         private Tuple<int, string, string> Reply(Route route, JToken result)
         {
-            result = Counted(route, result);
+            result = Shaped(route, result);
             JObject record = result as JObject;
             switch (route.Answer)
             {
