@@ -21,9 +21,6 @@ namespace ApiServer
         /// </summary>
         public string Shape { get; set; }
 
-        /// <summary>Fields a "mark" action sets to the time of the request.</summary>
-        public List<string> Stamp { get; set; } = new List<string>();
-
         /// <summary>Fields answered as the number of another collection's records pointing at the record.</summary>
         public Dictionary<string, CountSpec> Count { get; set; } = new Dictionary<string, CountSpec>();
     }
@@ -77,7 +74,7 @@ namespace ApiServer
         }
 
         /// <summary>Answered records get their derived columns and counts (on a copy; the stored records stay).</summary>
-        private JToken Shaped(Route route, JToken result)
+        private JToken Counted(Route route, JToken result)
         {
             if ((route.Shape != "appt" && route.Count.Count == 0) || result == null) return result;
             result = result.DeepClone();
@@ -93,7 +90,7 @@ namespace ApiServer
             return result;
         }
 
-        private Tuple<int, string, string> Custom(Route route, string db, List<JObject> matches, JObject posted)
+        private Tuple<int, string, string> Custom(Route route, string db, List<JToken> values, List<JObject> matches, JObject posted)
         {
             switch (route.Action)
             {
@@ -128,7 +125,7 @@ namespace ApiServer
                 case "appointmentlist":
                     return Reply(route, AppointmentList(matches, (string)posted?["SortBy"] ?? ""));
                 default:
-                    throw new InvalidOperationException("Unknown action " + route.Action);
+                    return Reply(route, Compute(route, values, posted, matches));
             }
         }
 
