@@ -172,7 +172,7 @@ namespace ZalmeTec
             {
                 float w = ContentWidth / names.Count;
                 var header = NewRow(names.Select(n => new XRTableCell { Text = Caption(n), Font = new DXFont("Arial", 9F, DXFontStyle.Bold) }), w, ReportHeader, top, BorderSide.Bottom);
-                var detail = NewRow(names.Select(n => BoundCell(n)), w, Detail, 0F, BorderSide.None);
+                var detail = NewRow(names.Select(n => BoundCell(n, FieldType(DataSource, n))), w, Detail, 0F, BorderSide.None);
             }
             else
             {
@@ -195,10 +195,11 @@ namespace ZalmeTec
             }
         }
 
-        private XRTableCell BoundCell(string name)
+        /// <summary>An amount (a decimal field) prints as money.</summary>
+        private XRTableCell BoundCell(string name, Type type)
         {
             var cell = new XRTableCell();
-            cell.DataBindings.Add(new XRBinding("Text", null, name));
+            cell.DataBindings.Add(new XRBinding("Text", null, name, type == typeof(decimal) ? "{0:c}" : null));
             return cell;
         }
 
@@ -249,6 +250,17 @@ namespace ZalmeTec
             return type.GetProperties(BindingFlags.Public | BindingFlags.Instance)
                 .Where(p => p.GetIndexParameters().Length == 0 && IsSimple(p.PropertyType))
                 .Select(p => p.Name).ToList();
+        }
+
+        private static Type FieldType(object source, string name)
+        {
+            if (source is DataTable table) return table.Columns.Contains(name) ? Nullable.GetUnderlyingType(table.Columns[name].DataType) ?? table.Columns[name].DataType : null;
+            if (source is DataSet set && set.Tables.Count > 0) return FieldType(set.Tables[0], name);
+            var type = source is IEnumerable list && !(source is string)
+                ? source.GetType().GetInterfaces().FirstOrDefault(i => i.IsGenericType && i.GetGenericTypeDefinition() == typeof(IEnumerable<>))?.GetGenericArguments()[0]
+                : source?.GetType();
+            var p = type?.GetProperty(name);
+            return p == null ? null : Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType;
         }
 
         private static bool IsSimple(Type t)

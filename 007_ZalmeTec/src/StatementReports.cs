@@ -78,14 +78,26 @@ namespace ZalmeTec
             AddExpressionLabel(stub, "'Name on Card: ____________________    Signature: ______________________'", 132F, 0F, 0F, false, "?CC");
             stub.HeightF = 155F;
 
-            // One statement a patient: the first charge row stands for the patient; the rows and
-            // payments the caller handed in stay for the subreports.
+            // One statement a patient: the patient's first charge row, with the balances and the
+            // aging added up over all the patient's rows; the rows and payments the caller handed
+            // in stay for the subreports.
             BeforePrint += (s, e) =>
             {
                 if (DataSource is List<StatementData> rows && !(rows is PatientRows)) allRows = rows;
                 if (payments.ReportSource.DataSource is List<StatementPaymentData> pmts && !(pmts is PaymentRows)) allPayments = pmts;
-                DataSource = new PatientRows(allRows.GroupBy(r => r.PatientID).Select(g => g.First()));
+                DataSource = new PatientRows(allRows.GroupBy(r => r.PatientID).Select(PatientTotals));
             };
+        }
+
+        private static readonly string[] Summed = { "PrevBalance", "CurrCharges", "InsBalance", "PatBalance", "TotalBalance", "CurrentDue", "Bal31to60", "Bal61to90", "Over90" };
+
+        private static StatementData PatientTotals(IEnumerable<StatementData> rows)
+        {
+            var list = rows.ToList();
+            var totals = new StatementData();
+            foreach (var p in typeof(StatementData).GetProperties().Where(p => p.CanRead && p.CanWrite))
+                p.SetValue(totals, Summed.Contains(p.Name) ? list.Sum(r => (decimal)p.GetValue(r)) : p.GetValue(list[0]));
+            return totals;
         }
 
         // The statement prints only the fields its sections name.

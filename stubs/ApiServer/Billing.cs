@@ -22,6 +22,19 @@ namespace ApiServer
                     return Json(CreateClaim(route, posted));
                 case "queueedi":
                     return Json(QueueEdi(posted));
+                case "statementdata":
+                    return Json(StatementData(posted));
+                case "insertvalues":
+                    // One record for each of the posted Values, with the post's other fields.
+                    var target = Collection(route.Collection);
+                    foreach (JObject value in (posted?["Values"] as JArray ?? new JArray()).OfType<JObject>())
+                    {
+                        var record = (JObject)value.DeepClone();
+                        foreach (var p in posted.Properties().Where(p => p.Name != "Values" && record[p.Name] == null)) record[p.Name] = p.Value.DeepClone();
+                        record["ID"] = target.Select(r => (int?)r["ID"] ?? 0).DefaultIfEmpty(0).Max() + 1;
+                        target.Add(record);
+                    }
+                    return Json(true);
                 case "checkcharge":
                     return Json(new JArray(Deficiencies(One("charges", values.FirstOrDefault()))));
                 case "markbilled":

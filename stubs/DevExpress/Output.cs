@@ -324,6 +324,16 @@ namespace DevExpress.XtraReports.Reporting
             using (var doc = Document(pages, name))
             {
                 if (!string.IsNullOrEmpty(printerName)) doc.PrinterSettings.PrinterName = printerName;
+                // With no printer to print on (none installed, or the one named is gone) printing
+                // would throw out of the caller's click; the user is told instead, as printing
+                // systems do, and the caller goes on (e.g. asks whether the print came out).
+                if (!doc.PrinterSettings.IsValid)
+                {
+                    MessageBox.Show(string.IsNullOrEmpty(doc.PrinterSettings.PrinterName) ? "No printer is installed, so nothing was printed."
+                        : $"The printer '{doc.PrinterSettings.PrinterName}' is not available, so nothing was printed.", doc.DocumentName,
+                        MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
                 doc.Print();
             }
         }

@@ -41,27 +41,29 @@ namespace Enterprise.Tests
                 TestLogin.LogIn(server);
                 using (var stmt = new NorroTra.Modules.Reports.StatementData())
                 {
-                    stmt.Initialize(0, new DateTime(2025, 3, 1), new DateTime(2025, 1, 1), new DateTime(2025, 2, 28), new List<CaseTypeFinCat>(),
-                        0, "", "", true, false, false, false);
+                    // A batch for November 2026: only the charges the patients owe themselves.
+                    stmt.Initialize(0, new DateTime(2026, 12, 1), new DateTime(2026, 11, 1), new DateTime(2026, 11, 30), new List<CaseTypeFinCat>(),
+                        0, "", "", false, false, false, false);
                     stmt.Run();
                     Assert.True(stmt.Result.Value, stmt.Result.Reason);
 
+                    // Nguyen's and Schmidt's balances are with their carriers, so they get no statement.
                     var summary = stmt.GetSummary();
-                    Assert.Equal(new[] { 4, 2 }, summary.Select(s => s.PatientID));
+                    Assert.Equal(new[] { 1, 3 }, summary.Select(s => s.PatientID));
 
-                    // Nguyen has two charges: 40 left on the first, 60 less 30 paid, 10 and 5 adjusted on the second.
-                    var nguyen = summary[1];
-                    Assert.Equal("Nguyen, Thanh", nguyen.Name);
-                    Assert.Equal(60m, nguyen.CurrCharges);
-                    Assert.Equal(45m, nguyen.InsPaidAdj);
-                    Assert.Equal(20m, nguyen.PatPaid);
-                    Assert.Equal(55m, nguyen.TotalBalance);
-                    Assert.Equal(55m, nguyen.TotalDue);
+                    // Garcia paid 20 of a 45 charge; Okafor owes all of 60.
+                    var garcia = summary[0];
+                    Assert.Equal("Garcia, Maria", garcia.Name);
+                    Assert.Equal(45m, garcia.CurrCharges);
+                    Assert.Equal(0m, garcia.InsPaidAdj);
+                    Assert.Equal(20m, garcia.PatPaid);
+                    Assert.Equal(25m, garcia.TotalBalance);
+                    Assert.Equal(25m, garcia.TotalDue);
 
-                    var schmidt = summary[0];
-                    Assert.Equal(45m, schmidt.TotalBalance);
-                    Assert.Equal(36m, schmidt.InsBalance);
-                    Assert.Equal(9m, schmidt.TotalDue);
+                    var okafor = summary[1];
+                    Assert.Equal(60m, okafor.TotalBalance);
+                    Assert.Equal(0m, okafor.InsBalance);
+                    Assert.Equal(60m, okafor.TotalDue);
                 }
             }
         }
