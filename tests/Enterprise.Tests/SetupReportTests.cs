@@ -47,23 +47,23 @@ namespace Enterprise.Tests
                     stmt.Run();
                     Assert.True(stmt.Result.Value, stmt.Result.Reason);
 
-                    // Nguyen's and Schmidt's balances are with their carriers, so they get no statement.
+                    // Nguyen's balance is with his carrier, so he gets no statement.
                     var summary = stmt.GetSummary();
-                    Assert.Equal(new[] { 1, 3 }, summary.Select(s => s.PatientID));
+                    Assert.Equal(new[] { 3, 4 }, summary.Select(s => s.PatientID));
 
-                    // Garcia paid 20 of a 45 charge; Okafor owes all of 60.
-                    var garcia = summary[0];
-                    Assert.Equal("Garcia, Maria", garcia.Name);
-                    Assert.Equal(45m, garcia.CurrCharges);
-                    Assert.Equal(0m, garcia.InsPaidAdj);
-                    Assert.Equal(20m, garcia.PatPaid);
-                    Assert.Equal(25m, garcia.TotalBalance);
-                    Assert.Equal(25m, garcia.TotalDue);
-
-                    var okafor = summary[1];
-                    Assert.Equal(60m, okafor.TotalBalance);
-                    Assert.Equal(0m, okafor.InsBalance);
+                    // Okafor owes all of 60; Medicare paid 36 of Schmidt's 45, leaving her 9.
+                    var okafor = summary[0];
+                    Assert.Equal("Okafor, Chidi", okafor.Name);
+                    Assert.Equal(60m, okafor.CurrCharges);
+                    Assert.Equal(0m, okafor.PatPaid);
                     Assert.Equal(60m, okafor.TotalDue);
+
+                    var schmidt = summary[1];
+                    Assert.Equal(45m, schmidt.CurrCharges);
+                    Assert.Equal(36m, schmidt.InsPaidAdj);
+                    Assert.Equal(9m, schmidt.TotalBalance);
+                    Assert.Equal(0m, schmidt.InsBalance);
+                    Assert.Equal(9m, schmidt.TotalDue);
                 }
             }
         }
