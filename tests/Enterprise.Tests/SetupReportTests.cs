@@ -41,26 +41,28 @@ namespace Enterprise.Tests
                 TestLogin.LogIn(server);
                 using (var stmt = new NorroTra.Modules.Reports.StatementData())
                 {
-                    stmt.Initialize(0, new DateTime(2025, 3, 1), new DateTime(2025, 1, 1), new DateTime(2025, 2, 28), new List<CaseTypeFinCat>(),
-                        0, "", "", true, false, false, false);
+                    // A batch for November 2026: only the charges the patients owe themselves.
+                    stmt.Initialize(0, new DateTime(2026, 12, 1), new DateTime(2026, 11, 1), new DateTime(2026, 11, 30), new List<CaseTypeFinCat>(),
+                        0, "", "", false, false, false, false);
                     stmt.Run();
                     Assert.True(stmt.Result.Value, stmt.Result.Reason);
 
+                    // Nguyen's balance is with his carrier, so he gets no statement.
                     var summary = stmt.GetSummary();
-                    Assert.Equal(new[] { 4, 2 }, summary.Select(s => s.PatientID));
+                    Assert.Equal(new[] { 3, 4 }, summary.Select(s => s.PatientID));
 
-                    // Nguyen has two charges: 40 left on the first, 60 less 30 paid, 10 and 5 adjusted on the second.
-                    var nguyen = summary[1];
-                    Assert.Equal("Nguyen, Thanh", nguyen.Name);
-                    Assert.Equal(60m, nguyen.CurrCharges);
-                    Assert.Equal(45m, nguyen.InsPaidAdj);
-                    Assert.Equal(20m, nguyen.PatPaid);
-                    Assert.Equal(55m, nguyen.TotalBalance);
-                    Assert.Equal(55m, nguyen.TotalDue);
+                    // Okafor owes all of 60; Medicare paid 36 of Schmidt's 45, leaving her 9.
+                    var okafor = summary[0];
+                    Assert.Equal("Okafor, Chidi", okafor.Name);
+                    Assert.Equal(60m, okafor.CurrCharges);
+                    Assert.Equal(0m, okafor.PatPaid);
+                    Assert.Equal(60m, okafor.TotalDue);
 
-                    var schmidt = summary[0];
-                    Assert.Equal(45m, schmidt.TotalBalance);
-                    Assert.Equal(36m, schmidt.InsBalance);
+                    var schmidt = summary[1];
+                    Assert.Equal(45m, schmidt.CurrCharges);
+                    Assert.Equal(36m, schmidt.InsPaidAdj);
+                    Assert.Equal(9m, schmidt.TotalBalance);
+                    Assert.Equal(0m, schmidt.InsBalance);
                     Assert.Equal(9m, schmidt.TotalDue);
                 }
             }
