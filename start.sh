@@ -18,10 +18,21 @@ if stale "$API" stubs/ApiServer; then
     dotnet build stubs/ApiServer/ApiServer.csproj
 fi
 
+# FileVault's blob storage: Azurite (npm, installed where missing) on a free loopback port, under
+# an account whose key is made for this run; the API stand-in hands out container URIs on it.
+command -v azurite-blob >/dev/null || npm install -g azurite
+BLOB_PORT=$(python3 -c 'import socket; s=socket.socket(); s.bind(("127.0.0.1", 0)); print(s.getsockname()[1]); s.close()')
+BLOB_KEY=$(python3 -c 'import base64, os; print(base64.b64encode(os.urandom(64)).decode())')
+mkdir -p "$HOME/.azurite"
+AZURITE_ACCOUNTS="clinic:$BLOB_KEY" azurite-blob --blobHost 127.0.0.1 --blobPort "$BLOB_PORT" --location "$HOME/.azurite" --skipApiVersionCheck --silent &
+BLOB_PID=$!
+trap 'kill $BLOB_PID 2>/dev/null' EXIT
+export AZURE_STORAGE_CONNECTION_STRING="DefaultEndpointsProtocol=http;AccountName=clinic;AccountKey=$BLOB_KEY;BlobEndpoint=http://127.0.0.1:$BLOB_PORT/clinic;"
+
 PORT=$(python3 -c 'import socket; s=socket.socket(); s.bind(("127.0.0.1", 0)); print(s.getsockname()[1]); s.close()')
 mono "$API" "$PORT" &
 API_PID=$!
-trap 'kill $API_PID 2>/dev/null' EXIT
+trap 'kill $API_PID $BLOB_PID 2>/dev/null' EXIT
 for i in $(seq 50); do
     (exec 3<>/dev/tcp/127.0.0.1/$PORT) 2>/dev/null && break
     sleep 0.2

@@ -16,7 +16,7 @@ using Newtonsoft.Json.Linq;
 
 namespace ApiServer
 {
-    public class Server : IDisposable
+    public partial class Server : IDisposable
     {
         private readonly string _dataDir;
         private readonly object _sync = new object();
@@ -343,6 +343,8 @@ namespace ApiServer
             {
                 matches = matches.OrderBy(r => Get(r, route.Sort)?.ToString(), StringComparer.OrdinalIgnoreCase).ToList();
             }
+            var more = RunMore(route, db, values, posted, records, matches);
+            if (more != null) return more;
             switch (route.Action)
             {
                 case "one":

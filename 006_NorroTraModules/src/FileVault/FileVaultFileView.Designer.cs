@@ -19,6 +19,7 @@ namespace NorroTra.Modules.FileVault
             this.SearchBox = new NorroTra.Modules.Common.SearchBox();
             this.ArchivedCheckBox = new Infragistics.Win.UltraWinEditors.UltraCheckEditor();
             this.OpenButton = new Infragistics.Win.Misc.UltraButton();
+            this.PropertiesButton = new Infragistics.Win.Misc.UltraButton();
             this.ArchiveButton = new Infragistics.Win.Misc.UltraButton();
             this.DeleteButton = new Infragistics.Win.Misc.UltraButton();
             this.CloseButton = new Infragistics.Win.Misc.UltraButton();
@@ -32,6 +33,7 @@ namespace NorroTra.Modules.FileVault
             this.ToolPanel.Controls.Add(this.SearchBox);
             this.ToolPanel.Controls.Add(this.ArchivedCheckBox);
             this.ToolPanel.Controls.Add(this.OpenButton);
+            this.ToolPanel.Controls.Add(this.PropertiesButton);
             this.ToolPanel.Controls.Add(this.ArchiveButton);
             this.ToolPanel.Controls.Add(this.DeleteButton);
             this.ToolPanel.Controls.Add(this.CloseButton);
@@ -62,6 +64,14 @@ namespace NorroTra.Modules.FileVault
             this.OpenButton.TabIndex = 2;
             this.OpenButton.Text = "Open";
             this.OpenButton.Click += new System.EventHandler(this.OpenButton_Click);
+            // 
+            // PropertiesButton
+            // 
+            this.PropertiesButton.Name = "PropertiesButton";
+            this.PropertiesButton.Size = new System.Drawing.Size(90, 28);
+            this.PropertiesButton.TabIndex = 2;
+            this.PropertiesButton.Text = "Properties";
+            this.PropertiesButton.Click += new System.EventHandler(this.PropertiesButton_Click);
             // 
             // ArchiveButton
             // 
@@ -116,6 +126,7 @@ namespace NorroTra.Modules.FileVault
         private NorroTra.Modules.Common.SearchBox SearchBox;
         private Infragistics.Win.UltraWinEditors.UltraCheckEditor ArchivedCheckBox;
         private Infragistics.Win.Misc.UltraButton OpenButton;
+        private Infragistics.Win.Misc.UltraButton PropertiesButton;
         private Infragistics.Win.Misc.UltraButton ArchiveButton;
         private Infragistics.Win.Misc.UltraButton DeleteButton;
         private Infragistics.Win.Misc.UltraButton CloseButton;

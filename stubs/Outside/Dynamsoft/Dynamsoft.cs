@@ -306,7 +306,9 @@ namespace Dynamsoft.UVC
         public int Height { get; }
     }
 
-    /// <summary>The webcam manager. No camera is attached here, so it lists none.</summary>
+    /// <summary>The webcam manager. No camera is attached here, so it lists none; a selected camera
+    /// is one with no signal (ScanView lists cameras by name, WebCamView opens camera 0 without a
+    /// check, as a device that is plugged in but shows nothing).</summary>
     public class CameraManager : IDisposable
     {
         private readonly List<string> names = new List<string>();
@@ -320,12 +322,7 @@ namespace Dynamsoft.UVC
 
         public List<string> GetCameraNames() => names;
 
-        public Camera SelectCamera(short index)
-        {
-            if (index < 0 || index >= names.Count)
-                throw new InvalidOperationException("No camera found.");
-            return new Camera();
-        }
+        public Camera SelectCamera(short index) => new Camera();
 
         public void Dispose()
         {
@@ -349,7 +346,8 @@ namespace Dynamsoft.UVC
         {
         }
 
-        public Bitmap GrabImage() => null;
+        /// <summary>A frame with no signal: a blank image of the current resolution.</summary>
+        public Bitmap GrabImage() => new Bitmap(CurrentResolution?.Width ?? 640, CurrentResolution?.Height ?? 480);
 
         public void DisplayPropertyPage()
         {

@@ -1,0 +1,133 @@
+// Part of the API stand-in (see Server.cs): the route actions that the report engine, the setup
+// screens and the file vault need beside the table-driven ones.
+//  - "values": a list route that answers one field of each record (e.g. a list of e-mail addresses).
+//  - "setmany": the posted list named by "field" holds records by ID, each merged into its record
+//    (e.g. new room ordinals).
+//  - "setone": the field named by "field" is true on the matching record and false on the rest
+//    (e.g. the default case type).
+//  - "setvalue": the field named by "field" takes the path value after the keys.
+//  - "replace": where the field named by "field" holds the posted "Old" value (as mapped) it takes
+//    the "New" one (e.g. cases moved off a deleted case type).
+//  - "exec": the report engine posts SQL; a stored-procedure call ("EXEC name @A = 1, @B = 'x'")
+//    runs the route "exec/name" with @A, @B as the posted fields, and answers each table the route
+//    gives (a composite route gives one table a part, with the columns its "fields" name) as the
+//    JSON text of a data table.
+//  - "sastoken": blob storage hands out a container URI with a signed access token. The storage is
+//    the one named by StorageConnectionString (Azurite here); the container is named by "field"
+//    and the facility's key, and made on first use.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text.RegularExpressions;
+using Azure.Storage.Blobs;
+using Azure.Storage.Sas;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+
+namespace ApiServer
+{
+    public partial class Server
+    {
+        /// <summary>
+        /// The blob storage the "sastoken" routes hand out, as an account connection string
+        /// (AccountName, AccountKey, BlobEndpoint).
+        /// </summary>
+        public string StorageConnectionString { get; set; } = Environment.GetEnvironmentVariable("AZURE_STORAGE_CONNECTION_STRING");
+
+        /// <summary>
+        /// Runs the actions of this file; null for any other action.
+        /// </summary>
+        private Tuple<int, string, string> RunMore(Route route, string db, List<JToken> values, JObject posted, List<JObject> records, List<JObject> matches)
+        {
+            switch (route.Action)
+            {
+                case "values":
+                    return Reply(route, new JArray(matches.Select(r => Get(r, route.Field)?.DeepClone() ?? JValue.CreateNull())));
+                case "setmany":
+                    foreach (var item in (posted?[route.Field] as JArray ?? new JArray()).OfType<JObject>())
+                    {
+                        foreach (var record in records.Where(r => Same(Get(r, route.IdField), item[route.IdField])))
+                        {
+                            Merge(route, record, item);
+                        }
+                    }
+                    return Json(true);
+                case "setone":
+                    foreach (var record in records) record[route.Field] = matches.Contains(record);
+                    return Json(matches.Any());
+                case "setvalue":
+                    foreach (var record in matches) record[route.Field] = values.Count > route.Keys.Count ? values[route.Keys.Count] : null;
+                    return Json(matches.Any());
+                case "replace":
+                    var old = posted?.Properties().FirstOrDefault(p => route.Map.TryGetValue(p.Name, out var m) && m == "Old")?.Value;
+                    var replacement = posted?.Properties().FirstOrDefault(p => route.Map.TryGetValue(p.Name, out var m) && m == "New")?.Value;
+                    foreach (var record in records.Where(r => Same(Get(r, route.Field), old))) record[route.Field] = replacement?.DeepClone();
+                    return Json(true);
+                case "exec":
+                    return Exec(db, (string)posted?["Sql"] ?? "");
+                case "sastoken":
+                    return SasToken(route, matches);
+            }
+            return null;
+        }
+
+        private Tuple<int, string, string> Exec(string db, string sql)
+        {
+            var call = Regex.Match(sql, @"^\s*EXEC\s+(\w+)\s*(.*)$", RegexOptions.Singleline | RegexOptions.IgnoreCase);
+            if (!call.Success || !_routes.TryGetValue("exec/" + call.Groups[1].Value, out Route proc))
+            {
+                Console.WriteLine($"404 unknown report query: {sql}");
+                return Tuple.Create(404, "Unknown report query", "text/plain");
+            }
+            var args = new JObject();
+            foreach (Match arg in Regex.Matches(call.Groups[2].Value, @"@(\w+)\s*=\s*('(?:[^']|'')*'|[^,\s]+)"))
+            {
+                string text = arg.Groups[2].Value;
+                args[arg.Groups[1].Value] = text.StartsWith("'") ? (JToken)text.Substring(1, text.Length - 2).Replace("''", "'")
+                    : text.Equals("NULL", StringComparison.OrdinalIgnoreCase) ? JValue.CreateNull()
+                    : decimal.TryParse(text, out decimal number) ? (JToken)number : text;
+            }
+            var tables = new JArray();
+            var parts = proc.Action == "composite" ? proc.Parts.Values.ToList() : new List<Route> { proc };
+            foreach (var part in parts)
+            {
+                var answer = JToken.Parse(Run(part, db, new List<JToken>(), (JObject)args.DeepClone()).Item2);
+                var rows = answer as JArray ?? new JArray(answer);
+                // A data table holds plain values only: nested lists of a record are left out. A part
+                // that names its "fields" answers those columns, in that order, on every row (a field
+                // the record holds under another name is named in "copy"; one it lacks is null).
+                tables.Add(new JArray(rows.OfType<JObject>().Select(r => TableRow(part, r))).ToString(Formatting.None));
+            }
+            return Json(tables);
+        }
+
+        private static JObject TableRow(Route part, JObject record)
+        {
+            if (part.Fields.Count == 0) return new JObject(record.Properties().Where(p => !(p.Value is JContainer)));
+            var row = new JObject();
+            foreach (var field in part.Fields)
+            {
+                var value = Get(record, field) ?? (part.Copy.TryGetValue(field, out var from) ? Get(record, from) : null);
+                row[field] = value?.DeepClone() ?? JValue.CreateNull();
+            }
+            return row;
+        }
+
+        private Tuple<int, string, string> SasToken(Route route, List<JObject> facilities)
+        {
+            if (string.IsNullOrEmpty(StorageConnectionString))
+            {
+                Console.WriteLine("500 no blob storage: AZURE_STORAGE_CONNECTION_STRING is not set");
+                return Tuple.Create(500, "No blob storage", "text/plain");
+            }
+            if (facilities.Count == 0) return NotFound("facility for " + route.Field);
+            string name = Regex.Replace((route.Field + "-" + (string)facilities[0]["Key"]).ToLowerInvariant(), "[^a-z0-9-]", "-");
+            var container = new BlobServiceClient(StorageConnectionString).GetBlobContainerClient(name);
+            container.CreateIfNotExists();
+            var expires = DateTimeOffset.UtcNow.AddHours(1);
+            var uri = container.GenerateSasUri(BlobContainerSasPermissions.Read | BlobContainerSasPermissions.Write | BlobContainerSasPermissions.Create
+                | BlobContainerSasPermissions.Delete | BlobContainerSasPermissions.List, expires);
+            return Json(new JObject { ["Uri"] = uri.AbsoluteUri, ["ContainerName"] = name, ["ExpiresUtc"] = expires.UtcDateTime });
+        }
+    }
+}
