@@ -84,7 +84,7 @@ namespace ApiServer
         }
 
         /// <summary>
-        /// The records the route matches give way to the list posted in its "field" (e.g. the
+        /// "replacelist": the records the route matches give way to the list posted in its "field" (e.g. the
         /// policies of a financial class, posted whole), each taking the matched fields' values.
         /// </summary>
         private static JToken Replace(Route route, List<JObject> records, List<JObject> matches, JObject posted)

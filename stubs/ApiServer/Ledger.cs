@@ -28,9 +28,6 @@ namespace ApiServer
             {
                 case "feelist":
                     return FeeList(route, posted, matches);
-                case "values":
-                    // One field's distinct values (e.g. the names of a user's favourite groups).
-                    return new JArray(matches.Select(r => Get(r, route.Field)).Where(v => v != null).Distinct(new JTokenEqualityComparer()));
                 case "max":
                     return matches.Select(r => Get(r, route.Field)).Where(v => v != null && v.Type != JTokenType.Null)
                         .OrderByDescending(v => v, Comparer<JToken>.Create(Compare)).FirstOrDefault() ?? JValue.CreateNull();

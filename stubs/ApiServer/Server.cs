@@ -428,7 +428,7 @@ namespace ApiServer
                         record[existing?.Name ?? name] = posted[route.ValueField]?.DeepClone();
                     }
                     return Reply(route, matches.Any());
-                case "replace":
+                case "replacelist":
                     return Reply(route, Replace(route, records, matches, posted));
                 case "copy":
                     return Reply(route, CopyRecords(route, records, matches, posted));

@@ -1,6 +1,7 @@
 // Part of the API stand-in (see Server.cs): the route actions that the report engine, the setup
 // screens and the file vault need beside the table-driven ones.
-//  - "values": a list route that answers one field of each record (e.g. a list of e-mail addresses).
+//  - "values": a list route that answers one field's distinct values (e.g. a list of e-mail
+//    addresses, the names of a user's favourite diagnosis groups).
 //  - "setmany": the posted list named by "field" holds records by ID, each merged into its record
 //    (e.g. new room ordinals).
 //  - "setone": the field named by "field" is true on the matching record and false on the rest
@@ -42,7 +43,7 @@ namespace ApiServer
             switch (route.Action)
             {
                 case "values":
-                    return Reply(route, new JArray(matches.Select(r => Get(r, route.Field)?.DeepClone() ?? JValue.CreateNull())));
+                    return Reply(route, new JArray(matches.Select(r => Get(r, route.Field)).Where(v => v != null).Distinct(new JTokenEqualityComparer())));
                 case "setmany":
                     foreach (var item in (posted?[route.Field] as JArray ?? new JArray()).OfType<JObject>())
                     {

@@ -35,13 +35,20 @@ namespace Enterprise.Tests
                     view.Initialize(1);
                     form.InitializeForm(view, "New Case");
                     view.OnSave += (s, e) => caseId = e.ID;
-                    form.Show();
-                    ((UltraCombo)Field(view, "CaseTypeEditor")).Value = 2;
-                    var finCats = (UltraCombo)Field(view, "PatientFinCatEditor");
-                    finCats.SelectedRow = finCats.Rows.Cast<UltraGridRow>().Single(r => r.GInt("PatientFinCatID") == 0 && (string)r.Cells["Code"].Value == "COMM");
-                    Field(view, "txtCaseDesc").Text = "Neck pain after fall";
-                    ((Button)Field(view, "SaveButton")).PerformClick();
-                    Assert.False(form.Visible);
+                    bool closedBySave = false;
+                    form.Shown += (s, e) =>
+                    {
+                        ((UltraCombo)Field(view, "CaseTypeEditor")).Value = 2;
+                        var finCats = (UltraCombo)Field(view, "PatientFinCatEditor");
+                        finCats.SelectedRow = finCats.Rows.Cast<UltraGridRow>().Single(r => r.GInt("PatientFinCatID") == 0 && (string)r.Cells["Code"].Value == "COMM");
+                        Field(view, "txtCaseDesc").Text = "Neck pain after fall";
+                        ((Button)Field(view, "SaveButton")).PerformClick();
+                        closedBySave = !form.Visible;
+                        if (!closedBySave) form.Close();
+                    };
+                    // Modal, as PatientView.AddNewCase shows it (the complaint list's selection closes the form too).
+                    form.ShowDialog();
+                    Assert.True(closedBySave);
                 }
                 Assert.True(caseId > 0);
 
