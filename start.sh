@@ -80,8 +80,8 @@ case "${LANG:-C}" in C|C.*|POSIX) export LANG=en_US.UTF-8 ;; esac
 # Mono opens an X input method and gives each window an input context; XFilterEvent hands every
 # event to them. The login, location, splash and main forms each run a message loop on a thread
 # of their own over the one X connection, and a context torn down on one thread while another
-# filters crashed the first login (SIGSEGV in XplatUIX11.XFilterEvent). The program types plain
-# text only, so Mono's input-method handling is turned off.
+# filters can crash Mono (the SIGSEGV in XplatUIX11.XFilterEvent seen at a first login). The
+# program types plain text only, so Mono's input-method handling is turned off.
 export MONO_WINFORMS_XIM_STYLE=disabled
 if [ -z "$DISPLAY" ]; then
     xvfb-run -a mono CalroRio.exe "$@"

@@ -254,6 +254,22 @@ namespace CalroRio
             OnPwdChanged?.Invoke(this, new TextEventArgs(Pwd1));
         }
 
+        /// <summary>
+        /// Cancel hides the shown dialog; it ends as a cancelled dialog, the way Windows ends a
+        /// hidden one. Mono would end the loop but leave the login form disabled.
+        /// </summary>
+        protected override void SetVisibleCore(bool value)
+        {
+            if (!value && Modal && Visible && DialogResult == DialogResult.None)
+            {
+                CanClose = true;
+                DialogResult = DialogResult.Cancel;
+                CanClose = false;
+                return;
+            }
+            base.SetVisibleCore(value);
+        }
+
         private void ForgotPasswordView_FormClosing(object sender, FormClosingEventArgs e)
         {
             // A close the user starts is cancelled and treated as Previous. The presenter must set
