@@ -2,6 +2,8 @@ using System;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using CydeVo;
+using CydeVo.Model;
 using Infragistics.Win.UltraWinEditors;
 using NorroTra.Modules.PatientInfo;
 using NorroTra.Modules.Search;
@@ -40,6 +42,10 @@ namespace Enterprise.Tests
                     foreach (var typed in new[] { Field(view, "FirstNameEditor"), Field(view, "LastNameEditor"), dob })
                         leave.Invoke(typed, new object[] { EventArgs.Empty });
                     ((UltraComboEditor)Field(view, "GenderEditor")).Value = "F";
+                    // Add Insurance: the entry's tab saves the whole entry as each field is left
+                    // (PatientInsTempView.UpdateField), here with the carrier, relation and ID picked.
+                    using (var bp = new InsuranceBp(user.ConnectionString))
+                        bp.PatientInsTemp(new PatientInsTemp { NewPatientTempID = presenter.GetID(), CarrierID = 1, RelID = 1, IDNum = "W100200" });
                     new[] { "CreateButton", "Create2Button" }.Select(n => Field(view, n)).Cast<Button>().Single(b => b.Visible).PerformClick();
                     Assert.False(form.Visible);
                 }
@@ -58,6 +64,11 @@ namespace Enterprise.Tests
                 var entry = Assert.Single(server.Records("newpatienttemps"));
                 Assert.Equal(created, (int)entry["PatientID"]);
                 Assert.Equal("frontdesk", (string)entry["ProcessedBy"]);
+                // The insurance entry became the patient's policy, filled from the entry and its carrier.
+                var policy = Assert.Single(user.Location.GetMyPatient(created).GetInsAll());
+                Assert.Equal("W100200", policy.IDNum);
+                Assert.Equal("Blue Shield Plan", policy.CarrierDesc);
+                Assert.Equal(policy.ID, (int)Assert.Single(server.Records("patientinstemps"))["PatientInsID"]);
 
                 using (var search = new SearchPresenter("Patient Search", "", "lovel", auth: user.ConnectionString))
                 {
