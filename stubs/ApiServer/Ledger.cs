@@ -28,13 +28,6 @@ namespace ApiServer
             {
                 case "feelist":
                     return FeeList(route, posted, matches);
-                case "mark":
-                    // Sets the route's "defaults" on the matching records (e.g. a charge group processed).
-                    foreach (var record in matches)
-                    {
-                        foreach (var def in route.Defaults) record[def.Key] = def.Value.DeepClone();
-                    }
-                    return matches.Any();
                 case "values":
                     // One field's distinct values (e.g. the names of a user's favourite groups).
                     return new JArray(matches.Select(r => Get(r, route.Field)).Where(v => v != null).Distinct(new JTokenEqualityComparer()));

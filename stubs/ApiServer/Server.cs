@@ -365,6 +365,8 @@ namespace ApiServer
                     : matches.OrderBy(key, StringComparer.OrdinalIgnoreCase).ToList();
             }
             matches = Order(route, matches);
+            var more = RunMore(route, db, values, posted, records, matches);
+            if (more != null) return more;
             switch (route.Action)
             {
                 case "one":
