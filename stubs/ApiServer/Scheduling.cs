@@ -64,7 +64,6 @@ namespace ApiServer
                 DeriveAppt(appt, db);
                 string desc = old == null ? Booked(appt) : Changes(DeriveAppt(old, db), appt);
                 if (desc.Length == 0) continue;
-                if (old != null) appt["HasHistory"] = true;
                 history.Add(new JObject
                 {
                     ["ID"] = history.Select(h => (int?)h["ID"] ?? 0).DefaultIfEmpty(0).Max() + 1,
