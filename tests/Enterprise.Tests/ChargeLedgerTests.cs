@@ -135,5 +135,26 @@ namespace Enterprise.Tests
                 }
             }
         }
+
+        /// <summary>
+        /// A tab's "less than" date asks for what came before the day shown: the seed invoice of
+        /// 2/17/2025 shows before 2/18/2025 and not before 2/17/2025.
+        /// </summary>
+        [Fact]
+        public void TheLessThanDateOfALedgerTabLeavesOutWhatCameOnOrAfterIt()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                TestLogin.LogIn(server);
+                var view = new LedgerView();
+                view.Initialize(false, new LedgerOptions(2));
+                var range = view.GetDateRange(LedgerTab.Invoices);
+                range.DateOperator = "<";
+                range.DateFrom = new DateTime(2025, 2, 18);
+                Assert.Equal(1, Assert.Single(Tab(view, 2, LedgerTab.Invoices).Invoices).InvoiceID);
+                range.DateFrom = new DateTime(2025, 2, 17);
+                Assert.Empty(Tab(view, 2, LedgerTab.Invoices).Invoices);
+            }
+        }
     }
 }

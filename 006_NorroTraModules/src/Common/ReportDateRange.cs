@@ -118,9 +118,9 @@ namespace NorroTra.Modules.Common
 
         public DateTime? DateTo
         {
-            // Yields null for ">" so that the range has no upper bound. Otherwise the value always
-            // comes from the range editor, even when the single-date editor is the one shown.
-            get { return DateOperator == ">" ? null : this.MyDateRange.DateTo; }
+            // Yields null for ">" so that the range has no upper bound. "=" and "<" end where
+            // GetSql's bounds end for the single date shown: the end of that day, or just before it.
+            get { return DateOperator == ">" ? null : DateOperator == "=" ? this.MyDateSingle.DateFrom?.Date.AddDays(1).AddSeconds(-1) : DateOperator == "<" ? this.MyDateSingle.DateFrom?.Date.AddSeconds(-1) : this.MyDateRange.DateTo; }
             set { this.MyDateRange.DateTo = value; }
         }
 
