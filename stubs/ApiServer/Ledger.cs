@@ -1,9 +1,9 @@
 // Part of the stand-in for the clinic's web API (see Server.cs): the answers a plain route can't
 // give, because they change several collections at once or are worked out from them. A route
 // names one of these as its "action": payments applied to charges, refunds, transfers and voids
-// kept in step with the charges' and payments' balances; a patient's balances, a visit receipt
-// and an invoice worked out from the charges and payments; the fee list with each item's default
-// price; the stock of products from what was received and sold.
+// kept in step with the charges' and payments' balances; a patient's balances, a visit receipt,
+// an invoice and the encounter form's patient lines worked out from the records; the fee list with
+// each item's default price; the stock of products from what was received and sold.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -63,6 +63,8 @@ namespace ApiServer
                     return VisitReceipt(Int(posted["PatientID"]), Date(posted["VisitDate"]) ?? DateTime.Today);
                 case "patientinvoice":
                     return PatientInvoice(Int(posted["PatientCaseID"]), Date(posted["DOS"]) ?? DateTime.Today);
+                case "encdata":
+                    return EncData(route, posted, matches);
                 case "iteminventory":
                     return ItemInventory(posted);
                 case "processinventory":
@@ -548,6 +550,37 @@ namespace ApiServer
             }));
             header["Ledgers"] = ledgers;
             return new JObject { ["Header"] = header, ["Ledgers"] = ledgers.DeepClone() };
+        }
+
+        /// <summary>
+        /// The encounter form's line for each appointment of the day (or of one case): the
+        /// appointment and its patient, the case it is for, the patient's age on that day and the
+        /// patient's visits and balances.
+        /// </summary>
+        private JToken EncData(Route route, JObject posted, List<JObject> matches)
+        {
+            int caseFilter = Int(posted["PatientCaseID"]);
+            var list = new JArray();
+            foreach (var appt in matches)
+            {
+                var row = (JObject)Join(route.Join, appt).DeepClone();
+                string cases = (string)Get(row, "PatientCaseIDs") ?? "";
+                int caseId = Int(Get(row, "PatientCaseID")) > 0 ? Int(Get(row, "PatientCaseID")) : cases.Split(',').Select(c => c.Trim()).Where(c => c.Length > 0).Select(c => Int(c)).FirstOrDefault();
+                if (caseFilter > 0 && caseId != caseFilter) continue;
+                var pcase = Record("patientcases", "ID", caseId) ?? new JObject();
+                var day = Date(Get(row, "ApptDate")) ?? DateTime.Today;
+                var dob = Date(Get(row, "DOB"));
+                int age = dob == null ? 0 : day.Year - dob.Value.Year - (day.Date < dob.Value.Date.AddYears(day.Year - dob.Value.Year) ? 1 : 0);
+                var stats = (JObject)PatientStats(Int(Get(row, "PatientID")));
+                row["PatientCaseID"] = caseId;
+                row["CaseType"] = pcase["CaseType"] ?? "";
+                row["Age"] = age;
+                row["PatientName"] = Get(row, "PatientName") ?? $"{Get(row, "LastName")}, {Get(row, "FirstName")}";
+                foreach (var field in new[] { "YtdVisits", "CurrentBal", "CurrentPatBal", "Credit", "FirstVisitDate", "LastVisitDate", "FutureAppts" }) row[field] = stats[field];
+                row["TotalVisits"] = PatientCharges(Int(Get(row, "PatientID"))).Select(c => Date(c["ChargeDate"])?.Date).Distinct().Count();
+                list.Add(row);
+            }
+            return list;
         }
 
         /// <summary>
