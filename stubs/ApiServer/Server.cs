@@ -218,9 +218,11 @@ namespace ApiServer
                 body = FormBody(route.Form, body, contentType);
             }
             JToken posted = string.IsNullOrWhiteSpace(body) ? null : JToken.Parse(body);
-            if (posted != null && posted.Type != JTokenType.Object && posted.Type != JTokenType.Array)
+            if (route.Keys.Any(k => k.StartsWith("="))) posted = PathValues(route, values, posted as JObject);
+            if (posted != null && posted.Type != JTokenType.Object)
             {
-                // A bare value posted as the body binds to the next key, like a path segment.
+                // A bare value or list posted as the body binds to the next key, like a path segment
+                // (a list matches a record holding any of its values).
                 values.Add(posted);
             }
             if (posted is JObject obj)
@@ -241,7 +243,10 @@ namespace ApiServer
             }
             lock (_sync)
             {
-                return Run(route, db, values, posted as JObject);
+                var before = Snapshot(route);
+                var answer = Run(route, db, values, posted as JObject);
+                Written(route, db, before, posted as JObject);
+                return answer;
             }
         }
 
@@ -360,14 +365,16 @@ namespace ApiServer
                     : matches.OrderBy(key, StringComparer.OrdinalIgnoreCase).ToList();
             }
             matches = Order(route, matches);
+            var more = RunMore(route, db, values, posted, records, matches);
+            if (more != null) return more;
             switch (route.Action)
             {
                 case "one":
                     // With no match, a route's "default" (e.g. an empty header record) answers in its place.
-                    return Reply(route, matches.Count == 0 ? route.Default?.DeepClone() : Copied(route, Join(route.Join, matches[0])));
+                    return Reply(route, matches.Count == 0 ? route.Default?.DeepClone() : Answered(route, matches[0]));
                 case "list":
                 case "search":
-                    return Reply(route, new JArray(matches.Select(r => Copied(route, Join(route.Join, r)))));
+                    return Reply(route, new JArray(matches.Select(r => Answered(route, r))));
                 case "count":
                     return Reply(route, matches.Count);
                 case "sum":
@@ -396,7 +403,7 @@ namespace ApiServer
                     var found = matches.Count == 0 ? null : Get(matches[0], route.Field);
                     return Reply(route, found ?? route.Default ?? JValue.CreateNull());
                 case "insert":
-                    return Reply(route, Insert(route, records, posted, values, db));
+                    return Reply(route, Fill(route, Insert(route, records, posted, values, db)));
                 case "update":
                 case "save":
                     if (!matches.Any())
@@ -408,8 +415,7 @@ namespace ApiServer
                     foreach (var record in matches)
                     {
                         Merge(route, record, posted);
-                        // Fields the route sets itself (e.g. a check-in's status).
-                        foreach (var assign in route.Assign) record[assign.Key] = assign.Value.DeepClone();
+                        Assign(route, record);
                         foreach (var clear in route.Clear) record.Remove(clear);
                     }
                     return route.Answer == null ? Json(true) : Reply(route, matches[0]);
@@ -422,12 +428,16 @@ namespace ApiServer
                         record[existing?.Name ?? name] = posted[route.ValueField]?.DeepClone();
                     }
                     return Reply(route, matches.Any());
+                case "replacelist":
+                    return Reply(route, Replace(route, records, matches, posted));
+                case "copy":
+                    return Reply(route, CopyRecords(route, records, matches, posted));
                 case "delete":
                     foreach (var record in matches) records.Remove(record);
                     return Reply(route, matches.Any());
                 default:
-                    // The actions worked out in code (Ledger.cs).
-                    return Reply(route, Compute(route, values, posted, matches));
+                    // The actions worked out in code: billing's (Billing.cs), else the scheduler's (Scheduling.cs), else the ledger's (Ledger.cs).
+                    return Custom(route, values, posted) ?? Custom(route, db, values, matches, posted);
             }
         }
 
@@ -442,7 +452,7 @@ namespace ApiServer
             for (int i = 0; i < route.Keys.Count && i < values.Count; i++)
             {
                 // An empty key name passes over a path segment that doesn't filter.
-                if (route.Keys[i].Length > 0) criteria.Add(new KeyValuePair<string, JToken>(route.Keys[i], values[i]));
+                if (route.Keys[i].Length > 0 && route.Keys[i][0] != '=') criteria.Add(new KeyValuePair<string, JToken>(route.Keys[i], values[i]));
             }
             if (posted == null) return criteria;
             var match = route.Match ?? (route.Action == "update" || route.Action == "save" || route.Action == "delete" || route.Action == "setfield" ? new List<string> { route.IdField } : null);
@@ -499,7 +509,7 @@ namespace ApiServer
         /// </summary>
         private Tuple<int, string, string> Reply(Route route, JToken result)
         {
-            result = Shape(route, result);
+            result = Counted(route, Shape(route, result));
             JObject record = result as JObject;
             switch (route.Answer)
             {
@@ -729,6 +739,10 @@ namespace ApiServer
         public List<string> GroupBy { get; set; } = new List<string>();
         public List<string> Sum { get; set; } = new List<string>();
         public Dictionary<string, Route> Parts { get; set; } = new Dictionary<string, Route>();
+        public List<FillSpec> Fill { get; set; } = new List<FillSpec>();
+        public List<RollupSpec> Rollup { get; set; } = new List<RollupSpec>();
+        /// <summary>Fields set to the time of the request: on a new record where the post leaves them empty, by a "mark" or a check-in.</summary>
+        public List<string> Stamp { get; set; } = new List<string>();
     }
 
     /// <summary>
