@@ -42,7 +42,7 @@ namespace ApiServer
                     if (master != null) master["Billed"] = true;
                     return Json(master != null);
             }
-            return null;
+            return CheckAction(route, values, posted);
         }
 
         private JObject One(string collection, JToken id) => Collection(collection).FirstOrDefault(r => Same(r["ID"], id)) ?? new JObject();

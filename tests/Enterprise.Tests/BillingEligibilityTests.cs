@@ -5,7 +5,10 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using CydeVo;
+using CydeVo.Model;
+using NorroTra.Modules.Ledger;
 using NorroTra.Modules.Edi;
+using ZendeTor;
 using Xunit;
 
 namespace Enterprise.Tests
@@ -39,6 +42,42 @@ namespace Enterprise.Tests
                 action();
             }
             return seen;
+        }
+
+        [Fact]
+        public void CarrierCheckPostedToTwoChargesChangesTheirBalances()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var user = TestLogin.LogIn(server);
+                var dos = new DateTime(2026, 10, 20);
+                using (var bp = new CheckBp(user.ConnectionString))
+                {
+                    // A Medicare check of 64.00 for Schmidt's visit: 36 of the 45 manipulation, 28 of the 35 therapy.
+                    int checkId = bp.InsertCheck("frontdesk", new DateTime(2026, 12, 1), "MC90001", 2, "", 0, 0, 64m, 0);
+                    Assert.True(checkId > 0);
+                    var visit = new CheckPatient { CheckID = checkId, PatientID = 4, ChargeDate = dos, Amount = 64m };
+                    Assert.True(bp.UpdateCheckDetail(visit, new CheckDetail { CheckID = checkId, CarrierID = 2, ChargeID = 6, PatientID = 4, ChargeDate = dos, Total = 45m, Amount = 36m }));
+                    Assert.True(bp.UpdateCheckDetail(visit, new CheckDetail { CheckID = checkId, CarrierID = 2, ChargeID = 7, PatientID = 4, ChargeDate = dos, Total = 35m, Amount = 28m }));
+                    Assert.Equal(64m, bp.GetCheck(checkId).Posted);
+
+                    Assert.All(bp.ApplyCheck(checkId, "frontdesk"), r => Assert.Equal(0, r.Status));
+                    var check = bp.GetCheck(checkId);
+                    Assert.Equal(64m, check.Applied);
+                    Assert.Equal(0m, check.Unapplied);
+                }
+
+                // The patient's ledger shows what is left on the two charges.
+                var view = new LedgerView();
+                view.Initialize(false, new LedgerOptions(4));
+                view.GetDateRange(LedgerTab.Charges).DateFrom = dos;
+                var data = new LedgerData(view, new LedgerPresenter(view)) { TabKey = LedgerTab.Charges };
+                data.Start();
+                Assert.Equal("", data.LoadDataError ?? "");
+                Assert.Equal(9m, data.ChargeData.Single(c => c.ChargeID == 6).Balance);
+                Assert.Equal(7m, data.ChargeData.Single(c => c.ChargeID == 7).Balance);
+                Assert.Equal(36m, data.ChargeData.Single(c => c.ChargeID == 6).Paid);
+            }
         }
 
         [Fact]

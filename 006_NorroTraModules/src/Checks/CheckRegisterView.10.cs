@@ -281,21 +281,27 @@ namespace NorroTra.Modules.Checks
         private void AmountEditor_Leave(object sender, EventArgs e)
         {
             // Check header fields save on leaving the editor; the date saves on every change.
+            // Like the method editors, none saves while the form is being populated (showing the
+            // form can move the focus out of an editor before Initialize has named the carrier).
+            if (Loading) return;
             SaveCheck();
         }
 
         private void CheckDateEditor_DateChanged(object sender, EventArgs e)
         {
+            if (Loading) return;
             SaveCheck();
         }
 
         private void RefNoEditor_Leave(object sender, EventArgs e)
         {
+            if (Loading) return;
             SaveCheck();
         }
 
         private void NotesEditor_Leave(object sender, EventArgs e)
         {
+            if (Loading) return;
             SaveCheck();
         }
 

@@ -1,0 +1,151 @@
+// Part of the stand-in for the clinic's web API (see Server.cs): carrier checks, which its route
+// table can't express. A check (checks) holds what was posted to each charge (checkdetails, with
+// the visit's line in checkpatients); its Posted, Applied and Unapplied amounts are worked out
+// from them. Applying a check makes, for each posted charge, an insurance payment and an
+// adjustment of the check's methods and applies them to the charge (Ledger.cs), so the charge's
+// paid, adjusted and balance amounts follow; the carrier's charges are the ones billed to it.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Newtonsoft.Json.Linq;
+
+namespace ApiServer
+{
+    public partial class Server
+    {
+        private Tuple<int, string, string> CheckAction(Route route, List<JToken> values, JObject posted)
+        {
+            switch (route.Action)
+            {
+                case "getcheck":
+                    return Json(CheckTotals(One("checks", values.FirstOrDefault() ?? posted?["ID"])));
+                case "carriercharges":
+                    return Json(new JArray(CarrierCharges(posted)));
+                case "checkcharges":
+                    var id = values.FirstOrDefault();
+                    return Json(new JObject
+                    {
+                        ["Summary"] = new JArray(Collection("checkpatients").Where(p => Same(p["CheckID"], id)).Select(p => p.DeepClone())),
+                        ["CheckDetails"] = new JArray(Collection("checkdetails").Where(d => Same(d["CheckID"], id)).Select(DetailWithCharge)),
+                        ["ChargePayments"] = new JArray(),
+                    });
+                case "savecheckdetail":
+                    Save("checkpatients", (JObject)posted["Patient"], "CheckID", "PatientID", "ChargeDate");
+                    Save("checkdetails", (JObject)posted["Detail"], "CheckID", "ChargeID");
+                    return Json(true);
+                case "applycheck":
+                    return Json(ApplyCheck(posted));
+            }
+            return null;
+        }
+
+        /// <summary>Replaces the record with the same key fields, or adds it.</summary>
+        private void Save(string collection, JObject record, params string[] keys)
+        {
+            if (record == null) return;
+            var list = Collection(collection);
+            list.RemoveAll(r => keys.All(k => Same(r[k], record[k])));
+            list.Add((JObject)record.DeepClone());
+        }
+
+        private JObject CheckTotals(JObject check)
+        {
+            if (check["ID"] == null) return null;
+            var result = (JObject)check.DeepClone();
+            var details = Collection("checkdetails").Where(d => Same(d["CheckID"], check["ID"])).ToList();
+            result["CheckID"] = check["ID"];
+            result["Posted"] = details.Sum(d => M(d, "Amount"));
+            result["Applied"] = details.Where(d => ((int?)d["PmtID"] ?? 0) > 0).Sum(d => M(d, "Amount"));
+            result["Unapplied"] = M(check, "Amount") - (decimal)result["Applied"];
+            result["Adj"] = details.Sum(d => M(d, "Adjust"));
+            result["AdjApplied"] = details.Where(d => ((int?)d["AdjID"] ?? 0) > 0).Sum(d => M(d, "Adjust"));
+            result["Complete"] = (decimal)result["Unapplied"] == 0 && details.Any();
+            return result;
+        }
+
+        private JObject DetailWithCharge(JObject detail)
+        {
+            var result = (JObject)detail.DeepClone();
+            var charge = One("charges", detail["ChargeID"]);
+            result["Balance"] = M(charge, "Balance");
+            result["StatusID"] = charge["StatusID"];
+            return result;
+        }
+
+        /// <summary>
+        /// The charges billed to the carrier (to its group when no carrier is named): StatusID 1
+        /// billed to the case's carrier, 2 to its secondary; with a balance unless All.
+        /// </summary>
+        private IEnumerable<JObject> CarrierCharges(JObject q)
+        {
+            int carrierId = (int?)q["CarrierID"] ?? 0, groupId = (int?)q["CarrierGroupID"] ?? 0;
+            var from = AsDate(q["DateFrom"]) ?? DateTime.MinValue;
+            var to = AsDate(q["DateTo"]) ?? DateTime.MaxValue;
+            bool InGroup(JToken id) => carrierId > 0 ? Same(id, carrierId) : Same(One("carriers", id)["CarrierGroupID"], groupId);
+            foreach (var charge in Collection("charges"))
+            {
+                var pcase = One("patientcases", charge["PatientCaseID"]);
+                int status = (int?)charge["StatusID"] ?? 0;
+                var payer = status == 1 ? pcase["CarrierID"] : status == 2 ? pcase["SecCarrierID"] : null;
+                var date = AsDate(charge["ChargeDate"]) ?? DateTime.MinValue;
+                if (payer == null || !InGroup(payer) || date.Date < from.Date || date.Date > to.Date) continue;
+                if ((bool?)q["All"] != true && M(charge, "Balance") <= 0) continue;
+                var patient = One("patients", pcase["PatientID"]);
+                yield return new JObject
+                {
+                    ["CarrierID"] = pcase["CarrierID"] ?? 0, ["SecCarrierID"] = pcase["SecCarrierID"] ?? 0, ["CarrierGroupID"] = One("carriers", payer)["CarrierGroupID"] ?? 0,
+                    ["StatusID"] = status, ["BillToID"] = status, ["PatientID"] = pcase["PatientID"], ["AcctNo"] = patient["AcctNo"],
+                    ["LastName"] = patient["LastName"], ["FirstName"] = patient["FirstName"], ["CaseTypeID"] = pcase["CaseTypeID"],
+                    ["ChargeID"] = charge["ID"], ["InvoiceID"] = charge["InvoiceID"], ["EntryDate"] = charge["ChargeDate"], ["ChargeDate"] = charge["ChargeDate"],
+                    ["Item"] = charge["Item"], ["CPTCode"] = charge["CPTCode"], ["Mod1"] = S(charge, "Mod1"), ["Mod2"] = S(charge, "Mod2"), ["Mod3"] = S(charge, "Mod3"), ["Mod4"] = S(charge, "Mod4"),
+                    ["Description"] = S(charge, "ChargeDesc"), ["Units"] = charge["Units"], ["UnitPrice"] = M(charge, "UnitPrice"), ["SubTotal"] = M(charge, "Subtotal"),
+                    ["Total"] = M(charge, "Total"), ["Balance"] = M(charge, "Balance"), ["PrevPaid"] = M(charge, "Paid"), ["PrevAdj"] = M(charge, "Adj"), ["PrevWO"] = M(charge, "WriteOff"),
+                    ["PriPmt"] = M(charge, "PriPmt"), ["SecPmt"] = M(charge, "SecPmt"), ["Hold"] = (bool?)charge["Hold"] ?? false, ["RespParty"] = charge["RespParty"] ?? 0,
+                    ["ChargePayments"] = new JArray(Collection("pmtcharges").Where(p => Same(p["ChargeID"], charge["ID"])).Select(p => p.DeepClone())),
+                };
+            }
+        }
+
+        /// <summary>
+        /// Applies what the check posted to its charges (to the listed ones when ChargeIds is
+        /// given): a payment of the check's payment method for the amount and an adjustment of its
+        /// adjustment method for the adjustment, each applied to the charge.
+        /// </summary>
+        private JArray ApplyCheck(JObject q)
+        {
+            var results = new JArray();
+            var check = One("checks", q["CheckID"]);
+            if (check["ID"] == null) return new JArray(new JObject { ["Status"] = 1, ["ErrDesc"] = "The check was not found." });
+            var only = (q["ChargeIds"] as JArray)?.Select(c => (int)c).ToList();
+            string user = (string)q["User"] ?? "";
+            foreach (var detail in Collection("checkdetails").Where(d => Same(d["CheckID"], check["ID"]) && (only == null || only.Contains((int?)d["ChargeID"] ?? 0))).ToList())
+            {
+                var charge = One("charges", detail["ChargeID"]);
+                if (charge["ID"] == null) { results.Add(new JObject { ["Status"] = 1, ["ErrDesc"] = $"Charge {detail["ChargeID"]} was not found." }); continue; }
+                int pmtId = (int?)detail["PmtID"] ?? 0, adjId = (int?)detail["AdjID"] ?? 0;
+                int patientId = (int?)One("patientcases", charge["PatientCaseID"])["PatientID"] ?? 0;
+                JToken Pay(string methodField, int type, decimal amount)
+                {
+                    // The posting's method, else the check's, else the first insurance method of
+                    // the payer (primary or secondary) and type.
+                    int source = (int?)charge["StatusID"] == 2 ? 2 : 1;
+                    var method = (int?)detail[methodField] > 0 ? detail[methodField] : (int?)check[methodField] > 0 ? check[methodField]
+                        : Collection("pmtmethods").FirstOrDefault(m => (int?)m["SourceID"] == source && (int?)m["TypeID"] == type && (bool?)m["Active"] != false)?["ID"];
+                    var id = InsertPayment(new JObject
+                    {
+                        ["PatientID"] = patientId, ["PmtMethodID"] = method, ["Amount"] = amount,
+                        ["PaymentDate"] = check["CheckDate"], ["RefNo"] = check["CheckNo"], ["Notes"] = "", ["User"] = user,
+                    });
+                    var payment = Record("payments", "PmtID", (int)id);
+                    payment["CheckID"] = check["ID"];
+                    Apply((int)id, (int)charge["ID"], amount, M(detail, "Deductible"), "", user);
+                    return id;
+                }
+                if (pmtId == 0 && M(detail, "Amount") != 0) detail["PmtID"] = pmtId = (int)Pay("PmtMethodID", 1, M(detail, "Amount"));
+                if (adjId == 0 && M(detail, "Adjust") != 0) detail["AdjID"] = adjId = (int)Pay("AdjMethodID", 2, M(detail, "Adjust"));
+                results.Add(new JObject { ["Status"] = 0, ["ErrDesc"] = "", ["PmtID"] = pmtId, ["AdjID"] = adjId, ["InterestChargeID"] = 0 });
+            }
+            return results;
+        }
+    }
+}
