@@ -24,6 +24,14 @@ namespace ApiServer
                     return Json(QueueEdi(posted));
                 case "statementdata":
                     return Json(StatementData(posted));
+                case "pairs":
+                    // {ID, Value, Description} of each record whose owner (the map's field) is in
+                    // the posted list: ID the "field", Value the "valueField", Description the
+                    // "textField" (e.g. a patient's cases).
+                    var owners = route.Map.First();
+                    var wanted = posted?[owners.Key] as JArray ?? new JArray();
+                    return Json(new JArray(Collection(route.Collection).Where(r => wanted.Any(w => Same(r[owners.Value], w)))
+                        .Select(r => new JObject { ["ID"] = r[route.Field], ["Value"] = r[route.ValueField], ["Description"] = r[route.TextField] })));
                 case "insertvalues":
                     // One record for each of the posted Values, with the post's other fields.
                     var target = Collection(route.Collection);
