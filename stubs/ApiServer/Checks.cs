@@ -35,6 +35,9 @@ namespace ApiServer
                     return Json(true);
                 case "applycheck":
                     return Json(ApplyCheck(posted));
+                case "unappliedchecks":
+                    // The checks with money not yet applied to charges.
+                    return Json(new JArray(Collection("checks").Select(CheckTotals).Where(c => c != null && (decimal)c["Unapplied"] > 0)));
             }
             return null;
         }
