@@ -16,13 +16,14 @@ using Newtonsoft.Json.Linq;
 
 namespace ApiServer
 {
-    public class Server : IDisposable
+    public partial class Server : IDisposable
     {
         private readonly string _dataDir;
         private readonly object _sync = new object();
         private readonly Dictionary<string, List<JObject>> _collections = new Dictionary<string, List<JObject>>(StringComparer.OrdinalIgnoreCase);
         private readonly Dictionary<string, Route> _routes = new Dictionary<string, Route>(StringComparer.OrdinalIgnoreCase);
         private readonly HashSet<string> _tokens = new HashSet<string>();
+        private readonly PubSub _pubSub = new PubSub();
         private HttpListener _listener;
         private Thread _thread;
 
@@ -148,7 +149,13 @@ namespace ApiServer
                     body = reader.ReadToEnd();
                 }
                 var segments = context.Request.Url.AbsolutePath.Trim('/').Split('/').Select(Uri.UnescapeDataString).ToList();
-                var answer = Answer(segments, context.Request.Headers["Authorization"], body, context.Request.ContentType);
+                if (segments[0].Equals("pubsub", StringComparison.OrdinalIgnoreCase))
+                {
+                    Write(response, 200, _pubSub.Answer(segments, body, context.Request.QueryString).ToString(Formatting.None), "application/json");
+                    return;
+                }
+                var answer = segments[0].Equals("pages", StringComparison.OrdinalIgnoreCase) ? Page(segments, context.Request.QueryString)
+                    : Answer(segments, context.Request.Headers["Authorization"], body, context.Request.ContentType);
                 Write(response, answer.Item1, answer.Item2, answer.Item3);
             }
             catch (Exception ex)
@@ -189,9 +196,13 @@ namespace ApiServer
             {
                 return Json(Authenticate(JObject.Parse(body)));
             }
+            if (IsEligibility(name)) return Eligibility(body);
             if (!_routes.TryGetValue(name, out Route route))
             {
-                return NotFound(segments.Count > 2 ? $"{name} (or, after a database name, {segments[0]}/{segments[2]})" : name);
+                // The segment after the area is a database name when a facility has it.
+                bool afterDb;
+                lock (_sync) afterDb = segments.Count > 2 && Collection("facilities").Any(f => Same(Get(f, "DbName"), segments[1]));
+                return NotFound(afterDb ? segments[0] + "/" + segments[2] : name);
             }
             if (!route.Anonymous && !Authorized(authorization))
             {
@@ -207,9 +218,11 @@ namespace ApiServer
                 body = FormBody(route.Form, body, contentType);
             }
             JToken posted = string.IsNullOrWhiteSpace(body) ? null : JToken.Parse(body);
-            if (posted != null && posted.Type != JTokenType.Object && posted.Type != JTokenType.Array)
+            if (route.Keys.Any(k => k.StartsWith("="))) posted = PathValues(route, values, posted as JObject);
+            if (posted != null && posted.Type != JTokenType.Object)
             {
-                // A bare value posted as the body binds to the next key, like a path segment.
+                // A bare value or list posted as the body binds to the next key, like a path segment
+                // (a list matches a record holding any of its values).
                 values.Add(posted);
             }
             if (posted is JObject obj)
@@ -230,7 +243,10 @@ namespace ApiServer
             }
             lock (_sync)
             {
-                return Run(route, db, values, posted as JObject);
+                var before = Snapshot(route);
+                var answer = Run(route, db, values, posted as JObject);
+                Written(route, db, before, posted as JObject);
+                return answer;
             }
         }
 
@@ -341,16 +357,24 @@ namespace ApiServer
             }
             if (route.Sort != null)
             {
-                matches = matches.OrderBy(r => Get(r, route.Sort)?.ToString(), StringComparer.OrdinalIgnoreCase).ToList();
+                // "-Field" sorts from the last (e.g. a patient's last vitals first).
+                // Dates sort as dates, whatever text they were posted in.
+                Func<JObject, string> key = r => Get(r, route.Sort.TrimStart('-')) is JToken v ? AsDate(v)?.ToString("s") ?? v.ToString() : null;
+                matches = route.Sort.StartsWith("-")
+                    ? matches.OrderByDescending(key, StringComparer.OrdinalIgnoreCase).ToList()
+                    : matches.OrderBy(key, StringComparer.OrdinalIgnoreCase).ToList();
             }
+            matches = Order(route, matches);
+            var more = RunMore(route, db, values, posted, records, matches);
+            if (more != null) return more;
             switch (route.Action)
             {
                 case "one":
                     // With no match, a route's "default" (e.g. an empty header record) answers in its place.
-                    return Reply(route, matches.Count == 0 ? route.Default?.DeepClone() : Join(route.Join, matches[0]));
+                    return Reply(route, matches.Count == 0 ? route.Default?.DeepClone() : Answered(route, matches[0]));
                 case "list":
                 case "search":
-                    return Reply(route, new JArray(matches.Select(r => Join(route.Join, r))));
+                    return Reply(route, new JArray(matches.Select(r => Answered(route, r))));
                 case "count":
                     return Reply(route, matches.Count);
                 case "sum":
@@ -369,7 +393,8 @@ namespace ApiServer
                     if (matches.Any() && route.SetCode != null)
                     {
                         // Stands in for the e-mailed code: kept on the record and shown on the console.
-                        string code = new Random().Next(100000, 999999).ToString();
+                        // Five digits, as the reset form takes them (one box each).
+                        string code = new Random().Next(10000, 100000).ToString();
                         matches[0][route.SetCode] = code;
                         Console.WriteLine($"{route.SetCode} for {matches[0]["Username"]}: {code}");
                     }
@@ -378,7 +403,7 @@ namespace ApiServer
                     var found = matches.Count == 0 ? null : Get(matches[0], route.Field);
                     return Reply(route, found ?? route.Default ?? JValue.CreateNull());
                 case "insert":
-                    return Reply(route, Insert(route, records, posted, values, db));
+                    return Reply(route, Fill(route, Insert(route, records, posted, values, db)));
                 case "update":
                 case "save":
                     if (!matches.Any())
@@ -390,6 +415,7 @@ namespace ApiServer
                     foreach (var record in matches)
                     {
                         Merge(route, record, posted);
+                        Assign(route, record);
                         foreach (var clear in route.Clear) record.Remove(clear);
                     }
                     return route.Answer == null ? Json(true) : Reply(route, matches[0]);
@@ -402,11 +428,16 @@ namespace ApiServer
                         record[existing?.Name ?? name] = posted[route.ValueField]?.DeepClone();
                     }
                     return Reply(route, matches.Any());
+                case "replacelist":
+                    return Reply(route, Replace(route, records, matches, posted));
+                case "copy":
+                    return Reply(route, CopyRecords(route, records, matches, posted));
                 case "delete":
                     foreach (var record in matches) records.Remove(record);
                     return Reply(route, matches.Any());
                 default:
-                    throw new InvalidOperationException("Unknown action " + route.Action);
+                    // The actions worked out in code: billing's (Billing.cs), else the scheduler's (Scheduling.cs), else the ledger's (Ledger.cs).
+                    return Custom(route, values, posted) ?? Custom(route, db, values, matches, posted);
             }
         }
 
@@ -421,7 +452,7 @@ namespace ApiServer
             for (int i = 0; i < route.Keys.Count && i < values.Count; i++)
             {
                 // An empty key name passes over a path segment that doesn't filter.
-                if (route.Keys[i].Length > 0) criteria.Add(new KeyValuePair<string, JToken>(route.Keys[i], values[i]));
+                if (route.Keys[i].Length > 0 && route.Keys[i][0] != '=') criteria.Add(new KeyValuePair<string, JToken>(route.Keys[i], values[i]));
             }
             if (posted == null) return criteria;
             var match = route.Match ?? (route.Action == "update" || route.Action == "save" || route.Action == "delete" || route.Action == "setfield" ? new List<string> { route.IdField } : null);
@@ -478,6 +509,7 @@ namespace ApiServer
         /// </summary>
         private Tuple<int, string, string> Reply(Route route, JToken result)
         {
+            result = Counted(route, Shape(route, result));
             JObject record = result as JObject;
             switch (route.Answer)
             {
@@ -582,16 +614,34 @@ namespace ApiServer
         private JObject Join(JoinSpec join, JObject record)
         {
             if (join == null) return record;
-            var joined = Collection(join.Collection).FirstOrDefault(j => Same(Get(j, join.To), Get(record, join.Key)));
-            if (joined == null) return record;
-            var result = (JObject)Join(join.Join, joined).DeepClone();
-            foreach (var prop in record.Properties())
+            // Keys may be several, comma-separated, each matched to its To field (e.g. a log's case and date to its visit's).
+            string[] keys = join.Key.Split(','), tos = join.To.Split(',');
+            var joined = Collection(join.Collection).FirstOrDefault(j => keys.Select((k, i) => Same(Get(j, tos[i]), Get(record, k))).All(same => same));
+            var result = record;
+            if (joined != null)
             {
-                result[prop.Name] = prop.Value.DeepClone();
+                result = (JObject)Join(join.Join, joined).DeepClone();
+                foreach (var prop in record.Properties())
+                {
+                    result[prop.Name] = prop.Value.DeepClone();
+                }
+                // Fields of the joined record the answer must not carry (e.g. a user's password).
+                foreach (var omit in join.Omit) result.Remove(omit);
             }
-            // Fields of the joined record the answer must not carry (e.g. a user's password).
-            foreach (var omit in join.Omit) result.Remove(omit);
+            // Further records joined by the record's own keys (e.g. a visit's modality: its visit and its modality).
+            foreach (var also in join.Also) result = Join(also, result);
             return result;
+        }
+
+        /// <summary>
+        /// A field the record answers under another name where it lacks it (e.g. a log's Display is its patient's Name).
+        /// </summary>
+        private static JObject Copied(Route route, JObject record)
+        {
+            if (route.Copy.Count == 0) return record;
+            record = (JObject)record.DeepClone();
+            foreach (var copy in route.Copy) if (IsDefault(record[copy.Key])) record[copy.Key] = record[copy.Value]?.DeepClone();
+            return record;
         }
 
         private static bool IsDefault(JToken value)
@@ -657,7 +707,7 @@ namespace ApiServer
     /// <summary>
     /// One entry of data/routes.json.
     /// </summary>
-    public class Route
+    public partial class Route
     {
         public string Collection { get; set; }
         public string Action { get; set; } = "list";
@@ -689,6 +739,10 @@ namespace ApiServer
         public List<string> GroupBy { get; set; } = new List<string>();
         public List<string> Sum { get; set; } = new List<string>();
         public Dictionary<string, Route> Parts { get; set; } = new Dictionary<string, Route>();
+        public List<FillSpec> Fill { get; set; } = new List<FillSpec>();
+        public List<RollupSpec> Rollup { get; set; } = new List<RollupSpec>();
+        /// <summary>Fields set to the time of the request: on a new record where the post leaves them empty, by a "mark" or a check-in.</summary>
+        public List<string> Stamp { get; set; } = new List<string>();
     }
 
     /// <summary>
@@ -704,5 +758,6 @@ namespace ApiServer
         /// A further join of the joined record (e.g. a claim's invoice to the invoice's case).
         /// </summary>
         public JoinSpec Join { get; set; }
+        public List<JoinSpec> Also { get; set; } = new List<JoinSpec>();
     }
 }
