@@ -702,7 +702,7 @@ namespace Infragistics.Win.UltraWinGrid
                     }
                     return d.TimeOfDay == TimeSpan.Zero ? d.ToShortDateString() : d.ToString("g");
                 }
-                if (v is decimal && (Column.Style == ColumnStyle.Currency || Column.Style == ColumnStyle.CurrencyNonNegative)) return ((decimal)v).ToString("C");
+                if (v is decimal && (Column.Style == ColumnStyle.Currency || Column.Style == ColumnStyle.CurrencyNonNegative || (Column.MaskInput ?? "").Contains("$"))) return ((decimal)v).ToString("C");
                 if (v is Image || v is byte[]) return "";
                 return v.ToString();
             }

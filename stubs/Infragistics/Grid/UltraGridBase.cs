@@ -177,6 +177,9 @@ namespace Infragistics.Win.UltraWinGrid
             if (watched != null) { watched.ListChanged -= OnListChanged; watched = null; }
             var list = ResolveList();
             var band0 = EnsureBand0();
+            // Band 0 takes its list's name (a table's, an UltraDataSource band's), as the child bands do.
+            var named = list as ITypedList;
+            if (band0.Key == "Band 0" && named != null && !string.IsNullOrEmpty(named.GetListName(null))) band0.Key = named.GetListName(null);
             // Bands of an earlier binding that nothing names any more go; designer bands stay.
             foreach (var b in DisplayLayout.Bands.ToList()) if (b != band0 && b.ParentColumn != null) { b.ParentColumn = null; }
             if (list != null) BuildBand(band0, list, null, 0);
@@ -188,8 +191,9 @@ namespace Infragistics.Win.UltraWinGrid
             Binding = true;
             try
             {
-                if (raiseLayout && list != null) OnInitializeLayout(new InitializeLayoutEventArgs(DisplayLayout));
+                // the rows are there when InitializeLayout comes (a handler may read them)
                 var fresh = rows.Load(list);
+                if (raiseLayout && list != null) OnInitializeLayout(new InitializeLayoutEventArgs(DisplayLayout));
                 rows.Arrange();
                 if (!deferRows) foreach (var r in fresh) RaiseInitializeRow(r, false);
                 OnInitializeRowsCollection(new InitializeRowsCollectionEventArgs(rows));
@@ -538,7 +542,17 @@ namespace Infragistics.Win.UltraWinGrid
         }
         internal void RaiseAfterCellUpdate(UltraGridCell cell) { if (!Binding) AfterCellUpdate?.Invoke(this, new CellEventArgs(cell)); }
         protected internal void RaiseCellChange(UltraGridCell cell) { CellChange?.Invoke(this, new CellEventArgs(cell)); }
-        internal void RaiseAfterRowUpdate(UltraGridRow row) { AfterRowUpdate?.Invoke(this, new RowEventArgs(row)); }
+        private UltraGridRow updatingRow;
+
+        /// <summary>Raises AfterRowUpdate, but not again for a row whose AfterRowUpdate is being handled.</summary>
+        internal void RaiseAfterRowUpdate(UltraGridRow row)
+        {
+            if (row == updatingRow) return;
+            var outer = updatingRow;
+            updatingRow = row;
+            try { AfterRowUpdate?.Invoke(this, new RowEventArgs(row)); }
+            finally { updatingRow = outer; }
+        }
         internal bool RaiseBeforeRowUpdate(UltraGridRow row) { var e = new CancelableRowEventArgs(row); BeforeRowUpdate?.Invoke(this, e); return !e.Cancel; }
         protected virtual void OnAfterRowInsert(RowEventArgs e) { AfterRowInsert?.Invoke(this, e); }
         protected virtual void OnBeforeRowsDeleted(BeforeRowsDeletedEventArgs e) { BeforeRowsDeleted?.Invoke(this, e); }
