@@ -182,12 +182,17 @@ namespace Infragistics.Win.UltraWinGrid
         private void MatchText()
         {
             var row = FindRowByText(box.Text);
+            unmatched = null;
             if (row != selectedRow) { selectedRow = row; if (row != null) RowSelected?.Invoke(this, new RowSelectedEventArgs(row)); }
             RaiseValueChangedIfNeeded();
         }
 
+        // A value set that no row holds: the combo keeps it (and shows no row) until another is chosen.
+        private object unmatched;
+
         private void SelectRowQuiet(UltraGridRow row)
         {
+            unmatched = null;
             filling = true;
             try { selectedRow = row; box.SelectedIndex = row == null ? -1 : itemRows.IndexOf(row); }
             finally { filling = false; }
@@ -226,6 +231,7 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 if (IsCheckList) return CheckedValues();
                 if (selectedRow != null) return ValueOf(selectedRow);
+                if (unmatched != null) return unmatched;
                 if (dropDownStyle == UltraComboStyle.DropDown && !string.IsNullOrEmpty(box.Text) && !LimitToList) return box.Text;
                 return null;
             }
@@ -240,6 +246,7 @@ namespace Infragistics.Win.UltraWinGrid
                 filling = true;
                 try { box.Text = dropDownStyle == UltraComboStyle.DropDown ? value.ToString() : ""; }
                 finally { filling = false; }
+                unmatched = value;
                 RaiseValueChangedIfNeeded();
             }
         }
