@@ -113,6 +113,16 @@ namespace Infragistics.Win.UltraWinToolbars
         public ToolAppearances AppearancesSmall { get { return small ?? (small = new ToolAppearances(Changed)); } }
         public ToolAppearances AppearancesLarge { get { return large ?? (large = new ToolAppearances(Changed)); } }
         internal bool HasLarge { get { return large != null; } }
+
+        /// <summary>Takes the settings a placement was given in the designer that this one lacks.</summary>
+        internal void Take(SharedProps o)
+        {
+            if (caption.Length == 0) caption = o.caption;
+            if (toolTipText.Length == 0) toolTipText = o.toolTipText;
+            if (shortcut == Shortcut.None) shortcut = o.shortcut;
+            if (displayStyle == default(ToolDisplayStyle)) displayStyle = o.displayStyle;
+            if (width == 0) width = o.width;
+        }
     }
 
     /// <summary>Settings of one placement of a tool on a toolbar or menu.</summary>
@@ -480,7 +490,15 @@ namespace Infragistics.Win.UltraWinToolbars
             if (tool == null) throw new ArgumentNullException(nameof(tool));
             if (IsDefinitions && Exists(tool.Key)) throw new ArgumentException("Key already exists: " + tool.Key);
             items.Add(tool);
-            if (IsDefinitions) tool.ToolbarsManager = (UltraToolbarsManager)owner;
+            if (IsDefinitions)
+            {
+                tool.ToolbarsManager = (UltraToolbarsManager)owner;
+                // The designer writes a tool's shared settings on its placements, before the
+                // definition they belong to is added.
+                foreach (var bar in tool.ToolbarsManager.Toolbars)
+                    foreach (var placed in bar.Tools.items)
+                        if (placed != tool && string.Equals(placed.Key, tool.Key, StringComparison.OrdinalIgnoreCase)) tool.SharedPropsInternal.Take(placed.SharedPropsInternal);
+            }
             else if (tool.ParentCollection == null) tool.ParentCollection = this;
             Manager?.Invalidate();
         }
