@@ -395,7 +395,8 @@ namespace Infragistics.Win.UltraWinEditors
                 r.CheckedChanged += (s, e) => { if (r.Checked) CheckedIndex = index; };
                 Controls.Add(r);
                 radios.Add(r);
-                if (horizontal) x += r.PreferredSize.Width + ItemSpacingHorizontal + 4;
+                // Mono's preferred size of a radio not yet shown falls short of the width it then takes
+                if (horizontal) x += Math.Max(r.PreferredSize.Width, TextRenderer.MeasureText(r.Text, Font).Width + 24) + ItemSpacingHorizontal + 4;
                 else
                 {
                     y += lineHeight + ItemSpacingVertical;
