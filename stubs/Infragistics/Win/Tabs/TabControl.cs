@@ -348,6 +348,8 @@ namespace Infragistics.Win.UltraWinTabControl
             if (tab.Page != null)
             {
                 if (TabPages.Contains(tab.Page)) TabPages.Remove(tab.Page);
+                // the shared page belongs to the control, not to the tab it was last shown in
+                if (sharedControlsPage != null && sharedControlsPage.Parent == tab.Page) tab.Page.Controls.Remove(sharedControlsPage);
                 tab.Page.Dispose();
             }
             tab.Owner = null;
@@ -376,9 +378,13 @@ namespace Infragistics.Win.UltraWinTabControl
                 List<TabPage> wanted = tabs.Where(t => t.Visible && t.Page != null).Select(t => t.Page).ToList();
                 if (!TabPages.Cast<TabPage>().SequenceEqual(wanted))
                 {
+                    // The pages that are already in place stay (Mono moves the focus out of a
+                    // page that goes, and fails when no page is left): only the rest is laid again.
                     SuspendLayout();
-                    TabPages.Clear();
-                    foreach (TabPage p in wanted) TabPages.Add(p);
+                    int same = 0;
+                    while (same < TabPages.Count && same < wanted.Count && TabPages[same] == wanted[same]) same++;
+                    while (TabPages.Count > same) TabPages.RemoveAt(TabPages.Count - 1);
+                    foreach (TabPage p in wanted.Skip(same)) TabPages.Add(p);
                     ResumeLayout();
                 }
                 if (selectedTab != null && !selectedTab.Visible) selectedTab = null;
