@@ -139,6 +139,8 @@ namespace Infragistics.Win.UltraWinTabControl
         {
             if (!string.IsNullOrEmpty(key) && Exists(key)) throw new ArgumentException("Key already exists: " + key, nameof(key));
             var tab = new UltraTab(key, text);
+            // a tab made at run time on a tab control gets a page of its own for its controls
+            if (owner is UltraTabControl) tab.TabPage = new UltraTabPageControl();
             Add(tab);
             return tab;
         }
@@ -158,6 +160,7 @@ namespace Infragistics.Win.UltraWinTabControl
         public UltraTab Insert(int index, string key, string text)
         {
             var tab = new UltraTab(key, text);
+            if (owner is UltraTabControl) tab.TabPage = new UltraTabPageControl();
             items.Insert(Math.Max(0, Math.Min(index, items.Count)), tab);
             owner.OnTabAdded(tab);
             return tab;
