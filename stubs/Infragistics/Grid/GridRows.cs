@@ -263,11 +263,27 @@ namespace Infragistics.Win.UltraWinGrid
                     var fresh = rows.Load(ParentRow.ChildList(Band));
                     var grid = Band.Layout?.Grid;
                     if (grid != null) foreach (var r in fresh) grid.RaiseInitializeRow(r, false);
+                    // the rows follow their list: a row added to or taken from it later shows
+                    watched = rows.List as IBindingList;
+                    if (watched != null) watched.ListChanged += OnListChanged;
                 }
                 return rows;
             }
         }
-        internal void Reset() { rows = null; }
+
+        private IBindingList watched;
+
+        private void OnListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (e.ListChangedType == ListChangedType.ItemChanged || rows == null) return;
+            Band.Layout?.Grid?.ReloadRows(rows);
+        }
+
+        internal void Reset()
+        {
+            if (watched != null) { watched.ListChanged -= OnListChanged; watched = null; }
+            rows = null;
+        }
     }
 
     public class ChildBandsCollection : IEnumerable<UltraGridChildBand>, IEnumerable

@@ -128,6 +128,8 @@ namespace Infragistics.Win.UltraWinGrid
         private static bool IsChapter(PropertyDescriptor pd)
         {
             var t = pd.PropertyType;
+            // A table's bands are its relations (their rows come as a bindable list); a column is a column, whatever it holds.
+            if (typeof(DataRowView).IsAssignableFrom(pd.ComponentType)) return typeof(IBindingList).IsAssignableFrom(t);
             if (t == typeof(string) || t == typeof(byte[]) || t.IsArray && t.GetElementType().IsPrimitive) return false;
             return typeof(IList).IsAssignableFrom(t) || typeof(IListSource).IsAssignableFrom(t)
                 || (t.IsGenericType && typeof(IEnumerable).IsAssignableFrom(t) && t.GetGenericArguments().Length == 1 && !t.IsArray && t.GetGenericTypeDefinition() != typeof(Nullable<>) && (t.GetInterface("ICollection`1") != null || t.Name.StartsWith("IList") || t.Name.StartsWith("ICollection") || t.Name.StartsWith("IEnumerable")));
