@@ -365,6 +365,8 @@ namespace ApiServer
                     : matches.OrderBy(key, StringComparer.OrdinalIgnoreCase).ToList();
             }
             matches = Order(route, matches);
+            var clinical = RunClinical(route, posted, matches);
+            if (clinical != null) return clinical;
             var more = RunMore(route, db, values, posted, records, matches);
             if (more != null) return more;
             switch (route.Action)
