@@ -12,6 +12,9 @@
 //    runs the route "exec/name" with @A, @B as the posted fields, and answers each table the route
 //    gives (a composite route gives one table a part, with the columns its "fields" name) as the
 //    JSON text of a data table.
+//  - "blob": the matching record's stored file (its "StoredFileName") read from the facility's
+//    container (as "sastoken" names it; the facility is the one of the path's database) and
+//    answered as Base64String beside the record's OriginalFileName.
 //  - "sastoken": blob storage hands out a container URI with a signed access token. The storage is
 //    the one named by StorageConnectionString (Azurite here); the container is named by "field"
 //    and the facility's key, and made on first use.
@@ -67,6 +70,8 @@ namespace ApiServer
                     return Exec(db, (string)posted?["Sql"] ?? "");
                 case "sastoken":
                     return SasToken(route, matches);
+                case "blob":
+                    return Blob(route, db, matches);
             }
             return null;
         }
@@ -111,6 +116,18 @@ namespace ApiServer
                 row[field] = value?.DeepClone() ?? JValue.CreateNull();
             }
             return row;
+        }
+
+        private Tuple<int, string, string> Blob(Route route, string db, List<JObject> matches)
+        {
+            if (matches.Count == 0) return NotFound("file for " + route.Field);
+            if (string.IsNullOrEmpty(StorageConnectionString)) return Tuple.Create(500, "No blob storage", "text/plain");
+            var facility = Collection("facilities").FirstOrDefault(f => db == null || Same(Get(f, "DbName"), db));
+            string name = Regex.Replace((route.Field + "-" + (string)facility?["Key"]).ToLowerInvariant(), "[^a-z0-9-]", "-");
+            var blob = new BlobServiceClient(StorageConnectionString).GetBlobContainerClient(name).GetBlobClient((string)Get(matches[0], "StoredFileName"));
+            if (!blob.Exists()) return NotFound("blob " + blob.Name);
+            var content = blob.DownloadContent().Value.Content.ToArray();
+            return Json(new JObject { ["OriginalFileName"] = Get(matches[0], "OriginalFileName")?.DeepClone(), ["Base64String"] = Convert.ToBase64String(content) });
         }
 
         private Tuple<int, string, string> SasToken(Route route, List<JObject> facilities)
