@@ -5,7 +5,8 @@
 //    (e.g. new room ordinals).
 //  - "setone": the field named by "field" is true on the matching record and false on the rest
 //    (e.g. the default case type).
-//  - "setvalue": the field named by "field" takes the path value after the keys.
+//  - "setvalue": the field named by "field" takes the route's "default", or else the path value
+//    after the keys (e.g. a file archived, a group made active).
 //  - "replace": where the field named by "field" holds the posted "Old" value (as mapped) it takes
 //    the "New" one (e.g. cases moved off a deleted case type).
 //  - "exec": the report engine posts SQL; a stored-procedure call ("EXEC name @A = 1, @B = 'x'")
@@ -59,7 +60,7 @@ namespace ApiServer
                     foreach (var record in records) record[route.Field] = matches.Contains(record);
                     return Json(matches.Any());
                 case "setvalue":
-                    foreach (var record in matches) record[route.Field] = values.Count > route.Keys.Count ? values[route.Keys.Count] : null;
+                    foreach (var record in matches) record[route.Field] = route.Default?.DeepClone() ?? (values.Count > route.Keys.Count ? values[route.Keys.Count] : null);
                     return Json(matches.Any());
                 case "replace":
                     var old = posted?.Properties().FirstOrDefault(p => route.Map.TryGetValue(p.Name, out var m) && m == "Old")?.Value;
