@@ -74,7 +74,7 @@ namespace Enterprise.Tests
                 Assert.Empty(Run(Dates(new DateTime(2025, 3, 1), new DateTime(2025, 3, 31))));
                 // Bulk Billing's "Insurance Charges on Hold": the seed holds no charge.
                 Assert.Empty(Run(new ReportCriteria("Hold", "True", "[Hold] = 1", ""), new ReportCriteria("Balance", ">|0.00", "[Balance] > 0.00", "")));
-                Assert.Single(Run(new ReportCriteria("Balance", ">|0.00", "[Balance] > 0.00", "")));
+                Assert.Equal(server.Records("charges").Count(c => (decimal?)c["Balance"] > 20), Run(new ReportCriteria("Balance", ">|20.00", "[Balance] > 20.00", "")).Count);
             }
         }
 
