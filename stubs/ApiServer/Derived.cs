@@ -87,7 +87,7 @@ namespace ApiServer
         /// The records the route matches give way to the list posted in its "field" (e.g. the
         /// policies of a financial class, posted whole), each taking the matched fields' values.
         /// </summary>
-        private static JToken Replace(Route route, List<JObject> records, List<JObject> matches, JObject posted)
+        private static JToken PutList(Route route, List<JObject> records, List<JObject> matches, JObject posted)
         {
             foreach (var record in matches) records.Remove(record);
             foreach (var item in (posted?[route.Field] as JArray ?? new JArray()).OfType<JObject>())

@@ -428,8 +428,8 @@ namespace ApiServer
                         record[existing?.Name ?? name] = posted[route.ValueField]?.DeepClone();
                     }
                     return Reply(route, matches.Any());
-                case "replace":
-                    return Reply(route, Replace(route, records, matches, posted));
+                case "putlist":
+                    return Reply(route, PutList(route, records, matches, posted));
                 case "copy":
                     return Reply(route, CopyRecords(route, records, matches, posted));
                 case "delete":

@@ -26,8 +26,8 @@ namespace Enterprise.Tests
                 var patient = user.Location.GetMyPatient(1);
                 int before = patient.GetCases().Count;
 
-                // Patient Info → Utilities → Add Case, as PatientView.AddNewCase hosts it: case type
-                // Insurance and a new Commercial financial class.
+                // Patient Info → Utilities → Add Case, as PatientView.AddNewCase shows it (a dialog):
+                // case type Insurance and a new Commercial financial class.
                 int caseId = 0;
                 using (var form = new ControlForm())
                 using (var view = new NewCaseView())
@@ -35,13 +35,15 @@ namespace Enterprise.Tests
                     view.Initialize(1);
                     form.InitializeForm(view, "New Case");
                     view.OnSave += (s, e) => caseId = e.ID;
-                    form.Show();
-                    ((UltraCombo)Field(view, "CaseTypeEditor")).Value = 2;
-                    var finCats = (UltraCombo)Field(view, "PatientFinCatEditor");
-                    finCats.SelectedRow = finCats.Rows.Cast<UltraGridRow>().Single(r => r.GInt("PatientFinCatID") == 0 && (string)r.Cells["Code"].Value == "COMM");
-                    Field(view, "txtCaseDesc").Text = "Neck pain after fall";
-                    ((Button)Field(view, "SaveButton")).PerformClick();
-                    Assert.False(form.Visible);
+                    form.Shown += (s, e) =>
+                    {
+                        ((UltraCombo)Field(view, "CaseTypeEditor")).Value = 2;
+                        var finCats = (UltraCombo)Field(view, "PatientFinCatEditor");
+                        finCats.SelectedRow = finCats.Rows.Cast<UltraGridRow>().Single(r => r.GInt("PatientFinCatID") == 0 && (string)r.Cells["Code"].Value == "COMM");
+                        Field(view, "txtCaseDesc").Text = "Neck pain after fall";
+                        ((Button)Field(view, "SaveButton")).PerformClick();
+                    };
+                    form.ShowDialog();
                 }
                 Assert.True(caseId > 0);
 
