@@ -365,6 +365,8 @@ namespace ApiServer
                     : matches.OrderBy(key, StringComparer.OrdinalIgnoreCase).ToList();
             }
             matches = Order(route, matches);
+            var clinical = RunClinical(route, posted, matches);
+            if (clinical != null) return clinical;
             var more = RunMore(route, db, values, posted, records, matches);
             if (more != null) return more;
             switch (route.Action)
@@ -428,8 +430,8 @@ namespace ApiServer
                         record[existing?.Name ?? name] = posted[route.ValueField]?.DeepClone();
                     }
                     return Reply(route, matches.Any());
-                case "putlist":
-                    return Reply(route, PutList(route, records, matches, posted));
+                case "replacelist":
+                    return Reply(route, Replace(route, records, matches, posted));
                 case "copy":
                     return Reply(route, CopyRecords(route, records, matches, posted));
                 case "delete":
