@@ -54,6 +54,8 @@ namespace ApiServer
                     var charge = Record("charges", "ChargeID", Int(values.FirstOrDefault()));
                     return new JArray(Collection("claims").Where(c => charge != null && Same(c["InvoiceID"], charge["InvoiceID"]) && Int(c["ClmID"]) == Int(charge["ClmID"]))
                         .Select(c => Int(c["ClaimID"] ?? c["ID"])));
+                case "aging":
+                    return Aging(Date(posted["UDate"]) ?? DateTime.Today, Int(posted["PatientID"]), Int(posted["PatientCaseID"]), Int(posted["FinCatID"]));
                 case "patientstats":
                     return PatientStats(Int(posted["PatientID"] ?? (values.Count > 0 ? values[0] : null)));
                 case "visitreceipt":
@@ -435,6 +437,24 @@ namespace ApiServer
         /// A patient's balances from the charges and payments: the patient's share is the balance
         /// of charges not billed to a carrier (RespParty other than 1 or 2), as in the ledger.
         /// </summary>
+        /// <summary>
+        /// Open balances aged from the charge date to the reference date: tier 1 is 0-30 days,
+        /// 2 is 31-60, 3 is 61-90 and 4 over 90. Zero for patient, case or class means all.
+        /// </summary>
+        private JToken Aging(DateTime uDate, int patientId, int patientCaseId, int finCatId)
+        {
+            var charges = Collection("charges").Where(c => Dec(c["Balance"]) != 0
+                && (patientId == 0 || ChargePatientID(c) == patientId)
+                && (patientCaseId == 0 || Int(c["PatientCaseID"]) == patientCaseId)
+                && (finCatId == 0 || Int(Record("patientcases", "ID", Int(c["PatientCaseID"]))?["FinCatID"]) == finCatId));
+            return new JArray(charges.GroupBy(c =>
+                {
+                    int days = (uDate.Date - (Date(c["ChargeDate"]) ?? uDate).Date).Days;
+                    return days <= 30 ? 1 : days <= 60 ? 2 : days <= 90 ? 3 : 4;
+                })
+                .OrderBy(g => g.Key).Select(g => new JObject { ["ID"] = g.Key, ["Tier"] = g.Key, ["Amount"] = g.Sum(c => Dec(c["Balance"])) }));
+        }
+
         private JToken PatientStats(int patientId)
         {
             var charges = PatientCharges(patientId).ToList();

@@ -122,6 +122,7 @@ namespace Enterprise.Tests
                 Assert.Equal(5m, ar.Refunded);
                 Assert.Equal(10m, ar.Credits);
                 Assert.Equal(12m, ar.PatBal);
+                Assert.Equal(12m, ar.Due0to30);
                 Assert.Equal(5m, Assert.Single(Tab(view, 1, LedgerTab.Refunds).Refunds).Amount);
                 Assert.Equal(second, Assert.Single(Tab(view, 1, LedgerTab.Voids).PaymentVoids).PmtID);
                 Assert.Equal(5m, Assert.Single(Tab(view, 1, LedgerTab.XferPmts).XferPmts).Amount);
