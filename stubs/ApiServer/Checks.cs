@@ -1,7 +1,8 @@
 // Part of the stand-in for the clinic's web API (see Server.cs): carrier checks, which its route
 // table can't express. A check (checks) holds what was posted to each charge (checkdetails, with
 // the visit's line in checkpatients); its Posted, Applied and Unapplied amounts are worked out
-// from them. Applying a check makes, for each posted charge, an insurance payment and an
+// from them. A master check of a carrier group (groupchecks, groupcheckdetails,
+// groupcheckpatients) is applied through one check per carrier made from it. Applying a check makes, for each posted charge, an insurance payment and an
 // adjustment of the check's methods and applies them to the charge (Ledger.cs), so the charge's
 // paid, adjusted and balance amounts follow; the carrier's charges are the ones billed to it.
 using System;
@@ -15,31 +16,39 @@ namespace ApiServer
     {
         private Tuple<int, string, string> CheckAction(Route route, List<JToken> values, JObject posted)
         {
+            // A route of a master check names its collections (groupchecks, groupcheckdetails).
+            bool group = route.Collection?.StartsWith("group") == true;
+            string key = group ? "GroupCheckID" : "CheckID", kind = group ? "groupcheck" : "check";
             switch (route.Action)
             {
                 case "getcheck":
-                    return Json(CheckTotals(One("checks", values.FirstOrDefault() ?? posted?["ID"])));
+                    var check = One(kind + "s", values.FirstOrDefault() ?? posted?["ID"]);
+                    return Json(group ? GroupCheckTotals(check) : CheckTotals(check));
                 case "carriercharges":
                     return Json(new JArray(CarrierCharges(posted)));
                 case "checkcharges":
                     var id = values.FirstOrDefault();
+                    var details = Collection(kind + "details").Where(d => Same(d[key], id)).ToList();
                     return Json(new JObject
                     {
-                        ["Summary"] = new JArray(Collection("checkpatients").Where(p => Same(p["CheckID"], id)).Select(p => p.DeepClone())),
-                        ["CheckDetails"] = new JArray(Collection("checkdetails").Where(d => Same(d["CheckID"], id)).Select(DetailWithCharge)),
+                        ["Summary"] = new JArray(Collection(kind + "patients").Where(p => Same(p[key], id)).Select(p => VisitSummary(p, details))),
+                        ["CheckDetails"] = new JArray(details.Select(DetailWithCharge)),
                         ["ChargePayments"] = new JArray(),
                     });
                 case "savecheckdetail":
-                    Save("checkpatients", (JObject)posted["Patient"], "CheckID", "PatientID", "ChargeDate");
-                    Save("checkdetails", (JObject)posted["Detail"], "CheckID", "ChargeID");
+                    Save(kind + "patients", (JObject)posted["Patient"], key, "PatientID", "ChargeDate");
+                    Save(kind + "details", (JObject)posted["Detail"], key, "ChargeID");
                     return Json(true);
                 case "applycheck":
                     return Json(ApplyCheck(posted));
+                case "checkfromgroup":
+                    return Json(CheckFromGroupCheck(posted));
                 case "unappliedchecks":
-                    // The checks with money not yet applied to charges.
-                    return Json(new JArray(Collection("checks").Select(CheckTotals).Where(c => c != null && (decimal)c["Unapplied"] > 0)));
+                    // The checks (or master checks) with money not yet applied to charges.
+                    return Json(new JArray(Collection(kind + "s").Select(group ? (Func<JObject, JObject>)GroupCheckTotals : CheckTotals)
+                        .Where(c => c != null && (decimal)c["Unapplied"] > 0)));
             }
-            return null;
+            return ErnAction(route, values, posted);
         }
 
         /// <summary>Replaces the record with the same key fields, or adds it.</summary>
@@ -64,6 +73,82 @@ namespace ApiServer
             result["AdjApplied"] = details.Where(d => ((int?)d["AdjID"] ?? 0) > 0).Sum(d => M(d, "Adjust"));
             result["Complete"] = (decimal)result["Unapplied"] == 0 && details.Any();
             return result;
+        }
+
+        /// <summary>
+        /// A master check's totals: what its details post, and what the checks made from it for
+        /// each carrier have applied.
+        /// </summary>
+        private JObject GroupCheckTotals(JObject check)
+        {
+            if (check["ID"] == null) return null;
+            var result = (JObject)check.DeepClone();
+            var details = Collection("groupcheckdetails").Where(d => Same(d["GroupCheckID"], check["ID"])).ToList();
+            var made = Collection("checks").Where(c => Same(c["GroupCheckID"], check["ID"])).Select(CheckTotals).ToList();
+            result["GroupCheckID"] = check["ID"];
+            result["Posted"] = details.Sum(d => M(d, "Amount"));
+            result["Applied"] = made.Sum(c => (decimal)c["Applied"]);
+            result["Unapplied"] = M(check, "Amount") - (decimal)result["Applied"];
+            result["Allowed"] = details.Sum(d => M(d, "Allowed"));
+            result["Adj"] = details.Sum(d => M(d, "Adjust"));
+            result["GroupCheckApplied"] = made.Any(c => (decimal)c["Applied"] > 0);
+            return result;
+        }
+
+        /// <summary>
+        /// A visit's line of a check with the patient's name and the visit's charges added up.
+        /// </summary>
+        private JObject VisitSummary(JObject visit, List<JObject> details)
+        {
+            var result = (JObject)visit.DeepClone();
+            var patient = One("patients", visit["PatientID"]);
+            var charges = details.Where(d => Same(d["PatientID"], visit["PatientID"]) && AsDate(d["ChargeDate"])?.Date == AsDate(visit["ChargeDate"])?.Date)
+                .Select(d => One("charges", d["ChargeID"])).ToList();
+            result["LastName"] = patient["LastName"]; result["FirstName"] = patient["FirstName"]; result["AcctNo"] = patient["AcctNo"];
+            result["CaseTypeID"] = One("patientcases", charges.FirstOrDefault()?["PatientCaseID"])["CaseTypeID"] ?? 0;
+            foreach (var field in new[] { "Total", "Balance", "PriPmt", "SecPmt" }) result[field] = charges.Sum(c => M(c, field));
+            result["PrevPmt"] = charges.Sum(c => M(c, "Paid"));
+            return result;
+        }
+
+        /// <summary>
+        /// Makes the check of one carrier from a master check: the master's postings to that
+        /// carrier's charges, with their visits and adjustment reasons; its amount is what they pay.
+        /// </summary>
+        private JObject CheckFromGroupCheck(JObject q)
+        {
+            var master = One("groupchecks", q["GroupCheckID"]);
+            var details = Collection("groupcheckdetails").Where(d => Same(d["GroupCheckID"], master["ID"]) && Same(d["CarrierID"], q["CarrierID"])).ToList();
+            if (master["ID"] == null || details.Count == 0) return new JObject { ["CheckID"] = 0, ["Amount"] = 0m, ["Total"] = 0m };
+            var check = AddRecord("checks", new JObject
+            {
+                ["GroupCheckID"] = master["ID"], ["CarrierID"] = q["CarrierID"], ["CarrierGroupID"] = master["CarrierGroupID"], ["EntryDate"] = Now(),
+                ["CheckDate"] = master["CheckDate"], ["CheckNo"] = master["CheckNo"], ["PmtMethodID"] = master["PmtMethodID"], ["AdjMethodID"] = master["AdjMethodID"],
+                ["Amount"] = details.Sum(d => M(d, "Amount")), ["Notes"] = master["Notes"] ?? "", ["User"] = q["User"] ?? "", ["Complete"] = false,
+            }, "CheckID");
+            foreach (var detail in details)
+            {
+                var copy = (JObject)detail.DeepClone();
+                copy["CheckID"] = check["ID"];
+                Collection("checkdetails").Add(copy);
+                foreach (var reason in Collection("groupcheckdetailadjreasons").Where(r => Same(r["GroupCheckID"], master["ID"]) && Same(r["ChargeID"], detail["ChargeID"])).ToList())
+                {
+                    var r = (JObject)reason.DeepClone();
+                    r["CheckID"] = check["ID"];
+                    AddRecord("checkdetailadjreasons", r);
+                }
+            }
+            foreach (var visit in Collection("groupcheckpatients").Where(p => Same(p["GroupCheckID"], master["ID"])).ToList())
+            {
+                var mine = details.Where(d => Same(d["PatientID"], visit["PatientID"]) && AsDate(d["ChargeDate"])?.Date == AsDate(visit["ChargeDate"])?.Date).ToList();
+                if (mine.Count == 0) continue;
+                var copy = (JObject)visit.DeepClone();
+                copy["CheckID"] = check["ID"];
+                copy["Amount"] = mine.Sum(d => M(d, "Amount"));
+                copy["Allowed"] = mine.Sum(d => M(d, "Allowed"));
+                Collection("checkpatients").Add(copy);
+            }
+            return new JObject { ["CheckID"] = check["ID"], ["Amount"] = check["Amount"], ["Total"] = details.Sum(d => M(d, "Total")) };
         }
 
         private JObject DetailWithCharge(JObject detail)
