@@ -43,7 +43,7 @@ namespace ApiServer
                 case "processern":
                     return Json(ProcessErn(posted));
             }
-            return null;
+            return ChargeReviewAction(route, values, posted);
         }
 
         private IEnumerable<JObject> Unprocessed() =>

@@ -675,6 +675,9 @@ namespace ApiServer
             {
                 return AsDate(a) == AsDate(b);
             }
+            // A flag compares with a number as a bit does (true = 1), as a report's stored procedure takes it.
+            if ((a.Type == JTokenType.Boolean) != (b.Type == JTokenType.Boolean) && (a.Type == JTokenType.Boolean ? b : a).Type is JTokenType t && (t == JTokenType.Integer || t == JTokenType.Float))
+                return (a.Type == JTokenType.Boolean ? (bool)a : (bool)b) == ((decimal)(a.Type == JTokenType.Boolean ? b : a) != 0);
             return string.Equals(a.ToString(), b.ToString(), StringComparison.OrdinalIgnoreCase);
         }
 

@@ -19,7 +19,7 @@ namespace Enterprise.Tests
         {
             using (var rep = new ReportEngineBp(auth))
             {
-                var report = rep.GetReport(1, false);
+                var report = rep.GetReport(2, false);
                 var criteria = new List<ReportCriteria>
                 {
                     new ReportCriteria("PatientID", "2", "", ""),

@@ -1,0 +1,77 @@
+using System;
+using System.Data;
+using System.Diagnostics;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using CalroRio;
+using CydeVo;
+using CydeVo.Model;
+using NorroTra;
+using NorroTra.Modules.Billing;
+using NorroTra.Modules.Reports;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    [Collection("TheUser")]
+    public class ChargeReviewTests
+    {
+        private static System.Collections.Generic.IEnumerable<Control> All(Control c) => new[] { c }.Concat(c.Controls.Cast<Control>().SelectMany(All));
+
+        [Fact]
+        public void ChargeHeldInChargeReviewKeepsItsOtherFieldsAndIsListedByChargesOnHold()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var app = TestLogin.NewAppStart(server);
+                app.GetUserName();
+                Assert.True(app.CompleteLogin());
+                var user = app.TheUser;
+
+                // Charge Review's commit of a hold on Schmidt's unbilled therapy charge: only what
+                // changed is set, the rest of the raw charge says "leave it".
+                var raw = new ChargeRaw { ID = 3 };
+                foreach (var pi in raw.GetType().GetProperties().Where(p => p.PropertyType == typeof(string))) pi.SetValue(raw, null, null);
+                using (var bp = new ChargeBp(user.ConnectionString))
+                    Assert.True(bp.UpdateChargeForChargeReview(raw, null, 1, ""));
+                var held = server.Records("charges").Single(c => (int)c["ID"] == 3);
+                Assert.True((bool)held["Hold"]);
+                Assert.Equal("97140", (string)held["CPTCode"]);
+                Assert.Equal(35m, (decimal)held["Total"]);
+                Assert.Equal(5, (int)held["StatusID"]);
+                Assert.Equal(new DateTime(2026, 11, 24), (DateTime)held["ChargeDate"]);
+
+                // Bulk Billing's Charges on Hold runs report view 1 with its criteria: the held charge only.
+                var idle = typeof(MainView).Assembly.GetType("CalroRio.Program").GetField("IdleTimer");
+                if (idle.GetValue(null) == null) idle.SetValue(null, new System.Windows.Forms.Timer());
+                Constants.UpdateMsg = "";
+                var context = SynchronizationContext.Current;
+                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                using (var main = new MainView(app, new ResilientHttpClient(new System.Net.Http.HttpClient(), NLog.LogManager.GetCurrentClassLogger())))
+                using (var form = new Form())
+                {
+                    main.Show();
+                    var view = new BillingView { Dock = DockStyle.Fill };
+                    form.Controls.Add(view);
+                    form.Show();
+                    view.Initialize();
+                    All(view).OfType<ToolStrip>().SelectMany(s => s.Items.Find("on_hold", true)).First().PerformClick();
+                    var report = user.MainPresenter.GetControls<RepOptView>().Single();
+                    var repDs = typeof(RepOptView).GetProperty("RepDs", BindingFlags.Instance | BindingFlags.NonPublic);
+                    var wait = Stopwatch.StartNew();
+                    while (repDs.GetValue(report) == null && wait.Elapsed < TimeSpan.FromSeconds(30))
+                    {
+                        Application.DoEvents();
+                        Thread.Sleep(10);
+                    }
+                    var rows = ((DataSet)repDs.GetValue(report)).Tables[0].Rows.Cast<DataRow>().ToList();
+                    Assert.Equal(new[] { 3 }, rows.Select(r => Convert.ToInt32(r["ChargeID"])));
+                    Assert.Equal("Schmidt", rows[0]["LastName"]);
+                }
+                SynchronizationContext.SetSynchronizationContext(context);
+            }
+        }
+    }
+}
