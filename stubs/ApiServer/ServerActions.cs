@@ -10,8 +10,7 @@
 //    after the keys (e.g. a file archived, a group made active).
 //  - "replace": where the field named by "field" holds the posted "Old" value (as mapped) it takes
 //    the "New" one (e.g. cases moved off a deleted case type).
-//  - "exec": the report engine posts SQL; a view query is answered from the route "view/name"
-//    (see Select), and a stored-procedure call ("EXEC name @A = 1, @B = 'x'")
+//  - "exec": the report engine posts SQL; a stored-procedure call ("EXEC name @A = 1, @B = 'x'")
 //    runs the route "exec/name" with @A, @B as the posted fields, and answers each table the route
 //    gives (a composite route gives one table a part, with the columns its "fields" name) as the
 //    JSON text of a data table.
@@ -82,8 +81,7 @@ namespace ApiServer
         private Tuple<int, string, string> Exec(string db, string sql)
         {
             var call = Regex.Match(sql, @"^\s*EXEC\s+(\w+)\s*(.*)$", RegexOptions.Singleline | RegexOptions.IgnoreCase);
-            if (!call.Success) return Select(db, sql);
-            if (!_routes.TryGetValue("exec/" + call.Groups[1].Value, out Route proc))
+            if (!call.Success || !_routes.TryGetValue("exec/" + call.Groups[1].Value, out Route proc))
             {
                 Console.WriteLine($"404 unknown report query: {sql}");
                 return Tuple.Create(404, "Unknown report query", "text/plain");
@@ -108,71 +106,6 @@ namespace ApiServer
                 tables.Add(new JArray(rows.OfType<JObject>().Select(r => TableRow(part, r))).ToString(Formatting.None));
             }
             return Json(tables);
-        }
-
-        /// <summary>
-        /// A view query as the report engine builds it: "SELECT fields INTO #data FROM view v ...
-        /// WHERE a AND b; SELECT fields FROM #data ...". The view's rows come from the route
-        /// "view/name"; the WHERE part's comparisons ([F] = x, &lt;&gt;, &lt;, &gt;, &lt;=, &gt;=, BETWEEN, LIKE,
-        /// IS [NOT] NULL, joined by AND) filter them, and the last SELECT names the columns.
-        /// </summary>
-        private Tuple<int, string, string> Select(string db, string sql)
-        {
-            var from = Regex.Match(sql, @"\bFROM\s+(\w+)\s+v\b", RegexOptions.IgnoreCase);
-            var columns = Regex.Match(sql, @"SELECT\s+((?:(?!SELECT\b).)*?)\s+FROM\s+#data", RegexOptions.Singleline | RegexOptions.IgnoreCase);
-            if (!from.Success || !columns.Success || Regex.IsMatch(sql, @"\bGROUP\s+BY\b", RegexOptions.IgnoreCase)
-                || !_routes.TryGetValue("view/" + from.Groups[1].Value, out Route view))
-            {
-                Console.WriteLine($"404 unknown report query: {sql}");
-                return Tuple.Create(404, "Unknown report query", "text/plain");
-            }
-            string where = Regex.Match(sql, @"\bWHERE\s+(.*?)\s*;", RegexOptions.Singleline | RegexOptions.IgnoreCase).Groups[1].Value;
-            where = Regex.Replace(where, @"DATEADD\(hh,\s*tz\.UtcOffset,\s*(\[\w+\])\)", "$1", RegexOptions.IgnoreCase);
-            var term = new Regex(@"^\s*\[?(\w+)\]?\s+(?:BETWEEN\s+(?<a>'[^']*'|[^\s']+)\s+AND\s+(?<b>'[^']*'|[^\s']+)|(?<op><=|>=|<>|=|<|>|LIKE)\s*(?<a>'[^']*'|[^\s']+)|IS\s+(?<not>NOT\s+)?NULL)\s*(?:AND\b|$)", RegexOptions.IgnoreCase);
-            var tests = new List<Func<JObject, bool>>();
-            while (where.Trim().Length > 0)
-            {
-                var m = term.Match(where);
-                if (!m.Success)
-                {
-                    Console.WriteLine($"404 unknown report condition: {where}");
-                    return Tuple.Create(404, "Unknown report condition", "text/plain");
-                }
-                string field = m.Groups[1].Value, op = m.Groups["op"].Value.ToUpperInvariant();
-                JToken a = Literal(m.Groups["a"].Value), b = Literal(m.Groups["b"].Value);
-                bool isNot = m.Groups["not"].Success;
-                tests.Add(r =>
-                {
-                    var have = Get(r, field);
-                    bool missing = have == null || have.Type == JTokenType.Null;
-                    if (!m.Groups["a"].Success) return missing == !isNot;
-                    if (missing) return false;
-                    if (op == "LIKE") return Regex.IsMatch(have.ToString(), "^" + Regex.Escape((string)a).Replace("%", ".*").Replace("_", ".") + "$", RegexOptions.IgnoreCase);
-                    int order = have.Type == JTokenType.Boolean ? Compare(new JValue((bool)have ? 1 : 0), a) : Compare(have, a);
-                    switch (op)
-                    {
-                        case "": return order >= 0 && Compare(have, b) <= 0;
-                        case "=": return order == 0;
-                        case "<>": return order != 0;
-                        case "<": return order < 0;
-                        case ">": return order > 0;
-                        case "<=": return order <= 0;
-                        default: return order >= 0;
-                    }
-                });
-                where = where.Substring(m.Length);
-            }
-            var answer = JToken.Parse(Run(view, db, new List<JToken>(), null).Item2) as JArray ?? new JArray();
-            var part = new Route { Fields = columns.Groups[1].Value.Split(',').Select(c => c.Trim().Trim('[', ']')).ToList() };
-            var rows = answer.OfType<JObject>().Where(r => tests.All(t => t(r))).Select(r => TableRow(part, r));
-            return Json(new JArray(new JArray(rows).ToString(Formatting.None)));
-        }
-
-        private static JToken Literal(string text)
-        {
-            if (text.Length == 0) return null;
-            if (text.StartsWith("'")) return text.Substring(1, text.Length - 2).Replace("''", "'");
-            return decimal.TryParse(text, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out decimal n) ? (JToken)n : text;
         }
 
         private static JObject TableRow(Route part, JObject record)

@@ -54,31 +54,6 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void ChargesViewKeepsTheRowsItsConditionsMatch()
-        {
-            using (var server = new ApiServer.Server().Start(0))
-            using (var rep = new ReportEngineBp(TestLogin.LogIn(server).ConnectionString))
-            {
-                var report = rep.GetReport(1, false);
-                List<DataRow> Run(params ReportCriteria[] criteria)
-                {
-                    string sql = rep.GetReportSql(report.ViewFieldList, report.ViewDataList, new ReportLookup(), criteria.ToList(), report.View.ViewName,
-                        report.View.IsSP, report.View.IsPaper, report.View.PaperRpt, report.View.OrderBy, DateTime.Today);
-                    return JsonHelpers.CreateFromJsonString<DataTable>(JsonHelpers.CreateFromJsonString<List<string>>(rep.GetReportData(sql))[0]).Select().ToList();
-                }
-                ReportCriteria Dates(DateTime from, DateTime to) =>
-                    new ReportCriteria("ChargeDate", "", $"[ChargeDate] BETWEEN '{from.GregorianDate()}' AND '{to.GregorianDate()}'", "");
-
-                var february = Run(Dates(new DateTime(2025, 2, 1), new DateTime(2025, 2, 28)));
-                Assert.Equal(new[] { ("98940", "Nguyen, Thanh", 15m) }, february.Select(r => (r.RString("CPTCode"), r.RString("Name"), r.RDec("Balance"))));
-                Assert.Empty(Run(Dates(new DateTime(2025, 3, 1), new DateTime(2025, 3, 31))));
-                // Bulk Billing's "Insurance Charges on Hold": the seed holds no charge.
-                Assert.Empty(Run(new ReportCriteria("Hold", "True", "[Hold] = 1", ""), new ReportCriteria("Balance", ">|0.00", "[Balance] > 0.00", "")));
-                Assert.Equal(server.Records("charges").Count(c => (decimal?)c["Balance"] > 20), Run(new ReportCriteria("Balance", ">|20.00", "[Balance] > 20.00", "")).Count);
-            }
-        }
-
-        [Fact]
         public void RoomAddedInSetupIsListedAgainWithItsNewOrder()
         {
             using (var server = new ApiServer.Server().Start(0))
