@@ -45,6 +45,8 @@ namespace CalroRio.Modules.Report
 
         public ReportView()
         {
+            // The window that hosts the preview takes the control's size (as the statement view's designer sets it).
+            Size = new Size(725, 482);
             Viewer.Dock = DockStyle.Fill;
             Tools.Dock = DockStyle.Top;
             BackTool.Visible = false;
