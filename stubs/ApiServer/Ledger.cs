@@ -54,6 +54,16 @@ namespace ApiServer
                     var charge = Record("charges", "ChargeID", Int(values.FirstOrDefault()));
                     return new JArray(Collection("claims").Where(c => charge != null && Same(c["InvoiceID"], charge["InvoiceID"]) && Int(c["ClmID"]) == Int(charge["ClmID"]))
                         .Select(c => Int(c["ClaimID"] ?? c["ID"])));
+                case "pmtsummary":
+                    // Patient 0 (the location's totals) sums every patient's payments.
+                    int pmtPatient = Int(values.FirstOrDefault());
+                    return new JArray(Collection("payments").Where(p => pmtPatient == 0 || Int(p["PatientID"]) == pmtPatient)
+                        .GroupBy(p => new { PatientID = Int(p["PatientID"]), TypeID = Int(p["TypeID"]) })
+                        .Select(g => new JObject
+                        {
+                            ["PatientID"] = g.Key.PatientID, ["TypeID"] = g.Key.TypeID, ["Amount"] = g.Sum(p => Dec(p["Amount"])),
+                            ["Applied"] = g.Sum(p => Dec(p["Applied"])), ["Credit"] = g.Sum(p => Dec(p["Credit"])), ["Refunded"] = g.Sum(p => Dec(p["Refunded"]))
+                        }));
                 case "aging":
                     return Aging(Date(posted["UDate"]) ?? DateTime.Today, Int(posted["PatientID"]), Int(posted["PatientCaseID"]), Int(posted["FinCatID"]));
                 case "patientstats":

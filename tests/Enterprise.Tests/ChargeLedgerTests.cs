@@ -123,6 +123,10 @@ namespace Enterprise.Tests
                 Assert.Equal(10m, ar.Credits);
                 Assert.Equal(12m, ar.PatBal);
                 Assert.Equal(12m, ar.Due0to30);
+                // The location's Totals sum every patient's payments: the seed's 25 and 36, these 95 and the 5 moved to patient 2.
+                var location = new LedgerView();
+                location.Initialize(false, new LedgerOptions());
+                Assert.Equal(161m, Tab(location, 0, LedgerTab.Totals).TotalsAR.Paid);
                 Assert.Equal(5m, Assert.Single(Tab(view, 1, LedgerTab.Refunds).Refunds).Amount);
                 Assert.Equal(second, Assert.Single(Tab(view, 1, LedgerTab.Voids).PaymentVoids).PmtID);
                 Assert.Equal(5m, Assert.Single(Tab(view, 1, LedgerTab.XferPmts).XferPmts).Amount);
