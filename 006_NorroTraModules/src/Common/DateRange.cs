@@ -209,6 +209,10 @@ namespace NorroTra.Modules.Common {
             case DateRangeValue.Last_Month: return new[] { today.GetFirstDayOfMonth().AddMonths(-1), today.GetFirstDayOfMonth().AddDays(-1) };
             case DateRangeValue.Last_Quarter: return new[] { QuarterStart(today).AddMonths(-3), QuarterStart(today).AddDays(-1) };
             case DateRangeValue.Last_Year: return new[] { today.GetFirstDayOfYear().AddYears(-1), today.GetFirstDayOfYear().AddDays(-1) };
+            // The whole months before this one (Referral Analysis, the re-exam and comparison stats).
+            case DateRangeValue.LastThreeMonths: return new[] { today.GetFirstDayOfMonth().AddMonths(-3), today.GetFirstDayOfMonth().AddDays(-1) };
+            case DateRangeValue.Previous2Months: return new[] { today.GetFirstDayOfMonth().AddMonths(-2), today.GetFirstDayOfMonth().AddDays(-1) };
+            case DateRangeValue.Previous12Months: return new[] { today.GetFirstDayOfMonth().AddMonths(-12), today.GetFirstDayOfMonth().AddDays(-1) };
             }
             return new[] { DateTime.MinValue, DateTime.MinValue };
         }
@@ -324,10 +328,14 @@ namespace NorroTra.Modules.Common {
             // 
             this.RangeEditor.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.RangeEditor.DropDownStyle = Infragistics.Win.DropDownStyle.DropDownList;
-            // DataValue on each item is the DateRangeValue cast to int, -1 (Custom) to 14 (Last Year).
+            // DataValue on each item is the DateRangeValue cast to int, -1 (Custom) to 14 (Last Year), then the
+            // presets the screens name beyond those.
             for (int i = 0; i < names.Length; i++) {
                 this.RangeEditor.Items.Add(new ValueListItem(i - 1, names[i]));
             }
+            this.RangeEditor.Items.Add(new ValueListItem((int)DateRangeValue.LastThreeMonths, "Last Three Months"));
+            this.RangeEditor.Items.Add(new ValueListItem((int)DateRangeValue.Previous2Months, "Previous 2 Months"));
+            this.RangeEditor.Items.Add(new ValueListItem((int)DateRangeValue.Previous12Months, "Previous 12 Months"));
             this.RangeEditor.LimitToList = true;
             this.RangeEditor.Margin = new System.Windows.Forms.Padding(8, 0, 0, 0);
             this.RangeEditor.Name = "RangeEditor";

@@ -513,7 +513,7 @@ namespace NorroTra.Modules.Common
             // ReportDateRange
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(8F, 17F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
             this.Controls.Add(this.FillPanel);
             this.Font = new System.Drawing.Font("Arial", 11.25F);
             this.Name = "ReportDateRange";

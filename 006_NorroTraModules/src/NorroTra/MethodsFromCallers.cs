@@ -268,7 +268,12 @@ namespace NorroTra
                 if (TheUser.UserDir == null) SetUserPaths();
                 var path = Path.Combine(TheUser.UserDir.FullName, Path.GetFileName(file.OriginalFileName.Length > 0 ? file.OriginalFileName : fileId + ".pdf"));
                 File.WriteAllBytes(path, Convert.FromBase64String(file.Base64String));
-                Process.Start(path);
+                // On Linux Mono's shell execute looks the desktop's opener up but never starts it, so the
+                // opener (xdg-open) is started with the file there.
+                if (Environment.OSVersion.Platform == PlatformID.Unix)
+                    Process.Start(new ProcessStartInfo("xdg-open", "\"" + path + "\"") { UseShellExecute = false });
+                else
+                    Process.Start(path);
             }
             catch (Exception ex)
             {
