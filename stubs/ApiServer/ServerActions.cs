@@ -20,6 +20,7 @@
 //  - "sastoken": blob storage hands out a container URI with a signed access token. The storage is
 //    the one named by StorageConnectionString (Azurite here); the container is named by "field"
 //    and the facility's key, and made on first use.
+//  - "statrun": a QuickStats run queued, then compiled and announced (Stats.cs).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -74,6 +75,8 @@ namespace ApiServer
                     return SasToken(route, matches);
                 case "blob":
                     return Blob(route, db, matches);
+                case "statrun":
+                    return QueueStatRun(route, db, values, posted, records);
             }
             return null;
         }
