@@ -32,9 +32,26 @@ namespace ApiServer
             {
                 if (IsDefault(Get(record, stamp))) record[stamp] = DateTime.Now;
             }
-            foreach (var fill in route.Fill)
+            return Fill(route.Fill, record);
+        }
+
+        private JObject Fill(List<FillSpec> fills, JObject record)
+        {
+            foreach (var fill in fills)
             {
-                var other = Collection(fill.Collection).FirstOrDefault(o => Same(Get(o, fill.To), Get(record, fill.Key)));
+                // Several keys are comma-separated, each matched to its To field.
+                string[] keys = fill.Key.Split(','), tos = fill.To.Split(',');
+                var others = Collection(fill.Collection);
+                var other = others.FirstOrDefault(o => keys.Select((k, i) => Same(Get(o, tos[i]), Get(record, k))).All(same => same));
+                if (other == null && fill.Insert.Count > 0)
+                {
+                    // No such record yet: the API makes it (e.g. a new default case's financial class),
+                    // from the new record's fields, with its own fills.
+                    other = new JObject();
+                    foreach (var field in fill.Insert) other[field.Key] = Get(record, field.Value)?.DeepClone();
+                    other["ID"] = others.Select(o => (int?)o["ID"] ?? 0).DefaultIfEmpty(0).Max() + 1;
+                    others.Add(Fill(fill.Fill, other));
+                }
                 if (other == null) continue;
                 var fields = fill.Fields.Count > 0 ? fill.Fields
                     : other.Properties().Where(p => p.Name != fill.To).ToDictionary(p => p.Name, p => p.Name);
@@ -117,6 +134,18 @@ namespace ApiServer
         }
 
         /// <summary>
+        /// "counter": a number kept in the route's "field" of the first match (e.g. the NextAcctNo
+        /// system parameter), answered as the number to use now (Description) and the one the
+        /// counter moves on to once it is used (ID).
+        /// </summary>
+        private static JToken Counter(Route route, List<JObject> matches)
+        {
+            var value = matches.Count == 0 ? null : Get(matches[0], route.Field);
+            if (value == null || !long.TryParse(value.ToString(), out long number)) return JValue.CreateNull();
+            return new JObject { ["ID"] = number + 1, ["Description"] = number.ToString() };
+        }
+
+        /// <summary>
         /// A path segment bound to a key named "=Field" is a value to write, not to match: it goes
         /// into the posted body (e.g. the new policy ID of updatepatientinstemppatientinsid/7/12).
         /// </summary>
@@ -142,6 +171,10 @@ namespace ApiServer
         public string Key { get; set; }
         public string To { get; set; } = "ID";
         public Dictionary<string, string> Fields { get; set; } = new Dictionary<string, string>();
+        /// <summary>Where no such record stands: the fields of the one to make, from the new record's fields.</summary>
+        public Dictionary<string, string> Insert { get; set; } = new Dictionary<string, string>();
+        /// <summary>The fills of a record made so.</summary>
+        public List<FillSpec> Fill { get; set; } = new List<FillSpec>();
     }
 
     /// <summary>

@@ -434,6 +434,8 @@ namespace ApiServer
                     return Reply(route, Replace(route, records, matches, posted));
                 case "copy":
                     return Reply(route, CopyRecords(route, records, matches, posted));
+                case "counter":
+                    return Reply(route, Counter(route, matches));
                 case "delete":
                     foreach (var record in matches) records.Remove(record);
                     return Reply(route, matches.Any());

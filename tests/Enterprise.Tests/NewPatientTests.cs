@@ -64,6 +64,7 @@ namespace Enterprise.Tests
                 var entry = Assert.Single(server.Records("newpatienttemps"));
                 Assert.Equal(created, (int)entry["PatientID"]);
                 Assert.Equal("frontdesk", (string)entry["ProcessedBy"]);
+                Assert.True((bool)entry["Processed"]);
                 // The insurance entry became the patient's policy, filled from the entry and its carrier.
                 var policy = Assert.Single(user.Location.GetMyPatient(created).GetInsAll());
                 Assert.Equal("W100200", policy.IDNum);
