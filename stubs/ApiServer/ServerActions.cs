@@ -6,16 +6,21 @@
 //    (e.g. new room ordinals).
 //  - "setone": the field named by "field" is true on the matching record and false on the rest
 //    (e.g. the default case type).
-//  - "setvalue": the field named by "field" takes the path value after the keys.
+//  - "setvalue": the field named by "field" takes the route's "default", or else the path value
+//    after the keys (e.g. a file archived, a group made active).
 //  - "replace": where the field named by "field" holds the posted "Old" value (as mapped) it takes
 //    the "New" one (e.g. cases moved off a deleted case type).
 //  - "exec": the report engine posts SQL; a stored-procedure call ("EXEC name @A = 1, @B = 'x'")
 //    runs the route "exec/name" with @A, @B as the posted fields, and answers each table the route
 //    gives (a composite route gives one table a part, with the columns its "fields" name) as the
 //    JSON text of a data table.
+//  - "blob": the matching record's stored file (its "StoredFileName") read from the facility's
+//    container (as "sastoken" names it; the facility is the one of the path's database) and
+//    answered as Base64String beside the record's OriginalFileName.
 //  - "sastoken": blob storage hands out a container URI with a signed access token. The storage is
 //    the one named by StorageConnectionString (Azurite here); the container is named by "field"
 //    and the facility's key, and made on first use.
+//  - "statrun": a QuickStats run queued, then compiled and announced (Stats.cs).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -57,7 +62,7 @@ namespace ApiServer
                     foreach (var record in records) record[route.Field] = matches.Contains(record);
                     return Json(matches.Any());
                 case "setvalue":
-                    foreach (var record in matches) record[route.Field] = values.Count > route.Keys.Count ? values[route.Keys.Count] : null;
+                    foreach (var record in matches) record[route.Field] = route.Default?.DeepClone() ?? (values.Count > route.Keys.Count ? values[route.Keys.Count] : null);
                     return Json(matches.Any());
                 case "replace":
                     var old = posted?.Properties().FirstOrDefault(p => route.Map.TryGetValue(p.Name, out var m) && m == "Old")?.Value;
@@ -68,6 +73,10 @@ namespace ApiServer
                     return Exec(db, (string)posted?["Sql"] ?? "");
                 case "sastoken":
                     return SasToken(route, matches);
+                case "blob":
+                    return Blob(route, db, matches);
+                case "statrun":
+                    return QueueStatRun(route, db, values, posted, records);
             }
             return null;
         }
@@ -112,6 +121,18 @@ namespace ApiServer
                 row[field] = value?.DeepClone() ?? JValue.CreateNull();
             }
             return row;
+        }
+
+        private Tuple<int, string, string> Blob(Route route, string db, List<JObject> matches)
+        {
+            if (matches.Count == 0) return NotFound("file for " + route.Field);
+            if (string.IsNullOrEmpty(StorageConnectionString)) return Tuple.Create(500, "No blob storage", "text/plain");
+            var facility = Collection("facilities").FirstOrDefault(f => db == null || Same(Get(f, "DbName"), db));
+            string name = Regex.Replace((route.Field + "-" + (string)facility?["Key"]).ToLowerInvariant(), "[^a-z0-9-]", "-");
+            var blob = new BlobServiceClient(StorageConnectionString).GetBlobContainerClient(name).GetBlobClient((string)Get(matches[0], "StoredFileName"));
+            if (!blob.Exists()) return NotFound("blob " + blob.Name);
+            var content = blob.DownloadContent().Value.Content.ToArray();
+            return Json(new JObject { ["OriginalFileName"] = Get(matches[0], "OriginalFileName")?.DeepClone(), ["Base64String"] = Convert.ToBase64String(content) });
         }
 
         private Tuple<int, string, string> SasToken(Route route, List<JObject> facilities)
