@@ -265,7 +265,7 @@ namespace Infragistics.Win.UltraWinSchedule
     /// <summary>The day view: a column of time slots for each owner, with their appointments.</summary>
     public class UltraDayView : ScheduleViewBase
     {
-        private const int HeaderHeight = 24, TimeWidth = 64;
+        private const int HeaderHeight = 24;
         private TimeSlotInterval interval = TimeSlotInterval.ThirtyMinutes;
         private int scroll;
         private readonly VScrollBar bar = new VScrollBar { Dock = DockStyle.Right };
@@ -293,6 +293,9 @@ namespace Infragistics.Win.UltraWinSchedule
         public AllDayEventAreaScrolling AllDayEventAreaScrolling { get; set; }
         public int MinimumColumnWidth { get; set; } = 60;
         public int TimeSlotHeight { get; set; } = 20;
+
+        /// <summary>The time column: wide enough for the longest label ("12:00 PM") in the view's font.</summary>
+        private int TimeWidth { get { return Math.Max(64, TextRenderer.MeasureText(new DateTime(2000, 1, 1, 12, 0, 0).ToShortTimeString(), Font).Width + 8); } }
 
         private int Minutes { get { return Math.Max(1, (int)interval); } }
         private DateTime DayStart { get { return CalendarInfo.ActiveDay.Date + CalendarInfo.LogicalDayOffset; } }
@@ -365,7 +368,7 @@ namespace Infragistics.Win.UltraWinSchedule
                 bool label = TimeSlotDescriptorLabelStyle == TimeSlotDescriptorLabelStyle.HoursAndMinutes
                     || TimeSlotDescriptorLabelStyle == TimeSlotDescriptorLabelStyle.MultiTime && i % 2 == 0
                     || t.Minute == 0;
-                if (label) TextRenderer.DrawText(g, t.ToShortTimeString(), Font, new Rectangle(0, y, TimeWidth - 4, TimeSlotHeight), ForeColor, TextFormatFlags.Right | TextFormatFlags.VerticalCenter);
+                if (label) TextRenderer.DrawText(g, t.ToShortTimeString(), Font, new Rectangle(0, y, TimeWidth - 4, TimeSlotHeight), ForeColor, TextFormatFlags.Right | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine);
             }
 
             // appointments
