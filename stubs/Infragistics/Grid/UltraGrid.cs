@@ -52,6 +52,7 @@ namespace Infragistics.Win.UltraWinGrid
             view.CellValueNeeded += View_CellValueNeeded;
             view.CellValuePushed += View_CellValuePushed;
             view.CellFormatting += View_CellFormatting;
+            view.CellPainting += View_CellPainting;
             view.CellBeginEdit += View_CellBeginEdit;
             view.CellEndEdit += View_CellEndEdit;
             view.CurrentCellChanged += View_CurrentCellChanged;
@@ -438,6 +439,22 @@ namespace Infragistics.Win.UltraWinGrid
             if (cell.HasAppearance) ApplyStyle(e.CellStyle, cell.Appearance);
             if (cell.Activation == Activation.Disabled) e.CellStyle.ForeColor = SystemColors.GrayText;
             if (!string.IsNullOrEmpty(cell.ToolTipText)) view.Rows[e.RowIndex].Cells[e.ColumnIndex].ToolTipText = cell.ToolTipText;
+        }
+
+        /// <summary>Mono's grid cells draw a struck-out font without its line: the cell is painted and the line drawn through its text.</summary>
+        private void View_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
+        {
+            var text = e.FormattedValue as string;
+            if (e.RowIndex < 0 || e.CellStyle?.Font == null || !e.CellStyle.Font.Strikeout || string.IsNullOrEmpty(text)) return;
+            e.Paint(e.ClipBounds, DataGridViewPaintParts.All);
+            var r = e.CellBounds;
+            int w = Math.Min(TextRenderer.MeasureText(e.Graphics, text, e.CellStyle.Font, Size.Empty, TextFormatFlags.NoPadding).Width, r.Width - 4);
+            var align = e.CellStyle.Alignment.ToString();
+            int x = align.EndsWith("Right") ? r.Right - 2 - w : align.EndsWith("Center") ? r.Left + (r.Width - w) / 2 : r.Left + 2;
+            bool selected = (e.State & DataGridViewElementStates.Selected) != 0;
+            using (var pen = new Pen(selected ? e.CellStyle.SelectionForeColor : e.CellStyle.ForeColor))
+                e.Graphics.DrawLine(pen, x, r.Top + r.Height / 2, x + w, r.Top + r.Height / 2);
+            e.Handled = true;
         }
 
         private void View_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
