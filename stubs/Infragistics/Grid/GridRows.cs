@@ -711,6 +711,9 @@ namespace Infragistics.Win.UltraWinGrid
                 if (v is DateTime)
                 {
                     var d = (DateTime)v;
+                    // a date editor on the cell or its column shows the value through its mask ("{LOC}hh:mm tt" gives 10:30 AM)
+                    var de = (EditorComponent ?? Column.EditorComponent) as Infragistics.Win.UltraWinEditors.UltraDateTimeEditor;
+                    if (!string.IsNullOrEmpty(de?.MaskInput)) return d.ToString(Infragistics.Win.UltraWinEditors.EditorValues.DateFormat(de.MaskInput), CultureInfo.CurrentCulture);
                     switch (Column.Style)
                     {
                         case ColumnStyle.Date: case ColumnStyle.DateWithoutDropDown: case ColumnStyle.DateWithSpin: case ColumnStyle.DateWithoutTime: return d.ToShortDateString();

@@ -105,7 +105,8 @@ namespace Infragistics.Win.UltraWinEditors
             var dtf = CultureInfo.CurrentCulture.DateTimeFormat;
             m = m.Replace("{date}", dtf.ShortDatePattern).Replace("{time}", dtf.ShortTimePattern)
                  .Replace("{longtime}", dtf.LongTimePattern).Replace("{LOC}", string.Empty);
-            return m;
+            // the mask's month is "mm" before a date separator ("mm/dd/yyyy hh:mm tt"); .NET's is "MM"
+            return System.Text.RegularExpressions.Regex.Replace(m, "mm(?=/)", "MM");
         }
 
         public static decimal? ToDecimal(object value)
