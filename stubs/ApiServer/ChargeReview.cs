@@ -1,4 +1,5 @@
-// Part of the stand-in for the clinic's web API (see Server.cs): a charge changed in Charge Review.
+// Part of the stand-in for the clinic's web API (see Server.cs): Charge Review's query and a charge
+// changed there, with the carriers it is billed to; a held charge stays out of bulk billing. The query's filters are optional: 0, -1, "" or an empty list leave a filter out.
 // The screen sends a whole raw charge in which only what the user changed is set: a string left
 // null, a list value 0 (bill-to, status, bill type, facility), a provider -1, a date of service
 // null, hold -1 and onset "" each mean "leave it"; onset "null" clears the onset date.
@@ -15,6 +16,38 @@ namespace ApiServer
 
         private Tuple<int, string, string> ChargeReviewAction(Route route, List<JToken> values, JObject posted)
         {
+            if (route.Action == "chargereviewlist") return Json(new JArray(ReviewCharges(route, posted ?? new JObject())));
+            if (route.Action == "chargeins")
+            {
+                // The charge's primary (bill-to 1) or secondary carrier: the policy's, or none.
+                var billed = One("charges", posted?["ChargeID"]);
+                if (billed["ID"] == null) return Json(false);
+                billed[(int?)posted["BillToID"] == 2 ? "SecCarrID" : "PriCarrID"] = One("patientins", posted["PatientInsID"])["CarrierID"] ?? 0;
+                return Json(true);
+            }
+            if (route.Action == "unheld")
+            {
+                // Unbilled charges (status 5) that are not on hold, with their case and patient.
+                return Json(new JArray(Collection(route.Collection).Where(c => (int?)c["StatusID"] == 5 && (bool?)c["Hold"] != true)
+                    .OrderBy(c => AsDate(c["ChargeDate"])).Select(c => Join(route.Join, c))));
+            }
+            if (route.Action == "clminvcase")
+            {
+                // An invoice moved to another case takes its charges with it.
+                foreach (var r in Collection("clminvs").Where(i => Same(i["ID"], posted?["ID"])).Concat(Collection("charges").Where(c => Same(c["InvoiceID"], posted?["ID"]))))
+                    r["PatientCaseID"] = posted["PatientCaseID"];
+                return Json(true);
+            }
+            if (route.Action == "chargediags")
+            {
+                // The charge's twelve diagnosis slots and the letters of those it points at.
+                var target = One("charges", posted?["ChargeID"]);
+                if (target["ID"] == null) return Json(false);
+                var diags = (posted["Diags"] as JArray ?? new JArray()).OfType<JObject>().OrderBy(d => (int?)d["Rank"] ?? 0).ToList();
+                foreach (var d in diags) target["Diag" + d["Rank"]] = d["Code"];
+                target["DiagPointer"] = new string(diags.Where(d => (int?)d["Point"] == 1).Select(d => (char)('A' + (int)d["Rank"] - 1)).ToArray());
+                return Json(true);
+            }
             if (route.Action != "chargereview") return null;
             var raw = posted?["Chg"] as JObject ?? new JObject();
             var charge = One("charges", raw["ID"]);
@@ -32,6 +65,38 @@ namespace ApiServer
             if (onset == "null") charge["Onset"] = null;
             else if (onset.Length > 0) charge["Onset"] = AsDate(onset) ?? (JToken)onset;
             return Json(true);
+        }
+
+        /// <summary>
+        /// The charges (with their case and patient) that pass every filter the screen set: dates,
+        /// patient, case type, financial class, providers, CPT code, bill-to, status, hold, bill
+        /// type, payments from each payer and the balance's sign.
+        /// </summary>
+        private IEnumerable<JObject> ReviewCharges(Route route, JObject q)
+        {
+            bool Ids(string list, JToken value) => !(q[list] is JArray a) || a.Count == 0 || a.Any(v => Same(v, value ?? 0));
+            bool Flag(string name, bool value) => ((int?)q[name] ?? -1) < 0 || ((int)q[name] == 1) == value;
+            bool Id(string name, JToken value) => ((int?)q[name] ?? 0) <= 0 || Same(q[name], value ?? 0);
+            var from = AsDate(q["DateFrom"]) ?? DateTime.MinValue;
+            var to = AsDate(q["DateTo"]) ?? DateTime.MaxValue;
+            string cpt = (string)q["CptCode"] ?? "", op = (string)q["BalanceOperator"] ?? "";
+            foreach (var row in Collection(route.Collection).Select(r => Join(route.Join, r)).OrderBy(r => AsDate(r["ChargeDate"])))
+            {
+                // A charge is billed to its case's carriers unless Charge Review set its own.
+                row["PriCarrID"] = row["PriCarrID"] ?? row["CarrierID"] ?? 0;
+                row["SecCarrID"] = row["SecCarrID"] ?? row["SecCarrierID"] ?? 0;
+                // The charges just saved are read back by their IDs alone.
+                if (q["IDs"] is JArray ids && ids.Count > 0) { if (ids.Any(id => Same(id, row["ID"]))) yield return row; continue; }
+                var date = (AsDate(row["ChargeDate"]) ?? DateTime.MinValue).Date;
+                decimal balance = M(row, "Balance");
+                if (date < from.Date || date > to.Date || (cpt.Length > 0 && !S(row, "CPTCode").StartsWith(cpt, StringComparison.OrdinalIgnoreCase))) continue;
+                if (!Id("PatientID", row["PatientID"]) || !Id("CaseTypeID", row["CaseTypeID"]) || !Id("FinCatID", row["FinCatID"]) || !Id("RendProvID", row["RendProvID"])
+                    || !Id("ReferProvID", row["ReferProvID"]) || !Id("TreatProvID", row["TreatProvID"]) || !Id("PriCarrID", row["PriCarrID"]) || !Id("SecCarrID", row["SecCarrID"])) continue;
+                if (!Ids("BillTo", row["BillToID"]) || !Ids("Status", row["StatusID"]) || !Ids("BillType", row["BillTypeID"])) continue;
+                if (!Flag("Hold", (bool?)row["Hold"] == true) || !Flag("HasPriPmt", M(row, "PriPmt") != 0) || !Flag("HasSecPmt", M(row, "SecPmt") != 0) || !Flag("HasPatPmt", M(row, "PatPmt") != 0)) continue;
+                if (op.Length > 0 && !(op.Contains(">") && balance > 0 || op.Contains("<") && balance < 0 || op.Contains("=") && balance == 0)) continue;
+                yield return row;
+            }
         }
     }
 }

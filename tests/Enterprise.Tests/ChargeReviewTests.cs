@@ -21,7 +21,7 @@ namespace Enterprise.Tests
         private static System.Collections.Generic.IEnumerable<Control> All(Control c) => new[] { c }.Concat(c.Controls.Cast<Control>().SelectMany(All));
 
         [Fact]
-        public void ChargeHeldInChargeReviewKeepsItsOtherFieldsAndIsListedByChargesOnHold()
+        public void ChargeHeldInChargeReviewKeepsItsOtherFieldsLeavesBulkBillingAndIsListedByChargesOnHold()
         {
             using (var server = new ApiServer.Server().Start(0))
             {
@@ -32,6 +32,15 @@ namespace Enterprise.Tests
 
                 // Charge Review's commit of a hold on Schmidt's unbilled therapy charge: only what
                 // changed is set, the rest of the raw charge says "leave it".
+                System.Collections.Generic.List<int> Query(int hold)
+                {
+                    using (var bp = new ChargeBp(user.ConnectionString))
+                        return bp.GetChargesForChargeReview(new DateTime(2026, 1, 1), new DateTime(2026, 12, 31), 0, 0, 0, 0, 0, 0, "", new System.Collections.Generic.List<int>(),
+                            new System.Collections.Generic.List<int> { 5 }, hold, new System.Collections.Generic.List<int>(), -1, -1, -1, -1, null, null, "", 0, 0, 0, 0, 0).Select(c => c.ChargeID).ToList();
+                }
+                // The review's query for unbilled (pre-bill) charges of the year, then those on hold.
+                Assert.Equal(new[] { 2, 3 }, Query(-1).OrderBy(id => id));
+                Assert.Empty(Query(1));
                 var raw = new ChargeRaw { ID = 3 };
                 foreach (var pi in raw.GetType().GetProperties().Where(p => p.PropertyType == typeof(string))) pi.SetValue(raw, null, null);
                 using (var bp = new ChargeBp(user.ConnectionString))
@@ -42,6 +51,10 @@ namespace Enterprise.Tests
                 Assert.Equal(35m, (decimal)held["Total"]);
                 Assert.Equal(5, (int)held["StatusID"]);
                 Assert.Equal(new DateTime(2026, 11, 24), (DateTime)held["ChargeDate"]);
+                Assert.Equal(new[] { 3 }, Query(1));
+                // A held charge stays out of bulk billing until it is released.
+                using (var bp = new ChargeBp(user.ConnectionString))
+                    Assert.Equal(new[] { 2 }, bp.GetChargesForBulkBilling("").Select(c => c.ChargeID));
 
                 // Bulk Billing's Charges on Hold runs report view 1 with its criteria: the held charge only.
                 var idle = typeof(MainView).Assembly.GetType("CalroRio.Program").GetField("IdleTimer");
