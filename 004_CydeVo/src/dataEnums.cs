@@ -107,9 +107,7 @@ namespace CydeVo
   {
     NONE,
     PAT,
-    CARR,
-    // Names the screens use: an alias shares its member's value, a name with no member takes the next free value.
-    SyncBill = 3
+    CARR
   }
 
   /// <summary>

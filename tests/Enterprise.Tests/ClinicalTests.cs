@@ -1,13 +1,20 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Net.Http;
+using System.Reflection;
+using System.Windows.Forms;
+using CalroRio;
 using CydeVo;
 using CydeVo.Model;
 using NLog;
+using Infragistics.Win.UltraWinGrid;
 using NorroTra;
+using NorroTra.Modules.CareCalc;
 using NorroTra.Modules.EhrData;
 using NorroTra.Modules.EhrVisit;
 using NorroTra.Modules.Login;
+using NorroTra.Modules.Search;
 using Xunit;
 
 namespace Enterprise.Tests
@@ -107,6 +114,71 @@ namespace Enterprise.Tests
                 Assert.Equal(6m, shin.Pain);
                 Assert.Equal(22m, shin.Stability);
                 Assert.Equal(57m, shin.Total);
+            }
+        }
+
+        private static T Part<T>(object view, string name) =>
+            (T)view.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
+
+        private static IEnumerable<Control> All(Control c) => new[] { c }.Concat(c.Controls.Cast<Control>().SelectMany(All));
+
+        [Fact]
+        public void CareCalcOfTheInsuredPatientTakesHisCopaysAndTheCarriersAllowedAmountsAndIsReadBackOnceSaved()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var app = TestLogin.NewAppStart(server);
+                app.GetUserName();
+                Assert.True(app.CompleteLogin());
+                var user = app.TheUser;
+                var idle = typeof(MainView).Assembly.GetType("CalroRio.Program").GetField("IdleTimer");
+                if (idle.GetValue(null) == null) idle.SetValue(null, new Timer());
+                Constants.UpdateMsg = "";
+                using (var main = new MainView(app, new ResilientHttpClient(new HttpClient(), LogManager.GetCurrentClassLogger())))
+                {
+                    main.Show();
+                    // Patient pop-up -> Care Calc for Nguyen (patient 2, insured by BCBS): neither he nor the carrier has coverage values.
+                    user.MainPresenter.PfPatCareCalc(2);
+                    var calc = user.MainPresenter.GetControls<CareCalcView>().Single();
+                    Assert.StartsWith("Please add insurance bible information", Part<Control>(calc, "CovWarningLabel").Text);
+
+                    // Select Treatment Plan: the setup "Acute Care" (3 a week for 2 weeks, then 2 a week for 3 weeks).
+                    var timer = new Timer { Interval = 100 };
+                    timer.Tick += (s, e) =>
+                    {
+                        foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal && f.Text == "Select Treatment Plan").ToList())
+                        {
+                            var search = All(f).OfType<SearchView>().Single();
+                            search.SearchGrid.ActiveRow = search.SearchGrid.Rows.Cast<UltraGridRow>().Single(r => (string)r.Cells["Name"].Value == "Acute Care");
+                            search.HandleSelectButtonClick();
+                        }
+                    };
+                    timer.Start();
+                    All(calc).OfType<ToolStrip>().SelectMany(t => t.Items.Find("tp", true)).Single().PerformClick();
+                    timer.Dispose();
+                    Assert.Equal(12, calc.SchedTotalVisits);
+
+                    // Add Ins. Item offers the fee schedule's items at the carrier's allowed amounts; 98940 and 97110 for every visit.
+                    var ins = Part<InsGridView>(calc, "CtrlCareCalcIns");
+                    ins.AddItems(user.Location.GetInsItemListForCarePlan(1, 1, new List<int>()).Where(i => i.CptCode == "98940" || i.CptCode == "97110").ToList());
+                    var rows = ins.InsGrid.Rows.Cast<UltraGridRow>().ToDictionary(r => (string)r.Cells["CPTCode"].Value);
+                    Assert.Equal(38.50m, rows["98940"].Cells["Allowed"].Value);
+                    Assert.Equal(28.00m, rows["97110"].Cells["Allowed"].Value);
+                    foreach (var row in rows.Values) row.Cells["Quantity"].Value = calc.SchedTotalVisits;
+
+                    // 12 x 38.50 = 462.00 DC and 12 x 28.00 = 336.00 PT: the patient pays 12 copays of 25.00 and 30.00 and
+                    // 20% and 10% coinsurance from his insurance, the carrier the rest.
+                    var figures = Part<InsCalcView>(calc, "CtrlCareCalcInsCalc");
+                    Assert.Equal(new[] { 300m, 360m }, new[] { figures.DCCopayTot, figures.PTCopayTot });
+                    Assert.Equal(new[] { 92.40m, 33.60m }, new[] { figures.DCCoinsTot, figures.PTCoinsTot });
+                    Assert.Equal(12.00m, figures.InsPays);
+
+                    All(calc).OfType<ToolStrip>().SelectMany(t => t.Items.Find("save", true)).Single().PerformClick();
+                    var saved = NorroTra.Modules.CareCalc.Helpers.GetPatCarePlan(2, 1);
+                    Assert.Equal(new[] { 3, 2 }, saved.SchedList.Select(x => x.FreqNum));
+                    Assert.Equal(12, saved.InsList.Single(x => x.CptCode == "98940").Quantity);
+                    Assert.Equal(25m, saved.DCCopay);
+                }
             }
         }
     }

@@ -1608,7 +1608,7 @@ namespace NorroTra.Modules.CareCalc
                 FilterEditor.ShowSearchButton();
 
                 //Show the warning label.
-                if (Helpers.GetCoverageSource(CarePlanType.FinResponsibility, PatientInsID, 0) == CoverageSource.SyncBill)
+                if (Helpers.GetCoverageSource(CarePlanType.FinResponsibility, PatientInsID, 0) == CoverageSource.NONE)
                 {
                     CovWarningLabel.Text = "Please add insurance bible information for this carrier or add insurance coverage for the patient.";
                 }
