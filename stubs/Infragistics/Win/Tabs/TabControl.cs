@@ -52,6 +52,7 @@ namespace Infragistics.Win.UltraWinTabControl
         private string text = string.Empty;
         private bool visible = true, enabled = true;
         private UltraTabPageControl tabPage;
+        internal bool madePage;
         private Appearance appearance;
 
         public UltraTab() { }
@@ -74,6 +75,13 @@ namespace Infragistics.Win.UltraWinTabControl
             get { return tabPage; }
             set
             {
+                // the page replaced leaves the tab (and goes, where the tab control made it)
+                if (tabPage != null && tabPage != value && Page != null && tabPage.Parent == Page)
+                {
+                    Page.Controls.Remove(tabPage);
+                    if (madePage) tabPage.Dispose();
+                }
+                madePage = false;
                 tabPage = value;
                 if (value != null) value.Tab = this;
                 Owner?.AttachPage(this);
@@ -140,7 +148,7 @@ namespace Infragistics.Win.UltraWinTabControl
             if (!string.IsNullOrEmpty(key) && Exists(key)) throw new ArgumentException("Key already exists: " + key, nameof(key));
             var tab = new UltraTab(key, text);
             // a tab made at run time on a tab control gets a page of its own for its controls
-            if (owner is UltraTabControl) tab.TabPage = new UltraTabPageControl();
+            if (owner is UltraTabControl) { tab.TabPage = new UltraTabPageControl(); tab.madePage = true; }
             Add(tab);
             return tab;
         }
@@ -160,7 +168,7 @@ namespace Infragistics.Win.UltraWinTabControl
         public UltraTab Insert(int index, string key, string text)
         {
             var tab = new UltraTab(key, text);
-            if (owner is UltraTabControl) tab.TabPage = new UltraTabPageControl();
+            if (owner is UltraTabControl) { tab.TabPage = new UltraTabPageControl(); tab.madePage = true; }
             items.Insert(Math.Max(0, Math.Min(index, items.Count)), tab);
             owner.OnTabAdded(tab);
             return tab;
