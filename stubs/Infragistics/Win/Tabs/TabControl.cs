@@ -296,6 +296,8 @@ namespace Infragistics.Win.UltraWinTabControl
                 if (value == null || value == selectedTab || value.Page == null) return;
                 if (!value.Visible) return;
                 base.SelectedTab = value.Page;
+                // Mono's TabControl raises no SelectedIndexChanged before it is created
+                SyncPages();
             }
         }
 
