@@ -3,17 +3,22 @@ using System.Linq;
 using System.Reflection;
 using System.Runtime.Remoting.Messaging;
 using System.Runtime.Remoting.Proxies;
+using System.Threading;
 using System.Windows.Forms;
+using CydeVo;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinToolTip;
+using NorroTra.Modules.ChargeEntry;
 using NorroTra.Modules.Ledger;
 using NorroTra.Modules.Payments;
 using NorroTra.Modules.PatientInfo;
+using NorroTra.Modules.Stats;
 using Xunit;
 
 namespace Enterprise.Tests
 {
-    /// <summary>Typed input that reaches the screens through their controls: a typed date of birth, an amount typed in a grid cell.</summary>
+    /// <summary>Typed input that reaches the screens through their controls (a typed date of birth, an amount typed in a grid cell), and what the controls do on their own once bound (the first charge active, the newest run picked).</summary>
     [Collection("TheUser")]
     public class ControlTests
     {
@@ -96,6 +101,66 @@ namespace Enterprise.Tests
                     Assert.Equal(0m, Convert.ToDecimal(row.Cells["NewBalance"].Value));
                     Assert.False(row.Band.Columns["NewBalance"].Hidden);
                     Assert.Equal(25m, Field<UltraCurrencyEditor>(pmt, "CreditEditor").Value);
+                }
+            }
+        }
+
+        private static void PumpUntil(Func<bool> done)
+        {
+            var until = DateTime.Now.AddSeconds(20);
+            while (!done() && DateTime.Now < until) { Application.DoEvents(); Thread.Sleep(10); }
+        }
+
+        [Fact]
+        public void ChargeEntryShowsThePendingChargesAndQuickStatsPicksTheRunJustCompiled()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var user = TestLogin.LogIn(server);
+                user.MainPresenter = (ZendeTor.IMainPresenter)new NoMainWindow().GetTransparentProxy();
+                // Charge entry for Garcia (1001), whose visit today has a pending charge, as the patient
+                // pop-up opens it (MainPresenter.LoadChargeEntry): loaded in its form, then shown. The charge
+                // panel shows once the first charge is active.
+                user.GetDiagDescriptions();
+                user.MessagingCenter = new MessagingCenter(null);
+                var entry = new ChargeEntryPresenter();
+                using (var form = new Form())
+                {
+                    var view = (Control)entry.View;
+                    view.Dock = DockStyle.Fill;
+                    form.Controls.Add(view);
+                    entry.SetPatientID(1);
+                    entry.LoadData();
+                    form.Show();
+                    var panel = Field<Control>(view, "PatientPanel");
+                    PumpUntil(() => panel.Visible);
+                    Assert.True(panel.Visible);
+                    var entryView = Find<PatientChargeEntryView>(view);
+                    var charges = entryView.Controls.Find("DataGrid", true).Cast<UltraGrid>().Single(g => g.Parent.Parent == entryView);
+                    Assert.Equal("97140", charges.ActiveRow.Cells["CptCode"].Value);
+                }
+
+                // QuickStats lists the runs and shows the newest; a run compiled while it is open is the one
+                // picked when its worker ends (the list is reloaded into the same combo).
+                using (var form = new Form())
+                using (var tips = new UltraToolTipManager())
+                {
+                    var view = new QuickStatsView { Dock = DockStyle.Fill };
+                    form.Controls.Add(view);
+                    form.Show();
+                    var presenter = new QuickStatsPresenter();
+                    presenter.Initialize(view, tips);
+                    presenter.LoadData();
+                    var runs = Field<UltraCombo>(view, "PreviousDropDown");
+                    Assert.Equal(1, runs.Value);
+
+                    var location = new CommonBp(user.ConnectionString).GetFacility(user.LocationID);
+                    Assert.True(user.QueueRunStatSet(location.ID, location.StatSetID, DateTime.Today, user.UserLogin).Value);
+                    PumpUntil(() => server.Records("autostats").Count == 2);
+                    view.GetType().GetMethod("Bgw_RunWorkerCompleted", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(view, new object[] { null, new System.ComponentModel.RunWorkerCompletedEventArgs(null, null, false) });
+                    Assert.Equal(2, runs.Value);
+                    Assert.Equal(DateTime.Today.ToLongDateString(), runs.Text);
                 }
             }
         }

@@ -186,9 +186,6 @@ namespace NorroTra.Modules.ChargeEntry
             try
             {
                 DataGrid.DataSource = tranList;
-                // The first charge is the active one once bound; its activation raises
-                // OnChargeActivated, which ends the presenter's loading and shows the charge panel.
-                if (DataGrid.ActiveRow == null && DataGrid.Rows.Count > 0) DataGrid.Rows[0].Activate();
                 // Grows the grid to 50 pixels per charge line once that exceeds 170; for example 4
                 // lines give 200. It never shrinks here; Reset restores the height recorded in the
                 // constructor.

@@ -205,9 +205,6 @@ namespace NorroTra.Modules.ChargeEntry
             try
             {
                 DataGrid.DataSource = tranList;
-                // The first charge is the active one once bound; its activation raises
-                // OnChargeActivated, which ends the presenter's loading and shows the charge panel.
-                if (DataGrid.ActiveRow == null && DataGrid.Rows.Count > 0) DataGrid.Rows[0].Activate();
                 var newHeight = tranList.Count * 50;
                 if (newHeight > 170) DataGrid.Height = newHeight;
             }

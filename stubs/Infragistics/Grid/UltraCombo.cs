@@ -165,6 +165,12 @@ namespace Infragistics.Win.UltraWinGrid
             finally { filling = false; }
         }
 
+        /// <summary>Shows the rows as they are now, where a change to the list is not shown yet (the view follows it later).</summary>
+        private void SyncIfStale()
+        {
+            if (!Rows.GetFilteredInNonGroupByRows().Where(r => !r.Hidden).SequenceEqual(itemRows)) SyncView();
+        }
+
         protected override void OnDataBound()
         {
             selectedRow = null;
@@ -221,7 +227,7 @@ namespace Infragistics.Win.UltraWinGrid
         public UltraGridRow SelectedRow
         {
             get { return selectedRow; }
-            set { if (value != null && itemRows.Count == 0) SyncView(); SetSelectedRow(value); }
+            set { if (value != null) SyncIfStale(); SetSelectedRow(value); }
         }
 
         /// <summary>The selected row's ValueMember value; the checked values in a check list; the text when no row matches.</summary>
@@ -237,7 +243,7 @@ namespace Infragistics.Win.UltraWinGrid
             }
             set
             {
-                if (itemRows.Count == 0 && Rows.Count > 0) SyncView();
+                SyncIfStale();
                 if (IsCheckList) { SetChecked(value as IEnumerable); RaiseValueChangedIfNeeded(); return; }
                 if (value == null || value is DBNull) { SelectRowQuiet(null); filling = true; box.Text = ""; filling = false; RaiseValueChangedIfNeeded(); return; }
                 var row = FindRowByValue(value);

@@ -97,6 +97,8 @@ namespace Infragistics.Win.UltraWinGrid
             return new MouseEventArgs(e.Button, e.Clicks, e.X + view.Left, e.Y + view.Top, e.Delta);
         }
 
+        protected override bool SyncsActiveRow { get { return true; } }
+
         public override bool AllowDrop { get { return base.AllowDrop; } set { base.AllowDrop = value; view.AllowDrop = value; } }
 
         public override ContextMenuStrip ContextMenuStrip { get { return base.ContextMenuStrip; } set { base.ContextMenuStrip = value; view.ContextMenuStrip = value; } }

@@ -28,6 +28,7 @@ namespace Infragistics.Win.UltraWinGrid
         private UltraGridRow activeRow;
         private UltraGridCell activeCell;
         private bool syncPending;
+        private bool rowSyncPending;
         internal bool Binding;
 
         protected UltraGridBase()
@@ -203,7 +204,36 @@ namespace Infragistics.Win.UltraWinGrid
             finally { Binding = false; }
             watched = list as IBindingList;
             if (watched != null) watched.ListChanged += OnListChanged;
+            // The list's current item (its first) becomes the active row, unless code activates a
+            // row (or none) before the activation comes.
+            rowSyncPending = SyncsActiveRow && SyncWithCurrencyManager && rows.DataRowsInListOrder.Count > 0;
             OnDataBound();
+            if (rowSyncPending) PostRowSync();
+        }
+
+        /// <summary>The activation waits for the message loop (through the grid or the window it sits in, once one is created), so the code that binds finishes first.</summary>
+        private void PostRowSync()
+        {
+            Control c = this;
+            for (; ; c = c.Parent)
+            {
+                if (c.IsHandleCreated) { c.BeginInvoke(new MethodInvoker(SyncActiveRow)); return; }
+                if (c.Parent == null) break;
+            }
+            EventHandler created = null;
+            created = (s, e) => { ((Control)s).HandleCreated -= created; if (rowSyncPending) PostRowSync(); };
+            c.HandleCreated += created;
+        }
+
+        /// <summary>Whether the control keeps an active row in step with its list's current item (the grid does; a combo's value does not follow it).</summary>
+        protected virtual bool SyncsActiveRow { get { return false; } }
+
+        private void SyncActiveRow()
+        {
+            if (!rowSyncPending || IsDisposed || activeRow != null) { rowSyncPending = false; return; }
+            var first = rows.DataRowsInListOrder.FirstOrDefault();
+            if (first != null) SetActiveRow(first, true);
+            rowSyncPending = false;
         }
 
         private void OnListChanged(object sender, ListChangedEventArgs e)
@@ -344,6 +374,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         internal void SetActiveRow(UltraGridRow row, bool fromCode)
         {
+            rowSyncPending = false;
             if (row == activeRow) return;
             var before = new CancelableRowEventArgs(row);
             if (row != null) OnBeforeRowActivate(before);
@@ -419,6 +450,7 @@ namespace Infragistics.Win.UltraWinGrid
                 finally { Binding = false; }
             }
             SyncView();
+            if (rowSyncPending) PostRowSync();
         }
 
         internal virtual void OnCellValueChanged(UltraGridCell cell) { OnRowsChanged(); }
