@@ -51,13 +51,14 @@ namespace ApiServer
             return ErnAction(route, values, posted);
         }
 
-        /// <summary>Replaces the record with the same key fields, or adds it.</summary>
+        /// <summary>Writes the posted fields over the record with the same key fields, or adds it.</summary>
         private void Save(string collection, JObject record, params string[] keys)
         {
             if (record == null) return;
             var list = Collection(collection);
-            list.RemoveAll(r => keys.All(k => Same(r[k], record[k])));
-            list.Add((JObject)record.DeepClone());
+            var existing = list.FirstOrDefault(r => keys.All(k => Same(r[k], record[k])));
+            if (existing == null) list.Add((JObject)record.DeepClone());
+            else foreach (var p in record.Properties()) existing[p.Name] = p.Value.DeepClone();
         }
 
         private JObject CheckTotals(JObject check)
@@ -102,7 +103,7 @@ namespace ApiServer
         {
             var result = (JObject)visit.DeepClone();
             var patient = One("patients", visit["PatientID"]);
-            var charges = details.Where(d => Same(d["PatientID"], visit["PatientID"]) && AsDate(d["ChargeDate"])?.Date == AsDate(visit["ChargeDate"])?.Date)
+            var charges = details.Select(DetailWithCharge).Where(d => Same(d["PatientID"], visit["PatientID"]) && AsDate(d["ChargeDate"])?.Date == AsDate(visit["ChargeDate"])?.Date)
                 .Select(d => One("charges", d["ChargeID"])).ToList();
             result["LastName"] = patient["LastName"]; result["FirstName"] = patient["FirstName"]; result["AcctNo"] = patient["AcctNo"];
             result["CaseTypeID"] = One("patientcases", charges.FirstOrDefault()?["PatientCaseID"])["CaseTypeID"] ?? 0;
@@ -140,7 +141,7 @@ namespace ApiServer
             }
             foreach (var visit in Collection("groupcheckpatients").Where(p => Same(p["GroupCheckID"], master["ID"])).ToList())
             {
-                var mine = details.Where(d => Same(d["PatientID"], visit["PatientID"]) && AsDate(d["ChargeDate"])?.Date == AsDate(visit["ChargeDate"])?.Date).ToList();
+                var mine = details.Select(DetailWithCharge).Where(d => Same(d["PatientID"], visit["PatientID"]) && AsDate(d["ChargeDate"])?.Date == AsDate(visit["ChargeDate"])?.Date).ToList();
                 if (mine.Count == 0) continue;
                 var copy = (JObject)visit.DeepClone();
                 copy["CheckID"] = check["ID"];
@@ -148,15 +149,20 @@ namespace ApiServer
                 copy["Allowed"] = mine.Sum(d => M(d, "Allowed"));
                 Collection("checkpatients").Add(copy);
             }
-            return new JObject { ["CheckID"] = check["ID"], ["Amount"] = check["Amount"], ["Total"] = details.Sum(d => M(d, "Total")) };
+            return new JObject { ["CheckID"] = check["ID"], ["Amount"] = check["Amount"], ["Total"] = details.Sum(d => M(One("charges", d["ChargeID"]), "Total")) };
         }
 
         private JObject DetailWithCharge(JObject detail)
         {
+            // A posting names its charge only: the charge's visit, patient and lines come from it.
             var result = (JObject)detail.DeepClone();
             var charge = One("charges", detail["ChargeID"]);
+            var patient = One("patients", One("patientcases", charge["PatientCaseID"])["PatientID"]);
             result["Balance"] = M(charge, "Balance");
             result["StatusID"] = charge["StatusID"];
+            result["PatientID"] = patient["ID"];
+            foreach (var field in new[] { "ChargeDate", "InvoiceID", "CPTCode", "Mod1", "Mod2", "Mod3", "Mod4", "Units", "UnitPrice", "Total" }) result[field] = charge[field];
+            foreach (var field in new[] { "FirstName", "LastName", "AcctNo" }) result[field] = patient[field];
             return result;
         }
 

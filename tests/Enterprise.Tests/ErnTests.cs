@@ -39,9 +39,15 @@ namespace Enterprise.Tests
                     Assert.Equal(56m, master.Amount);
                     Assert.Equal(56m, master.Posted);
                     Assert.Equal(0m, master.Applied);
+                    // The register saves a charge's posting as it is edited: amounts and methods, not the charge's own fields.
+                    var visit = bp.GetGroupCheckPatients(groupCheckId).Single();
+                    Assert.True(bp.UpdateGroupCheckDetail(visit, new CydeVo.Model.GroupCheckDetail(NorroTra.Methods.GetCheckDetail(groupCheckId, 0, 6, 2, 32m, 40m, 0m, "",
+                        5m, "", 0, 0m, "", 0, 8m, 3, false, 1, 4, 5, 0, 1, false, 0m, 0, false, ""))));
+                    Assert.Equal(80m, bp.GetGroupCheckCharges(groupCheckId).Summary.Single().Total);
                     // Applied as the check register applies a master check: one check per carrier, then its charges.
                     var made = bp.CreateCheckFromGroupCheck("frontdesk", groupCheckId, 2);
                     Assert.Equal(56m, made.Amount);
+                    Assert.Equal(80m, made.Total);
                     Assert.All(bp.ApplyCheck(made.CheckID, "frontdesk", new List<int> { 6, 7 }), r => Assert.Equal("", r.ErrDesc));
                     Assert.Equal(0m, bp.GetGroupCheck(groupCheckId).Unapplied);
                 }
