@@ -4,7 +4,8 @@
 // from them. A master check of a carrier group (groupchecks, groupcheckdetails,
 // groupcheckpatients) is applied through one check per carrier made from it. Applying a check makes, for each posted charge, an insurance payment and an
 // adjustment of the check's methods and applies them to the charge (Ledger.cs), so the charge's
-// paid, adjusted and balance amounts follow; the carrier's charges are the ones billed to it.
+// paid, adjusted and balance amounts follow, and the charge takes the posting's new bill-to,
+// status and hold; the carrier's charges are the ones billed to it.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -237,6 +238,9 @@ namespace ApiServer
                 }
                 if (pmtId == 0 && M(detail, "Amount") != 0) detail["PmtID"] = pmtId = (int)Pay("PmtMethodID", 1, M(detail, "Amount"));
                 if (adjId == 0 && M(detail, "Adjust") != 0) detail["AdjID"] = adjId = (int)Pay("AdjMethodID", 2, M(detail, "Adjust"));
+                // The charge takes the bill-to, status and hold the posting gives it (the register's new values).
+                foreach (var field in new[] { "BillToID", "StatusID" }) if ((int?)detail["New" + field] > 0) charge[field] = detail["New" + field];
+                if (detail["NewHold"]?.Type == JTokenType.Boolean) charge["Hold"] = detail["NewHold"];
                 results.Add(new JObject { ["Status"] = 0, ["ErrDesc"] = "", ["PmtID"] = pmtId, ["AdjID"] = adjId, ["InterestChargeID"] = 0 });
             }
             return results;

@@ -57,7 +57,7 @@ namespace Enterprise.Tests
                     int checkId = bp.InsertCheck("frontdesk", new DateTime(2026, 12, 1), "MC90001", 2, "", 0, 0, 64m, 0);
                     Assert.True(checkId > 0);
                     var visit = new CheckPatient { CheckID = checkId, PatientID = 4, ChargeDate = dos, Amount = 64m };
-                    Assert.True(bp.UpdateCheckDetail(visit, new CheckDetail { CheckID = checkId, CarrierID = 2, ChargeID = 6, PatientID = 4, ChargeDate = dos, Total = 45m, Amount = 36m }));
+                    Assert.True(bp.UpdateCheckDetail(visit, new CheckDetail { CheckID = checkId, CarrierID = 2, ChargeID = 6, PatientID = 4, ChargeDate = dos, Total = 45m, Amount = 36m, NewBillToID = 3, NewStatusID = 1 }));
                     Assert.True(bp.UpdateCheckDetail(visit, new CheckDetail { CheckID = checkId, CarrierID = 2, ChargeID = 7, PatientID = 4, ChargeDate = dos, Total = 35m, Amount = 28m }));
                     Assert.Equal(64m, bp.GetCheck(checkId).Posted);
 
@@ -77,6 +77,8 @@ namespace Enterprise.Tests
                 Assert.Equal(9m, data.ChargeData.Single(c => c.ChargeID == 6).Balance);
                 Assert.Equal(7m, data.ChargeData.Single(c => c.ChargeID == 7).Balance);
                 Assert.Equal(36m, data.ChargeData.Single(c => c.ChargeID == 6).Paid);
+                // The posting's new bill-to: the patient owes the rest of the manipulation.
+                Assert.Equal(3, data.ChargeData.Single(c => c.ChargeID == 6).BillToID);
             }
         }
 
