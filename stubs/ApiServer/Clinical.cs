@@ -8,6 +8,14 @@
 //    Both run their parts with the posted query completed by the fields of the matched record that
 //    it lacks or leaves at their default (e.g. the CarrierID of the posted insurance, for a care
 //    plan's covered codes: its carrier's CPT codes).
+//  - "overlay": the records of the route's collection, each overlaid with the record of the route's
+//    one part whose field named by "field" is the same; the part runs with the path values and the
+//    post (e.g. every spinal palpation of the setup, with a visit's findings where it has some).
+//  - "savefield": the field named by the posted "field" takes the posted "valueField" on the record
+//    of the "match" fields; where there is none, a record of those fields is added first (e.g. one
+//    side of a visit's palpation).
+//  - "savewith": a "save" of the posted object named by "field" together with the body's own fields,
+//    which win (e.g. a visit's subluxation, whose own VisitID is 0).
 //  - "onefilled": the matched record, or else the posted query taken as a new record, answered
 //    filled as an insert is ("fill"); nothing is kept (e.g. a care plan, saved or not, takes its
 //    copays and coinsurance from the patient's insurance).
@@ -20,8 +28,16 @@ namespace ApiServer
 {
     public partial class Server
     {
-        private Tuple<int, string, string> RunClinical(Route route, JObject posted, List<JObject> matches)
+        private Tuple<int, string, string> RunClinical(Route route, List<JToken> values, JObject posted, List<JObject> matches)
         {
+            if (route.Action == "overlay") return Overlay(route, values, posted, matches);
+            if (route.Action == "savefield") return SaveField(route, posted, matches);
+            if (route.Action == "savewith")
+            {
+                var merged = (JObject)(posted?[route.Field] as JObject)?.DeepClone() ?? new JObject();
+                foreach (var prop in posted?.Properties() ?? Enumerable.Empty<JProperty>()) if (prop.Name != route.Field) merged[prop.Name] = prop.Value.DeepClone();
+                return Run(new Route { Collection = route.Collection, Action = "save", Match = route.Match, Map = route.Map }, null, values, merged);
+            }
             if (route.Action == "coveragesource") return CoverageSource(route, posted, matches);
             if (route.Action == "through") return matches.Count == 0 ? Json(new JArray()) : Run(route.Parts.Values.First(), null, new List<JToken>(), Completed(posted, matches));
             if (route.Action == "onefilled") return Reply(route, Fill(route, (JObject)(matches.Count > 0 ? Answered(route, matches[0]) : posted)?.DeepClone() ?? new JObject()));
@@ -45,6 +61,35 @@ namespace ApiServer
                 if (rows.OfType<JObject>().Any(r => !IsDefault(Get(r, part.ValueField)))) return Json(source);
             }
             return Json(0);
+        }
+
+        private Tuple<int, string, string> Overlay(Route route, List<JToken> values, JObject posted, List<JObject> matches)
+        {
+            var found = (JToken.Parse(Run(route.Parts.Values.First(), null, values, posted).Item2) as JArray ?? new JArray()).OfType<JObject>().ToList();
+            var rows = new JArray();
+            foreach (var record in matches)
+            {
+                var row = (JObject)record.DeepClone();
+                var own = found.FirstOrDefault(f => Same(Get(f, route.Field), Get(record, route.Field)));
+                if (own != null) foreach (var prop in own.Properties()) row[prop.Name] = prop.Value.DeepClone();
+                rows.Add(row);
+            }
+            return Reply(route, rows);
+        }
+
+        private Tuple<int, string, string> SaveField(Route route, JObject posted, List<JObject> matches)
+        {
+            var record = matches.FirstOrDefault();
+            if (record == null)
+            {
+                var keyed = new JObject(posted.Properties().Where(p => (route.Match ?? new List<string>()).Contains(
+                    route.Map.TryGetValue(p.Name, out var mapped) ? mapped : p.Name, StringComparer.OrdinalIgnoreCase)).Select(p => new JProperty(p)));
+                record = Insert(route, Collection(route.Collection), keyed, new List<JToken>(), null);
+            }
+            string name = (string)posted[route.Field];
+            var existing = record.Properties().FirstOrDefault(p => p.Name.Equals(name, StringComparison.OrdinalIgnoreCase));
+            record[existing?.Name ?? name] = posted[route.ValueField]?.DeepClone();
+            return Json(true);
         }
 
         private static JObject Completed(JObject posted, List<JObject> matches)

@@ -365,7 +365,7 @@ namespace ApiServer
                     : matches.OrderBy(key, StringComparer.OrdinalIgnoreCase).ToList();
             }
             matches = Order(route, matches);
-            var clinical = RunClinical(route, posted, matches);
+            var clinical = RunClinical(route, values, posted, matches);
             if (clinical != null) return clinical;
             var more = RunMore(route, db, values, posted, records, matches);
             if (more != null) return more;
