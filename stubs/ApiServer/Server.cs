@@ -434,6 +434,8 @@ namespace ApiServer
                     return Reply(route, Replace(route, records, matches, posted));
                 case "copy":
                     return Reply(route, CopyRecords(route, records, matches, posted));
+                case "counter":
+                    return Reply(route, Counter(route, matches));
                 case "delete":
                     foreach (var record in matches) records.Remove(record);
                     return Reply(route, matches.Any());
@@ -677,6 +679,9 @@ namespace ApiServer
             {
                 return AsDate(a) == AsDate(b);
             }
+            // A flag compares with a number as a bit does (true = 1), as a report's stored procedure takes it.
+            if ((a.Type == JTokenType.Boolean) != (b.Type == JTokenType.Boolean) && (a.Type == JTokenType.Boolean ? b : a).Type is JTokenType t && (t == JTokenType.Integer || t == JTokenType.Float))
+                return (a.Type == JTokenType.Boolean ? (bool)a : (bool)b) == ((decimal)(a.Type == JTokenType.Boolean ? b : a) != 0);
             return string.Equals(a.ToString(), b.ToString(), StringComparison.OrdinalIgnoreCase);
         }
 

@@ -139,6 +139,8 @@ namespace Infragistics.Win.UltraWinTabControl
         {
             if (!string.IsNullOrEmpty(key) && Exists(key)) throw new ArgumentException("Key already exists: " + key, nameof(key));
             var tab = new UltraTab(key, text);
+            // a tab made at run time on a tab control gets a page of its own for its controls
+            if (owner is UltraTabControl) tab.TabPage = new UltraTabPageControl();
             Add(tab);
             return tab;
         }
@@ -158,6 +160,7 @@ namespace Infragistics.Win.UltraWinTabControl
         public UltraTab Insert(int index, string key, string text)
         {
             var tab = new UltraTab(key, text);
+            if (owner is UltraTabControl) tab.TabPage = new UltraTabPageControl();
             items.Insert(Math.Max(0, Math.Min(index, items.Count)), tab);
             owner.OnTabAdded(tab);
             return tab;
@@ -348,6 +351,8 @@ namespace Infragistics.Win.UltraWinTabControl
             if (tab.Page != null)
             {
                 if (TabPages.Contains(tab.Page)) TabPages.Remove(tab.Page);
+                // the shared page belongs to the control, not to the tab it was last shown in
+                if (sharedControlsPage != null && sharedControlsPage.Parent == tab.Page) tab.Page.Controls.Remove(sharedControlsPage);
                 tab.Page.Dispose();
             }
             tab.Owner = null;
@@ -376,9 +381,13 @@ namespace Infragistics.Win.UltraWinTabControl
                 List<TabPage> wanted = tabs.Where(t => t.Visible && t.Page != null).Select(t => t.Page).ToList();
                 if (!TabPages.Cast<TabPage>().SequenceEqual(wanted))
                 {
+                    // The pages that are already in place stay (Mono moves the focus out of a
+                    // page that goes, and fails when no page is left): only the rest is laid again.
                     SuspendLayout();
-                    TabPages.Clear();
-                    foreach (TabPage p in wanted) TabPages.Add(p);
+                    int same = 0;
+                    while (same < TabPages.Count && same < wanted.Count && TabPages[same] == wanted[same]) same++;
+                    while (TabPages.Count > same) TabPages.RemoveAt(TabPages.Count - 1);
+                    foreach (TabPage p in wanted.Skip(same)) TabPages.Add(p);
                     ResumeLayout();
                 }
                 if (selectedTab != null && !selectedTab.Visible) selectedTab = null;
