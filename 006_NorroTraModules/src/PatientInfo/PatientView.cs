@@ -1364,6 +1364,7 @@ namespace NorroTra.Modules.PatientInfo
         public void LoadLedgerView(ILedgerView view)
         {
             LedgerView = view;
+            LedgerLoaded = true;
             ((Control)LedgerView).Dock = DockStyle.Fill;
             LoadControl((Control)view);
         }
