@@ -721,7 +721,10 @@ namespace Infragistics.Win.UltraWinGrid
                     }
                     return d.TimeOfDay == TimeSpan.Zero ? d.ToShortDateString() : d.ToString("g");
                 }
-                if (v is decimal && (Column.Style == ColumnStyle.Currency || Column.Style == ColumnStyle.CurrencyNonNegative || (Column.MaskInput ?? "").Contains("$"))) return ((decimal)v).ToString("C");
+                // an amount in a currency column (a $ mask's too, the value a number or a number's text) shows as currency
+                decimal amount;
+                if ((Column.Style == ColumnStyle.Currency || Column.Style == ColumnStyle.CurrencyNonNegative || (Column.MaskInput ?? "").Contains("$"))
+                    && (v is decimal || v is string && decimal.TryParse((string)v, NumberStyles.Number, CultureInfo.CurrentCulture, out amount))) return System.Convert.ToDecimal(v, CultureInfo.CurrentCulture).ToString("C");
                 if (v is Image || v is byte[]) return "";
                 return v.ToString();
             }

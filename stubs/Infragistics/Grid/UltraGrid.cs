@@ -223,6 +223,7 @@ namespace Infragistics.Win.UltraWinGrid
                 bandCols.Clear();
                 var cols = ShownColumns(band);
                 string sig = string.Join("|", cols.Select(c => c.Key + ":" + c.Header.Caption + ":" + c.Style + ":" + (c.ValueList != null) + ":" + c.Width + ":" + c.Editable + ":" + c.DataType.Name + ":" + c.SortIndicator))
+                    + string.Concat(DisplayLayout.Bands.Where(b => b != band).SelectMany(b => ShownColumns(b)).Select(c => c.Editable ? "1" : "0"))
                     + DisplayLayout.AutoFitStyle + band.ColHeadersVisible;
                 if (sig != colSignature)
                 {
@@ -231,6 +232,9 @@ namespace Infragistics.Win.UltraWinGrid
                     if (view.CurrentCell != null) { view.EndEdit(); view.CurrentCell = null; }
                     view.Columns.Clear();
                     foreach (var c in cols) view.Columns.Add(MakeColumn(c));
+                    // child-band rows show in these columns place by place: a place any band edits is not read-only
+                    foreach (var b in DisplayLayout.Bands.Where(x => x != band))
+                        foreach (var c in ShownColumns(b).Take(view.Columns.Count).Where(x => x.Editable)) view.Columns[ShownColumns(b).IndexOf(c)].ReadOnly = false;
                     if (DisplayLayout.AutoFitStyle == AutoFitStyle.ResizeAllColumns)
                         foreach (DataGridViewColumn dc in view.Columns) { dc.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill; dc.FillWeight = Math.Max(1, dc.Width); }
                     else if (DisplayLayout.AutoFitStyle == AutoFitStyle.ExtendLastColumn && view.Columns.Count > 0)
@@ -463,6 +467,10 @@ namespace Infragistics.Win.UltraWinGrid
         {
             var cell = CellAt(e.RowIndex, e.ColumnIndex);
             if (cell == null || cell.Activation != Activation.AllowEdit || !cell.Column.Editable && !cell.HasOwnActivation) { e.Cancel = true; return; }
+            // The cell a click or key moves to is active before its edit begins; a row the grid
+            // shows or code activates has no cell in edit mode (EnterEditMode puts the active cell in it).
+            if (cell != ActiveCell && !syncing) SetActiveCell(cell, false);
+            if (cell != ActiveCell) { e.Cancel = true; return; }
             var ce = new CancelEventArgs();
             BeforeEnterEditMode?.Invoke(this, ce);
             if (ce.Cancel) { e.Cancel = true; return; }
@@ -646,6 +654,11 @@ namespace Infragistics.Win.UltraWinGrid
             if (syncing) return;
             var col = e.Column.Tag as UltraGridColumn;
             if (col != null && e.Column.AutoSizeMode != DataGridViewAutoSizeColumnMode.Fill) { syncing = true; try { col.Width = e.Column.Width; colSignature = null; } finally { syncing = false; } }
+        }
+
+        protected override void BeginEdit()
+        {
+            if (ActiveCell != null) { ShowActiveRow(); view.BeginEdit(true); }
         }
 
         protected override void EndEdit()

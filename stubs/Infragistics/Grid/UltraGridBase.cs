@@ -490,6 +490,7 @@ namespace Infragistics.Win.UltraWinGrid
                 case UltraGridAction.PrevRow: { int i = data.IndexOf(activeRow); if (i > 0) ActiveRow = data[i - 1]; break; }
                 case UltraGridAction.CommitRow: UpdateData(); break;
                 case UltraGridAction.ExitEditMode: EndEdit(); break;
+                case UltraGridAction.EnterEditMode: BeginEdit(); break;
                 case UltraGridAction.DeleteRows: DeleteSelectedRows(); break;
                 case UltraGridAction.NextCellByTab:
                 case UltraGridAction.NextCellInRow:
@@ -510,6 +511,7 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         protected virtual void EndEdit() { }
+        protected virtual void BeginEdit() { }
 
         // ---- events ----
         public event InitializeLayoutEventHandler InitializeLayout;
