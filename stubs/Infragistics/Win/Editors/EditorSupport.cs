@@ -93,7 +93,8 @@ namespace Infragistics.Win.UltraWinEditors
             if (point >= 0) for (int i = point + 1; i < m.Length && (m[i] == 'n' || m[i] == '#'); i++) decimals++;
             string format = (m.Contains(",") ? "#,##0" : "0") + (decimals > 0 ? "." + new string('0', decimals) : string.Empty);
             if (currency) format = "$" + format;
-            if (m.Contains("%")) format += " %";
+            // the mask's % is a literal; a bare % in a .NET format multiplies by 100
+            if (m.Contains("%")) format += @" \%";
             return format;
         }
 

@@ -218,6 +218,13 @@ namespace Infragistics.Win.UltraWinEditors
             ShowValue();
         }
 
+        /// <summary>Mono still counts the editor focused while it raises Leave: the value is shown through the mask once the focus is gone.</summary>
+        protected override void OnLostFocus(EventArgs e)
+        {
+            base.OnLostFocus(e);
+            ShowValue();
+        }
+
         protected override void OnKeyPress(KeyPressEventArgs e)
         {
             base.OnKeyPress(e);
