@@ -4,7 +4,8 @@
 // from them. A master check of a carrier group (groupchecks, groupcheckdetails,
 // groupcheckpatients) is applied through one check per carrier made from it. Applying a check makes, for each posted charge, an insurance payment and an
 // adjustment of the check's methods and applies them to the charge (Ledger.cs), so the charge's
-// paid, adjusted and balance amounts follow; the carrier's charges are the ones billed to it.
+// paid, adjusted and balance amounts follow, and the charge takes the posting's new bill-to,
+// status and hold; the carrier's charges are the ones billed to it.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -51,13 +52,14 @@ namespace ApiServer
             return ErnAction(route, values, posted);
         }
 
-        /// <summary>Replaces the record with the same key fields, or adds it.</summary>
+        /// <summary>Writes the posted fields over the record with the same key fields, or adds it.</summary>
         private void Save(string collection, JObject record, params string[] keys)
         {
             if (record == null) return;
             var list = Collection(collection);
-            list.RemoveAll(r => keys.All(k => Same(r[k], record[k])));
-            list.Add((JObject)record.DeepClone());
+            var existing = list.FirstOrDefault(r => keys.All(k => Same(r[k], record[k])));
+            if (existing == null) list.Add((JObject)record.DeepClone());
+            else foreach (var p in record.Properties()) existing[p.Name] = p.Value.DeepClone();
         }
 
         private JObject CheckTotals(JObject check)
@@ -102,7 +104,7 @@ namespace ApiServer
         {
             var result = (JObject)visit.DeepClone();
             var patient = One("patients", visit["PatientID"]);
-            var charges = details.Where(d => Same(d["PatientID"], visit["PatientID"]) && AsDate(d["ChargeDate"])?.Date == AsDate(visit["ChargeDate"])?.Date)
+            var charges = details.Select(DetailWithCharge).Where(d => Same(d["PatientID"], visit["PatientID"]) && AsDate(d["ChargeDate"])?.Date == AsDate(visit["ChargeDate"])?.Date)
                 .Select(d => One("charges", d["ChargeID"])).ToList();
             result["LastName"] = patient["LastName"]; result["FirstName"] = patient["FirstName"]; result["AcctNo"] = patient["AcctNo"];
             result["CaseTypeID"] = One("patientcases", charges.FirstOrDefault()?["PatientCaseID"])["CaseTypeID"] ?? 0;
@@ -140,7 +142,7 @@ namespace ApiServer
             }
             foreach (var visit in Collection("groupcheckpatients").Where(p => Same(p["GroupCheckID"], master["ID"])).ToList())
             {
-                var mine = details.Where(d => Same(d["PatientID"], visit["PatientID"]) && AsDate(d["ChargeDate"])?.Date == AsDate(visit["ChargeDate"])?.Date).ToList();
+                var mine = details.Select(DetailWithCharge).Where(d => Same(d["PatientID"], visit["PatientID"]) && AsDate(d["ChargeDate"])?.Date == AsDate(visit["ChargeDate"])?.Date).ToList();
                 if (mine.Count == 0) continue;
                 var copy = (JObject)visit.DeepClone();
                 copy["CheckID"] = check["ID"];
@@ -148,15 +150,20 @@ namespace ApiServer
                 copy["Allowed"] = mine.Sum(d => M(d, "Allowed"));
                 Collection("checkpatients").Add(copy);
             }
-            return new JObject { ["CheckID"] = check["ID"], ["Amount"] = check["Amount"], ["Total"] = details.Sum(d => M(d, "Total")) };
+            return new JObject { ["CheckID"] = check["ID"], ["Amount"] = check["Amount"], ["Total"] = details.Sum(d => M(One("charges", d["ChargeID"]), "Total")) };
         }
 
         private JObject DetailWithCharge(JObject detail)
         {
+            // A posting names its charge only: the charge's visit, patient and lines come from it.
             var result = (JObject)detail.DeepClone();
             var charge = One("charges", detail["ChargeID"]);
+            var patient = One("patients", One("patientcases", charge["PatientCaseID"])["PatientID"]);
             result["Balance"] = M(charge, "Balance");
             result["StatusID"] = charge["StatusID"];
+            result["PatientID"] = patient["ID"];
+            foreach (var field in new[] { "ChargeDate", "InvoiceID", "CPTCode", "Mod1", "Mod2", "Mod3", "Mod4", "Units", "UnitPrice", "Total" }) result[field] = charge[field];
+            foreach (var field in new[] { "FirstName", "LastName", "AcctNo" }) result[field] = patient[field];
             return result;
         }
 
@@ -231,6 +238,9 @@ namespace ApiServer
                 }
                 if (pmtId == 0 && M(detail, "Amount") != 0) detail["PmtID"] = pmtId = (int)Pay("PmtMethodID", 1, M(detail, "Amount"));
                 if (adjId == 0 && M(detail, "Adjust") != 0) detail["AdjID"] = adjId = (int)Pay("AdjMethodID", 2, M(detail, "Adjust"));
+                // The charge takes the bill-to, status and hold the posting gives it (the register's new values).
+                foreach (var field in new[] { "BillToID", "StatusID" }) if ((int?)detail["New" + field] > 0) charge[field] = detail["New" + field];
+                if (detail["NewHold"]?.Type == JTokenType.Boolean) charge["Hold"] = detail["NewHold"];
                 results.Add(new JObject { ["Status"] = 0, ["ErrDesc"] = "", ["PmtID"] = pmtId, ["AdjID"] = adjId, ["InterestChargeID"] = 0 });
             }
             return results;
