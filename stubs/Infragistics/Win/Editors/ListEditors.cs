@@ -390,13 +390,14 @@ namespace Infragistics.Win.UltraWinEditors
             bool horizontal = Height < 2 * lineHeight + itemOrigin.Y;
             for (int i = 0; i < items.Count; i++)
             {
-                var r = new RadioButton { Text = items[i].DisplayText, AutoSize = true, Checked = i == checkedIndex, Tag = i, Location = new Point(x, y) };
+                // sized to its text: Mono gives an AutoSize radio not yet shown its default width, which covers the next one
+                int width = TextRenderer.MeasureText(items[i].DisplayText ?? string.Empty, Font).Width + 24;
+                var r = new RadioButton { Text = items[i].DisplayText, Size = new Size(width, lineHeight), Checked = i == checkedIndex, Tag = i, Location = new Point(x, y) };
                 int index = i;
                 r.CheckedChanged += (s, e) => { if (r.Checked) CheckedIndex = index; };
                 Controls.Add(r);
                 radios.Add(r);
-                // Mono's preferred size of a radio not yet shown falls short of the width it then takes
-                if (horizontal) x += Math.Max(r.PreferredSize.Width, TextRenderer.MeasureText(r.Text, Font).Width + 24) + ItemSpacingHorizontal + 4;
+                if (horizontal) x += width + ItemSpacingHorizontal + 4;
                 else
                 {
                     y += lineHeight + ItemSpacingVertical;
