@@ -79,6 +79,14 @@ namespace Infragistics.Win.UltraWinMaskedEdit
             ValueChanged?.Invoke(this, EventArgs.Empty);
         }
 
+        /// <summary>A click past the entered text puts the caret right after it, so what is typed next fills the mask in order.</summary>
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            base.OnMouseUp(e);
+            int end = (MaskedTextProvider?.LastAssignedPosition ?? -1) + 1;
+            if (SelectionLength == 0 && SelectionStart > end) SelectionStart = end;
+        }
+
         private static string ToWinFormsMask(string mask)
         {
             if (string.IsNullOrEmpty(mask)) return string.Empty;
