@@ -142,7 +142,8 @@ namespace NorroTra
             {
                 switch (ctrl)
                 {
-                    case UltraTextEditor te:
+                    // a search box (an editor of its own kind) saves through its search, not on Leave
+                    case UltraTextEditor te when te.GetType() == typeof(UltraTextEditor):
                         if (textLeave != null) { te.Leave -= textLeave; if (add) te.Leave += textLeave; }
                         break;
                     case UltraCombo cbo:
