@@ -182,6 +182,8 @@ namespace ApiServer
                 string nick = (string)patient["NickName"] ?? "";
                 appt["Subject"] = $"{appt["VisitCode"]}: {name}";
                 appt["SubjectWithNN"] = $"{appt["VisitCode"]}: {name}{(nick.Length > 0 ? $" ({nick})" : "")}";
+                // Appt's NameWithNN as Patient's: first name, nickname, last name (the check-in note's title)
+                appt["NameWithNN"] = $"{patient["FirstName"]}{(nick.Length > 0 ? $" ({nick})" : "")} {patient["LastName"]}";
             }
             return appt;
         }

@@ -473,7 +473,8 @@ namespace DevExpress.XtraReports.Reporting
                 y += lineH;
             }
             Row(names);
-            foreach (var r in rows) Row(names.Select(n => TextUtil.Format(DataAccess.GetPath(r, n), null)));
+            // a table's column is read by its name, which may hold a dot ("Dr. Ana Lopez" in the daily schedule)
+            foreach (var r in rows) Row(names.Select(n => TextUtil.Format(r is System.Data.DataRowView v ? v.Row[n] : DataAccess.GetPath(r, n), null)));
             return Math.Max(bounds.Bottom, y);
         }
 
