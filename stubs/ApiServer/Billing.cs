@@ -206,7 +206,7 @@ namespace ApiServer
 
         /// <summary>
         /// Processes an EDI batch at once: the X12 837 professional claim file of its claims is kept
-        /// on the batch (EdiData, LastFile) and the batch is billed, neither ready nor processing.
+        /// on the batch (EdiData, LastFile, its interchange number as FileNumber) and the batch is billed, neither ready nor processing.
         /// </summary>
         private JObject QueueEdi(JObject posted)
         {
@@ -269,6 +269,7 @@ namespace ApiServer
             text.Append($"GE*1*{control}~IEA*1*{control:000000000}~");
             master["EdiData"] = text.ToString();
             master["LastFile"] = $"CLAIMS_{master["ID"]}_{control:000000000}.837";
+            master["FileNumber"] = $"{control:000000000}";
             master["Ready"] = false;
             master["Processing"] = false;
             master["ProcessStart"] = master["ProcessEnd"] = now;

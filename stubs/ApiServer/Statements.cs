@@ -57,6 +57,7 @@ namespace ApiServer
                         ["InvoiceID"] = charge["InvoiceID"], ["ChargeID"] = charge["ID"], ["ChargeDate"] = charge["ChargeDate"], ["Units"] = charge["Units"],
                         ["UnitAmount"] = M(charge, "UnitPrice"), ["ChargeDesc"] = S(charge, "ChargeDesc"), ["CPTCode"] = S(charge, "CPTCode"),
                         ["BillToID"] = charge["StatusID"], ["Status"] = charge["StatusID"], ["RespParty"] = charge["RespParty"], ["CaseTypeID"] = pcase["CaseTypeID"], ["FinCatID"] = pcase["FinCatID"],
+                        ["DefFinCatID"] = (cases.FirstOrDefault(k => (bool?)k["IsDefault"] == true) ?? pcase)["FinCatID"],
                         ["Total"] = M(charge, "Total"), ["CurrCharges"] = M(charge, "Total"),
                         ["InsPaid"] = Sum(true, 1), ["InsAdj"] = Sum(true, 2), ["PatPaid"] = Sum(false, 1), ["PatAdj"] = Sum(false, 2),
                         ["AppPmt"] = Sum(true, 1) + Sum(false, 1), ["Balance"] = balance, ["TotalBalance"] = balance,
