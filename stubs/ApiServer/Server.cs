@@ -149,6 +149,7 @@ namespace ApiServer
                     body = reader.ReadToEnd();
                 }
                 var segments = context.Request.Url.AbsolutePath.Trim('/').Split('/').Select(Uri.UnescapeDataString).ToList();
+                if (Image(response, segments)) return;
                 if (segments[0].Equals("pubsub", StringComparison.OrdinalIgnoreCase))
                 {
                     Write(response, 200, _pubSub.Answer(segments, body, context.Request.QueryString).ToString(Formatting.None), "application/json");
