@@ -48,6 +48,20 @@ namespace ApiServer
                 case "voidpayment":
                     VoidPayment(Int(posted["ID"]), user, (string)posted["Reason"] ?? "", new HashSet<int>());
                     return true;
+                case "unapplypmt":
+                    // A payment (or, PmtID 0, every payment of the SourceID/TypeID given) taken back
+                    // from one charge, the charges listed, or (ChargeID 0) every charge it was applied to.
+                    var chargeIds = (posted["ChargeIDs"] as JArray)?.Select(Int).ToList();
+                    foreach (var app in Collection("pmtcharges").Where(a => (Int(posted["PmtID"]) == 0 || Int(a["PmtID"]) == Int(posted["PmtID"]))
+                        && (Int(posted["ChargeID"]) == 0 || Int(a["ChargeID"]) == Int(posted["ChargeID"])) && (chargeIds == null || chargeIds.Contains(Int(a["ChargeID"]))))
+                        .Select(a => new { PmtID = Int(a["PmtID"]), ChargeID = Int(a["ChargeID"]) }).Distinct().ToList())
+                    {
+                        var unapplied = Record("payments", "PmtID", app.PmtID);
+                        if (unapplied == null || (Int(posted["SourceID"]) > 0 && Int(unapplied["SourceID"]) != Int(posted["SourceID"]))
+                            || (Int(posted["TypeID"]) > 0 && Int(unapplied["TypeID"]) != Int(posted["TypeID"]))) continue;
+                        Unapply(unapplied, app.ChargeID);
+                    }
+                    return true;
                 case "voidcharge":
                     return VoidCharge(Int(posted["ChargeID"]), user, (string)posted["Reason"] ?? "");
                 case "chargeclaimids":

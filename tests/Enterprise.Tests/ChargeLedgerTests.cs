@@ -137,6 +137,11 @@ namespace Enterprise.Tests
                     Assert.Equal(12m, stats.CurrentBal);
                     Assert.Equal(12m, stats.CurrentPatBal);
                     Assert.Equal(10m, stats.Credit);
+                    // The ledger's Unapply Payment takes the 35 back from 97110 into the payment's credit.
+                    Assert.True(NorroTra.Methods.UnapplyPayment(first, rows[1].ChargeID));
+                    stats = bp.GetPatientStats(1);
+                    Assert.Equal(47m, stats.CurrentBal);
+                    Assert.Equal(45m, stats.Credit);
                 }
             }
         }
