@@ -413,17 +413,26 @@ namespace Infragistics.Win.UltraWinGrid
             var cell = CellAt(e.RowIndex, e.ColumnIndex);
             if (cell == null) return;
             object v = e.Value;
-            // The view hands back what it was shown whenever an edit ends, changed or not: that is no update.
-            object shown = view.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn ? (object)UltraGridCell.ToBool(cell.Value) : cell.Text;
-            if (Equals(v, shown) || v == null && Equals(shown, "")) return;
+            // The view hands back what it was shown whenever an edit ends, changed or not: that is no update;
+            // nor is the value the editor took when its edit began, where code has set the cell since.
+            object shown = Shown(cell, e.ColumnIndex);
+            if (Equals(v, shown) || v == null && Equals(shown, "") || cell == editCell && Equals(v, editStart)) return;
             var vl = cell.ValueList ?? cell.Column.ValueList;
             if (vl != null && v is string)
             {
                 var item = vl.FindByDisplayText((string)v);
                 if (item != null) v = item.DataValue;
             }
-            try { cell.Value = v; }
+            try { cell.Value = v; if (cell == editCell) editStart = Shown(cell, e.ColumnIndex); }
             catch (Exception) { RaiseCellDataError(); }
+        }
+
+        private UltraGridCell editCell;
+        private object editStart;
+
+        private object Shown(UltraGridCell cell, int column)
+        {
+            return view.Columns[column] is DataGridViewCheckBoxColumn ? (object)UltraGridCell.ToBool(cell.Value) : cell.Text;
         }
 
         private void View_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
@@ -475,11 +484,14 @@ namespace Infragistics.Win.UltraWinGrid
             BeforeEnterEditMode?.Invoke(this, ce);
             if (ce.Cancel) { e.Cancel = true; return; }
             IsInEditMode = true;
+            editCell = cell;
+            editStart = Shown(cell, e.ColumnIndex);
             AfterEnterEditMode?.Invoke(this, EventArgs.Empty);
         }
 
         private void View_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
+            editCell = null;
             if (editBox != null) { editBox.TextChanged -= EditBox_TextChanged; editBox = null; }
             BeforeExitEditMode?.Invoke(this, new BeforeExitEditModeEventArgs(false, false));
             IsInEditMode = false;
