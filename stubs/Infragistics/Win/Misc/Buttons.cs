@@ -60,7 +60,8 @@ namespace Infragistics.Win.Misc
         public Appearance HotTrackAppearance { get { return hotTrackAppearance ?? (hotTrackAppearance = new Appearance()); } set { hotTrackAppearance = value; } }
         public Appearance PressedAppearance { get { return pressedAppearance ?? (pressedAppearance = new Appearance()); } set { pressedAppearance = value; } }
 
-        public string StyleSetName { get; set; }
+        // unset is "", as the screens read it (Extensions.GetBackColor)
+        public string StyleSetName { get; set; } = "";
         public bool UseAppStyling { get; set; } = true;
         public bool ShowFocusRect { get; set; } = true;
         public bool ShowOutline { get; set; } = true;
