@@ -23,7 +23,7 @@ namespace Enterprise.Tests
     public class ClinicalTests
     {
         /// <summary>Signs the provider in as the program does and answers the EHR's data access over the stand-in.</summary>
-        private static EhrDataAccess SignIn(ApiServer.Server server)
+        internal static EhrDataAccess SignIn(ApiServer.Server server)
         {
             var client = new ResilientHttpClient(new HttpClient(), LogManager.GetCurrentClassLogger());
             LoginResult result;
