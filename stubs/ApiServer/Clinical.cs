@@ -16,6 +16,10 @@
 //    side of a visit's palpation).
 //  - "savewith": a "save" of the posted object named by "field" together with the body's own fields,
 //    which win (e.g. a visit's subluxation, whose own VisitID is 0).
+//  - "tpweeks": a treatment plan's weeks from its start date (the record of the route's one part),
+//    one run of weeks for each of its frequency rows in order: DurNum weeks (a month counts 4, days
+//    count in whole weeks), each with the row's visits a week (FreqNum a week; a month's are spread
+//    over its 4 weeks, a day's times 7).
 //  - "onefilled": the matched record, or else the posted query taken as a new record, answered
 //    filled as an insert is ("fill"); nothing is kept (e.g. a care plan, saved or not, takes its
 //    copays and coinsurance from the patient's insurance).
@@ -38,6 +42,7 @@ namespace ApiServer
                 foreach (var prop in posted?.Properties() ?? Enumerable.Empty<JProperty>()) if (prop.Name != route.Field) merged[prop.Name] = prop.Value.DeepClone();
                 return Run(new Route { Collection = route.Collection, Action = "save", Match = route.Match, Map = route.Map }, null, values, merged);
             }
+            if (route.Action == "tpweeks") return TpWeeks(route, values, posted, matches);
             if (route.Action == "coveragesource") return CoverageSource(route, posted, matches);
             if (route.Action == "through") return matches.Count == 0 ? Json(new JArray()) : Run(route.Parts.Values.First(), null, new List<JToken>(), Completed(posted, matches));
             if (route.Action == "onefilled") return Reply(route, Fill(route, (JObject)(matches.Count > 0 ? Answered(route, matches[0]) : posted)?.DeepClone() ?? new JObject()));
@@ -75,6 +80,25 @@ namespace ApiServer
                 rows.Add(row);
             }
             return Reply(route, rows);
+        }
+
+        private Tuple<int, string, string> TpWeeks(Route route, List<JToken> values, JObject posted, List<JObject> matches)
+        {
+            var plan = JToken.Parse(Run(route.Parts.Values.First(), null, values, posted).Item2) as JObject;
+            var weeks = new JArray();
+            if (plan == null || !DateTime.TryParse((string)plan["StartDate"], out var from)) return Reply(route, weeks);
+            foreach (var freq in matches)
+            {
+                int dur = (int?)freq["DurNum"] ?? 0, num = (int?)freq["FreqNum"] ?? 0;
+                string durSpan = ((string)freq["DurTimeSpan"] ?? "week").ToLowerInvariant(), span = ((string)freq["FreqTimeSpan"] ?? "week").ToLowerInvariant();
+                int count = durSpan.StartsWith("month") ? dur * 4 : durSpan.StartsWith("day") ? (dur + 6) / 7 : dur;
+                int visits = span.StartsWith("month") ? (num + 3) / 4 : span.StartsWith("day") ? num * 7 : num;
+                for (int i = 0; i < count; i++, from = from.AddDays(7))
+                {
+                    weeks.Add(new JObject { ["Num"] = weeks.Count + 1, ["DateFrom"] = from, ["DateTo"] = from.AddDays(6), ["Visits"] = visits });
+                }
+            }
+            return Reply(route, weeks);
         }
 
         private Tuple<int, string, string> SaveField(Route route, JObject posted, List<JObject> matches)
