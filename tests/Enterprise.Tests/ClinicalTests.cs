@@ -120,6 +120,23 @@ namespace Enterprise.Tests
         private static T Part<T>(object view, string name) =>
             (T)view.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
 
+        [Fact]
+        public void APostureSideSetIsTheSideTheEditorReadsBack()
+        {
+            // The posture and neuro editors keep a side only as its button's colour (Methods.WnlColor).
+            using (var side = new NorroTra.Modules.Common.NoneLeftRightDropdown())
+            {
+                side.Initialize(new List<string>());
+                Assert.Equal("", side.GetSide());
+                side.SetSide("L");
+                Assert.Equal("L", side.GetSide());
+                side.SetSide("None");
+                Assert.Equal("None", side.GetSide());
+                side.SetSide("");
+                Assert.Equal("", side.GetSide());
+            }
+        }
+
         private static IEnumerable<Control> All(Control c) => new[] { c }.Concat(c.Controls.Cast<Control>().SelectMany(All));
 
         [Fact]
