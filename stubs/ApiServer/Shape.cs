@@ -64,6 +64,13 @@ namespace ApiServer
             foreach (var assign in route.Assign) record[assign.Key] = assign.Value.DeepClone();
             foreach (var lookup in route.Lookup)
             {
+                // A list of keys (e.g. a file's TypeIDs) reads the field of each record it names, joined as text.
+                if (Get(record, lookup.Value.Key) is JArray keys)
+                {
+                    record[lookup.Key] = string.Join(", ", keys.Select(k => Collection(lookup.Value.Collection).FirstOrDefault(r => Same(Get(r, lookup.Value.To), k)))
+                        .Where(r => r != null).Select(r => Get(r, lookup.Value.Field)?.ToString()));
+                    continue;
+                }
                 var found = Collection(lookup.Value.Collection).FirstOrDefault(r => Same(Get(r, lookup.Value.To), Get(record, lookup.Value.Key)));
                 if (found != null) record[lookup.Key] = Get(found, lookup.Value.Field)?.DeepClone();
             }

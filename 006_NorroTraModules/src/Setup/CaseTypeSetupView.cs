@@ -255,6 +255,8 @@ namespace NorroTra.Modules.Setup
 					if (NewRec == null) return;
 					NewRec.Code = CodeEditor.Text;
 					NewRec.Description = DescriptionEditor.Text;
+					// Lists of case types (a new patient's, a new case's) show Display; the location's cache keeps this record.
+					NewRec.Display = DescriptionEditor.Text;
 					NewRec.CaseGroupID = (int)GroupEditor.Value;
 					NewRec.FinCatID = (int)FinCatEditor.Value;
 					if (Verify())
