@@ -50,5 +50,20 @@ namespace Enterprise.Tests
                 }
             }
         }
+
+        [Fact]
+        public void UserManagerListsTheLocationsUsersAsActive()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var user = TestLogin.LogIn(server);
+                using (var bp = new CommonBp(user.ConnectionString))
+                {
+                    var users = bp.GetFacilityUserList(1);
+                    Assert.Equal(new[] { "drlopez", "frontdesk", "sysadmin" }, users.Select(u => u.Username).OrderBy(n => n));
+                    Assert.All(users, u => Assert.True(u.Active));
+                }
+            }
+        }
     }
 }
