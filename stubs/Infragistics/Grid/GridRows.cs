@@ -610,7 +610,8 @@ namespace Infragistics.Win.UltraWinGrid
         internal bool HasOwnActivation { get { return activation.HasValue; } }
 
         public Appearance Appearance { get { return appearance ?? (appearance = new Appearance()); } set { appearance = value; Row.Grid?.OnRowsChanged(); } }
-        public Appearance ButtonAppearance { get { return buttonAppearance ?? (buttonAppearance = new Appearance()); } set { buttonAppearance = value; } }
+        public Appearance ButtonAppearance { get { return buttonAppearance ?? (ButtonAppearance = new Appearance()); } set { buttonAppearance = value; if (value != null) value.SubObjectPropChanged += (s, e) => Row.Grid?.Invalidate(true); } }
+        internal Appearance ButtonAppearanceOrNull { get { return buttonAppearance; } }
         public Appearance SelectedAppearance { get { return selectedAppearance ?? (selectedAppearance = new Appearance()); } set { selectedAppearance = value; } }
         public Appearance ActiveAppearance { get { return activeAppearance ?? (activeAppearance = new Appearance()); } set { activeAppearance = value; } }
         internal bool HasAppearance { get { return appearance != null; } }

@@ -68,7 +68,7 @@ namespace Infragistics.Win.UltraWinGrid
             view.KeyDown += (s, e) => OnKeyDown(e);
             view.KeyUp += (s, e) => OnKeyUp(e);
             view.KeyPress += (s, e) => OnKeyPress(e);
-            view.MouseDown += (s, e) => { dragStart = e.Location; OnMouseDown(Shift(e)); };
+            view.MouseDown += (s, e) => { dragStart = e.Location; mouseAt = Shift(e).Location; OnMouseDown(Shift(e)); };
             view.MouseMove += (s, e) =>
             {
                 if (e.Button != MouseButtons.Left || SelectionDrag == null || Selected.Rows.Count == 0) return;
@@ -79,12 +79,12 @@ namespace Infragistics.Win.UltraWinGrid
             };
             view.MouseUp += (s, e) => { ClickFormattedLink(e); OnMouseUp(Shift(e)); };
             view.MouseClick += (s, e) => OnMouseClick(Shift(e));
-            view.MouseMove += (s, e) => OnMouseMove(Shift(e));
+            view.MouseMove += (s, e) => { mouseAt = Shift(e).Location; OnMouseMove(Shift(e)); };
             view.MouseDoubleClick += (s, e) => OnMouseDoubleClick(Shift(e));
             view.Click += (s, e) => OnClick(e);
             view.DoubleClick += (s, e) => OnDoubleClick(e);
             view.MouseEnter += (s, e) => OnMouseEnter(e);
-            view.MouseLeave += (s, e) => OnMouseLeave(e);
+            view.MouseLeave += (s, e) => { mouseAt = null; OnMouseLeave(e); };
             view.DragDrop += (s, e) => OnDragDrop(e);
             view.DragOver += (s, e) => OnDragOver(e);
             view.DragEnter += (s, e) => OnDragEnter(e);
@@ -452,13 +452,19 @@ namespace Infragistics.Win.UltraWinGrid
             var cell = CellAt(e.RowIndex, e.ColumnIndex);
             if (cell == null) return;
             if (cell.HasAppearance) ApplyStyle(e.CellStyle, cell.Appearance);
-            if (cell.Activation == Activation.Disabled) e.CellStyle.ForeColor = SystemColors.GrayText;
+            if (cell.Activation == Activation.Disabled)
+            {
+                var fd = cell.HasAppearance ? cell.Appearance.ForeColorDisabled : Color.Empty;
+                if (fd.IsEmpty && cell.Column.HasCellAppearance) fd = cell.Column.CellAppearance.ForeColorDisabled;
+                e.CellStyle.ForeColor = fd.IsEmpty ? SystemColors.GrayText : fd;
+            }
             if (!string.IsNullOrEmpty(cell.ToolTipText)) view.Rows[e.RowIndex].Cells[e.ColumnIndex].ToolTipText = cell.ToolTipText;
         }
 
         /// <summary>Mono's grid cells draw a struck-out font without its line: the cell is painted and the line drawn through its text.</summary>
         private void View_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
         {
+            if (PaintButtonAppearance(e) || PaintShortRowText(e)) return;
             var text = e.FormattedValue as string;
             if (e.RowIndex < 0 || e.CellStyle?.Font == null || !e.CellStyle.Font.Strikeout || string.IsNullOrEmpty(text)) return;
             e.Paint(e.ClipBounds, DataGridViewPaintParts.All);
@@ -470,6 +476,49 @@ namespace Infragistics.Win.UltraWinGrid
             using (var pen = new Pen(selected ? e.CellStyle.SelectionForeColor : e.CellStyle.ForeColor))
                 e.Graphics.DrawLine(pen, x, r.Top + r.Height / 2, x + w, r.Top + r.Height / 2);
             e.Handled = true;
+        }
+
+        /// <summary>A button cell's own appearance (ButtonAppearance: back colour, image) is drawn on its
+        /// button face, under its text.</summary>
+        private bool PaintButtonAppearance(DataGridViewCellPaintingEventArgs e)
+        {
+            if (e.RowIndex < 0 || e.ColumnIndex < 0 || !(view.Columns[e.ColumnIndex] is DataGridViewButtonColumn)) return false;
+            var a = CellAt(e.RowIndex, e.ColumnIndex)?.ButtonAppearanceOrNull;
+            var img = a?.Image as Image;
+            if (a == null || img == null && a.BackColor.IsEmpty) return false;
+            e.Paint(e.ClipBounds, e.PaintParts & ~DataGridViewPaintParts.ContentForeground);
+            var r = e.CellBounds;
+            r.Inflate(-2, -2);
+            if (!a.BackColor.IsEmpty) using (var b = new SolidBrush(a.BackColor)) e.Graphics.FillRectangle(b, r);
+            if (img != null)
+            {
+                var clip = e.Graphics.Clip;
+                e.Graphics.SetClip(Rectangle.Inflate(e.CellBounds, -1, -1), System.Drawing.Drawing2D.CombineMode.Intersect);
+                e.Graphics.DrawImage(img, new Rectangle(r.Left + (r.Width - img.Width) / 2, r.Top + (r.Height - img.Height) / 2, img.Width, img.Height));
+                e.Graphics.Clip = clip;
+            }
+            e.Paint(e.ClipBounds, e.PaintParts & DataGridViewPaintParts.ContentForeground);
+            e.Handled = true;
+            return true;
+        }
+
+        /// <summary>Mono's text cells draw no text where the row is lower than the font's line (a grid of
+        /// 16-pixel rows): the text is drawn here, clipped to the cell.</summary>
+        private bool PaintShortRowText(DataGridViewCellPaintingEventArgs e)
+        {
+            var text = e.FormattedValue as string;
+            if (e.RowIndex < 0 || string.IsNullOrEmpty(text) || e.CellStyle?.Font == null || !(view.Columns[e.ColumnIndex] is DataGridViewTextBoxColumn)
+                || e.CellBounds.Height >= e.CellStyle.Font.Height + 5 || view.IsCurrentCellInEditMode && view.CurrentCell.RowIndex == e.RowIndex && view.CurrentCell.ColumnIndex == e.ColumnIndex) return false;
+            e.Paint(e.ClipBounds, e.PaintParts & ~DataGridViewPaintParts.ContentForeground);
+            bool selected = (e.State & DataGridViewElementStates.Selected) != 0;
+            var align = e.CellStyle.Alignment.ToString();
+            var flags = TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPadding
+                | (align.EndsWith("Right") ? TextFormatFlags.Right : align.EndsWith("Center") ? TextFormatFlags.HorizontalCenter : TextFormatFlags.Left);
+            var r = e.CellBounds;
+            r.Inflate(-2, 0);
+            TextRenderer.DrawText(e.Graphics, text, e.CellStyle.Font, r, selected ? e.CellStyle.SelectionForeColor : e.CellStyle.ForeColor, flags);
+            e.Handled = true;
+            return true;
         }
 
         private void View_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
@@ -691,7 +740,17 @@ namespace Infragistics.Win.UltraWinGrid
 
         // ---- elements under the mouse ----
 
+        /// <summary>Where the mouse last was over the grid (client coordinates); null once it left.</summary>
+        private Point? mouseAt;
+
         internal override UIElement GetMainElement()
+        {
+            var main = (UltraGridUIElement)BuildElements();
+            if (mouseAt.HasValue) main.SetLastElementEntered(main.ElementFromPoint(mouseAt.Value));
+            return main;
+        }
+
+        private UIElement BuildElements()
         {
             var main = new UltraGridUIElement(this) { Rect = ClientRectangle };
             main.ChildElements.Add(new RowColRegionIntersectionUIElement(main, Offset(view.DisplayRectangle)));
