@@ -23,7 +23,7 @@ namespace Enterprise.Tests
     public class ClinicalTests
     {
         /// <summary>Signs the provider in as the program does and answers the EHR's data access over the stand-in.</summary>
-        private static EhrDataAccess SignIn(ApiServer.Server server)
+        internal static EhrDataAccess SignIn(ApiServer.Server server)
         {
             var client = new ResilientHttpClient(new HttpClient(), LogManager.GetCurrentClassLogger());
             LoginResult result;
@@ -119,6 +119,23 @@ namespace Enterprise.Tests
 
         private static T Part<T>(object view, string name) =>
             (T)view.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
+
+        [Fact]
+        public void APostureSideSetIsTheSideTheEditorReadsBack()
+        {
+            // The posture and neuro editors keep a side only as its button's colour (Methods.WnlColor).
+            using (var side = new NorroTra.Modules.Common.NoneLeftRightDropdown())
+            {
+                side.Initialize(new List<string>());
+                Assert.Equal("", side.GetSide());
+                side.SetSide("L");
+                Assert.Equal("L", side.GetSide());
+                side.SetSide("None");
+                Assert.Equal("None", side.GetSide());
+                side.SetSide("");
+                Assert.Equal("", side.GetSide());
+            }
+        }
 
         private static IEnumerable<Control> All(Control c) => new[] { c }.Concat(c.Controls.Cast<Control>().SelectMany(All));
 
