@@ -594,7 +594,7 @@ namespace CydeVo
     NotPerformed = 13,
     Sublux = 14,
     Unaffected = 15,
-    Unknown = 16
+    Unknown = Null
   }
 
   public enum MsgType
