@@ -458,10 +458,6 @@ namespace ApiServer
         // ---- worked-out answers ----
 
         /// <summary>
-        /// A patient's balances from the charges and payments: the patient's share is the balance
-        /// of charges not billed to a carrier (RespParty other than 1 or 2), as in the ledger.
-        /// </summary>
-        /// <summary>
         /// Open balances aged from the charge date to the reference date: tier 1 is 0-30 days,
         /// 2 is 31-60, 3 is 61-90 and 4 over 90. Zero for patient, case or class means all.
         /// </summary>
@@ -479,6 +475,10 @@ namespace ApiServer
                 .OrderBy(g => g.Key).Select(g => new JObject { ["ID"] = g.Key, ["Tier"] = g.Key, ["Amount"] = g.Sum(c => Dec(c["Balance"])) }));
         }
 
+        /// <summary>
+        /// A patient's balances from the charges and payments: the patient's share is the balance
+        /// of charges not billed to a carrier (RespParty other than 1 or 2), as in the ledger.
+        /// </summary>
         private JToken PatientStats(int patientId)
         {
             var charges = PatientCharges(patientId).ToList();
