@@ -234,7 +234,10 @@ namespace Infragistics.Win.UltraWinGrid
                     foreach (var c in cols) view.Columns.Add(MakeColumn(c));
                     // child-band rows show in these columns place by place: a place any band edits is not read-only
                     foreach (var b in DisplayLayout.Bands.Where(x => x != band))
-                        foreach (var c in ShownColumns(b).Take(view.Columns.Count).Where(x => x.Editable)) view.Columns[ShownColumns(b).IndexOf(c)].ReadOnly = false;
+                    {
+                        var shown = ShownColumns(b);
+                        for (int i = 0; i < Math.Min(shown.Count, view.Columns.Count); i++) if (shown[i].Editable) view.Columns[i].ReadOnly = false;
+                    }
                     if (DisplayLayout.AutoFitStyle == AutoFitStyle.ResizeAllColumns)
                         foreach (DataGridViewColumn dc in view.Columns) { dc.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill; dc.FillWeight = Math.Max(1, dc.Width); }
                     else if (DisplayLayout.AutoFitStyle == AutoFitStyle.ExtendLastColumn && view.Columns.Count > 0)
