@@ -49,10 +49,7 @@ namespace ApiServer
             if (route.Action != "age") return null;
             var born = matches.Count == 0 ? null : AsDate(Get(matches[0], route.Field));
             if (born == null) return Json(0);
-            var on = (AsDate(posted?[route.ValueField]) ?? DateTime.Today).Date;
-            int age = on.Year - born.Value.Year;
-            if (on < born.Value.Date.AddYears(age)) age--;
-            return Json(age);
+            return Json(Age(born.Value, AsDate(posted?[route.ValueField]) ?? DateTime.Today));
         }
 
         private Tuple<int, string, string> CoverageSource(Route route, JObject posted, List<JObject> matches)

@@ -457,6 +457,12 @@ namespace ApiServer
 
         // ---- worked-out answers ----
 
+        /// <summary>The age in whole years on a day of someone born on another.</summary>
+        private static int Age(DateTime born, DateTime on)
+        {
+            return on.Year - born.Year - (on.Date < born.Date.AddYears(on.Year - born.Year) ? 1 : 0);
+        }
+
         /// <summary>
         /// Open balances aged from the charge date to the reference date: tier 1 is 0-30 days,
         /// 2 is 31-60, 3 is 61-90 and 4 over 90. Zero for patient, case or class means all.
@@ -611,7 +617,7 @@ namespace ApiServer
                 var pcase = Record("patientcases", "ID", caseId) ?? new JObject();
                 var day = Date(Get(row, "ApptDate")) ?? DateTime.Today;
                 var dob = Date(Get(row, "DOB"));
-                int age = dob == null ? 0 : day.Year - dob.Value.Year - (day.Date < dob.Value.Date.AddYears(day.Year - dob.Value.Year) ? 1 : 0);
+                int age = dob == null ? 0 : Age(dob.Value, day);
                 var stats = (JObject)PatientStats(Int(Get(row, "PatientID")));
                 row["PatientCaseID"] = caseId;
                 row["CaseType"] = pcase["CaseType"] ?? "";
