@@ -194,9 +194,10 @@ namespace NorroTra.Modules.EhrVisit
             var view = new TpFreqEditView();
             DisplayControl(view);
             view.Initialize(Vd.Db.GetTpFreq(TpID));
-            view.OnSave += EnsureTp;
-            view.OnComplete += (s, a) =>
+            view.OnComplete += (s, a) => ClearControl();
+            view.OnSave += (s, a) =>
             {
+                EnsureTp(s, a);
                 Vd.Db.InsertTpFreqRows(TpID, view.Values, view.Description);
                 Vd.UpdateTpRec(TpRec.StartDate, TpRec.ExpDate, TpRec.StageOfCare, view.Description, TpRec.Visits, TpRec.NoReExam);
                 ClearControl();
@@ -262,6 +263,15 @@ namespace NorroTra.Modules.EhrVisit
         private void GoalsSummary_OnButtonClick(object sender, EventArgs e)
         {
             Constants.TheUser.MainPresenter.EditGoals(Vd.PatientCaseID);
+            // The goals window is not modal: the line is read again when it closes.
+            var form = Constants.TheUser.MainPresenter.GetControls<GoalImportView>().FirstOrDefault(x => x.PatientCaseID == Vd.PatientCaseID)?.ParentForm;
+            if (form != null) { form.FormClosed -= Goals_Closed; form.FormClosed += Goals_Closed; }
+            Goals_Closed(this, EventArgs.Empty);
+        }
+
+        private void Goals_Closed(object sender, EventArgs e)
+        {
+            if (IsDisposed) return;
             Vd.LoadGoals();
             LoadSummary();
             OnGoalsUpdated?.Invoke(this, EventArgs.Empty);

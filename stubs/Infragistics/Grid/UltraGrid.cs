@@ -730,6 +730,14 @@ namespace Infragistics.Win.UltraWinGrid
             if (view.IsCurrentCellInEditMode) view.EndEdit();
         }
 
+        protected override void CommitEdit()
+        {
+            // A text box editor tells the view of its change only after its TextChanged (CellChange) handlers ran.
+            if (!view.IsCurrentCellInEditMode) return;
+            view.NotifyCurrentCellDirty(true);
+            view.CommitEdit(DataGridViewDataErrorContexts.Commit);
+        }
+
         protected override void OnLostFocus(EventArgs e)
         {
             base.OnLostFocus(e);

@@ -473,6 +473,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         public void UpdateData()
         {
+            CommitEdit();
             foreach (var r in RowsOfBand(DisplayLayout.Bands.Count > 0 ? DisplayLayout.Bands[0] : null).ToList()) if (r.DataChanged) r.Update();
         }
 
@@ -511,6 +512,8 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         protected virtual void EndEdit() { }
+        /// <summary>Takes the text being edited into its cell, the edit going on (UpdateData commits it).</summary>
+        protected virtual void CommitEdit() { }
         protected virtual void BeginEdit() { }
 
         // ---- events ----
