@@ -20,6 +20,8 @@
 //    one run of weeks for each of its frequency rows in order: DurNum weeks (a month counts 4, days
 //    count in whole weeks), each with the row's visits a week (FreqNum a week; a month's are spread
 //    over its 4 weeks, a day's times 7).
+//  - "copyto": copies of the matched records, each with a new ID, added to the collection named by
+//    "field", with the "copy" fields taken from the post (e.g. a new visit's problems from its case).
 //  - "onefilled": the matched record, or else the posted query taken as a new record, answered
 //    filled as an insert is ("fill"); nothing is kept (e.g. a care plan, saved or not, takes its
 //    copays and coinsurance from the patient's insurance).
@@ -45,6 +47,7 @@ namespace ApiServer
             if (route.Action == "tpweeks") return TpWeeks(route, values, posted, matches);
             if (route.Action == "coveragesource") return CoverageSource(route, posted, matches);
             if (route.Action == "through") return matches.Count == 0 ? Json(new JArray()) : Run(route.Parts.Values.First(), null, new List<JToken>(), Completed(posted, matches));
+            if (route.Action == "copyto") return Reply(route, CopyRecords(route, Collection(route.Field), matches, posted));
             if (route.Action == "onefilled") return Reply(route, Fill(route, (JObject)(matches.Count > 0 ? Answered(route, matches[0]) : posted)?.DeepClone() ?? new JObject()));
             if (route.Action != "age") return null;
             var born = matches.Count == 0 ? null : AsDate(Get(matches[0], route.Field));

@@ -1,0 +1,99 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using CydeVo.Model;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinToolbars;
+using NorroTra;
+using NorroTra.Modules.EhrVisit;
+using NorroTra.Modules.Therapy;
+using NorroTra.Modules.TreatmentPlan;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    [Collection("TheUser")]
+    public class TherapyPlanTests
+    {
+        private static T Part<T>(object view, string name) =>
+            (T)view.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
+
+        private static void Call(object view, string name, params object[] args) =>
+            view.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, args);
+
+        /// <summary>The frequency editor the plan's Frequency line opens, its toolbar clicked once per key.</summary>
+        private static void EditFrequency(TpSummaryView plan, params string[] keys)
+        {
+            Call(plan, "FreqSummary_OnButtonClick", plan, EventArgs.Empty);
+            var editor = Part<Panel>(plan, "ControlPanel").Controls.OfType<TpFreqEditView>().Single();
+            foreach (var key in keys)
+                Call(editor, "TbmMain_ToolClick", editor, new ToolClickEventArgs(Part<UltraToolbarsManager>(editor, "TbmMain").Tools[key]));
+        }
+
+        [Fact]
+        public void TreatmentPlanMadeFromTheTherapyLogKeepsItsFrequencyOnSaveAndItsTherapiesInTheVisit()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var db = ClinicalTests.SignIn(server);
+                // Treatment Plan on the log's row of Garcia's visit of today (seed visit 2), as TherapyLogView.ViewTreatmentPlan opens it.
+                var vd = new VisitData(db, 2);
+                vd.LoadData();
+                using (var plan = new TpSummaryView())
+                {
+                    plan.Initialize("Therapy Log", vd, true, true);
+                    Assert.True(plan.TpID > 0);
+
+                    EditFrequency(plan, "add", "cancel");
+                    Assert.Empty(db.GetTpFreq(plan.TpID));
+                    EditFrequency(plan, "add", "save");
+                    Assert.Single(db.GetTpFreq(plan.TpID));
+
+                    Call(plan, "TherapySummary_OnButtonClick", plan, EventArgs.Empty);
+                    var therapies = Part<TpTherapyDataPresenter>(plan, "TherapyPresenter");
+                    foreach (var name in new[] { "Ultrasound", "Electrical Stimulation" })
+                        therapies.AddModality(Constants.TheUser.Location.GetModalityList(false, true).Single(m => m.Name == name));
+
+                    // Finish on the plan imports its therapies into the log's visit (TherapyLogView.Tp_Complete).
+                    VisitHelpers.ImportTreatment(db, 2, plan.TpID);
+
+                    var reopened = new VisitData(db, 2);
+                    reopened.LoadData();
+                    Assert.Equal(plan.TpID, reopened.TpID);
+                    Assert.Equal("1 time per week every week for 1 week", reopened.GetTp(true).FreqDesc);
+                    Assert.Equal(new[] { "Electrical Stimulation", "Ultrasound" }, reopened.ModalityList.Select(m => m.Name).OrderBy(n => n));
+                }
+            }
+        }
+
+        [Fact]
+        public void VitalsLoggedFromTheTherapyLogAreThePatientsLastVitals()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var db = ClinicalTests.SignIn(server);
+                var today = DateTime.Today;
+                // Log Vitals on the log's row: today's vitals of Garcia (seed vitals of 2/3/2025 only), as TherapyLogView opens them.
+                Assert.Null(db.GetVital(1, today));
+                using (var vitals = new VitalsView())
+                {
+                    vitals.Initialize(db, new Vital { MeasureDate = today }, 1, true, false);
+                    Part<UltraComboEditor>(vitals, "cboFt").Value = 5;
+                    Part<UltraComboEditor>(vitals, "cboIn").Value = 5;
+                    Part<UltraNumericEditor>(vitals, "numWeight").Value = 145;
+                    Part<UltraNumericEditor>(vitals, "numSys").Value = 124;
+                    Part<UltraNumericEditor>(vitals, "numDia").Value = 80;
+                    Part<UltraNumericEditor>(vitals, "numPulse").Value = 72;
+                    Call(vitals, "SaveButton_Click", vitals, EventArgs.Empty);
+                }
+
+                Assert.Equal(145, db.GetVital(1, today).Weight);
+                bool hasVitals = false;
+                var last = db.GetLastVitalStr(1, today, ref hasVitals);
+                Assert.Contains("145 lbs", last);
+                Assert.Contains("124/80", last);
+            }
+        }
+    }
+}
