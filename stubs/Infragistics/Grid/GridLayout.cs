@@ -572,7 +572,14 @@ namespace Infragistics.Win.UltraWinGrid
         public ColumnStyle Style { get { return style; } set { style = value; Changed(); } }
         public ValueList ValueList { get { return valueList; } set { valueList = value; Changed(); } }
         public object EditorComponent { get; set; }
-        public EmbeddableEditorBase Editor { get; set; }
+        /// <summary>The editor the cells edit with; where none is set, the one the column's values call for
+        /// (a masked editor for numbers, else a text editor).</summary>
+        public EmbeddableEditorBase Editor
+        {
+            get { var code = Type.GetTypeCode(DataType); return editor ?? (editor = code >= TypeCode.SByte && code <= TypeCode.Decimal ? new EditorWithMask() : new EditorWithText()); }
+            set { editor = value; }
+        }
+        private EmbeddableEditorBase editor;
         public object Tag2 { get; set; }
         public Appearance CellAppearance { get { return cellAppearance ?? (cellAppearance = new Appearance()); } set { cellAppearance = value; Changed(); } }
         internal bool HasCellAppearance { get { return cellAppearance != null; } }
