@@ -274,6 +274,14 @@ namespace Infragistics.Win.Misc
             set { clientArea.AutoScrollMinSize = value; }
         }
 
+        /// <summary>The client area takes the panel's size at once, also while a designer holds the
+        /// layout suspended, so what it holds is anchored against the panel's designed size.</summary>
+        protected override void OnSizeChanged(EventArgs e)
+        {
+            base.OnSizeChanged(e);
+            if (clientArea != null && clientArea.Dock == DockStyle.Fill) clientArea.Bounds = new Rectangle(Padding.Left, Padding.Top, Math.Max(0, ClientSize.Width - Padding.Horizontal), Math.Max(0, ClientSize.Height - Padding.Vertical));
+        }
+
         protected override void OnPaintBackground(PaintEventArgs e)
         {
             if (!appearance.HasAppearance || !StyleSupport.PaintBack(e.Graphics, ClientRectangle, appearance.Value))
