@@ -15,7 +15,8 @@
 //    of the "match" fields; where there is none, a record of those fields is added first (e.g. one
 //    side of a visit's palpation).
 //  - "savewith": a "save" of the posted object named by "field" together with the body's own fields,
-//    which win (e.g. a visit's subluxation, whose own VisitID is 0).
+//    which win (e.g. a visit's subluxation, whose own VisitID is 0); with "set", only those fields are
+//    written (a problem takes a visit complaint's details, not its ID, case or ProblemID).
 //  - "tpweeks": a treatment plan's weeks from its start date (the record of the route's one part),
 //    one run of weeks for each of its frequency rows in order: DurNum weeks (a month counts 4, days
 //    count in whole weeks), each with the row's visits a week (FreqNum a week; a month's are spread
@@ -40,7 +41,7 @@ namespace ApiServer
             {
                 var merged = (JObject)(posted?[route.Field] as JObject)?.DeepClone() ?? new JObject();
                 foreach (var prop in posted?.Properties() ?? Enumerable.Empty<JProperty>()) if (prop.Name != route.Field) merged[prop.Name] = prop.Value.DeepClone();
-                return Run(new Route { Collection = route.Collection, Action = "save", Match = route.Match, Map = route.Map }, null, values, merged);
+                return Run(new Route { Collection = route.Collection, Action = "save", Match = route.Match, Map = route.Map, Set = route.Set }, null, values, merged);
             }
             if (route.Action == "tpweeks") return TpWeeks(route, values, posted, matches);
             if (route.Action == "coveragesource") return CoverageSource(route, posted, matches);

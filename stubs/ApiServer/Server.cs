@@ -640,13 +640,14 @@ namespace ApiServer
         }
 
         /// <summary>
-        /// A field the record answers under another name where it lacks it (e.g. a log's Display is its patient's Name).
+        /// A field the record answers under another name where it lacks it (e.g. a log's Display is its patient's Name)
+        /// and has the other (a complaint's CurrentScore is its questionnaire's Score for the visit, once scored).
         /// </summary>
         private static JObject Copied(Route route, JObject record)
         {
             if (route.Copy.Count == 0) return record;
             record = (JObject)record.DeepClone();
-            foreach (var copy in route.Copy) if (IsDefault(record[copy.Key])) record[copy.Key] = record[copy.Value]?.DeepClone();
+            foreach (var copy in route.Copy) if (IsDefault(record[copy.Key]) && record[copy.Value] != null) record[copy.Key] = record[copy.Value].DeepClone();
             return record;
         }
 

@@ -366,6 +366,7 @@ namespace NorroTra.Modules.Problem
       }
       void OatPresenter_OnProblemInsert(object sender, IdEventArgs e)
       {
+         Complaint.ProblemID = e.ProblemID;
          Vd.UpdateProblemProblemID(e.ID, e.ProblemID);
       }
       void OatPresenter_OnOatScoreUpdated(object sender, IdEventArgs e)

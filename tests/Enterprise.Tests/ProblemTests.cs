@@ -1,0 +1,78 @@
+using System.Linq;
+using System.Windows.Forms;
+using CydeVo;
+using CydeVo.Model;
+using Infragistics.Win.UltraWinEditors;
+using NorroTra;
+using NorroTra.Modules.EhrVisit;
+using NorroTra.Modules.Problem;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    [Collection("TheUser")]
+    public class ProblemTests
+    {
+        /// <summary>
+        /// Two complaints of a visit, each given its own questionnaire in the complaint editor (ProblemPresenter,
+        /// OatPresenter, OatQuestionView): the visit's complaints carry both scores at once, and on reopening
+        /// each questionnaire's answers are its own and score as the program scores them.
+        /// </summary>
+        [Fact]
+        public void TwoComplaintsKeepTheirOwnQuestionnaireAnswersAndScores()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            using (var form = new Form())
+            {
+                var db = ClinicalTests.SignIn(server);
+                var visit = new VisitData(db, 2);
+                visit.LoadData();
+                form.Show();
+
+                int lowBack = Answer(visit, form, "low back", 1, 1, 1, 1);
+                int neck = Answer(visit, form, "neck", 2, 2, 1, 1);
+                Assert.Equal(new[] { 10, 12 }, new[] { lowBack, neck }.Select(id => visit.GetProblemList(false).Single(c => c.ID == id).CurrentScore));
+
+                var reopened = new VisitData(db, 2);
+                reopened.LoadData();
+                using (var bp = new OatBp(Constants.TheUser.ConnectionString))
+                {
+                    var back = reopened.GetProblemList(false).Single(c => c.ID == lowBack);
+                    var nk = reopened.GetProblemList(false).Single(c => c.ID == neck);
+                    Assert.Equal(new[] { 1, 2 }, new[] { back.OatID, nk.OatID });
+                    Assert.Equal(new[] { 10, 12 }, new[] { back.CurrentScore, nk.CurrentScore });
+                    var answers = bp.GetProblemOatQuestionList(nk.ProblemID, 2, reopened.VisitDate);
+                    Assert.Equal(new[] { "Reading", "Headaches" }, answers.Select(q => q.Question));
+                    var score = OatHelpers.GetOatScoreFromProblemOatList("Neck Disability Index", answers);
+                    Assert.Equal("12 Mild Disability 2/2 questions answered", $"{score.Score} {score.Label} {score.Answered}");
+                }
+            }
+        }
+
+        /// <summary>A complaint saved on the visit, its questionnaire opened from the complaint editor, the given answers picked and saved.</summary>
+        private static int Answer(VisitData visit, Form form, string location, int rank, int oatId, params int[] picks)
+        {
+            int id;
+            using (var bp = new ProblemBp(Constants.TheUser.ConnectionString))
+            {
+                id = bp.InsertVisitProblem(visit.VisitID, 0, rank, "", location);
+            }
+            visit.GetProblemList(true);
+            var presenter = new ProblemPresenter(new ProblemView(), visit, new Complaint { ID = id, Location = location, OatID = oatId }, false);
+            presenter.Initialize();
+            var view = (Control)presenter.View;
+            form.Controls.Clear();
+            form.Controls.Add(view);
+            ((Button)view.Controls.Find("OatButton", true)[0]).PerformClick();
+
+            var questionnaire = view.Controls.OfType<Control>().SelectMany(Descendants).OfType<OatQuestionView>().Single();
+            var combos = questionnaire.Controls.Find("QuestionPanel", true)[0].Controls.OfType<UltraComboEditor>().ToList();
+            for (int i = 0; i < picks.Length; i++) combos[i].SelectedIndex = picks[i];
+            ((Button)questionnaire.Controls.Find("SaveButton", true)[0]).PerformClick();
+            return id;
+        }
+
+        private static System.Collections.Generic.IEnumerable<Control> Descendants(Control control) =>
+            new[] { control }.Concat(control.Controls.OfType<Control>().SelectMany(Descendants));
+    }
+}
