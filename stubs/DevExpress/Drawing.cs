@@ -44,10 +44,10 @@ namespace DevExpress.Drawing
         public static implicit operator DXFont(Font font) =>
             font == null ? null : new DXFont(font.Name, font.SizeInPoints, (DXFontStyle)(int)font.Style);
 
-        internal Font ToGdiFont()
+        internal Font ToGdiFont(float scale = 1f)
         {
-            try { return new Font(Name, Size, (FontStyle)(int)Style, GraphicsUnit.Point); }
-            catch (ArgumentException) { return new Font(FontFamily.GenericSansSerif, Size, (FontStyle)(int)Style, GraphicsUnit.Point); }
+            try { return new Font(Name, Size * scale, (FontStyle)(int)Style, GraphicsUnit.Point); }
+            catch (ArgumentException) { return new Font(FontFamily.GenericSansSerif, Size * scale, (FontStyle)(int)Style, GraphicsUnit.Point); }
         }
     }
 

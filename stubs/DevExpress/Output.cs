@@ -243,7 +243,8 @@ namespace DevExpress.XtraReports.Reporting
     /// <summary>Draws pages on a System.Drawing surface whose unit is 1/100 inch.</summary>
     internal static class GdiPainter
     {
-        public static void Paint(Graphics g, ReportPage page)
+        /// <summary>fontScale enlarges the fonts where the surface's transform shrinks them (printing).</summary>
+        public static void Paint(Graphics g, ReportPage page, float fontScale = 1f)
         {
             foreach (var item in page.Items)
             {
@@ -264,7 +265,7 @@ namespace DevExpress.XtraReports.Reporting
                     using (var brush = new SolidBrush(b.BackColor)) g.FillRectangle(brush, r);
                 if (b.Lines.Length > 0)
                 {
-                    using (var font = b.Font.ToGdiFont())
+                    using (var font = b.Font.ToGdiFont(fontScale))
                     using (var brush = new SolidBrush(b.ForeColor))
                     {
                         float y = TextMeasure.TextTop(b);
@@ -310,9 +311,13 @@ namespace DevExpress.XtraReports.Reporting
             doc.PrintPage += (s, e) =>
             {
                 // The page is drawn from the paper's corner; the layout already holds the margins.
-                e.Graphics.PageUnit = GraphicsUnit.Display;
+                // Mono places a printer's text in points whatever the page unit (the note came out
+                // 100/72 too long and lost its end), so the page is drawn in points scaled to 1/100
+                // inch, and the fonts are enlarged by what that scale takes off them.
+                e.Graphics.PageUnit = GraphicsUnit.Point;
+                e.Graphics.ScaleTransform(0.72f, 0.72f);
                 e.Graphics.TranslateTransform(-e.PageSettings.HardMarginX, -e.PageSettings.HardMarginY);
-                if (index < pages.Count) GdiPainter.Paint(e.Graphics, pages[index]);
+                if (index < pages.Count) GdiPainter.Paint(e.Graphics, pages[index], 1 / 0.72f);
                 index++;
                 e.HasMorePages = index < pages.Count;
             };
