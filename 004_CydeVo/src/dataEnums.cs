@@ -679,7 +679,7 @@ namespace CydeVo
     Obvetro = ObveTros,
     PreviousCaseHistory = 37,
     Problem = 38,
-    ProblemList = 39,
+    ProblemList = Complaints,
     Procedure = 40,
     Restrictions = 41,
     Therapy = 42,
