@@ -583,7 +583,7 @@ namespace Infragistics.Win.UltraWinEditors
             return sb.ToString();
         }
 
-        /// <summary>Sets the typed date (a two-digit year is read as the culture reads it); an unfinished or impossible one is dropped.</summary>
+        /// <summary>Sets the typed date (a two-digit year is read as the culture reads it); an unfinished or impossible one, or one outside MinDate..MaxDate, is dropped.</summary>
         private void EndTyping()
         {
             var fields = MaskFields();
@@ -603,7 +603,8 @@ namespace Infragistics.Win.UltraWinEditors
                 }
                 DateTime d;
                 if (fmt != null && pos == t.Length && fmt.Length >= fields.Count &&
-                    DateTime.TryParseExact(t, fmt, System.Globalization.CultureInfo.CurrentCulture, System.Globalization.DateTimeStyles.None, out d))
+                    DateTime.TryParseExact(t, fmt, System.Globalization.CultureInfo.CurrentCulture, System.Globalization.DateTimeStyles.None, out d) &&
+                    d.Date >= MinDate.Date && d.Date <= MaxDate.Date)
                 {
                     if (!fmt.Contains('H')) d = d.Add(base.Value.TimeOfDay);
                     Value = d;
