@@ -96,7 +96,7 @@ namespace ApiServer
                         record[rollup.Field] = values.OrderByDescending(v => v, order).FirstOrDefault()?.DeepClone() ?? JValue.CreateNull();
                         break;
                     case "list":
-                        record[rollup.Field] = new JArray(rows.OrderBy(r => Get(r, "Ordinal"), order).Select(r => r.DeepClone()));
+                        record[rollup.Field] = new JArray(rows.Select(r => r.DeepClone()));
                         break;
                 }
             }
@@ -183,7 +183,7 @@ namespace ApiServer
     /// <summary>
     /// One answered Field: Op ("count", "sum", "min", "max") over the Of field of the records of
     /// Collection whose Key field holds the answered record's To field and that pass Where, or
-    /// "list": those records themselves, by their Ordinal (e.g. a questionnaire's answers).
+    /// "list": those records themselves (e.g. a questionnaire's answers).
     /// </summary>
     public class RollupSpec
     {

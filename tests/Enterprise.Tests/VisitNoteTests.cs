@@ -26,16 +26,17 @@ namespace Enterprise.Tests
                 db.InsertVisitProblem(2, 1, 1, "", "low back");
                 using (var oat = new OatBp(Constants.TheUser.ConnectionString))
                 {
-                    int problemOatId = oat.InsertProblemOatWithScore(1, visit.VisitDate, 1, 4);
+                    int problemOatId = oat.InsertProblemOatWithScore(1, visit.VisitDate, 1, 10);
                     oat.InsertProblemOatQuestionWithScore(problemOatId, "Pain intensity", "Moderate pain", "moderate pain", "reduce pain", 2);
+                    oat.InsertProblemOatQuestionWithScore(problemOatId, "Sitting", "Pain keeps me from sitting more than 30 minutes", "sits 30 minutes", "sit longer", 3);
                 }
 
                 var reopened = new VisitData(db, 2);
                 reopened.LoadData();
-                Assert.Equal("moderate pain", reopened.GetProblemOats().Single(o => o.VisitDate == reopened.VisitDate).Questions.Single().Review);
+                Assert.Equal(new[] { "moderate pain", "sits 30 minutes" }, reopened.GetProblemOats().Single(o => o.VisitDate == reopened.VisitDate).Questions.Select(q => q.Review));
                 var note = SoapHelpers.GetNoteHtml(reopened);
-                Assert.Contains("Low Back Function - 4%", note);
-                Assert.Contains("<li>moderate pain</li>", note);
+                Assert.Contains("Low Back Function - 10%", note);
+                Assert.Contains("<li>moderate pain</li><li>sits 30 minutes</li>", note);
             }
         }
     }
