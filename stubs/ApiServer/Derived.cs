@@ -127,6 +127,7 @@ namespace ApiServer
             {
                 var copy = (JObject)record.DeepClone();
                 copy[route.IdField] = ++next;
+                foreach (var field in route.IdCopy) copy[field] = copy[route.IdField]; // e.g. a copied problem's ProblemID is its own
                 foreach (var field in route.Copy) copy[field.Key] = posted?[field.Value]?.DeepClone();
                 records.Add(copy);
             }

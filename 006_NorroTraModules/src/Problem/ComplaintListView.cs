@@ -411,7 +411,7 @@ namespace NorroTra.Modules.Problem
                     if (Methods.GetYesNo("Would you like to add the complaint to the visit on " + rows[0].Value + "?", "Un-resolved Complaint"))
                     {
                         // A visit type of "NP" is passed through as a flag to the insert.
-                        this.Db.InsertVisitProblemsFromCase(this.PopupMenu.ID, Convert.ToInt32(rows[0].Code), rows[0].Name == "NP", true, true);
+                        this.Db.InsertVisitProblemsFromCase(this.PopupMenu.ID, rows[0].ID, rows[0].Code == "NP", true, true);
                     }
                 }
                 else if (visitCount > 1)
