@@ -69,7 +69,7 @@ namespace ApiServer
         /// <summary>
         /// A copy of the answered record with each "rollup" field worked out over the records of
         /// another collection whose Key field holds the record's To field (and that pass its
-        /// "where"): their count, or the sum, least or greatest of their Of field (null when none).
+        /// "where"): their count, or the sum, least or greatest of their Of field (null when none), or its "last" value.
         /// </summary>
         private JObject Rollup(Route route, JObject record)
         {
@@ -94,6 +94,13 @@ namespace ApiServer
                         break;
                     case "max":
                         record[rollup.Field] = values.OrderByDescending(v => v, order).FirstOrDefault()?.DeepClone() ?? JValue.CreateNull();
+                        break;
+                    case "last":
+                        // The Of field of the latest row by its By date (before the record's Before date where named), else
+                        // the "default" (e.g. a visit complaint's questionnaire score at the visit before, -1 for none).
+                        var last = rows.Where(r => rollup.Before == null || AsDate(Get(r, rollup.By)) < AsDate(Get(record, rollup.Before))).OrderBy(r => AsDate(Get(r, rollup.By))).LastOrDefault();
+                        var found = (last == null ? null : Get(last, rollup.Of)) ?? rollup.Default;
+                        if (found != null) record[rollup.Field] = found.DeepClone();
                         break;
                 }
             }
@@ -191,5 +198,9 @@ namespace ApiServer
         public string Op { get; set; } = "count";
         public string Of { get; set; }
         public Dictionary<string, JToken> Where { get; set; } = new Dictionary<string, JToken>();
+        /// <summary>For "last": the rows' date field that orders them, the record's date they fall before, the answer when none does.</summary>
+        public string By { get; set; }
+        public string Before { get; set; }
+        public JToken Default { get; set; }
     }
 }
