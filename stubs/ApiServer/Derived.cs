@@ -102,6 +102,9 @@ namespace ApiServer
                         var found = (last == null ? null : Get(last, rollup.Of)) ?? rollup.Default;
                         if (found != null) record[rollup.Field] = found.DeepClone();
                         break;
+                    case "list":
+                        record[rollup.Field] = new JArray(rows.OrderBy(r => Get(r, "Ordinal"), order).Select(r => r.DeepClone()));
+                        break;
                 }
             }
             return record;
@@ -186,8 +189,9 @@ namespace ApiServer
     }
 
     /// <summary>
-    /// One answered Field: Op ("count", "sum", "min", "max") over the Of field of the records of
-    /// Collection whose Key field holds the answered record's To field and that pass Where.
+    /// One answered Field: Op ("count", "sum", "min", "max", "last") over the Of field of the records of
+    /// Collection whose Key field holds the answered record's To field and that pass Where, or
+    /// "list": those records themselves, by their Ordinal (e.g. a questionnaire's answers).
     /// </summary>
     public class RollupSpec
     {
