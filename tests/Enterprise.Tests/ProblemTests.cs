@@ -49,6 +49,31 @@ namespace Enterprise.Tests
             }
         }
 
+        /// <summary>
+        /// A case complaint answered at an earlier visit and added to today's: its questionnaire opens with that
+        /// earlier score (OatPresenter's previous-score lookup, reached only when the complaint has a last score).
+        /// </summary>
+        [Fact]
+        public void AComplaintsQuestionnaireShowsItsScoreFromTheVisitBefore()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            using (var form = new Form())
+            {
+                var db = ClinicalTests.SignIn(server);
+                db.InsertVisitProblemsFromCase(2, 2, false, true, true);
+                var visit = new VisitData(db, 2);
+                visit.LoadData();
+                form.Show();
+
+                var neck = visit.GetProblemList(false).Single(c => c.ProblemID == 2);
+                var presenter = new ProblemPresenter(new ProblemView(), visit, neck, false);
+                presenter.Initialize();
+                form.Controls.Add((Control)presenter.View);
+                ((Button)((Control)presenter.View).Controls.Find("OatButton", true)[0]).PerformClick();
+                Assert.EndsWith("20 % Mild Disability 2/2 questions answered", ((Control)presenter.View).Controls.Find("PreviousLabel", true)[0].Text);
+            }
+        }
+
         /// <summary>A complaint saved on the visit, its questionnaire opened from the complaint editor, the given answers picked and saved.</summary>
         private static int Answer(VisitData visit, Form form, string location, int rank, int oatId, params int[] picks)
         {
