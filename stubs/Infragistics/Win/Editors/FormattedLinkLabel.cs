@@ -169,6 +169,12 @@ namespace Infragistics.Win.FormattedLinkLabel
             FormattedText.Open(args);
         }
 
+        // Mono's LinkLabel looks for a link under the mouse on every move, press and release and
+        // throws while it has no text (an empty summary box); an empty label has no link to find.
+        protected override void OnMouseMove(MouseEventArgs e) { if (base.Text.Length > 0) base.OnMouseMove(e); }
+        protected override void OnMouseDown(MouseEventArgs e) { if (base.Text.Length > 0) base.OnMouseDown(e); }
+        protected override void OnMouseUp(MouseEventArgs e) { if (base.Text.Length > 0) base.OnMouseUp(e); }
+
         protected override void OnLinkClicked(LinkLabelLinkClickedEventArgs e)
         {
             base.OnLinkClicked(e);
