@@ -69,7 +69,7 @@ namespace ApiServer
         /// <summary>
         /// A copy of the answered record with each "rollup" field worked out over the records of
         /// another collection whose Key field holds the record's To field (and that pass its
-        /// "where"): their count, or the sum, least or greatest of their Of field (null when none).
+        /// "where"): their count, or the sum, least or greatest of their Of field (null when none), or its "last" value.
         /// </summary>
         private JObject Rollup(Route route, JObject record)
         {
@@ -94,6 +94,13 @@ namespace ApiServer
                         break;
                     case "max":
                         record[rollup.Field] = values.OrderByDescending(v => v, order).FirstOrDefault()?.DeepClone() ?? JValue.CreateNull();
+                        break;
+                    case "last":
+                        // The Of field of the latest row by its By date (before the record's Before date where named), else
+                        // the "default" (e.g. a visit complaint's questionnaire score at the visit before, -1 for none).
+                        var last = rows.Where(r => rollup.Before == null || AsDate(Get(r, rollup.By)) < AsDate(Get(record, rollup.Before))).OrderBy(r => AsDate(Get(r, rollup.By))).LastOrDefault();
+                        var found = (last == null ? null : Get(last, rollup.Of)) ?? rollup.Default;
+                        if (found != null) record[rollup.Field] = found.DeepClone();
                         break;
                     case "list":
                         record[rollup.Field] = new JArray(rows.Select(r => r.DeepClone()));
@@ -130,6 +137,7 @@ namespace ApiServer
             {
                 var copy = (JObject)record.DeepClone();
                 copy[route.IdField] = ++next;
+                foreach (var field in route.IdCopy) copy[field] = copy[route.IdField]; // e.g. a copied problem's ProblemID is its own
                 foreach (var field in route.Copy) copy[field.Key] = posted?[field.Value]?.DeepClone();
                 records.Add(copy);
             }
@@ -181,7 +189,7 @@ namespace ApiServer
     }
 
     /// <summary>
-    /// One answered Field: Op ("count", "sum", "min", "max") over the Of field of the records of
+    /// One answered Field: Op ("count", "sum", "min", "max", "last") over the Of field of the records of
     /// Collection whose Key field holds the answered record's To field and that pass Where, or
     /// "list": those records themselves (e.g. a questionnaire's answers).
     /// </summary>
@@ -194,5 +202,9 @@ namespace ApiServer
         public string Op { get; set; } = "count";
         public string Of { get; set; }
         public Dictionary<string, JToken> Where { get; set; } = new Dictionary<string, JToken>();
+        /// <summary>For "last": the rows' date field that orders them, the record's date they fall before, the answer when none does.</summary>
+        public string By { get; set; }
+        public string Before { get; set; }
+        public JToken Default { get; set; }
     }
 }
