@@ -29,11 +29,11 @@ namespace ApiServer
                     return Json(new JArray(CarrierCharges(posted)));
                 case "checkcharges":
                     var id = values.FirstOrDefault();
-                    var details = Collection(kind + "details").Where(d => Same(d[key], id)).ToList();
+                    var details = Collection(kind + "details").Where(d => Same(d[key], id)).Select(DetailWithCharge).ToList();
                     return Json(new JObject
                     {
                         ["Summary"] = new JArray(Collection(kind + "patients").Where(p => Same(p[key], id)).Select(p => VisitSummary(p, details))),
-                        ["CheckDetails"] = new JArray(details.Select(DetailWithCharge)),
+                        ["CheckDetails"] = new JArray(details),
                         ["ChargePayments"] = new JArray(),
                     });
                 case "savecheckdetail":
@@ -98,14 +98,14 @@ namespace ApiServer
         }
 
         /// <summary>
-        /// A visit's line of a check with the patient's name and the visit's charges added up.
+        /// A visit's line of a check with the patient's name and the visit's charges added up
+        /// (details: the check's postings with their charges, DetailWithCharge).
         /// </summary>
         private JObject VisitSummary(JObject visit, List<JObject> details)
         {
             var result = (JObject)visit.DeepClone();
             var patient = One("patients", visit["PatientID"]);
-            var charges = details.Select(DetailWithCharge).Where(d => Same(d["PatientID"], visit["PatientID"]) && AsDate(d["ChargeDate"])?.Date == AsDate(visit["ChargeDate"])?.Date)
-                .Select(d => One("charges", d["ChargeID"])).ToList();
+            var charges = OfVisit(visit, details).Select(d => One("charges", d["ChargeID"])).ToList();
             result["LastName"] = patient["LastName"]; result["FirstName"] = patient["FirstName"]; result["AcctNo"] = patient["AcctNo"];
             result["CaseTypeID"] = One("patientcases", charges.FirstOrDefault()?["PatientCaseID"])["CaseTypeID"] ?? 0;
             foreach (var field in new[] { "Total", "Balance", "PriPmt", "SecPmt" }) result[field] = charges.Sum(c => M(c, field));
@@ -140,9 +140,10 @@ namespace ApiServer
                     AddRecord("checkdetailadjreasons", r);
                 }
             }
+            var lines = details.Select(DetailWithCharge).ToList();
             foreach (var visit in Collection("groupcheckpatients").Where(p => Same(p["GroupCheckID"], master["ID"])).ToList())
             {
-                var mine = details.Select(DetailWithCharge).Where(d => Same(d["PatientID"], visit["PatientID"]) && AsDate(d["ChargeDate"])?.Date == AsDate(visit["ChargeDate"])?.Date).ToList();
+                var mine = OfVisit(visit, lines).ToList();
                 if (mine.Count == 0) continue;
                 var copy = (JObject)visit.DeepClone();
                 copy["CheckID"] = check["ID"];
@@ -151,6 +152,12 @@ namespace ApiServer
                 Collection("checkpatients").Add(copy);
             }
             return new JObject { ["CheckID"] = check["ID"], ["Amount"] = check["Amount"], ["Total"] = details.Sum(d => M(One("charges", d["ChargeID"]), "Total")) };
+        }
+
+        /// <summary>The postings (with their charges, DetailWithCharge) of a visit: its patient's on its charge date.</summary>
+        private static IEnumerable<JObject> OfVisit(JObject visit, IEnumerable<JObject> lines)
+        {
+            return lines.Where(d => Same(d["PatientID"], visit["PatientID"]) && AsDate(d["ChargeDate"])?.Date == AsDate(visit["ChargeDate"])?.Date);
         }
 
         private JObject DetailWithCharge(JObject detail)
