@@ -52,10 +52,17 @@ namespace Infragistics.Win.UltraWinTabControl
         private string text = string.Empty;
         private bool visible = true, enabled = true;
         private UltraTabPageControl tabPage;
-        internal bool madePage;
+        private bool madePage;
         private Appearance appearance;
 
         public UltraTab() { }
+
+        /// <summary>A page of its own for a tab made at run time on a tab control; it goes when replaced.</summary>
+        internal void MakePage()
+        {
+            TabPage = new UltraTabPageControl();
+            madePage = true;
+        }
         public UltraTab(bool fromDesigner) { }
         public UltraTab(string key) : base(key) { }
         public UltraTab(string key, string text) : base(key) { this.text = text ?? string.Empty; }
@@ -148,7 +155,7 @@ namespace Infragistics.Win.UltraWinTabControl
             if (!string.IsNullOrEmpty(key) && Exists(key)) throw new ArgumentException("Key already exists: " + key, nameof(key));
             var tab = new UltraTab(key, text);
             // a tab made at run time on a tab control gets a page of its own for its controls
-            if (owner is UltraTabControl) { tab.TabPage = new UltraTabPageControl(); tab.madePage = true; }
+            if (owner is UltraTabControl) tab.MakePage();
             Add(tab);
             return tab;
         }
@@ -168,7 +175,7 @@ namespace Infragistics.Win.UltraWinTabControl
         public UltraTab Insert(int index, string key, string text)
         {
             var tab = new UltraTab(key, text);
-            if (owner is UltraTabControl) { tab.TabPage = new UltraTabPageControl(); tab.madePage = true; }
+            if (owner is UltraTabControl) tab.MakePage();
             items.Insert(Math.Max(0, Math.Min(index, items.Count)), tab);
             owner.OnTabAdded(tab);
             return tab;
