@@ -98,7 +98,8 @@ namespace ApiServer
                     case "last":
                         // The Of field of the latest row by its By date (before the record's Before date where named), else
                         // the "default" (e.g. a visit complaint's questionnaire score at the visit before, -1 for none).
-                        var last = rows.Where(r => rollup.Before == null || AsDate(Get(r, rollup.By)) < AsDate(Get(record, rollup.Before))).OrderBy(r => AsDate(Get(r, rollup.By))).LastOrDefault();
+                        var before = rollup.Before == null ? null : AsDate(Get(record, rollup.Before));
+                        var last = rows.Where(r => rollup.Before == null || AsDate(Get(r, rollup.By)) < before).OrderBy(r => AsDate(Get(r, rollup.By))).LastOrDefault();
                         var found = (last == null ? null : Get(last, rollup.Of)) ?? rollup.Default;
                         if (found != null) record[rollup.Field] = found.DeepClone();
                         break;
