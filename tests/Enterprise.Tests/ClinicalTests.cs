@@ -117,9 +117,6 @@ namespace Enterprise.Tests
             }
         }
 
-        private static T Part<T>(object view, string name) =>
-            (T)view.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
-
         [Fact]
         public void APostureSideSetIsTheSideTheEditorReadsBack()
         {
@@ -157,7 +154,7 @@ namespace Enterprise.Tests
                     // Patient pop-up -> Care Calc for Nguyen (patient 2, insured by BCBS): neither he nor the carrier has coverage values.
                     user.MainPresenter.PfPatCareCalc(2);
                     var calc = user.MainPresenter.GetControls<CareCalcView>().Single();
-                    Assert.StartsWith("Please add insurance bible information", Part<Control>(calc, "CovWarningLabel").Text);
+                    Assert.StartsWith("Please add insurance bible information", ViewParts.Part<Control>(calc, "CovWarningLabel").Text);
 
                     // Select Treatment Plan: the setup "Acute Care" (3 a week for 2 weeks, then 2 a week for 3 weeks).
                     var timer = new Timer { Interval = 100 };
@@ -176,7 +173,7 @@ namespace Enterprise.Tests
                     Assert.Equal(12, calc.SchedTotalVisits);
 
                     // Add Ins. Item offers the fee schedule's items at the carrier's allowed amounts; 98940 and 97110 for every visit.
-                    var ins = Part<InsGridView>(calc, "CtrlCareCalcIns");
+                    var ins = ViewParts.Part<InsGridView>(calc, "CtrlCareCalcIns");
                     ins.AddItems(user.Location.GetInsItemListForCarePlan(1, 1, new List<int>()).Where(i => i.CptCode == "98940" || i.CptCode == "97110").ToList());
                     var rows = ins.InsGrid.Rows.Cast<UltraGridRow>().ToDictionary(r => (string)r.Cells["CPTCode"].Value);
                     Assert.Equal(38.50m, rows["98940"].Cells["Allowed"].Value);
@@ -185,7 +182,7 @@ namespace Enterprise.Tests
 
                     // 12 x 38.50 = 462.00 DC and 12 x 28.00 = 336.00 PT: the patient pays 12 copays of 25.00 and 30.00 and
                     // 20% and 10% coinsurance from his insurance, the carrier the rest.
-                    var figures = Part<InsCalcView>(calc, "CtrlCareCalcInsCalc");
+                    var figures = ViewParts.Part<InsCalcView>(calc, "CtrlCareCalcInsCalc");
                     Assert.Equal(new[] { 300m, 360m }, new[] { figures.DCCopayTot, figures.PTCopayTot });
                     Assert.Equal(new[] { 92.40m, 33.60m }, new[] { figures.DCCoinsTot, figures.PTCoinsTot });
                     Assert.Equal(12.00m, figures.InsPays);

@@ -90,14 +90,11 @@ namespace Enterprise.Tests
             form.Controls.Add(view);
             ((Button)view.Controls.Find("OatButton", true)[0]).PerformClick();
 
-            var questionnaire = view.Controls.OfType<Control>().SelectMany(Descendants).OfType<OatQuestionView>().Single();
+            var questionnaire = ViewParts.Descendants(view).OfType<OatQuestionView>().Single();
             var combos = questionnaire.Controls.Find("QuestionPanel", true)[0].Controls.OfType<UltraComboEditor>().ToList();
             for (int i = 0; i < picks.Length; i++) combos[i].SelectedIndex = picks[i];
             ((Button)questionnaire.Controls.Find("SaveButton", true)[0]).PerformClick();
             return id;
         }
-
-        private static System.Collections.Generic.IEnumerable<Control> Descendants(Control control) =>
-            new[] { control }.Concat(control.Controls.OfType<Control>().SelectMany(Descendants));
     }
 }

@@ -59,20 +59,11 @@ namespace Enterprise.Tests
                     presenter.Initialize(view, tips);
                     presenter.LoadData();
 
-                    var grid = (DataTable)Descendants(view).OfType<UltraGrid>().Single().DataSource;
+                    var grid = (DataTable)ViewParts.Descendants(view).OfType<UltraGrid>().Single().DataSource;
                     var row = grid.Select().Single(r => (string)r["Calculation"] == "Charges");
                     Assert.Equal(mtd.ToString("c"), row["MTD_" + location.ID]);
                     Assert.Equal(Math.Round(before / 3, 2).ToString("c"), row["Avg3_" + location.ID]);
                 }
-            }
-        }
-
-        private static System.Collections.Generic.IEnumerable<Control> Descendants(Control parent)
-        {
-            foreach (Control c in parent.Controls)
-            {
-                yield return c;
-                foreach (var d in Descendants(c)) yield return d;
             }
         }
     }

@@ -33,6 +33,23 @@ namespace Enterprise.Tests
         }
     }
 
+    internal static class ViewParts
+    {
+        /// <summary>A view's designer field (a control or presenter it holds), read by its name.</summary>
+        public static T Part<T>(object view, string name) =>
+            (T)view.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(view);
+
+        /// <summary>Every control a control holds, at any depth (not the control itself).</summary>
+        public static System.Collections.Generic.IEnumerable<Control> Descendants(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (var d in Descendants(c)) yield return d;
+            }
+        }
+    }
+
     internal static class TestLogin
     {
         /// <summary>The program's start path (AppStart over UserInfo) with the login form as a double.</summary>

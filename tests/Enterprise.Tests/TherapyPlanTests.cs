@@ -16,9 +16,6 @@ namespace Enterprise.Tests
     [Collection("TheUser")]
     public class TherapyPlanTests
     {
-        private static T Part<T>(object view, string name) =>
-            (T)view.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
-
         private static void Call(object view, string name, params object[] args) =>
             view.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, args);
 
@@ -26,9 +23,9 @@ namespace Enterprise.Tests
         private static void EditFrequency(TpSummaryView plan, params string[] keys)
         {
             Call(plan, "FreqSummary_OnButtonClick", plan, EventArgs.Empty);
-            var editor = Part<Panel>(plan, "ControlPanel").Controls.OfType<TpFreqEditView>().Single();
+            var editor = ViewParts.Part<Panel>(plan, "ControlPanel").Controls.OfType<TpFreqEditView>().Single();
             foreach (var key in keys)
-                Call(editor, "TbmMain_ToolClick", editor, new ToolClickEventArgs(Part<UltraToolbarsManager>(editor, "TbmMain").Tools[key]));
+                Call(editor, "TbmMain_ToolClick", editor, new ToolClickEventArgs(ViewParts.Part<UltraToolbarsManager>(editor, "TbmMain").Tools[key]));
         }
 
         [Fact]
@@ -51,7 +48,7 @@ namespace Enterprise.Tests
                     Assert.Single(db.GetTpFreq(plan.TpID));
 
                     Call(plan, "TherapySummary_OnButtonClick", plan, EventArgs.Empty);
-                    var therapies = Part<TpTherapyDataPresenter>(plan, "TherapyPresenter");
+                    var therapies = ViewParts.Part<TpTherapyDataPresenter>(plan, "TherapyPresenter");
                     foreach (var name in new[] { "Ultrasound", "Electrical Stimulation" })
                         therapies.AddModality(Constants.TheUser.Location.GetModalityList(false, true).Single(m => m.Name == name));
 
@@ -79,12 +76,12 @@ namespace Enterprise.Tests
                 using (var vitals = new VitalsView())
                 {
                     vitals.Initialize(db, new Vital { MeasureDate = today }, 1, true, false);
-                    Part<UltraComboEditor>(vitals, "cboFt").Value = 5;
-                    Part<UltraComboEditor>(vitals, "cboIn").Value = 5;
-                    Part<UltraNumericEditor>(vitals, "numWeight").Value = 145;
-                    Part<UltraNumericEditor>(vitals, "numSys").Value = 124;
-                    Part<UltraNumericEditor>(vitals, "numDia").Value = 80;
-                    Part<UltraNumericEditor>(vitals, "numPulse").Value = 72;
+                    ViewParts.Part<UltraComboEditor>(vitals, "cboFt").Value = 5;
+                    ViewParts.Part<UltraComboEditor>(vitals, "cboIn").Value = 5;
+                    ViewParts.Part<UltraNumericEditor>(vitals, "numWeight").Value = 145;
+                    ViewParts.Part<UltraNumericEditor>(vitals, "numSys").Value = 124;
+                    ViewParts.Part<UltraNumericEditor>(vitals, "numDia").Value = 80;
+                    ViewParts.Part<UltraNumericEditor>(vitals, "numPulse").Value = 72;
                     Call(vitals, "SaveButton_Click", vitals, EventArgs.Empty);
                 }
 
