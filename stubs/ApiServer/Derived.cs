@@ -22,7 +22,8 @@ namespace ApiServer
 
         /// <summary>
         /// Copies into a new record each "fill" field it holds no value for, from the record of the
-        /// other collection whose To field equals the new record's Key field. With no fields named,
+        /// other collection whose To field equals the new record's Key field (where the new record
+        /// passes the fill's "where"). With no fields named,
         /// all the other record's fields are copied but its key.
         /// </summary>
         private JObject Fill(Route route, JObject record)
@@ -39,6 +40,7 @@ namespace ApiServer
         {
             foreach (var fill in fills)
             {
+                if (fill.Where.Any(w => !Test(record, w.Key, w.Value))) continue; // e.g. the insured taken from the patient only for a Self policy
                 // Several keys are comma-separated, each matched to its To field.
                 string[] keys = fill.Key.Split(','), tos = fill.To.Split(',');
                 var others = Collection(fill.Collection);
@@ -187,6 +189,8 @@ namespace ApiServer
         public Dictionary<string, string> Insert { get; set; } = new Dictionary<string, string>();
         /// <summary>The fills of a record made so.</summary>
         public List<FillSpec> Fill { get; set; } = new List<FillSpec>();
+        /// <summary>The values the new record must hold for this fill to apply.</summary>
+        public Dictionary<string, JToken> Where { get; set; } = new Dictionary<string, JToken>();
     }
 
     /// <summary>

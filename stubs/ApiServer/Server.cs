@@ -369,6 +369,7 @@ namespace ApiServer
             var clinical = RunClinical(route, values, posted, matches);
             if (clinical != null) return clinical;
             if (RunAi(route, matches) is Tuple<int, string, string> ai) return ai;
+            if (RunPatients(route, values, posted, records, matches) is Tuple<int, string, string> patients) return patients;
             if (route.Action == "recentsources") return Reply(route, RecentSources(route, matches));
             var more = RunMore(route, db, values, posted, records, matches);
             if (more != null) return more;

@@ -205,6 +205,7 @@ namespace Infragistics.Win.FormattedLinkLabel
         private readonly AppearanceHolder appearance;
         private readonly List<Tuple<int, int, string>> links = new List<Tuple<int, int, string>>();
         private object value;
+        private bool settingValue;
 
         public UltraFormattedTextEditor()
         {
@@ -251,14 +252,19 @@ namespace Infragistics.Win.FormattedLinkLabel
             {
                 this.value = value;
                 links.Clear();
-                base.Text = FormattedText.Parse(value?.ToString(), links);
-                foreach (var l in links)
+                settingValue = true;
+                try
                 {
-                    Select(l.Item1, l.Item2);
-                    SelectionColor = Color.Blue;
-                    SelectionFont = new Font(Font, FontStyle.Underline);
+                    base.Text = FormattedText.Parse(value?.ToString(), links);
+                    foreach (var l in links)
+                    {
+                        Select(l.Item1, l.Item2);
+                        SelectionColor = Color.Blue;
+                        SelectionFont = new Font(Font, FontStyle.Underline);
+                    }
+                    Select(0, 0);
                 }
-                Select(0, 0);
+                finally { settingValue = false; }
                 ValueChanged?.Invoke(this, EventArgs.Empty);
             }
         }
@@ -266,7 +272,8 @@ namespace Infragistics.Win.FormattedLinkLabel
         protected override void OnTextChanged(EventArgs e)
         {
             base.OnTextChanged(e);
-            if (!ReadOnly && Focused) { value = base.Text; links.Clear(); }
+            // Text the user typed (not the markup set through Value) becomes the value.
+            if (!ReadOnly && !settingValue) { value = base.Text; links.Clear(); }
         }
 
         protected override void OnMouseUp(MouseEventArgs mevent)
