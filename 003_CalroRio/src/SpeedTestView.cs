@@ -18,6 +18,8 @@ namespace CalroRio
             Grid.AllowUserToAddRows = false;
             Grid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             Controls.Add(Grid);
+            // Room for each endpoint's address, the test and its time.
+            Size = new System.Drawing.Size(720, 320);
         }
 
         private IUserInfo TheUser => Constants.TheUser;

@@ -72,6 +72,13 @@ namespace ZendeTor
 
         public void AddControl(Control ctrl, string title = "", bool docked = true)
         {
+            // A form given no size (e.g. the doctor's dashboard) grows to its first control's, within the screen.
+            if (MyControl == null && docked)
+            {
+                var screen = Screen.PrimaryScreen.WorkingArea.Size;
+                ClientSize = new Size(Math.Min(Math.Max(ClientSize.Width, ctrl.Width), screen.Width),
+                    Math.Min(Math.Max(ClientSize.Height, ctrl.Height + TopPanelHeight), screen.Height));
+            }
             MyControl = ctrl;
             if (docked) ctrl.Dock = DockStyle.Fill;
             ClientPanel.Controls.Add(ctrl);

@@ -123,6 +123,10 @@ namespace ApiServer
                     return Reply(route, DailySchedule(matches, (string)posted?["GroupBy"] ?? ""));
                 case "appointmentlist":
                     return Reply(route, AppointmentList(matches, (string)posted?["SortBy"] ?? ""));
+                case "bookedcount":
+                    return Reply(route, BookedCount(route, db, matches, posted ?? new JObject()));
+                case "checkininfo":
+                    return Reply(route, CheckinInfo(matches));
                 default:
                     return Reply(route, Compute(route, values, posted, matches));
             }
@@ -356,6 +360,36 @@ namespace ApiServer
                 }
             }
             return new JArray(answer.OrderBy(r => (DateTime)r["ApptTime"]).ThenBy(r => (string)r["Doctor"]));
+        }
+
+        /// <summary>
+        /// The records (visit types, doctors), each with Count: the appointments booked from
+        /// ApptDateFrom through ApptDateTo at the location whose field (VisitCodeID, DoctorID) is the
+        /// record's ID, not counting the cancelled, rescheduled and no-show ones.
+        /// </summary>
+        private JArray BookedCount(Route route, string db, List<JObject> records, JObject q)
+        {
+            DateTime from = AsDate(q["ApptDateFrom"])?.Date ?? DateTime.Today, to = AsDate(q["ApptDateTo"])?.Date ?? from;
+            var facility = db == null ? null : Find("facilities", db, "DbName");
+            var booked = Collection("appts").Where(a => AsDate(a["ApptDate"])?.Date is DateTime d && d >= from && d <= to
+                && (facility == null || Same(a["FacilityID"], facility["ID"]))
+                && !((bool?)Find("apptstatuses", a["ApptStatusID"])?["Noappt"] ?? false)).ToList();
+            return new JArray(records.Select(r =>
+            {
+                var row = (JObject)r.DeepClone();
+                row["Count"] = booked.Count(a => Same(Get(a, route.Field), r["ID"]));
+                return row;
+            }));
+        }
+
+        /// <summary>The check-in window's rows: each checked-in appointment asked, with its check-in time and room.</summary>
+        private static JArray CheckinInfo(List<JObject> appts)
+        {
+            return new JArray(appts.Where(a => AsDate(a["CheckinTime"]) != null).Select(a => new JObject
+            {
+                ["AppointID"] = a["ID"], ["CheckinTime"] = ((DateTime)a["CheckinTime"]).ToString(TimeFormat, CultureInfo.InvariantCulture),
+                ["Room"] = a["Room"] ?? "", ["Info"] = "", ["Alert"] = false, ["PIN"] = "", ["CcApproval"] = false
+            }));
         }
 
         /// <summary>Whether a start (minutes after midnight) is in the time asked: "" any, "am", "pm", one hour ("9am", "12pm") or "6pm+" (6 pm on).</summary>

@@ -77,7 +77,18 @@ namespace NorroTra.Modules.Scheduler
             var loc = TheUser.Location;
             int id = loc.SchedulerData.InsertAppt(patientId, at.Date, at.ToSaTime(), loc.GetVisitCodeMinutes(req.VisitCodeID), req.DoctorID, req.VisitCodeID,
                 loc.GetApptStatusID(""), req.Notes ?? "", req.Room ?? "");
-            return id > 0 && bp.ApptRequestProcessed(req.ID, id, TheUser.UserLogin);
+            if (id <= 0) return false;
+            // The booking goes out as the scheduler's other bookings do, so the other stations' schedulers show it.
+            var appt = bp.GetAppt(id);
+            if (appt != null)
+            {
+                TheUser.MessagingCenter.HasMessage(new MessageEventArgs(loc.AppIdentity, TheUser.LocationID, MessageType.ApptAdded, appt.PatientID)
+                {
+                    ID = id,
+                    Payload = JsonHelpers.ToJson(appt)
+                });
+            }
+            return bp.ApptRequestProcessed(req.ID, id, TheUser.UserLogin);
         }
 
         /// <summary>Loads the open requests (or, with History, the booked ones) and reports the count.</summary>

@@ -263,11 +263,23 @@ namespace Infragistics.Win.UltraWinScrollBar
 
 namespace Infragistics.Win.UltraWinEditors.UltraWinCalc
 {
-    /// <summary>A text box that works out the arithmetic typed into it on Enter.</summary>
+    /// <summary>
+    /// A text box that works out the arithmetic typed into it on Enter. As on a calculator, a
+    /// number typed first, or after a result, replaces the value shown; an operator goes on from it.
+    /// </summary>
     public class UltraCalculator : TextBox, ISupportInitialize
     {
+        private bool shown = true;
+
         public void BeginInit() { }
         public void EndInit() { }
+
+        protected override void OnKeyPress(KeyPressEventArgs e)
+        {
+            if (shown && (char.IsDigit(e.KeyChar) || e.KeyChar == '.' || e.KeyChar == '(')) Text = "";
+            if (!char.IsControl(e.KeyChar)) shown = false;
+            base.OnKeyPress(e);
+        }
 
         protected override void OnKeyDown(KeyEventArgs e)
         {
@@ -278,6 +290,7 @@ namespace Infragistics.Win.UltraWinEditors.UltraWinCalc
                 object result = new System.Data.DataTable().Compute(Text, null);
                 Text = Convert.ToString(result, System.Globalization.CultureInfo.CurrentCulture);
                 SelectionStart = Text.Length;
+                shown = true;
             }
             catch (Exception ex) when (ex is System.Data.EvaluateException || ex is System.Data.SyntaxErrorException) { }
             e.Handled = true;

@@ -1,0 +1,95 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using CydeVo;
+using CydeVo.Model;
+using NorroTra.Modules.Scheduler;
+using ZendeTor;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    [Collection("TheUser")]
+    public class SchedulerCountTests
+    {
+        private static readonly DateTime Day = new DateTime(2025, 4, 14);
+
+        [Fact]
+        public void DayGroupsCountTheDaysBookingsPerVisitCodeAndDoctor()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var user = TestLogin.LogIn(server);
+                var sched = user.Location.SchedulerData;
+                // Two REG visits and one NP on the day with Dr. Lopez, a cancelled NP (status CW) and a REG the day after.
+                sched.InsertAppt(1, Day, 540, 15, 1, 1, 5, "", "");
+                sched.InsertAppt(2, Day, 600, 15, 1, 1, 5, "", "");
+                sched.InsertAppt(3, Day, 660, 45, 1, 2, 5, "", "");
+                sched.InsertAppt(4, Day, 720, 45, 1, 2, 3, "", "");
+                sched.InsertAppt(4, Day.AddDays(1), 540, 15, 1, 1, 5, "", "");
+
+                using (var bp = new SchedSetupBp(user.ConnectionString))
+                {
+                    var codes = bp.GetVisitCodeListByApptDate(Day, Day, user.UserLogin).ToDictionary(v => v.Code, v => v.Count);
+                    Assert.Equal(2, codes["REG"]);
+                    Assert.Equal(1, codes["NP"]);
+                    Assert.Equal(3, bp.GetDoctorListByApptDate(Day, Day, user.UserLogin).Single(d => d.Code == "ALOPEZ").Count);
+                    Assert.Equal(0, bp.GetDoctorListByApptDate(Day.AddDays(-1), Day.AddDays(-1), user.UserLogin).Single(d => d.Code == "ALOPEZ").Count);
+                }
+            }
+        }
+
+        [Fact]
+        public void BookedRequestSendsItsApptAddedNotice()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var user = TestLogin.LogIn(server);
+                var sent = new List<MessageEventArgs>();
+                user.MessagingCenter = new MessagingCenter(null);
+                user.MessagingCenter.OnHasMessage += (s, e) => sent.Add(e);
+                using (var form = new Form())
+                {
+                    // The Appt. Req. window: Okafor's request (a patient already) picked and Schedule clicked.
+                    var view = new ApptRequestView();
+                    form.Controls.Add(view);
+                    form.Show();
+                    view.Initialize();
+                    var grid = (DataGridView)view.Controls.Find("Grid", true).Single();
+                    grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => ((ApptRequest)r.DataBoundItem).ID == 1).Cells[0];
+                    ViewParts.Descendants(view).OfType<Button>().Single(b => b.Text == "Schedule").PerformClick();
+                }
+
+                var booked = server.Records("appts").Single(a => (int)a["PatientID"] == 3 && (int)a["StartTime"] == 14 * 60);
+                var notice = Assert.Single(sent);
+                Assert.Equal(MessageType.ApptAdded, notice.MessageType);
+                Assert.Equal((int)booked["ID"], notice.ID);
+                Assert.Equal(3, notice.PatientID);
+                Assert.Equal((int)booked["ID"], (int)server.Records("apptrequests").Single(r => (int)r["ID"] == 1)["AppointID"]);
+            }
+        }
+
+        [Fact]
+        public void SmsConversationListsThePatientsTextsBothWaysInOrder()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var user = TestLogin.LogIn(server);
+                using (var bp = new MessageBp(user.ConnectionString))
+                {
+                    // Garcia's text (seed ID 1) answered as the conversation's Send does.
+                    Assert.True(bp.SendSmsMessage(user.Location.FacilityID, 1, 1, user.UserLogin, "5125550102", "Thanks Maria, see you soon.", true).Value);
+
+                    var texts = bp.GetSmsMessages(1, 30, false, false, false);
+                    Assert.Equal(new[] { "Running 10 minutes late today.", "Thanks Maria, see you soon." }.OrderBy(t => t),
+                        texts.Select(m => m.MessageText).OrderBy(t => t));
+                    Assert.Equal(texts.OrderBy(m => m.EntryDate).Select(m => m.ID), texts.Select(m => m.ID));
+                    Assert.Equal(new[] { false, true }, texts.OrderBy(m => m.ID).Select(m => m.Out));
+                    // Nguyen's portal message is no text of Garcia's.
+                    Assert.Empty(bp.GetSmsMessages(2, 30, false, false, false));
+                }
+            }
+        }
+    }
+}
