@@ -45,6 +45,41 @@ namespace ApiServer
                     return Json(true);
                 case "checkcharge":
                     return Json(new JArray(Deficiencies(One("charges", values.FirstOrDefault()))));
+                case "insertcharge":
+                    // A new charge is billed to its case's carrier (pre-bill, for a claim), or to the patient when the case has none.
+                    var added = Insert(route, Collection(route.Collection), posted, values, null);
+                    bool insured = ((int?)One("patientcases", added["PatientCaseID"])["CarrierID"] ?? 0) > 0;
+                    if (IsDefault(added["BillToID"])) added["BillToID"] = insured ? 1 : 3;
+                    if (IsDefault(added["RespParty"])) added["RespParty"] = added["BillToID"];
+                    if (!insured) added["StatusID"] = 3;
+                    return Reply(route, Fill(route, added));
+                case "rollbackclaims":
+                    // The claims' charges become billable again (pre-bill, on no claim); the claims stay until deleted.
+                    var rolled = (posted?["ClaimIds"] as JArray ?? new JArray()).Select(id => (int)id).ToList();
+                    foreach (var line in Collection("claimtrans").Where(t => rolled.Contains((int?)t["ClaimID"] ?? 0)).ToList())
+                    {
+                        var charge = One("charges", line["ChargeID"]);
+                        if (charge["ID"] == null) continue;
+                        charge["StatusID"] = 5;
+                        charge["ClaimID"] = 0;
+                    }
+                    return Json(true);
+                case "deleteclaims":
+                    // The claims go with their lines and printed forms, and leave their batch's totals.
+                    var deleted = (posted?["ClaimIds"] as JArray ?? new JArray()).Select(id => (int)id).ToList();
+                    foreach (var claim in Collection("claims").Where(c => deleted.Contains((int?)c["ID"] ?? 0)).ToList())
+                    {
+                        var batch = One("billmasters", claim["BillMasterID"]);
+                        if (batch["ID"] != null)
+                        {
+                            batch["ClaimCount"] = ((int?)batch["ClaimCount"] ?? 1) - 1;
+                            batch["TotalBilled"] = M(batch, "TotalBilled") - M(claim, "Total");
+                        }
+                        Collection("claims").Remove(claim);
+                    }
+                    Collection("claimtrans").RemoveAll(t => deleted.Contains((int?)t["ClaimID"] ?? 0));
+                    Collection("hcfas").RemoveAll(h => deleted.Contains((int?)h["ClaimID"] ?? 0));
+                    return Json(true);
                 case "markbilled":
                     var master = Collection(route.Collection).FirstOrDefault(r => Same(r["ID"], values.FirstOrDefault()));
                     if (master != null) master["Billed"] = true;

@@ -34,7 +34,7 @@ namespace ApiServer
                     {
                         ["Summary"] = new JArray(Collection(kind + "patients").Where(p => Same(p[key], id)).Select(p => VisitSummary(p, details))),
                         ["CheckDetails"] = new JArray(details),
-                        ["ChargePayments"] = new JArray(),
+                        ["ChargePayments"] = new JArray(details.SelectMany(d => EarlierPayments(d)).Select(p => p.DeepClone())),
                     });
                 case "savecheckdetail":
                     Save(kind + "patients", (JObject)posted["Patient"], key, "PatientID", "ChargeDate");
@@ -109,7 +109,7 @@ namespace ApiServer
             result["LastName"] = patient["LastName"]; result["FirstName"] = patient["FirstName"]; result["AcctNo"] = patient["AcctNo"];
             result["CaseTypeID"] = One("patientcases", charges.FirstOrDefault()?["PatientCaseID"])["CaseTypeID"] ?? 0;
             foreach (var field in new[] { "Total", "Balance", "PriPmt", "SecPmt" }) result[field] = charges.Sum(c => M(c, field));
-            result["PrevPmt"] = charges.Sum(c => M(c, "Paid"));
+            result["PrevPmt"] = OfVisit(visit, details).Sum(d => M(d, "PrevPaid") + M(d, "PrevAdj") + M(d, "PrevWO"));
             return result;
         }
 
@@ -171,7 +171,21 @@ namespace ApiServer
             result["PatientID"] = patient["ID"];
             foreach (var field in new[] { "ChargeDate", "InvoiceID", "CPTCode", "Mod1", "Mod2", "Mod3", "Mod4", "Units", "UnitPrice", "Total" }) result[field] = charge[field];
             foreach (var field in new[] { "FirstName", "LastName", "AcctNo" }) result[field] = patient[field];
+            // What the charge was paid, adjusted and written off before this check (e.g. by another carrier check).
+            var earlier = EarlierPayments(detail).ToList();
+            result["PrevPaid"] = earlier.Where(p => (int?)p["TypeID"] == 1).Sum(p => M(p, "Amount"));
+            result["PrevAdj"] = earlier.Where(p => (int?)p["TypeID"] == 2).Sum(p => M(p, "Amount"));
+            result["PrevWO"] = earlier.Where(p => (int?)p["TypeID"] == 3).Sum(p => M(p, "Amount"));
             return result;
+        }
+
+        /// <summary>The payments applied to a posting's charge other than the posting's own (those of its check).</summary>
+        private IEnumerable<JObject> EarlierPayments(JObject detail)
+        {
+            var own = new[] { "PmtID", "AdjID", "WriteOffID" }.Select(f => (int?)detail[f] ?? 0).Where(id => id > 0).ToList();
+            int checkId = (int?)detail["CheckID"] ?? 0;
+            return Collection("pmtcharges").Where(p => Same(p["ChargeID"], detail["ChargeID"]) && !own.Contains((int?)p["PmtID"] ?? 0)
+                && (checkId == 0 || ((int?)p["CheckID"] ?? 0) != checkId));
         }
 
         /// <summary>

@@ -88,6 +88,11 @@ namespace ApiServer
                     return PatientInvoice(Int(posted["PatientCaseID"]), Date(posted["DOS"]) ?? DateTime.Today);
                 case "encdata":
                     return EncData(route, posted, matches);
+                case "patientrows":
+                    // A list for one patient's report (e.g. the account ledger): none when no patient is named.
+                    return Int(posted["PatientID"]) == 0 ? new JArray() : new JArray(matches.Select(r => Answered(route, r)));
+                case "encform":
+                    return EncForm(route.Field, posted);
                 case "iteminventory":
                     return ItemInventory(posted);
                 case "processinventory":
@@ -626,6 +631,112 @@ namespace ApiServer
                 foreach (var field in new[] { "YtdVisits", "CurrentBal", "CurrentPatBal", "Credit", "FirstVisitDate", "LastVisitDate", "FutureAppts" }) row[field] = stats[field];
                 row["TotalVisits"] = PatientCharges(Int(Get(row, "PatientID"))).Select(c => Date(c["ChargeDate"])?.Date).Distinct().Count();
                 list.Add(row);
+            }
+            return list;
+        }
+
+        /// <summary>
+        /// A list of the encounter form, kind by kind, for each appointment of the day (of the case
+        /// given), tagged with its AppointID: the fee items, the case's diagnoses, the patient's
+        /// previous visits, future appointments, notes, products sold, visit countdowns and
+        /// authorizations.
+        /// </summary>
+        private JToken EncForm(string kind, JObject posted)
+        {
+            var day = (Date(posted["ApptDate"]) ?? DateTime.Today).Date;
+            int caseFilter = Int(posted["PatientCaseID"]);
+            var appts = new List<Tuple<int, int, int>>(); // AppointID, PatientID, PatientCaseID
+            foreach (var appt in Collection("appts").Where(a => Date(a["ApptDate"])?.Date == day).OrderBy(a => Int(a["StartTime"])))
+            {
+                int caseId = Int(appt["PatientCaseID"]) > 0 ? Int(appt["PatientCaseID"])
+                    : ((string)appt["PatientCaseIDs"] ?? "").Split(',').Where(c => c.Trim().Length > 0).Select(c => Int(c.Trim())).FirstOrDefault();
+                if (caseFilter == 0 || caseId == caseFilter) appts.Add(Tuple.Create(Int(appt["AppointID"] ?? appt["ID"]), Int(appt["PatientID"]), caseId));
+            }
+            bool onePer = (bool?)posted["OnePer"] == true;
+            var list = new JArray();
+            var seen = new HashSet<int>();
+            foreach (var appt in appts)
+            {
+                int id = appt.Item1, patientId = appt.Item2, caseId = appt.Item3;
+                // One set of rows for each patient when the form prints one per patient.
+                if (onePer && !seen.Add(patientId)) continue;
+                var pcase = Record("patientcases", "ID", caseId) ?? new JObject();
+                switch (kind)
+                {
+                    case "fees":
+                        // The items printed on the form at the case's fee schedule price, else the item's default.
+                        foreach (var item in Collection("items").Where(i => (bool?)i["EncPrint"] == true && (bool?)i["Active"] != false))
+                        {
+                            var fee = Collection("feescheditems").FirstOrDefault(f => Int(f["ItemID"]) == Int(item["ID"]) && Int(f["FeeSchedID"]) == Int(pcase["FeeSchedID"] ?? 1));
+                            list.Add(new JObject { ["AppointID"] = id, ["Category"] = item["Category"], ["ItemDesc"] = item["Description"], ["ItemCode"] = item["Code"], ["Price"] = fee?["UnitPrice"] ?? item["DefUnitPrice"] });
+                        }
+                        break;
+                    case "diags":
+                        var row = new JObject { ["AppointID"] = id };
+                        int n = 0;
+                        foreach (var diag in Collection("patientcasediags").Where(d => Int(d["PatientCaseID"]) == caseId && (bool?)d["Active"] != false).OrderBy(d => Int(d["Rank"])).Take(12))
+                            row["Diag" + ++n] = $"{diag["Code"]} {diag["Description"]}";
+                        if (n > 0) list.Add(row);
+                        break;
+                    case "visits":
+                        // The days the case was seen before, newest first: its visits and the days it was charged.
+                        var days = Collection("visits").Where(v => Int(v["PatientCaseID"]) == caseId).Select(v => Date(v["VisitDate"]))
+                            .Concat(Collection("charges").Where(c => Int(c["PatientCaseID"]) == caseId).Select(c => Date(c["ChargeDate"])))
+                            .Where(d => d != null && d.Value.Date < day).Select(d => d.Value.Date).Distinct().OrderByDescending(d => d).ToList();
+                        int ordinal = 0;
+                        foreach (var visit in days)
+                        {
+                            var codes = Collection("charges").Where(c => Int(c["PatientCaseID"]) == caseId && Date(c["ChargeDate"])?.Date == visit).Select(c => (string)c["Item"]).ToList();
+                            list.Add(new JObject { ["AppointID"] = id, ["Ordinal"] = ++ordinal, ["VisitDate"] = visit, ["ApptDateTime"] = visit, ["Description"] = string.Join(", ", codes) });
+                        }
+                        break;
+                    case "futureappts":
+                        foreach (var next in Collection("appts").Where(a => Int(a["PatientID"]) == patientId && Date(a["ApptDate"])?.Date > day).OrderBy(a => Date(a["ApptDateTime"])))
+                            list.Add(new JObject { ["AppointID"] = id, ["PatientID"] = patientId, ["ApptDateTime"] = next["ApptDateTime"], ["VisitCode"] = next["VisitCode"], ["Description"] = $"{Date(next["ApptDateTime"]):ddd M/d/yyyy h:mm tt} {next["VisitCode"]} {next["Doctor"]}" });
+                        break;
+                    case "notes":
+                        var types = ((string)posted["NoteTypes"] ?? "").Split(',').Where(t => t.Trim().Length > 0).Select(t => Int(t.Trim())).ToList();
+                        var notes = Collection("patientnotes").Where(x => Int(x["PatientID"]) == patientId && (bool?)x["Active"] != false && (types.Count == 0 || types.Contains(Int(x["NoteTypeID"])))).ToList();
+                        foreach (var note in notes.Where(x => Int(x["ParentID"]) == 0))
+                        {
+                            var copy = (JObject)note.DeepClone();
+                            copy["AppointID"] = id;
+                            copy["Children"] = notes.Count(x => Int(x["ParentID"]) == Int(note["ID"]));
+                            list.Add(copy);
+                        }
+                        break;
+                    case "products":
+                        foreach (var sold in Collection("charges").Where(c => ChargePatientID(c) == patientId && Date(c["ChargeDate"])?.Date <= day
+                            && Int(Record("items", "ID", Int(c["ItemID"]))?["ItemTypeID"]) == 1))
+                            list.Add(new JObject { ["AppointID"] = id, ["ChargeDate"] = sold["ChargeDate"], ["Item"] = sold["Item"], ["Description"] = sold["ChargeDesc"], ["Units"] = sold["Units"] });
+                        break;
+                    case "countdowns":
+                        foreach (var cd in Collection("countdowns").Where(c => Int(c["PatientCaseID"]) == caseId))
+                            list.Add(new JObject { ["AppointID"] = id, ["TpID"] = Int(cd["TpID"]), ["Total"] = Int(cd["TotalVisits"]), ["Visits"] = Int(cd["VisitsUsed"]) });
+                        break;
+                    case "auths":
+                        foreach (var auth in Collection("patientinsauths").Where(a => Int(a["PatientCaseID"]) == caseId))
+                        {
+                            var copy = (JObject)auth.DeepClone();
+                            copy["AppointID"] = id;
+                            list.Add(copy);
+                        }
+                        break;
+                }
+            }
+            switch (kind)
+            {
+                case "visits":
+                    int top = Int(posted["Top"]);
+                    return new JObject { ["TopVisits"] = new JArray(list.Where(v => top == 0 || Int(v["Ordinal"]) <= top)), ["AllVisits"] = list };
+                case "futureappts":
+                    int num = Int(posted["Num"]);
+                    var shown = new JArray(list.GroupBy(a => Int(a["AppointID"])).SelectMany(g => num > 0 ? g.Take(num) : g));
+                    return new JObject
+                    {
+                        ["NumFutureAppts"] = new JArray(list.GroupBy(a => Int(a["PatientID"])).Select(g => new JObject { ["ID"] = g.Key, ["Value"] = g.Select(a => a["ApptDateTime"].ToString()).Distinct().Count() })),
+                        ["FutureAppts"] = shown
+                    };
             }
             return list;
         }

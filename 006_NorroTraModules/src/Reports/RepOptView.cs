@@ -2294,7 +2294,7 @@ namespace NorroTra.Modules.Reports
                     List<LedgerPayment> rEsts = null;
                     decimal? PatCredit = 0.0m;
                     // The ledger result is positional. Table 0 holds the ledger lines, table 1 the
-                    // payments, table 2 the estimates, and the first row of table 3 the patient
+                    // patient payments, table 2 the insurance payments, and the first row of table 3 the patient
                     // credit. Any table that is missing leaves its list null, or the credit at 0.
                     if (RepDs.Tables.Count > 1)
                     {

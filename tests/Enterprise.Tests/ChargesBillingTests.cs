@@ -1,0 +1,113 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using CydeVo;
+using CydeVo.Model;
+using NorroTra.Modules.Ern;
+using NorroTra.Modules.Ledger;
+using NorroTra.Modules.Reports;
+using ZendeTor;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    [Collection("TheUser")]
+    public class ChargesBillingTests
+    {
+        [Fact]
+        public void SuperbillForACaseListsTheFeesDiagnosesVisitsAndFutureAppointmentsOfItsVisit()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                TestLogin.LogIn(server);
+                // Garcia's cash case, seen today (appointment 2), with the form's second page and lists on.
+                var presenter = new EncounterFormPresenter("", "");
+                presenter.LoadData(DateTime.Today, 1);
+                var s = presenter.Settings;
+                s.ShowCPT = s.ShowDiag1 = s.ShowPastVisits = s.ShowFutureAppts = true;
+                s.NumPastVisits = 3;
+                s.NumFutureAppts = 3;
+                presenter.RunReport();
+                var data = presenter.EncData;
+
+                Assert.Equal(2, data.Encounter1Data.Single().AppointID);
+                // The fee items printed on the form, at the fee schedule's price, for this visit.
+                Assert.Contains(data.Encounter3Data, f => f.AppointID == 2 && f.ItemCode == "98940" && f.Price == 45m);
+                Assert.All(data.Encounter3Data, f => Assert.Equal(2, f.AppointID));
+                // The case's own diagnoses (not another case's).
+                var diag = data.Encounter4Data.Single();
+                Assert.Equal(2, diag.AppointID);
+                Assert.StartsWith("M54.6", diag.Diag1);
+                Assert.Null(diag.Diag2);
+                // The visit before today and the appointment to come.
+                Assert.Equal(new DateTime(2025, 2, 3), data.Encounter2Data.TopVisits.Single().VisitDate);
+                Assert.Equal(new DateTime(2030, 1, 15, 10, 30, 0), data.FutureApptData.Single().ApptDateTime);
+                Assert.Equal(1, data.Encounter1Data.Single().FutureAppts);
+            }
+        }
+
+        [Fact]
+        public void ErnForChargesAlreadyPaidByACarrierCheckShowsThosePaymentsAsPrevious()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var user = TestLogin.LogIn(server);
+                var dos = new DateTime(2026, 10, 20);
+                using (var bp = new CheckBp(user.ConnectionString))
+                {
+                    // A Medicare paper check paid 10.00 of Schmidt's 10/20/2026 manipulation first.
+                    int checkId = bp.InsertCheck("frontdesk", new DateTime(2026, 12, 1), "MC90002", 2, "", 0, 0, 10m, 0);
+                    var visit = new CheckPatient { CheckID = checkId, PatientID = 4, ChargeDate = dos, Amount = 10m };
+                    Assert.True(bp.UpdateCheckDetail(visit, new CheckDetail { CheckID = checkId, CarrierID = 2, ChargeID = 6, PatientID = 4, ChargeDate = dos, Total = 45m, Amount = 10m }));
+                    Assert.All(bp.ApplyCheck(checkId, "frontdesk"), r => Assert.Equal(0, r.Status));
+                    // The check's own posting is not a previous payment of its charge.
+                    Assert.Equal(0m, bp.GetCheckCharges(checkId).CheckDetails.Single().PrevPaid);
+                }
+
+                // The ERN for the same visit, processed into a master check.
+                int groupCheckId;
+                using (var process = new ErnCreateCheck(1, 2, 0, 0))
+                {
+                    process.Start();
+                    groupCheckId = process.GroupCheckID;
+                }
+                Assert.True(groupCheckId > 0);
+                using (var bp = new CheckBp(user.ConnectionString))
+                {
+                    var lines = bp.GetGroupCheckCharges(groupCheckId);
+                    Assert.Equal(10m, lines.CheckDetails.Single(d => d.ChargeID == 6).PrevPaid);
+                    Assert.Equal(0m, lines.CheckDetails.Single(d => d.ChargeID == 7).PrevPaid);
+                    Assert.Equal(10m, lines.Summary.Single().PrevPmt);
+                    Assert.Equal(35m, lines.CheckDetails.Single(d => d.ChargeID == 6).Balance);
+                    Assert.Equal(10m, lines.ChargePayments.Single().Amount);
+
+                    // Made into the carrier's check, the earlier payment stays previous.
+                    var made = bp.CreateCheckFromGroupCheck("frontdesk", groupCheckId, 2);
+                    Assert.Equal(10m, bp.GetCheckCharges(made.CheckID).CheckDetails.Single(d => d.ChargeID == 6).PrevPaid);
+                }
+            }
+        }
+
+        [Fact]
+        public void CarrierLedgerNamesEachChargesPatientAndItsBalanceAgreesWithTheCharges()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                TestLogin.LogIn(server);
+                var view = new LedgerView();
+                view.Initialize(false, new LedgerOptions { CarrierID = 2 });
+                var charges = new LedgerData(view, new LedgerPresenter(view)) { TabKey = LedgerTab.Charges };
+                charges.Start();
+                Assert.Equal("", charges.LoadDataError ?? "");
+                Assert.NotEmpty(charges.ChargeData);
+                Assert.All(charges.ChargeData, c => Assert.Equal("Schmidt, Greta", c.PatLabel));
+
+                var balances = new LedgerData(view, new LedgerPresenter(view)) { TabKey = LedgerTab.Balances };
+                balances.Start();
+                Assert.Equal("", balances.LoadDataError ?? "");
+                var rows = balances.BalanceDt.Rows.Cast<System.Data.DataRow>().ToList();
+                Assert.Equal(rows.Where(r => (int)r["ChargeID"] > 0).Sum(r => (decimal)r["ChgBalance"]), (decimal)rows.Last()["Balance"]);
+            }
+        }
+    }
+}
