@@ -21,6 +21,8 @@
 //    the one named by StorageConnectionString (Azurite here); the container is named by "field"
 //    and the facility's key, and made on first use.
 //  - "statrun": a QuickStats run queued, then compiled and announced (Stats.cs).
+//  - "weeklystats", "cptanalysis", "referralsummary", "scoreboard": figures compiled from the
+//    records for the range asked (Stats.cs).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -78,6 +80,7 @@ namespace ApiServer
                 case "statrun":
                     return QueueStatRun(route, db, values, posted, records);
             }
+            if (RunStats(route, posted, matches) is Tuple<int, string, string> stats) return stats;
             return null;
         }
 

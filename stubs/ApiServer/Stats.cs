@@ -11,7 +11,25 @@
 //    before the stat date's month; the average is a month's). Then the service tells the program, as
 //    its notification handler reads it: on the location's channel "ch_notify_op-<DbName>", under the
 //    location's PnSubscribeKey, a message of type RunStatSetComplete (38) with the facility's ID.
+// The other figures are compiled from the records for the range asked, as the stats service does:
+//  - "weeklystats": one row a week (Sunday to Saturday) from DateFrom to DateTo, or through the
+//    posted Year, for the posted FacilityID (DatabaseID). Its StatPack: PV, the patient visits (the
+//    days a patient has a visit, not NoVisit, or a charge); NE, the prospects (patients entered,
+//    EntryDate); FA, the new patients (FirstVisitDate); FANE, patients who are both; Charges (the
+//    charges' Total); Collections (payments of TypeID 1); AVI and AVS, collections and charges a
+//    visit; PVA, visits a new patient; SIperc, the share of visits signed in (a visit record).
+//  - "cptanalysis": the range's charges by carrier (the case's primary, else the patient's first
+//    insurance) and code (the route's "field": CPTCode or Item), kept by the posted Criteria (codes,
+//    comma-separated; a trailing * or % takes a prefix), the NonZero flags and the Threshold (number
+//    of charges). Units added up; AvgUnitPrice and AvgPriColl, charged and primary paid (PriPmt,
+//    else the charge's primary postings) a unit; PriCollPerc, the one of the other.
+//  - "referralsummary": the patients of each referral source new in the range (with FaOnly), or also
+//    seen in it, counted, with their charges and collections in the range; by location, region,
+//    state, group and source as asked; the posted Group keeps one group, Threshold the counts.
+//  - "scoreboard": each scoreboard stat's figure today (Day), this week (Wtd) and month (Mtd), as
+//    its flags ask: the route's part named by the stat's ID says what is counted (as "statrun").
 using System;
+using System.Globalization;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
@@ -97,6 +115,215 @@ namespace ApiServer
             var kept = Collection(source.Collection).Where(r => AsDate(Get(r, source.Field))?.Date is DateTime d && d >= from && d <= to
                 && source.Where.All(w => Test(r, w.Key, w.Value))).ToList();
             return source.Sum.Count == 0 ? kept.Count : kept.Sum(r => source.Sum.Sum(f => (decimal?)Get(r, f) ?? 0));
+        }
+
+        /// <summary>The actions of the compiled figures; null for any other action.</summary>
+        private Tuple<int, string, string> RunStats(Route route, JObject posted, List<JObject> matches)
+        {
+            posted = posted ?? new JObject();
+            switch (route.Action)
+            {
+                case "weeklystats":
+                    return Reply(route, WeeklyStats(posted));
+                case "cptanalysis":
+                    return Reply(route, CptAnalysis(route, posted));
+                case "referralsummary":
+                    return Reply(route, ReferralSummary(posted));
+                case "scoreboard":
+                    return Reply(route, Scoreboard(route, matches));
+            }
+            return null;
+        }
+
+        private static bool Within(JObject record, string field, DateTime from, DateTime to)
+        {
+            return AsDate(Get(record, field))?.Date is DateTime d && d >= from && d <= to;
+        }
+
+        private static decimal Amount(JObject record, string field)
+        {
+            return (decimal?)Get(record, field) ?? 0;
+        }
+
+        private JToken PatientOf(JObject charge)
+        {
+            return Collection("patientcases").FirstOrDefault(c => Same(Get(c, "ID"), Get(charge, "PatientCaseID")))?["PatientID"];
+        }
+
+        private DateTime[] Range(JObject posted)
+        {
+            int year = (int?)posted["Year"] ?? 0;
+            DateTime from = AsDate(posted["DateFrom"]) ?? (year > 0 ? new DateTime(year, 1, 1) : DateTime.MinValue);
+            DateTime to = AsDate(posted["DateTo"]) ?? (year > 0 ? new DateTime(year, 12, 31) : DateTime.MaxValue);
+            return new[] { from.Date, to.Date };
+        }
+
+        private JArray WeeklyStats(JObject posted)
+        {
+            var range = Range(posted);
+            if (posted["DateTo"] == null && range[1] > DateTime.Today) range[1] = DateTime.Today;
+            var weeks = new JArray();
+            for (var sunday = range[0].AddDays(-(int)range[0].DayOfWeek); sunday <= range[1]; sunday = sunday.AddDays(7))
+            {
+                var from = sunday < range[0] ? range[0] : sunday;
+                var to = sunday.AddDays(6) > range[1] ? range[1] : sunday.AddDays(6);
+                weeks.Add(new JObject
+                {
+                    ["DatabaseID"] = posted["FacilityID"] ?? 0,
+                    ["Week"] = CultureInfo.InvariantCulture.Calendar.GetWeekOfYear(sunday.AddDays(6), CalendarWeekRule.FirstDay, DayOfWeek.Sunday),
+                    ["DateFrom"] = sunday,
+                    ["DateTo"] = sunday.AddDays(6),
+                    ["Stats"] = StatPack(from, to),
+                });
+            }
+            return weeks;
+        }
+
+        private JObject StatPack(DateTime from, DateTime to)
+        {
+            var signedIn = Collection("visits").Where(v => Within(v, "VisitDate", from, to) && !Flag(v, "NoVisit"))
+                .Select(v => Get(v, "PatientID") + "|" + AsDate(Get(v, "VisitDate")).Value.Date.ToString("d")).ToList();
+            var charges = Collection("charges").Where(c => Within(c, "ChargeDate", from, to)).ToList();
+            var days = new HashSet<string>(signedIn);
+            days.UnionWith(charges.Select(c => PatientOf(c) + "|" + AsDate(Get(c, "ChargeDate")).Value.Date.ToString("d")));
+            var patients = Collection("patients");
+            int pv = days.Count;
+            int fa = patients.Count(p => Within(p, "FirstVisitDate", from, to));
+            decimal charged = charges.Sum(c => Amount(c, "Total"));
+            decimal collected = Collection("payments").Where(p => Within(p, "PaymentDate", from, to) && Same(Get(p, "TypeID"), 1)).Sum(p => Amount(p, "Amount"));
+            return new JObject
+            {
+                ["PV"] = pv,
+                ["AdjPV"] = pv,
+                ["NE"] = patients.Count(p => Within(p, "EntryDate", from, to)),
+                ["FA"] = fa,
+                ["FANE"] = patients.Count(p => Within(p, "EntryDate", from, to) && Within(p, "FirstVisitDate", from, to)),
+                ["Charges"] = charged,
+                ["AdjCharges"] = charged,
+                ["Collections"] = collected,
+                ["AdjCollections"] = collected,
+                ["AVI"] = pv == 0 ? 0 : Math.Round(collected / pv, 2),
+                ["AVS"] = pv == 0 ? 0 : Math.Round(charged / pv, 2),
+                ["PVA"] = fa == 0 ? 0 : Math.Round((decimal)pv / fa, 2),
+                ["SIperc"] = pv == 0 ? 0 : Math.Round(100m * signedIn.Distinct().Count() / pv, 2),
+            };
+        }
+
+        /// <summary>The carrier a charge is billed to: its case's primary, else the patient's first active insurance.</summary>
+        private JObject CarrierOf(JObject charge)
+        {
+            var patientCase = Collection("patientcases").FirstOrDefault(c => Same(Get(c, "ID"), Get(charge, "PatientCaseID")));
+            var carrierId = patientCase == null ? null : IsDefault(Get(patientCase, "PriCarrID")) ? Collection("patientins")
+                .Where(i => Same(Get(i, "PatientID"), Get(patientCase, "PatientID")) && ((bool?)Get(i, "Active") ?? true)).Select(i => Get(i, "CarrierID")).FirstOrDefault()
+                : Get(patientCase, "PriCarrID");
+            return Collection("carriers").FirstOrDefault(c => carrierId != null && Same(Get(c, "ID"), carrierId));
+        }
+
+        private JArray CptAnalysis(Route route, JObject posted)
+        {
+            var range = Range(posted);
+            var location = (posted["IDs"] as JArray)?.FirstOrDefault() as JObject ?? new JObject();
+            var terms = ((string)posted["Criteria"] ?? "").Split(new[] { ',', ' ' }, StringSplitOptions.RemoveEmptyEntries);
+            bool Wanted(string code) => terms.Length == 0 || terms.Any(t => t.EndsWith("*") || t.EndsWith("%")
+                ? code.StartsWith(t.TrimEnd('*', '%'), StringComparison.OrdinalIgnoreCase) : code.Equals(t, StringComparison.OrdinalIgnoreCase));
+            decimal Primary(JObject c) => (decimal?)Get(c, "PriPmt") ?? Collection("pmtcharges")
+                .Where(p => Same(Get(p, "ChargeID"), Get(c, "ID")) && Same(Get(p, "SourceID"), 1) && Same(Get(p, "TypeID"), 1)).Sum(p => Amount(p, "Amount"));
+            string Text(string flag, JToken value) => (bool?)posted[flag] == true ? (string)value ?? "" : "";
+            var rows = Collection("charges")
+                .Where(c => Within(c, "ChargeDate", range[0], range[1]) && Wanted((string)Get(c, route.Field) ?? "")
+                    && (posted["NonZeroUnitPrice"]?.Value<bool>() != true || Amount(c, "UnitPrice") != 0)
+                    && (posted["NonZeroPriPayment"]?.Value<bool>() != true || Primary(c) != 0))
+                .Select(c => new { Charge = c, Carrier = CarrierOf(c) })
+                .GroupBy(c => Tuple.Create((string)Get(c.Charge, route.Field) ?? "", (string)c.Carrier?["Company"] ?? "", Text("IncludePayerID", c.Carrier?["PayerID"])))
+                .Where(g => g.Count() >= ((int?)posted["Threshold"] ?? 0))
+                .OrderBy(g => g.Key.Item1).ThenBy(g => g.Key.Item2)
+                .Select(g =>
+                {
+                    decimal units = g.Sum(c => Amount(c.Charge, "Units")), charged = g.Sum(c => Amount(c.Charge, "Total")), paid = g.Sum(c => Primary(c.Charge));
+                    var carrier = g.First().Carrier;
+                    return new JObject
+                    {
+                        ["Region"] = Text("IncludeRegion", location["Region"]),
+                        ["State"] = Text("IncludeState", location["State"]),
+                        ["PayerID"] = g.Key.Item3,
+                        ["MasterCarrier"] = (string)carrier?["Group"] ?? g.Key.Item2,
+                        ["Carrier"] = g.Key.Item2,
+                        ["CptCode"] = g.Key.Item1,
+                        ["Item"] = g.Key.Item1,
+                        ["Units"] = (int)units,
+                        ["Charges"] = g.Count(),
+                        ["AvgUnitPrice"] = units == 0 ? 0 : Math.Round(charged / units, 2),
+                        ["AvgPriColl"] = units == 0 ? 0 : Math.Round(paid / units, 2),
+                        ["PriCollPerc"] = charged == 0 ? 0 : Math.Round(100 * paid / charged, 2),
+                    };
+                });
+            return new JArray(rows);
+        }
+
+        private JArray ReferralSummary(JObject posted)
+        {
+            var range = Range(posted);
+            var location = (posted["FacilityCodes"] as JArray)?.FirstOrDefault() as JObject ?? new JObject();
+            var charges = Collection("charges").Where(c => Within(c, "ChargeDate", range[0], range[1])).ToList();
+            var seen = new HashSet<string>(charges.Select(c => PatientOf(c)?.ToString())
+                .Concat(Collection("visits").Where(v => Within(v, "VisitDate", range[0], range[1]) && !Flag(v, "NoVisit")).Select(v => Get(v, "PatientID")?.ToString())));
+            bool faOnly = (bool?)posted["FaOnly"] ?? false;
+            string Text(string flag, JToken value) => (bool?)posted[flag] == true ? (string)value ?? "" : "";
+            var rows = Collection("patients")
+                .Where(p => Within(p, "FirstVisitDate", range[0], range[1]) || !faOnly && seen.Contains(Get(p, "ID")?.ToString()))
+                .Select(p =>
+                {
+                    var source = Collection("referralsources").FirstOrDefault(s => Same(Get(s, "ID"), Get(p, "RefSourceID")));
+                    var group = source == null ? null : Collection("referralsourcegroups").FirstOrDefault(g => Same(Get(g, "ID"), Get(source, "RefSourceGroupID")));
+                    return new { Patient = p, Source = source, Group = (string)group?["Description"] ?? "" };
+                })
+                .Where(p => p.Source != null && (string.IsNullOrEmpty((string)posted["Group"]) || p.Group.Equals((string)posted["Group"], StringComparison.OrdinalIgnoreCase)))
+                .GroupBy(p => Tuple.Create(Text("IncludeGroup", p.Group), Text("IncludeSource", p.Source["Code"]), Text("IncludeSource", p.Source["Description"])))
+                .Where(g => g.Count() >= ((int?)posted["Threshold"] ?? 0))
+                .OrderBy(g => g.Key.Item1).ThenBy(g => g.Key.Item2)
+                .Select(g =>
+                {
+                    var ids = new HashSet<string>(g.Select(p => Get(p.Patient, "ID").ToString()));
+                    return new JObject
+                    {
+                        ["Location"] = Text("IncludeLocation", location["Location"]),
+                        ["Region"] = Text("IncludeRegion", location["Region"]),
+                        ["State"] = Text("IncludeState", location["State"]),
+                        ["RefSourceGroup"] = g.Key.Item1,
+                        ["Code"] = g.Key.Item2,
+                        ["RefSource"] = g.Key.Item3,
+                        ["Count"] = g.Count(),
+                        ["Charges"] = charges.Where(c => ids.Contains(PatientOf(c)?.ToString())).Sum(c => Amount(c, "Total")),
+                        ["Payments"] = Collection("payments").Where(p => ids.Contains(Get(p, "PatientID")?.ToString()) && Same(Get(p, "TypeID"), 1)
+                            && Within(p, "PaymentDate", range[0], range[1])).Sum(p => Amount(p, "Amount")),
+                    };
+                });
+            return new JArray(rows);
+        }
+
+        private JArray Scoreboard(Route route, List<JObject> stats)
+        {
+            var today = DateTime.Today;
+            var spans = new Dictionary<string, DateTime>
+            {
+                ["Day"] = today,
+                ["Wtd"] = today.AddDays(-(int)today.DayOfWeek),
+                ["Mtd"] = new DateTime(today.Year, today.Month, 1),
+            };
+            var rows = new JArray();
+            foreach (var stat in stats)
+            {
+                if (!route.Parts.TryGetValue(Get(stat, "ID").ToString(), out Route source)) continue;
+                foreach (var span in spans.Where(s => Flag(stat, s.Key)))
+                {
+                    var row = (JObject)stat.DeepClone();
+                    row["ScoreboardStatID"] = Get(stat, "ID").DeepClone();
+                    row["TimeRange"] = span.Key;
+                    row["Value"] = Figure(source, span.Value, today).ToString(CultureInfo.InvariantCulture);
+                    rows.Add(row);
+                }
+            }
+            return rows;
         }
 
         private static int NextId(List<JObject> records)

@@ -272,10 +272,14 @@ namespace NorroTra.Modules.Reports
                     // The print action does nothing when there are no rows. The record count is
                     // pluralised only above one row.
                     if (StatGrid.DataSource != null && StatGrid.Rows.Count > 0)
-                        Ultra.PrintGrid(StatGrid, Title, "", 
+                    {
+                        var print = Ultra.PrintGrid(StatGrid, Title, "", 
                             IsCpt ? "CPT Analysis" : "Item Analysis","", 
                             $"Created {DateTime.Now.NiceDateTime()}", 
                             StatGrid.Rows.Count + " record" + (StatGrid.Rows.Count > 1 ? "s" : ""), "Page [Page #]", true);
+                        if (print != null)
+                            TheUser.MainPresenter.SlickLoadForm(print);
+                    }
                     break;
                 case "export":
                     if (StatGrid.DataSource == null || StatGrid.Rows.Count == 0) 

@@ -150,7 +150,9 @@ namespace NorroTra.Modules.Reports
 
                     if (this.StatGrid.Rows.Count > 0)
                     {
-                        Ultra.PrintGrid(this.StatGrid, this.Title, "", this.Title, "", "Created " + DateTime.Now.NiceDateTime(), StatGrid.Rows.Count + " record" + (StatGrid.Rows.Count > 1 ? "s" : ""), "Page [Page #]", true);
+                        var print = Ultra.PrintGrid(this.StatGrid, this.Title, "", this.Title, "", "Created " + DateTime.Now.NiceDateTime(), StatGrid.Rows.Count + " record" + (StatGrid.Rows.Count > 1 ? "s" : ""), "Page [Page #]", true);
+                        if (print != null)
+                            TheUser.MainPresenter.SlickLoadForm(print);
                     }
 
                     break;

@@ -77,6 +77,11 @@ namespace Infragistics.Win.Printing
             PageNumber++;
             var font = appearance != null && appearance.HasFontData ? appearance.FontData.CreateFont(Control.DefaultFont) : Control.DefaultFont;
             var area = e.MarginBounds;
+            // Mono draws a landscape page on a portrait sheet while its margins are landscape: the page
+            // keeps within the sheet drawn on, so what is fitted to the page width is all seen.
+            var sheet = Rectangle.Truncate(e.Graphics.VisibleClipBounds);
+            var margins = e.PageSettings.Margins;
+            area = Rectangle.Intersect(area, Rectangle.FromLTRB(sheet.Left + margins.Left, sheet.Top + margins.Top, sheet.Right - margins.Right, sheet.Bottom - margins.Bottom));
             int top = Header.Draw(e.Graphics, area, font, PageNumber);
             int bottom = Footer.IsEmpty ? 0 : (int)Math.Ceiling(font.GetHeight(e.Graphics)) + 4;
             if (bottom > 0) Footer.Draw(e.Graphics, new Rectangle(area.X, area.Bottom - bottom, area.Width, bottom), font, PageNumber);

@@ -1,0 +1,107 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net.Http;
+using System.Text.RegularExpressions;
+using CydeVo;
+using Newtonsoft.Json.Linq;
+using NorroTra.Modules.Stats;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    /// <summary>Weekly stats, CPT analysis and the scoreboard: figures compiled from the seed's records for the range asked.</summary>
+    [Collection("TheUser")]
+    public class StatsCompiledTests
+    {
+        private static readonly DateTime From = new DateTime(2026, 10, 1), To = new DateTime(2026, 11, 30);
+
+        private static List<JObject> InRange(ApiServer.Server server, string collection, string field) =>
+            server.Records(collection).Where(r => r[field].Type == JTokenType.Date && (DateTime)r[field] >= From && (DateTime)r[field] <= To).ToList();
+
+        [Fact]
+        public void WeeklyStatsOfARangeAreTheWeeksChargesCollectionsAndVisits()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var user = TestLogin.LogIn(server);
+                var charges = InRange(server, "charges", "ChargeDate");
+                Assert.NotEmpty(charges);
+
+                // What the Weekly Stats tab runs for the selected location and range (WeekPresenter.Run).
+                var run = new RunWeekStats(new List<int> { user.LocationID }, From, To);
+                run.Run();
+                var weeks = run.Calculations;
+
+                Assert.All(weeks, w => Assert.Equal(DayOfWeek.Sunday, w.DateFrom.DayOfWeek));
+                Assert.Equal(From.AddDays(-(int)From.DayOfWeek), weeks.First().DateFrom);
+                Assert.Equal(charges.Sum(c => (decimal)c["Total"]), weeks.Sum(w => w.Charges));
+                Assert.Equal(InRange(server, "payments", "PaymentDate").Where(p => (int)p["TypeID"] == 1).Sum(p => (decimal)p["Amount"]), weeks.Sum(w => w.Collections));
+
+                // A week's visits are the days its patients were charged or seen, and AVS is its charges a visit.
+                var last = charges.Max(c => (DateTime)c["ChargeDate"]);
+                var week = weeks.Single(w => w.DateFrom <= last && last <= w.DateTo);
+                var days = charges.Where(c => (DateTime)c["ChargeDate"] >= week.DateFrom && (DateTime)c["ChargeDate"] <= week.DateTo)
+                    .Select(c => c["PatientCaseID"] + "|" + c["ChargeDate"]).Distinct().Count();
+                Assert.Equal(days, week.PV);
+                Assert.Equal(Math.Round(week.Charges / week.PV, 2), week.AVS);
+                Assert.Equal(0, weeks.Single(w => w.DateFrom == new DateTime(2026, 10, 4)).PV);
+            }
+        }
+
+        [Fact]
+        public void CptAnalysisOfARangeGroupsItsChargesByCodeAndKeepsThoseOverTheLowerBound()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var user = TestLogin.LogIn(server);
+                var charges = InRange(server, "charges", "ChargeDate");
+                var locations = new List<IdAndRegion> { new IdAndRegion(user.LocationID, "Central", "TX") };
+
+                using (var bp = new DesktopStatBp(user.ConnectionString))
+                {
+                    var all = bp.GetCptAnalysis(locations, true, false, false, From, To, "", false, false, 0);
+                    Assert.Equal(charges.Select(c => (string)c["CPTCode"]).Distinct().OrderBy(c => c), all.Select(r => r.CptCode).Distinct().OrderBy(c => c));
+                    Assert.Equal(charges.Count, (int)all.Sum(r => r.Charges));
+                    Assert.Equal(charges.Sum(c => (int)c["Units"]), all.Sum(r => r.Units));
+                    Assert.All(all, r => Assert.Equal("Central", r.Region));
+
+                    // 98940: its charges a unit, and what the primary paid on them (the seed's posting) a unit.
+                    var manipulation = charges.Where(c => (string)c["CPTCode"] == "98940").ToList();
+                    var paid = server.Records("pmtcharges").Where(p => manipulation.Any(c => (int)c["ID"] == (int)p["ChargeID"])).Sum(p => (decimal)p["Amount"]);
+                    var row = all.Single(r => r.CptCode == "98940");
+                    Assert.Equal(manipulation.Sum(c => (decimal)c["Total"]) / manipulation.Sum(c => (int)c["Units"]), row.AvgUnitPrice);
+                    Assert.Equal(Math.Round(paid / manipulation.Sum(c => (int)c["Units"]), 2), row.AvgPriColl);
+                    Assert.NotEqual(0m, row.AvgPriColl);
+
+                    // The lower bound drops the codes charged fewer times; the criteria keep the codes asked for.
+                    Assert.DoesNotContain(bp.GetCptAnalysis(locations, false, false, false, From, To, "", false, false, 2), r => r.Charges < 2);
+                    Assert.Equal(new[] { "97110", "97140" }, bp.GetCptAnalysis(locations, false, false, false, From, To, "971*", false, false, 0).Select(r => r.CptCode).Distinct().OrderBy(c => c));
+                    Assert.Empty(bp.GetCptAnalysis(locations, false, false, false, new DateTime(2026, 1, 1), new DateTime(2026, 1, 31), "", false, false, 0));
+                }
+            }
+        }
+
+        [Fact]
+        public void ScoreboardShowsTheDaysVisitsAndNewPatients()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var user = TestLogin.LogIn(server);
+                int visits = server.Records("visits").Count(v => (DateTime)v["VisitDate"] == DateTime.Today && !(bool)v["NoVisit"]);
+                int newPatients = server.Records("patients").Count(p => p["FirstVisitDate"].Type == JTokenType.Date && (DateTime)p["FirstVisitDate"] == DateTime.Today);
+
+                // The page ScoreboardWebPresenter.LoadData opens for the location.
+                string url = $"{user.Location.GetFacilitySetting("WebResponseHandler")}/Scoreboard?f={user.Location.Key}&u={user.DesktopUserID}&a=1";
+                string page;
+                using (var http = new HttpClient()) page = http.GetStringAsync(url).Result;
+                string Figure(string stat, string range) =>
+                    Regex.Match(page, $"<td>{stat}</td><td>{range}</td><td>([^<]*)</td>").Groups[1].Value;
+
+                Assert.Equal(visits.ToString(), Figure("Patient Visits", "Day"));
+                Assert.Equal(newPatients.ToString(), Figure("New Patients", "Day"));
+                Assert.NotEqual("", Figure("Patient Visits", "Mtd"));
+            }
+        }
+    }
+}
