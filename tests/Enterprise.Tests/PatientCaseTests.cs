@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -84,6 +85,25 @@ namespace Enterprise.Tests
             form.Controls.Clear();
             form.Controls.Add((Control)presenter.View);
             ((Button)((Control)presenter.View).Controls.Find("ResolveButton", true)[0]).PerformClick();
+        }
+
+        /// <summary>A treatment plan finished on a visit that has its modality already: the visit's modality takes the plan's units and goals.</summary>
+        [Fact]
+        public void APlansModalityChangeIsKeptOnTheVisit()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var db = ClinicalTests.SignIn(server);
+                var visit = new VisitData(db, 2);
+                visit.LoadData();
+                visit.InsertModality(1, 1, "Units", "", "", "97014", "", "", false);
+                visit.UpdateModalitiesFromTp(new List<VisitModality> { new VisitModality { ModalityID = 1, Units = 3, UnitType = "Units", CptCode = "97014", Goals = "Less pain" } });
+
+                var again = new VisitData(db, 2);
+                again.LoadData();
+                var modality = again.ModalityList.Single(m => m.ModalityID == 1);
+                Assert.Equal(new object[] { 3, "Less pain" }, new object[] { modality.Units, modality.Goals });
+            }
         }
 
         /// <summary>
