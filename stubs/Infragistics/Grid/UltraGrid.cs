@@ -238,8 +238,9 @@ namespace Infragistics.Win.UltraWinGrid
                         var shown = ShownColumns(b);
                         for (int i = 0; i < Math.Min(shown.Count, view.Columns.Count); i++) if (shown[i].Editable) view.Columns[i].ReadOnly = false;
                     }
+                    // Each column's share is its width before the fill mode resizes it.
                     if (DisplayLayout.AutoFitStyle == AutoFitStyle.ResizeAllColumns)
-                        foreach (DataGridViewColumn dc in view.Columns) { dc.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill; dc.FillWeight = Math.Max(1, dc.Width); }
+                        foreach (DataGridViewColumn dc in view.Columns) { dc.FillWeight = Math.Max(1, dc.Width); dc.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill; }
                     else if (DisplayLayout.AutoFitStyle == AutoFitStyle.ExtendLastColumn && view.Columns.Count > 0)
                         view.Columns[view.Columns.Count - 1].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
                 }
@@ -651,7 +652,8 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 var row = ActiveRow;
                 int i = row == null ? -1 : shownRows.IndexOf(row);
-                if (i < 0 || i >= view.RowCount || view.Columns.Count == 0) { if (row == null) view.CurrentCell = null; return; }
+                // An active row that a filter hides shows no current row, so a click on a shown row activates that row.
+                if (i < 0 || i >= view.RowCount || view.Columns.Count == 0) { if (row == null || i < 0) view.CurrentCell = null; return; }
                 int c = 0;
                 if (ActiveCell != null) { int ci = ViewIndexOf(ActiveCell.Column); if (ci >= 0) c = ci; }
                 else if (view.CurrentCell != null && view.CurrentCell.ColumnIndex >= 0) c = view.CurrentCell.ColumnIndex;
