@@ -88,6 +88,9 @@ namespace ApiServer
                     return PatientInvoice(Int(posted["PatientCaseID"]), Date(posted["DOS"]) ?? DateTime.Today);
                 case "encdata":
                     return EncData(route, posted, matches);
+                case "checktotals":
+                    // Carrier checks (or master checks) with what they posted and applied (Checks.cs).
+                    return new JArray(matches.Select(r => Answered(route, route.Collection.StartsWith("group") ? GroupCheckTotals(r) : CheckTotals(r))));
                 case "patientrows":
                     // A list for one patient's report (e.g. the account ledger): none when no patient is named.
                     return Int(posted["PatientID"]) == 0 ? new JArray() : new JArray(matches.Select(r => Answered(route, r)));

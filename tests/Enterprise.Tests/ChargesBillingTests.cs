@@ -89,6 +89,33 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void AccountLedgerPrintsOnePatientOnlyWithInsuranceChecksUnderInsurancePayments()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var auth = TestLogin.LogIn(server).ConnectionString;
+                List<System.Data.DataTable> Run(string patientId)
+                {
+                    using (var rep = new ReportEngineBp(auth))
+                    {
+                        var report = rep.GetReport(2, false);
+                        var criteria = new List<ReportCriteria> { new ReportCriteria("PatientID", patientId, "", "") };
+                        string sql = rep.GetReportSql(report.ViewFieldList, report.ViewDataList, new ReportLookup(), criteria, report.View.ViewName,
+                            report.View.IsSP, report.View.IsPaper, report.View.PaperRpt, report.View.OrderBy, DateTime.Today);
+                        return JsonHelpers.CreateFromJsonString<List<string>>(rep.GetReportData(sql)).Select(JsonHelpers.CreateFromJsonString<System.Data.DataTable>).ToList();
+                    }
+                }
+                // No patient in the box: no other patient's lines or payments.
+                Assert.All(Run("0").Take(3), t => Assert.Empty(t.Rows));
+                // Schmidt's Medicare check prints under insurance payments, none under hers.
+                var schmidt = Run("4");
+                Assert.All(schmidt[0].Select(), r => Assert.Equal("Schmidt", new AccountLedger(r).LastName));
+                Assert.Empty(schmidt[1].Rows);
+                Assert.Equal(new[] { 36m }, schmidt[2].Select().Select(r => new LedgerPayment(r).Amount));
+            }
+        }
+
+        [Fact]
         public void CarrierLedgerNamesEachChargesPatientAndItsBalanceAgreesWithTheCharges()
         {
             using (var server = new ApiServer.Server().Start(0))

@@ -44,12 +44,14 @@ namespace Enterprise.Tests
                 Assert.Equal(new DateTime(2025, 2, 17), lines[0].ChargeDate);
                 Assert.Equal(45m, lines[0].Total);
                 Assert.Equal("Nguyen", lines[0].LastName);
-                Assert.Equal(new[] { 25m, 5m }, tables[1].Select().Select(r => new LedgerPayment(r).Amount));
+                // Nguyen's payments are the carrier's: the third table (insurance payments), not the second (the patient's).
+                Assert.Empty(tables[1].Rows);
+                Assert.Equal(new[] { 25m, 5m }, tables[2].Select().Select(r => new LedgerPayment(r).Amount));
 
                 // A range before the charge finds neither the charge nor its payments.
                 var before = RunLedger(auth, new DateTime(2025, 1, 1), new DateTime(2025, 2, 16));
                 Assert.Empty(before[0].Rows);
-                Assert.Empty(before[1].Rows);
+                Assert.Empty(before[2].Rows);
             }
         }
 
