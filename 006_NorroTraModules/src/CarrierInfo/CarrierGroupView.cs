@@ -937,6 +937,8 @@ namespace NorroTra.Modules.CarrierInfo
                     CheckDs = new DataSet();
                     CheckDs.Tables.Add(groupChecks.ObjListToDt().AddFuncCol());
                     CheckDs.Tables.Add(checks.ObjListToDt().AddFuncCol());
+                    CheckDs.Tables[0].TableName = "GroupCheck";
+                    CheckDs.Tables[1].TableName = "Check";
                 }
             }
             catch (Exception ex)
