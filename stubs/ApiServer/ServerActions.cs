@@ -21,6 +21,8 @@
 //    the one named by StorageConnectionString (Azurite here); the container is named by "field"
 //    and the facility's key, and made on first use.
 //  - "statrun": a QuickStats run queued, then compiled and announced (Stats.cs).
+//  - "adduser": a new user (its user name not taken) with access to the posted facility in the
+//    posted role; answers a Success with the new user's ID.
 //  - "weeklystats", "cptanalysis", "referralsummary", "scoreboard": figures compiled from the
 //    records for the range asked (Stats.cs).
 using System;
@@ -79,6 +81,13 @@ namespace ApiServer
                     return Blob(route, db, matches);
                 case "statrun":
                     return QueueStatRun(route, db, values, posted, records);
+                case "adduser":
+                    if (records.Any(u => Same(Get(u, "Username"), posted?["Username"])))
+                        return Json(new JObject { ["Value"] = false, ["ID"] = 0, ["Reason"] = $"The user name {posted["Username"]} is taken." });
+                    var user = Insert(route, records, posted, values, db);
+                    Collection("useraccess").Add(new JObject { ["UserID"] = user[route.IdField], ["FacilityID"] = posted["FacilityID"], ["UserRoleID"] = posted["UserRoleID"],
+                        ["FileVaultPrimary"] = posted["FileVaultPrimary"] ?? false, ["IsDefault"] = false });
+                    return Json(new JObject { ["Value"] = true, ["ID"] = user[route.IdField], ["Reason"] = "" });
             }
             if (RunStats(route, posted, matches) is Tuple<int, string, string> stats) return stats;
             return null;

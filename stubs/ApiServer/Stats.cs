@@ -26,6 +26,16 @@
 //  - "referralsummary": the patients of each referral source new in the range (with FaOnly), or also
 //    seen in it, counted, with their charges and collections in the range; by location, region,
 //    state, group and source as asked; the posted Group keeps one group, Threshold the counts.
+//  - "periodstats": the StatPack of each day ("field" Day), week or month (Month) from DateFrom to
+//    DateTo, as "weeklystats" gives the weeks.
+//  - "arstat": the location's receivables as the Financial tab shows them ("field" names which): a
+//    charge's balance ages from its date (Current to 30 days, 31-60, 61-90, over 90). FinCat: by the
+//    case's financial class (the posted Codes keep some), with the share over 90 days, the charges
+//    of the last 90 days a day (DailyAvg), the days of charges the balance holds (AvgDays) and the
+//    collections against the charges, before and after adjustments. Carrier: by the case's primary
+//    (Tier 1) or secondary carrier; Patient: by patient; both the Top largest. Statements: patients
+//    owing on charges billed to them (StatusID 3). Overdue: visits with no charge that day (Value),
+//    the collections a visit (AVI) and what they would bring (Total).
 //  - "scoreboard": each scoreboard stat's figure today (Day), this week (Wtd) and month (Mtd), as
 //    its flags ask: the route's part named by the stat's ID says what is counted (as "statrun").
 using System;
@@ -131,6 +141,10 @@ namespace ApiServer
                     return Reply(route, ReferralSummary(posted));
                 case "scoreboard":
                     return Reply(route, Scoreboard(route, matches));
+                case "periodstats":
+                    return Reply(route, PeriodStats(route.Field, posted));
+                case "arstat":
+                    return Reply(route, ArStat(route.Field, posted));
             }
             return null;
         }
@@ -207,6 +221,79 @@ namespace ApiServer
                 ["PVA"] = fa == 0 ? 0 : Math.Round((decimal)pv / fa, 2),
                 ["SIperc"] = pv == 0 ? 0 : Math.Round(100m * signedIn.Distinct().Count() / pv, 2),
             };
+        }
+
+        private JArray PeriodStats(string period, JObject posted)
+        {
+            var range = Range(posted);
+            var rows = new JArray();
+            for (var start = period == "Month" ? new DateTime(range[0].Year, range[0].Month, 1) : range[0]; start <= range[1]; start = period == "Month" ? start.AddMonths(1) : start.AddDays(1))
+            {
+                var end = period == "Month" ? start.AddMonths(1).AddDays(-1) : start;
+                var row = new JObject { ["DatabaseID"] = posted["FacilityID"] ?? 0 };
+                if (period == "Month")
+                {
+                    row["Month"] = start.Month;
+                    row["Year"] = start.Year;
+                    row["DateFrom"] = start;
+                    row["DateTo"] = end;
+                }
+                else row["Date"] = start;
+                row["Stats"] = StatPack(start < range[0] ? range[0] : start, end > range[1] ? range[1] : end);
+                rows.Add(row);
+            }
+            return rows;
+        }
+
+        private static decimal Owed(JObject charge)
+        {
+            return (decimal?)Get(charge, "Balance") ?? Amount(charge, "Total") - Amount(charge, "Paid") - Amount(charge, "Adj");
+        }
+
+        private JToken ArStat(string which, JObject posted)
+        {
+            var today = DateTime.Today;
+            var owing = Collection("charges").Where(c => Owed(c) != 0).ToList();
+            JObject CaseOf(JObject c) => Collection("patientcases").FirstOrDefault(k => Same(Get(k, "ID"), Get(c, "PatientCaseID")));
+            int top = (int?)posted["Top"] is int t && t > 0 ? t : int.MaxValue;
+            switch (which)
+            {
+                case "FinCat":
+                    var codes = ((string)posted["Codes"] ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(c => c.Trim()).ToList();
+                    return new JArray(Collection("fincats").Where(f => codes.Count == 0 || codes.Contains((string)Get(f, "Code"), StringComparer.OrdinalIgnoreCase)).Select(f =>
+                    {
+                        var charges = Collection("charges").Where(c => Same(Get(CaseOf(c) ?? new JObject(), "FinCatID"), Get(f, "ID"))).ToList();
+                        decimal Aged(int from, int to) => charges.Where(c => (today - AsDate(Get(c, "ChargeDate")).Value.Date).Days is int d && d >= from && d <= to).Sum(Owed);
+                        decimal balance = charges.Sum(Owed), over90 = Aged(91, int.MaxValue), charged = charges.Sum(c => Amount(c, "Total"));
+                        decimal daily = Math.Round(charges.Where(c => Within(c, "ChargeDate", today.AddDays(-90), today)).Sum(c => Amount(c, "Total")) / 90, 2);
+                        decimal paid = charges.Sum(c => Amount(c, "Paid")), adjusted = charges.Sum(c => Amount(c, "Adj"));
+                        return new JObject
+                        {
+                            ["FinCat"] = Get(f, "Code"), ["Current"] = Aged(int.MinValue, 30), ["Bal31to60"] = Aged(31, 60), ["Bal61to90"] = Aged(61, 90), ["BalOver90"] = over90,
+                            ["Over90Perc"] = balance == 0 ? 0 : Math.Round(100 * over90 / balance, 2), ["DailyAvg"] = daily, ["AvgDays"] = daily == 0 ? 0 : Math.Round(balance / daily, 2),
+                            ["GrossCollPerc"] = charged == 0 ? 0 : Math.Round(100 * paid / charged, 2), ["NetCollPerc"] = charged == adjusted ? 0 : Math.Round(100 * paid / (charged - adjusted), 2),
+                        };
+                    }));
+                case "Carrier":
+                    string field = (int?)posted["Tier"] == 2 ? "SecCarrID" : "PriCarrID";
+                    return new JArray(owing.Select(c => new { Charge = c, Carrier = (int?)posted["Tier"] == 2
+                            ? Collection("carriers").FirstOrDefault(k => Same(Get(k, "ID"), Get(CaseOf(c) ?? new JObject(), field))) : CarrierOf(c) })
+                        .Where(c => c.Carrier != null).GroupBy(c => (string)c.Carrier["Company"])
+                        .Select(g => new JObject { ["Carrier"] = g.Key, ["Amount"] = g.Sum(c => Owed(c.Charge)) }).OrderByDescending(r => (decimal)r["Amount"]).Take(top));
+                case "Patient":
+                    return new JArray(owing.GroupBy(c => PatientOf(c)?.ToString()).Where(g => g.Key != null).Select(g =>
+                    {
+                        var patient = Collection("patients").FirstOrDefault(p => Same(Get(p, "ID"), g.Key));
+                        return new JObject { ["PatientID"] = int.Parse(g.Key), ["Name"] = $"{Get(patient ?? new JObject(), "LastName")}, {Get(patient ?? new JObject(), "FirstName")}", ["Amount"] = g.Sum(Owed) };
+                    }).OrderByDescending(r => (decimal)r["Amount"]).Take(top));
+                case "Statements":
+                    return owing.Where(c => Same(Get(c, "StatusID"), 3) && Owed(c) > 0).Select(c => PatientOf(c)?.ToString()).Distinct().Count();
+                default:
+                    var charged = new HashSet<string>(Collection("charges").Select(c => PatientOf(c) + "|" + AsDate(Get(c, "ChargeDate"))?.Date.ToString("d")));
+                    int overdue = Collection("visits").Count(v => !Flag(v, "NoVisit") && !charged.Contains(Get(v, "PatientID") + "|" + AsDate(Get(v, "VisitDate"))?.Date.ToString("d")));
+                    var all = StatPack(DateTime.MinValue, today);
+                    return new JObject { ["Value"] = overdue, ["AVI"] = all["AVI"], ["Total"] = overdue * (decimal)all["AVI"] };
+            }
         }
 
         /// <summary>The carrier a charge is billed to: its case's primary, else the patient's first active insurance.</summary>
