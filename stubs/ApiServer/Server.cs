@@ -368,6 +368,7 @@ namespace ApiServer
             matches = Order(route, matches);
             var clinical = RunClinical(route, values, posted, matches);
             if (clinical != null) return clinical;
+            if (RunDoctor(route, values, posted, records, matches) is Tuple<int, string, string> doctor) return doctor;
             if (RunAi(route, matches) is Tuple<int, string, string> ai) return ai;
             if (route.Action == "recentsources") return Reply(route, RecentSources(route, matches));
             var more = RunMore(route, db, values, posted, records, matches);

@@ -1,0 +1,170 @@
+// Part of the stand-in for the clinic's web API (see Server.cs): what the Doctor Dashboard and the
+// therapy log's routes do beside reading and writing one record.
+//  - "hide" / "unhide": a visit hidden from (or shown again on) the dashboard: a record of the
+//    route's collection for the posted case and date is added (or those are deleted), and the
+//    field named by "field" of the matching records of the collection that "with" names under that
+//    field (the visits of that case and date) is set (or cleared).
+//  - "clock": the therapy log's clock; "field" names the step: "start", "pause", "resume", "stop"
+//    or "reset". A run of time is kept as a record of "therapylogtimes" (StartTime, StopTime,
+//    Total seconds); the log keeps its start and end, whether it is paused, its last start and its
+//    TotalTime in seconds. Stamps are the clinic's time (the stand-in runs in the clinic's zone),
+//    which the log's view reckons its running clock in.
+//  - "insertwith": an insert of the posted object named by "field" together with the body's own
+//    fields, which win (e.g. a charge added to a visit's charge group, whose own ChargeGroupID is 0).
+//  - "listunless": a list of the matched records but those whose field named by "field" is true
+//    (e.g. open visits, less those excluded from the overdue list).
+//  - "exclude": the visits of each posted patient and date (the list named by "field": ID, Date)
+//    take the route's "default" as Excluded (taken out of the overdue list, or put back).
+//  - "overduecount": the open visits before today that are not excluded (of the collection named
+//    by "field") counted into the route's one record, Value, with Total their potential revenue
+//    at the "Avi" of the collection that "with" names under "Avi".
+//  - "logtimes": a log's runs of time as posted (Times: ID, DateFrom, DateTo; or the one run of
+//    StartTime, EndTime): the runs take the posted times (a run with ID 0 is added), the log's
+//    start, end and TotalTime are worked out from them.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Newtonsoft.Json.Linq;
+
+namespace ApiServer
+{
+    public partial class Server
+    {
+        private Tuple<int, string, string> RunDoctor(Route route, List<JToken> values, JObject posted, List<JObject> records, List<JObject> matches)
+        {
+            switch (route.Action)
+            {
+                case "hide":
+                case "unhide":
+                    var date = AsDate(posted?["VisitDate"])?.Date;
+                    var target = route.With[route.Field];
+                    foreach (var visit in Collection(target).Where(v => Same(Get(v, "PatientCaseID"), posted?["PatientCaseID"]) && AsDate(Get(v, "VisitDate"))?.Date == date))
+                        visit[route.Field] = route.Action == "hide";
+                    if (route.Action == "unhide")
+                    {
+                        foreach (var record in matches) records.Remove(record);
+                        return Json(true);
+                    }
+                    var hidden = (JObject)posted.DeepClone();
+                    hidden["EntryDate"] = DateTime.Now;
+                    Insert(route, records, hidden, values, null);
+                    return Json(true);
+                case "clock":
+                    foreach (var log in matches) Clock(route.Field, log);
+                    return Json(matches.Any());
+                case "logtimes":
+                    foreach (var log in matches) LogTimes(log, posted);
+                    return Json(matches.Any());
+                case "listunless":
+                    return Reply(route, new JArray(matches.Where(r => (bool?)Get(r, route.Field) != true).Select(r => Answered(route, r))));
+                case "exclude":
+                    // Each posted patient and date (ID, Date) names the visits it takes out of (or puts back on) the overdue list.
+                    foreach (var item in (posted?[route.Field] as JArray ?? new JArray()).OfType<JObject>())
+                        foreach (var visit in records.Where(v => Same(Get(v, "PatientID"), item["ID"]) && AsDate(Get(v, "VisitDate"))?.Date == AsDate(item["Date"])?.Date))
+                            visit["Excluded"] = route.Default?.DeepClone();
+                    return Json(true);
+                case "overduecount":
+                    // The overdue visits (open visits before today, not excluded) counted into the one record of the route's
+                    // collection, with their potential revenue at the average visit income of "with" (its "Avi").
+                    var overdue = Collection(route.Field).Count(v => (bool?)Get(v, "Complete") != true && (bool?)Get(v, "Excluded") != true && AsDate(Get(v, "VisitDate")) < DateTime.Today);
+                    var avi = (decimal?)Collection(route.With["Avi"]).Select(a => Get(a, "Avi")).FirstOrDefault() ?? 0;
+                    records.Clear();
+                    records.Add(new JObject { ["Value"] = overdue, ["Total"] = overdue * avi });
+                    return Json(true);
+                case "insertwith":
+                    var merged = (JObject)(posted?[route.Field] as JObject)?.DeepClone() ?? new JObject();
+                    foreach (var prop in posted?.Properties() ?? Enumerable.Empty<JProperty>()) if (prop.Name != route.Field) merged[prop.Name] = prop.Value.DeepClone();
+                    return Reply(route, Insert(route, records, merged, values, null));
+            }
+            return null;
+        }
+
+        private void Clock(string step, JObject log)
+        {
+            var now = DateTime.Now;
+            var times = Collection("therapylogtimes");
+            var id = Get(log, "ID");
+            var open = times.LastOrDefault(t => Same(Get(t, "TherapyLogID"), id) && IsDefault(Get(t, "StopTime")));
+            bool running = !IsDefault(Get(log, "LastStartTime")) && (bool?)Get(log, "Paused") != true && IsDefault(Get(log, "EndTimeStamp"));
+            if (step == "reset")
+            {
+                times.RemoveAll(t => Same(Get(t, "TherapyLogID"), id));
+                foreach (var field in new[] { "StartTimeStamp", "StartTimeStampUtc", "EndTimeStamp", "EndTimeStampUtc", "PauseTime", "LastStartTime", "LastStartTimeUtc" }) log[field] = null;
+                log["StartTime"] = log["EndTime"] = "";
+                log["Paused"] = log["Running"] = false;
+                log["TotalTime"] = 0;
+                return;
+            }
+            if (step != "start" && step != "resume" && running && open != null)
+            {
+                // The run that is going ends now and adds to the log's total.
+                int seconds = (int)(now - AsDate(open["StartTime"]).Value).TotalSeconds;
+                open["StopTime"] = now;
+                open["Total"] = seconds;
+                log["TotalTime"] = ((int?)Get(log, "TotalTime") ?? 0) + seconds;
+            }
+            switch (step)
+            {
+                case "start":
+                case "resume":
+                    if (running) return;
+                    if (step == "start" || IsDefault(Get(log, "StartTimeStamp")))
+                    {
+                        log["StartTimeStamp"] = log["StartTimeStampUtc"] = now;
+                        log["StartTime"] = now.ToString("h:mm tt");
+                    }
+                    log["EndTimeStamp"] = log["EndTimeStampUtc"] = null;
+                    log["EndTime"] = "";
+                    log["LastStartTime"] = log["LastStartTimeUtc"] = now;
+                    log["Paused"] = false;
+                    log["PauseTime"] = null;
+                    log["Running"] = true;
+                    Insert(new Route(), times, new JObject { ["TherapyLogID"] = id, ["StartTime"] = now, ["StopTime"] = null, ["Total"] = 0 }, new List<JToken>(), null);
+                    break;
+                case "pause":
+                    if (!running) return;
+                    log["Paused"] = true;
+                    log["PauseTime"] = now;
+                    log["Running"] = false;
+                    break;
+                case "stop":
+                    log["EndTimeStamp"] = log["EndTimeStampUtc"] = now;
+                    log["EndTime"] = now.ToString("h:mm tt");
+                    log["Paused"] = false;
+                    log["Running"] = false;
+                    break;
+            }
+        }
+
+        private void LogTimes(JObject log, JObject posted)
+        {
+            var times = Collection("therapylogtimes");
+            var id = Get(log, "ID");
+            var runs = posted?["Times"] as JArray
+                ?? new JArray(new JObject { ["ID"] = 0, ["DateFrom"] = posted?["StartTime"], ["DateTo"] = posted?["EndTime"] });
+            if (posted?["Times"] == null) times.RemoveAll(t => Same(Get(t, "TherapyLogID"), id));
+            foreach (var run in runs.OfType<JObject>())
+            {
+                var time = times.FirstOrDefault(t => Same(Get(t, "ID"), run["ID"]) && Same(Get(t, "TherapyLogID"), id))
+                    ?? Insert(new Route(), times, new JObject { ["TherapyLogID"] = id }, new List<JToken>(), null);
+                time["StartTime"] = run["DateFrom"]?.DeepClone();
+                time["StopTime"] = run["DateTo"]?.DeepClone();
+                time["Total"] = AsDate(run["DateFrom"]) is DateTime from && AsDate(run["DateTo"]) is DateTime to ? (int)(to - from).TotalSeconds : 0;
+            }
+            var own = times.Where(t => Same(Get(t, "TherapyLogID"), id) && AsDate(Get(t, "StartTime")) != null).ToList();
+            if (own.Count == 0) return;
+            var start = own.Min(t => AsDate(t["StartTime"]).Value);
+            var stops = own.Select(t => AsDate(t["StopTime"])).Where(t => t != null).ToList();
+            log["StartTimeStamp"] = log["StartTimeStampUtc"] = start;
+            log["StartTime"] = start.ToString("h:mm tt");
+            if (stops.Count == own.Count)
+            {
+                var end = stops.Max().Value;
+                log["EndTimeStamp"] = log["EndTimeStampUtc"] = end;
+                log["EndTime"] = end.ToString("h:mm tt");
+                log["Paused"] = log["Running"] = false;
+            }
+            log["TotalTime"] = own.Sum(t => (int?)t["Total"] ?? 0);
+        }
+    }
+}
