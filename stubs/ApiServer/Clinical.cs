@@ -26,6 +26,12 @@
 //  - "onefilled": the matched record, or else the posted query taken as a new record, answered
 //    filled as an insert is ("fill"); nothing is kept (e.g. a care plan, saved or not, takes its
 //    copays and coinsurance from the patient's insurance).
+//  - "fromvisit": the route's collection takes, for each record of the visit's collection named by
+//    "field" (its VisitID posted), the "set" fields on the record its "key" field names (e.g. a
+//    signed visit's complaints carried to the case's problems); answers Success.
+//  - "vertebrae": each nerve root of the setup (the route's collection) with a visit's myotome and
+//    dermatome findings (visitmyodermos, by Name and Dermo) and its reflex (visitreflexes, by the
+//    root's ReflexName); the visit is the path value (a reflex not set reads -1).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -50,6 +56,17 @@ namespace ApiServer
             if (route.Action == "through") return matches.Count == 0 ? Json(new JArray()) : Run(route.Parts.Values.First(), null, new List<JToken>(), Completed(posted, matches));
             if (route.Action == "copyto") return Reply(route, CopyRecords(route, Collection(route.Field), matches, posted));
             if (route.Action == "onefilled") return Reply(route, Fill(route, (JObject)(matches.Count > 0 ? Answered(route, matches[0]) : posted)?.DeepClone() ?? new JObject()));
+            if (route.Action == "fromvisit")
+            {
+                foreach (var source in Collection(route.Field).Where(r => Same(Get(r, "VisitID"), posted?["VisitID"])).ToList())
+                {
+                    var target = Collection(route.Collection).FirstOrDefault(r => Same(Get(r, route.IdField), Get(source, route.TextField)));
+                    if (target == null) continue;
+                    foreach (var field in route.Set ?? new List<string>()) if (Get(source, field) is JToken v) target[field] = v.DeepClone();
+                }
+                return Json(new JObject { ["Value"] = true, ["Reason"] = "", ["ID"] = 0, ["Url"] = "" });
+            }
+            if (route.Action == "vertebrae") return Reply(route, Vertebrae(matches, values.Count > 0 ? values[0] : posted?["VisitID"]));
             if (route.Action != "age") return null;
             var born = matches.Count == 0 ? null : AsDate(Get(matches[0], route.Field));
             if (born == null) return Json(0);
@@ -115,6 +132,30 @@ namespace ApiServer
             var existing = record.Properties().FirstOrDefault(p => p.Name.Equals(name, StringComparison.OrdinalIgnoreCase));
             record[existing?.Name ?? name] = posted[route.ValueField]?.DeepClone();
             return Json(true);
+        }
+
+        private JArray Vertebrae(List<JObject> roots, JToken visitId)
+        {
+            var rows = new JArray();
+            var findings = Collection("visitmyodermos").Where(f => Same(Get(f, "VisitID"), visitId)).ToList();
+            var reflexes = Collection("visitreflexes").Where(f => Same(Get(f, "VisitID"), visitId)).ToList();
+            foreach (var root in roots)
+            {
+                var row = (JObject)root.DeepClone();
+                foreach (var kind in new[] { "Myo", "Dermo" })
+                {
+                    var found = findings.FirstOrDefault(f => Same(Get(f, "Name"), Get(root, "Name")) && (bool?)Get(f, "Dermo") == (kind == "Dermo"));
+                    row[kind + "ID"] = found?["ID"]?.DeepClone() ?? 0;
+                    foreach (var side in new[] { "Left", "Right", "Notes" }) row[kind + side] = found?[side]?.DeepClone() ?? "";
+                }
+                var reflex = reflexes.FirstOrDefault(f => Same(Get(f, "Name"), Get(root, "ReflexName")));
+                row["ReflexWnl"] = reflex?["WNL"]?.DeepClone() ?? -1;
+                row["ReflexLeft"] = reflex?["Left"]?.DeepClone() ?? -1;
+                row["ReflexRight"] = reflex?["Right"]?.DeepClone() ?? -1;
+                row["ReflexNotes"] = reflex?["Notes"]?.DeepClone() ?? "";
+                rows.Add(row);
+            }
+            return rows;
         }
 
         private static JObject Completed(JObject posted, List<JObject> matches)
