@@ -1,0 +1,70 @@
+using System.Linq;
+using CydeVo;
+using NorroTra.Modules.EhrVisit;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    [Collection("TheUser")]
+    public class VisitEditorTests
+    {
+        [Fact]
+        public void SignedReportIsStoredWithTheVisitAndTheVisitReopensComplete()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var db = ClinicalTests.SignIn(server);
+                var visit = new VisitData(db, 2);
+                visit.LoadData();
+                Assert.False(visit.Complete);
+                Assert.Equal(0, visit.DocumentID);
+
+                // Sign on the visit's report, as VisitView.SaveReport does for a visit with no document yet.
+                int documentId = db.InsertDocument(visit.PatientCaseID, 6, "html", visit.VisitDate, "Daily Note", true, "Dr. Ana Lopez");
+                visit.UpdateDocumentID(documentId);
+                db.InsertDocumentValue(documentId, "<html>Low back pain, improving.</html>");
+                Assert.True(visit.CompleteVisit(true));
+
+                var reopened = new VisitData(db, 2);
+                reopened.LoadData();
+                Assert.True(reopened.Complete);
+                Assert.Equal(documentId, reopened.DocumentID);
+                var document = db.GetDocument(documentId);
+                Assert.True(document.Signed);
+                Assert.Equal("Dr. Ana Lopez", document.Signature);
+                Assert.Equal("<html>Low back pain, improving.</html>", db.GetDocumentText(documentId));
+            }
+        }
+
+        [Fact]
+        public void MyotomeAndReflexFindingsAreReadBackOnTheirNerveRootsAndAClearedMyotomeIsGone()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var db = ClinicalTests.SignIn(server);
+                var visit = new VisitData(db, 2);
+                visit.LoadData();
+                Assert.Contains(visit.VertebraeList, v => v.Name == "C6" && v.Myo && v.MyoID == 0 && v.ReflexWnl == -1);
+
+                visit.SaveMyoDermo("C6", MyoDermo.Myotome, 0, "4", "5", "weak grip");
+                visit.SaveMyoDermo("L4", MyoDermo.Dermatome, 0, "Decreased", "Normal", "");
+                visit.SaveReflex("C6", "Brachioradialis", 0, 1, 2, "");
+
+                var reopened = new VisitData(db, 2);
+                reopened.LoadData();
+                var c6 = reopened.VertebraeList.Single(v => v.Name == "C6");
+                Assert.Equal(new[] { "4", "5", "weak grip" }, new[] { c6.MyoLeft, c6.MyoRight, c6.MyoNotes });
+                Assert.Equal(new[] { 1, 2 }, new[] { c6.ReflexLeft, c6.ReflexRight });
+                var l4 = reopened.VertebraeList.Single(v => v.Name == "L4");
+                Assert.Equal("Decreased", l4.DermoLeft);
+                Assert.Equal("", l4.MyoLeft);
+
+                // Emptied findings delete the stored row, so the root reads blank again.
+                reopened.SaveMyoDermo("C6", MyoDermo.Myotome, c6.MyoID, "", "", "");
+                var again = new VisitData(db, 2);
+                again.LoadData();
+                Assert.Equal(0, again.VertebraeList.Single(v => v.Name == "C6").MyoID);
+            }
+        }
+    }
+}
