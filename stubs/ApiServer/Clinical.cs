@@ -8,7 +8,7 @@
 //    Both run their parts with the posted query completed by the fields of the matched record that
 //    it lacks or leaves at their default (e.g. the CarrierID of the posted insurance, for a care
 //    plan's covered codes: its carrier's CPT codes).
-//  - "overlay": the records of the route's collection, each overlaid with the record of the route's
+//  - "overlay": the records of the route's collection (joined as its "join" says), each overlaid with the record of the route's
 //    one part whose field named by "field" is the same; the part runs with the path values and the
 //    post (e.g. every spinal palpation of the setup, with a visit's findings where it has some).
 //  - "savefield": the field named by the posted "field" takes the posted "valueField" on the record
@@ -75,8 +75,8 @@ namespace ApiServer
             var rows = new JArray();
             foreach (var record in matches)
             {
-                var row = (JObject)record.DeepClone();
-                var own = found.FirstOrDefault(f => Same(Get(f, route.Field), Get(record, route.Field)));
+                var row = (JObject)Answered(route, record).DeepClone();
+                var own = found.FirstOrDefault(f => Same(Get(f, route.Field), Get(row, route.Field)));
                 if (own != null) foreach (var prop in own.Properties()) row[prop.Name] = prop.Value.DeepClone();
                 rows.Add(row);
             }

@@ -168,7 +168,7 @@ namespace NorroTra.Modules.EhrExam
             dSet.Tables["test"].Columns.Add("Notes");
             foreach (ExamOrtho o in TestList)
             {
-                categories.AddToList(o.Category);
+                categories.AddToList(o.Category, true);
                 // Values are given in column order. The one Value column holds the right-side text
                 // when LeftRight is set and the left-side text otherwise; SaveRow writes it back
                 // to the same side.

@@ -234,7 +234,8 @@ namespace Infragistics.Win.UltraWinGrid
         internal BandsCollection(UltraGridLayout layout) { Layout = layout; }
         public UltraGridLayout Layout { get; }
         public int Count { get { return items.Count; } }
-        public UltraGridBand this[int index] { get { return items[index]; } }
+        /// <summary>A layout always has its first band, bound or not (code formats it before any data comes).</summary>
+        public UltraGridBand this[int index] { get { if (index == 0 && items.Count == 0) Add(new UltraGridBand("Band 0", -1)); return items[index]; } }
         public UltraGridBand this[string key]
         {
             get

@@ -678,6 +678,9 @@ namespace Infragistics.Win.UltraWinGrid
             if (row != null && row.IsGroupByRow && e.ColumnIndex <= 0) { row.Expanded = !row.Expanded; return; }
             var cell = CellAt(e.RowIndex, e.ColumnIndex);
             if (cell != null) ClickCell?.Invoke(this, new ClickCellEventArgs(cell));
+            // A cell the code styles as a button in a column that is not one takes its click as the button's.
+            if (cell != null && (cell.Style == ColumnStyle.Button || cell.Style == ColumnStyle.EditButton) && !(view.Columns[e.ColumnIndex] is DataGridViewButtonColumn))
+                ClickCellButton?.Invoke(this, new CellEventArgs(cell));
         }
 
         private void View_CellContentClick(object sender, DataGridViewCellEventArgs e)

@@ -1,0 +1,51 @@
+using System.Linq;
+using CydeVo.Model;
+using NorroTra.Modules.EhrVisit;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    [Collection("TheUser")]
+    public class ExamXrayTests
+    {
+        /// <summary>
+        /// A Left Shoulder exam as the visit's Specific Exams editor keeps it (ExamView's handlers):
+        /// the exam row, a palpation of the region's setup and a muscle test, on the left side only.
+        /// On reopening the visit the summary helpers show them; the right shoulder stays empty, and
+        /// Clear empties the left one.
+        /// </summary>
+        [Fact]
+        public void ShoulderExamFindingsAreKeptPerSideAndShownOnReopening()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var db = ClinicalTests.SignIn(server);
+                int shoulder = db.GetRegionID("Shoulder");
+                var visit = new VisitData(db, 2);
+                visit.LoadData();
+                Assert.Equal(new[] { "Supraspinatus", "Deltoid", "Biceps Tendon" }, db.GetVisitExPalps(2, shoulder, false).ExPalps.Select(p => p.Name));
+                Assert.Equal(new[] { "Deltoid (C5)", "Biceps (C5-C6)" }, db.GetMuscleTestList(shoulder).Select(m => m.Name));
+
+                int exId = visit.InsertVisitEx(shoulder, false, "Left Shoulder");
+                visit.UpdateVisitExPalp(shoulder, false, "Deltoid", "Tenderness", "Moderate");
+                visit.InsertVisitMuscleTest("Deltoid (C5)", "4/5", "", "", shoulder, false);
+
+                var reopened = new VisitData(db, 2);
+                reopened.LoadData();
+                Assert.Equal("Left Shoulder", reopened.GetEx(exId).Description);
+                Assert.Equal("Moderate", db.GetVisitExPalps(2, shoulder, false).ExPalps.Single(p => p.Name == "Deltoid").Tenderness);
+                Assert.Equal("Deltoid Moderate", VisitHelpers.GetPalpSummary(reopened.GetExPalp(shoulder, false)));
+                Assert.Equal("", VisitHelpers.GetPalpSummary(reopened.GetExPalp(shoulder, true)));
+                Assert.Equal("4/5", reopened.GetMuscleTestByRegion(shoulder, false).Single().Value);
+                Assert.Empty(reopened.GetMuscleTestByRegion(shoulder, true));
+
+                reopened.ClearExPalps(shoulder, false);
+                reopened.ClearVisitMuscleTest(shoulder, false);
+                var cleared = new VisitData(db, 2);
+                cleared.LoadData();
+                Assert.Equal("", VisitHelpers.GetPalpSummary(cleared.GetExPalp(shoulder, false)));
+                Assert.Empty(cleared.GetMuscleTestByRegion(shoulder, false));
+            }
+        }
+    }
+}
