@@ -11,9 +11,19 @@
 //  - "copytree": a "copy" whose copies take along the records of the "children" collections that
 //    point to the original (by their "key" field), each copied to point to the new record, with
 //    their own children (e.g. a complaint's questionnaire scores and their answers); the route's
-//    "parts" then run on the same post (a case's diagnoses copied with its complaints).
+//    "parts" then run on the same post (a case's diagnoses copied with its complaints); with "answer"
+//    record, the last copy answers (a policy copied with a new effective date).
 //  - "setdefault": the matched record's "field" is true, and false on the other records of the same
 //    "valueField" (a patient's other cases).
+//  - "move": the records of the "children" collections whose key holds the posted "field" take the
+//    posted "valueField" in its place (a deleted case's visits moved to another case, a merged
+//    patient's cases and policies moved to the other account); the route's "parts" then run.
+//  - "counts": for the record named by the path, one row a "children" collection holding records
+//    that point to it: Count, and the names Singular and Plural (the child's "to", "one|many").
+//  - "refused": the first "children" collection holding records that point to the matched record
+//    gives the reason it can't go (e.g. a patient with visits isn't deleted), else "" (raw text).
+//  - "succeed": deletes the matched records ("delete": true) or sets the posted "valueField" into
+//    "field", unless another record holds that value already, and answers a Success (Value, Reason).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -53,9 +63,10 @@ namespace ApiServer
                     return Reply(route, matches.Any());
                 case "copytree":
                     int next = records.Select(r => (int?)r[route.IdField] ?? 0).DefaultIfEmpty(0).Max();
+                    JObject copy = null;
                     foreach (var original in matches)
                     {
-                        var copy = (JObject)original.DeepClone();
+                        copy = (JObject)original.DeepClone();
                         copy[route.IdField] = ++next;
                         foreach (var field in route.IdCopy) copy[field] = copy[route.IdField];
                         foreach (var field in route.Copy) copy[field.Key] = posted?[field.Value]?.DeepClone();
@@ -63,13 +74,36 @@ namespace ApiServer
                         CopyChildren(route.Children, original[route.IdField], copy[route.IdField]);
                     }
                     foreach (var part in route.Parts.Values) Run(part, null, values, (JObject)posted?.DeepClone());
-                    return Json(true);
+                    return route.Answer == "record" ? Json(copy ?? (JToken)JValue.CreateNull()) : Json(true);
                 case "setdefault":
                     foreach (var match in matches)
                     {
                         foreach (var other in records.Where(r => Same(Get(r, route.ValueField), Get(match, route.ValueField)))) other[route.Field] = other == match;
                     }
                     return Json(matches.Any());
+                case "move":
+                    foreach (var child in route.Children)
+                    {
+                        foreach (var r in Collection(child.Collection).Where(r => Same(Get(r, child.Key), posted[route.Field]))) r[child.Key] = posted[route.ValueField].DeepClone();
+                    }
+                    foreach (var part in route.Parts.Values) Run(part, null, values, (JObject)posted.DeepClone());
+                    return Json(true);
+                case "counts":
+                    return Json(new JArray(route.Children.Select(c => new { c, n = Collection(c.Collection).Count(r => Same(Get(r, c.Key), values[0])) })
+                        .Where(x => x.n > 0).Select(x => new JObject { ["Count"] = x.n, ["Singular"] = x.c.To.Split('|')[0], ["Plural"] = x.c.To.Split('|')[1] })));
+                case "refused":
+                    var held = route.Children.FirstOrDefault(c => matches.Any(m => Collection(c.Collection).Any(r => Same(Get(r, c.Key), m[route.IdField]))));
+                    return Tuple.Create(200, held == null ? "" : $"This patient has {held.To} on record and cannot be deleted.", "text/plain");
+                case "succeed":
+                    if (route.Delete)
+                    {
+                        foreach (var m in matches) records.Remove(m);
+                        return Json(new JObject { ["Value"] = matches.Any(), ["Reason"] = matches.Any() ? "" : "The record was not found." });
+                    }
+                    var taken = records.FirstOrDefault(r => !matches.Contains(r) && Same(Get(r, route.Field), posted[route.ValueField]));
+                    if (taken != null) return Json(new JObject { ["Value"] = false, ["Reason"] = $"{posted[route.ValueField]} is in use already." });
+                    foreach (var m in matches) m[route.Field] = posted[route.ValueField].DeepClone();
+                    return Json(new JObject { ["Value"] = matches.Any(), ["Reason"] = "" });
             }
             return null;
         }
@@ -103,7 +137,9 @@ namespace ApiServer
 
     public partial class Route
     {
-        /// <summary>"copytree": the collections whose records go along with a copied record (their own in "fill").</summary>
+        /// <summary>"copytree", "move", "counts", "refused": the collections whose records point to a record by their Key (a copy's own in "fill").</summary>
         public List<FillSpec> Children { get; set; } = new List<FillSpec>();
+        /// <summary>"succeed": the matched records are deleted.</summary>
+        public bool Delete { get; set; }
     }
 }
