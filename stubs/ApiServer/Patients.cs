@@ -23,7 +23,8 @@
 //  - "refused": the first "children" collection holding records that point to the matched record
 //    gives the reason it can't go (e.g. a patient with visits isn't deleted), else "" (raw text).
 //  - "succeed": deletes the matched records ("delete": true) or sets the posted "valueField" into
-//    "field", unless another record holds that value already, and answers a Success (Value, Reason).
+//    "field", unless another record holds that value already, or with no "field" keeps the post as a
+//    new record (an e-mail to a patient, in the outbox), and answers a Success (Value, Reason).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -99,6 +100,11 @@ namespace ApiServer
                     {
                         foreach (var m in matches) records.Remove(m);
                         return Json(new JObject { ["Value"] = matches.Any(), ["Reason"] = matches.Any() ? "" : "The record was not found." });
+                    }
+                    if (route.Field == null)
+                    {
+                        records.Add((JObject)posted.DeepClone());
+                        return Json(new JObject { ["Value"] = true, ["Reason"] = "" });
                     }
                     var taken = records.FirstOrDefault(r => !matches.Contains(r) && Same(Get(r, route.Field), posted[route.ValueField]));
                     if (taken != null) return Json(new JObject { ["Value"] = false, ["Reason"] = $"{posted[route.ValueField]} is in use already." });
