@@ -22,6 +22,10 @@
 //    that point to it: Count, and the names Singular and Plural (the child's "to", "one|many").
 //  - "refused": the first "children" collection holding records that point to the matched record
 //    gives the reason it can't go (e.g. a patient with visits isn't deleted), else "" (raw text).
+//  - "clearprefix": on the matched record, the fields starting with the "map" value of each posted
+//    flag that is true are cleared (a payment plan's Plan1 or Plan2 reset).
+//  - "updateanswered": an "update" that answers the record as a "one" route would, joined and with its
+//    rollups (a patient's referring patient set, with the names the screen shows).
 //  - "succeed": deletes the matched records ("delete": true) or sets the posted "valueField" into
 //    "field", unless another record holds that value already, or with no "field" keeps the post as a
 //    new record (an e-mail to a patient, in the outbox), and answers a Success (Value, Reason).
@@ -110,6 +114,22 @@ namespace ApiServer
                     if (taken != null) return Json(new JObject { ["Value"] = false, ["Reason"] = $"{posted[route.ValueField]} is in use already." });
                     foreach (var m in matches) m[route.Field] = posted[route.ValueField].DeepClone();
                     return Json(new JObject { ["Value"] = matches.Any(), ["Reason"] = "" });
+                case "clearprefix":
+                    foreach (var m in matches)
+                    {
+                        foreach (var prefix in route.Map.Where(kv => (bool?)posted[kv.Key] == true))
+                        {
+                            foreach (var prop in m.Properties().Where(p => p.Name.StartsWith(prefix.Value)).ToList()) prop.Remove();
+                        }
+                    }
+                    return Json(matches.Any());
+                case "updateanswered":
+                    foreach (var m in matches)
+                    {
+                        Merge(route, m, posted);
+                        Assign(route, m);
+                    }
+                    return Reply(route, matches.Count == 0 ? null : Answered(route, matches[0]));
             }
             return null;
         }
