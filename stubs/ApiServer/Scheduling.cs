@@ -127,6 +127,28 @@ namespace ApiServer
                     return Reply(route, BookedCount(route, db, matches, posted ?? new JObject()));
                 case "checkininfo":
                     return Reply(route, CheckinInfo(matches));
+                case "addblocks":
+                    return Reply(route, AddBlocks(posted ?? new JObject()));
+                case "startsall":
+                    // Every start of the hour a visit type may take (0 to 55, step 5), once each.
+                    var starts = Collection(route.Collection);
+                    starts.RemoveAll(r => Same(r["ID"], values[0]));
+                    for (int m = 0; m < 60; m += 5) starts.Add(new JObject { ["ID"] = values[0], ["Value"] = m });
+                    return Json(true);
+                case "reassign":
+                    // The matched appointments take the posted values the route's "copy" names (e.g. DoctorID from NewDoctorID).
+                    foreach (var appt in matches) foreach (var copy in route.Copy) appt[copy.Key] = posted?[copy.Value]?.DeepClone();
+                    return Json(true);
+                case "apptsummary":
+                    // The booked appointments counted by visit type and provider.
+                    return Reply(route, new JArray(matches.Where(a => !((bool?)Find("apptstatuses", a["ApptStatusID"])?["Noappt"] ?? false))
+                        .GroupBy(a => $"{a["VisitCodeID"]}|{a["DoctorID"]}").Select(g => new JObject
+                        {
+                            ["VisitCodeID"] = g.First()["VisitCodeID"], ["VisitCode"] = Find("visitcodes", g.First()["VisitCodeID"])?["Code"] ?? "",
+                            ["DoctorID"] = g.First()["DoctorID"], ["Doctor"] = Find("doctors", g.First()["DoctorID"])?["Code"] ?? "", ["ApptCount"] = g.Count()
+                        })));
+                case "copyhours":
+                    return Reply(route, CopyHours(route, values, posted ?? new JObject()));
                 default:
                     return Reply(route, Compute(route, values, posted, matches));
             }
@@ -380,6 +402,52 @@ namespace ApiServer
                 row["Count"] = booked.Count(a => Same(Get(a, route.Field), r["ID"]));
                 return row;
             }));
+        }
+
+        /// <summary>The time blocks posted (TimeBlocks, or one TimeBlock) added to a visit type's or provider's day, each once.</summary>
+        private JToken AddBlocks(JObject q)
+        {
+            var times = Collection("schedsetupdaytimes");
+            var blocks = q["TimeBlocks"] is JArray list && list.Count > 0 ? list : new JArray(q["TimeBlock"] ?? 0);
+            foreach (var block in blocks.Select(b => (int)b))
+            {
+                if (times.Any(t => Same(t["VisitCodeID"], q["VisitCodeID"]) && Same(t["DoctorID"], q["DoctorID"]) && Same(t["DayID"], q["DayID"]) && (int?)t["TimeBlock"] == block)) continue;
+                times.Add(new JObject { ["VisitCodeID"] = q["VisitCodeID"], ["DoctorID"] = q["DoctorID"], ["DayID"] = q["DayID"], ["TimeBlock"] = block });
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// A set of hours (visit type and provider, 0 for none, from the keys or the post) given
+        /// the hours of the set its "defaults" name in their place (e.g. a provider's the clinic's,
+        /// DoctorID 0): its days and time blocks are replaced by copies of those. With no source
+        /// (the clinic's own office hours) the hours are Monday to Friday, 8:00 to 5:00.
+        /// </summary>
+        private JToken CopyHours(Route route, List<JToken> values, JObject q)
+        {
+            for (int i = 0; i < route.Keys.Count && i < values.Count; i++) q[route.Keys[i]] = values[i];
+            int visitCodeId = (int?)q["VisitCodeID"] ?? 0, doctorId = (int?)q["DoctorID"] ?? 0;
+            int fromVisitCode = route.Defaults.TryGetValue("VisitCodeID", out var v) ? (int)v : visitCodeId;
+            int fromDoctor = route.Defaults.TryGetValue("DoctorID", out var d) ? (int)d : doctorId;
+            bool own = fromVisitCode == visitCodeId && fromDoctor == doctorId;
+            foreach (var name in new[] { "schedsetupdays", "schedsetupdaytimes" })
+            {
+                var rows = Collection(name);
+                var source = rows.Where(r => (int?)r["VisitCodeID"] == fromVisitCode && (int?)r["DoctorID"] == fromDoctor).Select(r => (JObject)r.DeepClone()).ToList();
+                if (own)
+                {
+                    source = Enumerable.Range(2, 5).SelectMany(day => name == "schedsetupdays" ? new[] { new JObject { ["DayID"] = day } }
+                        : Enumerable.Range(0, 108).Select(b => new JObject { ["DayID"] = day, ["TimeBlock"] = 480 + b * 5 })).ToList();
+                }
+                rows.RemoveAll(r => (int?)r["VisitCodeID"] == visitCodeId && (int?)r["DoctorID"] == doctorId);
+                foreach (var row in source)
+                {
+                    row["VisitCodeID"] = visitCodeId;
+                    row["DoctorID"] = doctorId;
+                    rows.Add(row);
+                }
+            }
+            return true;
         }
 
         /// <summary>The check-in window's rows: each checked-in appointment asked, with its check-in time and room.</summary>
