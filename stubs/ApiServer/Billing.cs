@@ -46,12 +46,12 @@ namespace ApiServer
                 case "checkcharge":
                     return Json(new JArray(Deficiencies(One("charges", values.FirstOrDefault()))));
                 case "insertcharge":
-                    // A new charge is billed to its case's carrier (pre-bill, for a claim), or to the patient when the case has none.
+                    // A new charge of a case with no carrier is billed to the patient (an insured case's waits, pre-bill, for its claim).
                     var added = Insert(route, Collection(route.Collection), posted, values, null);
-                    bool insured = ((int?)One("patientcases", added["PatientCaseID"])["CarrierID"] ?? 0) > 0;
-                    if (IsDefault(added["BillToID"])) added["BillToID"] = insured ? 1 : 3;
-                    if (IsDefault(added["RespParty"])) added["RespParty"] = added["BillToID"];
-                    if (!insured) added["StatusID"] = 3;
+                    if (((int?)One("patientcases", added["PatientCaseID"])["CarrierID"] ?? 0) == 0)
+                    {
+                        added["BillToID"] = added["RespParty"] = added["StatusID"] = 3;
+                    }
                     return Reply(route, Fill(route, added));
                 case "rollbackclaims":
                     // The claims' charges become billable again (pre-bill, on no claim); the claims stay until deleted.

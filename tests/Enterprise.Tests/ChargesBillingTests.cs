@@ -6,6 +6,7 @@ using CydeVo.Model;
 using NorroTra.Modules.Ern;
 using NorroTra.Modules.Ledger;
 using NorroTra.Modules.Reports;
+using Newtonsoft.Json.Linq;
 using ZendeTor;
 using Xunit;
 
@@ -112,6 +113,30 @@ namespace Enterprise.Tests
                 Assert.All(schmidt[0].Select(), r => Assert.Equal("Schmidt", new AccountLedger(r).LastName));
                 Assert.Empty(schmidt[1].Rows);
                 Assert.Equal(new[] { 36m }, schmidt[2].Select().Select(r => new LedgerPayment(r).Amount));
+            }
+        }
+
+        [Fact]
+        public void NewChargeIsBilledToTheCasesCarrierOrToThePatient()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var user = TestLogin.LogIn(server);
+                using (var bp = new ChargeBp(user.ConnectionString))
+                {
+                    // Garcia's cash case and Nguyen's insured case, one charge each.
+                    var cash = new List<PendingCharge> { new PendingCharge { PatientCaseID = 1, CptCode = "98940", Units = 1, UnitPrice = 45m, Subtotal = 45m, Total = 45m } };
+                    var insured = new List<PendingCharge> { new PendingCharge { PatientCaseID = 2, CptCode = "98940", Units = 1, UnitPrice = 45m, Subtotal = 45m, Total = 45m } };
+                    bp.CreateInvoice("frontdesk", 1, 1, DateTime.Today, ref cash);
+                    bp.CreateInvoice("frontdesk", 2, 2, DateTime.Today, ref insured);
+                    var patient = bp.GetCharge(cash.Single().ChargeID);
+                    Assert.Equal(3, patient.BillToID);
+                    Assert.Equal(3, patient.StatusID);
+                    var carrier = bp.GetCharge(insured.Single().ChargeID);
+                    Assert.Equal(1, carrier.BillToID);
+                    Assert.Equal(5, carrier.StatusID);
+                    Assert.Equal(3, server.Records("charges").Single(c => (int)c["ID"] == cash.Single().ChargeID)["RespParty"].Value<int>());
+                }
             }
         }
 
