@@ -151,6 +151,7 @@ namespace ApiServer
             claim["FirstName"] = patient["FirstName"];
             claim["PatLabel"] = $"{S(patient, "AcctNo")}: {S(patient, "LastName")}, {S(patient, "FirstName")}";
             claim["Total"] = charges.Sum(c => M(c, "Total"));
+            for (int i = 0; i < 4; i++) claim["Diag" + (i + 1)] = i < diags.Count ? diags[i] : "";
             var lines = new JArray();
             foreach (var charge in charges)
             {

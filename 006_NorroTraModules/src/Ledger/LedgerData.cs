@@ -412,6 +412,7 @@ namespace NorroTra.Modules.Ledger
                 BalanceDt.Columns.Add("TransactionID");
                 BalanceDt.Columns.Add("Processor");
                 BalanceDt.Columns.Add("AutoPay", typeof(bool));
+                BalanceDt.Columns.Add("AcctNo");
 
                 List<ChargeBal> charges;
                 List<PmtLess> payments;
