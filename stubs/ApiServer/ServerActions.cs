@@ -23,6 +23,8 @@
 //  - "statrun": a QuickStats run queued, then compiled and announced (Stats.cs).
 //  - "adduser": a new user (its user name not taken) with access to the posted facility in the
 //    posted role; answers a Success with the new user's ID.
+//  - "applygroup": the stats of the posted ApplyGroupID (a scoreboard group) replace those of the
+//    posted ScoreboardGroupID; answers that group's ID.
 //  - "weeklystats", "cptanalysis", "referralsummary", "scoreboard": figures compiled from the
 //    records for the range asked (Stats.cs).
 using System;
@@ -81,6 +83,15 @@ namespace ApiServer
                     return Blob(route, db, matches);
                 case "statrun":
                     return QueueStatRun(route, db, values, posted, records);
+                case "applygroup":
+                    records.RemoveAll(r => Same(Get(r, "ScoreboardGroupID"), posted?["ScoreboardGroupID"]));
+                    foreach (var stat in records.Where(r => Same(Get(r, "ScoreboardGroupID"), posted?["ApplyGroupID"])).ToList())
+                    {
+                        var copy = (JObject)stat.DeepClone();
+                        copy["ScoreboardGroupID"] = posted["ScoreboardGroupID"];
+                        records.Add(copy);
+                    }
+                    return Json(posted?["ScoreboardGroupID"] ?? 0);
                 case "adduser":
                     if (records.Any(u => Same(Get(u, "Username"), posted?["Username"])))
                         return Json(new JObject { ["Value"] = false, ["ID"] = 0, ["Reason"] = $"The user name {posted["Username"]} is taken." });

@@ -406,6 +406,7 @@ namespace ApiServer
                     var row = (JObject)stat.DeepClone();
                     row["ScoreboardStatID"] = Get(stat, "ID").DeepClone();
                     row["TimeRange"] = span.Key;
+                    row["LastUpdate"] = DateTime.Now;
                     row["Value"] = Figure(source, span.Value, today).ToString(CultureInfo.InvariantCulture);
                     rows.Add(row);
                 }
