@@ -36,6 +36,12 @@
 //    (Tier 1) or secondary carrier; Patient: by patient; both the Top largest. Statements: patients
 //    owing on charges billed to them (StatusID 3). Overdue: visits with no charge that day (Value),
 //    the collections a visit (AVI) and what they would bring (Total).
+//  - "signins": the Weekly Sign-In report, a row a week (Sunday to Saturday) from DateFrom to DateTo,
+//    the same in Summary, ConsultantSummary and Detail (the records are one location's, the
+//    alliance's first): SI, the visits signed in; SINP, those on the patient's first visit day; NE
+//    and FA as the StatPack's; the appointment requests made that week (Requests), from new patients
+//    (NpRequests, not Existing "Y") and existing ones (ExRequests), those given an appointment
+//    (NpSched, ExSched) and those marked a lead (Leads).
 //  - "scoreboard": each scoreboard stat's figure today (Day), this week (Wtd) and month (Mtd), as
 //    its flags ask: the route's part named by the stat's ID says what is counted (as "statrun").
 using System;
@@ -141,6 +147,8 @@ namespace ApiServer
                     return Reply(route, ReferralSummary(posted));
                 case "scoreboard":
                     return Reply(route, Scoreboard(route, matches));
+                case "signins":
+                    return Reply(route, SignIns(posted));
                 case "periodstats":
                     return Reply(route, PeriodStats(route.Field, posted));
                 case "arstat":
@@ -243,6 +251,35 @@ namespace ApiServer
                 rows.Add(row);
             }
             return rows;
+        }
+
+        private JObject SignIns(JObject posted)
+        {
+            var range = Range(posted);
+            var facility = Collection("facilities").FirstOrDefault(f => Same(Get(f, "AllianceID"), posted["AllianceID"])) ?? new JObject();
+            var weeks = new JArray();
+            int ordinal = 0;
+            for (var sunday = range[0].AddDays(-(int)range[0].DayOfWeek); sunday <= range[1]; sunday = sunday.AddDays(7))
+            {
+                var from = sunday < range[0] ? range[0] : sunday;
+                var to = sunday.AddDays(6) > range[1] ? range[1] : sunday.AddDays(6);
+                var visits = Collection("visits").Where(v => Within(v, "VisitDate", from, to) && !Flag(v, "NoVisit")).ToList();
+                var requests = Collection("apptrequests").Where(r => Within(r, "EntryDate", from, to)).ToList();
+                var newPatient = requests.Where(r => !Same(Get(r, "Existing"), "Y")).ToList();
+                var stats = StatPack(from, to);
+                weeks.Add(new JObject
+                {
+                    ["Year"] = sunday.AddDays(6).Year, ["Ordinal"] = ++ordinal, ["Week"] = $"{sunday:M/d} - {sunday.AddDays(6):M/d}", ["DateFrom"] = sunday, ["DateTo"] = sunday.AddDays(6),
+                    ["Consultant"] = (string)facility["Consultant"] ?? "", ["Location"] = (string)facility["Location"] ?? "", ["Locations"] = 1,
+                    ["SI"] = visits.Count,
+                    ["SINP"] = visits.Count(v => Collection("patients").Any(p => Same(Get(p, "ID"), Get(v, "PatientID")) && AsDate(Get(p, "FirstVisitDate"))?.Date == AsDate(Get(v, "VisitDate"))?.Date)),
+                    ["NE"] = stats["NE"], ["FA"] = stats["FA"],
+                    ["Requests"] = requests.Count, ["NpRequests"] = newPatient.Count, ["NpSched"] = newPatient.Count(r => !IsDefault(Get(r, "AppointID"))),
+                    ["ExRequests"] = requests.Count - newPatient.Count, ["ExSched"] = requests.Except(newPatient).Count(r => !IsDefault(Get(r, "AppointID"))),
+                    ["Leads"] = requests.Count(r => Flag(r, "Lead")),
+                });
+            }
+            return new JObject { ["Summary"] = weeks, ["ConsultantSummary"] = weeks.DeepClone(), ["Detail"] = weeks.DeepClone() };
         }
 
         private static decimal Owed(JObject charge)
