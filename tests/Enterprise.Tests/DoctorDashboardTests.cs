@@ -1,0 +1,177 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using CydeVo;
+using CydeVo.Model;
+using NorroTra;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    /// <summary>The Doctor Dashboard's visit list and overdue visits, the therapy log's clock, times and sign-off,
+    /// and treatment plan templates, over the API stand-in.</summary>
+    [Collection("TheUser")]
+    public class DoctorDashboardTests
+    {
+        [Fact]
+        public void VisitHiddenFromTheDashboardIsListedAsHiddenAndShownAgainWhenUnhidden()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var db = ClinicalTests.SignIn(server);
+                var today = DateTime.Today;
+                // Hide this Patient Visit on Garcia's row (case 1, seed visit 2), as StackView's row menu does.
+                db.InsertVisitHidden(1, today);
+                Assert.True(db.GetPatientVisitList(today, 0, true).Single(v => v.PatientCaseID == 1).Hidden);
+                var hidden = db.GetHiddenVisitList(today).Single();
+                Assert.Equal("Garcia", hidden.LastName);
+
+                // Show Hidden, then the visit picked to un-hide.
+                db.DeleteVisitHidden(hidden.PatientCaseID, hidden.VisitDate);
+                Assert.False(db.GetPatientVisitList(today, 0, true).Single(v => v.PatientCaseID == 1).Hidden);
+                Assert.Empty(db.GetHiddenVisitList(today));
+            }
+        }
+
+        [Fact]
+        public void OverdueVisitExcludedLeavesTheOverdueListAndCountUntilItIsPutBack()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                ClinicalTests.SignIn(server);
+                using (var bp = new ChargeBp(Constants.TheUser.ConnectionString))
+                {
+                    DateTime from = new DateTime(2025, 1, 1), to = DateTime.Today.AddDays(-1);
+                    // Nguyen's open visit of 3/10/2025 (seed visit 1) is overdue; Garcia's of today is not yet.
+                    var overdue = bp.GetOverdueVisits(from, to).Single();
+                    Assert.Equal(new DateTime(2025, 3, 10), overdue.VisitDate.Date);
+                    bp.CalculateOutstandingCharges();
+                    Assert.Equal(1, bp.GetOverdueVisitCalc().Value);
+
+                    // Exclude Selected, as OverdueVisitsPresenter.Exclude posts the checked rows.
+                    bp.ExcludeAppointments(new List<IdAndDate> { new IdAndDate(overdue.PatientID, overdue.VisitDate) });
+                    bp.CalculateOutstandingCharges();
+                    Assert.Empty(bp.GetOverdueVisits(from, to));
+                    Assert.Equal(0, bp.GetOverdueVisitCalc().Value);
+                    Assert.True(bp.GetExcludedPatientVisits(from, to).Single().Excluded);
+
+                    bp.UnexcludeAppointments(new List<IdAndDate> { new IdAndDate(overdue.PatientID, overdue.VisitDate) });
+                    Assert.Single(bp.GetOverdueVisits(from, to));
+                    Assert.Empty(bp.GetExcludedPatientVisits(from, to));
+                }
+            }
+        }
+
+        [Fact]
+        public void TherapyLogClockRunsPausesAndStopsAndAdjustedTimesMakeItsTotal()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var db = ClinicalTests.SignIn(server);
+                var today = DateTime.Today;
+                // Add Patient on the Therapy Log, then the row's Start, Start again (pause), Stop.
+                int id = db.InsertTherapyLog(1, today, 2);
+                Func<TherapyLogList> row = () => db.GetTherapyLogList(today, false).Single(l => l.TherapyLogID == id);
+                db.StartTherapyLog(id);
+                Assert.NotNull(row().LastStartTimeUtc);
+                Assert.Equal("", row().EndTime);
+                db.PauseTherapyLog(id);
+                Assert.True(row().Paused);
+                db.StopTherapyLog(id);
+                Assert.False(row().Paused);
+                Assert.NotEqual("", row().EndTime);
+                // Start on a stopped row resumes it: the end is cleared and a second run of time begins.
+                db.ResumeTherapyLog(id);
+                Assert.Equal("", row().EndTime);
+                db.StopTherapyLog(id);
+
+                // Adjust Time: the two runs saved as edited (TherapyLogTimeView.Save), 10 and 5 minutes.
+                var start = today.AddHours(9);
+                using (var bp = new TherapyLogBp(db.DbConnStr))
+                {
+                    var runs = bp.GetTherapyLogTime(id);
+                    Assert.Equal(2, runs.Count);
+                    bp.UpdateTherapyLogTimes(id, new List<IdAndDateRange>
+                    {
+                        new IdAndDateRange(runs[0].ID, start, start.AddMinutes(10)),
+                        new IdAndDateRange(runs[1].ID, start.AddMinutes(20), start.AddMinutes(25))
+                    });
+                }
+                Assert.Equal(15 * 60, row().TotalTime);
+                Assert.Equal(start.ToString("h:mm tt"), row().StartTime);
+
+                // Reset clears the clock.
+                db.ResetTherapyLog(id);
+                Assert.Equal(0, row().TotalTime);
+                Assert.Null(row().LastStartTimeUtc);
+            }
+        }
+
+        [Fact]
+        public void TherapyLogNotesAndSignOffAreKeptAndUnsignReopensIt()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var db = ClinicalTests.SignIn(server);
+                var today = DateTime.Today;
+                int id = db.InsertTherapyLog(1, today, 2);
+                db.UpdateTherapyLogNotes(id, "Tolerated well");
+                // Initials and Return on the log (TherapyLogDataPresenter.SignTherapyLog).
+                db.SignTherapyLog(id, "AL", 2);
+                var log = db.GetTherapyLogList(today, false).Single(l => l.TherapyLogID == id);
+                Assert.True(log.Signed);
+                Assert.Equal("AL", log.SignText);
+                Assert.Equal("Tolerated well", log.Notes);
+
+                db.UnsignTherapyLog(id, 2);
+                log = db.GetTherapyLogList(today, false).Single(l => l.TherapyLogID == id);
+                Assert.False(log.Signed);
+                Assert.Equal("", log.SignText);
+            }
+        }
+
+        [Fact]
+        public void ChargesBilledFromTheTherapyLogJoinTheVisitsChargeGroup()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var db = ClinicalTests.SignIn(server);
+                var today = DateTime.Today;
+                // Sign-off bills the performed therapies into today's charge group of Garcia's case (seed group 1).
+                int id = db.InsertVisitCharge(1, today, new VisitCharge("97110") { Units = 1 });
+                Assert.True(id > 0);
+                db.UpdateVisitChargeUnits(id, 2);
+                using (var bp = new VisitBp(db.DbConnStr))
+                {
+                    var added = bp.GetChargeList(1).Single(c => c.ID == id);
+                    Assert.Equal("97110", added.CptCode);
+                    Assert.Equal(2, added.Units);
+                    db.DeleteCharge(id);
+                    Assert.DoesNotContain(bp.GetChargeList(1), c => c.ID == id);
+                }
+            }
+        }
+
+        [Fact]
+        public void TreatmentPlanTemplateSavedIsListedAndSavedAgainInPlace()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                ClinicalTests.SignIn(server);
+                using (var bp = new TpBp(Constants.TheUser.ConnectionString))
+                {
+                    var template = new TpTemplate { Username = "drlopez", Description = "Acute low back", Data = new TpTemplateData { Visits = 12, StageOfCare = "Repair" } };
+                    var saved = bp.InsertUpdateTpTemplate(template);
+                    Assert.True(saved.ID > 0);
+                    template.ID = saved.ID;
+                    template.Description = "Acute low back, 4 weeks";
+                    bp.InsertUpdateTpTemplate(template);
+
+                    var listed = bp.GetTpTemplates("drlopez").Single();
+                    Assert.Equal("Acute low back, 4 weeks", listed.Description);
+                    Assert.Equal(12, bp.GetTpTemplate(saved.ID).Data.Visits);
+                }
+            }
+        }
+    }
+}
