@@ -18,6 +18,13 @@
 //  - "overduecount": the open visits before today that are not excluded (of the collection named
 //    by "field") counted into the route's one record, Value, with Total their potential revenue
 //    at the "Avi" of the collection that "with" names under "Avi".
+//  - "pcpadd": a care plan's (or its template's) visit lines (the posted Visits) with an item added
+//    as "field" says: "exam" one unit at VisitNo; "item" Units units from visit Start, ExUnits a
+//    visit (one where none), or all on the plan's summary line (visit 0) where there is no Start;
+//    "product" one unit at Start and every Interval visits after it, Units times. The item is the
+//    posted Item (a patient's plan: its code and description, with Ins) or ItemID.
+//  - "pcpfromtp": the care plan template a treatment plan template makes: its description, visits
+//    and frequencies, and a line a visit for each of its therapies whose CPT code is an item's.
 //  - "logtimes": a log's runs of time as posted (Times: ID, DateFrom, DateTo; or the one run of
 //    StartTime, EndTime): the runs take the posted times (a run with ID 0 is added), the log's
 //    start, end and TotalTime are worked out from them.
@@ -71,6 +78,10 @@ namespace ApiServer
                     records.Clear();
                     records.Add(new JObject { ["Value"] = overdue, ["Total"] = overdue * avi });
                     return Json(true);
+                case "pcpadd":
+                    return Json(PcpAdd(route.Field, posted));
+                case "pcpfromtp":
+                    return Json(PcpFromTp(posted));
                 case "insertwith":
                     var merged = (JObject)(posted?[route.Field] as JObject)?.DeepClone() ?? new JObject();
                     foreach (var prop in posted?.Properties() ?? Enumerable.Empty<JProperty>()) if (prop.Name != route.Field) merged[prop.Name] = prop.Value.DeepClone();
@@ -134,6 +145,69 @@ namespace ApiServer
                     log["Running"] = false;
                     break;
             }
+        }
+
+        private JArray PcpAdd(string kind, JObject posted)
+        {
+            var visits = (JArray)(posted?["Visits"] as JArray)?.DeepClone() ?? new JArray();
+            var item = posted?["Item"] as JObject;
+            int Int(string name) => (int?)posted?[name] ?? 0;
+            void Add(int visitNo, int units)
+            {
+                var line = visits.OfType<JObject>().FirstOrDefault(v => (int?)v["VisitNo"] == visitNo && Same(v["ItemID"], item?["ID"] ?? posted["ItemID"]));
+                if (line != null) { line["Units"] = ((int?)line["Units"] ?? 0) + units; return; }
+                line = new JObject
+                {
+                    ["VisitNo"] = visitNo,
+                    ["Ordinal"] = visits.OfType<JObject>().Where(v => (int?)v["VisitNo"] == visitNo).Select(v => (int?)v["Ordinal"] ?? 0).DefaultIfEmpty(0).Max() + 1,
+                    ["ItemID"] = item?["ID"] ?? posted["ItemID"],
+                    ["CPTCode"] = posted["CptCode"] ?? item?["CptCode"],
+                    ["Units"] = units
+                };
+                if (item != null)
+                {
+                    line["Item"] = item["Code"];
+                    line["Description"] = item["Description"];
+                    line["Ins"] = Int("Ins") != 0;
+                }
+                visits.Add(line);
+            }
+            switch (kind)
+            {
+                case "exam":
+                    Add(Int("VisitNo"), 1);
+                    break;
+                case "item":
+                    if (Int("Start") <= 0) { Add(0, Int("Units")); break; }
+                    int per = Math.Max(Int("ExUnits"), 1);
+                    for (int left = Int("Units"), visit = Int("Start"); left > 0; left -= per, visit++) Add(visit, Math.Min(per, left));
+                    break;
+                case "product":
+                    for (int n = 0; n < Int("Units"); n++) Add(Math.Max(Int("Start"), 1) + n * Math.Max(Int("Interval"), 1), 1);
+                    break;
+            }
+            return visits;
+        }
+
+        private JObject PcpFromTp(JObject template)
+        {
+            var data = template?["Data"] as JObject ?? new JObject();
+            int visits = (int?)data["Visits"] ?? 0;
+            var detail = new JArray();
+            int ordinal = 0;
+            foreach (var modality in (data["Modalities"] as JArray ?? new JArray()).OfType<JObject>())
+            {
+                var item = Collection("items").FirstOrDefault(i => !IsDefault(modality["CptCode"]) && Same(Get(i, "CptCode"), modality["CptCode"]));
+                if (item == null) continue;
+                ordinal++;
+                for (int visit = 1; visit <= visits; visit++)
+                    detail.Add(new JObject { ["VisitNo"] = visit, ["Ordinal"] = ordinal, ["ItemID"] = item["ID"], ["CPTCode"] = item["CptCode"], ["Units"] = 1 });
+            }
+            return new JObject
+            {
+                ["ID"] = 0, ["Description"] = template?["Description"], ["Visits"] = visits, ["Username"] = template?["Username"],
+                ["Shared"] = template?["Shared"], ["Freqs"] = data["FreqList"]?.DeepClone() ?? new JArray(), ["Detail"] = detail
+            };
         }
 
         private void LogTimes(JObject log, JObject posted)
