@@ -1,5 +1,6 @@
 using System.Linq;
 using CydeVo;
+using CydeVo.Model;
 using NorroTra.Modules.EhrVisit;
 using Xunit;
 
@@ -64,6 +65,35 @@ namespace Enterprise.Tests
                 var again = new VisitData(db, 2);
                 again.LoadData();
                 Assert.Equal(0, again.VertebraeList.Single(v => v.Name == "C6").MyoID);
+            }
+        }
+
+        [Fact]
+        public void NoteTemplateAddedForTheAssessmentIsListedAndAppliedToTheVisitsAssessment()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var db = ClinicalTests.SignIn(server);
+                var location = (CalroRio.Model.LocationData)NorroTra.Constants.TheUser.Location;
+                // A new micro note of the Assessment module (14), saved as the template editor does.
+                int id = location.InsertMicroNote(new MicroNote { NoteModuleID = 14, Type = "", Region = "", User = "drlopez", Ordinal = 3, Description = "Flare-up", IsHtml = false, Value = "Acute flare-up after lifting." });
+                location.LoadMicroNotes();
+                Assert.Contains(location.GetMicroNotes(14), m => m.ID == id && m.Value == "Acute flare-up after lifting.");
+
+                var visit = new VisitData(db, 2);
+                visit.LoadData();
+                using (var view = new AssessmentView())
+                {
+                    view.Initialize(visit);
+                    // A click on the template in the editor's list adds its text and raises the change the view saves.
+                    var editor = ViewParts.Part<NoteModuleHtmlView>(view, "NoteEditor");
+                    editor.AppendHtml(location.GetMicroNote(id).Value);
+                    editor.TriggerHtmlChanged();
+                }
+
+                var reopened = new VisitData(db, 2);
+                reopened.LoadData();
+                Assert.Contains("Acute flare-up after lifting.", reopened.Assessment);
             }
         }
     }
