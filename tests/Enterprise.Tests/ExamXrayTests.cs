@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using CydeVo.Model;
 using NorroTra.Modules.EhrVisit;
@@ -45,6 +46,31 @@ namespace Enterprise.Tests
                 cleared.LoadData();
                 Assert.Equal("", VisitHelpers.GetPalpSummary(cleared.GetExPalp(shoulder, false)));
                 Assert.Empty(cleared.GetMuscleTestByRegion(shoulder, false));
+            }
+        }
+
+        /// <summary>
+        /// An x-ray ordered for the visit's day (XrayView's first save) is the visit's x-ray; signed
+        /// complete with its report document it stays so, and once deleted the case has none.
+        /// </summary>
+        [Fact]
+        public void XrayOfTheVisitSignedCompleteIsKeptAndOnceDeletedIsGoneFromTheCase()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var db = ClinicalTests.SignIn(server);
+                var today = DateTime.Today;
+                int id = db.InsertXray(1, today.ToShortDateString(), 0, today.ToShortDateString());
+                Assert.Equal(id, db.GetXray(1, today).ID);
+
+                db.UpdateXrayComplete(id, 7);
+                var signed = db.GetXray(id);
+                Assert.True(signed.Complete);
+                Assert.Equal(7, signed.DocumentID);
+
+                db.DeleteXray(id);
+                Assert.Null(db.GetXray(1, today));
+                Assert.True(db.GetXray(id).Deleted);
             }
         }
     }

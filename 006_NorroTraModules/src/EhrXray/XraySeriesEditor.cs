@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
+using CydeVo;
 using CydeVo.Model;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
@@ -51,7 +53,7 @@ namespace NorroTra.Modules.EhrXray
 
             DescriptionEditor.Text = series.Description ?? "";
             CptEditor.Text = series.CptCode ?? "";
-            NecessityEditor.Text = series.MedicalNecessity ?? "";
+            NecessityEditor.Text = NecessityText(series.MedicalNecessity);
 
             ViewTable = new DataTable();
             ViewTable.Columns.Add("Taken", typeof(bool));
@@ -71,14 +73,29 @@ namespace NorroTra.Modules.EhrXray
 
             Series.Description = DescriptionEditor.Text;
             Series.CptCode = CptEditor.Text;
-            Series.MedicalNecessity = NecessityEditor.Text;
+            Series.MedicalNecessity = NecessityJson(NecessityEditor.Text);
             OnValueChanged?.Invoke(this, new XraySeriesEventArgs(Series));
+        }
+
+        /// <summary>
+        /// A series keeps its medical necessity as a JSON list of lines, as the report reads it
+        /// (Helpers.XrayReportViews); the editor shows one line each.
+        /// </summary>
+        private static string NecessityText(string stored)
+        {
+            return string.IsNullOrEmpty(stored) ? "" : string.Join(Environment.NewLine, JsonHelpers.CreateFromJsonString<List<string>>(stored));
+        }
+
+        private static string NecessityJson(string text)
+        {
+            var lines = text.Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries).Select(l => l.Trim()).Where(l => l.Length > 0).ToList();
+            return lines.Count == 0 ? "" : JsonHelpers.ToJson(lines);
         }
 
         private void Editor_Leave(object sender, EventArgs e)
         {
             if (Series == null) return;
-            if (DescriptionEditor.Text == (Series.Description ?? "") && CptEditor.Text == (Series.CptCode ?? "") && NecessityEditor.Text == (Series.MedicalNecessity ?? ""))
+            if (DescriptionEditor.Text == (Series.Description ?? "") && CptEditor.Text == (Series.CptCode ?? "") && NecessityEditor.Text == NecessityText(Series.MedicalNecessity))
                 return;
             UpdateSeries();
         }
