@@ -73,5 +73,30 @@ namespace Enterprise.Tests
                 Assert.True(db.GetXray(id).Deleted);
             }
         }
+
+        /// <summary>
+        /// A family history condition added from the visit's Family Health History (the view's Add
+        /// Condition) and ticked Present is the patient's on reopening; the demographics saved from
+        /// the visit's Demographics are read back with the patient.
+        /// </summary>
+        [Fact]
+        public void FamilyHistoryAndDemographicsSavedFromTheVisitAreThePatientsOnReopening()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var db = ClinicalTests.SignIn(server);
+                Assert.Empty(db.GetFamilyHealthHistory(1));
+                int id = db.InsertFamilyHealthHistory(1, "Diabetes", "Father", false, false, false, false);
+                db.UpdateFamilyHealthHistory(id, "Diabetes", "Father", true, false, false, false);
+
+                var kept = db.GetFamilyHealthHistory(1).Single();
+                Assert.Equal(new object[] { "Diabetes", "Father", true }, new object[] { kept.Description, kept.Relation, kept.Present });
+                Assert.Empty(db.GetFamilyHealthHistory(2));
+
+                db.UpdateDemographics(1, "2135-2", "2106-3", "es", false, false, false);
+                var demographic = db.GetDemographics(1);
+                Assert.Equal(new[] { "2135-2", "2106-3", "es" }, new[] { demographic.Ethnicity, demographic.Races, demographic.Languages });
+            }
+        }
     }
 }
