@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using CydeVo.Model;
 using NorroTra.Modules.EhrVisit;
@@ -45,6 +46,56 @@ namespace Enterprise.Tests
                 cleared.LoadData();
                 Assert.Equal("", VisitHelpers.GetPalpSummary(cleared.GetExPalp(shoulder, false)));
                 Assert.Empty(cleared.GetMuscleTestByRegion(shoulder, false));
+            }
+        }
+
+        /// <summary>
+        /// An x-ray ordered for the visit's day (XrayView's first save) is the visit's x-ray; signed
+        /// complete with its report document it stays so, and once deleted the case has none.
+        /// </summary>
+        [Fact]
+        public void XrayOfTheVisitSignedCompleteIsKeptAndOnceDeletedIsGoneFromTheCase()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var db = ClinicalTests.SignIn(server);
+                var today = DateTime.Today;
+                int id = db.InsertXray(1, today.ToShortDateString(), 0, today.ToShortDateString());
+                Assert.Equal(id, db.GetXray(1, today).ID);
+
+                db.UpdateXrayComplete(id, 7);
+                var signed = db.GetXray(id);
+                Assert.True(signed.Complete);
+                Assert.Equal(7, signed.DocumentID);
+
+                db.DeleteXray(id);
+                Assert.Null(db.GetXray(1, today));
+                Assert.True(db.GetXray(id).Deleted);
+            }
+        }
+
+        /// <summary>
+        /// A family history condition added from the visit's Family Health History (the view's Add
+        /// Condition) and ticked Present is the patient's on reopening; the demographics saved from
+        /// the visit's Demographics are read back with the patient.
+        /// </summary>
+        [Fact]
+        public void FamilyHistoryAndDemographicsSavedFromTheVisitAreThePatientsOnReopening()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var db = ClinicalTests.SignIn(server);
+                Assert.Empty(db.GetFamilyHealthHistory(1));
+                int id = db.InsertFamilyHealthHistory(1, "Diabetes", "Father", false, false, false, false);
+                db.UpdateFamilyHealthHistory(id, "Diabetes", "Father", true, false, false, false);
+
+                var kept = db.GetFamilyHealthHistory(1).Single();
+                Assert.Equal(new object[] { "Diabetes", "Father", true }, new object[] { kept.Description, kept.Relation, kept.Present });
+                Assert.Empty(db.GetFamilyHealthHistory(2));
+
+                db.UpdateDemographics(1, "2135-2", "2106-3", "es", false, false, false);
+                var demographic = db.GetDemographics(1);
+                Assert.Equal(new[] { "2135-2", "2106-3", "es" }, new[] { demographic.Ethnicity, demographic.Races, demographic.Languages });
             }
         }
     }
