@@ -24,6 +24,8 @@
 //    gives the reason it can't go (e.g. a patient with visits isn't deleted), else "" (raw text).
 //  - "clearprefix": on the matched record, the fields starting with the "map" value of each posted
 //    flag that is true are cleared (a payment plan's Plan1 or Plan2 reset).
+//  - "open": a "list" that leaves out the Resolved records unless the post asks for them
+//    (IncludeResolved: a case's complaints).
 //  - "updateanswered": an "update" that answers the record as a "one" route would, joined and with its
 //    rollups (a patient's referring patient set, with the names the screen shows).
 //  - "succeed": deletes the matched records ("delete": true) or sets the posted "valueField" into
@@ -123,6 +125,9 @@ namespace ApiServer
                         }
                     }
                     return Json(matches.Any());
+                case "open":
+                    var open = (bool?)posted?["IncludeResolved"] == true ? matches : matches.Where(r => (bool?)r["Resolved"] != true);
+                    return Reply(route, new JArray(open.Select(r => Answered(route, r))));
                 case "updateanswered":
                     foreach (var m in matches)
                     {
