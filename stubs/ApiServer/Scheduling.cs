@@ -333,55 +333,78 @@ namespace ApiServer
         /// the whole visit fits, stepping by the visit's length, within the time asked ("am", "pm",
         /// "9am", "6pm +"), not already past, and not closed by a schedule exception. DocCount
         /// counts the provider's booked appointments overlapping the slot; MaxBook is the link's limit.
+        /// With a linked visit type (LinkedVisitCodeID) a slot is answered only with the linked
+        /// visit's first open slot (for LinkedDoctorID, 0 any) on the same day that starts when the
+        /// visit ends or within LinkedMinutes after it.
         /// </summary>
         private JArray ApptSearch(JObject q)
         {
             var answer = new JArray();
-            var vc = Find("visitcodes", q["VisitCodeID"]);
-            int minutes = Math.Max(5, (int?)vc?["Minutes"] ?? 0);
             string dow = (string)q["Dow"] ?? "", time = ((string)q["Time"] ?? "").Replace(" ", "").ToLowerInvariant();
-            int doctorId = (int?)q["DoctorID"] ?? 0, noDays = (int?)q["NoDays"] ?? 0;
+            int noDays = (int?)q["NoDays"] ?? 0, linkedId = (int?)q["LinkedVisitCodeID"] ?? 0, within = (int?)q["LinkedMinutes"] ?? 0;
             DateTime first = AsDate(q["StartDate"])?.Date ?? DateTime.Today;
-            var setup = Collection("schedsetupdaytimes").Where(t => ((int?)t["VisitCodeID"] ?? 0) == 0).ToList();
             for (var day = first; day <= first.AddDays(noDays); day = day.AddDays(1))
             {
-                int dayId = (int)day.DayOfWeek + 1;
-                if (!dow.Contains(dayId.ToString())) continue;
-                foreach (var doctor in Collection("doctors").Where(d => doctorId <= 0 || Same(d["ID"], doctorId)))
+                if (!dow.Contains(((int)day.DayOfWeek + 1).ToString())) continue;
+                var linked = linkedId > 0 ? Slots(day, Find("visitcodes", linkedId), (int?)q["LinkedDoctorID"] ?? 0, "") : null;
+                foreach (var slot in Slots(day, Find("visitcodes", q["VisitCodeID"]), (int?)q["DoctorID"] ?? 0, time))
                 {
-                    var link = Collection("doctorvisitcodes").FirstOrDefault(l => Same(l["DoctorID"], doctor["ID"]) && Same(l["VisitCodeID"], vc?["ID"]));
-                    if (link == null) continue;
-                    int owner = setup.Any(t => Same(t["DoctorID"], doctor["ID"])) ? (int)doctor["ID"] : 0;
-                    var blocks = new HashSet<int>(setup.Where(t => (int)t["DoctorID"] == owner && (int)t["DayID"] == dayId).Select(t => (int)t["TimeBlock"]));
-                    foreach (var ex in Collection("schedex").Where(x => ((int?)x["DoctorID"] ?? 0) == 0 || Same(x["DoctorID"], doctor["ID"])))
+                    if (linked != null)
                     {
-                        if (day < AsDate(ex["DateFrom"])?.Date || day > AsDate(ex["DateTo"])?.Date) continue;
-                        bool allDay = (bool?)ex["AllDayEvent"] ?? true, allow = (bool?)ex["Allow"] ?? false;
-                        for (int t = allDay ? 0 : (int?)ex["TimeBlockFrom"] ?? 0; t <= (allDay ? 1435 : (int?)ex["TimeBlockTo"] ?? 0); t += 5)
-                        {
-                            if (allow && !allDay) blocks.Add(t);
-                            else if (!allow) blocks.Remove(t);
-                        }
+                        var end = (DateTime)slot["ApptTime"] + TimeSpan.FromMinutes((int)slot["Minutes"]);
+                        var pair = linked.Where(l => (DateTime)l["ApptTime"] >= end && (DateTime)l["ApptTime"] <= end.AddMinutes(within))
+                            .OrderBy(l => (DateTime)l["ApptTime"]).FirstOrDefault();
+                        if (pair == null) continue;
+                        slot["LinkedApptTime"] = pair["ApptTime"]; slot["LinkedApptTimeStr"] = pair["ApptTimeStr"]; slot["LinkedDoctor"] = pair["Doctor"];
+                        slot["LinkedDoctorID"] = pair["DoctorID"]; slot["LinkedDocCount"] = pair["DocCount"]; slot["LinkedMaxBook"] = pair["MaxBook"];
                     }
-                    var booked = Collection("appts").Where(a => Same(a["DoctorID"], doctor["ID"]) && AsDate(a["ApptDate"])?.Date == day
-                        && !((bool?)Find("apptstatuses", a["ApptStatusID"])?["Noappt"] ?? false)).ToList();
-                    foreach (int start in blocks.Where(t => !blocks.Contains(t - 5)).OrderBy(t => t))
-                    {
-                        for (int t = start; Enumerable.Range(0, minutes / 5).All(i => blocks.Contains(t + i * 5)); t += minutes)
-                        {
-                            var at = day.AddMinutes(t);
-                            if (!InTime(time, t) || at <= DateTime.Now) continue;
-                            answer.Add(new JObject
-                            {
-                                ["ApptID"] = 0, ["ApptDate"] = day, ["DOW"] = day.DayOfWeek.ToString().Substring(0, 2), ["ApptTime"] = at,
-                                ["ApptTimeStr"] = at.ToString(TimeFormat, CultureInfo.InvariantCulture), ["Doctor"] = doctor["Code"], ["DoctorID"] = doctor["ID"],
-                                ["DocCount"] = booked.Count(a => (int)a["StartTime"] < t + minutes && (int)a["EndTime"] > t), ["MaxBook"] = link["MaxBook"] ?? 0
-                            });
-                        }
-                    }
+                    slot.Remove("Minutes");
+                    answer.Add(slot);
                 }
             }
             return new JArray(answer.OrderBy(r => (DateTime)r["ApptTime"]).ThenBy(r => (string)r["Doctor"]));
+        }
+
+        /// <summary>One day's open slots of a visit type (see ApptSearch), each with the visit's Minutes.</summary>
+        private List<JObject> Slots(DateTime day, JObject vc, int doctorId, string time)
+        {
+            var answer = new List<JObject>();
+            int minutes = Math.Max(5, (int?)vc?["Minutes"] ?? 0), dayId = (int)day.DayOfWeek + 1;
+            var setup = Collection("schedsetupdaytimes").Where(t => ((int?)t["VisitCodeID"] ?? 0) == 0).ToList();
+            foreach (var doctor in Collection("doctors").Where(d => doctorId <= 0 || Same(d["ID"], doctorId)))
+            {
+                var link = Collection("doctorvisitcodes").FirstOrDefault(l => Same(l["DoctorID"], doctor["ID"]) && Same(l["VisitCodeID"], vc?["ID"]));
+                if (link == null) continue;
+                int owner = setup.Any(t => Same(t["DoctorID"], doctor["ID"])) ? (int)doctor["ID"] : 0;
+                var blocks = new HashSet<int>(setup.Where(t => (int)t["DoctorID"] == owner && (int)t["DayID"] == dayId).Select(t => (int)t["TimeBlock"]));
+                foreach (var ex in Collection("schedex").Where(x => ((int?)x["DoctorID"] ?? 0) == 0 || Same(x["DoctorID"], doctor["ID"])))
+                {
+                    if (day < AsDate(ex["DateFrom"])?.Date || day > AsDate(ex["DateTo"])?.Date) continue;
+                    bool allDay = (bool?)ex["AllDayEvent"] ?? true, allow = (bool?)ex["Allow"] ?? false;
+                    for (int t = allDay ? 0 : (int?)ex["TimeBlockFrom"] ?? 0; t <= (allDay ? 1435 : (int?)ex["TimeBlockTo"] ?? 0); t += 5)
+                    {
+                        if (allow && !allDay) blocks.Add(t);
+                        else if (!allow) blocks.Remove(t);
+                    }
+                }
+                var booked = Collection("appts").Where(a => Same(a["DoctorID"], doctor["ID"]) && AsDate(a["ApptDate"])?.Date == day
+                    && !((bool?)Find("apptstatuses", a["ApptStatusID"])?["Noappt"] ?? false)).ToList();
+                foreach (int start in blocks.Where(t => !blocks.Contains(t - 5)).OrderBy(t => t))
+                {
+                    for (int t = start; Enumerable.Range(0, minutes / 5).All(i => blocks.Contains(t + i * 5)); t += minutes)
+                    {
+                        var at = day.AddMinutes(t);
+                        if (!InTime(time, t) || at <= DateTime.Now) continue;
+                        answer.Add(new JObject
+                        {
+                            ["ApptID"] = 0, ["ApptDate"] = day, ["DOW"] = day.DayOfWeek.ToString().Substring(0, 2), ["ApptTime"] = at,
+                            ["ApptTimeStr"] = at.ToString(TimeFormat, CultureInfo.InvariantCulture), ["Doctor"] = doctor["Code"], ["DoctorID"] = doctor["ID"],
+                            ["DocCount"] = booked.Count(a => (int)a["StartTime"] < t + minutes && (int)a["EndTime"] > t), ["MaxBook"] = link["MaxBook"] ?? 0, ["Minutes"] = minutes
+                        });
+                    }
+                }
+            }
+            return answer;
         }
 
         /// <summary>
