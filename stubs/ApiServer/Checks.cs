@@ -44,12 +44,89 @@ namespace ApiServer
                     return Json(ApplyCheck(posted));
                 case "checkfromgroup":
                     return Json(CheckFromGroupCheck(posted));
+                case "unapplycheck":
+                    return Json(UnapplyCheck((int?)posted["CheckID"] ?? 0, (int?)posted["ChargeID"] ?? 0, false));
+                case "deletecheckdetail":
+                    UnapplyCheck((int?)posted["CheckID"] ?? 0, (int?)posted["ChargeID"] ?? 0, true);
+                    return Json(true);
+                case "deletegroupcheckdetail":
+                    Collection("groupcheckdetails").RemoveAll(d => Same(d["GroupCheckID"], posted["GroupCheckID"]) && Same(d["ChargeID"], posted["ChargeID"]));
+                    return Json(true);
+                case "deletecheck":
+                    // A check deleted takes back what it applied, with its postings.
+                    UnapplyCheck((int?)posted["CheckID"] ?? 0, 0, true);
+                    Collection("checkpatients").RemoveAll(v => Same(v["CheckID"], posted["CheckID"]));
+                    Collection("checks").RemoveAll(c => Same(c["ID"], posted["CheckID"]));
+                    return Json(true);
+                case "voidcheck":
+                    return Json(VoidCheck(One("checks", posted["CheckID"]), posted));
+                case "voidgroupcheck":
+                case "rollbackgroupcheck":
+                    // The checks made from a master check are voided with it, or (rollback) taken back so it can be applied again.
+                    foreach (var made in Collection("checks").Where(c => Same(c["GroupCheckID"], posted["GroupCheckID"])).ToList())
+                    {
+                        if (route.Action == "voidgroupcheck") VoidCheck(made, posted);
+                        else
+                        {
+                            UnapplyCheck((int)made["ID"], 0, true);
+                            Collection("checkpatients").RemoveAll(v => Same(v["CheckID"], made["ID"]));
+                            Collection("checks").Remove(made);
+                        }
+                    }
+                    var master = One("groupchecks", posted["GroupCheckID"]);
+                    if (route.Action == "voidgroupcheck" && master["ID"] != null)
+                    {
+                        Voided(GroupCheckTotals(master), posted);
+                        Collection("groupchecks").Remove(master);
+                    }
+                    return Json(master["ID"] != null);
                 case "unappliedchecks":
                     // The checks (or master checks) with money not yet applied to charges.
                     return Json(new JArray(Collection(kind + "s").Select(group ? (Func<JObject, JObject>)GroupCheckTotals : CheckTotals)
                         .Where(c => c != null && (decimal)c["Unapplied"] > 0)));
             }
             return ErnAction(route, values, posted);
+        }
+
+        /// <summary>
+        /// Takes back what a check's postings (those of one charge, or all) applied: the payments
+        /// made for them come off their charges and go; answers the patients and carrier affected.
+        /// </summary>
+        private JObject UnapplyCheck(int checkId, int chargeId, bool removePostings)
+        {
+            var patients = new HashSet<int>();
+            foreach (var detail in Collection("checkdetails").Where(d => Same(d["CheckID"], checkId) && (chargeId == 0 || Same(d["ChargeID"], chargeId))).ToList())
+            {
+                foreach (var field in new[] { "PmtID", "AdjID", "WriteOffID" })
+                {
+                    var payment = Record("payments", "PmtID", (int?)detail[field] ?? 0);
+                    if (payment == null) continue;
+                    Unapply(payment, (int?)detail["ChargeID"] ?? 0);
+                    Collection("payments").Remove(payment);
+                    patients.Add((int?)payment["PatientID"] ?? 0);
+                    detail[field] = 0;
+                }
+                if (removePostings) Collection("checkdetails").Remove(detail);
+            }
+            return new JObject { ["PatientList"] = new JArray(patients), ["CarrierList"] = new JArray(One("checks", checkId)["CarrierID"] ?? 0), ["CheckID"] = checkId };
+        }
+
+        /// <summary>A check voided: what it applied taken back, and the check moved to the voided checks.</summary>
+        private JObject VoidCheck(JObject check, JObject q)
+        {
+            if (check["ID"] == null) return new JObject { ["PatientList"] = new JArray(), ["CarrierList"] = new JArray(), ["CheckID"] = 0 };
+            var affected = UnapplyCheck((int)check["ID"], 0, false);
+            Voided(CheckTotals(check), q);
+            Collection("checks").Remove(check);
+            return affected;
+        }
+
+        private void Voided(JObject totals, JObject q)
+        {
+            totals["VoidDate"] = Now();
+            totals["VoidUser"] = q["User"] ?? "";
+            totals["VoidReason"] = q["Reason"] ?? "";
+            AddRecord("checkvoids", totals);
         }
 
         /// <summary>Writes the posted fields over the record with the same key fields, or adds it.</summary>

@@ -88,6 +88,24 @@ namespace ApiServer
                     return PatientInvoice(Int(posted["PatientCaseID"]), Date(posted["DOS"]) ?? DateTime.Today);
                 case "encdata":
                     return EncData(route, posted, matches);
+                case "updatepayment":
+                    // A payment's own fields edited; what it leaves as credit follows its new amount.
+                    var edited = Record("payments", "PmtID", Int(posted["ID"]));
+                    if (edited == null) return false;
+                    var editedMethod = Record("pmtmethods", "ID", Int(posted["PmtMethodID"])) ?? new JObject();
+                    edited["PaymentDate"] = Date(posted["PaymentDate"])?.Date ?? Date(edited["PaymentDate"]);
+                    edited["PmtMethodID"] = Int(posted["PmtMethodID"]);
+                    edited["PmtCode"] = edited["PmtMethod"] = editedMethod["Code"];
+                    edited["PmtDesc"] = edited["PmtMethodDesc"] = editedMethod["Description"];
+                    foreach (var field in new[] { "Amount", "RefNo", "Notes", "PmtReasonID" }) edited[field] = posted[field];
+                    Balance(edited);
+                    return true;
+                case "deletepayment":
+                    // Only a payment applied to nothing is deleted.
+                    var deleted = Record("payments", "PmtID", Int(posted["ID"]));
+                    if (deleted == null || Dec(deleted["Applied"]) != 0) return false;
+                    Collection("payments").Remove(deleted);
+                    return true;
                 case "checktotals":
                     // Carrier checks (or master checks) with what they posted and applied (Checks.cs).
                     return new JArray(matches.Select(r => Answered(route, route.Collection.StartsWith("group") ? GroupCheckTotals(r) : CheckTotals(r))));
