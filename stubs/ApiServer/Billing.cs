@@ -152,6 +152,7 @@ namespace ApiServer
             claim["PatLabel"] = $"{S(patient, "AcctNo")}: {S(patient, "LastName")}, {S(patient, "FirstName")}";
             claim["Total"] = charges.Sum(c => M(c, "Total"));
             for (int i = 0; i < 4; i++) claim["Diag" + (i + 1)] = i < diags.Count ? diags[i] : "";
+            claim["Box22Code"] = claim["Box22RefNo"] = "";
             var lines = new JArray();
             foreach (var charge in charges)
             {
