@@ -1,9 +1,10 @@
 // Part of the stand-in for the clinic's web API (see Server.cs): what the Doctor Dashboard and the
 // therapy log's routes do beside reading and writing one record.
-//  - "hide" / "unhide": a visit hidden from (or shown again on) the dashboard: a record of the
-//    route's collection for the posted case and date is added (or those are deleted), and the
-//    field named by "field" of the matching records of the collection that "with" names under that
-//    field (the visits of that case and date) is set (or cleared).
+//  - "hide" / "unhide": a visit hidden from (or shown again on) the dashboard, or a therapy log from
+//    the log's list: a record of the route's collection for the posted case and date is added (or
+//    the matched ones are deleted), and the field named by "field" of the records of the collection
+//    that "with" names under that field, of that case and date (every date where the record has
+//    none), is set (or cleared).
 //  - "clock": the therapy log's clock; "field" names the step: "start", "pause", "resume", "stop"
 //    or "reset". A run of time is kept as a record of "therapylogtimes" (StartTime, StopTime,
 //    Total seconds); the log keeps its start and end, whether it is paused, its last start and its
@@ -43,18 +44,16 @@ namespace ApiServer
             {
                 case "hide":
                 case "unhide":
-                    var date = AsDate(posted?["VisitDate"])?.Date;
-                    var target = route.With[route.Field];
-                    foreach (var visit in Collection(target).Where(v => Same(Get(v, "PatientCaseID"), posted?["PatientCaseID"]) && AsDate(Get(v, "VisitDate"))?.Date == date))
-                        visit[route.Field] = route.Action == "hide";
-                    if (route.Action == "unhide")
+                    // The hidden records: the one added, or those matched; a record without a date stands for every date of its case.
+                    var hiddens = route.Action == "hide" ? new List<JObject> { Insert(route, records, Stamped(posted), values, null) } : matches;
+                    foreach (var hidden in hiddens)
                     {
-                        foreach (var record in matches) records.Remove(record);
-                        return Json(true);
+                        var date = AsDate(Get(hidden, "VisitDate"))?.Date;
+                        foreach (var record in Collection(route.With[route.Field]).Where(v => Same(Get(v, "PatientCaseID"), Get(hidden, "PatientCaseID")) && (date == null || AsDate(Get(v, "VisitDate"))?.Date == date)))
+                            record[route.Field] = route.Action == "hide";
                     }
-                    var hidden = (JObject)posted.DeepClone();
-                    hidden["EntryDate"] = DateTime.Now;
-                    Insert(route, records, hidden, values, null);
+                    if (route.Action == "hide") return Reply(route, hiddens[0]);
+                    foreach (var record in matches) records.Remove(record);
                     return Json(true);
                 case "clock":
                     foreach (var log in matches) Clock(route.Field, log);
@@ -88,6 +87,13 @@ namespace ApiServer
                     return Reply(route, Insert(route, records, merged, values, null));
             }
             return null;
+        }
+
+        private static JObject Stamped(JObject posted)
+        {
+            var record = (JObject)posted?.DeepClone() ?? new JObject();
+            record["EntryDate"] = DateTime.Now;
+            return record;
         }
 
         private void Clock(string step, JObject log)

@@ -108,6 +108,26 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void TherapyLogHiddenLeavesTheListUntilAddPatientTakesItsHiddenEntryAway()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var db = ClinicalTests.SignIn(server);
+                var today = DateTime.Today;
+                int id = db.InsertTherapyLog(1, today, 2);
+                // Hide on the row, "Just the Therapy Log record" (TherapyLogView.HandleListToolClick).
+                Assert.True(db.InsertTherapyLogHidden(today, 1, 2, id) > 0);
+                Assert.DoesNotContain(db.GetTherapyLogList(today, false), l => l.TherapyLogID == id);
+                Assert.Equal(0, db.GetTherapyLogID(1, today));
+
+                // Add Patient with the same patient removes the case's hidden entries first.
+                foreach (var hidden in db.GetTherapyLogHidden(1)) db.DeleteTherapyLogHidden(hidden.ID);
+                Assert.Equal(id, db.GetTherapyLogID(1, today));
+                Assert.Contains(db.GetTherapyLogList(today, false), l => l.TherapyLogID == id);
+            }
+        }
+
+        [Fact]
         public void TherapyLogNotesAndSignOffAreKeptAndUnsignReopensIt()
         {
             using (var server = new ApiServer.Server().Start(0))
