@@ -29,6 +29,10 @@
 //  - "fromvisit": the route's collection takes, for each record of the visit's collection named by
 //    "field" (its VisitID posted), the "set" fields on the record its "key" field names (e.g. a
 //    signed visit's complaints carried to the case's problems); answers Success.
+//  - "relist": the matched records give way to the list posted in "field": an item keeps the
+//    fields of the record of its ID it replaces, else it takes a new ID; each takes the "match"
+//    fields' posted values and is filled as an insert is; answers the list as kept (e.g. a
+//    visit's charges saved from the super bill).
 //  - "vertebrae": each nerve root of the setup (the route's collection) with a visit's myotome and
 //    dermatome findings (visitmyodermos, by Name and Dermo) and its reflex (visitreflexes, by the
 //    root's ReflexName); the visit is the path value (a reflex not set reads -1).
@@ -65,6 +69,23 @@ namespace ApiServer
                     foreach (var field in route.Set ?? new List<string>()) if (Get(source, field) is JToken v) target[field] = v.DeepClone();
                 }
                 return Json(new JObject { ["Value"] = true, ["Reason"] = "", ["ID"] = 0, ["Url"] = "" });
+            }
+            if (route.Action == "relist")
+            {
+                var records = Collection(route.Collection);
+                foreach (var record in matches) records.Remove(record);
+                int next = records.Select(r => (int?)r[route.IdField] ?? 0).DefaultIfEmpty(0).Max();
+                var kept = new JArray();
+                foreach (var item in (posted?[route.Field] as JArray ?? new JArray()).OfType<JObject>())
+                {
+                    var record = (JObject)matches.FirstOrDefault(r => !IsDefault(item[route.IdField]) && Same(Get(r, route.IdField), item[route.IdField]))?.DeepClone() ?? new JObject();
+                    record.Merge(item);
+                    foreach (var field in route.Match ?? new List<string>()) record[field] = posted[field]?.DeepClone();
+                    if (IsDefault(record[route.IdField])) record[route.IdField] = ++next;
+                    records.Add(Fill(route, record));
+                    kept.Add(record.DeepClone());
+                }
+                return Reply(route, kept);
             }
             if (route.Action == "vertebrae") return Reply(route, Vertebrae(matches, values.Count > 0 ? values[0] : posted?["VisitID"]));
             if (route.Action != "age") return null;

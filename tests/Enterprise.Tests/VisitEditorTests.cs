@@ -96,5 +96,31 @@ namespace Enterprise.Tests
                 Assert.Contains("Acute flare-up after lifting.", reopened.Assessment);
             }
         }
+
+        [Fact]
+        public void ChargeAddedOnTheSuperBillIsSavedBesideTheVisitsChargeAndReadBackForItsCase()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var db = ClinicalTests.SignIn(server);
+                var visit = new VisitData(db, 2);
+                visit.LoadData();
+                // Save & Return on the super bill: the visit's charge (97140, seed) and one picked from the list.
+                using (var billing = new PatientVisitBilling(visit, true))
+                {
+                    billing.AddToCharges("98941", "98941", "Chiropractic manipulation, 3-4 regions", 1, "", "", "", "", "", "", true);
+                    Assert.True(billing.SaveAll(1));
+                }
+
+                int groupId;
+                using (var reopened = new PatientVisitBilling(visit, true))
+                {
+                    Assert.Equal(new[] { "97140", "98941" }, reopened.ChargeList.Select(c => c.CptCode).OrderBy(c => c).ToArray());
+                    groupId = reopened.ChargeGroupID;
+                }
+                var saved = server.Records("pendingcharges").Single(c => (int)c["ChargeGroupID"] == groupId && (string)c["CptCode"] == "98941");
+                Assert.Equal(visit.PatientCaseID, (int)saved["PatientCaseID"]);
+            }
+        }
     }
 }
