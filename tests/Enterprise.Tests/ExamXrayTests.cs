@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using CydeVo;
 using CydeVo.Model;
 using NorroTra.Modules.EhrVisit;
 using Xunit;
@@ -96,6 +97,34 @@ namespace Enterprise.Tests
                 db.UpdateDemographics(1, "2135-2", "2106-3", "es", false, false, false);
                 var demographic = db.GetDemographics(1);
                 Assert.Equal(new[] { "2135-2", "2106-3", "es" }, new[] { demographic.Ethnicity, demographic.Races, demographic.Languages });
+            }
+        }
+
+        /// <summary>
+        /// A medication added from Patient Info's Medications is listed for the day with its dose;
+        /// Confirm stamps it confirmed for the day, and once deactivated it leaves the active list.
+        /// </summary>
+        [Fact]
+        public void MedicationAddedIsListedConfirmedAndLeavesTheActiveListOnceDeactivated()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var db = ClinicalTests.SignIn(server);
+                var today = DateTime.Today;
+                int id = db.InsertPatientMed(1, today, "197806", "", "Ibuprofen 600 MG Oral Tablet", null, null, true, "", "", "600 mg", "Twice a day", "", 0, "");
+                db.PatientMedConfirmed(id, today, 1);
+
+                using (var bp = new EhrBp(db.DbConnStr))
+                {
+                    var med = bp.GetPatientMedListByDate(1, true, true, today).Single();
+                    Assert.Equal(new[] { "Ibuprofen 600 MG Oral Tablet", "600 mg" }, new[] { med.Name, med.Dosage });
+                    Assert.Equal(today, Convert.ToDateTime(med.LastConfirmed));
+                    Assert.Empty(bp.GetPatientMedListByDate(2, true, true, today));
+
+                    db.DeactivatePatientMed(id);
+                    Assert.Empty(bp.GetPatientMedListByDate(1, true, true, today));
+                    Assert.False(bp.GetPatientMedListByDate(1, false, true, today).Single().Active);
+                }
             }
         }
     }
