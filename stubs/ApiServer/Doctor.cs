@@ -10,7 +10,7 @@
 //    Total seconds); the log keeps its start and end, whether it is paused, its last start and its
 //    TotalTime in seconds. Stamps are the clinic's time (the stand-in runs in the clinic's zone),
 //    which the log's view reckons its running clock in.
-//  - "insertwith": an insert of the posted object named by "field" together with the body's own
+//  - "insertwith": an insert (with its "fill") of the posted object named by "field" together with the body's own
 //    fields, which win (e.g. a charge added to a visit's charge group, whose own ChargeGroupID is 0).
 //  - "listunless": a list of the matched records but those whose field named by "field" is true
 //    (e.g. open visits, less those excluded from the overdue list).
@@ -84,7 +84,7 @@ namespace ApiServer
                 case "insertwith":
                     var merged = (JObject)(posted?[route.Field] as JObject)?.DeepClone() ?? new JObject();
                     foreach (var prop in posted?.Properties() ?? Enumerable.Empty<JProperty>()) if (prop.Name != route.Field) merged[prop.Name] = prop.Value.DeepClone();
-                    return Reply(route, Insert(route, records, merged, values, null));
+                    return Reply(route, Fill(route, Insert(route, records, merged, values, null)));
             }
             return null;
         }
