@@ -106,6 +106,45 @@ namespace ApiServer
                     if (deleted == null || Dec(deleted["Applied"]) != 0) return false;
                     Collection("payments").Remove(deleted);
                     return true;
+                case "chargehistory":
+                    // What was done to a charge, from the records: its entry, the payments applied to it, its memos and the claims it went on.
+                    var logged = Record("charges", "ChargeID", Int(values.FirstOrDefault()));
+                    if (logged == null) return new JArray();
+                    var history = new JArray(new JObject { ["Entered"] = logged["EntryDate"] ?? logged["ChargeDate"], ["User"] = logged["User"] ?? "", ["Description"] = $"Charge entered: {logged["Item"]} {Dec(logged["Total"]).ToString("c", UsCulture)}" });
+                    foreach (var app in Collection("pmtcharges").Where(a => Int(a["ChargeID"]) == Int(logged["ID"])))
+                        history.Add(new JObject { ["Entered"] = app["DateApplied"] ?? app["PaymentDate"], ["User"] = app["User"] ?? "", ["Description"] = $"{app["PmtCode"] ?? app["PmtMethod"]} {Dec(app["Amount"]).ToString("c", UsCulture)} applied" });
+                    foreach (var memo in Collection("chargememos").Where(m => Int(m["ChargeID"]) == Int(logged["ID"])))
+                        history.Add(new JObject { ["Entered"] = memo["EntryDate"], ["User"] = memo["User"] ?? "", ["Description"] = memo["Value"] ?? "" });
+                    foreach (var line in Collection("claimtrans").Where(t => Int(t["ChargeID"]) == Int(logged["ID"])))
+                        history.Add(new JObject { ["Entered"] = Record("claims", "ID", Int(line["ClaimID"]))?["EntryDate"], ["User"] = "", ["Description"] = $"Billed on claim #{line["ClaimID"]} to {line["Code"]}" });
+                    return history;
+                case "chargelog":
+                    // The log of an invoice's charges, from the records: each one's entry, the payments applied to it and its memos.
+                    var log = new JArray();
+                    foreach (var entered in Collection("charges").Where(c => Int(c["InvoiceID"]) == Int(values.FirstOrDefault())))
+                    {
+                        JObject Entry(JToken date, JToken by, string desc) => new JObject
+                        {
+                            ["ChargeID"] = entered["ID"], ["User"] = by ?? "", ["EntryDate"] = date, ["BillToID"] = Int(entered["BillToID"]), ["StatusID"] = Int(entered["StatusID"]),
+                            ["Hold"] = (bool?)entered["Hold"] ?? false, ["LogDesc"] = desc,
+                        };
+                        var created = Entry(entered["EntryDate"] ?? entered["ChargeDate"], entered["User"], $"Charge entered: {entered["Item"]}");
+                        created["Created"] = true;
+                        log.Add(created);
+                        foreach (var app in Collection("pmtcharges").Where(a => Int(a["ChargeID"]) == Int(entered["ID"])))
+                        {
+                            var paid = Entry(app["DateApplied"] ?? app["PaymentDate"], app["User"], $"{app["PmtCode"] ?? app["PmtMethod"]} {Dec(app["Amount"]).ToString("c", UsCulture)} applied");
+                            paid["Paid"] = true;
+                            log.Add(paid);
+                        }
+                        foreach (var memo in Collection("chargememos").Where(m => Int(m["ChargeID"]) == Int(entered["ID"])))
+                        {
+                            var noted = Entry(memo["EntryDate"], memo["User"], (string)memo["Value"] ?? "");
+                            noted["Memo"] = true;
+                            log.Add(noted);
+                        }
+                    }
+                    return log;
                 case "checktotals":
                     // Carrier checks (or master checks) with what they posted and applied (Checks.cs).
                     return new JArray(matches.Select(r => Answered(route, route.Collection.StartsWith("group") ? GroupCheckTotals(r) : CheckTotals(r))));

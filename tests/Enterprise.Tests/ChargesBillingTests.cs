@@ -163,6 +163,25 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void ChargeMemoIsListedInTheChargesHistoryAndItsInvoicesLog()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var user = TestLogin.LogIn(server);
+                using (var bp = new ChargeBp(user.ConnectionString))
+                {
+                    Assert.True(bp.InsertChargeMemo(2, "frontdesk", "Called Medicare about the claim"));
+                    var history = bp.GetChargeHistory(2);
+                    Assert.Contains(history, h => h.Description == "Called Medicare about the claim" && h.User == "frontdesk");
+                    Assert.Contains(history, h => h.Description.StartsWith("Charge entered"));
+                    var log = bp.GetChargeLogByInvoiceID(2);
+                    Assert.Single(log, l => l.Memo && l.ChargeID == 2);
+                    Assert.Equal(new[] { 2, 3 }, log.Where(l => l.Created).Select(l => l.ChargeID).OrderBy(id => id));
+                }
+            }
+        }
+
+        [Fact]
         public void CarrierLedgerNamesEachChargesPatientAndItsBalanceAgreesWithTheCharges()
         {
             using (var server = new ApiServer.Server().Start(0))
