@@ -23,6 +23,8 @@
 //  - "statrun": a QuickStats run queued, then compiled and announced (Stats.cs).
 //  - "adduser": a new user (its user name not taken) with access to the posted facility in the
 //    posted role; answers a Success with the new user's ID.
+//  - "savemany": each record of the posted list named by "field" is saved: merged into the record
+//    holding its "match" fields (e.g. a doctor's setting by DoctorID and Code), else added.
 //  - "applygroup": the stats of the posted ApplyGroupID (a scoreboard group) replace those of the
 //    posted ScoreboardGroupID; answers that group's ID.
 //  - "weeklystats", "cptanalysis", "referralsummary", "scoreboard": figures compiled from the
@@ -83,6 +85,14 @@ namespace ApiServer
                     return Blob(route, db, matches);
                 case "statrun":
                     return QueueStatRun(route, db, values, posted, records);
+                case "savemany":
+                    foreach (var item in (posted?[route.Field] as JArray ?? new JArray()).OfType<JObject>())
+                    {
+                        var record = records.FirstOrDefault(r => route.Match.All(m => Same(Get(r, m), item[m])));
+                        if (record == null) records.Add((JObject)item.DeepClone());
+                        else record.Merge(item);
+                    }
+                    return Json(true);
                 case "applygroup":
                     records.RemoveAll(r => Same(Get(r, "ScoreboardGroupID"), posted?["ScoreboardGroupID"]));
                     foreach (var stat in records.Where(r => Same(Get(r, "ScoreboardGroupID"), posted?["ApplyGroupID"])).ToList())
