@@ -42,6 +42,12 @@
 //    and FA as the StatPack's; the appointment requests made that week (Requests), from new patients
 //    (NpRequests, not Existing "Y") and existing ones (ExRequests), those given an appointment
 //    (NpSched, ExSched) and those marked a lead (Leads).
+//  - "kbr": the key business report for the posted Year and Month: the month, its quarter (the
+//    "field" Quarter) or the year to the month's end (Year). Collections, Visits (PV), NewPatients
+//    (FA), Conversions (FANE), AVI, PVA and CaseAvg (collections a new patient) for the period
+//    (CurrentPeriod), the same period a year before (PriorYear) and the one before it (PriorPeriod;
+//    none for the year), with the differences and their percentage; for the location (LocList, its
+//    consultant in RdList) and the whole (Sum).
 //  - "scoreboard": each scoreboard stat's figure today (Day), this week (Wtd) and month (Mtd), as
 //    its flags ask: the route's part named by the stat's ID says what is counted (as "statrun").
 using System;
@@ -147,6 +153,8 @@ namespace ApiServer
                     return Reply(route, ReferralSummary(posted));
                 case "scoreboard":
                     return Reply(route, Scoreboard(route, matches));
+                case "kbr":
+                    return Reply(route, Kbr(route.Field, posted));
                 case "signins":
                     return Reply(route, SignIns(posted));
                 case "periodstats":
@@ -280,6 +288,45 @@ namespace ApiServer
                 });
             }
             return new JObject { ["Summary"] = weeks, ["ConsultantSummary"] = weeks.DeepClone(), ["Detail"] = weeks.DeepClone() };
+        }
+
+        private JObject Kbr(string period, JObject posted)
+        {
+            var month = new DateTime((int?)posted["Year"] ?? DateTime.Today.Year, Math.Max(1, (int?)posted["Month"] ?? 1), 1);
+            var from = period == "Quarter" ? month.AddMonths(-(month.Month - 1) % 3) : period == "Year" ? new DateTime(month.Year, 1, 1) : month;
+            var to = period == "Quarter" ? from.AddMonths(3).AddDays(-1) : month.AddMonths(1).AddDays(-1);
+            int span = period == "Quarter" ? 3 : 1;
+            decimal[] Figures(DateTime f, DateTime t)
+            {
+                var pack = StatPack(f, t);
+                decimal collections = (decimal)pack["Collections"], fa = (int)pack["FA"];
+                return new[] { collections, (int)pack["PV"], fa, (int)pack["FANE"], (decimal)pack["AVI"], (decimal)pack["PVA"], fa == 0 ? 0 : Math.Round(collections / fa, 2) };
+            }
+            var names = new[] { "Collections", "Visits", "NewPatients", "Conversions", "AVI", "PVA", "CaseAvg" };
+            var current = Figures(from, to);
+            var priorYear = Figures(from.AddYears(-1), to.AddYears(-1));
+            var priorPeriod = period == "Year" ? null : Figures(from.AddMonths(-span), from.AddDays(-1));
+            var values = new JArray();
+            for (int i = 0; i < names.Length; i++)
+            {
+                void Add(string range, decimal value) => values.Add(new JObject { ["Name"] = names[i], ["TimeRange"] = range, ["Value"] = value });
+                Add("CurrentPeriod", current[i]);
+                foreach (var prior in new[] { Tuple.Create("PriorYear", priorYear), Tuple.Create("PriorPeriod", priorPeriod) }.Where(p => p.Item2 != null))
+                {
+                    Add(prior.Item1, prior.Item2[i]);
+                    Add(prior.Item1 + "Diff", current[i] - prior.Item2[i]);
+                    Add(prior.Item1 + "Perc", prior.Item2[i] == 0 ? 0 : Math.Round(100 * (current[i] - prior.Item2[i]) / prior.Item2[i], 2));
+                }
+            }
+            var facility = Collection("facilities").FirstOrDefault(f => Same(Get(f, "AllianceID"), posted["AllianceID"])) ?? new JObject();
+            JObject Calc(string rd, string location) => new JObject { ["RDFBC"] = rd, ["Location"] = location, ["Owner"] = "", ["State"] = (string)facility["State"] ?? "", ["Values"] = values.DeepClone() };
+            string consultant = (string)facility["Consultant"] ?? "";
+            return new JObject
+            {
+                ["RdList"] = new JArray(Calc(consultant, "")),
+                ["LocList"] = new JArray(Calc(consultant, (string)facility["Location"] ?? "")),
+                ["Sum"] = Calc("", ""),
+            };
         }
 
         private static decimal Owed(JObject charge)
