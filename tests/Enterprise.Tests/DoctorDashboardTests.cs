@@ -193,5 +193,34 @@ namespace Enterprise.Tests
                 }
             }
         }
+        [Fact]
+        public void CarePlanTemplateMadeFromATreatmentPlanTemplateHasItsTherapiesEachVisitAndItemsAddedSpreadOverVisits()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                ClinicalTests.SignIn(server);
+                using (var bp = new TpBp(Constants.TheUser.ConnectionString))
+                {
+                    // The Care Plan tab of a template not yet linked to one (TpTemplateView.LoadPcpTemplate).
+                    var tp = new TpTemplate { Description = "Acute low back", Data = new TpTemplateData { Visits = 3, Modalities = new List<ModalityTemplate> { new ModalityTemplate { Name = "Exercise", CptCode = "97110" } } } };
+                    var pcp = bp.GetPcpTemplateFromTpTemplate(tp);
+                    Assert.Equal("Acute low back", pcp.Description);
+                    Assert.Equal(new[] { 1, 2, 3 }, pcp.Detail.Select(v => v.VisitNo));
+                    Assert.All(pcp.Detail, v => Assert.Equal("97110", v.CPTCode));
+
+                    // An adjustment of 5 units from visit 2, 2 units a visit (PcpTemplateView.DistributeDetail), then an exam on visit 1.
+                    var visits = bp.AddItemToPcpTemplate(pcp.Detail, 1, "98940", 5, 2, 2);
+                    Assert.Equal(new[] { 2, 2, 1 }, visits.Where(v => v.CPTCode == "98940").OrderBy(v => v.VisitNo).Select(v => v.Units));
+                    visits = bp.AddExamToPcpTemplate(visits, 3, "99203", 1);
+                    var exam = visits.Single(v => v.CPTCode == "99203");
+                    Assert.Equal(1, exam.VisitNo);
+                    Assert.Equal(2, exam.Ordinal);
+
+                    pcp.Detail = visits;
+                    var saved = bp.InsertUpdatePcpTemplate(pcp);
+                    Assert.Equal(visits.Count, bp.GetPcpTemplate(saved.ID).Detail.Count);
+                }
+            }
+        }
     }
 }

@@ -98,6 +98,9 @@ namespace NorroTra.Modules.TreatmentPlan
             this.Split.Panel1.Controls.Add(this.TemplateGrid);
             this.Split.Panel1.Controls.Add(this.ButtonPanel);
             this.Split.Panel2.Controls.Add(this.Editor);
+            // The list keeps its width as the setup page grows; the editor takes the rest.
+            this.Split.Size = new System.Drawing.Size(1200, 700);
+            this.Split.FixedPanel = System.Windows.Forms.FixedPanel.Panel1;
             this.Split.SplitterDistance = 280;
             // 
             // TemplateGrid
