@@ -122,5 +122,23 @@ namespace Enterprise.Tests
                 Assert.Equal(visit.PatientCaseID, (int)saved["PatientCaseID"]);
             }
         }
+
+        [Fact]
+        public void MedicationSavedForThePatientIsListedAndOnceDeactivatedOnlyAmongAllOfThem()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var db = ClinicalTests.SignIn(server);
+                Assert.Empty(db.GetPatientMeds(1));
+                // Save on the Medication form (MedView), as Patient Info's Doctor tab opens it.
+                int id = db.InsertPatientMed(1, System.DateTime.Today, "5640", "", "Ibuprofen", null, null, true, "Tablet", "30", "400 mg", "Twice daily", "Oral", 0, "With food");
+                Assert.True(id > 0);
+                Assert.Equal("Ibuprofen", db.GetPatientMeds(1, ActiveOnly: true).Single().Name);
+
+                db.DeactivatePatientMed(id);
+                Assert.Empty(db.GetPatientMeds(1, ActiveOnly: true));
+                Assert.False(db.GetPatientMeds(1).Single().Active);
+            }
+        }
     }
 }
