@@ -33,6 +33,11 @@
 //    fields of the record of its ID it replaces, else it takes a new ID; each takes the "match"
 //    fields' posted values and is filled as an insert is; answers the list as kept (e.g. a
 //    visit's charges saved from the super bill).
+//  - "visitdata": the case's visits before the posted date (newest first), each described as an
+//    "Exam" or a "Visit", with the count of its findings in every section of the note ("Sections"
+//    below), Story as whether it has one.
+//  - "copyvisit": the findings of the sections the post flags are copied from the posted
+//    PrevVisitID to its VisitID, as new records (e.g. Last Visit's data carried into today's).
 //  - "vertebrae": each nerve root of the setup (the route's collection) with a visit's myotome and
 //    dermatome findings (visitmyodermos, by Name and Dermo) and its reflex (visitreflexes, by the
 //    root's ReflexName); the visit is the path value (a reflex not set reads -1).
@@ -86,6 +91,24 @@ namespace ApiServer
                     kept.Add(record.DeepClone());
                 }
                 return Reply(route, kept);
+            }
+            if (route.Action == "visitdata") return Reply(route, VisitData(posted));
+            if (route.Action == "copyvisit")
+            {
+                foreach (var section in Sections.Where(x => (bool?)posted?[x.Key.Split('/')[1]] == true))
+                    foreach (var name in section.Value)
+                    {
+                        var records = Collection(name);
+                        int next = records.Select(r => (int?)r["ID"] ?? 0).DefaultIfEmpty(0).Max();
+                        foreach (var record in records.Where(r => Same(Get(r, "VisitID"), posted["PrevVisitID"]) && (name != "visittexts" || Same(Get(r, "Code"), "Story"))).ToList())
+                        {
+                            var copy = (JObject)record.DeepClone();
+                            copy["ID"] = ++next;
+                            copy["VisitID"] = posted["VisitID"]?.DeepClone();
+                            records.Add(copy);
+                        }
+                    }
+                return Json(true);
             }
             if (route.Action == "vertebrae") return Reply(route, Vertebrae(matches, values.Count > 0 ? values[0] : posted?["VisitID"]));
             if (route.Action != "age") return null;
@@ -174,6 +197,41 @@ namespace ApiServer
                 row["ReflexLeft"] = reflex?["Left"]?.DeepClone() ?? -1;
                 row["ReflexRight"] = reflex?["Right"]?.DeepClone() ?? -1;
                 row["ReflexNotes"] = reflex?["Notes"]?.DeepClone() ?? "";
+                rows.Add(row);
+            }
+            return rows;
+        }
+
+        /// <summary>Each section of a visit's note as "ExamData field/copy flag", with the collections its findings are kept in.</summary>
+        private static readonly Dictionary<string, string[]> Sections = new Dictionary<string, string[]>
+        {
+            ["Palp/SubluxPalpsObs"] = new[] { "visitpalps", "visitsubluxes", "visitobs" },
+            ["ROM/Rom"] = new[] { "visitroms" },
+            ["Ortho/Ortho"] = new[] { "visitorthos" },
+            ["Posture/Posture"] = new[] { "visitpostures" },
+            ["Hsms/Hsms"] = new[] { "visithsms" },
+            ["Neuro/Neuro"] = new[] { "visitneuroobs", "visitmyodermos", "visitreflexes" },
+            ["Exams/Exams"] = new[] { "visitexs" },
+            ["Obvetro/ObveTro"] = new[] { "visitobvetros" },
+            ["Modalities/Modalities"] = new[] { "visitmodalities" },
+            ["Ex/Ex"] = new[] { "visitrxs" },
+            ["Story/Story"] = new[] { "visittexts" },
+        };
+
+        private JArray VisitData(JObject posted)
+        {
+            var rows = new JArray();
+            var before = AsDate(posted?["VisitDate"]) ?? DateTime.MaxValue;
+            foreach (var visit in Collection("visits").Where(v => Same(Get(v, "PatientCaseID"), posted?["PatientCaseID"]) && AsDate(Get(v, "VisitDate")) < before)
+                .OrderByDescending(v => AsDate(Get(v, "VisitDate"))))
+            {
+                var row = new JObject { ["VisitID"] = visit["ID"], ["VisitDate"] = Get(visit, "VisitDate"), ["Description"] = (bool?)Get(visit, "Exam") == true ? "Exam" : "Visit" };
+                foreach (var section in Sections)
+                {
+                    int count = section.Value.Sum(name => Collection(name).Count(r => Same(Get(r, "VisitID"), visit["ID"]) && (name != "visittexts" || Same(Get(r, "Code"), "Story"))));
+                    string field = section.Key.Split('/')[0];
+                    row[field] = field == "Story" ? (JToken)(count > 0) : count;
+                }
                 rows.Add(row);
             }
             return rows;
