@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using CydeVo;
 using CydeVo.Model;
@@ -138,6 +139,37 @@ namespace Enterprise.Tests
                 db.DeactivatePatientMed(id);
                 Assert.Empty(db.GetPatientMeds(1, ActiveOnly: true));
                 Assert.False(db.GetPatientMeds(1).Single().Active);
+            }
+        }
+
+        [Fact]
+        public void LastVisitsRangeOfMotionIsOfferedAndCopiedIntoTheNextVisitOfTheCase()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var db = ClinicalTests.SignIn(server);
+                var last = new VisitData(db, 2);
+                last.LoadData();
+                last.UpdateRom(new ExamRom { Joint = "Lumbar", Test = "Flexion", Rotation = "Active", Result = "Mild", Pain = "None", Degree = 60 });
+                int nextId;
+                List<ExamData> offered;
+                using (var bp = new VisitBp(db.DbConnStr))
+                {
+                    nextId = bp.InsertVisit("drlopez", last.PatientCaseID, 1, last.VisitDate.AddDays(7), false, false, true, false);
+                    // Last Visit > Visit Data (ExamDataView) lists the case's earlier visits with what each holds.
+                    offered = bp.GetVisitData(last.PatientCaseID, last.VisitDate.AddDays(7));
+                }
+                var row = offered.Single();
+                Assert.Equal(new object[] { 2, "Visit", 1, 0 }, new object[] { row.VisitID, row.Description, row.ROM, row.Ortho });
+
+                // Continue with Range of Motion from the last visit, as VisitView.ExamData_Continue does.
+                db.CopyVisitData(0, row.VisitID, nextId, false, true, false, false, false, false, false, false, false, false, false, false);
+                var next = new VisitData(db, nextId);
+                next.LoadData();
+                Assert.Equal("Lumbar", next.GetRomList(false).Single().Joint);
+                var source = new VisitData(db, 2);
+                source.LoadData();
+                Assert.Single(source.GetRomList(false));
             }
         }
     }
