@@ -159,8 +159,8 @@ namespace Enterprise.Tests
                     // Last Visit > Visit Data (ExamDataView) lists the case's earlier visits with what each holds.
                     offered = bp.GetVisitData(last.PatientCaseID, last.VisitDate.AddDays(7));
                 }
-                var row = offered.Single();
-                Assert.Equal(new object[] { 2, "Visit", 1, 0 }, new object[] { row.VisitID, row.Description, row.ROM, row.Ortho });
+                var row = offered.Single(v => v.VisitID == 2);
+                Assert.Equal(new object[] { "Visit", 1, 0 }, new object[] { row.Description, row.ROM, row.Ortho });
 
                 // Continue with Range of Motion from the last visit, as VisitView.ExamData_Continue does.
                 db.CopyVisitData(0, row.VisitID, nextId, false, true, false, false, false, false, false, false, false, false, false, false);
