@@ -41,8 +41,10 @@ namespace Infragistics.Win.UltraWinTabControl
     {
         public UltraTabSharedControlsPage() { Dock = DockStyle.Fill; }
 
+        /// <summary>The page shows the one control it is given, in place of the one it showed (as a tab page does).</summary>
         public void AddControlToPanel(Control control)
         {
+            Controls.Clear();
             Controls.Add(control);
         }
     }
