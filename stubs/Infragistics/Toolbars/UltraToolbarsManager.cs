@@ -684,6 +684,8 @@ namespace Infragistics.Win.UltraWinToolbars
             if (onToolbar && useLargeImagesOnToolbar && props.HasLarge) image = props.AppearancesLarge.GetImage(isChecked);
             if (image == null) image = props.AppearancesSmall.GetImage(isChecked);
             if (image == null && props.HasLarge) image = props.AppearancesLarge.GetImage(isChecked);
+            // Images here are blank placeholders: a tool with no caption shows its key, so it can be seen and clicked.
+            if (image != null && string.IsNullOrEmpty(text) && !(item is ToolStripControlHost) && IsBlank(image)) { image = null; item.Text = text = tool.Key; }
             if (!(item is ToolStripControlHost)) item.Image = image;
 
             var style = props.DisplayStyle;
@@ -713,6 +715,17 @@ namespace Infragistics.Win.UltraWinToolbars
             }
             if (tool is LabelTool && props.AppearancesSmall.Appearance.HasFontData)
                 item.Font = props.AppearancesSmall.Appearance.FontData.CreateFont(item.Font);
+        }
+
+        private static bool IsBlank(Image image)
+        {
+            var bmp = image as Bitmap;
+            if (bmp == null) return false;
+            var first = bmp.GetPixel(0, 0);
+            for (int y = 0; y < bmp.Height; y++)
+                for (int x = 0; x < bmp.Width; x++)
+                    if (bmp.GetPixel(x, y) != first) return false;
+            return true;
         }
 
         /// <summary>Drops the placements of a removed tool from every toolbar and menu.</summary>
