@@ -25,6 +25,36 @@ namespace ApiServer
                 billed[(int?)posted["BillToID"] == 2 ? "SecCarrID" : "PriCarrID"] = One("patientins", posted["PatientInsID"])["CarrierID"] ?? 0;
                 return Json(true);
             }
+            if (route.Action == "chargediaglist")
+            {
+                // An invoice's charges' diagnosis slots, each with its letter and whether the charge points at it.
+                var diags = new JArray();
+                foreach (var c in Collection("charges").Where(c => Same(c["InvoiceID"], values.FirstOrDefault())))
+                    for (int rank = 1; rank <= 12; rank++)
+                    {
+                        string code = S(c, "Diag" + rank), letter = ((char)('A' + rank - 1)).ToString();
+                        if (code.Length == 0) continue;
+                        diags.Add(new JObject
+                        {
+                            ["InvoiceID"] = c["InvoiceID"], ["ChargeID"] = c["ID"], ["Rank"] = rank, ["RankLetter"] = letter, ["Code"] = code, ["Icd10"] = true,
+                            ["Description"] = S(Collection("diags").FirstOrDefault(d => Same(d["Code"], code)), "Description"), ["Point"] = S(c, "DiagPointer").Contains(letter) ? 1 : 0,
+                        });
+                    }
+                return Json(diags);
+            }
+            if (route.Action == "chargeinslist")
+            {
+                // An invoice's charges' primary and secondary carriers (bill-to 1 and 2), as set on each charge, with the policy.
+                var list = new JArray();
+                foreach (var c in Collection("charges").Where(c => Same(c["InvoiceID"], values.FirstOrDefault())))
+                    foreach (var (field, billTo) in new[] { ("PriCarrID", 1), ("SecCarrID", 2) })
+                    {
+                        if (((int?)c[field] ?? 0) == 0) continue;
+                        var policy = Collection("patientins").FirstOrDefault(p => Same(p["CarrierID"], c[field]) && Same(p["PatientID"], One("patientcases", c["PatientCaseID"])["PatientID"]));
+                        list.Add(new JObject { ["ChargeID"] = c["ID"], ["BillToID"] = billTo, ["CarrierID"] = c[field], ["CarrierGroupID"] = One("carriers", c[field])["CarrierGroupID"] ?? 0, ["PatientInsID"] = policy?["ID"] ?? 0 });
+                    }
+                return Json(list);
+            }
             if (route.Action == "unheld")
             {
                 // Unbilled charges (status 5) that are not on hold, with their case and patient.
