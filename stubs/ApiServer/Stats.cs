@@ -48,6 +48,11 @@
 //    (CurrentPeriod), the same period a year before (PriorYear) and the one before it (PriorPeriod;
 //    none for the year), with the differences and their percentage; for the location (LocList, its
 //    consultant in RdList) and the whole (Sum).
+//  - "refanalysis": the new patients (FirstVisitDate) of each referral source group. With "field"
+//    Monthly, a count a group a month over the 12 months to this one; else for the posted Year and
+//    Month's month (Period 1), quarter (2) or year to the month's end (3), with the period before
+//    and the same period a year before, their differences and percentages. Grand totals, and the
+//    same by consultant and by location (the alliance's first location).
 //  - "scoreboard": each scoreboard stat's figure today (Day), this week (Wtd) and month (Mtd), as
 //    its flags ask: the route's part named by the stat's ID says what is counted (as "statrun").
 using System;
@@ -153,6 +158,8 @@ namespace ApiServer
                     return Reply(route, ReferralSummary(posted));
                 case "scoreboard":
                     return Reply(route, Scoreboard(route, matches));
+                case "refanalysis":
+                    return Reply(route, RefAnalysis(route.Field == "Monthly", posted));
                 case "kbr":
                     return Reply(route, Kbr(route.Field, posted));
                 case "signins":
@@ -327,6 +334,51 @@ namespace ApiServer
                 ["LocList"] = new JArray(Calc(consultant, (string)facility["Location"] ?? "")),
                 ["Sum"] = Calc("", ""),
             };
+        }
+
+        private JObject RefAnalysis(bool monthly, JObject posted)
+        {
+            var facility = Collection("facilities").FirstOrDefault(f => Same(Get(f, "AllianceID"), posted["AllianceID"])) ?? new JObject();
+            var groups = Collection("referralsourcegroups").ToDictionary(g => Get(g, "ID").ToString(), g => (string)Get(g, "Description") ?? "");
+            string GroupOf(JObject patient)
+            {
+                var source = Collection("referralsources").FirstOrDefault(r => Same(Get(r, "ID"), Get(patient, "RefSourceID")));
+                return source != null && groups.TryGetValue(Get(source, "RefSourceGroupID")?.ToString() ?? "", out string g) ? g : null;
+            }
+            int Count(string group, DateTime from, DateTime to) => Collection("patients").Count(p => Within(p, "FirstVisitDate", from, to) && GroupOf(p) == group);
+            var rows = new JArray();
+            if (monthly)
+            {
+                var first = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(-11);
+                foreach (var group in groups.Values)
+                    for (var month = first; month <= DateTime.Today; month = month.AddMonths(1))
+                        rows.Add(new JObject { ["Group"] = group, ["Month"] = month.Month, ["Year"] = month.Year, ["Count"] = Count(group, month, month.AddMonths(1).AddDays(-1)) });
+            }
+            else
+            {
+                var month = new DateTime((int?)posted["Year"] ?? DateTime.Today.Year, Math.Max(1, (int?)posted["Month"] ?? 1), 1);
+                int period = (int?)posted["Period"] ?? 1, span = period == 2 ? 3 : period == 3 ? 12 : 1;
+                var from = period == 2 ? month.AddMonths(-(month.Month - 1) % 3) : period == 3 ? new DateTime(month.Year, 1, 1) : month;
+                var to = period == 2 ? from.AddMonths(3).AddDays(-1) : month.AddMonths(1).AddDays(-1);
+                foreach (var group in groups.Values)
+                {
+                    int now = Count(group, from, to), last = Count(group, from.AddMonths(-span), from.AddDays(-1)), lastYear = Count(group, from.AddYears(-1), to.AddYears(-1));
+                    rows.Add(new JObject
+                    {
+                        ["Group"] = group, ["Locations"] = 1, ["ThisPeriod"] = now, ["LastPeriod"] = last, ["LastPeriodDiff"] = now - last,
+                        ["LastPeriodPerc"] = last == 0 ? 0 : Math.Round(100m * (now - last) / last, 2), ["ThisPeriodLastYear"] = lastYear,
+                        ["ThisPeriodLastYearDiff"] = now - lastYear, ["ThisPeriodLastYearPerc"] = lastYear == 0 ? 0 : Math.Round(100m * (now - lastYear) / lastYear, 2),
+                    });
+                }
+            }
+            JArray With(bool consultant, bool location) => new JArray(rows.Select(r =>
+            {
+                var row = (JObject)r.DeepClone();
+                if (consultant) row["Consultant"] = (string)facility["Consultant"] ?? "";
+                if (location) { row["Location"] = (string)facility["Location"] ?? ""; row["State"] = (string)facility["State"] ?? ""; }
+                return row;
+            }));
+            return new JObject { ["GrandTotals"] = With(false, false), ["TotalByConsultant"] = With(true, false), ["TotalByLocation"] = With(true, true) };
         }
 
         private static decimal Owed(JObject charge)
