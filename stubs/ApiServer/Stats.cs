@@ -32,9 +32,10 @@
 //    charge's balance ages from its date (Current to 30 days, 31-60, 61-90, over 90). FinCat: by the
 //    case's financial class (the posted Codes keep some), with the share over 90 days, the charges
 //    of the last 90 days a day (DailyAvg), the days of charges the balance holds (AvgDays) and the
-//    collections against the charges, before and after adjustments. Carrier: by the case's primary
-//    (Tier 1) or secondary carrier; Patient: by patient; both the Top largest. Statements: patients
-//    owing on charges billed to them (StatusID 3). Overdue: visits with no charge that day (Value),
+//    collections against the charges, before and after adjustments. Carrier: the balances of the
+//    Tier's age (1: to 30 days, 2: 31-60, 3: 61-90, 4: over 90) by carrier; Patient: by patient, of
+//    those with no payment in the last 30 days and not in collections; both the Top largest.
+//    Statements: patients owing on charges billed to them (StatusID 3). Overdue: visits with no charge that day (Value),
 //    the collections a visit (AVI) and what they would bring (Total).
 //  - "signins": the Weekly Sign-In report, a row a week (Sunday to Saturday) from DateFrom to DateTo,
 //    the same in Summary, ConsultantSummary and Detail (the records are one location's, the
@@ -411,13 +412,16 @@ namespace ApiServer
                         };
                     }));
                 case "Carrier":
-                    string field = (int?)posted["Tier"] == 2 ? "SecCarrID" : "PriCarrID";
-                    return new JArray(owing.Select(c => new { Charge = c, Carrier = (int?)posted["Tier"] == 2
-                            ? Collection("carriers").FirstOrDefault(k => Same(Get(k, "ID"), Get(CaseOf(c) ?? new JObject(), field))) : CarrierOf(c) })
+                    int tier = (int?)posted["Tier"] ?? 0;
+                    int[] ages = tier == 1 ? new[] { int.MinValue, 30 } : tier == 2 ? new[] { 31, 60 } : tier == 3 ? new[] { 61, 90 } : tier == 4 ? new[] { 91, int.MaxValue } : new[] { int.MinValue, int.MaxValue };
+                    return new JArray(owing.Where(c => (today - AsDate(Get(c, "ChargeDate")).Value.Date).Days is int d && d >= ages[0] && d <= ages[1])
+                        .Select(c => new { Charge = c, Carrier = CarrierOf(c) })
                         .Where(c => c.Carrier != null).GroupBy(c => (string)c.Carrier["Company"])
                         .Select(g => new JObject { ["Carrier"] = g.Key, ["Amount"] = g.Sum(c => Owed(c.Charge)) }).OrderByDescending(r => (decimal)r["Amount"]).Take(top));
                 case "Patient":
-                    return new JArray(owing.GroupBy(c => PatientOf(c)?.ToString()).Where(g => g.Key != null).Select(g =>
+                    var paying = new HashSet<string>(Collection("payments").Where(p => Within(p, "PaymentDate", today.AddDays(-30), today)).Select(p => Get(p, "PatientID")?.ToString()));
+                    return new JArray(owing.GroupBy(c => PatientOf(c)?.ToString()).Where(g => g.Key != null && !paying.Contains(g.Key)
+                        && !Flag(Collection("patients").FirstOrDefault(p => Same(Get(p, "ID"), g.Key)) ?? new JObject(), "Collections")).Select(g =>
                     {
                         var patient = Collection("patients").FirstOrDefault(p => Same(Get(p, "ID"), g.Key));
                         return new JObject { ["PatientID"] = int.Parse(g.Key), ["Name"] = $"{Get(patient ?? new JObject(), "LastName")}, {Get(patient ?? new JObject(), "FirstName")}", ["Amount"] = g.Sum(Owed) };
