@@ -54,6 +54,9 @@
 //    Month's month (Period 1), quarter (2) or year to the month's end (3), with the period before
 //    and the same period a year before, their differences and percentages. Grand totals, and the
 //    same by consultant and by location (the alliance's first location).
+//  - "quickstats": the QuickStats summary at the posted StatDate, compiled as a run is (the route's
+//    parts name each calc's source): DAY, WTD, MTD, YTD, Total3/Avg3, Total12/Avg12, and Month1 to
+//    Month12, the 12 whole months before the stat date's month (Month12 the last).
 //  - "scoreboard": each scoreboard stat's figure today (Day), this week (Wtd) and month (Mtd), as
 //    its flags ask: the route's part named by the stat's ID says what is counted (as "statrun").
 using System;
@@ -161,6 +164,8 @@ namespace ApiServer
                     return Reply(route, Scoreboard(route, matches));
                 case "refanalysis":
                     return Reply(route, RefAnalysis(route.Field == "Monthly", posted));
+                case "quickstats":
+                    return Reply(route, QuickStats(route, posted));
                 case "kbr":
                     return Reply(route, Kbr(route.Field, posted));
                 case "signins":
@@ -380,6 +385,29 @@ namespace ApiServer
                 return row;
             }));
             return new JObject { ["GrandTotals"] = With(false, false), ["TotalByConsultant"] = With(true, false), ["TotalByLocation"] = With(true, true) };
+        }
+
+        private JArray QuickStats(Route route, JObject posted)
+        {
+            DateTime statDate = (AsDate(posted["StatDate"]) ?? DateTime.Today).Date, month = new DateTime(statDate.Year, statDate.Month, 1);
+            string Text(decimal value) => value.ToString(CultureInfo.InvariantCulture);
+            var rows = new JArray();
+            foreach (var part in route.Parts)
+            {
+                decimal total3 = Figure(part.Value, month.AddMonths(-3), month.AddDays(-1)), total12 = Figure(part.Value, month.AddMonths(-12), month.AddDays(-1));
+                var row = new JObject
+                {
+                    ["StatCalcID"] = int.Parse(part.Key),
+                    ["DAY"] = Text(Figure(part.Value, statDate, statDate)),
+                    ["WTD"] = Text(Figure(part.Value, statDate.AddDays(-(int)statDate.DayOfWeek), statDate)),
+                    ["MTD"] = Text(Figure(part.Value, month, statDate)),
+                    ["YTD"] = Text(Figure(part.Value, new DateTime(statDate.Year, 1, 1), statDate)),
+                    ["Total3"] = Text(total3), ["Avg3"] = Text(Math.Round(total3 / 3, 2)), ["Total12"] = Text(total12), ["Avg12"] = Text(Math.Round(total12 / 12, 2)),
+                };
+                for (int i = 1; i <= 12; i++) row["Month" + i] = Text(Figure(part.Value, month.AddMonths(i - 13), month.AddMonths(i - 12).AddDays(-1)));
+                rows.Add(row);
+            }
+            return rows;
         }
 
         private static decimal Owed(JObject charge)
