@@ -32,9 +32,10 @@
 //    charge's balance ages from its date (Current to 30 days, 31-60, 61-90, over 90). FinCat: by the
 //    case's financial class (the posted Codes keep some), with the share over 90 days, the charges
 //    of the last 90 days a day (DailyAvg), the days of charges the balance holds (AvgDays) and the
-//    collections against the charges, before and after adjustments. Carrier: by the case's primary
-//    (Tier 1) or secondary carrier; Patient: by patient; both the Top largest. Statements: patients
-//    owing on charges billed to them (StatusID 3). Overdue: visits with no charge that day (Value),
+//    collections against the charges, before and after adjustments. Carrier: the balances of the
+//    Tier's age (1: to 30 days, 2: 31-60, 3: 61-90, 4: over 90) by carrier; Patient: by patient, of
+//    those with no payment in the last 30 days and not in collections; both the Top largest.
+//    Statements: patients owing on charges billed to them (StatusID 3). Overdue: visits with no charge that day (Value),
 //    the collections a visit (AVI) and what they would bring (Total).
 //  - "signins": the Weekly Sign-In report, a row a week (Sunday to Saturday) from DateFrom to DateTo,
 //    the same in Summary, ConsultantSummary and Detail (the records are one location's, the
@@ -48,6 +49,14 @@
 //    (CurrentPeriod), the same period a year before (PriorYear) and the one before it (PriorPeriod;
 //    none for the year), with the differences and their percentage; for the location (LocList, its
 //    consultant in RdList) and the whole (Sum).
+//  - "refanalysis": the new patients (FirstVisitDate) of each referral source group. With "field"
+//    Monthly, a count a group a month over the 12 months to this one; else for the posted Year and
+//    Month's month (Period 1), quarter (2) or year to the month's end (3), with the period before
+//    and the same period a year before, their differences and percentages. Grand totals, and the
+//    same by consultant and by location (the alliance's first location).
+//  - "quickstats": the QuickStats summary at the posted StatDate, compiled as a run is (the route's
+//    parts name each calc's source): DAY, WTD, MTD, YTD, Total3/Avg3, Total12/Avg12, and Month1 to
+//    Month12, the 12 whole months before the stat date's month (Month12 the last).
 //  - "scoreboard": each scoreboard stat's figure today (Day), this week (Wtd) and month (Mtd), as
 //    its flags ask: the route's part named by the stat's ID says what is counted (as "statrun").
 using System;
@@ -153,6 +162,10 @@ namespace ApiServer
                     return Reply(route, ReferralSummary(posted));
                 case "scoreboard":
                     return Reply(route, Scoreboard(route, matches));
+                case "refanalysis":
+                    return Reply(route, RefAnalysis(route.Field == "Monthly", posted));
+                case "quickstats":
+                    return Reply(route, QuickStats(route, posted));
                 case "kbr":
                     return Reply(route, Kbr(route.Field, posted));
                 case "signins":
@@ -329,6 +342,74 @@ namespace ApiServer
             };
         }
 
+        private JObject RefAnalysis(bool monthly, JObject posted)
+        {
+            var facility = Collection("facilities").FirstOrDefault(f => Same(Get(f, "AllianceID"), posted["AllianceID"])) ?? new JObject();
+            var groups = Collection("referralsourcegroups").ToDictionary(g => Get(g, "ID").ToString(), g => (string)Get(g, "Description") ?? "");
+            string GroupOf(JObject patient)
+            {
+                var source = Collection("referralsources").FirstOrDefault(r => Same(Get(r, "ID"), Get(patient, "RefSourceID")));
+                return source != null && groups.TryGetValue(Get(source, "RefSourceGroupID")?.ToString() ?? "", out string g) ? g : null;
+            }
+            int Count(string group, DateTime from, DateTime to) => Collection("patients").Count(p => Within(p, "FirstVisitDate", from, to) && GroupOf(p) == group);
+            var rows = new JArray();
+            if (monthly)
+            {
+                var first = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(-11);
+                foreach (var group in groups.Values)
+                    for (var month = first; month <= DateTime.Today; month = month.AddMonths(1))
+                        rows.Add(new JObject { ["Group"] = group, ["Month"] = month.Month, ["Year"] = month.Year, ["Count"] = Count(group, month, month.AddMonths(1).AddDays(-1)) });
+            }
+            else
+            {
+                var month = new DateTime((int?)posted["Year"] ?? DateTime.Today.Year, Math.Max(1, (int?)posted["Month"] ?? 1), 1);
+                int period = (int?)posted["Period"] ?? 1, span = period == 2 ? 3 : period == 3 ? 12 : 1;
+                var from = period == 2 ? month.AddMonths(-(month.Month - 1) % 3) : period == 3 ? new DateTime(month.Year, 1, 1) : month;
+                var to = period == 2 ? from.AddMonths(3).AddDays(-1) : month.AddMonths(1).AddDays(-1);
+                foreach (var group in groups.Values)
+                {
+                    int now = Count(group, from, to), last = Count(group, from.AddMonths(-span), from.AddDays(-1)), lastYear = Count(group, from.AddYears(-1), to.AddYears(-1));
+                    rows.Add(new JObject
+                    {
+                        ["Group"] = group, ["Locations"] = 1, ["ThisPeriod"] = now, ["LastPeriod"] = last, ["LastPeriodDiff"] = now - last,
+                        ["LastPeriodPerc"] = last == 0 ? 0 : Math.Round(100m * (now - last) / last, 2), ["ThisPeriodLastYear"] = lastYear,
+                        ["ThisPeriodLastYearDiff"] = now - lastYear, ["ThisPeriodLastYearPerc"] = lastYear == 0 ? 0 : Math.Round(100m * (now - lastYear) / lastYear, 2),
+                    });
+                }
+            }
+            JArray With(bool consultant, bool location) => new JArray(rows.Select(r =>
+            {
+                var row = (JObject)r.DeepClone();
+                if (consultant) row["Consultant"] = (string)facility["Consultant"] ?? "";
+                if (location) { row["Location"] = (string)facility["Location"] ?? ""; row["State"] = (string)facility["State"] ?? ""; }
+                return row;
+            }));
+            return new JObject { ["GrandTotals"] = With(false, false), ["TotalByConsultant"] = With(true, false), ["TotalByLocation"] = With(true, true) };
+        }
+
+        private JArray QuickStats(Route route, JObject posted)
+        {
+            DateTime statDate = (AsDate(posted["StatDate"]) ?? DateTime.Today).Date, month = new DateTime(statDate.Year, statDate.Month, 1);
+            string Text(decimal value) => value.ToString(CultureInfo.InvariantCulture);
+            var rows = new JArray();
+            foreach (var part in route.Parts)
+            {
+                decimal total3 = Figure(part.Value, month.AddMonths(-3), month.AddDays(-1)), total12 = Figure(part.Value, month.AddMonths(-12), month.AddDays(-1));
+                var row = new JObject
+                {
+                    ["StatCalcID"] = int.Parse(part.Key),
+                    ["DAY"] = Text(Figure(part.Value, statDate, statDate)),
+                    ["WTD"] = Text(Figure(part.Value, statDate.AddDays(-(int)statDate.DayOfWeek), statDate)),
+                    ["MTD"] = Text(Figure(part.Value, month, statDate)),
+                    ["YTD"] = Text(Figure(part.Value, new DateTime(statDate.Year, 1, 1), statDate)),
+                    ["Total3"] = Text(total3), ["Avg3"] = Text(Math.Round(total3 / 3, 2)), ["Total12"] = Text(total12), ["Avg12"] = Text(Math.Round(total12 / 12, 2)),
+                };
+                for (int i = 1; i <= 12; i++) row["Month" + i] = Text(Figure(part.Value, month.AddMonths(i - 13), month.AddMonths(i - 12).AddDays(-1)));
+                rows.Add(row);
+            }
+            return rows;
+        }
+
         private static decimal Owed(JObject charge)
         {
             return (decimal?)Get(charge, "Balance") ?? Amount(charge, "Total") - Amount(charge, "Paid") - Amount(charge, "Adj");
@@ -359,13 +440,16 @@ namespace ApiServer
                         };
                     }));
                 case "Carrier":
-                    string field = (int?)posted["Tier"] == 2 ? "SecCarrID" : "PriCarrID";
-                    return new JArray(owing.Select(c => new { Charge = c, Carrier = (int?)posted["Tier"] == 2
-                            ? Collection("carriers").FirstOrDefault(k => Same(Get(k, "ID"), Get(CaseOf(c) ?? new JObject(), field))) : CarrierOf(c) })
+                    int tier = (int?)posted["Tier"] ?? 0;
+                    int[] ages = tier == 1 ? new[] { int.MinValue, 30 } : tier == 2 ? new[] { 31, 60 } : tier == 3 ? new[] { 61, 90 } : tier == 4 ? new[] { 91, int.MaxValue } : new[] { int.MinValue, int.MaxValue };
+                    return new JArray(owing.Where(c => (today - AsDate(Get(c, "ChargeDate")).Value.Date).Days is int d && d >= ages[0] && d <= ages[1])
+                        .Select(c => new { Charge = c, Carrier = CarrierOf(c) })
                         .Where(c => c.Carrier != null).GroupBy(c => (string)c.Carrier["Company"])
                         .Select(g => new JObject { ["Carrier"] = g.Key, ["Amount"] = g.Sum(c => Owed(c.Charge)) }).OrderByDescending(r => (decimal)r["Amount"]).Take(top));
                 case "Patient":
-                    return new JArray(owing.GroupBy(c => PatientOf(c)?.ToString()).Where(g => g.Key != null).Select(g =>
+                    var paying = new HashSet<string>(Collection("payments").Where(p => Within(p, "PaymentDate", today.AddDays(-30), today)).Select(p => Get(p, "PatientID")?.ToString()));
+                    return new JArray(owing.GroupBy(c => PatientOf(c)?.ToString()).Where(g => g.Key != null && !paying.Contains(g.Key)
+                        && !Flag(Collection("patients").FirstOrDefault(p => Same(Get(p, "ID"), g.Key)) ?? new JObject(), "Collections")).Select(g =>
                     {
                         var patient = Collection("patients").FirstOrDefault(p => Same(Get(p, "ID"), g.Key));
                         return new JObject { ["PatientID"] = int.Parse(g.Key), ["Name"] = $"{Get(patient ?? new JObject(), "LastName")}, {Get(patient ?? new JObject(), "FirstName")}", ["Amount"] = g.Sum(Owed) };
