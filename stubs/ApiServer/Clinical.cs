@@ -36,8 +36,9 @@
 //  - "visitdata": the case's visits before the posted date (newest first), each described as an
 //    "Exam" or a "Visit", with the count of its findings in every section of the note ("Sections"
 //    below), Story as whether it has one.
-//  - "copyvisit": the findings of the sections the post flags are copied from the posted
-//    PrevVisitID to its VisitID, as new records (e.g. Last Visit's data carried into today's).
+//  - "copyvisit": the findings of the sections the post flags are copied to its VisitID, as new
+//    records, from the posted PrevVisitID (a flag true) or from the visit a flag names (its ID),
+//    e.g. Last Visit's data carried into today's.
 //  - "vertebrae": each nerve root of the setup (the route's collection) with a visit's myotome and
 //    dermatome findings (visitmyodermos, by Name and Dermo) and its reflex (visitreflexes, by the
 //    root's ReflexName); the visit is the path value (a reflex not set reads -1).
@@ -95,12 +96,17 @@ namespace ApiServer
             if (route.Action == "visitdata") return Reply(route, VisitData(posted));
             if (route.Action == "copyvisit")
             {
-                foreach (var section in Sections.Where(x => (bool?)posted?[x.Key.Split('/')[1]] == true))
+                foreach (var section in Sections)
+                {
+                    // A flag names its section's source: true the posted PrevVisitID, a number that visit.
+                    var flag = posted?[section.Key.Split('/')[1]];
+                    var source = flag?.Type == JTokenType.Boolean ? ((bool)flag ? posted["PrevVisitID"] : null) : IsDefault(flag) ? null : flag;
+                    if (source == null) continue;
                     foreach (var name in section.Value)
                     {
                         var records = Collection(name);
                         int next = records.Select(r => (int?)r["ID"] ?? 0).DefaultIfEmpty(0).Max();
-                        foreach (var record in records.Where(r => Same(Get(r, "VisitID"), posted["PrevVisitID"]) && (name != "visittexts" || Same(Get(r, "Code"), "Story"))).ToList())
+                        foreach (var record in records.Where(r => Same(Get(r, "VisitID"), source) && (name != "visittexts" || Same(Get(r, "Code"), "Story"))).ToList())
                         {
                             var copy = (JObject)record.DeepClone();
                             copy["ID"] = ++next;
@@ -108,6 +114,7 @@ namespace ApiServer
                             records.Add(copy);
                         }
                     }
+                }
                 return Json(true);
             }
             if (route.Action == "vertebrae") return Reply(route, Vertebrae(matches, values.Count > 0 ? values[0] : posted?["VisitID"]));

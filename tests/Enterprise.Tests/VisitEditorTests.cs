@@ -163,7 +163,8 @@ namespace Enterprise.Tests
                 Assert.Equal(new object[] { 2, "Visit", 1, 0 }, new object[] { row.VisitID, row.Description, row.ROM, row.Ortho });
 
                 // Continue with Range of Motion from the last visit, as VisitView.ExamData_Continue does.
-                db.CopyVisitData(0, row.VisitID, nextId, false, true, false, false, false, false, false, false, false, false, false, false);
+                using (var bp = new VisitBp(db.DbConnStr))
+                    Assert.True(bp.CopyDataToVisit(nextId, 0, row.VisitID, 0, 0, 0, 0, 0, 0, 0, 0));
                 var next = new VisitData(db, nextId);
                 next.LoadData();
                 Assert.Equal("Lumbar", next.GetRomList(false).Single().Joint);
