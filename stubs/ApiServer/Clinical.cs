@@ -31,8 +31,9 @@
 //    signed visit's complaints carried to the case's problems); answers Success.
 //  - "relist": the matched records give way to the list posted in "field": an item keeps the
 //    fields of the record of its ID it replaces, else it takes a new ID; each takes the "match"
-//    fields' posted values and is filled as an insert is; answers the list as kept (e.g. a
-//    visit's charges saved from the super bill).
+//    fields' posted values and is filled as an insert is; answers the list as kept, with the "copy"
+//    fields (e.g. a visit's charges saved from the super bill, a case's diagnoses whose Ordinal is
+//    kept as their Rank).
 //  - "visitdata": the case's visits before the posted date (newest first), each described as an
 //    "Exam" or a "Visit", with the count of its findings in every section of the note ("Sections"
 //    below), Story as whether it has one.
@@ -85,11 +86,11 @@ namespace ApiServer
                 foreach (var item in (posted?[route.Field] as JArray ?? new JArray()).OfType<JObject>())
                 {
                     var record = (JObject)matches.FirstOrDefault(r => !IsDefault(item[route.IdField]) && Same(Get(r, route.IdField), item[route.IdField]))?.DeepClone() ?? new JObject();
-                    record.Merge(item);
+                    Merge(route, record, item);
                     foreach (var field in route.Match ?? new List<string>()) record[field] = posted[field]?.DeepClone();
                     if (IsDefault(record[route.IdField])) record[route.IdField] = ++next;
                     records.Add(Fill(route, record));
-                    kept.Add(record.DeepClone());
+                    kept.Add(Copied(route, record));
                 }
                 return Reply(route, kept);
             }
