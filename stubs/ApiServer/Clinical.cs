@@ -31,9 +31,9 @@
 //    signed visit's complaints carried to the case's problems); answers Success.
 //  - "relist": the matched records give way to the list posted in "field": an item keeps the
 //    fields of the record of its ID it replaces, else it takes a new ID; each takes the "match"
-//    fields' posted values and is filled as an insert is; answers the list as kept, with the "copy"
-//    fields (e.g. a visit's charges saved from the super bill, a case's diagnoses whose Ordinal is
-//    kept as their Rank).
+//    fields' posted values (under their mapped names) and is filled as an insert is; answers the
+//    list as kept, with the "copy" fields (e.g. a visit's charges saved from the super bill, a
+//    case's diagnoses whose Ordinal is kept as their Rank, a user's favourite diagnoses).
 //  - "visitdata": the case's visits before the posted date (newest first), each described as an
 //    "Exam" or a "Visit", with the count of its findings in every section of the note ("Sections"
 //    below), Story as whether it has one.
@@ -87,7 +87,8 @@ namespace ApiServer
                 {
                     var record = (JObject)matches.FirstOrDefault(r => !IsDefault(item[route.IdField]) && Same(Get(r, route.IdField), item[route.IdField]))?.DeepClone() ?? new JObject();
                     Merge(route, record, item);
-                    foreach (var field in route.Match ?? new List<string>()) record[field] = posted[field]?.DeepClone();
+                    foreach (var field in route.Match ?? new List<string>())
+                        record[field] = posted.Properties().FirstOrDefault(p => (route.Map.TryGetValue(p.Name, out var m) ? m : p.Name).Equals(field, StringComparison.OrdinalIgnoreCase))?.Value.DeepClone();
                     if (IsDefault(record[route.IdField])) record[route.IdField] = ++next;
                     records.Add(Fill(route, record));
                     kept.Add(Copied(route, record));
