@@ -162,7 +162,8 @@ namespace ApiServer
             catch (Exception ex)
             {
                 Console.WriteLine($"500 {context.Request.Url.AbsolutePath}: {ex.Message}");
-                Write(response, 500, ex.Message, "text/plain");
+                // A client gone mid-answer leaves nothing to answer to; the server goes on.
+                try { Write(response, 500, ex.Message, "text/plain"); } catch (Exception) { }
             }
         }
 
