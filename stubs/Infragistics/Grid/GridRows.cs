@@ -654,7 +654,7 @@ namespace Infragistics.Win.UltraWinGrid
             var grid = Row.Grid;
             var item = Row.ListObject;
             bool bound = Column.Descriptor != null && item != null;
-            object v = bound ? Convert(value, Column.Descriptor.PropertyType, item is DataRowView) : value;
+            object v = bound ? Convert(value, Column.Descriptor.PropertyType, item is DataRowView || item is Infragistics.Win.UltraWinDataSource.UltraDataRow) : value;
             if (Equals(v, RawValue)) return;
             if (grid != null && !grid.RaiseBeforeCellUpdate(this, value)) return;
             OriginalValue = RawValue;

@@ -189,12 +189,12 @@ namespace Infragistics.Win.UltraWinDataSource
             set { SetCellValue(column.Key, value); }
         }
 
+        /// <summary>The cell's value; an empty cell reads as DBNull, as the grid's row readers (GInt, GDateTimeNull, …) test for.</summary>
         public object GetCellValue(string key)
         {
             object v;
-            if (values.TryGetValue(key, out v)) return v;
-            var col = Band?.Columns.Find(key);
-            return col?.DefaultValue;
+            if (!values.TryGetValue(key, out v)) v = Band?.Columns.Find(key)?.DefaultValue;
+            return v ?? DBNull.Value;
         }
 
         public object GetCellValue(UltraDataColumn column) { return GetCellValue(column.Key); }
