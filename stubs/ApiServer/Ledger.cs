@@ -100,6 +100,20 @@ namespace ApiServer
                     foreach (var field in new[] { "Amount", "RefNo", "Notes", "PmtReasonID" }) edited[field] = posted[field];
                     Balance(edited);
                     return true;
+                case "reapplypayment":
+                    // After an adjustment's amount is edited: taken back from its charges, then applied
+                    // again to the same charges in order, each up to its balance; what is left is credit.
+                    var reapplied = Record("payments", "PmtID", Int(posted["PmtID"]));
+                    if (reapplied == null) return false;
+                    var reapplyTo = Collection("pmtcharges").Where(a => Int(a["PmtID"]) == Int(reapplied["PmtID"])).Select(a => Int(a["ChargeID"])).Distinct().ToList();
+                    foreach (var chargeId in reapplyTo) Unapply(reapplied, chargeId);
+                    foreach (var chargeId in reapplyTo)
+                    {
+                        var owed = Record("charges", "ChargeID", chargeId);
+                        decimal part = Math.Min(Dec(reapplied["Credit"]), owed == null ? 0 : Dec(owed["Balance"]));
+                        if (part > 0) Apply(Int(reapplied["PmtID"]), chargeId, part, 0, "", user);
+                    }
+                    return true;
                 case "deletepayment":
                     // Only a payment applied to nothing is deleted.
                     var deleted = Record("payments", "PmtID", Int(posted["ID"]));
