@@ -58,6 +58,18 @@ namespace ApiServer
                     Collection("checkpatients").RemoveAll(v => Same(v["CheckID"], posted["CheckID"]));
                     Collection("checks").RemoveAll(c => Same(c["ID"], posted["CheckID"]));
                     return Json(true);
+                case "refreshcheckcharges":
+                    // A check's date or reference edited after it was applied: its payments and their postings take the new ones.
+                    var refreshed = One("checks", posted["CheckID"]);
+                    if (refreshed == null) return Json(false);
+                    var pmtIds = new HashSet<int>(Collection("payments").Where(p => Same(p["CheckID"], posted["CheckID"])).Select(p => (int?)p["PmtID"] ?? (int)p["ID"]));
+                    foreach (var posting in Collection("payments").Where(p => Same(p["CheckID"], posted["CheckID"]))
+                        .Concat(Collection("pmtcharges").Where(a => pmtIds.Contains((int?)a["PmtID"] ?? 0))))
+                    {
+                        posting["PaymentDate"] = refreshed["CheckDate"];
+                        posting["RefNo"] = refreshed["CheckNo"];
+                    }
+                    return Json(true);
                 case "voidcheck":
                     return Json(VoidCheck(One("checks", posted["CheckID"]), posted));
                 case "voidgroupcheck":
