@@ -34,6 +34,13 @@ namespace ApiServer
                     return Json(new JArray(Collection("ernclaims").Where(c => Same(c["ERNCheckID"], values.FirstOrDefault()) && (bool?)c["Ignored"] != true)
                         .Select(c => (int?)c["CarrierID"] ?? 0).Distinct()
                         .Select(id => new JObject { ["CarrierID"] = id, ["CarrierGroupID"] = One("carriers", id)["CarrierGroupID"] ?? 0 })));
+                case "deleteernfile":
+                    // Reprocess ERN File, first step: the file's checks and their claims, lines and adjustments are taken out.
+                    var fileChecks = new HashSet<int>(Collection("ernchecks").Where(c => Same(c["ERNFileID"], values.FirstOrDefault())).Select(c => (int)c["ID"]));
+                    foreach (var part in new[] { "erntranadjs", "erntrans", "ernclaims", "erncheckadjs" })
+                        Collection(part).RemoveAll(r => fileChecks.Contains((int?)r["ERNCheckID"] ?? 0));
+                    Collection("ernchecks").RemoveAll(c => fileChecks.Contains((int)c["ID"]));
+                    return Json(fileChecks.Count > 0);
                 case "erncheckdetail":
                     var check = One("ernchecks", values.FirstOrDefault());
                     if (check["ID"] == null) return Json(JValue.CreateNull());
