@@ -431,6 +431,7 @@ namespace ApiServer
                     foreach (var record in matches)
                     {
                         string name = (string)posted[route.Field];
+                        if (route.Map.TryGetValue(name, out var column)) name = column; // a field the screen names by its column (a complaint's Name is its Location)
                         var existing = record.Properties().FirstOrDefault(p => p.Name.Equals(name, StringComparison.OrdinalIgnoreCase));
                         record[existing?.Name ?? name] = posted[route.ValueField]?.DeepClone();
                     }
