@@ -3,6 +3,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using CydeVo;
+using ZendeTor;
 using NorroTra;
 using NorroTra.Modules.EhrPortal;
 using NorroTra.Modules.EhrVisit;
@@ -63,6 +64,60 @@ namespace Enterprise.Tests
             var control = ViewParts.Part<Control>(view, editor);
             control.Text = text;
             typeof(NewProblemView).GetMethod("Field_Leave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { control, EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// The case history's review of systems: a question answered Yes with a detail (RosView, a new ROS
+        /// record for the case and visit date made on the first answer) is shown again when the page is
+        /// reopened, and a changed answer replaces it.
+        /// </summary>
+        [Fact]
+        public void AReviewOfSystemsAnswerIsKeptAndShownAgain()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            using (var form = new Form())
+            {
+                var db = ClinicalTests.SignIn(server);
+                var patient = Constants.TheUser.Location.GetMyPatient(1);
+                var day = DateTime.Today;
+                form.Show();
+
+                var ros = OpenRos(db, patient, form, day);
+                Answer(ros, "Fever", 1, "Low grade, evenings");
+                Assert.Equal(new object[] { 1, "Low grade, evenings" }, Row(OpenRos(db, patient, form, day), "Fever"));
+
+                Answer(ros, "Fever", 0, "None this week");
+                Assert.Equal(new object[] { 0, "None this week" }, Row(OpenRos(db, patient, form, day), "Fever"));
+            }
+        }
+
+        private static RosView OpenRos(NorroTra.Modules.EhrData.EhrDataAccess db, IPatientData patient, Form form, DateTime day)
+        {
+            var view = new RosView();
+            form.Controls.Add(view);
+            view.Initialize(db, patient, false);
+            view.LoadData(1, day);
+            return view;
+        }
+
+        private static Infragistics.Win.UltraWinGrid.UltraGridRow Question(RosView view, string question) =>
+            ViewParts.Part<Infragistics.Win.UltraWinGrid.UltraGrid>(view, "DataGrid").Rows
+                .SelectMany(s => s.ChildBands[0].Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>())
+                .Single(r => r.Cells["Question"].Value.ToString() == question);
+
+        private static object[] Row(RosView view, string question)
+        {
+            var row = Question(view, question);
+            return new object[] { Convert.ToInt32(row.Cells["IsYes"].Value), row.Cells["Detail"].Value.ToString() };
+        }
+
+        /// <summary>An answer given on a question's row, saved as the view saves an edited row.</summary>
+        private static void Answer(RosView view, string question, int yes, string detail)
+        {
+            var row = Question(view, question);
+            row.Cells["IsYes"].Value = yes;
+            row.Cells["Detail"].Value = detail;
+            typeof(RosView).GetMethod("UpdateFromRow", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { row });
         }
     }
 }
