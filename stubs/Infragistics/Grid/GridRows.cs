@@ -698,8 +698,11 @@ namespace Infragistics.Win.UltraWinGrid
             return decimal.TryParse(v.ToString(), out d) && d != 0;
         }
 
-        /// <summary>The value as the grid shows it: value-list text, the column's format, or NullText.</summary>
-        public string Text
+        /// <summary>The value as the grid shows it; while the cell is edited, the text typed so far (a CellChange handler reads it).</summary>
+        public string Text { get { return Row.Grid?.EditingText(this) ?? StoredText; } }
+
+        /// <summary>The stored value as the grid shows it: value-list text, the column's format, or NullText.</summary>
+        internal string StoredText
         {
             get
             {

@@ -436,7 +436,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         private object Shown(UltraGridCell cell, int column)
         {
-            return view.Columns[column] is DataGridViewCheckBoxColumn ? (object)UltraGridCell.ToBool(cell.Value) : cell.Text;
+            return view.Columns[column] is DataGridViewCheckBoxColumn ? (object)UltraGridCell.ToBool(cell.Value) : cell.StoredText;
         }
 
         private void View_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
@@ -555,6 +555,9 @@ namespace Infragistics.Win.UltraWinGrid
         {
             return IsInEditMode && view.CurrentCell != null && CellAt(view.CurrentCell.RowIndex, view.CurrentCell.ColumnIndex) == cell;
         }
+
+        /// <summary>The text box editor's text while it edits <paramref name="cell"/>, else null.</summary>
+        internal override string EditingText(UltraGridCell cell) { return editBox != null && IsCellInEditMode(cell) ? editBox.Text : null; }
 
         private void View_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {

@@ -415,6 +415,7 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         internal virtual bool IsCellInEditMode(UltraGridCell cell) { return false; }
+        internal virtual string EditingText(UltraGridCell cell) { return null; }
 
         /// <summary>Moves the shown current row to ActiveRow; the grid view overrides it.</summary>
         protected virtual void ShowActiveRow() { }
