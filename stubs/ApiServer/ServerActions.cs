@@ -2,8 +2,8 @@
 // screens and the file vault need beside the table-driven ones.
 //  - "values": a list route that answers one field's distinct values (e.g. a list of e-mail
 //    addresses, the names of a user's favourite diagnosis groups).
-//  - "setmany": the posted list named by "field" holds records by ID, each merged into its record
-//    (e.g. new room ordinals).
+//  - "setmany": the posted list named by "field" (or the list posted bare) holds records by ID,
+//    each merged into its record (e.g. new room ordinals).
 //  - "setone": the field named by "field" is true on the matching record and false on the rest
 //    (e.g. the default case type).
 //  - "setvalue": the field named by "field" takes the route's "default", or else the path value
@@ -58,7 +58,7 @@ namespace ApiServer
                 case "values":
                     return Reply(route, new JArray(matches.Select(r => Get(r, route.Field)).Where(v => v != null).Distinct(new JTokenEqualityComparer())));
                 case "setmany":
-                    foreach (var item in (posted?[route.Field] as JArray ?? new JArray()).OfType<JObject>())
+                    foreach (var item in ((route.Field != null ? posted?[route.Field] : values.LastOrDefault()) as JArray ?? new JArray()).OfType<JObject>())
                     {
                         foreach (var record in records.Where(r => Same(Get(r, route.IdField), item[route.IdField])))
                         {
@@ -86,7 +86,7 @@ namespace ApiServer
                 case "statrun":
                     return QueueStatRun(route, db, values, posted, records);
                 case "savemany":
-                    foreach (var item in (posted?[route.Field] as JArray ?? new JArray()).OfType<JObject>())
+                    foreach (var item in ((route.Field != null ? posted?[route.Field] : values.LastOrDefault()) as JArray ?? new JArray()).OfType<JObject>())
                     {
                         var record = records.FirstOrDefault(r => route.Match.All(m => Same(Get(r, m), item[m])));
                         if (record == null) records.Add((JObject)item.DeepClone());
