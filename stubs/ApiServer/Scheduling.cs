@@ -147,6 +147,18 @@ namespace ApiServer
                             ["VisitCodeID"] = g.First()["VisitCodeID"], ["VisitCode"] = Find("visitcodes", g.First()["VisitCodeID"])?["Code"] ?? "",
                             ["DoctorID"] = g.First()["DoctorID"], ["Doctor"] = Find("doctors", g.First()["DoctorID"])?["Code"] ?? "", ["ApptCount"] = g.Count()
                         })));
+                case "reconstatuses":
+                    // The day's appointments counted by status.
+                    return Reply(route, new JArray(matches.GroupBy(a => StatusName(a["ApptStatusID"]))
+                        .Select(g => new JObject { ["Desc"] = g.Key, ["Count"] = g.Count() })));
+                case "reconcollections":
+                    // The day's payments added up by source, type and method; the source and type by the names the payment methods give them.
+                    return Reply(route, new JArray(matches.GroupBy(p => $"{p["SourceID"]}|{p["TypeID"]}|{p["PmtCode"]}").Select(g => new JObject
+                    {
+                        ["SourceID"] = g.First()["SourceID"], ["TypeID"] = g.First()["TypeID"],
+                        ["Source"] = Find("pmtmethods", g.First()["SourceID"], "SourceID")?["Source"] ?? "", ["Type"] = Find("pmtmethods", g.First()["TypeID"], "TypeID")?["Type"] ?? "",
+                        ["PmtCode"] = g.First()["PmtCode"], ["PmtDesc"] = g.First()["PmtDesc"], ["Amount"] = g.Sum(p => (decimal?)p["Amount"] ?? 0)
+                    })));
                 case "copyhours":
                     return Reply(route, CopyHours(route, values, posted ?? new JObject()));
                 default:
