@@ -22,6 +22,8 @@ namespace ApiServer
                     return Json(CreateClaim(route, posted));
                 case "queueedi":
                     return Json(QueueEdi(posted));
+                case "queueeditest":
+                    return Json(QueueEdiTest(posted));
                 case "statementdata":
                     return Json(StatementData(posted));
                 case "pairs":
@@ -254,8 +256,42 @@ namespace ApiServer
             var claims = Collection("claims").Where(c => Same(c["BillMasterID"], master["ID"])).ToList();
             int control = ((int?)setup["IntchgCtlNbr"] ?? 0) + 1;
             setup["IntchgCtlNbr"] = control;
-            var entity = One("entities", master["EntityID"]);
             var now = DateTime.Now;
+            master["EdiData"] = Edi837(master, setup, claims, control, now, "P");
+            master["LastFile"] = $"CLAIMS_{master["ID"]}_{control:000000000}.837";
+            master["FileNumber"] = $"{control:000000000}";
+            master["Ready"] = false;
+            master["Processing"] = false;
+            master["ProcessStart"] = master["ProcessEnd"] = now;
+            master["Billed"] = true;
+            return new JObject { ["Value"] = true, ["Reason"] = "" };
+        }
+
+        /// <summary>
+        /// A claim's EDI test: the 837 file of that claim alone, made as its batch's would be but
+        /// marked as a test (usage T) and with no interchange number used up, is kept on its test
+        /// log (editestlogs), which is then complete; a claim with no batch or setup fails there.
+        /// </summary>
+        private JObject QueueEdiTest(JObject posted)
+        {
+            var log = Collection("editestlogs").FirstOrDefault(r => Same(r["ID"], posted["ID"]));
+            if (log == null) return new JObject { ["Value"] = false, ["Reason"] = "The EDI test was not found." };
+            var claim = Collection("claims").FirstOrDefault(c => Same(c["ClaimID"], log["ClaimID"]));
+            var master = claim == null ? null : Collection("billmasters").FirstOrDefault(r => Same(r["ID"], claim["BillMasterID"]));
+            var setup = One("edisetups", master?["EDISetupID"]);
+            log["Server"] = "127.0.0.1";
+            log["Complete"] = true;
+            log["Success"] = setup["ID"] != null;
+            log["Msg"] = setup["ID"] != null ? "" : "The claim's billing batch has no EDI setup.";
+            if (setup["ID"] == null) return new JObject { ["Value"] = false, ["Reason"] = (string)log["Msg"] };
+            log["Data"] = Edi837(master, setup, new List<JObject> { claim }, ((int?)setup["IntchgCtlNbr"] ?? 0) + 1, DateTime.Now, "T");
+            return new JObject { ["Value"] = true, ["Reason"] = "" };
+        }
+
+        /// <summary>The X12 837 professional claim file of a batch's claims (usage P, or T for a test).</summary>
+        private string Edi837(JObject master, JObject setup, List<JObject> claims, int control, DateTime now, string usage)
+        {
+            var entity = One("entities", master["EntityID"]);
             var seg = new List<string>
             {
                 $"ST*837*0001*005010X222A1",
@@ -300,18 +336,11 @@ namespace ApiServer
             }
             seg.Add($"SE*{seg.Count + 1}*0001");
             var text = new StringBuilder();
-            text.Append($"ISA*{S(setup, "AuthInfoQual")}*{S(setup, "AuthInfo"),-10}*{S(setup, "SecInfoQual")}*{S(setup, "SecInfo"),-10}*{S(setup, "SenderQual")}*{S(setup, "SenderID"),-15}*{S(setup, "ReceiverQual")}*{S(setup, "ReceiverID"),-15}*{now:yyMMdd}*{now:HHmm}*^*00501*{control:000000000}*{S(setup, "AckRequested")}*P*{S(setup, "CompSep")}~");
+            text.Append($"ISA*{S(setup, "AuthInfoQual")}*{S(setup, "AuthInfo"),-10}*{S(setup, "SecInfoQual")}*{S(setup, "SecInfo"),-10}*{S(setup, "SenderQual")}*{S(setup, "SenderID"),-15}*{S(setup, "ReceiverQual")}*{S(setup, "ReceiverID"),-15}*{now:yyMMdd}*{now:HHmm}*^*00501*{control:000000000}*{S(setup, "AckRequested")}*{usage}*{S(setup, "CompSep")}~");
             text.Append($"GS*HC*{S(setup, "SenderID")}*{S(setup, "ReceiverID")}*{now:yyyyMMdd}*{now:HHmm}*{control}*X*005010X222A1~");
             foreach (var s in seg) text.Append(s).Append('~');
             text.Append($"GE*1*{control}~IEA*1*{control:000000000}~");
-            master["EdiData"] = text.ToString();
-            master["LastFile"] = $"CLAIMS_{master["ID"]}_{control:000000000}.837";
-            master["FileNumber"] = $"{control:000000000}";
-            master["Ready"] = false;
-            master["Processing"] = false;
-            master["ProcessStart"] = master["ProcessEnd"] = now;
-            master["Billed"] = true;
-            return new JObject { ["Value"] = true, ["Reason"] = "" };
+            return text.ToString();
         }
     }
 }

@@ -92,6 +92,39 @@ namespace ApiServer
                         Collection("groupchecks").Remove(master);
                     }
                     return Json(master["ID"] != null);
+                case "createcarrierrefund":
+                    // A carrier refund is a check of its own, of the refund's amount (negative) and
+                    // methods, made from the check refunded; its postings take the money off the charges.
+                    var refunded = One("checks", posted["CheckID"]);
+                    if (refunded["ID"] == null) return Json(0);
+                    var refund = AddRecord("checks", new JObject
+                    {
+                        ["GroupCheckID"] = 0, ["CarrierID"] = refunded["CarrierID"], ["CarrierGroupID"] = refunded["CarrierGroupID"], ["EntryDate"] = Now(),
+                        ["CheckDate"] = posted["Date"], ["CheckNo"] = refunded["CheckNo"], ["PmtMethodID"] = posted["PmtMethodID"], ["AdjMethodID"] = posted["AdjMethodID"],
+                        ["TypeID"] = 3, ["Amount"] = posted["Amount"], ["Notes"] = posted["Reason"] ?? "", ["RefCheckID"] = refunded["ID"], ["User"] = posted["User"] ?? "", ["Complete"] = false,
+                    }, "CheckID");
+                    return Json(refund["ID"]);
+                case "checkdetailforpatient":
+                    // What one check posted to each charge of a patient, beside the charge's totals.
+                    return Json(new JArray(Collection("checkdetails").Where(d => Same(d["CheckID"], posted["CheckID"])).Select(d =>
+                    {
+                        var charge = One("charges", d["ChargeID"]);
+                        if (!Same(One("patientcases", charge["PatientCaseID"])["PatientID"], posted["PatientID"])) return null;
+                        var line = new JObject { ["CheckID"] = d["CheckID"], ["ChargeID"] = d["ChargeID"], ["PmtID"] = d["PmtID"] ?? 0, ["CheckPaid"] = M(d, "Amount"),
+                            ["AdjID"] = d["AdjID"] ?? 0, ["CheckAdj"] = M(d, "Adjust"), ["WriteOffID"] = d["WriteOffID"] ?? 0, ["CheckWriteOff"] = M(d, "WriteOff"), ["CptCode"] = charge["CPTCode"] };
+                        foreach (var field in new[] { "ChargeDate", "Total", "Balance", "Paid", "Adj", "WriteOff", "BillToID", "StatusID", "Hold", "BillTypeID" })
+                            if (charge[field] != null && charge[field].Type != JTokenType.Null) line[field] = charge[field];
+                        return line;
+                    }).Where(l => l != null)));
+                case "carrierrefundpmts":
+                    // The payments a refund check made, under its ID; none for no checks.
+                    var ids = (posted?["CheckIDs"] as JArray)?.Select(i => (int)i).ToList() ?? new List<int>();
+                    return Json(new JArray(Collection("payments").Where(p => ids.Contains((int?)p["CheckID"] ?? 0)).Select(p =>
+                    {
+                        var line = (JObject)p.DeepClone();
+                        line["CheckRefundID"] = p["CheckID"];
+                        return line;
+                    })));
                 case "unappliedchecks":
                     // The checks (or master checks) with money not yet applied to charges.
                     return Json(new JArray(Collection(kind + "s").Select(group ? (Func<JObject, JObject>)GroupCheckTotals : CheckTotals)
