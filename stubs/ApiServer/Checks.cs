@@ -116,13 +116,32 @@ namespace ApiServer
                             if (charge[field] != null && charge[field].Type != JTokenType.Null) line[field] = charge[field];
                         return line;
                     }).Where(l => l != null)));
+                case "checkcarrierrefund":
+                    // A payment's carrier refunds: for a refund's own payment, its refund check; for
+                    // a check's payment, each charge it paid (Amount) beside what refund checks made
+                    // from that check took back from them (Total); none when nothing was refunded.
+                    var paid = Record("payments", "PmtID", (int?)values.FirstOrDefault() ?? 0);
+                    var paidBy = One("checks", paid?["CheckID"]);
+                    var postings = Collection("checkdetails").Where(d => paidBy["ID"] != null && Same(d["CheckID"], paidBy["ID"]) && Same(d["PmtID"], paid["PmtID"])).ToList();
+                    if ((int?)paidBy["RefCheckID"] > 0)
+                        return Json(new JArray(postings.Select(d => new JObject { ["CheckID"] = paidBy["ID"], ["CheckDate"] = paidBy["CheckDate"], ["CarrierID"] = paidBy["CarrierID"],
+                            ["ChargeID"] = d["ChargeID"], ["Amount"] = -M(d, "Amount"), ["Total"] = -M(d, "Amount") })));
+                    var refunds = Collection("checks").Where(c => paidBy["ID"] != null && Same(c["RefCheckID"], paidBy["ID"])).ToList();
+                    var taken = Collection("checkdetails").Where(d => refunds.Any(r => Same(r["ID"], d["CheckID"])) && postings.Any(p => Same(p["ChargeID"], d["ChargeID"]))).ToList();
+                    if (taken.Count == 0) return Json(new JArray());
+                    var last = refunds.Last(r => taken.Any(d => Same(d["CheckID"], r["ID"])));
+                    return Json(new JArray(postings.Select(d => new JObject { ["CheckID"] = last["ID"], ["CheckDate"] = last["CheckDate"], ["CarrierID"] = last["CarrierID"],
+                        ["ChargeID"] = d["ChargeID"], ["Amount"] = M(d, "Amount"), ["Total"] = -taken.Sum(t => M(t, "Amount")) })));
                 case "carrierrefundpmts":
-                    // The payments a refund check made, under its ID; none for no checks.
+                    // The payments a refund check made, one a charge, under the check's ID; none for no checks.
                     var ids = (posted?["CheckIDs"] as JArray)?.Select(i => (int)i).ToList() ?? new List<int>();
-                    return Json(new JArray(Collection("payments").Where(p => ids.Contains((int?)p["CheckID"] ?? 0)).Select(p =>
+                    return Json(new JArray(Collection("checkdetails").Where(d => ids.Contains((int?)d["CheckID"] ?? 0) && (int?)d["PmtID"] > 0).Select(d =>
                     {
-                        var line = (JObject)p.DeepClone();
-                        line["CheckRefundID"] = p["CheckID"];
+                        var charge = One("charges", d["ChargeID"]);
+                        var line = new JObject { ["CheckRefundID"] = d["CheckID"], ["ChargeID"] = d["ChargeID"], ["Amount"] = M(d, "Amount"),
+                            ["PaymentDate"] = Record("payments", "PmtID", (int)d["PmtID"])?["PaymentDate"], ["ChargeDesc"] = charge["ChargeDesc"],
+                            ["PatLabel"] = PatLabel(One("patients", One("patientcases", charge["PatientCaseID"])["PatientID"])) };
+                        foreach (var field in new[] { "ChargeDate", "Item", "CPTCode", "Total", "Balance" }) line[field] = charge[field];
                         return line;
                     })));
                 case "unappliedchecks":

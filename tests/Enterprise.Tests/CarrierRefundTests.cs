@@ -44,7 +44,8 @@ namespace Enterprise.Tests
                 refunds.Start();
                 Assert.Equal("", refunds.LoadDataError ?? "");
                 Assert.Equal(20m, Assert.Single(refunds.CheckRefunds).Amount);
-                Assert.Equal(20m, Assert.Single(refunds.CheckRefundPmts).Amount);
+                var refunded = Assert.Single(refunds.CheckRefundPmts);
+                Assert.Equal((20m, 4, "Schmidt, Greta"), (refunded.Amount, refunded.ChargeID, refunded.PatLabel));
 
                 var balances = new LedgerData(view, new LedgerPresenter(view)) { TabKey = LedgerTab.Balances };
                 balances.Start();

@@ -1,3 +1,5 @@
+using System;
+
 namespace CydeVo.Model
 {
     /// <summary>
@@ -5,6 +7,16 @@ namespace CydeVo.Model
     /// </summary>
     public class CarrierRefundPmt
     {
+        public int CheckRefundID { get; set; }
+        public int ChargeID { get; set; }
+        public string PatLabel { get; set; }
         public decimal Amount { get; set; }
+        public DateTime PaymentDate { get; set; }
+        public DateTime ChargeDate { get; set; }
+        public string Item { get; set; }
+        public string CPTCode { get; set; }
+        public decimal Total { get; set; }
+        public decimal Balance { get; set; }
+        public string ChargeDesc { get; set; }
     }
 }

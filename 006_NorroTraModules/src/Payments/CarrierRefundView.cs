@@ -65,7 +65,8 @@ namespace NorroTra.Modules.Payments {
                 MyLoc.InsertPmtMethod(new PmtMethod(0, "REFINS") {
                     Description = "REFUND INS",
                     SourceID    = (int)PmtSource.Carrier,
-                    TypeID      = (int)PmtType.Refund
+                    TypeID      = (int)PmtType.Refund,
+                    Active      = true
                 });
                 pmtList = MyLoc.GetPmtMethodList(PmtSource.Carrier, PmtType.Refund);
             }
