@@ -92,6 +92,58 @@ namespace ApiServer
                         Collection("groupchecks").Remove(master);
                     }
                     return Json(master["ID"] != null);
+                case "createcarrierrefund":
+                    // A carrier refund is a check of its own, of the refund's amount (negative) and
+                    // methods, made from the check refunded; its postings take the money off the charges.
+                    var refunded = One("checks", posted["CheckID"]);
+                    if (refunded["ID"] == null) return Json(0);
+                    var refund = AddRecord("checks", new JObject
+                    {
+                        ["GroupCheckID"] = 0, ["CarrierID"] = refunded["CarrierID"], ["CarrierGroupID"] = refunded["CarrierGroupID"], ["EntryDate"] = Now(),
+                        ["CheckDate"] = posted["Date"], ["CheckNo"] = refunded["CheckNo"], ["PmtMethodID"] = posted["PmtMethodID"], ["AdjMethodID"] = posted["AdjMethodID"],
+                        ["TypeID"] = 3, ["Amount"] = posted["Amount"], ["Notes"] = posted["Reason"] ?? "", ["RefCheckID"] = refunded["ID"], ["User"] = posted["User"] ?? "", ["Complete"] = false,
+                    }, "CheckID");
+                    return Json(refund["ID"]);
+                case "checkdetailforpatient":
+                    // What one check posted to each charge of a patient, beside the charge's totals.
+                    return Json(new JArray(Collection("checkdetails").Where(d => Same(d["CheckID"], posted["CheckID"])).Select(d =>
+                    {
+                        var charge = One("charges", d["ChargeID"]);
+                        if (!Same(One("patientcases", charge["PatientCaseID"])["PatientID"], posted["PatientID"])) return null;
+                        var line = new JObject { ["CheckID"] = d["CheckID"], ["ChargeID"] = d["ChargeID"], ["PmtID"] = d["PmtID"] ?? 0, ["CheckPaid"] = M(d, "Amount"),
+                            ["AdjID"] = d["AdjID"] ?? 0, ["CheckAdj"] = M(d, "Adjust"), ["WriteOffID"] = d["WriteOffID"] ?? 0, ["CheckWriteOff"] = M(d, "WriteOff"), ["CptCode"] = charge["CPTCode"] };
+                        foreach (var field in new[] { "ChargeDate", "Total", "Balance", "Paid", "Adj", "WriteOff", "BillToID", "StatusID", "Hold", "BillTypeID" })
+                            if (charge[field] != null && charge[field].Type != JTokenType.Null) line[field] = charge[field];
+                        return line;
+                    }).Where(l => l != null)));
+                case "checkcarrierrefund":
+                    // A payment's carrier refunds: for a refund's own payment, its refund check; for
+                    // a check's payment, each charge it paid (Amount) beside what refund checks made
+                    // from that check took back from them (Total); none when nothing was refunded.
+                    var paid = Record("payments", "PmtID", (int?)values.FirstOrDefault() ?? 0);
+                    var paidBy = One("checks", paid?["CheckID"]);
+                    var postings = Collection("checkdetails").Where(d => paidBy["ID"] != null && Same(d["CheckID"], paidBy["ID"]) && Same(d["PmtID"], paid["PmtID"])).ToList();
+                    if ((int?)paidBy["RefCheckID"] > 0)
+                        return Json(new JArray(postings.Select(d => new JObject { ["CheckID"] = paidBy["ID"], ["CheckDate"] = paidBy["CheckDate"], ["CarrierID"] = paidBy["CarrierID"],
+                            ["ChargeID"] = d["ChargeID"], ["Amount"] = -M(d, "Amount"), ["Total"] = -M(d, "Amount") })));
+                    var refunds = Collection("checks").Where(c => paidBy["ID"] != null && Same(c["RefCheckID"], paidBy["ID"])).ToList();
+                    var taken = Collection("checkdetails").Where(d => refunds.Any(r => Same(r["ID"], d["CheckID"])) && postings.Any(p => Same(p["ChargeID"], d["ChargeID"]))).ToList();
+                    if (taken.Count == 0) return Json(new JArray());
+                    var last = refunds.Last(r => taken.Any(d => Same(d["CheckID"], r["ID"])));
+                    return Json(new JArray(postings.Select(d => new JObject { ["CheckID"] = last["ID"], ["CheckDate"] = last["CheckDate"], ["CarrierID"] = last["CarrierID"],
+                        ["ChargeID"] = d["ChargeID"], ["Amount"] = M(d, "Amount"), ["Total"] = -taken.Sum(t => M(t, "Amount")) })));
+                case "carrierrefundpmts":
+                    // The payments a refund check made, one a charge, under the check's ID; none for no checks.
+                    var ids = (posted?["CheckIDs"] as JArray)?.Select(i => (int)i).ToList() ?? new List<int>();
+                    return Json(new JArray(Collection("checkdetails").Where(d => ids.Contains((int?)d["CheckID"] ?? 0) && (int?)d["PmtID"] > 0).Select(d =>
+                    {
+                        var charge = One("charges", d["ChargeID"]);
+                        var line = new JObject { ["CheckRefundID"] = d["CheckID"], ["ChargeID"] = d["ChargeID"], ["Amount"] = M(d, "Amount"),
+                            ["PaymentDate"] = Record("payments", "PmtID", (int)d["PmtID"])?["PaymentDate"], ["ChargeDesc"] = charge["ChargeDesc"],
+                            ["PatLabel"] = PatLabel(One("patients", One("patientcases", charge["PatientCaseID"])["PatientID"])) };
+                        foreach (var field in new[] { "ChargeDate", "Item", "CPTCode", "Total", "Balance" }) line[field] = charge[field];
+                        return line;
+                    })));
                 case "unappliedchecks":
                     // The checks (or master checks) with money not yet applied to charges.
                     return Json(new JArray(Collection(kind + "s").Select(group ? (Func<JObject, JObject>)GroupCheckTotals : CheckTotals)
