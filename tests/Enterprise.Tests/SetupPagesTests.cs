@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Enterprise.Tests
 {
-    /// <summary>Ortho conditions and findings set up in System Setup, read back as the setup and visit pages read them.</summary>
+    /// <summary>Ortho conditions and findings, and region assessments, set up in System Setup and read back as the pages read them.</summary>
     [Collection("TheUser")]
     public class SetupPagesTests
     {
@@ -40,6 +40,24 @@ namespace Enterprise.Tests
                     Assert.True(bp.UpdateOrthoFinding(id, 1, "weak abduction, painful", true));
                     Assert.Equal("weak abduction, painful", bp.GetOrthoFindings(4, "Empty Can").Single().Finding);
                     Assert.Empty(bp.GetOrthoFindings(3, "Empty Can"));
+                }
+            }
+        }
+
+        [Fact]
+        public void OutcomeAssessmentChosenForRegionIsReadBackUntilCleared()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var user = TestLogin.LogIn(server);
+                // What OatRegionSetupView does when a region's assessment box is ticked, changed, then unticked.
+                using (var bp = new OatBp(user.ConnectionString))
+                {
+                    Assert.True(bp.UpdateRegionOat(2, 1));
+                    Assert.True(bp.UpdateRegionOat(2, 2));
+                    Assert.Equal(2, bp.GetRegionOat().Single(r => r.ID == 2).Value);
+                    Assert.True(bp.ClearRegionOat(2));
+                    Assert.DoesNotContain(bp.GetRegionOat(), r => r.ID == 2);
                 }
             }
         }
