@@ -143,9 +143,8 @@ namespace ApiServer
         /// </summary>
         private decimal Figure(Route source, DateTime from, DateTime to)
         {
-            var kept = Collection(source.Collection).Where(r => AsDate(Get(r, source.Field))?.Date is DateTime d && d >= from && d <= to
-                && source.Where.All(w => Test(r, w.Key, w.Value))).ToList();
-            return source.Sum.Count == 0 ? kept.Count : kept.Sum(r => source.Sum.Sum(f => (decimal?)Get(r, f) ?? 0));
+            var kept = Collection(source.Collection).Where(r => Within(r, source.Field, from, to) && source.Where.All(w => Test(r, w.Key, w.Value))).ToList();
+            return source.Sum.Count == 0 ? kept.Count : kept.Sum(r => source.Sum.Sum(f => Amount(r, f)));
         }
 
         /// <summary>The actions of the compiled figures; null for any other action.</summary>
@@ -188,9 +187,11 @@ namespace ApiServer
             return (decimal?)Get(record, field) ?? 0;
         }
 
+        /// <summary>The charge's patient (the ledger's ChargePatientID), null where it has none.</summary>
         private JToken PatientOf(JObject charge)
         {
-            return Collection("patientcases").FirstOrDefault(c => Same(Get(c, "ID"), Get(charge, "PatientCaseID")))?["PatientID"];
+            int id = ChargePatientID(charge);
+            return id == 0 ? null : (JToken)id;
         }
 
         private DateTime[] Range(JObject posted)
