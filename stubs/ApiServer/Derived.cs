@@ -135,7 +135,15 @@ namespace ApiServer
         /// </summary>
         private static JToken CopyRecords(Route route, List<JObject> records, List<JObject> matches, JObject posted)
         {
+            Copies(route, records, matches, posted);
+            return true;
+        }
+
+        /// <summary>Adds a copy of each match under the next id; answers each original with its copy.</summary>
+        private static List<Tuple<JObject, JObject>> Copies(Route route, List<JObject> records, List<JObject> matches, JObject posted)
+        {
             int next = records.Select(r => (int?)r[route.IdField] ?? 0).DefaultIfEmpty(0).Max();
+            var made = new List<Tuple<JObject, JObject>>();
             foreach (var record in matches)
             {
                 var copy = (JObject)record.DeepClone();
@@ -143,8 +151,9 @@ namespace ApiServer
                 foreach (var field in route.IdCopy) copy[field] = copy[route.IdField]; // e.g. a copied problem's ProblemID is its own
                 foreach (var field in route.Copy) copy[field.Key] = posted?[field.Value]?.DeepClone();
                 records.Add(copy);
+                made.Add(Tuple.Create(record, copy));
             }
-            return true;
+            return made;
         }
 
         /// <summary>

@@ -69,16 +69,11 @@ namespace ApiServer
                     }
                     return Reply(route, matches.Any());
                 case "copytree":
-                    int next = records.Select(r => (int?)r[route.IdField] ?? 0).DefaultIfEmpty(0).Max();
                     JObject copy = null;
-                    foreach (var original in matches)
+                    foreach (var made in Copies(route, records, matches, posted))
                     {
-                        copy = (JObject)original.DeepClone();
-                        copy[route.IdField] = ++next;
-                        foreach (var field in route.IdCopy) copy[field] = copy[route.IdField];
-                        foreach (var field in route.Copy) copy[field.Key] = posted?[field.Value]?.DeepClone();
-                        records.Add(copy);
-                        CopyChildren(route.Children, original[route.IdField], copy[route.IdField]);
+                        copy = made.Item2;
+                        CopyChildren(route.Children, made.Item1[route.IdField], copy[route.IdField]);
                     }
                     foreach (var part in route.Parts.Values) Run(part, null, values, (JObject)posted?.DeepClone());
                     return route.Answer == "record" ? Json(copy ?? (JToken)JValue.CreateNull()) : Json(true);
