@@ -7,7 +7,6 @@
 //    With "field" ApptRemOpt the posted choices of appointment reminder (PhoneMobile, PhoneHome, SMS:
 //    1 on, 0 off, -1 as it was, SendEmail) give the one option kept: mobile call 2, home call 3,
 //    text 1, e-mail 4, else none (5).
-//  - "setfieldnull": a "setfield" where the posted text NULL clears the field (a case's onset taken off).
 //  - "copytree": a "copy" whose copies take along the records of the "children" collections that
 //    point to the original (by their "key" field), each copied to point to the new record, with
 //    their own children (e.g. a complaint's questionnaire scores and their answers); the route's
@@ -58,16 +57,6 @@ namespace ApiServer
                     Assign(route, record);
                     record["IsDefault"] = false;
                     return Json(true);
-                case "setfieldnull":
-                    var value = posted[route.ValueField];
-                    if (value?.Type == JTokenType.String && ((string)value).Equals("NULL", StringComparison.OrdinalIgnoreCase)) value = JValue.CreateNull();
-                    foreach (var match in matches)
-                    {
-                        string name = (string)posted[route.Field];
-                        var existing = match.Properties().FirstOrDefault(p => p.Name.Equals(name, StringComparison.OrdinalIgnoreCase));
-                        match[existing?.Name ?? name] = value?.DeepClone();
-                    }
-                    return Reply(route, matches.Any());
                 case "copytree":
                     JObject copy = null;
                     foreach (var made in Copies(route, records, matches, posted))

@@ -428,13 +428,16 @@ namespace ApiServer
                     }
                     return route.Answer == null ? Json(true) : Reply(route, matches[0]);
                 case "setfield":
-                    // The posted object names the field to set and holds its new value.
+                case "setfieldnull":
+                    // The posted object names the field to set and holds its new value ("setfieldnull": the text NULL clears it, a case's onset taken off).
+                    var value = posted[route.ValueField];
+                    if (route.Action == "setfieldnull" && value?.Type == JTokenType.String && ((string)value).Equals("NULL", StringComparison.OrdinalIgnoreCase)) value = JValue.CreateNull();
                     foreach (var record in matches)
                     {
                         string name = (string)posted[route.Field];
                         if (route.Map.TryGetValue(name, out var column)) name = column; // a field the screen names by its column (a complaint's Name is its Location)
                         var existing = record.Properties().FirstOrDefault(p => p.Name.Equals(name, StringComparison.OrdinalIgnoreCase));
-                        record[existing?.Name ?? name] = posted[route.ValueField]?.DeepClone();
+                        record[existing?.Name ?? name] = value?.DeepClone();
                     }
                     return Reply(route, matches.Any());
                 case "replacelist":
