@@ -1,0 +1,69 @@
+using System;
+using System.Linq;
+using CydeVo;
+using NorroTra;
+using NorroTra.Modules.EhrVisit;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    [Collection("TheUser")]
+    public class SubluxTechniqueTests
+    {
+        /// <summary>
+        /// The Palpation/Observation editor's Clear All empties the visit's spinal palpations
+        /// (VisitSubluxView's OnPalpCleared handler); Import From Previous Test offers the case's
+        /// earlier palpation test and copies its palpations into the visit (ImportPrevious), which
+        /// the summary shows on reopening.
+        /// </summary>
+        [Fact]
+        public void ClearedPalpationsComeBackImportedFromThePreviousTest()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var db = ClinicalTests.SignIn(server);
+                var visit = new VisitData(db, 2);
+                visit.LoadData();
+                visit.UpdateSpinalPalpLeft("Upper Cervical", RenvatecState.Severe.GetString(false));
+                visit.ClearSpinalPalps();
+                Assert.All(visit.GetPalpList(false), p => Assert.Equal("", p.Left + p.Right));
+
+                var previous = db.GetPreviousTestList(visit.PatientCaseID, visit.VisitDate, "Sublux").Single();
+                using (var bp = new PalpBp(Constants.TheUser.ConnectionString))
+                {
+                    Assert.True(bp.SyncPalps(visit.VisitID, previous.ID));
+                }
+
+                var reopened = new VisitData(db, 2);
+                reopened.LoadData();
+                Assert.Equal("Palpation: Mid Cervical L Moderate",
+                    VisitHelpers.GetPalpObsSummary(reopened.GetPalpList(false), reopened.GetObsList(), reopened.GetSubluxList()));
+                Assert.Equal("Moderate", db.GetVisitSpinalPalps(previous.ID).Single(p => p.Name == "Mid Cervical").Left);
+            }
+        }
+
+        /// <summary>
+        /// A technique added in System Setup's Chiropractic Techniques (ObvetroSetupView's Add
+        /// Technique) and given its CPT code and description in the grid (its Save) is listed again,
+        /// and a visit's technique of that name takes that CPT code.
+        /// </summary>
+        [Fact]
+        public void TechniqueAddedInSetupKeepsTheCptCodeAVisitTakes()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var db = ClinicalTests.SignIn(server);
+                int id = db.InsertObvetro("Thompson Drop", true, "", "", "");
+                Assert.True(id > 0);
+                using (var bp = new EhrBp(db.DbConnStr))
+                {
+                    Assert.True(bp.UpdateObveTro(id, "Thompson Drop", true, "", "98941", "Drop table"));
+                }
+
+                var kept = db.GetObveTroList(true, false).Single(t => t.ID == id);
+                Assert.Equal(new[] { "98941", "Drop table" }, new[] { kept.CptCode, kept.Description });
+                Assert.Equal("98941", db.GetObveTroCptCode("thompson drop"));
+            }
+        }
+    }
+}
