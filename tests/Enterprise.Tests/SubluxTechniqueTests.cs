@@ -65,5 +65,30 @@ namespace Enterprise.Tests
                 Assert.Equal("98941", db.GetObveTroCptCode("thompson drop"));
             }
         }
+
+        /// <summary>
+        /// The visit's Images button (VisitView's ImagesButton_Click) finds no stored images for a
+        /// patient without pictures, and once the patient's photo is kept in the FileVault (as
+        /// Patient Information's Take Photo keeps it) the page it opens shows that picture.
+        /// </summary>
+        [Fact]
+        public void ImagesPageShowsThePatientsStoredPictureOnly()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                ClinicalTests.SignIn(server);
+                var user = Constants.TheUser;
+                using (var xray = new XrayBp(user.ConnectionString))
+                {
+                    Assert.Equal("", xray.GetImageCarousel(user.LocationID, 1));
+                    using (var sf = new SfBp(user.ConnectionString))
+                    {
+                        Assert.True(sf.InsertPhotoFile(user.UserLogin, user.Location.GetPatientCategoryID(user.DesktopUserID, user.IsPrimary), 1, "1_1_photo.jpg", "1_1_photo.jpg", 2048));
+                    }
+                    Assert.Contains("Patient photo (1_1_photo.jpg", xray.GetImageCarousel(user.LocationID, 1));
+                    Assert.Equal("", xray.GetImageCarousel(user.LocationID, 2));
+                }
+            }
+        }
     }
 }
