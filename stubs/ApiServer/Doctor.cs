@@ -28,7 +28,12 @@
 //    and frequencies, and a line a visit for each of its therapies whose CPT code is an item's.
 //  - "logtimes": a log's runs of time as posted (Times: ID, DateFrom, DateTo; or the one run of
 //    StartTime, EndTime): the runs take the posted times (a run with ID 0 is added), the log's
-//    start, end and TotalTime are worked out from them.
+//    start, end and TotalTime are worked out from them; the route's "set" and "assign" fields are
+//    then written as an update writes them (a log's times set and signed at once).
+//  - "inserttimes": an insert of a log whose posted StartTime and EndTime are its one run, as "logtimes" keeps it.
+//  - "copyvisittp": the treatment plan of the posted PrevVisitID's visit copied, with the records of the
+//    "children" collections that point to it, as a plan of the posted VisitID's visit's case that
+//    starts on that visit's date (its expiry as far after); answers the copy's ID, 0 with no plan.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -59,8 +64,29 @@ namespace ApiServer
                     foreach (var log in matches) Clock(route.Field, log);
                     return Json(matches.Any());
                 case "logtimes":
-                    foreach (var log in matches) LogTimes(log, posted);
+                    foreach (var log in matches)
+                    {
+                        LogTimes(log, posted);
+                        if (route.Set != null) { Merge(route, log, posted); Assign(route, log); }
+                    }
                     return Json(matches.Any());
+                case "inserttimes":
+                    var made = Insert(route, records, new JObject(posted.Properties().Where(p => p.Name != "StartTime" && p.Name != "EndTime")), values, null);
+                    if (!IsDefault(posted["StartTime"])) LogTimes(made, posted);
+                    return Reply(route, made);
+                case "copyvisittp":
+                    JObject Visit(string field) => Collection("visits").FirstOrDefault(v => Same(Get(v, "ID"), posted?[field]));
+                    JObject prev = Visit("PrevVisitID"), into = Visit("VisitID");
+                    var tp = records.FirstOrDefault(t => prev != null && !IsDefault(Get(prev, "TpID")) && Same(Get(t, "ID"), Get(prev, "TpID")));
+                    if (tp == null || into == null) return Json(0);
+                    var copy = Copies(route, records, new List<JObject> { tp }, null)[0].Item2;
+                    CopyChildren(route.Children, tp["ID"], copy["ID"]);
+                    var from = AsDate(Get(tp, "StartDate"));
+                    copy["PatientCaseID"] = Get(into, "PatientCaseID").DeepClone();
+                    copy["StartDate"] = copy["VisitDateEntered"] = Get(into, "VisitDate").DeepClone();
+                    if (AsDate(Get(tp, "ExpDate")) is DateTime exp && from != null && AsDate(Get(into, "VisitDate")) is DateTime start) copy["ExpDate"] = start + (exp - from.Value);
+                    copy["Complete"] = false;
+                    return Json(copy["ID"]);
                 case "listunless":
                     return Reply(route, new JArray(matches.Where(r => (bool?)Get(r, route.Field) != true).Select(r => Answered(route, r))));
                 case "exclude":
