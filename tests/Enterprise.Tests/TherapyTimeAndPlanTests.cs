@@ -80,5 +80,20 @@ namespace Enterprise.Tests
                 Assert.Equal(DateTime.Today.AddDays(1), vd.GetTp(true).StartDate);
             }
         }
+
+        [Fact]
+        public void VisitMadeFromTheDashboardIsListedUnderLastVisitAtItsLocation()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var db = ClinicalTests.SignIn(server);
+                // A walk-in checked in (StackView.StartNewVisit); the next day's visit lists it under Last Visit (VisitView.DataLoaded),
+                // as a visit of this location, whose menu key opens it here.
+                int id = VisitHelpers.NewVisit(db, 1, DateTime.Today.AddDays(1), 1, false, "NP", true);
+                var previous = db.GetPreviousVisits(1, 1, DateTime.Today.AddDays(2)).First();
+                Assert.Equal(id, previous.ID);
+                Assert.Equal(NorroTra.Constants.TheUser.Location.ID, previous.FacilityID);
+            }
+        }
     }
 }

@@ -714,6 +714,7 @@ namespace NorroTra.Modules.EhrVisit
             if (visitId == 0)
                 return;
             var vd = new VisitData(db, visitId);
+            vd.LoadData();
             using (var onFile = new PatientVisitBilling(vd, true, config.TherapyLogSigned == 1))
             {
                 billed.AddRange(onFile.ChargeList);
