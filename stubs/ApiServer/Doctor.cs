@@ -30,6 +30,8 @@
 //    StartTime, EndTime): the runs take the posted times (a run with ID 0 is added), the log's
 //    start, end and TotalTime are worked out from them; the route's "set" and "assign" fields are
 //    then written as an update writes them (a log's times set and signed at once).
+//  - "header": a "one" whose answer with no match is the route's "default" for the posted case and
+//    date (a visit's therapy log not yet begun).
 //  - "inserttimes": an insert of a log whose posted StartTime and EndTime are its one run, as "logtimes" keeps it.
 //  - "copyvisittp": the treatment plan of the posted PrevVisitID's visit copied, with the records of the
 //    "children" collections that point to it, as a plan of the posted VisitID's visit's case that
@@ -70,6 +72,12 @@ namespace ApiServer
                         if (route.Set != null) { Merge(route, log, posted); Assign(route, log); }
                     }
                     return Json(matches.Any());
+                case "header":
+                    if (matches.Count > 0) return Reply(route, Answered(route, matches[0]));
+                    var empty = (JObject)route.Default?.DeepClone() ?? new JObject();
+                    empty["PatientCaseID"] = posted?["PatientCaseID"]?.DeepClone();
+                    empty["VisitDate"] = posted?["VisitDate"]?.DeepClone();
+                    return Reply(route, empty);
                 case "inserttimes":
                     var made = Insert(route, records, new JObject(posted.Properties().Where(p => p.Name != "StartTime" && p.Name != "EndTime")), values, null);
                     if (!IsDefault(posted["StartTime"])) LogTimes(made, posted);

@@ -19,6 +19,8 @@ namespace Enterprise.Tests
                 var vd = new VisitData(db, 2);
                 vd.LoadData();
                 Assert.Equal(0, vd.TherapyLogID);
+                // The editor's clock is offered for today's visit only (TherapyTimeView.Evaluate): the empty log is of the visit's day.
+                Assert.Equal(DateTime.Today, vd.TherapyLog.VisitDate);
                 var start = DateTime.Today.AddHours(9);
                 vd.UpdateLogTimes(start, start.AddMinutes(20));
                 int id = vd.TherapyLogID;
