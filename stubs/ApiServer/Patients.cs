@@ -11,7 +11,7 @@
 //    point to the original (by their "key" field), each copied to point to the new record, with
 //    their own children (e.g. a complaint's questionnaire scores and their answers); the route's
 //    "parts" then run on the same post (a case's diagnoses copied with its complaints); with "answer"
-//    record, the last copy answers (a policy copied with a new effective date).
+//    record, the last copy answers (a policy copied with a new effective date), with "id" its ID (a body region type copied).
 //  - "setdefault": the matched record's "field" is true, and false on the other records of the same
 //    "valueField" (a patient's other cases).
 //  - "move": the records of the "children" collections whose key holds the posted "field" take the
@@ -65,7 +65,7 @@ namespace ApiServer
                         CopyChildren(route.Children, made.Item1[route.IdField], copy[route.IdField]);
                     }
                     foreach (var part in route.Parts.Values) Run(part, null, values, (JObject)posted?.DeepClone());
-                    return route.Answer == "record" ? Json(copy ?? (JToken)JValue.CreateNull()) : Json(true);
+                    return route.Answer == "record" ? Json(copy ?? (JToken)JValue.CreateNull()) : route.Answer == "id" ? Json(copy?[route.IdField] ?? 0) : Json(true);
                 case "setdefault":
                     foreach (var match in matches)
                     {

@@ -371,6 +371,7 @@ namespace ApiServer
             if (clinical != null) return clinical;
             if (RunDoctor(route, values, posted, records, matches) is Tuple<int, string, string> doctor) return doctor;
             if (RunAi(route, matches) is Tuple<int, string, string> ai) return ai;
+            if (RunSetup(route, values, posted, records, matches) is Tuple<int, string, string> setup) return setup;
             if (RunPatients(route, values, posted, records, matches) is Tuple<int, string, string> patients) return patients;
             if (route.Action == "recentsources") return Reply(route, RecentSources(route, matches));
             var more = RunMore(route, db, values, posted, records, matches);
