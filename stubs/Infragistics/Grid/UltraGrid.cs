@@ -263,7 +263,8 @@ namespace Infragistics.Win.UltraWinGrid
         {
             DataGridViewColumn dc;
             var type = System.Nullable.GetUnderlyingType(c.DataType) ?? c.DataType;
-            if (c.Style == ColumnStyle.Button || c.Style == ColumnStyle.EditButton)
+            // An edit-button column whose cells take edits is a text column with its button at the cell's right end.
+            if (c.Style == ColumnStyle.Button || c.Style == ColumnStyle.EditButton && !c.Editable)
                 dc = new DataGridViewButtonColumn { FlatStyle = FlatStyle.Popup };
             else if (c.Style == ColumnStyle.CheckBox || c.Style == ColumnStyle.TriStateCheckBox || (type == typeof(bool) && c.Style == ColumnStyle.Default && c.ValueList == null))
                 dc = new DataGridViewCheckBoxColumn { ThreeState = c.Style == ColumnStyle.TriStateCheckBox };
@@ -468,7 +469,8 @@ namespace Infragistics.Win.UltraWinGrid
         /// <summary>Mono's grid cells draw a struck-out font without its line: the cell is painted and the line drawn through its text.</summary>
         private void View_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
         {
-            if (PaintButtonAppearance(e) || PaintShortRowText(e)) return;
+            if (PaintButtonAppearance(e) || PaintShortRowText(e)) { PaintEditButton(e); return; }
+            if (PaintEditButton(e)) return;
             var text = e.FormattedValue as string;
             if (e.RowIndex < 0 || e.CellStyle?.Font == null || !e.CellStyle.Font.Strikeout || string.IsNullOrEmpty(text)) return;
             e.Paint(e.ClipBounds, DataGridViewPaintParts.All);
@@ -480,6 +482,33 @@ namespace Infragistics.Win.UltraWinGrid
             using (var pen = new Pen(selected ? e.CellStyle.SelectionForeColor : e.CellStyle.ForeColor))
                 e.Graphics.DrawLine(pen, x, r.Top + r.Height / 2, x + w, r.Top + r.Height / 2);
             e.Handled = true;
+        }
+
+        private const int EditButtonWidth = 18;
+
+        /// <summary>An edit-button cell that takes edits (its text and, at its right end, its button).</summary>
+        private static bool IsEditButton(UltraGridCell cell) => cell.Style == ColumnStyle.EditButton && cell.Column.Editable;
+
+        private Rectangle EditButtonBounds(int column, int row)
+        {
+            var r = view.GetCellDisplayRectangle(column, row, false);
+            return new Rectangle(r.Right - EditButtonWidth - 1, r.Top + 1, EditButtonWidth, r.Height - 3);
+        }
+
+        /// <summary>Draws an edit-button cell's button (its CellButtonAppearance image) over the cell's right end.</summary>
+        private bool PaintEditButton(DataGridViewCellPaintingEventArgs e)
+        {
+            if (e.RowIndex < 0 || e.ColumnIndex < 0 || view.Columns[e.ColumnIndex] is DataGridViewButtonColumn) return false;
+            var cell = CellAt(e.RowIndex, e.ColumnIndex);
+            if (cell == null || !IsEditButton(cell)) return false;
+            if (!e.Handled) e.Paint(e.ClipBounds, DataGridViewPaintParts.All);
+            var r = new Rectangle(e.CellBounds.Right - EditButtonWidth - 1, e.CellBounds.Top + 1, EditButtonWidth, e.CellBounds.Height - 3);
+            ButtonRenderer.DrawButton(e.Graphics, r, System.Windows.Forms.VisualStyles.PushButtonState.Normal);
+            if ((cell.ButtonAppearanceOrNull?.Image ?? cell.Column.CellButtonAppearance.Image) is Image img)
+                e.Graphics.DrawImage(img, new Rectangle(r.Left + (r.Width - Math.Min(img.Width, 16)) / 2, r.Top + (r.Height - Math.Min(img.Height, 16)) / 2, Math.Min(img.Width, 16), Math.Min(img.Height, 16)));
+            else TextRenderer.DrawText(e.Graphics, "...", e.CellStyle.Font ?? view.Font, r, SystemColors.ControlText, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+            e.Handled = true;
+            return true;
         }
 
         /// <summary>A button cell's own appearance (ButtonAppearance: back colour, image) is drawn on its
@@ -599,11 +628,13 @@ namespace Infragistics.Win.UltraWinGrid
 
         private void View_CurrentCellChanged(object sender, EventArgs e)
         {
-            if (syncing || view.CurrentCell == null) return;
-            var row = RowAt(view.CurrentCell.RowIndex);
+            // The cell is read once: the row's activation may move or clear the grid's current cell.
+            var current = view.CurrentCell;
+            if (syncing || current == null) return;
+            var row = RowAt(current.RowIndex);
             if (row == null) return;
             SetActiveRow(row, false);
-            var cell = CellAt(view.CurrentCell.RowIndex, view.CurrentCell.ColumnIndex);
+            var cell = CellAt(current.RowIndex, current.ColumnIndex);
             if (cell != null) SetActiveCell(cell, false);
         }
 
@@ -684,7 +715,8 @@ namespace Infragistics.Win.UltraWinGrid
             var cell = CellAt(e.RowIndex, e.ColumnIndex);
             if (cell != null) ClickCell?.Invoke(this, new ClickCellEventArgs(cell));
             // A cell the code styles as a button in a column that is not one takes its click as the button's.
-            if (cell != null && (cell.Style == ColumnStyle.Button || cell.Style == ColumnStyle.EditButton) && !(view.Columns[e.ColumnIndex] is DataGridViewButtonColumn))
+            if (cell != null && (cell.Style == ColumnStyle.Button || cell.Style == ColumnStyle.EditButton) && !(view.Columns[e.ColumnIndex] is DataGridViewButtonColumn)
+                && (!IsEditButton(cell) || view.PointToClient(Control.MousePosition).X >= EditButtonBounds(e.ColumnIndex, e.RowIndex).Left))
                 ClickCellButton?.Invoke(this, new CellEventArgs(cell));
         }
 
