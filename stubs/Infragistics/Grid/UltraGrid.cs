@@ -25,6 +25,9 @@ namespace Infragistics.Win.UltraWinGrid
         private sealed class GridView : DataGridView
         {
             public GridView() { DoubleBuffered = true; }
+            /// <summary>While the new handle binds the rows (Mono moves the current cell to the first row then).</summary>
+            internal bool Binding;
+            protected override void OnHandleCreated(EventArgs e) { Binding = true; try { base.OnHandleCreated(e); } finally { Binding = false; } }
             internal ScrollBar VScroll { get { return VerticalScrollBar; } }
             internal ScrollBar HScroll { get { return HorizontalScrollBar; } }
         }
@@ -487,7 +490,7 @@ namespace Infragistics.Win.UltraWinGrid
         private const int EditButtonWidth = 18;
 
         /// <summary>An edit-button cell that takes edits (its text and, at its right end, its button).</summary>
-        private static bool IsEditButton(UltraGridCell cell) => cell.Style == ColumnStyle.EditButton && cell.Column.Editable;
+        private static bool IsEditButton(UltraGridCell cell) => (cell.Style == ColumnStyle.EditButton || cell.Style == ColumnStyle.Default && cell.Column.Style == ColumnStyle.EditButton) && cell.Column.Editable;
 
         private Rectangle EditButtonBounds(int column, int row)
         {
@@ -631,6 +634,8 @@ namespace Infragistics.Win.UltraWinGrid
             // The cell is read once: the row's activation may move or clear the grid's current cell.
             var current = view.CurrentCell;
             if (syncing || current == null) return;
+            // The binding's move to the first row is not a user's: a row the code made active stays active, and is shown once bound.
+            if (view.Binding && ActiveRow != null) { view.BeginInvoke((Action)ShowActiveRow); return; }
             var row = RowAt(current.RowIndex);
             if (row == null) return;
             SetActiveRow(row, false);
@@ -715,7 +720,7 @@ namespace Infragistics.Win.UltraWinGrid
             var cell = CellAt(e.RowIndex, e.ColumnIndex);
             if (cell != null) ClickCell?.Invoke(this, new ClickCellEventArgs(cell));
             // A cell the code styles as a button in a column that is not one takes its click as the button's.
-            if (cell != null && (cell.Style == ColumnStyle.Button || cell.Style == ColumnStyle.EditButton) && !(view.Columns[e.ColumnIndex] is DataGridViewButtonColumn)
+            if (cell != null && (cell.Style == ColumnStyle.Button || cell.Style == ColumnStyle.EditButton || IsEditButton(cell)) && !(view.Columns[e.ColumnIndex] is DataGridViewButtonColumn)
                 && (!IsEditButton(cell) || view.PointToClient(Control.MousePosition).X >= EditButtonBounds(e.ColumnIndex, e.RowIndex).Left))
                 ClickCellButton?.Invoke(this, new CellEventArgs(cell));
         }
