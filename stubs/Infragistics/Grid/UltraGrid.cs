@@ -25,9 +25,6 @@ namespace Infragistics.Win.UltraWinGrid
         private sealed class GridView : DataGridView
         {
             public GridView() { DoubleBuffered = true; }
-            /// <summary>While the new handle binds the rows (Mono moves the current cell to the first row then).</summary>
-            internal bool Binding;
-            protected override void OnHandleCreated(EventArgs e) { Binding = true; try { base.OnHandleCreated(e); } finally { Binding = false; } }
             internal ScrollBar VScroll { get { return VerticalScrollBar; } }
             internal ScrollBar HScroll { get { return HorizontalScrollBar; } }
         }
@@ -634,8 +631,6 @@ namespace Infragistics.Win.UltraWinGrid
             // The cell is read once: the row's activation may move or clear the grid's current cell.
             var current = view.CurrentCell;
             if (syncing || current == null) return;
-            // The binding's move to the first row is not a user's: a row the code made active stays active, and is shown once bound.
-            if (view.Binding && ActiveRow != null) { view.BeginInvoke((Action)ShowActiveRow); return; }
             var row = RowAt(current.RowIndex);
             if (row == null) return;
             SetActiveRow(row, false);
