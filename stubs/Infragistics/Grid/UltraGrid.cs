@@ -717,7 +717,12 @@ namespace Infragistics.Win.UltraWinGrid
             // A cell the code styles as a button in a column that is not one takes its click as the button's.
             if (cell != null && (cell.Style == ColumnStyle.Button || cell.Style == ColumnStyle.EditButton || IsEditButton(cell)) && !(view.Columns[e.ColumnIndex] is DataGridViewButtonColumn)
                 && (!IsEditButton(cell) || view.PointToClient(Control.MousePosition).X >= EditButtonBounds(e.ColumnIndex, e.RowIndex).Left))
+            {
+                // The click on the button began no edit: one left open would be committed to the row
+                // that takes this one's place if the button deletes it.
+                if (IsEditButton(cell) && view.IsCurrentCellInEditMode) view.CancelEdit();
                 ClickCellButton?.Invoke(this, new CellEventArgs(cell));
+            }
         }
 
         private void View_CellContentClick(object sender, DataGridViewCellEventArgs e)
