@@ -97,6 +97,30 @@ namespace Enterprise.Tests
             }
         }
 
+        /// <summary>
+        /// A signed visit's dashboard row is a complete visit (which offers the Additional Treatment Note),
+        /// and the note filed for it is among the doctor's Recent Documents.
+        /// </summary>
+        [Fact]
+        public void ASignedVisitsAdditionalTreatmentNoteIsAmongTheDoctorsRecentDocuments()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var db = ClinicalTests.SignIn(server);
+                var visit = new VisitData(db, 2);
+                visit.LoadData();
+                db.SetVisitComplete(2);
+                Assert.True(db.GetPatientVisitList(visit.VisitDate, 0, false).Single(v => v.PatientCaseID == 1).VisitComplete);
+
+                int id = db.InsertDocument(1, 6, "html", visit.VisitDate, "Additional Treatment", true, "Ana Lopez");
+                using (var bp = new DocumentBp(db.DbConnStr))
+                {
+                    Assert.Contains(bp.GetDocumentList(DateTime.Today.AddDays(-7)), d => d.ID == id);
+                    Assert.Equal(1, bp.GetDoctorIDForDocumentID(id));
+                }
+            }
+        }
+
         private static PortalPresenter Open(VisitData visit, Form form)
         {
             var presenter = new PortalPresenter(new PortalView(), visit);
