@@ -115,7 +115,7 @@ namespace Enterprise.Tests
                 int id = db.InsertDocument(1, 6, "html", visit.VisitDate, "Additional Treatment", true, "Ana Lopez");
                 using (var bp = new DocumentBp(db.DbConnStr))
                 {
-                    Assert.Contains(bp.GetDocumentList(DateTime.Today.AddDays(-7)), d => d.ID == id);
+                    Assert.Equal("Garcia, Maria", bp.GetDocumentList(DateTime.Today.AddDays(-7)).Single(d => d.ID == id).Patient);
                     Assert.Equal(1, bp.GetDoctorIDForDocumentID(id));
                 }
             }
