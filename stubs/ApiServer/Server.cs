@@ -374,6 +374,7 @@ namespace ApiServer
             if (RunSetup(route, values, posted, records, matches) is Tuple<int, string, string> setup) return setup;
             if (RunPatients(route, values, posted, records, matches) is Tuple<int, string, string> patients) return patients;
             if (RunXray(route, db, matches) is Tuple<int, string, string> xray) return xray;
+            if (RunVisits(route, posted, records) is Tuple<int, string, string> visits) return visits;
             if (route.Action == "recentsources") return Reply(route, RecentSources(route, matches));
             var more = RunMore(route, db, values, posted, records, matches);
             if (more != null) return more;
