@@ -59,6 +59,21 @@
 //    Month12, the 12 whole months before the stat date's month (Month12 the last).
 //  - "scoreboard": each scoreboard stat's figure today (Day), this week (Wtd) and month (Mtd), as
 //    its flags ask: the route's part named by the stat's ID says what is counted (as "statrun").
+//  - "productsales": the sales of products (charges whose Item is an item of ItemType Product) for
+//    the posted Year and Month: the month, its quarter ("field" Quarter) or the year to the month's
+//    end (Year); LastPeriod the period before (the year before for Year), ThisPeriodLastYear the same
+//    period a year before, with differences and percentages. Sales the charges' Total, Patients
+//    those charged, AvgAge their age at the period's end; for the location (the alliance's first,
+//    its consultant as RDFBC, its owner as Doctor), each product (Detail) and the whole (Summary).
+//  - "retention": for the posted Year and Month (MIdx 0) and the 12 months before it (MIdx 1-12),
+//    for the location and the whole (no Location): Conv % (patients entered in the 3 months to the
+//    month's end who have had a first visit), PE1 % (the month's new patients seen again on a later
+//    day), PE2 % (the month before's new patients seen in the month), Active (patients with a
+//    patient visit in the month, as the StatPack's PV), Fall Off # (those seen the month before and
+//    not in the month), NS/Cancel % (the month's appointments with status NS or CW).
+//  - "ages": each patient's age today (Value), by the patient's ID.
+//  - "casetypefincats": the case type / financial class pairs of the cases with charges from
+//    DateFrom to DateTo, with the number of charges (Count).
 using System;
 using System.Globalization;
 using System.Collections.Generic;
@@ -173,6 +188,15 @@ namespace ApiServer
                     return Reply(route, PeriodStats(route.Field, posted));
                 case "arstat":
                     return Reply(route, ArStat(route.Field, posted));
+                case "productsales":
+                    return Reply(route, ProductSales(route.Field, posted));
+                case "retention":
+                    return Reply(route, Retention(posted));
+                case "casetypefincats":
+                    return Reply(route, CaseTypeFinCats(posted));
+                case "ages":
+                    return Reply(route, new JArray(matches.Where(p => AsDate(Get(p, "DOB")) != null)
+                        .Select(p => new JObject { ["ID"] = Get(p, "ID"), ["Code"] = "", ["Value"] = Age(AsDate(Get(p, "DOB")).Value, DateTime.Today).ToString() })));
             }
             return null;
         }
@@ -581,6 +605,134 @@ namespace ApiServer
                 }
             }
             return rows;
+        }
+
+        private JObject ProductSales(string period, JObject posted)
+        {
+            var month = new DateTime((int?)posted["Year"] ?? DateTime.Today.Year, Math.Max(1, (int?)posted["Month"] ?? 1), 1);
+            var from = period == "Quarter" ? month.AddMonths(-(month.Month - 1) % 3) : period == "Year" ? new DateTime(month.Year, 1, 1) : month;
+            var to = period == "Quarter" ? from.AddMonths(3).AddDays(-1) : month.AddMonths(1).AddDays(-1);
+            var spans = new Dictionary<string, DateTime[]>
+            {
+                ["ThisPeriod"] = new[] { from, to },
+                ["LastPeriod"] = period == "Year" ? new[] { from.AddYears(-1), to.AddYears(-1) } : new[] { from.AddMonths(period == "Quarter" ? -3 : -1), from.AddDays(-1) },
+                ["ThisPeriodLastYear"] = new[] { from.AddYears(-1), to.AddYears(-1) },
+            };
+            var products = new HashSet<string>(Collection("items").Where(i => Same(Get(i, "ItemType"), "Product")).Select(i => (string)Get(i, "Code")), StringComparer.OrdinalIgnoreCase);
+            var sold = Collection("charges").Where(c => products.Contains((string)Get(c, "Item") ?? "")).ToList();
+            JObject Figures(Func<JObject, bool> kept)
+            {
+                var row = new JObject();
+                foreach (var span in spans)
+                {
+                    var charges = sold.Where(c => kept(c) && Within(c, "ChargeDate", span.Value[0], span.Value[1])).ToList();
+                    var ages = charges.Select(c => PatientOf(c)?.ToString()).Where(id => id != null).Distinct()
+                        .Select(id => AsDate(Get(Collection("patients").FirstOrDefault(p => Same(Get(p, "ID"), id)) ?? new JObject(), "DOB")))
+                        .Where(d => d != null).Select(d => (span.Value[1] - d.Value).Days / 365).ToList();
+                    row["Sales" + span.Key] = charges.Sum(c => Amount(c, "Total"));
+                    row["Patients" + span.Key] = charges.Select(c => PatientOf(c)?.ToString()).Where(id => id != null).Distinct().Count();
+                    row["AvgAge" + span.Key] = ages.Count == 0 ? 0 : (int)Math.Round(ages.Average());
+                }
+                foreach (var name in new[] { "Sales", "Patients" })
+                    foreach (var prior in new[] { "LastPeriod", "ThisPeriodLastYear" })
+                    {
+                        decimal now = (decimal)row[name + "ThisPeriod"], then = (decimal)row[name + prior];
+                        row[name + prior + "Diff"] = name == "Patients" ? (JToken)(int)(now - then) : now - then;
+                        row[name + prior + "Perc"] = then == 0 ? 0 : Math.Round(100 * (now - then) / then, 2);
+                    }
+                return row;
+            }
+            var facility = Collection("facilities").FirstOrDefault(f => Same(Get(f, "AllianceID"), posted["AllianceID"])) ?? new JObject();
+            JObject Place(JObject row, string item)
+            {
+                row["RDFBC"] = (string)facility["Consultant"] ?? "";
+                row["Location"] = (string)facility["Location"] ?? "";
+                row["Doctor"] = (string)facility["Owner"] ?? "";
+                row["State"] = (string)facility["State"] ?? "";
+                if (item != null) row["Item"] = item;
+                return row;
+            }
+            var all = Figures(c => true);
+            var rd = (JObject)all.DeepClone();
+            rd["RDFBC"] = (string)facility["Consultant"] ?? "";
+            return new JObject
+            {
+                ["Fbc"] = new JArray(rd),
+                ["Location"] = new JArray(Place((JObject)all.DeepClone(), null)),
+                ["Detail"] = new JArray(sold.Select(c => (string)Get(c, "Item")).Distinct(StringComparer.OrdinalIgnoreCase).OrderBy(i => i)
+                    .Select(item => Place(Figures(c => string.Equals((string)Get(c, "Item"), item, StringComparison.OrdinalIgnoreCase)), item))),
+                ["Summary"] = all,
+            };
+        }
+
+        private JArray Retention(JObject posted)
+        {
+            var month = new DateTime((int?)posted["Year"] ?? DateTime.Today.Year, Math.Max(1, (int?)posted["Month"] ?? 1), 1);
+            var consultants = ((string)posted["Consultants"] ?? "").Split(',').Select(c => c.Trim().Trim('\'')).Where(c => c.Length > 0).ToList();
+            var patients = Collection("patients");
+            HashSet<string> Seen(DateTime from, DateTime to)
+            {
+                var seen = new HashSet<string>(Collection("visits").Where(v => Within(v, "VisitDate", from, to) && !Flag(v, "NoVisit")).Select(v => Get(v, "PatientID")?.ToString()));
+                seen.UnionWith(Collection("charges").Where(c => Within(c, "ChargeDate", from, to)).Select(c => PatientOf(c)?.ToString()).Where(id => id != null));
+                return seen;
+            }
+            JObject Calc(string calc, string display, decimal value, int? num = null, int? den = null) =>
+                new JObject { ["Calc"] = calc, ["Display"] = display, ["Value"] = value, ["Num"] = num, ["Den"] = den };
+            JObject Perc(string calc, string display, int num, int den) => Calc(calc, display, den == 0 ? 0 : Math.Round(100m * num / den, 2), num, den);
+            var rows = new JArray();
+            var places = Collection("facilities").Where(f => Same(Get(f, "AllianceID"), posted["AllianceID"])
+                && (string.IsNullOrEmpty((string)Get(f, "Consultant")) || consultants.Count == 0 || consultants.Contains((string)Get(f, "Consultant")))).ToList();
+            for (int midx = 0; midx <= 12; midx++)
+            {
+                var from = month.AddMonths(-midx);
+                var to = from.AddMonths(1).AddDays(-1);
+                var active = Seen(from, to);
+                var before = Seen(from.AddMonths(-1), from.AddDays(-1));
+                var fresh = patients.Where(p => Within(p, "FirstVisitDate", from, to)).ToList();
+                var lastFresh = patients.Where(p => Within(p, "FirstVisitDate", from.AddMonths(-1), from.AddDays(-1))).ToList();
+                var prospects = patients.Where(p => Within(p, "EntryDate", from.AddMonths(-2), to)).ToList();
+                var appts = Collection("appts").Where(a => Within(a, "ApptDate", from, to)).ToList();
+                var figures = new[]
+                {
+                    Perc("Last3MoNPConvPerc", "Conv %", prospects.Count(p => AsDate(Get(p, "FirstVisitDate")) != null), prospects.Count),
+                    Perc("PE1", "PE1 %", fresh.Count(p => Seen(AsDate(Get(p, "FirstVisitDate")).Value.Date.AddDays(1), DateTime.MaxValue.Date).Contains(Get(p, "ID").ToString())), fresh.Count),
+                    Perc("PE2", "PE2 %", lastFresh.Count(p => active.Contains(Get(p, "ID").ToString())), lastFresh.Count),
+                    Calc("ActivePatients", "Active", active.Count),
+                    Calc("FallOff", "Fall Off #", before.Count(id => !active.Contains(id))),
+                    Perc("NoShowCancel", "NS/Cancel %", appts.Count(a => Same(Get(a, "Status"), "NS") || Same(Get(a, "Status"), "CW")), appts.Count),
+                };
+                foreach (var place in places.Take(1).Select(f => (JObject)f.DeepClone()).Concat(new[] { new JObject() }))
+                    foreach (var figure in figures)
+                    {
+                        var row = (JObject)figure.DeepClone();
+                        row["Consultant"] = (string)place["Consultant"] ?? "";
+                        row["Location"] = (string)place["Location"] ?? "";
+                        row["Code"] = (string)place["Code"] ?? "";
+                        row["Owner"] = (string)place["Owner"] ?? "";
+                        row["State"] = (string)place["State"] ?? "";
+                        row["FacilityID"] = place["ID"] ?? 0;
+                        row["MIdx"] = midx;
+                        row["Year"] = from.Year;
+                        row["Month"] = from.Month;
+                        rows.Add(row);
+                    }
+            }
+            return rows;
+        }
+
+        private JArray CaseTypeFinCats(JObject posted)
+        {
+            var range = Range(posted);
+            return new JArray(Collection("charges").Where(c => Within(c, "ChargeDate", range[0], range[1]))
+                .Select(c => Collection("patientcases").FirstOrDefault(k => Same(Get(k, "ID"), Get(c, "PatientCaseID"))))
+                .Where(k => k != null)
+                .GroupBy(k => Get(k, "CaseTypeID") + "|" + Get(k, "FinCatID"))
+                .Select(g => new JObject
+                {
+                    ["CaseTypeID"] = Get(g.First(), "CaseTypeID"), ["CaseType"] = Get(g.First(), "CaseType"),
+                    ["FinCatID"] = Get(g.First(), "FinCatID"), ["FinCat"] = Get(g.First(), "FinCat"), ["Count"] = g.Count(),
+                })
+                .OrderBy(r => (string)r["CaseType"]).ThenBy(r => (string)r["FinCat"]));
         }
 
         private static int NextId(List<JObject> records)
