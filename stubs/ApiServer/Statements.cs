@@ -27,6 +27,8 @@ namespace ApiServer
             var names = new JArray();
             foreach (var patient in Collection("patients").Where(p => patientId == 0 ? (bool?)p["Active"] != false : Same(p["ID"], patientId)))
             {
+                // The posted Collections: -1 all accounts, 0 those not in collections, 1 those in collections.
+                if (((int?)q["Collections"] ?? -1) is int coll && coll >= 0 && ((bool?)patient["Collections"] == true) != (coll == 1)) continue;
                 string last = S(patient, "LastName");
                 if (nameFrom.Length > 0 && string.Compare(last, nameFrom, StringComparison.OrdinalIgnoreCase) < 0) continue;
                 if (nameTo.Length > 0 && string.Compare(last, nameTo, StringComparison.OrdinalIgnoreCase) > 0 && !last.StartsWith(nameTo, StringComparison.OrdinalIgnoreCase)) continue;
@@ -63,7 +65,7 @@ namespace ApiServer
                         ["AppPmt"] = Sum(true, 1) + Sum(false, 1), ["Balance"] = balance, ["TotalBalance"] = balance,
                         ["InsBalance"] = patientOwes ? 0m : balance, ["PatBalance"] = owed,
                         ["CurrentDue"] = days <= 30 ? owed : 0m, ["Bal31to60"] = days > 30 && days <= 60 ? owed : 0m, ["Bal61to90"] = days > 60 && days <= 90 ? owed : 0m, ["Over90"] = days > 90 ? owed : 0m,
-                        ["StatementDate"] = stmtDate, ["StmtMsg"] = S(patient, "StmtMsg"), ["Tier"] = 1,
+                        ["StatementDate"] = stmtDate, ["StmtMsg"] = S(patient, "StmtMsg"), ["Collections"] = (bool?)patient["Collections"] ?? false, ["Tier"] = 1,
                     };
                     patientRows.Add(row);
                     foreach (var p in applied.Where(p => ((int?)p["SourceID"] ?? 3) == 3 && AsDate(p["PaymentDate"]) <= stmtDate))

@@ -224,16 +224,19 @@ namespace Infragistics.Win.Misc
         }
 
         /// <summary>An auto-sized panel is as tall as its top- and bottom-docked children and as wide
-        /// as its left- and right-docked ones.</summary>
+        /// as its left- and right-docked ones, and reaches the bottom of its undocked ones (a row laid
+        /// out by a flow layout manager).</summary>
         public override Size GetPreferredSize(Size proposedSize)
         {
-            int w = 0, h = 0;
+            int w = 0, h = 0, bottom = 0;
             foreach (Control c in clientArea.Controls)
             {
                 if (!c.Visible) continue;
                 if (c.Dock == DockStyle.Top || c.Dock == DockStyle.Bottom) h += c.Height;
                 else if (c.Dock == DockStyle.Left || c.Dock == DockStyle.Right) w += c.Width;
+                else if (c.Dock == DockStyle.None) bottom = Math.Max(bottom, c.Bottom);
             }
+            h = Math.Max(h, bottom);
             Size b = base.GetPreferredSize(proposedSize);
             return new Size(Math.Max(b.Width, w + Padding.Horizontal), Math.Max(b.Height, h + Padding.Vertical));
         }
