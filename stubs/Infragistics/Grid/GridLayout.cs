@@ -715,8 +715,9 @@ namespace Infragistics.Win.UltraWinGrid
         public UltraGridBand Band { get; }
         public int Count { get { return items.Count; } }
         public UltraGridGroup this[int index] { get { return items[index]; } }
-        public UltraGridGroup this[string key] { get { return items.First(g => g.Key == key); } }
-        public bool Exists(string key) { return items.Any(g => g.Key == key); }
+        // A group's key is found whatever its case, as a column's is (e.g. "SalesYtd" finds "SalesYTD").
+        public UltraGridGroup this[string key] { get { return items.First(g => string.Equals(g.Key, key, StringComparison.OrdinalIgnoreCase)); } }
+        public bool Exists(string key) { return items.Any(g => string.Equals(g.Key, key, StringComparison.OrdinalIgnoreCase)); }
         public UltraGridGroup Add(string key, string caption)
         {
             var g = new UltraGridGroup(key, items.Count) { Band = Band };

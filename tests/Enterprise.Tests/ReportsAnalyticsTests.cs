@@ -1,0 +1,161 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using CydeVo;
+using Infragistics.Win.UltraWinGrid;
+using CydeVo.Model;
+using NorroTra.Modules.Reports;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    /// <summary>Analytics' Product Sales and Retention Stats compiled from the records, statements' collections and message, claim memos, and balance contracts' hold, void and delete.</summary>
+    [Collection("TheUser")]
+    public class ReportsAnalyticsTests
+    {
+        [Fact]
+        public void ProductSalesShowTheMonthsProductChargesAndTheirPatients()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var user = TestLogin.LogIn(server);
+                // Charge Entry: two of a product (GEL4) for Garcia (case 1) on 11/5/2026; the month's services don't count.
+                using (var bp = new ChargeBp(user.ConnectionString))
+                {
+                    var sold = new List<PendingCharge> { new PendingCharge { PatientCaseID = 1, Item = "GEL4", Units = 2, UnitPrice = 12m, Subtotal = 24m, Total = 24m } };
+                    bp.CreateInvoice("frontdesk", 1, 1, new DateTime(2026, 11, 5), ref sold);
+                }
+
+                // What the Product Sales tab does: pick the month and Run, then the grid shows Grand Totals and the location.
+                var view = new ProductSalesReportView();
+                view.Initialize(new Infragistics.Win.UltraWinToolTip.UltraToolTipManager());
+                using (var form = new Form())
+                {
+                    view.Dock = DockStyle.Fill;
+                    form.Controls.Add(view);
+                    form.Show();
+                    ViewParts.Part<UltraCombo>(view, "MonthEditor").Value = 11;
+                    ViewParts.Part<UltraCombo>(view, "YearEditor").Value = 2026;
+                    bool done = false;
+                    view.OnComplete += (s, e) => done = true;
+                    ViewParts.Part<Infragistics.Win.Misc.UltraButton>(view, "RunButton").PerformClick();
+                    for (var until = DateTime.Now.AddSeconds(20); !done && DateTime.Now < until;) Application.DoEvents();
+                    Assert.True(done);
+
+                    var rows = ((DataTable)ViewParts.Part<UltraGrid>(view, "StatGrid").DataSource).Rows.Cast<DataRow>().ToList();
+                    var grand = rows.Single(r => (string)r["Location"] == "Grand Totals");
+                    Assert.Equal(24m, grand["SalesThisPeriod"]);
+                    Assert.Equal(1, grand["PatientsThisPeriod"]);
+                    Assert.Equal(46, grand["AvgAgeThisPeriod"]); // born 4/12/1980
+                    Assert.Equal(0m, grand["SalesLastPeriod"]);
+                    Assert.Equal(24m, grand["QuarterSalesThisPeriod"]);
+                    Assert.Contains(rows, r => (string)r["Location"] == "Riverside Main Clinic" && (decimal)r["SalesThisPeriod"] == 24m);
+                    Assert.True(ViewParts.Part<Control>(view, "ToolPanel").Enabled);
+                }
+            }
+        }
+
+        [Fact]
+        public void RetentionStatsCountTheMonthsActivePatientsAndThoseWhoFellOff()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var user = TestLogin.LogIn(server);
+                using (var bp = new StatBp(user.ConnectionString))
+                {
+                    // November 2026: Schmidt and Okafor charged; October: Schmidt only.
+                    var stats = bp.GetRetentionStatsV2(user.AllianceID, "", 2026, 11);
+                    decimal Value(int midx, string calc) => stats.Single(s => s.Location.Length == 0 && s.MIdx == midx && s.Calc == calc).Value;
+                    Assert.Equal(2m, Value(0, "ActivePatients"));
+                    Assert.Equal(1m, Value(1, "ActivePatients"));
+                    Assert.Equal(0m, Value(0, "FallOff"));
+                    Assert.Equal(10, stats.First(s => s.MIdx == 1).Month);
+                    Assert.Contains(stats, s => s.Location == "Riverside Main Clinic" && s.MIdx == 0 && s.Calc == "ActivePatients" && s.Value == 2m);
+
+                    // December: neither is seen, so both fell off.
+                    Assert.Equal(2m, bp.GetRetentionStatsV2(user.AllianceID, "", 2026, 12).Single(s => s.Location.Length == 0 && s.MIdx == 0 && s.Calc == "FallOff").Value);
+                }
+            }
+        }
+
+        [Fact]
+        public void StatementsKeepAPatientInCollectionsAndTheStatementMessage()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var user = TestLogin.LogIn(server);
+                // The statement summary's Coll. box and its row menu's Edit Messages.
+                user.Location.UpdatePatientCollections(3, true);
+                using (var pb = new PatientBp(user.ConnectionString)) Assert.True(pb.UpdateStmtMsg(3, "Please call about your balance."));
+
+                using (var bp = new ReportBp(user.ConnectionString))
+                {
+                    List<int> Patients(int collections) => bp.GetStatementData("12/13/2026", "11/1/2026", "12/12/2026", 0, "", "", new List<CydeVo.Model.CaseTypeFinCat>(), collections,
+                        false, false, false, false, false, false, true, false, false, false).StatementDataList.Select(d => d.PatientID).Distinct().ToList();
+                    Assert.Equal(new[] { 3 }, Patients(1));
+                    Assert.DoesNotContain(3, Patients(0));
+                    Assert.Contains(4, Patients(0));
+                    var okafor = bp.GetStatementData("12/13/2026", "11/1/2026", "12/12/2026", 3, "", "", new List<CydeVo.Model.CaseTypeFinCat>(), -1,
+                        false, false, false, false, false, false, true, false, false, false).StatementDataList.First();
+                    Assert.True(okafor.Collections);
+                    Assert.Equal("Please call about your balance.", okafor.StmtMsg);
+                }
+
+                // The case type picker lists the pairs charged in the range, with their charges.
+                using (var sb = new SettingsBp(user.ConnectionString))
+                {
+                    var pairs = sb.GetCaseTypeFinCatList(new DateTime(2026, 11, 1), new DateTime(2026, 11, 30));
+                    Assert.Equal(1, pairs.Single(p => p.CaseType == "Cash").Count);
+                    Assert.Equal(3, pairs.Single(p => p.FinCat == "Medicare").Count);
+                }
+            }
+        }
+
+        [Fact]
+        public void AClaimMemoShowsInTheClaimsHistory()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var user = TestLogin.LogIn(server);
+                using (var bp = new ClaimBp(user.ConnectionString))
+                {
+                    Assert.True(bp.InsertClaimMemo("frontdesk", 7, "Called MCARE, resubmitting."));
+                    bp.InsertClaimMemo("frontdesk", 8, "Another claim");
+                    var history = bp.GetClaimHistory(7);
+                    var memo = Assert.Single(history);
+                    Assert.Equal("Called MCARE, resubmitting.", memo.Description);
+                    Assert.Equal("frontdesk", memo.User);
+                    Assert.NotNull(memo.Entered);
+                }
+            }
+        }
+
+        [Fact]
+        public void ABalanceContractIsHeldVoidedAndDeletedAsThePpmReportLists()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var user = TestLogin.LogIn(server);
+                using (var bp = new ContractBp(user.ConnectionString))
+                {
+                    int held = bp.InsertBalanceContract(1, "Care plan", 300m, 0, new DateTime(2026, 12, 1));
+                    int voided = bp.InsertBalanceContract(3, "Exam plan", 120m, 0, new DateTime(2026, 12, 1));
+                    int deleted = bp.InsertBalanceContract(4, "Old plan", 90m, 0, new DateTime(2026, 12, 1));
+                    Assert.True(bp.BalanceContractHold(held, true, "northdesk"));
+                    Assert.True(bp.BalanceContractVoid(voided, "northdesk", "Paid in full"));
+                    Assert.True(bp.DeleteBalanceContract(deleted, "northdesk"));
+
+                    var list = bp.GetBalanceContractList();
+                    Assert.True(list.Single(c => c.ID == held).Hold);
+                    Assert.True(list.Single(c => c.ID == held).Active);
+                    Assert.True(list.Single(c => c.ID == voided).Void);
+                    Assert.False(list.Single(c => c.ID == voided).Active);
+                    Assert.True(list.Single(c => c.ID == deleted).Deleted);
+                    Assert.DoesNotContain(bp.GetBalanceContractListForDisplay(), c => c.ID == deleted);
+                }
+            }
+        }
+    }
+}
