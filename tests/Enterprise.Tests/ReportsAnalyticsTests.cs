@@ -150,6 +150,7 @@ namespace Enterprise.Tests
                     var list = bp.GetBalanceContractList();
                     Assert.True(list.Single(c => c.ID == held).Hold);
                     Assert.True(list.Single(c => c.ID == held).Active);
+                    Assert.Equal("1001", list.Single(c => c.ID == held).AcctNo); // the report's Account # and patient name
                     Assert.True(list.Single(c => c.ID == voided).Void);
                     Assert.False(list.Single(c => c.ID == voided).Active);
                     Assert.True(list.Single(c => c.ID == deleted).Deleted);

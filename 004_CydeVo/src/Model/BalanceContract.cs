@@ -27,5 +27,16 @@ namespace CydeVo.Model
         public bool Void { get; set; }
         public DateTime? VoidDate { get; set; }
         public bool Deleted { get; set; }
+        // The patient's account and name, and who held, cancelled or deleted the contract, as the PPM report lists them.
+        public string AcctNo { get; set; } = "";
+        public string FirstName { get; set; } = "";
+        public string MI { get; set; } = "";
+        public string LastName { get; set; } = "";
+        public string NickName { get; set; } = "";
+        public string NameWithNN { get { return string.Format("{0}{1} {2}", FirstName, NickName.Length > 0 ? " (" + NickName + ")" : "", LastName); } }
+        public string HoldUser { get; set; } = "";
+        public string VoidUser { get; set; } = "";
+        public string VoidReason { get; set; } = "";
+        public string DeletedUser { get; set; } = "";
     }
 }
