@@ -629,7 +629,7 @@ namespace NorroTra.Modules.Reports
                     new Cf("Display", "Case Type"),
                     new Cf("Count", "Charge Count", ColType.Int)
                 },
-                true, false, true))
+                true, false, true, true))
             {
                 search.Start("");
 
