@@ -133,7 +133,7 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void ABalanceContractIsHeldVoidedAndDeletedAsThePpmReportLists()
+        public void ContractsAndMembershipsAreHeldVoidedAndDeletedAsThePpmReportLists()
         {
             using (var server = new ApiServer.Server().Start(0))
             {
@@ -155,6 +155,17 @@ namespace Enterprise.Tests
                     Assert.False(list.Single(c => c.ID == voided).Active);
                     Assert.True(list.Single(c => c.ID == deleted).Deleted);
                     Assert.DoesNotContain(bp.GetBalanceContractListForDisplay(), c => c.ID == deleted);
+
+                    // A membership held with its reason, given a new bill date, then made inactive (the Membership tab's row menu).
+                    int member = bp.InsertMembership("northdesk", 1, new DateTime(2026, 12, 1), 49m, new DateTime(2027, 1, 1), 0);
+                    Assert.True(bp.MembershipHold("northdesk", member, true, "Travelling"));
+                    Assert.True(bp.UpdateMembershipNextBillDate("northdesk", member, new DateTime(2027, 2, 1)));
+                    var held2 = bp.GetMemberships(1).Single(m => m.ID == member);
+                    Assert.True(held2.Hold);
+                    Assert.Equal("Travelling", held2.HoldReason);
+                    Assert.Equal(new DateTime(2027, 2, 1), held2.NextBillDate);
+                    Assert.True(bp.MembershipInactive("northdesk", member, "Moved away"));
+                    Assert.False(bp.GetMemberships(1).Single(m => m.ID == member).Active);
                 }
             }
         }
