@@ -1,0 +1,81 @@
+using System.Collections.Generic;
+using System.Linq;
+using CydeVo;
+using CydeVo.Model;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    /// <summary>What a doctor hands on to others: diagnosis favorites sent to a user, note modules and micronotes shared.</summary>
+    [Collection("TheUser")]
+    public class DoctorSharingTests
+    {
+        [Fact]
+        public void DiagnosisFavoritesSentToAUserWaitUntilImported()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var user = TestLogin.LogIn(server);
+                using (var bp = new CommonBp(user.ConnectionString))
+                {
+                    // What DiagFavoritesView.Export offers and writes, and what the other user's CheckImport and DataProcessed read and mark.
+                    var to = bp.GetUserUserList(user.DesktopUserID).Single(u => u.Username == "drlopez");
+                    Assert.True(bp.InsertUserDataExport("DiagFavorites", user.DesktopUserID, to.ID, "abc.json").Value);
+                    var waiting = bp.CheckUserDataExport(to.ID, "DiagFavorites").Single();
+                    Assert.Equal("abc.json", waiting.BlobName);
+                    Assert.Equal("Fran Desk", waiting.FirstName + " " + waiting.LastName);
+                    Assert.Empty(bp.CheckUserDataExport(user.DesktopUserID, "DiagFavorites"));
+                    Assert.True(bp.UpdateUserDataExportProcessed(waiting.ID));
+                    Assert.Empty(bp.CheckUserDataExport(to.ID, "DiagFavorites"));
+                }
+            }
+        }
+
+        [Fact]
+        public void SharedNoteModuleIsListedUnderItsKey()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var user = TestLogin.LogIn(server);
+                using (var bp = new CommonBp(user.ConnectionString))
+                {
+                    var share = new NoteModuleShare { Description = "Shoulder care", SOAP = "P", FacilityID = 1, CreatedBy = "Ana Lopez", HTML = "<p>Ice</p>" };
+                    string key = bp.InsertNoteModuleShare(share);
+                    Assert.NotEqual("", key);
+                    string second = bp.InsertNoteModuleShare(new NoteModuleShare { Description = "Neck care" });
+                    Assert.NotEqual(key, second);
+                    var listed = bp.GetNoteModuleShares().Single(s => s.Key == key);
+                    Assert.Equal("Shoulder care", listed.Description);
+                    Assert.Equal("<p>Ice</p>", listed.HTML);
+                }
+            }
+        }
+
+        [Fact]
+        public void MicronoteSharedWithALocationIsACopyOfItsOwn()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var user = TestLogin.LogIn(server);
+                MicroNoteAll all;
+                using (var notes = new NoteBp(user.ConnectionString))
+                {
+                    all = new MicroNoteAll { MicroNote = notes.GetMicroNote(1), Placeholders = notes.GetMicroNotePlaceholders(1) };
+                }
+                all.MicroNote.Description = "Improving (shared)";
+                using (var bp = new CommonBp(user.ConnectionString))
+                {
+                    Assert.True(bp.ShareMicroNote(2, all).Value);
+                }
+                using (var notes = new NoteBp(user.ConnectionString))
+                {
+                    var list = notes.GetMicroNotes();
+                    var copy = list.Single(m => m.Description == "Improving (shared)");
+                    Assert.NotEqual(1, copy.ID);
+                    Assert.Equal(all.MicroNote.Value, copy.Value);
+                    Assert.Equal("Improving", list.Single(m => m.ID == 1).Description);
+                }
+            }
+        }
+    }
+}
