@@ -372,6 +372,7 @@ namespace ApiServer
             if (RunDoctor(route, values, posted, records, matches) is Tuple<int, string, string> doctor) return doctor;
             if (RunAi(route, matches) is Tuple<int, string, string> ai) return ai;
             if (RunPatients(route, values, posted, records, matches) is Tuple<int, string, string> patients) return patients;
+            if (RunEhr(route, posted, matches) is Tuple<int, string, string> ehr) return ehr;
             if (route.Action == "recentsources") return Reply(route, RecentSources(route, matches));
             var more = RunMore(route, db, values, posted, records, matches);
             if (more != null) return more;

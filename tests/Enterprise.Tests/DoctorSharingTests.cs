@@ -2,11 +2,12 @@ using System.Collections.Generic;
 using System.Linq;
 using CydeVo;
 using CydeVo.Model;
+using NorroTra.Modules.EhrVisit;
 using Xunit;
 
 namespace Enterprise.Tests
 {
-    /// <summary>What a doctor hands on to others: diagnosis favorites sent to a user, note modules and micronotes shared.</summary>
+    /// <summary>What a doctor hands on to others (diagnosis favorites sent to a user, note modules and micronotes shared), and what a patient's intake hands on to the chart.</summary>
     [Collection("TheUser")]
     public class DoctorSharingTests
     {
@@ -75,6 +76,28 @@ namespace Enterprise.Tests
                     Assert.Equal(all.MicroNote.Value, copy.Value);
                     Assert.Equal("Improving", list.Single(m => m.ID == 1).Description);
                 }
+            }
+        }
+
+        [Fact]
+        public void FamilyHistoryAnsweredInThePortalIsFiledIntoThePatientsOnCompletion()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var db = ClinicalTests.SignIn(server);
+                var visit = new VisitData(db, 2);
+                visit.LoadData();
+                visit.InsertPortal(true, false);
+                db.InsertFamilyHealthHistory(visit.PatientID, "Asthma", "Father", false, false, true, false);
+                db.InsertPortalFamilyHealthHistory(visit.PortalID, "Asthma", "Father", true, false, false, false);
+                db.InsertPortalFamilyHealthHistory(visit.PortalID, "Heart disease", "Mother", false, false, true, false);
+                // What PortalPresenter.PortalComplete does once the intake is filed.
+                db.ProcessPortal(visit.PortalID);
+                var history = db.GetFamilyHealthHistory(visit.PatientID);
+                var asthma = history.Single(h => h.Description == "Asthma" && h.Relation == "Father");
+                Assert.True(asthma.Present);
+                Assert.False(asthma.Past);
+                Assert.True(history.Single(h => h.Description == "Heart disease").Past);
             }
         }
     }
