@@ -1,7 +1,10 @@
 using System.Collections.Generic;
 using System.Linq;
 using CydeVo;
+using System.Windows.Forms;
 using CydeVo.Model;
+using Infragistics.Win.UltraWinGrid;
+using NorroTra.Modules.Setup;
 using NorroTra.Modules.EhrVisit;
 using Xunit;
 
@@ -98,6 +101,24 @@ namespace Enterprise.Tests
                 Assert.True(asthma.Present);
                 Assert.False(asthma.Past);
                 Assert.True(history.Single(h => h.Description == "Heart disease").Past);
+            }
+        }
+
+        [Fact]
+        public void NoteModulesPageOpensWithTheBuiltInMicronotesToShare()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            using (var form = new Form())
+            {
+                TestLogin.LogIn(server);
+                // System Setup → Documentation: the page a micronote is shared from (right-click → Share).
+                var page = new DocumentationSetupView();
+                form.Controls.Add(page);
+                page.Initialize("doc", form);
+                form.Show();
+                var system = ViewParts.Part<UltraGrid>(page.NoteModulesView, "SystemGrid");
+                var prognosis = system.Rows.Cast<UltraGridRow>().Single(r => (string)r.Cells["Description"].Value == "Prognosis");
+                Assert.Contains(prognosis.ChildBands[0].Rows.Cast<UltraGridRow>(), r => (string)r.Cells["Description"].Value == "Good");
             }
         }
     }

@@ -57,6 +57,8 @@ namespace NorroTra.Modules.Setup
             {
                 NoteModulesView = new NoteModulesSetupView() { Dock = DockStyle.Fill };
                 NoteModulesView.Initialize();
+                NoteModulesView.LoadData();
+                NoteModulesView.SelectRecord(0);
             }
             ControlsPage.Controls.Clear();
             ControlsPage.Controls.Add(NoteModulesView);
