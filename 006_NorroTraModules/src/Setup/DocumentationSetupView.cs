@@ -53,15 +53,20 @@ namespace NorroTra.Modules.Setup
 
         private void LoadNoteModules()
         {
-            if (NoteModulesView == null)
+            bool created = NoteModulesView == null;
+            if (created)
             {
                 NoteModulesView = new NoteModulesSetupView() { Dock = DockStyle.Fill };
                 NoteModulesView.Initialize();
-                NoteModulesView.LoadData();
-                NoteModulesView.SelectRecord(0);
             }
             ControlsPage.Controls.Clear();
             ControlsPage.Controls.Add(NoteModulesView);
+            if (created)
+            {
+                // Filled once its grids are on the page.
+                NoteModulesView.LoadData();
+                NoteModulesView.SelectRecord(0);
+            }
         }
 
         private void LoadVisitCodes()

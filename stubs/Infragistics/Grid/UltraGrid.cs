@@ -25,6 +25,9 @@ namespace Infragistics.Win.UltraWinGrid
         private sealed class GridView : DataGridView
         {
             public GridView() { DoubleBuffered = true; }
+            /// <summary>While the handle is made: the view then moves to its first cell by itself.</summary>
+            internal bool Creating { get; private set; }
+            protected override void OnHandleCreated(EventArgs e) { Creating = true; try { base.OnHandleCreated(e); } finally { Creating = false; } }
             internal ScrollBar VScroll { get { return VerticalScrollBar; } }
             internal ScrollBar HScroll { get { return HorizontalScrollBar; } }
         }
@@ -600,6 +603,8 @@ namespace Infragistics.Win.UltraWinGrid
         private void View_CurrentCellChanged(object sender, EventArgs e)
         {
             if (syncing || view.CurrentCell == null) return;
+            // Handled once the handle is made: its handlers may change the rows the view is moving through.
+            if (view.Creating) { BeginInvoke(new MethodInvoker(() => View_CurrentCellChanged(sender, e))); return; }
             var row = RowAt(view.CurrentCell.RowIndex);
             if (row == null) return;
             SetActiveRow(row, false);
