@@ -25,6 +25,9 @@ namespace Infragistics.Win.UltraWinGrid
         private sealed class GridView : DataGridView
         {
             public GridView() { DoubleBuffered = true; }
+            /// <summary>While the handle is made: the view then moves to its first cell by itself.</summary>
+            internal bool Creating { get; private set; }
+            protected override void OnHandleCreated(EventArgs e) { Creating = true; try { base.OnHandleCreated(e); } finally { Creating = false; } }
             internal ScrollBar VScroll { get { return VerticalScrollBar; } }
             internal ScrollBar HScroll { get { return HorizontalScrollBar; } }
         }
@@ -631,6 +634,8 @@ namespace Infragistics.Win.UltraWinGrid
             // The cell is read once: the row's activation may move or clear the grid's current cell.
             var current = view.CurrentCell;
             if (syncing || current == null) return;
+            // Handled once the handle is made: its handlers may change the rows the view is moving through.
+            if (view.Creating) { BeginInvoke(new MethodInvoker(() => View_CurrentCellChanged(sender, e))); return; }
             var row = RowAt(current.RowIndex);
             if (row == null) return;
             SetActiveRow(row, false);
