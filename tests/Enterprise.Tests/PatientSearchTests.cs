@@ -8,6 +8,7 @@ using Xunit;
 
 namespace Enterprise.Tests
 {
+    [Collection("TheUser")]
     public class PatientSearchTests
     {
         [Fact]
