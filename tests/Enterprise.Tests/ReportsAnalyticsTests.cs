@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using CydeVo;
 using Infragistics.Win.UltraWinGrid;
@@ -41,12 +40,8 @@ namespace Enterprise.Tests
                     ViewParts.Part<UltraCombo>(view, "YearEditor").Value = 2026;
                     bool done = false;
                     view.OnComplete += (s, e) => done = true;
-                    // The report's worker hands its result back through the window's context, as in the program.
-                    var context = SynchronizationContext.Current;
-                    SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
                     ViewParts.Part<Infragistics.Win.Misc.UltraButton>(view, "RunButton").PerformClick();
                     for (var until = DateTime.Now.AddSeconds(20); !done && DateTime.Now < until;) Application.DoEvents();
-                    SynchronizationContext.SetSynchronizationContext(context);
                     Assert.True(done);
 
                     var rows = ((DataTable)ViewParts.Part<UltraGrid>(view, "StatGrid").DataSource).Rows.Cast<DataRow>().ToList();
