@@ -27,6 +27,8 @@
 //    holding its "match" fields (e.g. a doctor's setting by DoctorID and Code), else added.
 //  - "applygroup": the stats of the posted ApplyGroupID (a scoreboard group) replace those of the
 //    posted ScoreboardGroupID; answers that group's ID.
+//  - "emailbody": the body of an e-mail that carries a report to its user, written from the posted
+//    Name and Report and what the attachment is (PdfIncluded, ZipIncluded, Encrypted).
 //  - "weeklystats", "cptanalysis", "referralsummary", "scoreboard": figures compiled from the
 //    records for the range asked (Stats.cs).
 using System;
@@ -109,6 +111,13 @@ namespace ApiServer
                     Collection("useraccess").Add(new JObject { ["UserID"] = user[route.IdField], ["FacilityID"] = posted["FacilityID"], ["UserRoleID"] = posted["UserRoleID"],
                         ["FileVaultPrimary"] = posted["FileVaultPrimary"] ?? false, ["IsDefault"] = false });
                     return Json(new JObject { ["Value"] = true, ["ID"] = user[route.IdField], ["Reason"] = "" });
+                case "emailbody":
+                    var parts = new List<string>();
+                    if ((bool?)posted?["PdfIncluded"] == true) parts.Add("as a PDF file");
+                    if ((bool?)posted?["ZipIncluded"] == true) parts.Add("in a zip file");
+                    if ((bool?)posted?["Encrypted"] == true) parts.Add("encrypted");
+                    string text = $"{posted?["Name"]},\n\nYour {posted?["Report"]} is attached{(parts.Count > 0 ? " " + string.Join(", ", parts) : "")}.";
+                    return Json(new JObject { ["HTMLBody"] = System.Net.WebUtility.HtmlEncode(text).Replace("\n", "<br>"), ["TextBody"] = text });
             }
             if (RunStats(route, posted, matches) is Tuple<int, string, string> stats) return stats;
             return null;
