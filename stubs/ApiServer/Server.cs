@@ -220,7 +220,8 @@ namespace ApiServer
                 body = FormBody(route.Form, body, contentType);
             }
             JToken posted = string.IsNullOrWhiteSpace(body) ? null : JToken.Parse(body);
-            if (route.Keys.Any(k => k.StartsWith("="))) posted = PathValues(route, values, posted as JObject);
+            // A list posted beside path values binds to the key after them (e.g. the goals of a case to resolve).
+            if (route.Keys.Any(k => k.StartsWith("="))) { if (posted is JArray list) values.Add(list); posted = PathValues(route, values, posted as JObject); }
             if (posted != null && posted.Type != JTokenType.Object)
             {
                 // A bare value or list posted as the body binds to the next key, like a path segment

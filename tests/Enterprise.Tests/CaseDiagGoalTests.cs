@@ -1,0 +1,78 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using CydeVo;
+using CydeVo.Model;
+using NorroTra.Modules.EhrVisit;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    /// <summary>The doctor's case diagnoses and goals as a visit's sign-off and its goal list change them, and the plan frequencies System Setup deletes.</summary>
+    [Collection("TheUser")]
+    public class CaseDiagGoalTests
+    {
+        [Fact]
+        public void SigningAVisitDeactivatesTheCaseDiagnosisNoLongerOnItsList()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var db = ClinicalTests.SignIn(server);
+                // Garcia's case 1 carries M54.6; the visit is signed with M54.50 alone.
+                db.SetPatientCaseDiags(1, new List<VisitDiag> { new VisitDiag("M54.50", "Low back pain, unspecified", "", "") { Rank = 1 } });
+
+                using (var bp = new DiagBp(db.DbConnStr))
+                {
+                    var all = bp.GetPatientCaseDiagList(1, false);
+                    var old = all.Single(d => d.Code == "M54.6");
+                    Assert.False(old.Active);
+                    Assert.NotNull(old.InactiveDate);
+                    Assert.Equal(new[] { "M54.50" }, bp.GetPatientCaseDiagList(1, true).Select(d => d.Code));
+                }
+            }
+        }
+
+        [Fact]
+        public void ResolvingSelectedGoalsOnAVisitResolvesOnlyThoseOnTheVisitDate()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var db = ClinicalTests.SignIn(server);
+                int pain, work;
+                using (var bp = new TpBp(db.DbConnStr))
+                {
+                    pain = bp.InsertPatientCaseGoal(new PatientCaseGoal(1, "Goal", 0, "Reduce pain to 2/10") { PatientCaseID = 1 });
+                    work = bp.InsertPatientCaseGoal(new PatientCaseGoal(2, "Goal", 0, "Return to work") { PatientCaseID = 1 });
+                }
+                var visit = new VisitData(db, 2);
+                visit.LoadData();
+                visit.LoadGoals();
+                visit.ResolveGoals(new List<int> { pain });
+
+                using (var bp = new TpBp(db.DbConnStr))
+                {
+                    var goals = bp.GetPatientCaseGoals(1);
+                    Assert.True(goals.Single(g => g.ID == pain).Resolved);
+                    Assert.Equal(visit.VisitDate.Date, goals.Single(g => g.ID == pain).DateResolved?.Date);
+                    Assert.False(goals.Single(g => g.ID == work).Resolved);
+                }
+            }
+        }
+
+        [Fact]
+        public void PlanFrequencyAndItsStepDeletedInSetupAreGoneOnReading()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var db = ClinicalTests.SignIn(server);
+                using (var bp = new TpBp(db.DbConnStr))
+                {
+                    Assert.True(bp.DeleteTpFreqSetupValue(1));
+                    Assert.Equal(new[] { 2 }, bp.GetTpFreqSetupValues(1).Select(v => v.ID));
+                    Assert.True(bp.DeleteTpFreqSetup(2));
+                    Assert.DoesNotContain(bp.GetTpFreqSetupList(), f => f.ID == 2);
+                }
+            }
+        }
+    }
+}
