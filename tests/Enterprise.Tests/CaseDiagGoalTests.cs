@@ -28,6 +28,12 @@ namespace Enterprise.Tests
                     Assert.False(old.Active);
                     Assert.NotNull(old.InactiveDate);
                     Assert.Equal(new[] { "M54.50" }, bp.GetPatientCaseDiagList(1, true).Select(d => d.Code));
+
+                    // Patient Info's diagnosis editor then marks M54.50 inactive: the case keeps M54.6 in its history.
+                    var edited = bp.GetPatientCaseDiagList(1, true).Select(d => new Diag(d) { Active = false }).ToList();
+                    bp.UpdatePatientCaseDiags("drlopez", 1, 1, 1, edited);
+                    Assert.Empty(bp.GetPatientCaseDiagList(1, true));
+                    Assert.Equal(new[] { "M54.50", "M54.6" }, bp.GetPatientCaseDiagList(1, false).Select(d => d.Code).OrderBy(c => c));
                 }
             }
         }
