@@ -374,6 +374,7 @@ namespace ApiServer
             if (RunAi(route, matches) is Tuple<int, string, string> ai) return ai;
             if (RunPatients(route, values, posted, records, matches) is Tuple<int, string, string> patients) return patients;
             if (RunXray(route, db, matches) is Tuple<int, string, string> xray) return xray;
+            if (RunCarePlan(route, values) is Tuple<int, string, string> carePlan) return carePlan;
             if (route.Action == "recentsources") return Reply(route, RecentSources(route, matches));
             var more = RunMore(route, db, values, posted, records, matches);
             if (more != null) return more;

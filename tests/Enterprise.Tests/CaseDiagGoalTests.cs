@@ -80,5 +80,25 @@ namespace Enterprise.Tests
                 }
             }
         }
+        [Fact]
+        public void CarePlanTemplateVisitsFitANewTotalOfVisits()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var db = ClinicalTests.SignIn(server);
+                var visits = new List<PcpTemplateVisit>
+                {
+                    new PcpTemplateVisit { VisitNo = 0, Ordinal = 1, ItemID = 1, Units = 4, CPTCode = "97110" },
+                    new PcpTemplateVisit { VisitNo = 1, Ordinal = 1, ItemID = 2, Units = 1, CPTCode = "99203" },
+                    new PcpTemplateVisit { VisitNo = 6, Ordinal = 1, ItemID = 2, Units = 1, CPTCode = "99213" }
+                };
+                using (var bp = new TpBp(db.DbConnStr))
+                {
+                    // Treatment Plan Setup's care plan tab: the frequency now totals 4 visits.
+                    var kept = bp.ChangePcpTemplateTotalVisits(visits, 4);
+                    Assert.Equal(new[] { "97110", "99203" }, kept.Select(v => v.CPTCode));
+                }
+            }
+        }
     }
 }
