@@ -831,6 +831,8 @@ namespace NorroTra.Modules.EhrVisit
                 GoalView.OnDeleteGoal += Goals_DeleteGoal;
                 GoalView.OnUpdateGoal += Goals_UpdateGoal;
                 GoalView.OnResolveAll += Goals_ResolveAll;
+                GoalView.OnResolveSelected += Goals_ResolveSelected;
+                GoalView.OnClearSelected += Goals_ClearSelected;
                 GoalView.OnClear += Goals_ClearAll;
                 GoalView.OnSetup += Goals_OnSetup;
                 GoalView.OnComplete += Goals_Complete;

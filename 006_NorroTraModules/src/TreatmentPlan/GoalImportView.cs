@@ -1008,6 +1008,27 @@ namespace NorroTra.Modules.TreatmentPlan
         /// After deleting, this reloads goals, findings and other goals for today from the database
         /// and rebuilds every grid.
         /// </summary>
+        /// <summary>
+        /// Stand-alone there is no visit to resolve the goals on, so they are resolved as of
+        /// today: the given ones, or all of the case's with none given.
+        /// </summary>
+        private void ResolveGoals(List<int> ids)
+        {
+            try
+            {
+                using (var bp = new TpBp(TheUser.ConnectionString))
+                {
+                    if (ids == null) bp.ResolvePatientCaseGoals(PatientCaseID, DateTime.Now.Date);
+                    else bp.ResolvePatientCaseGoals(PatientCaseID, DateTime.Now.Date, ids);
+                }
+                TheUser.HasPatientCaseMessage(MessageType.PatientCaseGoals, PatientCaseID);
+            }
+            catch (Exception ex)
+            {
+                Methods.DisplayEx("GoalImportView.ResolveGoals", ex.Message, false);
+            }
+        }
+
         private void DeleteGoal(int ID)
         {
             try
@@ -1433,7 +1454,8 @@ namespace NorroTra.Modules.TreatmentPlan
             
             if (ids.Count > 0 && Methods.GetYesNo($"Are you certain you would like to resolve the selected {"goal".Pluralize(ids.Count)}?", $"Resolve {"Goal".Pluralize(ids.Count)}"))
             {
-                OnResolveSelected?.Invoke(this, new IntEventArgs(ids));
+                if (IsStandAlone) ResolveGoals(ids);
+                else OnResolveSelected?.Invoke(this, new IntEventArgs(ids));
                 RemoveSelectedGoals();
             }
             this.ShowDefaultCursor();
@@ -1444,7 +1466,8 @@ namespace NorroTra.Modules.TreatmentPlan
             this.ShowWaitCursor();
             if (Methods.GetYesNo("Are you certain you would like to resolve all goals?", "Resolve Goals"))
             {
-                OnResolveAll?.Invoke(this, EventArgs.Empty);
+                if (IsStandAlone) ResolveGoals(null);
+                else OnResolveAll?.Invoke(this, EventArgs.Empty);
                 // All goal rows are cleared without per-row events, and then every finding tick is
                 // cleared.
                 GoalsDt.Rows.Clear();
