@@ -1455,7 +1455,8 @@ namespace NorroTra.Modules.TreatmentPlan
             if (ids.Count > 0 && Methods.GetYesNo($"Are you certain you would like to resolve the selected {"goal".Pluralize(ids.Count)}?", $"Resolve {"Goal".Pluralize(ids.Count)}"))
             {
                 if (IsStandAlone) ResolveGoals(ids);
-                else OnResolveSelected?.Invoke(this, new IntEventArgs(ids));
+                else
+                    OnResolveSelected?.Invoke(this, new IntEventArgs(ids));
                 RemoveSelectedGoals();
             }
             this.ShowDefaultCursor();
@@ -1467,7 +1468,8 @@ namespace NorroTra.Modules.TreatmentPlan
             if (Methods.GetYesNo("Are you certain you would like to resolve all goals?", "Resolve Goals"))
             {
                 if (IsStandAlone) ResolveGoals(null);
-                else OnResolveAll?.Invoke(this, EventArgs.Empty);
+                else
+                    OnResolveAll?.Invoke(this, EventArgs.Empty);
                 // All goal rows are cleared without per-row events, and then every finding tick is
                 // cleared.
                 GoalsDt.Rows.Clear();
