@@ -57,10 +57,11 @@ namespace Enterprise.Tests
 
                 using (var bp = new TpBp(db.DbConnStr))
                 {
-                    var goals = bp.GetPatientCaseGoals(1);
-                    Assert.True(goals.Single(g => g.ID == pain).Resolved);
-                    Assert.Equal(visit.VisitDate.Date, goals.Single(g => g.ID == pain).DateResolved?.Date);
-                    Assert.False(goals.Single(g => g.ID == work).Resolved);
+                    // The case's goals now are the open one; the resolved one is kept with the visit's date.
+                    Assert.Equal(new[] { work }, bp.GetPatientCaseGoals(1).Select(g => g.ID));
+                    var resolved = bp.GetPatientCaseGoalsForProblems(1).Single(g => g.ID == pain);
+                    Assert.True(resolved.Resolved);
+                    Assert.Equal(visit.VisitDate.Date, resolved.DateResolved?.Date);
                 }
             }
         }
