@@ -220,7 +220,8 @@ namespace ApiServer
                 body = FormBody(route.Form, body, contentType);
             }
             JToken posted = string.IsNullOrWhiteSpace(body) ? null : JToken.Parse(body);
-            if (route.Keys.Any(k => k.StartsWith("="))) posted = PathValues(route, values, posted as JObject);
+            // A list posted beside path values binds to the key after them (e.g. the goals of a case to resolve).
+            if (route.Keys.Any(k => k.StartsWith("="))) { if (posted is JArray list) values.Add(list); posted = PathValues(route, values, posted as JObject); }
             if (posted != null && posted.Type != JTokenType.Object)
             {
                 // A bare value or list posted as the body binds to the next key, like a path segment
@@ -375,6 +376,7 @@ namespace ApiServer
             if (RunPatients(route, values, posted, records, matches) is Tuple<int, string, string> patients) return patients;
             if (RunXray(route, db, matches) is Tuple<int, string, string> xray) return xray;
             if (RunVisits(route, posted, records) is Tuple<int, string, string> visits) return visits;
+            if (RunCarePlan(route, values) is Tuple<int, string, string> carePlan) return carePlan;
             if (route.Action == "recentsources") return Reply(route, RecentSources(route, matches));
             var more = RunMore(route, db, values, posted, records, matches);
             if (more != null) return more;
