@@ -134,6 +134,7 @@ namespace CalroRio.Modules.PINarrative
                 PopupMenu.AddButton("case", "Change Case", Methods.GetAppImage(Img.pCase));
             }
             PopupMenu.ToolClick += PopupMenu_ToolClick;
+            PopupMenu.ShowMenu(ListGrid);
         }
 
         private void PopupMenuClickHandler(string key)
@@ -240,6 +241,7 @@ namespace CalroRio.Modules.PINarrative
             NarrativeView = new NarrativeView();
             NarrativeView.Initialize(Db, patientCaseId, id);
             NarrativeView.OnDisplayReport += Narrative_OnDisplayReport;
+            NarrativeView.OnSaved += Narrative_OnSaved;
             NarrativeView.OnClose += Narrative_OnClose;
             DisplayControl(NarrativeView);
         }
