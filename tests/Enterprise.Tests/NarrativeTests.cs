@@ -90,6 +90,14 @@ namespace Enterprise.Tests
                     Assert.True(bp.Undelete(portalId));
                     Assert.False(bp.GetPortal(portalId).Deleted);
                 }
+                // The log's un-delete of a document, as of a case history.
+                using (var bp = new DocumentBp(db.DbConnStr))
+                {
+                    Assert.True(bp.DeleteDocument(1, "drlopez"));
+                    Assert.True(bp.GetDocument(1).Deleted);
+                    Assert.True(bp.Undelete(1));
+                    Assert.False(bp.GetDocument(1).Deleted);
+                }
             }
         }
     }
