@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using CydeVo;
 using NorroTra.Modules.EhrVisit;
@@ -98,6 +99,29 @@ namespace Enterprise.Tests
                     Assert.True(bp.Undelete(1));
                     Assert.False(bp.GetDocument(1).Deleted);
                 }
+            }
+        }
+
+        /// <summary>
+        /// Records the patient log moves to another case (a document, a case history) take that case;
+        /// a record left out of the move keeps its own.
+        /// </summary>
+        [Fact]
+        public void RecordsMovedFromThePatientLogTakeTheChosenCase()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var db = ClinicalTests.SignIn(server);
+                var visit = new VisitData(db, 2);
+                visit.LoadData();
+                visit.InsertPortal(true, false);
+                using (var bp = new PatientBp(db.DbConnStr))
+                    Assert.True(bp.ChangePatientCase(2, new List<int> { visit.PortalID }, new List<int> { 1 }, new List<int>(), new List<int>(), new List<int>()));
+                using (var bp = new PortalBp(db.DbConnStr)) Assert.Equal(2, bp.GetPortal(visit.PortalID).PatientCaseID);
+                using (var bp = new DocumentBp(db.DbConnStr)) Assert.Equal(2, bp.GetDocument(1).PatientCaseID);
+                var kept = new VisitData(db, 2);
+                kept.LoadData();
+                Assert.Equal(1, kept.PatientCaseID);
             }
         }
     }
