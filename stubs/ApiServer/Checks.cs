@@ -92,6 +92,16 @@ namespace ApiServer
                         Collection("groupchecks").Remove(master);
                     }
                     return Json(master["ID"] != null);
+                case "deletegroupcheck":
+                    // A master check deleted takes back the checks made from it, as a rollback does,
+                    // and goes with its lines, adjustments and reasons; ID 0 answers that it went.
+                    var deleted = One("groupchecks", values.FirstOrDefault());
+                    if (deleted["ID"] == null) return Json(new JObject { ["ID"] = 1, ["Description"] = "The master check was not found." });
+                    Run(_routes["check/rollbackgroupcheck"], null, new List<JToken>(), new JObject { ["GroupCheckID"] = deleted["ID"] });
+                    foreach (var part in new[] { "groupcheckdetails", "groupcheckpatients", "groupcheckadjs", "groupcheckdetailadjreasons" })
+                        Collection(part).RemoveAll(r => Same(r["GroupCheckID"], deleted["ID"]));
+                    Collection("groupchecks").Remove(deleted);
+                    return Json(new JObject { ["ID"] = 0, ["Description"] = "" });
                 case "createcarrierrefund":
                     // A carrier refund is a check of its own, of the refund's amount (negative) and
                     // methods, made from the check refunded; its postings take the money off the charges.

@@ -27,7 +27,8 @@
 //    (IncludeResolved: a case's complaints).
 //  - "updateanswered": an "update" that answers the record as a "one" route would, joined and with its
 //    rollups (a patient's referring patient set, with the names the screen shows).
-//  - "succeed": deletes the matched records ("delete": true) or sets the posted "valueField" into
+//  - "succeed": deletes the matched records ("delete": true; not while a "children" record points to
+//    one: its "to" is the Reason) or sets the posted "valueField" into
 //    "field", unless another record holds that value already, or with no "field" keeps the post as a
 //    new record (an e-mail to a patient, in the outbox), and answers a Success (Value, Reason).
 using System;
@@ -88,6 +89,9 @@ namespace ApiServer
                 case "succeed":
                     if (route.Delete)
                     {
+                        // A record that another collection's records still point to stays (a tax on an item).
+                        var holder = route.Children.FirstOrDefault(c => matches.Any(m => Collection(c.Collection).Any(r => Same(Get(r, c.Key), m[route.IdField]))));
+                        if (holder != null) return Json(new JObject { ["Value"] = false, ["Reason"] = holder.To + "." });
                         foreach (var m in matches) records.Remove(m);
                         return Json(new JObject { ["Value"] = matches.Any(), ["Reason"] = matches.Any() ? "" : "The record was not found." });
                     }
