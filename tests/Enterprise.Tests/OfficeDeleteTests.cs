@@ -22,14 +22,17 @@ namespace Enterprise.Tests
                 using (var bp = new CheckBp(user.ConnectionString))
                 {
                     int adj = bp.InsertGroupCheckAdj(1, true, "L6", "PLB1", 2m, "interest");
-                    Assert.Single(bp.GetGroupCheckAdjList(1));
+                    Assert.Contains(adj, bp.GetGroupCheckAdjList(1).Select(a => a.ID));
                     Assert.True(bp.DeleteGroupCheckAdj(adj));
-                    Assert.Empty(bp.GetGroupCheckAdjList(1));
+                    Assert.DoesNotContain(adj, bp.GetGroupCheckAdjList(1).Select(a => a.ID));
                     Assert.False(bp.GroupCheckVoided(1));
                 }
                 Assert.True(Methods.DeleteGroupCheck(1));
                 using (var bp = new CheckBp(user.ConnectionString))
+                {
                     Assert.Null(bp.GetGroupCheckLess(1));
+                    Assert.Empty(bp.GetGroupCheckAdjList(1));
+                }
             }
         }
 

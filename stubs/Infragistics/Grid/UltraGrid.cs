@@ -150,6 +150,13 @@ namespace Infragistics.Win.UltraWinGrid
                 e.Handled = true;
                 break;
             }
+            // Delete takes the selected rows (else the active one) out where the layout allows deleting, as the grid does by default.
+            if (!e.Handled && e.KeyCode == Keys.Delete && !IsInEditMode && DisplayLayout.Override.AllowDelete == DefaultableBoolean.True)
+            {
+                if (Selected.Rows.Count > 0) DeleteSelectedRows();
+                else if (ActiveRow != null) DeleteRows(new[] { ActiveRow }, true);
+                e.Handled = true;
+            }
         }
 
         public event DoubleClickRowEventHandler DoubleClickRow;
