@@ -200,6 +200,7 @@ namespace ApiServer
             appt["EndDateTime"] = date.AddMinutes(end);
             appt["Doctor"] = Find("doctors", appt["DoctorID"])?["Code"] ?? "";
             appt["VisitCode"] = vc?["Code"] ?? "";
+            appt["VisitType"] = vc?["VisitType"] ?? "";
             appt["Color"] = appt["IColor"] = vc?["Color"] ?? 0;
             var status = Find("apptstatuses", appt["ApptStatusID"]);
             appt["Status"] = appt["ApptStatus"] = status?["Code"] ?? "";
