@@ -74,7 +74,7 @@ namespace Infragistics.Win.UltraWinGrid
             view.MouseDown += (s, e) => { dragStart = e.Location; mouseAt = Shift(e).Location; OnMouseDown(Shift(e)); };
             view.MouseMove += (s, e) =>
             {
-                if (e.Button != MouseButtons.Left || SelectionDrag == null || Selected.Rows.Count == 0) return;
+                if (e.Button != MouseButtons.Left || SelectionDrag == null || (Selected.Rows.Count == 0 && Selected.Cells.Count == 0)) return;
                 var size = SystemInformation.DragSize;
                 if (Math.Abs(e.X - dragStart.X) < size.Width && Math.Abs(e.Y - dragStart.Y) < size.Height) return;
                 dragStart = new Point(-10000, -10000);
