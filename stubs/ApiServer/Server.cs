@@ -377,6 +377,7 @@ namespace ApiServer
             if (RunXray(route, db, matches) is Tuple<int, string, string> xray) return xray;
             if (RunVisits(route, posted, records) is Tuple<int, string, string> visits) return visits;
             if (RunCarePlan(route, values) is Tuple<int, string, string> carePlan) return carePlan;
+            if (RunNarrative(route, posted, matches) is Tuple<int, string, string> narrative) return narrative;
             if (route.Action == "recentsources") return Reply(route, RecentSources(route, matches));
             var more = RunMore(route, db, values, posted, records, matches);
             if (more != null) return more;

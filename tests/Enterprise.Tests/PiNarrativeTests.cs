@@ -1,0 +1,52 @@
+using System;
+using System.Linq;
+using CydeVo;
+using NorroTra.Modules.EhrVisit;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    [Collection("TheUser")]
+    public class PiNarrativeTests
+    {
+        /// <summary>
+        /// What a PI narrative reads from the case's visits (NarrativeBp, as its Disability, Prognosis and
+        /// Summary tabs call it): the prognosis written on the first and on the last visit of the window,
+        /// the first exam on or after the case history's date (that date itself while the case has no
+        /// exam, as the Disability tab seeds its From dates with it), and the recipient kept as a
+        /// narrative value shown in the narrative list.
+        /// </summary>
+        [Fact]
+        public void ANarrativeReadsTheCasesPrognosesFirstExamAndRecipient()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var db = ClinicalTests.SignIn(server);
+                var earlier = new VisitData(db, 3);
+                earlier.LoadData();
+                var today = new VisitData(db, 2);
+                today.LoadData();
+                earlier.SetVisitValue("Prognosis", "Guarded while the spasm lasts.");
+                today.SetVisitValue("Prognosis", "Good with four more weeks of care.");
+                DateTime from = new DateTime(2025, 1, 1), to = DateTime.Today;
+
+                using (var bp = new NarrativeBp(db.DbConnStr))
+                {
+                    Assert.Equal("Guarded while the spasm lasts.", bp.GetFirstVisitPrognosis(1, from, to));
+                    Assert.Equal("Good with four more weeks of care.", bp.GetLastVisitPrognosis(1, from, to));
+                    Assert.Equal("Good with four more weeks of care.", bp.GetFirstVisitPrognosis(1, DateTime.Today, to));
+                    Assert.Equal("", bp.GetLastVisitPrognosis(1, from, new DateTime(2025, 1, 31)));
+
+                    Assert.Equal(from, bp.GetFirstExamDate(1, from));
+                    earlier.UpdateVisit("REG", "Regular visit", true, true);
+                    Assert.Equal(new DateTime(2025, 2, 3), bp.GetFirstExamDate(1, from).Date);
+                    Assert.Equal(new DateTime(2025, 2, 4), bp.GetFirstExamDate(1, new DateTime(2025, 2, 4)));
+
+                    int id = bp.InsertNarrative(1, DateTime.Today);
+                    bp.UpdateNarrativeValue(id, "Recipient", "Austin Claims Office");
+                    Assert.Equal("Austin Claims Office", bp.GetNarrativeListForPatient(1).Single(n => n.ID == id).Recipient);
+                }
+            }
+        }
+    }
+}
