@@ -48,5 +48,35 @@ namespace Enterprise.Tests
                 }
             }
         }
+
+        /// <summary>
+        /// A new narrative of a case with a case history (the NP visit's portal), opened as Patient Info's
+        /// PI Narrative does: its header saved on leaving the first tab, the Disability tab starts both
+        /// From dates at the case's first exam on or after the case history's date.
+        /// </summary>
+        [Fact]
+        public void ANewNarrativesDisabilityTabStartsAtTheFirstExamOfTheCaseHistory()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            using (var form = new System.Windows.Forms.Form())
+            {
+                var db = ClinicalTests.SignIn(server);
+                var today = new VisitData(db, 2);
+                today.LoadData();
+                today.InsertPortal(false, false);
+                today.UpdateVisit("REG", "Regular visit", true, true);
+                var view = new CalroRio.Modules.PINarrative.NarrativeView();
+                form.Controls.Add(view);
+                form.Show();
+                view.Initialize(db, 1, 0);
+                var tabs = ViewParts.Part<Infragistics.Win.UltraWinTabControl.UltraTabStripControl>(view, "TabMain");
+                tabs.SelectedTab = tabs.Tabs["disability"];
+
+                var disability = ViewParts.Part<CalroRio.Modules.PINarrative.DisabilityView>(view, "disability");
+                Assert.Equal(DateTime.Today, ViewParts.Part<Infragistics.Win.UltraWinEditors.UltraDateTimeEditor>(disability, "datPastFrom").Value);
+                Assert.Equal(DateTime.Today, ViewParts.Part<Infragistics.Win.UltraWinEditors.UltraDateTimeEditor>(disability, "datPartialFrom").Value);
+                Assert.Equal(today.PortalID, db.GetNarrative(view.ID).PortalID);
+            }
+        }
     }
 }

@@ -339,12 +339,13 @@ namespace CalroRio.Modules.PINarrative
 
                     // The narrative row is inserted first so every section save below has a real
                     // ID; the portal ID read before the insert is copied onto the fresh record,
-                    // since GetNarrative returns it without one.
+                    // since GetNarrative returns it without one, and onto the one the sections read.
                     int id = nar.InsertNarrative(PatientCaseID, head.ReportDate.Value);
                     Narrative = nar.GetNarrative(id);
                     if (portId > 0)
                     {
                         nar.UpdateNarrativePortalID(ID, portId);
+                        Narrative.PortalID = portId;
                     }
 
                     // Raised right after the insert so listeners learn the new ID even if the
