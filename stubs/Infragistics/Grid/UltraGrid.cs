@@ -30,6 +30,9 @@ namespace Infragistics.Win.UltraWinGrid
             protected override void OnHandleCreated(EventArgs e) { Creating = true; try { base.OnHandleCreated(e); } finally { Creating = false; } }
             internal ScrollBar VScroll { get { return VerticalScrollBar; } }
             internal ScrollBar HScroll { get { return HorizontalScrollBar; } }
+            /// <summary>While a right button press is handled: it moves to its cell but begins no edit.</summary>
+            internal bool RightDown { get; private set; }
+            protected override void OnMouseDown(MouseEventArgs e) { RightDown = e.Button == MouseButtons.Right; try { base.OnMouseDown(e); } finally { RightDown = false; } }
         }
 
         /// <summary>The shown scrollbars' places in the grid's client coordinates (empty when hidden).</summary>
@@ -426,6 +429,9 @@ namespace Infragistics.Win.UltraWinGrid
         private void View_CellValuePushed(object sender, DataGridViewCellValueEventArgs e)
         {
             var cell = CellAt(e.RowIndex, e.ColumnIndex);
+            // An edit's value is its own cell's, though a delete or reload has moved other rows or
+            // columns to its place in the view; once its row is gone the edit is dropped.
+            if (editCell != null && cell != editCell) { if (editCell.Row.Disposed) return; cell = editCell; }
             if (cell == null) return;
             object v = e.Value;
             // The view hands back what it was shown whenever an edit ends, changed or not: that is no update;
@@ -571,7 +577,7 @@ namespace Infragistics.Win.UltraWinGrid
             // The cell a click or key moves to is active before its edit begins; a row the grid
             // shows or code activates has no cell in edit mode (EnterEditMode puts the active cell in it).
             if (cell != ActiveCell && !syncing) SetActiveCell(cell, false);
-            if (cell != ActiveCell) { e.Cancel = true; return; }
+            if (cell != ActiveCell || view.RightDown) { e.Cancel = true; return; }
             var ce = new CancelEventArgs();
             BeforeEnterEditMode?.Invoke(this, ce);
             if (ce.Cancel) { e.Cancel = true; return; }

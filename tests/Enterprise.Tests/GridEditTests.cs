@@ -1,0 +1,67 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinGrid;
+using NorroTra.Modules.Inventory;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    /// <summary>Edits open in a grid cell when the grid is clicked or its rows reloaded, driven through the screens that showed them.</summary>
+    [Collection("TheUser")]
+    public class GridEditTests
+    {
+        private static T Field<T>(Control c, string name) where T : Control => (T)c.Controls.Find(name, true).Single();
+
+        private static void Call(object o, string method, params object[] args) =>
+            o.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public, null, args.Select(a => a.GetType()).ToArray(), null).Invoke(o, args);
+
+        private static void Pump()
+        {
+            for (int i = 0; i < 20; i++) { Application.DoEvents(); Thread.Sleep(10); }
+        }
+
+        [Fact]
+        public void RightClickBeginsNoEditAndAnEditOpenWhenTheTaxesReloadIsNotSavedOntoAnotherTax()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                TestLogin.LogIn(server);
+                // Products & Services → Taxes, as InventoryView opens it; CT's Rate clicked into, then the
+                // list reloaded as Refresh and Delete Tax reload it (CT is listed first, ST takes its place).
+                using (var form = new Form { Size = new System.Drawing.Size(900, 600) })
+                {
+                    var view = new TaxGridView { Dock = DockStyle.Fill };
+                    view.Initialize(false, false);
+                    form.Controls.Add(view);
+                    form.Show();
+                    view.LoadData();
+                    Pump();
+                    var grid = Field<UltraGrid>(view, "DataGrid");
+                    var cells = grid.Controls.OfType<DataGridView>().Single();
+                    var st = grid.Rows.Single(r => (string)r.Cells["Code"].Value == "ST");
+                    var rate = cells.Columns.Cast<DataGridViewColumn>().Single(c => ((UltraGridColumn)c.Tag).Key == "Rate").Index;
+                    var r = cells.GetCellDisplayRectangle(rate, st.Index, false);
+                    var at = new MouseEventArgs(MouseButtons.Right, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0);
+                    Call(cells, "OnMouseDown", at);
+                    Assert.False(grid.IsInEditMode);
+
+                    var ct = grid.Rows.Single(x => (string)x.Cells["Code"].Value == "CT");
+                    cells.CurrentCell = cells.Rows[ct.Index].Cells[rate];
+                    cells.BeginEdit(true);
+                    Assert.True(grid.IsInEditMode);
+                    view.LoadData();
+                    Pump();
+                    cells.EndEdit();
+                    Pump();
+
+                    var taxes = server.Records("taxes");
+                    Assert.Equal(6.25m, Convert.ToDecimal(taxes.Single(t => (string)t["Code"] == "ST")["Rate"]));
+                    Assert.Equal(6.25m, Convert.ToDecimal(grid.Rows.Single(x => (string)x.Cells["Code"].Value == "ST").Cells["Rate"].Value));
+                }
+            }
+        }
+    }
+}
