@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -60,6 +61,35 @@ namespace Enterprise.Tests
                     var taxes = server.Records("taxes");
                     Assert.Equal(6.25m, Convert.ToDecimal(taxes.Single(t => (string)t["Code"] == "ST")["Rate"]));
                     Assert.Equal(6.25m, Convert.ToDecimal(grid.Rows.Single(x => (string)x.Cells["Code"].Value == "ST").Cells["Rate"].Value));
+                }
+            }
+        }
+            [Fact]
+        public void EachQualityChoiceHasItsOwnPlaceInThePicker()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var user = TestLogin.LogIn(server);
+                // As ProblemView.MultiChoice opens the Qualities picker: the stand-in's qualities and Other.
+                var qualities = new List<string>();
+                using (var bp = new CydeVo.EhrBp(user.ConnectionString)) qualities.AddRange(bp.QualitiesList());
+                qualities.Add("Other");
+                Assert.True(qualities.Count > 2);
+                using (var f = new ZendeTor.ControlForm())
+                using (var vw = new NorroTra.Modules.Common.MultiChoiceView())
+                {
+                    NorroTra.Methods.InitializeForm(f, vw, "Pain Qualities");
+                    vw.Initialize("What qualities describe the pain?", qualities.Select(x => new CydeVo.CodeAndValue(x, x)).ToList(), "", "Save", "");
+                    f.Show();
+                    Pump();
+                    var panel = Field<Control>(vw, "ButtonPanel");
+                    var buttons = panel.Controls.Cast<Control>().ToList();
+                    Assert.Equal(qualities, buttons.Select(b => b.Text).ToList());
+                    foreach (var b in buttons)
+                    {
+                        Assert.True(panel.ClientRectangle.Contains(b.Bounds), b.Text + " " + b.Bounds);
+                        Assert.DoesNotContain(buttons, o => o != b && o.Bounds.IntersectsWith(b.Bounds));
+                    }
                 }
             }
         }
