@@ -93,5 +93,39 @@ namespace Enterprise.Tests
                 }
             }
         }
+    
+        [Fact]
+        public void UnitsTypedIntoASuperBillChargeAreTakenByItsCharge()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var db = ClinicalTests.SignIn(server);
+                var vd = new NorroTra.Modules.EhrVisit.VisitData(db, 2);
+                vd.LoadData();
+                // The visit's Super Bill as VisitView opens it; 2 typed into the charge's Units cell.
+                using (var form = new Form { Size = new System.Drawing.Size(1400, 900) })
+                {
+                    var view = new NorroTra.Modules.EhrVisit.SuperBillView { Dock = DockStyle.Fill };
+                    view.Initialize(vd);
+                    form.Controls.Add(view);
+                    form.Show();
+                    view.ContinueLoading();
+                    Pump();
+                    var grid = Field<UltraGrid>(view, "ChargeGrid");
+                    var cells = grid.Controls.OfType<DataGridView>().Single();
+                    var row = grid.Rows.Single(r => (string)r.Cells["CPTCode"].Value == "97140");
+                    var units = cells.Columns.Cast<DataGridViewColumn>().Single(c => ((UltraGridColumn)c.Tag).Key == "Units").Index;
+                    cells.CurrentCell = cells.Rows[row.Index].Cells[units];
+                    cells.BeginEdit(true);
+                    cells.EditingControl.Text = "2";
+                    Pump();
+                    cells.EndEdit();
+                    Pump();
+                    var pvb = (NorroTra.Modules.EhrVisit.PatientVisitBilling)view.GetType().GetProperty("Pvb", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
+                    Assert.Equal(2, Convert.ToInt32(row.Cells["Units"].Value));
+                    Assert.Equal(2, pvb.ChargeList.Single(c => c.CptCode == "97140").Units);
+                }
+            }
+        }
     }
 }

@@ -480,6 +480,7 @@ namespace Infragistics.Win.UltraWinGrid
         /// <summary>Commits the row's pending edits to its list item.</summary>
         public bool Update()
         {
+            Grid?.CommitEditOf(this);
             var eo = listObject as IEditableObject;
             if (eo != null) eo.EndEdit();
             if (DataChanged) { DataChanged = false; Grid?.RaiseAfterRowUpdate(this); }

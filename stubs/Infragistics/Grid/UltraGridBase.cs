@@ -515,6 +515,8 @@ namespace Infragistics.Win.UltraWinGrid
         protected virtual void EndEdit() { }
         /// <summary>Takes the text being edited into its cell, the edit going on (UpdateData commits it).</summary>
         protected virtual void CommitEdit() { }
+        /// <summary>A row's Update takes in the edit open in one of its cells.</summary>
+        internal void CommitEditOf(UltraGridRow row) { if (activeCell != null && activeCell.Row == row && IsInEditMode) CommitEdit(); }
         protected virtual void BeginEdit() { }
 
         // ---- events ----
