@@ -83,8 +83,7 @@ namespace ApiServer
                     if (!IsDefault(posted["StartTime"])) LogTimes(made, posted);
                     return Reply(route, made);
                 case "copyvisittp":
-                    JObject Visit(string field) => Collection("visits").FirstOrDefault(v => Same(Get(v, "ID"), posted?[field]));
-                    JObject prev = Visit("PrevVisitID"), into = Visit("VisitID");
+                    JObject prev = Find("visits", posted?["PrevVisitID"]), into = Find("visits", posted?["VisitID"]);
                     var tp = records.FirstOrDefault(t => prev != null && !IsDefault(Get(prev, "TpID")) && Same(Get(t, "ID"), Get(prev, "TpID")));
                     if (tp == null || into == null) return Json(0);
                     var copy = Copies(route, records, new List<JObject> { tp }, null)[0].Item2;

@@ -626,11 +626,11 @@ namespace ApiServer
                 foreach (var span in spans)
                 {
                     var charges = sold.Where(c => kept(c) && Within(c, "ChargeDate", span.Value[0], span.Value[1])).ToList();
-                    var ages = charges.Select(c => PatientOf(c)?.ToString()).Where(id => id != null).Distinct()
-                        .Select(id => AsDate(Get(Collection("patients").FirstOrDefault(p => Same(Get(p, "ID"), id)) ?? new JObject(), "DOB")))
-                        .Where(d => d != null).Select(d => (span.Value[1] - d.Value).Days / 365).ToList();
+                    var charged = charges.Select(c => PatientOf(c)).Where(id => id != null).GroupBy(id => id.ToString()).Select(g => g.First()).ToList();
+                    var ages = charged.Select(id => AsDate(Get(Find("patients", id) ?? new JObject(), "DOB")))
+                        .Where(d => d != null).Select(d => Age(d.Value, span.Value[1])).ToList();
                     row["Sales" + span.Key] = charges.Sum(c => Amount(c, "Total"));
-                    row["Patients" + span.Key] = charges.Select(c => PatientOf(c)?.ToString()).Where(id => id != null).Distinct().Count();
+                    row["Patients" + span.Key] = charged.Count;
                     row["AvgAge" + span.Key] = ages.Count == 0 ? 0 : (int)Math.Round(ages.Average());
                 }
                 foreach (var name in new[] { "Sales", "Patients" })
