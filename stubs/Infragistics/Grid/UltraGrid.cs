@@ -505,11 +505,10 @@ namespace Infragistics.Win.UltraWinGrid
         /// <summary>An edit-button cell that takes edits (its text and, at its right end, its button).</summary>
         private static bool IsEditButton(UltraGridCell cell) => (cell.Style == ColumnStyle.EditButton || cell.Style == ColumnStyle.Default && cell.Column.Style == ColumnStyle.EditButton) && cell.Column.Editable;
 
-        private Rectangle EditButtonBounds(int column, int row)
-        {
-            var r = view.GetCellDisplayRectangle(column, row, false);
-            return new Rectangle(r.Right - EditButtonWidth - 1, r.Top + 1, EditButtonWidth, r.Height - 3);
-        }
+        private Rectangle EditButtonBounds(int column, int row) => EditButtonBounds(view.GetCellDisplayRectangle(column, row, false));
+
+        /// <summary>The button's place at the right end of a cell's bounds.</summary>
+        private static Rectangle EditButtonBounds(Rectangle cell) => new Rectangle(cell.Right - EditButtonWidth - 1, cell.Top + 1, EditButtonWidth, cell.Height - 3);
 
         /// <summary>Draws an edit-button cell's button (its CellButtonAppearance image) over the cell's right end.</summary>
         private bool PaintEditButton(DataGridViewCellPaintingEventArgs e)
@@ -518,7 +517,7 @@ namespace Infragistics.Win.UltraWinGrid
             var cell = CellAt(e.RowIndex, e.ColumnIndex);
             if (cell == null || !IsEditButton(cell)) return false;
             if (!e.Handled) e.Paint(e.ClipBounds, DataGridViewPaintParts.All);
-            var r = new Rectangle(e.CellBounds.Right - EditButtonWidth - 1, e.CellBounds.Top + 1, EditButtonWidth, e.CellBounds.Height - 3);
+            var r = EditButtonBounds(e.CellBounds);
             ButtonRenderer.DrawButton(e.Graphics, r, System.Windows.Forms.VisualStyles.PushButtonState.Normal);
             if ((cell.ButtonAppearanceOrNull?.Image ?? cell.Column.CellButtonAppearance.Image) is Image img)
                 e.Graphics.DrawImage(img, new Rectangle(r.Left + (r.Width - Math.Min(img.Width, 16)) / 2, r.Top + (r.Height - Math.Min(img.Height, 16)) / 2, Math.Min(img.Width, 16), Math.Min(img.Height, 16)));
