@@ -25,6 +25,9 @@
 //    flag that is true are cleared (a payment plan's Plan1 or Plan2 reset).
 //  - "open": a "list" that leaves out the Resolved records unless the post asks for them
 //    (IncludeResolved: a case's complaints).
+//  - "cascade": deletes the matched records with the records of the "children" collections that
+//    point to them (a policy's links to financial classes and its coverage; a group's members).
+//  - "casecharges", "inslistitems", "groupsof", "linkpatients", "exportpatient": see each case below.
 //  - "updateanswered": an "update" that answers the record as a "one" route would, joined and with its
 //    rollups (a patient's referring patient set, with the names the screen shows).
 //  - "succeed": deletes the matched records ("delete": true; not while a "children" record points to
@@ -72,7 +75,52 @@ namespace ApiServer
                     {
                         foreach (var other in records.Where(r => Same(Get(r, route.ValueField), Get(match, route.ValueField)))) other[route.Field] = other == match;
                     }
+                    if (matches.Any() || posted?[route.ValueField] == null) return Json(matches.Any());
+                    // None matched (e.g. location 0): the posted value's records are all cleared.
+                    foreach (var other in records.Where(r => Same(Get(r, route.ValueField), posted[route.ValueField]))) other[route.Field] = false;
+                    return Json(true);
+                case "cascade":
+                    foreach (var m in matches)
+                    {
+                        foreach (var child in route.Children) Collection(child.Collection).RemoveAll(r => Same(Get(r, child.Key), m[route.IdField]));
+                        records.Remove(m);
+                    }
                     return Json(matches.Any());
+                case "casecharges":
+                    // The charges of the cases whose financial class bills the policy (the matched links).
+                    var billed = Collection("patientcases").Where(c => matches.Any(m => Same(c["PatientFinCatID"], m["PatientFinCatID"]))).Select(c => c["ID"]).ToList();
+                    return Json(Collection("charges").Count(c => billed.Any(id => Same(c["PatientCaseID"], id))));
+                case "inslistitems":
+                    // Each policy as PRI or SEC where a financial class bills it first or second, with that class's case type.
+                    return Json(new JArray(matches.Select(m =>
+                    {
+                        var item = (JObject)m.DeepClone();
+                        var link = Collection("patientfincatins").Where(l => Same(l["PatientInsID"], m["ID"])).OrderBy(l => (int?)l["BillToID"] ?? 9).FirstOrDefault();
+                        item["PriOrSec"] = link == null ? "" : (int?)link["BillToID"] == 1 ? "PRI" : (int?)link["BillToID"] == 2 ? "SEC" : "";
+                        item["CaseType"] = (string)Collection("patientcases").FirstOrDefault(c => link != null && Same(c["PatientFinCatID"], link["PatientFinCatID"]))?["CaseType"] ?? "";
+                        return item;
+                    })));
+                case "groupsof":
+                    // The groups of the patient whose memberships matched, each with the patient's Role in it
+                    // and its Patients: every membership, with the member's account number and names.
+                    return Json(new JArray(matches.Select(m =>
+                    {
+                        var group = (JObject)One("patientgroups", m["PatientGroupID"]).DeepClone();
+                        group["PatientGroupType"] = One("patientgrouptypes", group["PatientGroupTypeID"])["Description"];
+                        group["Role"] = m["Description"];
+                        group["Patients"] = new JArray(records.Where(r => Same(r["PatientGroupID"], m["PatientGroupID"])).Select(r =>
+                        {
+                            var member = (JObject)r.DeepClone();
+                            var patient = One("patients", r["PatientID"]);
+                            foreach (var field in new[] { "AcctNo", "FirstName", "LastName", "NickName" }) member[field] = patient[field];
+                            return member;
+                        }));
+                        return group;
+                    })));
+                case "linkpatients":
+                    return Json(LinkPatients(records, posted));
+                case "exportpatient":
+                    return Json(ExportPatient(records, posted));
                 case "move":
                     foreach (var child in route.Children)
                     {
@@ -125,6 +173,87 @@ namespace ApiServer
                     return Reply(route, matches.Count == 0 ? null : Answered(route, matches[0]));
             }
             return null;
+        }
+
+        private static JObject Succeeded(bool value, string reason = "") => new JObject { ["Value"] = value, ["Reason"] = reason };
+
+        /// <summary>
+        /// Links a patient record to one at another location: a link kept on each side (FacilityKey
+        /// and PatientID the side's own, FacilityID and OtherPatientID the other side's); two records
+        /// linked already are refused.
+        /// </summary>
+        private JObject LinkPatients(List<JObject> links, JObject q, bool allowSync = true)
+        {
+            JObject Side(string from, string to) => new JObject { ["FacilityKey"] = One("facilities", q[from + "FacilityID"])["Key"],
+                ["PatientID"] = q[from + "PatientID"], ["FacilityID"] = q[to + "FacilityID"], ["OtherPatientID"] = q[to + "PatientID"] };
+            var sides = new[] { Side("Source", "Dest"), Side("Dest", "Source") };
+            if (links.Any(l => sides[0].Properties().All(p => Same(l[p.Name], p.Value)))) return Succeeded(false, "These patient records are linked already.");
+            int next = links.Select(l => (int?)l["ID"] ?? 0).DefaultIfEmpty(0).Max();
+            foreach (var side in sides)
+            {
+                side["ID"] = ++next;
+                side["EntryDate"] = DateTime.Now;
+                side["AllowSync"] = allowSync;
+                links.Add(side);
+            }
+            return Succeeded(true);
+        }
+
+        /// <summary>
+        /// A patient exported to another location: a copy under the posted AcctNo with the chosen cases
+        /// (the destination's case type, financial class and fee schedule, facility and provider), the
+        /// chosen policies (the destination's carrier) and, where asked, the future appointments (at the
+        /// destination) and notes; the two records and each case and its copy are linked.
+        /// </summary>
+        private JObject ExportPatient(List<JObject> patients, JObject q)
+        {
+            var source = patients.FirstOrDefault(p => Same(p["ID"], q["SourcePatientID"]));
+            if (source == null) return Succeeded(false, "The patient was not found.");
+            JObject Copy(string collection, JObject original, JObject values)
+            {
+                var list = Collection(collection);
+                var copy = (JObject)original.DeepClone();
+                copy["ID"] = list.Select(r => (int?)r["ID"] ?? 0).DefaultIfEmpty(0).Max() + 1;
+                foreach (var v in values.Properties()) copy[v.Name] = v.Value.DeepClone();
+                list.Add(copy);
+                return copy;
+            }
+            var patient = Copy("patients", source, new JObject { ["AcctNo"] = q["AcctNo"], ["DefCaseID"] = 0 });
+            patient["PatientID"] = patient["ID"];
+            var cases = new List<Tuple<JToken, JToken, bool>>();
+            foreach (var c in q["Cases"] ?? new JArray())
+            {
+                var fincat = One("fincats", c["DestFinCatID"]);
+                var patientFinCat = Copy("patientfincats", new JObject(), new JObject { ["PatientID"] = patient["ID"], ["FinCatID"] = c["DestFinCatID"], ["FinCat"] = fincat["Code"],
+                    ["Description"] = fincat["Description"], ["Display"] = fincat["Description"], ["FeeSchedID"] = c["DestFeeSchedID"], ["FacilityID"] = c["DestFacilityID"], ["Active"] = true });
+                var copy = Copy("patientcases", One("patientcases", c["PatientCaseID"]), new JObject { ["PatientID"] = patient["ID"], ["CaseTypeID"] = c["DestCaseTypeID"],
+                    ["CaseType"] = One("casetypes", c["DestCaseTypeID"])["Display"], ["FinCatID"] = c["DestFinCatID"], ["FinCat"] = fincat["Description"], ["PatientFinCatID"] = patientFinCat["ID"],
+                    ["FacilityID"] = c["DestFacilityID"], ["RendProvID"] = c["DestDoctorID"], ["TreatProvID"] = c["DestDoctorID"] });
+                copy["PatientCaseID"] = copy["ID"];
+                if ((bool?)One("patientcases", c["PatientCaseID"])["IsDefault"] == true) patient["DefCaseID"] = copy["ID"];
+                cases.Add(Tuple.Create(c["PatientCaseID"], copy["ID"], (bool?)c["AllowSync"] == true));
+            }
+            foreach (var i in q["Ins"] ?? new JArray())
+            {
+                var carrier = One("carriers", i["DestCarrierID"]);
+                Copy("patientins", One("patientins", i["PatientInsID"]), new JObject { ["PatientID"] = patient["ID"], ["CarrierID"] = carrier["ID"], ["CarrierCode"] = carrier["Code"],
+                    ["Carrier"] = carrier["Company"], ["CarrierDesc"] = carrier["Company"], ["PayerID"] = carrier["PayerID"] });
+            }
+            if ((bool?)q["FutureAppts"] == true)
+                foreach (var a in Collection("appts").Where(a => Same(a["PatientID"], source["ID"]) && AsDate(a["ApptDate"]) > DateTime.Today).ToList())
+                {
+                    var appt = Copy("appts", a, new JObject { ["PatientID"] = patient["ID"], ["FacilityID"] = q["DestFacilityID"] });
+                    appt["AppointID"] = appt["ID"];
+                }
+            if ((bool?)q["Notes"] == true)
+                foreach (var n in Collection("patientnotes").Where(n => Same(n["PatientID"], source["ID"])).ToList()) Copy("patientnotes", n, new JObject { ["PatientID"] = patient["ID"] });
+            var links = Collection("patientlinks");
+            LinkPatients(links, new JObject { ["SourceFacilityID"] = q["SourceFacilityID"], ["SourcePatientID"] = source["ID"], ["DestFacilityID"] = q["DestFacilityID"], ["DestPatientID"] = patient["ID"] },
+                (bool?)q["AllowSync"] == true);
+            foreach (var c in cases)
+                Copy("patientlinkrecords", new JObject(), new JObject { ["PatientLinkID"] = links[links.Count - 2]["ID"], ["RecordType"] = "PatientCase", ["ThisID"] = c.Item1, ["OtherID"] = c.Item2,
+                    ["ThisDescription"] = One("patientcases", c.Item1)["Description"], ["OtherDescription"] = One("patientcases", c.Item2)["Description"], ["AllowSync"] = c.Item3 });
+            return Succeeded(true);
         }
 
         private static void ApptReminder(JObject record, JObject posted)

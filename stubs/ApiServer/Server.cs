@@ -276,7 +276,7 @@ namespace ApiServer
         /// <summary>
         /// Checks Username, Password and FacilityKey against the users collection. A wrong user
         /// name or password, or a facility the user has no access to, answers UserId 0.
-        /// An empty FacilityKey signs in to the user's default facility (FacilityID, may be 0).
+        /// An empty FacilityKey signs in to the user's default facility (may be none: 0).
         /// </summary>
         private JObject Authenticate(JObject cred)
         {
@@ -292,9 +292,16 @@ namespace ApiServer
                 }
                 var facilities = Collection("facilities");
                 var access = Collection("useraccess").Where(a => Same(Get(a, "UserID"), user["UserId"])).Select(a => (int)Get(a, "FacilityID")).ToList();
+                // Without a key: the location and patient of a restart the user asked for
+                // (common/insertappstartupwithpatient), once; else the user's FacilityID; else the
+                // location marked to launch on its own (useraccess IsDefault).
+                var startup = facilityKey.Length > 0 ? null : Collection("appstartups").LastOrDefault(a => Same(a["Username"], username) && (bool?)a["Handled"] != true);
+                if (startup != null) startup["Handled"] = true;
+                int launch = (int?)startup?["FacilityID"] ?? ((int?)user["FacilityID"] ?? 0);
+                if (launch == 0) launch = Collection("useraccess").Where(a => Same(Get(a, "UserID"), user["UserId"]) && (bool?)a["IsDefault"] == true).Select(a => (int)a["FacilityID"]).FirstOrDefault();
                 JObject facility = facilityKey.Length > 0
                     ? facilities.FirstOrDefault(f => Same(f["Key"], facilityKey) && (access.Contains((int)f["ID"]) || (bool?)user["SysUser"] == true))
-                    : facilities.FirstOrDefault(f => (int)f["ID"] == ((int?)user["FacilityID"] ?? 0));
+                    : facilities.FirstOrDefault(f => (int)f["ID"] == launch);
                 if (facilityKey.Length > 0 && facility == null)
                 {
                     return new JObject { ["UserId"] = 0, ["Username"] = username, ["Success"] = false, ["Msg"] = "No access to this location" };
@@ -307,6 +314,11 @@ namespace ApiServer
                 result["FacilityID"] = facility == null ? 0 : (int)facility["ID"];
                 result["FacilityKey"] = facility == null ? "" : (string)facility["Key"];
                 result["DbName"] = facility == null ? "" : (string)facility["DbName"];
+                if (startup != null)
+                {
+                    result["AppStartupID"] = startup["ID"];
+                    result["PatientID"] = startup["PatientID"] ?? 0;
+                }
                 result["Success"] = true;
                 result["Msg"] = "";
                 string token = Guid.NewGuid().ToString("N");
@@ -355,8 +367,11 @@ namespace ApiServer
             if (route.Action == "search")
             {
                 string text = (string)posted?[route.TextField] ?? (values.Count > route.Keys.Count ? (string)values[route.Keys.Count] : "");
+                // The "digits" fields (phone numbers) match the digits of a text without letters, however either is punctuated.
+                string digits = text.Any(char.IsLetter) ? "" : new string(text.Where(char.IsDigit).ToArray());
                 matches = matches.Where(r => string.IsNullOrEmpty(text) || route.Fields.Any(f =>
-                    ((string)Get(r, f) ?? "").IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0)).ToList();
+                    ((string)Get(r, f) ?? "").IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0)
+                    || digits.Length > 0 && route.Digits.Any(f => new string(((string)Get(r, f) ?? "").Where(char.IsDigit).ToArray()).Contains(digits))).ToList();
             }
             if (route.Sort != null)
             {
@@ -739,6 +754,7 @@ namespace ApiServer
         public Dictionary<string, string> Map { get; set; } = new Dictionary<string, string>();
         public List<string> Match { get; set; }
         public List<string> Fields { get; set; } = new List<string>();
+        public List<string> Digits { get; set; } = new List<string>();
         public string TextField { get; set; }
         public string Field { get; set; }
         public string ValueField { get; set; } = "Value";

@@ -13,6 +13,8 @@ namespace CydeVo.Model
         public int ID { get; set; }
         public int PatientID { get; set; }
         public int FacilityID { get; set; }
+        /// <summary>The row's location as the search grid reads it for the chosen patient (SearchView.GetSelectedDatabaseID).</summary>
+        public int DatabaseID => FacilityID;
         public string Location { get; set; } = "";
         public string AcctNo { get; set; } = "";
         public string LastName { get; set; } = "";

@@ -62,6 +62,7 @@ namespace CalroRio.Modules.App
         {
             OnShowSplash?.Invoke(this, new TextEventArgs(ApplicationTitle));
             LoginResult = e.Value;
+            App_startup = new AppStartup { PatientID = LoginResult.PatientID };
             // The client must carry the new token before the dialog closes, because later calls
             // through MyClient authenticate with it.
             TheUser.MyClient.Token = LoginResult.Token;

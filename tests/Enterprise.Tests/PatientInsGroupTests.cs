@@ -1,0 +1,124 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net.Http;
+using CydeVo;
+using CydeVo.Model;
+using Infragistics.Win.UltraWinGrid;
+using NLog;
+using NorroTra;
+using NorroTra.Modules.Login;
+using NorroTra.Modules.Search;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    [Collection("TheUser")]
+    public class PatientInsGroupTests
+    {
+        private static List<UltraGridRow> Rows(SearchPresenter search) => search.SearchGrid.Rows.Cast<UltraGridRow>().ToList();
+
+        [Fact]
+        public void APhoneNumberTypedWithItsPunctuationFindsThePatient()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                TestLogin.LogIn(server);
+                using (var search = new SearchPresenter("Patient Search", "", "(512) 555-0201"))
+                    Assert.Equal("Nguyen", Assert.Single(Rows(search)).Cells["LastName"].Value);
+            }
+        }
+
+        /// <summary>
+        /// sysadmin at MAIN searches North (the dialog's Location), picks the row, and the restart that
+        /// follows (MainPresenter.RestartApplication) signs in at North with that patient to open.
+        /// </summary>
+        [Fact]
+        public void APatientPickedAtTheOtherLocationOpensThereAfterTheRestart()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var client = new ResilientHttpClient(new HttpClient(), LogManager.GetCurrentClassLogger());
+                using (var login = new LoginHandler(client))
+                {
+                    Assert.True(login.ValidateLogin(server.BaseUrl, "sysadmin", "Admin#2024", "RIVER-MAIN"));
+                    var user = new CalroRio.Model.UserInfo(client);
+                    string error = "";
+                    user.Initialize(server.BaseUrl, login.LoginResult, Guid.NewGuid(), ref error);
+                    Constants.TheUser = user;
+                }
+                using (var search = new SearchPresenter("Patient Search", "", "oka", true))
+                {
+                    search.SelectedDatabaseID = 2;
+                    search.RunPatientSearch("oka");
+                    var row = Assert.Single(Rows(search));
+                    Assert.Equal("Riverside North Clinic", row.Cells["Location"].Value);
+                    Assert.Equal(2, row.Cells["DatabaseID"].Value);
+                }
+                using (var bp = new CommonBp(Constants.TheUser.ConnectionString))
+                    Assert.True(bp.InsertAppStartupWithPatient("sysadmin", 2, "", 3));
+
+                var restarted = TestLogin.NewAppStart(server, "sysadmin", "Admin#2024");
+                restarted.GetUserName();
+                Assert.Equal("RIVER-NORTH", restarted.LoginResult.FacilityKey);
+                Assert.Equal(3, restarted.PatientID);
+            }
+        }
+
+        /// <summary>
+        /// Insurance tab → Delete this Insurance Record: a policy that a financial class bills first
+        /// counts its case's charges and stays; one with none is deleted (PatientData.DeleteIns).
+        /// </summary>
+        [Fact]
+        public void APolicyWithChargesIsCountedAndOneWithoutIsDeleted()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var user = TestLogin.LogIn(server);
+                using (var bp = new ChargeBp(user.ConnectionString))
+                {
+                    int count = bp.GetCaseInsChargeCount(1);
+                    Assert.True(count > 0);
+                    Assert.Equal(count, bp.GetCaseInsChargeCountPri(1));
+                    Assert.Equal(0, bp.GetCaseInsChargeCountSec(1));
+                    Assert.Equal(0, bp.GetCaseInsChargeCount(2));
+                }
+                user.Location.GetMyPatient(4).DeleteIns(2);
+                using (var bp = new InsuranceBp(user.ConnectionString))
+                {
+                    Assert.Empty(bp.GetPatientInsList(4));
+                    Assert.Single(bp.GetPatientInsList(2));
+                }
+            }
+        }
+
+        /// <summary>Patient Info → groups: a new group with two members, a role, a member removed, the group deleted.</summary>
+        [Fact]
+        public void AGroupIsMadeChangedAndDeleted()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var user = TestLogin.LogIn(server);
+                var okafor = user.Location.GetMyPatient(3);
+                using (var bp = new PatientBp(user.ConnectionString))
+                {
+                    int id = bp.InsertPatientGroup(new PatientGroup(0, 1, "The Okafor Family"));
+                    okafor.InsertPatientGroupPatient(new List<int> { id });
+                    bp.InsertPatientGroupPatient(new PatientGroupPatient { PatientGroupID = id, PatientID = 2 });
+                    bp.InsertPatientGroupPatient(new PatientGroupPatient { PatientGroupID = id, PatientID = 2 });
+                    bp.UpdatePatientGroupPatient(new PatientGroupPatient { PatientGroupID = id, PatientID = 3, Description = "Father" });
+
+                    var group = Assert.Single(okafor.GetPatientGroups(true));
+                    Assert.Equal("Family", group.PatientGroupType);
+                    Assert.Equal("Father", group.Role);
+                    Assert.Equal(new[] { "Nguyen", "Okafor" }, group.Patients.Select(p => p.LastName).OrderBy(n => n));
+
+                    bp.DeletePatientGroupPatient(new PatientGroupPatient { PatientGroupID = id, PatientID = 2 });
+                    Assert.Single(Assert.Single(okafor.GetPatientGroups(true)).Patients);
+                    bp.DeletePatientGroup(id);
+                    Assert.Empty(okafor.GetPatientGroups(true));
+                }
+            }
+        }
+    }
+}
