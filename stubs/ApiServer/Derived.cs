@@ -52,6 +52,7 @@ namespace ApiServer
                     other = new JObject();
                     foreach (var field in fill.Insert) other[field.Key] = Get(record, field.Value)?.DeepClone();
                     other["ID"] = others.Select(o => (int?)o["ID"] ?? 0).DefaultIfEmpty(0).Max() + 1;
+                    foreach (var copy in fill.IdCopy) other[copy] = other["ID"]; // e.g. a new patient's default case's PatientCaseID
                     others.Add(Fill(fill.Fill, other));
                 }
                 if (other == null) continue;
@@ -196,6 +197,8 @@ namespace ApiServer
         public Dictionary<string, string> Fields { get; set; } = new Dictionary<string, string>();
         /// <summary>Where no such record stands: the fields of the one to make, from the new record's fields.</summary>
         public Dictionary<string, string> Insert { get; set; } = new Dictionary<string, string>();
+        /// <summary>The fields of a record made so that take its new ID too.</summary>
+        public List<string> IdCopy { get; set; } = new List<string>();
         /// <summary>The fills of a record made so.</summary>
         public List<FillSpec> Fill { get; set; } = new List<FillSpec>();
         /// <summary>The values the new record must hold for this fill to apply.</summary>

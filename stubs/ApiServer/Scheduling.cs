@@ -4,7 +4,7 @@
 // search of the multi-scheduler, several appointments booked at once, a check-in, the daily
 // schedule and appointment list reports, counts of related records (a patient's active cases),
 // and the message center's lists and sends (a sent text or portal message is kept as an outgoing
-// message; no text or e-mail leaves this machine).
+// message; no text or e-mail leaves this machine), and the server's clock.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -102,6 +102,9 @@ namespace ApiServer
                         appt["CheckinTime"] = Now();
                     }
                     return Reply(route, matches.Any());
+                case "now":
+                    // The server's clock (the clinic's time where it runs in the clinic's zone).
+                    return Reply(route, Now());
                 case "mark":
                     // An update that also sets the route's fixed values ("defaults") and stamps the time.
                     foreach (var record in matches)

@@ -1,0 +1,80 @@
+using System;
+using System.Linq;
+using System.Net.Http;
+using System.Windows.Forms;
+using CydeVo;
+using CydeVo.Model;
+using CalroRio;
+using NLog;
+using NorroTra.Modules.Diagnosis;
+using NorroTra.Modules.PatientInfo;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    [Collection("TheUser")]
+    public class PatientInfoCaseTests
+    {
+        /// <summary>
+        /// A patient made as New Patient makes it (with its case type) has its default case: Patient Info's
+        /// Diagnosis Codes tab opens on that case.
+        /// </summary>
+        [Fact]
+        public void ANewPatientsDiagnosisCodesOpenOnItsDefaultCase()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var app = TestLogin.NewAppStart(server);
+                app.GetUserName();
+                Assert.True(app.CompleteLogin());
+                var user = app.TheUser;
+                int id;
+                using (var bp = new PatientBp(user.ConnectionString))
+                    id = bp.CreatePatient("frontdesk", new NewPatientTemp { FirstName = "Ada", LastName = "Lovelace", AcctNo = "1005", CaseTypeID = 1, DOB = new DateTime(1990, 5, 1), Sex = "F" }, 0).ID;
+                var pcase = server.Records("patientcases").Single(c => (int)c["PatientID"] == id);
+
+                var idle = typeof(MainView).Assembly.GetType("CalroRio.Program").GetField("IdleTimer");
+                if (idle.GetValue(null) == null) idle.SetValue(null, new Timer());
+                using (var main = new MainView(app, new ResilientHttpClient(new HttpClient(), LogManager.GetCurrentClassLogger())))
+                {
+                    main.Show();
+                    user.MainPresenter.LoadPatientForm(id);
+                    var view = user.MainPresenter.GetControls<PatientView>().Single();
+                    view.ShowTab("diag");
+
+                    var diags = ViewParts.Part<CaseDiagPresenter>(view, "DiagPresenter");
+                    Assert.Equal((int)pcase["ID"], diags.View.PatientCaseID);
+                    Assert.Equal("Cash", user.Location.GetMyPatient(id).GetCase(diags.View.PatientCaseID).CaseType);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Patient Information's AutoPay box and DOB, and a case's financial class on Case Information, are
+        /// saved (PatientData) and read back when the patient is opened again.
+        /// </summary>
+        [Fact]
+        public void PatientInfoChangesAreReadBack()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var user = TestLogin.LogIn(server);
+                var patient = user.Location.GetMyPatient(2);
+                Assert.True(patient.UpdateAutoPay(true));
+                patient.UpdateDob(new DateTime(1975, 10, 1));
+                patient.GetCases();
+                int cash = patient.CreatePatientFinCat(1);
+                Assert.True(patient.UpdateCasePatientFinCatID(2, cash));
+
+                user.Location.RemovePatient(2);
+                patient = user.Location.GetMyPatient(2);
+                Assert.True(patient.Patient.AutoPay);
+                Assert.Equal(new DateTime(1975, 10, 1), patient.DOB);
+                var pcase = patient.GetCase(2);
+                Assert.Equal(cash, pcase.PatientFinCatID);
+                Assert.Equal(1, pcase.FinCatID);
+                Assert.Equal("Cash", (string)server.Records("patientcases").Single(c => (int)c["ID"] == 2)["FinCat"]);
+            }
+        }
+    }
+}
