@@ -71,7 +71,7 @@ namespace ApiServer
         /// <summary>
         /// A copy of the answered record with each "rollup" field worked out over the records of
         /// another collection whose Key field holds the record's To field (and that pass its
-        /// "where"): their count, or the sum, least or greatest of their Of field (null when none), or its "last" value.
+        /// "where"): their count, whether there are any, or the sum, least or greatest of their Of field (null when none), or its "last" value.
         /// </summary>
         private JObject Rollup(Route route, JObject record)
         {
@@ -79,7 +79,9 @@ namespace ApiServer
             record = (JObject)record.DeepClone();
             foreach (var rollup in route.Rollup)
             {
-                var rows = Collection(rollup.Collection).Where(r => Same(Get(r, rollup.Key), Get(record, rollup.To))
+                // Several keys are comma-separated, each matched to its To field (e.g. a visit's charge group: its case and date).
+                string[] keys = rollup.Key.Split(','), tos = rollup.To.Split(',');
+                var rows = Collection(rollup.Collection).Where(r => keys.Select((k, i) => Same(Get(r, k), Get(record, tos[i]))).All(same => same)
                     && rollup.Where.All(w => Test(r, w.Key, w.Value))).ToList();
                 var values = rows.Select(r => Get(r, rollup.Of)).Where(v => v != null && v.Type != JTokenType.Null).ToList();
                 var order = Comparer<JToken>.Create(Compare);
@@ -87,6 +89,9 @@ namespace ApiServer
                 {
                     case "count":
                         record[rollup.Field] = rows.Count;
+                        break;
+                    case "any":
+                        record[rollup.Field] = rows.Count > 0;
                         break;
                     case "sum":
                         record[rollup.Field] = values.Sum(v => (decimal)v);
@@ -203,7 +208,7 @@ namespace ApiServer
     }
 
     /// <summary>
-    /// One answered Field: Op ("count", "sum", "min", "max", "last") over the Of field of the records of
+    /// One answered Field: Op ("count", "any", "sum", "min", "max", "last") over the Of field of the records of
     /// Collection whose Key field holds the answered record's To field and that pass Where, or
     /// "list": those records themselves (e.g. a questionnaire's answers).
     /// </summary>

@@ -1,0 +1,41 @@
+using System;
+using System.Linq;
+using NorroTra.Modules.EhrVisit;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    [Collection("TheUser")]
+    public class DoctorScreenTests
+    {
+        /// <summary>
+        /// Garcia's visit of today signed as VisitView.SaveReport signs it (the signed document, the
+        /// billing check, the visit completed) reads back signed with its charges complete on
+        /// reopening, and leaves the dashboard's list of visits still to finish.
+        /// </summary>
+        [Fact]
+        public void SignedVisitReadsBackSignedAndLeavesTheDashboard()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var db = ClinicalTests.SignIn(server);
+                var visit = new VisitData(db, 2);
+                visit.LoadData();
+                Assert.False(visit.GetVisitStatus().DocumentSigned);
+
+                visit.UpdateDocumentID(db.InsertDocument(visit.PatientCaseID, 6, "html", visit.VisitDate, "Visit note", true, "Ana Lopez"));
+                visit.DocumentSigned = true;
+                Assert.True(visit.CheckSendToBilling().SendToBilling);
+                visit.ChargeGroupComplete();
+                Assert.True(visit.CompleteVisit(true));
+
+                var reopened = new VisitData(db, 2);
+                reopened.LoadData();
+                Assert.True(reopened.DocumentSigned);
+                Assert.True(reopened.GetVisitStatus().DocumentSigned && reopened.GetVisitStatus().ChargeGroupComplete);
+                var row = db.GetPatientVisitList(visit.VisitDate, 0, true).Single(v => v.VisitID == 2);
+                Assert.True(row.VisitComplete && row.ChargeGroupComplete);
+            }
+        }
+    }
+}
