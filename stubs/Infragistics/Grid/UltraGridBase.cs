@@ -162,7 +162,7 @@ namespace Infragistics.Win.UltraWinGrid
                     BuildBand(child, list, (accessors ?? new PropertyDescriptor[0]).Concat(new[] { pd }).ToArray(), depth + 1);
                 }
             }
-            // Columns an earlier data source brought go with it; designer and code columns stay, unbound.
+            // Columns an earlier binding brought (its data's, its layout handler's) go with it; designer and other code columns stay, unbound.
             foreach (var col in band.Columns.ToList())
                 if (!seen.Contains(col))
                 {
@@ -196,7 +196,10 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 // the rows are there when InitializeLayout comes (a handler may read them)
                 var fresh = rows.Load(list);
+                var before = new HashSet<UltraGridColumn>(DisplayLayout.Bands.SelectMany(b => b.Columns.All));
                 if (raiseLayout && list != null) OnInitializeLayout(new InitializeLayoutEventArgs(DisplayLayout));
+                // Columns the layout handler adds go with this binding, as the data's do: a later binding lays them out anew.
+                foreach (var col in DisplayLayout.Bands.SelectMany(b => b.Columns.All)) if (!before.Contains(col)) col.FromData = true;
                 rows.Arrange();
                 if (!deferRows) foreach (var r in fresh) RaiseInitializeRow(r, false);
                 OnInitializeRowsCollection(new InitializeRowsCollectionEventArgs(rows));
