@@ -76,5 +76,40 @@ namespace Enterprise.Tests
                 Assert.Equal("Cash", (string)server.Records("patientcases").Single(c => (int)c["ID"] == 2)["FinCat"]);
             }
         }
+
+        /// <summary>
+        /// Patient Info's Notes list a note's replies under it, and a locked note
+        /// of another user who holds a role at the location opens only for viewing.
+        /// </summary>
+        [Fact]
+        public void ANotesReplyIsListedUnderItAndAnotherUsersLockedNoteIsOnlyViewed()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            using (var form = new Form())
+            {
+                var user = TestLogin.LogIn(server);
+                using (var bp = new NoteBp(user.ConnectionString))
+                {
+                    bp.InsertPatientNote(new PatientNote { PatientID = 2, ParentID = 1, User = "drlopez", NoteTypeID = 1, Active = true, Locked = true, Note = "Noted - book before 10am." });
+                    bp.InsertPatientNote(new PatientNote { PatientID = 2, User = "drlopez", NoteTypeID = 1, Active = true, Locked = true, Note = "Lumbar flexion improved." });
+                }
+                var view = new NorroTra.Modules.Notes.PatientNotesView { Dock = DockStyle.Fill };
+                form.Controls.Add(view);
+                form.Show();
+                view.Initialize(2);
+                Application.DoEvents();
+
+                var grid = ViewParts.Part<Infragistics.Win.UltraWinGrid.UltraGrid>(view, "NotesGrid");
+                var rows = grid.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>().ToList();
+                Assert.Equal(2, rows.Count);
+                var note = rows.Single(r => (string)r.Cells["Note"].Value == "Prefers morning appointments.");
+                note.Expanded = true;
+                var reply = Assert.Single(note.ChildBands[0].Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>());
+                Assert.Equal("Noted - book before 10am.", reply.Cells["Note"].Value);
+                Assert.Equal("View Note", reply.Cells["edit"].ToolTipText);
+                Assert.Equal("View Note", rows.Single(r => (string)r.Cells["User"].Value == "drlopez").Cells["edit"].ToolTipText);
+                Assert.Equal("Edit Note", note.Cells["edit"].ToolTipText);
+            }
+        }
     }
 }

@@ -1,7 +1,8 @@
 // Stand-in for the control suite's grid (Infragistics.Win.UltraWinGrid), which no registry serves:
 // the grid control. It shows the top band's rows in a DataGridView (virtual mode: cells read and
 // write the grid's own cells), with an expanded row's child-band rows under it (each in its own
-// band's columns, place by place, indented), applies the layout's captions, widths, order, styles and
+// band's columns, under the top band's column of the same key, else place by place, indented; a row
+// with child bands shows its expansion indicator in the row header), applies the layout's captions, widths, order, styles and
 // appearances that Windows Forms has, shows formatted-text cells as their plain text, and turns the
 // view's clicks (a link's too), edits and moves into the grid events the screens handle.
 using System;
@@ -84,7 +85,7 @@ namespace Infragistics.Win.UltraWinGrid
                 SelectionDrag(this, new CancelEventArgs());
             };
             view.MouseUp += (s, e) => { ClickFormattedLink(e); OnMouseUp(Shift(e)); };
-            view.MouseClick += (s, e) => OnMouseClick(Shift(e));
+            view.MouseClick += (s, e) => { ToggleExpansion(e.Location); OnMouseClick(Shift(e)); };
             view.MouseMove += (s, e) => { mouseAt = Shift(e).Location; OnMouseMove(Shift(e)); };
             view.MouseDoubleClick += (s, e) => OnMouseDoubleClick(Shift(e));
             view.Click += (s, e) => OnClick(e);
@@ -202,7 +203,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         private readonly Dictionary<UltraGridBand, List<UltraGridColumn>> bandCols = new Dictionary<UltraGridBand, List<UltraGridColumn>>();
 
-        /// <summary>A band's shown columns in order; a child band's rows show them in the view's columns, place by place.</summary>
+        /// <summary>A band's shown columns in order (a child band's rows show them in the view's columns as Places says).</summary>
         private List<UltraGridColumn> ShownColumns(UltraGridBand band)
         {
             List<UltraGridColumn> cols;
@@ -211,10 +212,26 @@ namespace Infragistics.Win.UltraWinGrid
             return cols;
         }
 
+        /// <summary>
+        /// A band's shown columns by the view's columns: a child band's column shows under the top band's
+        /// column of the same key, its others take the places left, in order (null where none shows).
+        /// </summary>
+        private List<UltraGridColumn> Places(UltraGridBand band)
+        {
+            var own = ShownColumns(band);
+            var top = ShownColumns(DisplayLayout.Bands[0]);
+            if (band == DisplayLayout.Bands[0]) return own;
+            var places = top.Select(t => own.FirstOrDefault(c => c.Key == t.Key)).ToList();
+            var rest = new Queue<UltraGridColumn>(own.Where(c => !places.Contains(c)));
+            for (int i = 0; i < places.Count && rest.Count > 0; i++) if (places[i] == null) places[i] = rest.Dequeue();
+            places.AddRange(rest);
+            return places;
+        }
+
         /// <summary>The view column a cell shows in (-1 when none).</summary>
         private int ViewIndexOf(UltraGridColumn col)
         {
-            int i = col == null ? -1 : ShownColumns(col.Band).IndexOf(col);
+            int i = col == null ? -1 : Places(col.Band).IndexOf(col);
             return i < view.ColumnCount ? i : -1;
         }
 
@@ -245,11 +262,11 @@ namespace Infragistics.Win.UltraWinGrid
                     if (view.CurrentCell != null) { view.EndEdit(); view.CurrentCell = null; }
                     view.Columns.Clear();
                     foreach (var c in cols) view.Columns.Add(MakeColumn(c));
-                    // child-band rows show in these columns place by place: a place any band edits is not read-only
+                    // child-band rows show in these columns (Places): a place any band edits is not read-only
                     foreach (var b in DisplayLayout.Bands.Where(x => x != band))
                     {
-                        var shown = ShownColumns(b);
-                        for (int i = 0; i < Math.Min(shown.Count, view.Columns.Count); i++) if (shown[i].Editable) view.Columns[i].ReadOnly = false;
+                        var shown = Places(b);
+                        for (int i = 0; i < Math.Min(shown.Count, view.Columns.Count); i++) if (shown[i] != null && shown[i].Editable) view.Columns[i].ReadOnly = false;
                     }
                     // Each column's share is its width before the fill mode resizes it.
                     if (DisplayLayout.AutoFitStyle == AutoFitStyle.ResizeAllColumns)
@@ -349,7 +366,9 @@ namespace Infragistics.Win.UltraWinGrid
                 if (!sel.ForeColor.IsEmpty) view.DefaultCellStyle.SelectionForeColor = sel.ForeColor;
             }
             var rs = band.OverrideOrNull != null && band.Override.RowSelectors != DefaultableBoolean.Default ? band.Override.RowSelectors : o.RowSelectors;
-            view.RowHeadersVisible = rs != DefaultableBoolean.False;
+            // A row with child bands shows its expansion indicator in the row header, row selectors or not.
+            view.RowHeadersVisible = rs != DefaultableBoolean.False || DisplayLayout.ViewStyle != ViewStyle.SingleBand
+                && o.ExpansionIndicator != ShowExpansionIndicator.Never && DisplayLayout.Bands.Cast<UltraGridBand>().Any(b => b.ParentBand == band);
             view.ColumnHeadersVisible = band.ColHeadersVisible;
             int h = band.OverrideOrNull != null && band.Override.DefaultRowHeight > 0 ? band.Override.DefaultRowHeight : o.DefaultRowHeight;
             if (h > 0) view.RowTemplate.Height = h;
@@ -371,7 +390,7 @@ namespace Infragistics.Win.UltraWinGrid
         {
             var row = RowAt(r); var col = ColAt(c);
             if (row == null || col == null || row.IsGroupByRow) return null;
-            if (row.Band != col.Band) { var own = ShownColumns(row.Band); if (c >= own.Count) return null; col = own[c]; }
+            if (row.Band != col.Band) { var own = Places(row.Band); if (c >= own.Count || own[c] == null) return null; col = own[c]; }
             return row.Cells[col];
         }
 
@@ -486,6 +505,13 @@ namespace Infragistics.Win.UltraWinGrid
         private void View_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
         {
             if (PaintButtonAppearance(e) || PaintShortRowText(e)) { PaintEditButton(e); return; }
+            if (e.ColumnIndex < 0 && e.RowIndex >= 0 && Expandable(RowAt(e.RowIndex)))
+            {
+                e.Paint(e.ClipBounds, DataGridViewPaintParts.All & ~DataGridViewPaintParts.ContentForeground);
+                TextRenderer.DrawText(e.Graphics, RowAt(e.RowIndex).Expanded ? "-" : "+", view.Font, e.CellBounds, SystemColors.ControlText, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+                e.Handled = true;
+                return;
+            }
             if (PaintEditButton(e)) return;
             var text = e.FormattedValue as string;
             if (e.RowIndex < 0 || e.CellStyle?.Font == null || !e.CellStyle.Font.Strikeout || string.IsNullOrEmpty(text)) return;
@@ -498,6 +524,18 @@ namespace Infragistics.Win.UltraWinGrid
             using (var pen = new Pen(selected ? e.CellStyle.SelectionForeColor : e.CellStyle.ForeColor))
                 e.Graphics.DrawLine(pen, x, r.Top + r.Height / 2, x + w, r.Top + r.Height / 2);
             e.Handled = true;
+        }
+
+        /// <summary>A data row whose band has child bands, shown with an expansion indicator (its children are looked for once it is expanded).</summary>
+        private bool Expandable(UltraGridRow row) => row != null && !row.IsGroupByRow && DisplayLayout.ViewStyle != ViewStyle.SingleBand
+            && DisplayLayout.Override.ExpansionIndicator != ShowExpansionIndicator.Never && row.ChildBands.Count > 0;
+
+        /// <summary>A click on a row's expansion indicator (its row header) expands or collapses it.</summary>
+        private void ToggleExpansion(Point at)
+        {
+            var hit = view.HitTest(at.X, at.Y);
+            var row = hit.Type == DataGridViewHitTestType.RowHeader ? RowAt(hit.RowIndex) : null;
+            if (Expandable(row)) row.Expanded = !row.Expanded;
         }
 
         private const int EditButtonWidth = 18;
