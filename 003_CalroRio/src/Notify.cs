@@ -42,6 +42,13 @@ namespace CalroRio
         public Notify(string publishKey, string subscribeKey, string userId, string appIdentity)
         {
             this.subscribeKey = subscribeKey ?? "";
+            // The listener ends with the program: a listen cut off as the process exits is no failure to report.
+            AppDomain.CurrentDomain.ProcessExit += OnProcessExit;
+        }
+
+        private void OnProcessExit(object sender, EventArgs e)
+        {
+            Shutdown();
         }
 
         public Notify(string publishKey, string subscribeKey, string userId, string appIdentity, string logFolder)
@@ -178,6 +185,7 @@ namespace CalroRio
 
         public void Dispose()
         {
+            AppDomain.CurrentDomain.ProcessExit -= OnProcessExit;
             Shutdown();
         }
     }
