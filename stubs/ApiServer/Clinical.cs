@@ -10,7 +10,8 @@
 //    plan's covered codes: its carrier's CPT codes).
 //  - "overlay": the records of the route's collection (joined as its "join" says), each overlaid with the record of the route's
 //    one part whose field named by "field" is the same; the part runs with the path values and the
-//    post (e.g. every spinal palpation of the setup, with a visit's findings where it has some).
+//    post (e.g. every spinal palpation of the setup, with a visit's findings where it has some); the
+//    part's records of a name none of them has follow (an other palpation the visit added by name).
 //  - "savefield": the field named by the posted "field" takes the posted "valueField" on the record
 //    of the "match" fields; where there is none, a record of those fields is added first (e.g. one
 //    side of a visit's palpation).
@@ -150,6 +151,8 @@ namespace ApiServer
                 if (own != null) foreach (var prop in own.Properties()) row[prop.Name] = prop.Value.DeepClone();
                 rows.Add(row);
             }
+            // A finding under a name the collection lacks (e.g. an other palpation added by name) follows them.
+            foreach (var own in found.Where(f => !matches.Any(r => Same(Get(Answered(route, r) as JObject, route.Field), Get(f, route.Field))))) rows.Add(own.DeepClone());
             return Reply(route, rows);
         }
 

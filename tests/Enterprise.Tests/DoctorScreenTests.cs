@@ -37,5 +37,25 @@ namespace Enterprise.Tests
                 Assert.True(row.VisitComplete && row.ChargeGroupComplete);
             }
         }
+
+        /// <summary>
+        /// An other palpation added by name on the left hip's exam (PalpView's Add Other, its tenderness
+        /// set) is listed again when the hip's exam reopens, after the setup's own palpations.
+        /// </summary>
+        [Fact]
+        public void HipExamOtherPalpationAddedByNameIsKept()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var db = ClinicalTests.SignIn(server);
+                var visit = new VisitData(db, 2);
+                visit.LoadData();
+                visit.UpdateVisitOtherPalp(7, false, 0, "Greater trochanter", "Tenderness", "Moderate");
+
+                var hip = db.GetVisitExPalps(2, 7, false);
+                Assert.Equal("Moderate", hip.OtherPalps.Single(p => p.Name == "Greater trochanter").Tenderness);
+                Assert.Contains("Gluteus Medius", hip.ExPalps.Select(p => p.Name));
+            }
+        }
     }
 }
