@@ -57,5 +57,31 @@ namespace Enterprise.Tests
                 Assert.Contains("Gluteus Medius", hip.ExPalps.Select(p => p.Name));
             }
         }
+
+        /// <summary>
+        /// An Activator adjustment saved from the visit's techniques (VisitObvetroView) reads back on
+        /// reopening: in the techniques summary, and billed by the super bill's charges as 98940 for
+        /// its two regions (lumbar, sacral).
+        /// </summary>
+        [Fact]
+        public void TechniqueSavedOnTheVisitIsSummarizedAndBilled()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var db = ClinicalTests.SignIn(server);
+                var visit = new VisitData(db, 2);
+                visit.LoadData();
+                visit.UpdateObvetro(new CydeVo.Model.VisitObvetro("Activator") { CptCode = "98940", Locations = "L5,L PI" });
+
+                var reopened = new VisitData(db, 2);
+                reopened.LoadData();
+                Assert.Equal("Activator: L5, L PI", VisitHelpers.GetObvetroSummary(reopened));
+                using (var bill = new PatientVisitBilling(reopened, false))
+                {
+                    bill.CalculateCharges(true, true);
+                    Assert.Contains("98940", bill.ChargeList.Select(c => c.CptCode));
+                }
+            }
+        }
     }
 }

@@ -630,6 +630,9 @@ namespace NorroTra.Modules.EhrVisit
             DisplayControl(view, "Chiropractic Techniques", "Visit Summary", true, VisitSummaryType.Obvetro);
             view.Initialize(Vd, technique);
             view.OnHasTitle += VisitView_HasTitle;
+            // Leaving the techniques (its own return button, or the summary's) shows what they now hold.
+            view.OnComplete += NavBtn_Click;
+            view.Disposed += (s, a) => LoadObvetro();
         }
 
         #region Modalities
