@@ -1,10 +1,31 @@
-// Part of the clinic web API stand-in (see Server.cs): a care plan template's visit lines, which
-// the route table can't express.
+// Part of the clinic web API stand-in (see Server.cs): care plans, which the route table can't
+// express.
 //  - "pcptotal": the posted visit lines (the list bound after the path's new total of visits)
 //    rebuilt to fit that total: the lines of visits past it are dropped, the plan's summary
 //    line (visit 0) and the visits within it kept.
+//  - "pcpcases": a patient's active cases (path value) that have a care plan (pcps) or a current
+//    treatment plan (tps), each with the plan's ID and description and the treatment plan's ID.
+//  - "careplans": a patient's accepted care plans (pcpcareplans of the patient's cases; with the
+//    second path value True only the active ones).
+//  - "careplanmodel": the care plan model of a patient's plan: from the pcp of the path's ID, or
+//    from the posted one (PatientCaseID, Description, PcpVisits, PcpFreq), or of the accepted care
+//    plan of the path's ID ("field" careplan), priced and summarized as "careplanprice" does.
+//  - "careplanprice": the posted model priced again, then summarized. Each line takes its unit
+//    price and expected (allowed) price from the case's fee schedule (its financial class's), else
+//    the item's own price; an insurance line, on a case with a policy, pays first the policy's
+//    remaining deductible, then the visit's copay (once a visit: the chiropractic one where the
+//    visit has an adjustment, else the therapy one), then the coinsurance of what is left; the
+//    policy pays the rest of the allowed amount. A line without insurance is the patient's in full;
+//    a product adds its item's taxes. The clinic's discount plan (facility setting DmpoDiscPerc)
+//    takes its percentage off the patient's part.
+//  - "careplansummary": the posted model summarized: one line a visit (the sums of its lines), one a
+//    product or service (its units in the plan), the plan's visits and insurance visits, and the
+//    figures of the financial responsibility report.
+//  - "careplansave": the posted care plan kept (a new one under a new ID, stamped), with its
+//    lines; answers it.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using Newtonsoft.Json.Linq;
 
@@ -12,12 +33,213 @@ namespace ApiServer
 {
     public partial class Server
     {
-        private Tuple<int, string, string> RunCarePlan(Route route, List<JToken> values)
+        private Tuple<int, string, string> RunCarePlan(Route route, List<JToken> values, JObject posted)
         {
-            if (route.Action != "pcptotal") return null;
-            int total = values.Count > 0 && int.TryParse((string)values[0], out var n) ? n : 0;
-            var lines = values.Count > 1 ? values[1] as JArray ?? new JArray() : new JArray();
-            return Json(new JArray(lines.OfType<JObject>().Where(l => ((int?)l["VisitNo"] ?? 0) <= total)));
+            switch (route.Action)
+            {
+                case "pcptotal":
+                    int total = values.Count > 0 && int.TryParse((string)values[0], out var n) ? n : 0;
+                    var lines = values.Count > 1 ? values[1] as JArray ?? new JArray() : new JArray();
+                    return Json(new JArray(lines.OfType<JObject>().Where(l => ((int?)l["VisitNo"] ?? 0) <= total)));
+                case "pcpcases":
+                    return Json(new JArray(Collection("patientcases").Where(c => Same(Get(c, "PatientID"), values[0]) && (bool?)Get(c, "Active") != false)
+                        .Select(c => new { c, pcp = Pcps(c["ID"]).FirstOrDefault(), tp = Collection("tps").LastOrDefault(t => Same(Get(t, "PatientCaseID"), c["ID"]) && (bool?)Get(t, "Complete") != true) })
+                        .Where(x => x.pcp != null || x.tp != null)
+                        .Select(x => new JObject
+                        {
+                            ["PatientCaseID"] = x.c["ID"].DeepClone(), ["TpID"] = x.tp?["ID"]?.DeepClone() ?? 0, ["PcpID"] = x.pcp?["ID"]?.DeepClone() ?? 0,
+                            ["Case"] = Get(x.c, "Description")?.DeepClone() ?? "", ["Description"] = Get(x.pcp, "Description")?.DeepClone() ?? "",
+                            ["LastVisitDate"] = Collection("visits").Where(v => Same(Get(v, "PatientCaseID"), x.c["ID"])).Select(v => AsDate(Get(v, "VisitDate"))).Max()
+                        })));
+                case "careplans":
+                    var caseIds = Collection("patientcases").Where(c => Same(Get(c, "PatientID"), values[0])).Select(c => c["ID"]).ToList();
+                    bool activeOnly = values.Count > 1 && string.Equals((string)values[1], "true", StringComparison.OrdinalIgnoreCase);
+                    return Json(new JArray(Collection(route.Collection).Where(p => caseIds.Any(id => Same(Get(p, "PatientCaseID"), id)) && (!activeOnly || (bool?)Get(p, "Active") != false))
+                        .Select(p => p.DeepClone())));
+                case "careplanmodel":
+                    var model = route.Field == "careplan" ? ModelOfCarePlan(values) : ModelOfPcp(values, posted);
+                    return Json(model == null ? (JToken)JValue.CreateNull() : Summarized(Priced(model)));
+                case "careplanprice":
+                    return Json(Summarized(Priced((JObject)posted.DeepClone())));
+                case "careplansummary":
+                    return Json(Summarized((JObject)posted.DeepClone()));
+                case "careplansave":
+                    var plans = Collection(route.Collection);
+                    var plan = (JObject)posted.DeepClone();
+                    var kept = plans.FirstOrDefault(p => !IsDefault(plan["ID"]) && Same(p["ID"], plan["ID"]));
+                    if (kept != null) plans.Remove(kept);
+                    else
+                    {
+                        plan["ID"] = NextId(plans);
+                        plan["EntryDate"] = DateTime.Now;
+                    }
+                    foreach (var line in plan["Detail"] as JArray ?? new JArray()) line["PcpCarePlanID"] = plan["ID"];
+                    plans.Add(plan);
+                    return Json(plan);
+            }
+            return null;
+        }
+
+        private IEnumerable<JObject> Pcps(JToken patientCaseId) =>
+            Collection("pcps").Where(p => Same(Get(p, "PatientCaseID"), patientCaseId) && (bool?)Get(p, "Active") != false).OrderByDescending(p => AsDate(Get(p, "EntryDate")));
+
+        /// <summary>A model of the pcp named by the path, or of the posted one; its lines are the pcp's visit lines.</summary>
+        private JObject ModelOfPcp(List<JToken> values, JObject posted)
+        {
+            JObject pcp = values.Count > 0 ? Find("pcps", values[0]) : posted == null ? null : new JObject
+            {
+                ["ID"] = 0, ["PatientCaseID"] = posted["PatientCaseID"], ["Description"] = posted["Description"],
+                ["Detail"] = posted["PcpVisits"] ?? new JArray(), ["Freqs"] = posted["PcpFreq"] ?? new JArray()
+            };
+            if (pcp == null) return null;
+            var detail = (pcp["Detail"] as JArray ?? new JArray()).OfType<JObject>().ToList();
+            var plan = new JObject
+            {
+                ["ID"] = 0, ["PatientCaseID"] = pcp["PatientCaseID"]?.DeepClone(), ["PcpID"] = pcp["ID"]?.DeepClone() ?? 0,
+                ["CarrierID"] = Policy(pcp["PatientCaseID"])?["CarrierID"]?.DeepClone() ?? 0,
+                ["Visits"] = (int?)pcp["Visits"] ?? detail.Select(l => (int?)l["VisitNo"] ?? 0).DefaultIfEmpty(0).Max(),
+                ["InsVisits"] = (int?)pcp["InsVisits"] ?? 0, ["Dmpo"] = false, ["Description"] = pcp["Description"]?.DeepClone() ?? "", ["Active"] = true,
+                ["Freqs"] = pcp["Freqs"]?.DeepClone() ?? new JArray(), ["Detail"] = new JArray()
+            };
+            var visits = new JArray(detail.Select(l => new JObject
+            {
+                ["VisitNo"] = l["VisitNo"]?.DeepClone(), ["Ordinal"] = l["Ordinal"]?.DeepClone(), ["ItemID"] = l["ItemID"]?.DeepClone(), ["Units"] = l["Units"]?.DeepClone() ?? 1,
+                ["Ins"] = l["Ins"]?.DeepClone() ?? false, ["Item"] = l["Item"]?.DeepClone() ?? "", ["Description"] = l["Description"]?.DeepClone() ?? "", ["CPTCode"] = l["CPTCode"]?.DeepClone() ?? ""
+            }));
+            return new JObject { ["CarePlan"] = plan, ["Visits"] = visits };
+        }
+
+        /// <summary>A model of the accepted care plan named by the path: its lines are the ones it was saved with.</summary>
+        private JObject ModelOfCarePlan(List<JToken> values)
+        {
+            var plan = values.Count > 0 ? Find("pcpcareplans", values[0]) : null;
+            if (plan == null) return null;
+            var copy = (JObject)plan.DeepClone();
+            var visits = copy["Detail"] as JArray ?? new JArray();
+            copy["Detail"] = new JArray();
+            return new JObject { ["CarePlan"] = copy, ["Visits"] = visits };
+        }
+
+        /// <summary>The primary policy of a case: its financial class's patient insurance.</summary>
+        private JObject Policy(JToken patientCaseId)
+        {
+            var fincat = Find("patientfincats", Get(Find("patientcases", patientCaseId), "PatientFinCatID"));
+            int insId = (int?)Get(fincat, "PatientInsID") ?? 0;
+            return insId == 0 ? null : Find("patientins", insId);
+        }
+
+        private JObject Priced(JObject model)
+        {
+            var plan = model["CarePlan"] as JObject ?? new JObject();
+            var caseRecord = Find("patientcases", plan["PatientCaseID"]);
+            int feeSchedId = (int?)Get(Find("patientfincats", Get(caseRecord, "PatientFinCatID")), "FeeSchedID") ?? 1;
+            var policy = Policy(plan["PatientCaseID"]);
+            decimal deductibleLeft = policy == null ? 0 : Math.Max(0, Dec(Get(policy, "Deductible")) - Dec(Get(policy, "DeductibleMet")));
+            decimal discount = Discount(caseRecord);
+            var lines = (model["Visits"] as JArray ?? new JArray()).OfType<JObject>().OrderBy(l => (int?)l["VisitNo"] ?? 0).ThenBy(l => (int?)l["Ordinal"] ?? 0).ToList();
+            foreach (var visit in lines.GroupBy(l => (int?)l["VisitNo"] ?? 0))
+            {
+                bool adjusted = visit.Any(l => ((string)l["CPTCode"] ?? "").StartsWith("989"));
+                decimal copayLeft = policy == null ? 0 : Dec(Get(policy, adjusted ? "CopayDC" : "CopayPT"));
+                foreach (var line in visit)
+                {
+                    var item = Find("items", line["ItemID"]);
+                    var fee = Collection("feescheditems").FirstOrDefault(f => Same(Get(f, "FeeSchedID"), feeSchedId) && Same(Get(f, "ItemID"), line["ItemID"]));
+                    decimal unitPrice = fee != null ? Dec(Get(fee, "UnitPrice")) : Dec(Get(item, "DefUnitPrice"));
+                    decimal expPrice = fee != null && Dec(Get(fee, "ExpPrice")) > 0 ? Dec(Get(fee, "ExpPrice")) : unitPrice;
+                    int units = (int?)line["Units"] ?? 1;
+                    decimal charge = unitPrice * units;
+                    bool product = Same(Get(item, "ItemType"), "Product");
+                    line["UnitPrice"] = unitPrice;
+                    line["ExpPrice"] = expPrice;
+                    line["Charge"] = charge;
+                    line["IsProduct"] = product;
+                    foreach (var field in new[] { "Allowed", "Deductible", "Copay", "Coins", "PriPmt", "Supp", "RunningOopMax" }) line[field] = null;
+                    line["RunningDeductible"] = policy == null ? null : (JToken)deductibleLeft;
+                    decimal patResp = charge;
+                    if ((bool?)line["Ins"] == true && policy != null && !product)
+                    {
+                        decimal allowed = expPrice * units;
+                        decimal deductible = Math.Min(allowed, deductibleLeft);
+                        deductibleLeft -= deductible;
+                        decimal copay = Math.Min(copayLeft, allowed - deductible);
+                        copayLeft -= copay;
+                        decimal coins = Math.Round((allowed - deductible - copay) * Dec(Get(policy, adjusted ? "CoInsDC" : "CoInsPT")) / 100, 2);
+                        line["Allowed"] = allowed;
+                        line["Deductible"] = deductible;
+                        line["Copay"] = copay;
+                        line["Coins"] = coins;
+                        line["PriPmt"] = allowed - deductible - copay - coins;
+                        line["RunningDeductible"] = deductibleLeft;
+                        patResp = deductible + copay + coins;
+                    }
+                    var taxes = Collection("itemtaxes").Where(t => Same(Get(t, "ItemID"), line["ItemID"])).ToList();
+                    decimal rate = taxes.Sum(t => Dec(Get(t, "Rate")));
+                    decimal tax = Math.Round(charge * rate / 100, 2);
+                    decimal dmpo = Math.Round(patResp * (100 - discount) / 100, 2);
+                    decimal dmpoTax = Math.Round(dmpo * rate / 100, 2);
+                    line["TaxRates"] = new JArray(taxes.Select(t => t.DeepClone()));
+                    line["Tax"] = product ? (JToken)tax : null;
+                    line["PatResp"] = patResp + (product ? tax : 0);
+                    line["Dmpo"] = dmpo;
+                    line["DmpoTax"] = product ? (JToken)dmpoTax : null;
+                    line["DmpoTotal"] = dmpo + (product ? dmpoTax : 0);
+                }
+            }
+            model["Visits"] = new JArray(lines);
+            return model;
+        }
+
+        /// <summary>The discount plan's percentage (DmpoDiscPerc) of the location of the case's financial class.</summary>
+        private decimal Discount(JObject caseRecord)
+        {
+            var fincat = Find("patientfincats", Get(caseRecord, "PatientFinCatID"));
+            string value = (string)Collection("facilitysettings").FirstOrDefault(s => Same(Get(s, "FacilityID"), Get(fincat, "FacilityID")) && Same(Get(s, "Code"), "DmpoDiscPerc"))?["Value"] ?? "";
+            return decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out decimal discount) ? discount : 0;
+        }
+
+        private JObject Summarized(JObject model)
+        {
+            var plan = model["CarePlan"] as JObject ?? new JObject();
+            var lines = (model["Visits"] as JArray ?? new JArray()).OfType<JObject>().ToList();
+            JToken Sum(IEnumerable<JObject> of, string field) => of.All(l => l[field] == null || l[field].Type == JTokenType.Null) ? JValue.CreateNull() : (JToken)of.Sum(l => Dec(l[field]));
+            var sums = new[] { "Charge", "Allowed", "Deductible", "Copay", "Coins", "PriPmt", "Supp", "Tax", "PatResp", "Dmpo", "DmpoTax", "DmpoTotal" };
+            model["VisitSummary"] = new JArray(lines.GroupBy(l => (int?)l["VisitNo"] ?? 0).OrderBy(g => g.Key).Select(g =>
+            {
+                var row = new JObject { ["VisitNo"] = g.Key, ["Ordinal"] = 0, ["Ins"] = g.Any(l => (bool?)l["Ins"] == true), ["Units"] = 0, ["UnitPrice"] = 0, ["ExpPrice"] = 0, ["Notes"] = "" };
+                foreach (var field in sums) row[field] = Sum(g, field);
+                row["PatResp"] = Dec(row["PatResp"]);
+                row["Dmpo"] = Dec(row["Dmpo"]);
+                row["DmpoTotal"] = Dec(row["DmpoTotal"]);
+                row["RunningDeductible"] = g.Last()["RunningDeductible"]?.DeepClone();
+                row["RunningOopMax"] = g.Last()["RunningOopMax"]?.DeepClone();
+                return row;
+            }));
+            model["ItemSummary"] = new JArray(lines.Where(l => !string.IsNullOrEmpty((string)l["Item"])).GroupBy(l => (string)l["Item"]).Select(g => new JObject
+            {
+                ["IsProduct"] = (bool?)g.First()["IsProduct"] ?? false, ["IsSupplement"] = Same(Get(Find("items", g.First()["ItemID"]), "Category"), "Supplements"),
+                ["Count"] = g.Sum(l => (int?)l["Units"] ?? 1), ["UnitPrice"] = Dec(g.First()["UnitPrice"]),
+                ["CPTCode"] = g.First()["CPTCode"]?.DeepClone() ?? "", ["Item"] = g.Key, ["Description"] = g.First()["Description"]?.DeepClone() ?? ""
+            }));
+            if (lines.Count > 0) plan["Visits"] = Math.Max((int?)plan["Visits"] ?? 0, lines.Max(l => (int?)l["VisitNo"] ?? 0));
+            plan["InsVisits"] = lines.Where(l => (bool?)l["Ins"] == true).Select(l => (int?)l["VisitNo"] ?? 0).Distinct().Count();
+            var policy = Policy(plan["PatientCaseID"]);
+            string Money(decimal d) => d.ToString("C", CultureInfo.GetCultureInfo("en-US"));
+            bool ins(JObject l) => (bool?)l["Ins"] == true;
+            decimal cash = lines.Sum(l => Dec(l["Charge"]) + Dec(l["Tax"]));
+            model["ReportData"] = new JObject
+            {
+                ["InsuranceCompany"] = (string)Get(policy, "Carrier") ?? "",
+                ["RemainingDeductible"] = policy == null ? "" : Money(Math.Max(0, Dec(Get(policy, "Deductible")) - Dec(Get(policy, "DeductibleMet")))),
+                ["Coins"] = policy == null ? "" : $"{Dec(Get(policy, "CoInsDC")):0.##}%", ["Copay"] = policy == null ? "" : Money(Dec(Get(policy, "CopayDC"))), ["Max"] = "",
+                ["InsuranceCovers"] = Money(lines.Sum(l => Dec(l["PriPmt"]))), ["AppliedToDeductible"] = Money(lines.Sum(l => Dec(l["Deductible"]))),
+                ["CopayApplied"] = Money(lines.Sum(l => Dec(l["Copay"]) + Dec(l["Coins"]))), ["AdditionalExp"] = Money(lines.Where(l => !ins(l)).Sum(l => Dec(l["PatResp"]))),
+                ["Tax"] = Money(lines.Sum(l => Dec(l["Tax"]))), ["PatResp"] = Money(lines.Sum(l => Dec(l["PatResp"]))),
+                ["InsDmpo"] = Money(lines.Sum(l => Dec(l["DmpoTotal"]))), ["InsCash"] = Money(lines.Where(l => !ins(l)).Sum(l => Dec(l["PatResp"]))),
+                ["DmpoOnly"] = Money(Math.Round(cash * (100 - Discount(Find("patientcases", plan["PatientCaseID"]))) / 100, 2)), ["CashOnly"] = Money(cash)
+            };
+            model["CarePlan"] = plan;
+            return model;
         }
     }
 }

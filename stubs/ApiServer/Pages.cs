@@ -3,6 +3,9 @@
 // stand for can't be had here, so each page says which site it stands for and shows its seed
 // text, and a page's "list" (a route read like any other) as a table. Pages are read by the
 // program's web view without a token. Page records are in data/webpages.json.
+//  - "link": the matched link record (data/weblinks.json) answered with its Value carrying, as its
+//    query, the posted fields that "fields" names and the post fills (a patient's form: the form
+//    and the patient), so the page it opens lists what they name.
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
@@ -15,6 +18,16 @@ namespace ApiServer
 {
     public partial class Server
     {
+        private Tuple<int, string, string> Link(Route route, JObject posted, List<JObject> matches)
+        {
+            if (matches.Count == 0) return Reply(route, null);
+            var link = (JObject)matches[0].DeepClone();
+            var asked = route.Fields.Where(f => !IsDefault(posted?[f])).Select(f => f + "=" + Uri.EscapeDataString(posted[f].ToString())).ToList();
+            string url = (string)link["Value"] ?? "";
+            if (asked.Count > 0) link["Value"] = url + (url.Contains("?") ? "&" : "?") + string.Join("&", asked);
+            return Reply(route, link);
+        }
+
         /// <summary>GET /pages/NAME?...: the page whose Code is NAME; the query binds to its list's fields.</summary>
         private Tuple<int, string, string> Page(List<string> segments, NameValueCollection query)
         {

@@ -83,6 +83,8 @@ namespace ApiServer
                     return Exec(db, (string)posted?["Sql"] ?? "");
                 case "sastoken":
                     return SasToken(route, matches);
+                case "link":
+                    return Link(route, posted, matches);
                 case "blob":
                     return Blob(route, db, matches);
                 case "statrun":

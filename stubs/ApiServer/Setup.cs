@@ -20,6 +20,10 @@
 //  - "importshare": the shared note module named by the posted Key becomes a custom module of the
 //    location, with its HTML, placeholders, micronotes and their placeholders, listed under the
 //    posted NoteModuleRef; answers the new module's ID.
+//  - "insertcopies": an insert (filled, answered as "answer" says) that takes along copies of the
+//    records of each "children" collection whose "key" field holds the new record's, each added
+//    under a new ID to the collection its "to" names, with the "fields" it maps taken from the new
+//    record (a location's form made from a template takes the template's fields, its own to edit).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -87,6 +91,20 @@ namespace ApiServer
                     var kept = Insert(route, records, posted, values, null);
                     kept[route.Field] = kept[route.IdField].ToString();
                     return Tuple.Create(200, (string)kept[route.Field], "text/plain");
+                case "insertcopies":
+                    var made = Fill(route, Insert(route, records, posted, values, null));
+                    foreach (var child in route.Children)
+                    {
+                        var target = Collection(child.To);
+                        foreach (var original in Collection(child.Collection).Where(r => Same(Get(r, child.Key), made[child.Key])).ToList())
+                        {
+                            var copy = (JObject)original.DeepClone();
+                            copy["ID"] = NextId(target);
+                            foreach (var field in child.Fields) copy[field.Key] = made[field.Value]?.DeepClone();
+                            target.Add(copy);
+                        }
+                    }
+                    return Reply(route, made);
                 case "importshare":
                     return matches.Count == 0 ? Json(0) : Json(ImportShare(matches[0], posted));
             }

@@ -13,9 +13,15 @@
 //  - "patientlog": a patient's records of a case (or all cases) as the patient log lists them:
 //    case histories (1), x-rays (2), treatment plans (3), visits (4) and documents (5), deleted
 //    ones too, each with its case, the patient's account and name, its date and entry date.
+//  - "quicknote": the posted visit's quick note as one HTML page: its patient and date, its
+//    complaints (severity, frequency, qualities), subluxations and spinal palpations, each finding
+//    on an element whose id names what the note changes (vas_<complaint>, freq_, qual_,
+//    sublux_<segment>_<field>, palp_<segment>_left|right), as the visit screen reads them.
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Net;
+using System.Text;
 using Newtonsoft.Json.Linq;
 
 namespace ApiServer
@@ -61,8 +67,38 @@ namespace ApiServer
                     return Json(true);
                 case "patientlog":
                     return Json(new JArray(PatientLog(posted)));
+                case "quicknote":
+                    return Tuple.Create(200, QuickNote(posted), "text/html");
             }
             return null;
+        }
+
+        private string QuickNote(JObject posted)
+        {
+            var visit = Find("visits", posted?["VisitID"]);
+            if (visit == null) return "";
+            string Enc(JToken t) => WebUtility.HtmlEncode(t?.ToString() ?? "");
+            List<JObject> Of(string collection) => Collection(collection).Where(r => Same(Get(r, "VisitID"), visit["ID"])).ToList();
+            var patient = Find("patients", Get(visit, "PatientID"));
+            var html = new StringBuilder("<html><head><meta charset=\"utf-8\"><title>Quick Note</title></head><body>");
+            html.Append($"<h2>{Enc(Get(patient, "Name"))}</h2><p>Visit of {AsDate(Get(visit, "VisitDate"))?.ToString("M/d/yyyy")}</p>");
+            html.Append("<h3>Complaints</h3><table><tr><th>Complaint</th><th>Severity</th><th>Frequency</th><th>Qualities</th></tr>");
+            var complaints = Of("visitproblems").OrderBy(r => (int?)Get(r, "Rank") ?? 0).ToList();
+            foreach (var c in complaints)
+            {
+                html.Append($"<tr><td>{Enc(Get(c, "Location"))} {Enc(Get(c, "Region"))}</td><td><button id=\"vas_{c["ID"]}\">{Enc(Get(c, "CurrentSeverity"))}/10</button></td>");
+                html.Append($"<td><button id=\"freq_{c["ID"]}\">{Enc(Get(c, "Frequency"))}</button></td><td><button id=\"qual_{c["ID"]}\">{Enc(Get(c, "Qualities"))}</button></td></tr>");
+            }
+            if (complaints.Count == 0) html.Append("<tr><td colspan=\"4\">No complaints</td></tr>");
+            html.Append("</table><h3>Subluxations</h3><ul>");
+            foreach (var x in Of("visitsubluxes"))
+                html.Append($"<li>{Enc(Get(x, "Name"))}: " + string.Join(", ", x.Properties().Where(p => !new[] { "ID", "VisitID", "Name" }.Contains(p.Name) && !IsDefault(p.Value))
+                    .Select(p => $"<button id=\"sublux_{Enc(Get(x, "Name"))}_{p.Name}\">{p.Name} {Enc(p.Value)}</button>")) + "</li>");
+            html.Append("</ul><h3>Spinal palpation</h3><ul>");
+            foreach (var x in Of("visitpalps"))
+                html.Append($"<li>{Enc(Get(x, "Name"))}: <button id=\"palp_{Enc(Get(x, "Name"))}_left\">Left {Enc(Get(x, "Left"))}</button> <button id=\"palp_{Enc(Get(x, "Name"))}_right\">Right {Enc(Get(x, "Right"))}</button></li>");
+            html.Append("</ul></body></html>");
+            return html.ToString();
         }
 
         private IEnumerable<JObject> PatientLog(JObject posted)

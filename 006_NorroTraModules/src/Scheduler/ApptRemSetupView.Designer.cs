@@ -247,7 +247,7 @@ namespace NorroTra.Modules.Scheduler
     {
       if (e.Tool.Key == "delete")
       {
-        string email = EmailPopupMenu.GetValue("email").ToString();
+        string email = EmailPopupMenu.GetValue("Email").ToString();
         if (!Methods.GetYesNo("Are you certain you want to remove " + email + " from Appt. Reminder Email Alerts?", "Remove Email", false))
           return;
 
