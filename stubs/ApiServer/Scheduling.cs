@@ -103,14 +103,16 @@ namespace ApiServer
                     }
                     return Reply(route, matches.Any());
                 case "mark":
-                    // An update that also sets the route's fixed values ("defaults") and stamps the time.
+                    // An update that also sets the route's fixed values ("defaults") and stamps the time;
+                    // with "answer": "record" it answers the record (e.g. a product request decided, read as a Success).
                     foreach (var record in matches)
                     {
                         Merge(route, record, posted);
+                        Assign(route, record);
                         foreach (var set in route.Defaults) record[set.Key] = set.Value.DeepClone();
                         foreach (var field in route.Stamp) record[field] = Now();
                     }
-                    return Reply(route, matches.Any());
+                    return Reply(route, route.Answer == "record" ? matches.FirstOrDefault() : (JToken)matches.Any());
                 case "send":
                     return Send(route, posted, db);
                 case "messages":

@@ -552,10 +552,15 @@ namespace ApiServer
 
         /// <summary>
         /// A criterion's field may carry an operator: "&gt;=ApptDate" or "&lt;=ApptDate" for a range,
-        /// "~ChargeDate" for the same day at any time.
+        /// "~ChargeDate" for the same day at any time, "?DbName" for the value or none (a record
+        /// without the field is every location's, e.g. a doctor or report view of no one location).
         /// </summary>
         private static bool Test(JObject record, string field, JToken value)
         {
+            if (field.StartsWith("?"))
+            {
+                return Get(record, field.Substring(1)) is JToken own ? Same(own, value) : true;
+            }
             if (field.StartsWith("~"))
             {
                 return AsDate(Get(record, field.Substring(1)))?.Date is DateTime day && AsDate(value)?.Date == day;

@@ -57,11 +57,13 @@ namespace ApiServer
         /// <summary>
         /// Fields an update sets itself: "assign" gives fixed values (e.g. a check-in's status),
         /// "lookup" reads a field from the record another collection has under the updated
-        /// record's key (e.g. the status code of the new ApptStatusID).
+        /// record's key (e.g. the status code of the new ApptStatusID); a "bits" field posted as a
+        /// flag is kept as 1 or 0, as its model reads it (a product request's Approved).
         /// </summary>
         private void Assign(Route route, JObject record)
         {
             foreach (var assign in route.Assign) record[assign.Key] = assign.Value.DeepClone();
+            foreach (var bit in route.Bits) if (Get(record, bit) is JValue flag && flag.Type == JTokenType.Boolean) record[bit] = (bool)flag ? 1 : 0;
             foreach (var lookup in route.Lookup)
             {
                 // A list of keys (e.g. a file's TypeIDs) reads the field of each record it names, joined as text.
@@ -94,5 +96,6 @@ namespace ApiServer
         public Dictionary<string, string> Dates { get; set; } = new Dictionary<string, string>();
         public Dictionary<string, JToken> Assign { get; set; } = new Dictionary<string, JToken>();
         public Dictionary<string, LookupSpec> Lookup { get; set; } = new Dictionary<string, LookupSpec>();
+        public List<string> Bits { get; set; } = new List<string>();
     }
 }

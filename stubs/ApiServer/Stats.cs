@@ -11,6 +11,11 @@
 //    before the stat date's month; the average is a month's). Then the service tells the program, as
 //    its notification handler reads it: on the location's channel "ch_notify_op-<DbName>", under the
 //    location's PnSubscribeKey, a message of type RunStatSetComplete (38) with the facility's ID.
+//    A run by provider (QueueRunProvStatSet: the route's "field" names the facility setting that holds
+//    its set, ProvStatSetID) is kept in "autostatprovs", "autostatprovcalcs" and "autostatprovcalcvalues":
+//    a calc for each treating doctor of the location (doctors of no one location, or of its DbName) and
+//    each part that names its doctor ("doctorField"), its figures that doctor's records; it is
+//    announced as RunProvStatSetComplete (62).
 // The other figures are compiled from the records for the range asked, as the stats service does:
 //  - "weeklystats": one row a week (Sunday to Saturday) from DateFrom to DateTo, or through the
 //    posted Year, for the posted FacilityID (DatabaseID). Its StatPack: PV, the patient visits (the
@@ -72,6 +77,7 @@
 //    patient visit in the month, as the StatPack's PV), Fall Off # (those seen the month before and
 //    not in the month), NS/Cancel % (the month's appointments with status NS or CW).
 //  - "ages": each patient's age today (Value), by the patient's ID.
+//  - "doctordaily": the Doctor Daily Report of the posted Day (see DoctorDaily).
 //  - "casetypefincats": the case type / financial class pairs of the cases with charges from
 //    DateFrom to DateTo, with the number of charges (Count).
 using System;
@@ -83,9 +89,15 @@ using Newtonsoft.Json.Linq;
 
 namespace ApiServer
 {
+    public partial class Route
+    {
+        /// <summary>A stat part's field that names the treating doctor of a record (a visit's TreatProvID).</summary>
+        public string DoctorField { get; set; }
+    }
+
     public partial class Server
     {
-        private const int RunStatSetComplete = 38;
+        private const int RunStatSetComplete = 38, RunProvStatSetComplete = 62;
 
         private Tuple<int, string, string> QueueStatRun(Route route, string db, List<JToken> values, JObject posted, List<JObject> records)
         {
@@ -104,6 +116,10 @@ namespace ApiServer
             var facilityId = request["FacilityID"];
             DateTime statDate = (AsDate(request["StatDate"]) ?? DateTime.Today).Date;
             DateTime month = new DateTime(statDate.Year, statDate.Month, 1);
+            // A run by provider (the route's "field" names the facility setting that holds its set) is
+            // kept apart, with a calc a treating doctor of the location for each part that names its doctor.
+            bool byDoctor = route.Field != null;
+            string kept = byDoctor ? "autostatprov" : "autostat";
             string key, channel;
             lock (_sync)
             {
@@ -113,38 +129,43 @@ namespace ApiServer
                     Console.WriteLine($"stat run: no facility {facilityId}");
                     return;
                 }
-                var runs = Collection("autostats");
+                var setId = byDoctor ? Collection("facilitysettings").FirstOrDefault(s => Same(Get(s, "FacilityID"), facilityId) && Same(Get(s, "Code"), route.Field))?["Value"] : request["StatSetID"];
+                var doctors = byDoctor ? Collection("doctors").Where(d => Flag(d, "IsTreating") && Test(d, "?DbName", facility["DbName"])).Select(d => d["ID"]).ToList() : new List<JToken> { 0 };
+                var runs = Collection(kept + "s");
                 var run = new JObject { ["ID"] = NextId(runs), ["FacilityID"] = facilityId.DeepClone(), ["EntryDate"] = DateTime.Now, ["StatDate"] = statDate };
                 runs.Add(run);
-                var calcs = Collection("autostatcalcs");
-                var calcValues = Collection("autostatcalcvalues");
-                foreach (var item in Collection("statsetcalcitems").Where(i => Same(Get(i, "StatSetID"), request["StatSetID"])))
+                var calcs = Collection(kept + "calcs");
+                var calcValues = Collection(kept + "calcvalues");
+                foreach (var item in Collection("statsetcalcitems").Where(i => Same(Get(i, "StatSetID"), setId)))
                 {
-                    if (!route.Parts.TryGetValue((string)Get(item, "StatCalcID"), out Route source)) continue;
-                    var calc = new JObject { ["ID"] = NextId(calcs), ["AutoStatID"] = run["ID"], ["StatCalcID"] = Get(item, "StatCalcID").DeepClone(), ["DoctorID"] = 0 };
-                    var spans = new Dictionary<string, DateTime[]>
+                    if (!route.Parts.TryGetValue((string)Get(item, "StatCalcID"), out Route source) || (byDoctor && source.DoctorField == null)) continue;
+                    foreach (var doctorId in doctors)
                     {
-                        ["DAY"] = new[] { statDate, statDate },
-                        ["WTD"] = new[] { statDate.AddDays(-(int)statDate.DayOfWeek), statDate },
-                        ["MTD"] = new[] { month, statDate },
-                        ["YTD"] = new[] { new DateTime(statDate.Year, 1, 1), statDate },
-                    };
-                    foreach (var span in spans.Where(s => Flag(item, s.Key)))
-                    {
-                        calcValues.Add(new JObject { ["AutoStatID"] = run["ID"], ["AutoStatCalcID"] = calc["ID"], ["ColName"] = span.Key, ["Value"] = Figure(source, span.Value[0], span.Value[1]), ["Monthly"] = false });
+                        var calc = new JObject { ["ID"] = NextId(calcs), ["AutoStatID"] = run["ID"], ["StatCalcID"] = Get(item, "StatCalcID").DeepClone(), ["DoctorID"] = doctorId.DeepClone() };
+                        var spans = new Dictionary<string, DateTime[]>
+                        {
+                            ["DAY"] = new[] { statDate, statDate },
+                            ["WTD"] = new[] { statDate.AddDays(-(int)statDate.DayOfWeek), statDate },
+                            ["MTD"] = new[] { month, statDate },
+                            ["YTD"] = new[] { new DateTime(statDate.Year, 1, 1), statDate },
+                        };
+                        foreach (var span in spans.Where(s => Flag(item, s.Key)))
+                        {
+                            calcValues.Add(new JObject { ["AutoStatID"] = run["ID"], ["AutoStatCalcID"] = calc["ID"], ["ColName"] = span.Key, ["Value"] = Figure(source, span.Value[0], span.Value[1], doctorId), ["Monthly"] = false });
+                        }
+                        foreach (int months in new[] { 3, 12 })
+                        {
+                            decimal total = Figure(source, month.AddMonths(-months), month.AddDays(-1), doctorId);
+                            if (Flag(item, "Total" + months)) calc["Total" + months] = total;
+                            if (Flag(item, "Avg" + months)) calc["Avg" + months] = Math.Round(total / months, 2);
+                        }
+                        calcs.Add(calc);
                     }
-                    foreach (int months in new[] { 3, 12 })
-                    {
-                        decimal total = Figure(source, month.AddMonths(-months), month.AddDays(-1));
-                        if (Flag(item, "Total" + months)) calc["Total" + months] = total;
-                        if (Flag(item, "Avg" + months)) calc["Avg" + months] = Math.Round(total / months, 2);
-                    }
-                    calcs.Add(calc);
                 }
                 key = (string)Collection("facilitysettings").FirstOrDefault(s => Same(Get(s, "FacilityID"), facilityId) && Same(Get(s, "Code"), "PnSubscribeKey"))?["Value"] ?? "";
                 channel = "ch_notify_op-" + (string)Get(facility, "DbName");
             }
-            _pubSub.Publish(key, channel, new JObject { ["MessageTypeId"] = RunStatSetComplete, ["facilityId"] = facilityId.DeepClone() });
+            _pubSub.Publish(key, channel, new JObject { ["MessageTypeId"] = byDoctor ? RunProvStatSetComplete : RunStatSetComplete, ["facilityId"] = facilityId.DeepClone() });
         }
 
         private static bool Flag(JObject item, string name)
@@ -156,9 +177,10 @@ namespace ApiServer
         /// The source's records dated from..to (whole days) that its "where" keeps: counted, or their
         /// "sum" fields added up.
         /// </summary>
-        private decimal Figure(Route source, DateTime from, DateTime to)
+        private decimal Figure(Route source, DateTime from, DateTime to, JToken doctorId = null)
         {
-            var kept = Collection(source.Collection).Where(r => Within(r, source.Field, from, to) && source.Where.All(w => Test(r, w.Key, w.Value))).ToList();
+            var kept = Collection(source.Collection).Where(r => Within(r, source.Field, from, to) && source.Where.All(w => Test(r, w.Key, w.Value))
+                && (source.DoctorField == null || IsDefault(doctorId) || Same(Get(r, source.DoctorField), doctorId))).ToList();
             return source.Sum.Count == 0 ? kept.Count : kept.Sum(r => source.Sum.Sum(f => Amount(r, f)));
         }
 
@@ -194,11 +216,79 @@ namespace ApiServer
                     return Reply(route, Retention(posted));
                 case "casetypefincats":
                     return Reply(route, CaseTypeFinCats(posted));
+                case "doctordaily":
+                    return Reply(route, DoctorDaily(posted, matches));
                 case "ages":
                     return Reply(route, new JArray(matches.Where(p => AsDate(Get(p, "DOB")) != null)
                         .Select(p => new JObject { ["ID"] = Get(p, "ID"), ["Code"] = "", ["Value"] = Age(AsDate(Get(p, "DOB")).Value, DateTime.Today).ToString() })));
             }
             return null;
+        }
+
+        /// <summary>
+        /// The Doctor Daily Report for the posted Day: the payments applied to charges that day (not
+        /// adjustments), the day's charges, its collections (payments, TypeID 1), voids and refunds; the
+        /// day's appointments (the route's matches: the location's) of new-patient visit types, with the
+        /// patient's charges that day (ChargesNP on the patient's first visit day, else ChargesNonNP); the
+        /// exceptions (appointments of a status that is no appointment: rescheduled, cancelled, no-show),
+        /// each status counted for the day, week, month and year to the day and the 12 months to it; and
+        /// the day's appointments by status.
+        /// </summary>
+        private JObject DoctorDaily(JObject posted, List<JObject> appts)
+        {
+            var day = (AsDate(posted["Day"]) ?? DateTime.Today).Date;
+            JObject Named(JToken patientId, JObject row)
+            {
+                var patient = Find("patients", patientId) ?? new JObject();
+                row["FirstName"] = patient["FirstName"] ?? "";
+                row["LastName"] = patient["LastName"] ?? "";
+                return row;
+            }
+            string Money(decimal value) => value.ToString("C", CultureInfo.GetCultureInfo("en-US"));
+            var status = new Func<JObject, JObject>(a => Find("apptstatuses", a["ApptStatusID"]) ?? new JObject());
+            var today = appts.Where(a => Within(a, "ApptDate", day, day)).OrderBy(a => AsDate(a["ApptDateTime"])).ToList();
+            var charges = Collection("charges").Where(c => Within(c, "ChargeDate", day, day)).ToList();
+            var applied = Collection("pmtcharges").Where(a => Within(a, "DateApplied", day, day) && (int?)a["TypeID"] == 1).Select(a =>
+            {
+                var pmt = Find("payments", a["PmtID"], "PmtID") ?? new JObject();
+                var charge = Find("charges", a["ChargeID"]) ?? new JObject();
+                return Named(pmt["PatientID"], new JObject { ["PmtType"] = pmt["PmtDesc"], ["PaymentDate"] = pmt["PaymentDate"], ["PmtEntryDate"] = pmt["EntryDate"],
+                    ["ChargeDate"] = charge["ChargeDate"], ["CPTCode"] = charge["CPTCode"], ["PmtAmount"] = a["Amount"] });
+            });
+            var voids = Collection("voidedpayments").Where(v => Within(v, "VoidDate", day, day))
+                .Select(v => Named(v["PatientID"], new JObject { ["PmtType"] = $"Void: {v["PmtDesc"]}", ["PaymentDate"] = v["PaymentDate"], ["PmtAmount"] = v["Amount"] }))
+                .Concat(Collection("refunds").Where(r => Within(r, "RefundDate", day, day))
+                .Select(r => Named(r["PatientID"], new JObject { ["PmtType"] = "Refund", ["PaymentDate"] = r["RefundDate"], ["PmtAmount"] = r["Amount"] })));
+            var nps = today.Where(a => Same(Find("visitcodes", a["VisitCodeID"])?["VisitType"], "NP")).Select(a =>
+            {
+                decimal total = charges.Where(c => ChargePatientID(c) == ((int?)a["PatientID"] ?? 0)).Sum(c => Amount(c, "Total"));
+                bool first = Within(Find("patients", a["PatientID"]) ?? new JObject(), "FirstVisitDate", day, day);
+                return Named(a["PatientID"], new JObject { ["ApptStatus"] = status(a)["Description"], ["VisitCode"] = a["VisitCode"], ["ApptDateTime"] = a["ApptDateTime"],
+                    ["ChargesNP"] = first ? Money(total) : "", ["ChargesNonNP"] = first ? "" : Money(total) });
+            });
+            var exceptional = Collection("apptstatuses").Where(st => Flag(st, "Noappt")).ToList();
+            var details = exceptional.Select(st =>
+            {
+                string Count(DateTime from) => appts.Count(a => Same(a["ApptStatusID"], st["ID"]) && Within(a, "ApptDate", from, day)).ToString();
+                return new JObject { ["Description"] = st["Description"], ["Day"] = Count(day), ["WTD"] = Count(day.AddDays(-(int)day.DayOfWeek)),
+                    ["MTD"] = Count(new DateTime(day.Year, day.Month, 1)), ["YTD"] = Count(new DateTime(day.Year, 1, 1)), ["Last12Mo"] = Count(day.AddMonths(-12).AddDays(1)) };
+            });
+            return new JObject
+            {
+                ["DoctorDailySnapPaymentsReports"] = new JArray(applied),
+                ["DoctorDailySnapChargesReports"] = new JArray(charges.Select(c => Named(ChargePatientID(c), new JObject { ["ChargeDate"] = c["ChargeDate"], ["CPTCode"] = c["CPTCode"], ["Total"] = c["Total"] }))),
+                ["DoctorDailySnapCollectionsReports"] = new JArray(Collection("payments").Where(p => Within(p, "PaymentDate", day, day) && (int?)p["TypeID"] == 1)
+                    .Select(p => Named(p["PatientID"], new JObject { ["PmtType"] = p["PmtDesc"], ["PaymentDate"] = p["PaymentDate"], ["PmtAmount"] = p["Amount"] }))),
+                ["DoctorDailySnapVoidReports"] = new JArray(voids),
+                ["DoctorDailySnapNpReports"] = new JArray(nps),
+                ["DoctorDailySnapExceptionsReports"] = new JArray(today.Where(a => Flag(status(a), "Noappt")).Select(a => Named(a["PatientID"], new JObject
+                {
+                    ["ID"] = a["ID"], ["PatientID"] = a["PatientID"], ["ApptDate"] = a["ApptDate"], ["ApptDateTime"] = a["ApptDateTime"], ["ApptStatusID"] = a["ApptStatusID"],
+                    ["ApptStatus"] = status(a)["Description"], ["VisitCode"] = a["VisitCode"], ["CancelledReason"] = a["Note"] ?? ""
+                }))),
+                ["DoctorDailySnapExceptionDetailsReports"] = new JArray(details),
+                ["DoctorDailyApptSummaryReports"] = new JArray(today.GroupBy(a => (string)status(a)["Description"] ?? "").Select(g => new JObject { ["Desc"] = g.Key, ["Count"] = g.Count() }))
+            };
         }
 
         private static bool Within(JObject record, string field, DateTime from, DateTime to)

@@ -684,12 +684,14 @@ namespace Infragistics.Win.UltraWinToolbars
             if (onToolbar && useLargeImagesOnToolbar && props.HasLarge) image = props.AppearancesLarge.GetImage(isChecked);
             if (image == null) image = props.AppearancesSmall.GetImage(isChecked);
             if (image == null && props.HasLarge) image = props.AppearancesLarge.GetImage(isChecked);
-            // Images here are blank placeholders: a tool with no caption shows its key, so it can be seen and clicked.
-            if (image != null && string.IsNullOrEmpty(text) && !(item is ToolStripControlHost) && IsBlank(image)) { image = null; item.Text = text = tool.Key; }
-            if (!(item is ToolStripControlHost)) item.Image = image;
-
             var style = props.DisplayStyle;
             if (style == ToolDisplayStyle.Default || style == ToolDisplayStyle.DefaultForToolType) style = ToolbarSettings.ToolDisplayStyle;
+            // Images here are blank placeholders: a tool with no caption shows its key, and one shown
+            // by its image alone on a toolbar its caption, so it can be seen and clicked.
+            bool imageOnly = onToolbar && (style == ToolDisplayStyle.Image || style == ToolDisplayStyle.ImageOnlyOnToolbars || style == ToolDisplayStyle.ImageOnlyOnLeft);
+            if (image != null && (string.IsNullOrEmpty(text) || imageOnly) && !(item is ToolStripControlHost) && IsBlank(image)) { image = null; if (string.IsNullOrEmpty(text)) item.Text = text = tool.Key; }
+            if (!(item is ToolStripControlHost)) item.Image = image;
+
             if (item is ToolStripControlHost) { }
             else if (!onToolbar)
                 item.DisplayStyle = style == ToolDisplayStyle.TextOnlyAlways || style == ToolDisplayStyle.TextOnlyOnRight || image == null
