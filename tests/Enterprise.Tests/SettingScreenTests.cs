@@ -1,0 +1,162 @@
+using System;
+using System.Linq;
+using CydeVo;
+using CydeVo.Model;
+using CydeVo.QueryObj;
+using NorroTra;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    /// <summary>The screens North's settings turn on: the weight log, reminder call days, forms, review requests, the care plan.</summary>
+    [Collection("TheUser")]
+    public class SettingScreenTests
+    {
+        private static ZendeTor.IUserInfo LogInNorth(ApiServer.Server server)
+        {
+            var app = TestLogin.NewAppStart(server, "northdesk", "North#2024");
+            app.GetUserName();
+            Assert.True(app.CompleteLogin());
+            return app.TheUser;
+        }
+
+        [Fact]
+        public void WeightLoggedShowsInTheTabTheSettingTurnsOn()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var user = LogInNorth(server);
+                // The System Setup box saves under its Tag, which the patient's weight tab reads through Constants.
+                user.Location.UpdateFacilitySetting("WeightLoss", "True");
+                Assert.True(user.Location.CheckFacilitySetting(Constants.WeightLoss));
+
+                // What WeightLossView's Save writes: the day's log, then the patient's height and goal weight.
+                using (var bp = new PatientBp(user.ConnectionString))
+                {
+                    bp.UpdateWeightLog(new UpdateWeightLogQueryObj { User = "northdesk", PatientID = 1, MeasureDate = "12/1/2026", Weight = 165m, Height_ft = 5, Height_in = 6 });
+                    bp.UpdateWeightLog(new UpdateWeightLogQueryObj { User = "northdesk", PatientID = 1, MeasureDate = "12/14/2026", Weight = 170m, BMI = 27.4m });
+                    bp.UpdateWeightLog(new UpdateWeightLogQueryObj { User = "northdesk", PatientID = 1, MeasureDate = "12/14/2026", Weight = 162.5m, BMI = 26.2m });
+                }
+                user.Location.GetMyPatient(1).UpdateHeightWeight(66, 140);
+
+                var log = Methods.GetWeightLog(1);
+                Assert.Equal(new[] { new DateTime(2026, 12, 14), new DateTime(2026, 12, 1) }, log.Select(l => l.MeasureDate));
+                Assert.Equal(162.5m, decimal.Parse(log[0].Weight));
+                Assert.Equal(66, (int)server.Records("patients").Single(p => (int)p["ID"] == 1)["Height_inches"]);
+            }
+        }
+
+        [Fact]
+        public void ReminderCallDayAndAlertAddressAreKept()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var user = LogInNorth(server);
+                Assert.True(user.Location.CommsActive);
+                using (var bp = new CommonBp(user.ConnectionString))
+                {
+                    // ApptRemSetupView's Save sends each reminder row, the day changed or not.
+                    foreach (int callDow in new[] { 1, 7 })
+                        bp.UpdateFacilityCallDay(new FacilityCallDay { FacilityID = 2, ContactCategoryID = 1, CommOptionID = 2, EventDOW = 2, CallDOW = callDow, MinTime = "14:30", MaxTime = "20:30" });
+                    var days = bp.GetFacilityCallDays(2);
+                    Assert.Equal(7, days.Single(d => d.EventDOW == 2 && d.CommOptionID == 2).CallDOW);
+
+                    bp.InsertJobSummaryEmail(new JobSummaryEmail { FacilityID = 2, Email = "frontoffice@north.example" });
+                    bp.InsertJobSummaryEmail(new JobSummaryEmail { FacilityID = 2, Email = "manager@north.example" });
+                    bp.DeleteJobSummaryEmail(new JobSummaryEmail { FacilityID = 2, Email = "manager@north.example" });
+                    Assert.Equal(new[] { "frontoffice@north.example" }, bp.GetJobSummaryEmails(2).Select(e => e.Email));
+                }
+            }
+        }
+
+        [Fact]
+        public void FormSwitchedOnIsEditedApartFromItsTemplateAndLinked()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var user = LogInNorth(server);
+                int formId;
+                using (var bp = new FormBp(user.ConnectionString))
+                {
+                    // FormsSetupView's Active button, then an edit of the form's closing text.
+                    formId = bp.InsertFacilityForm(2, 1, "Consent to Treat", false, false);
+                    var fields = bp.GetFacilityFormFields(formId);
+                    Assert.Equal(new[] { "body", "closing" }, fields.Select(f => f.Code));
+                    var closing = fields.Single(f => f.Code == "closing");
+                    bp.UpdateFacilityFormFieldData(closing.ID, "Witnessed at Riverside North.");
+
+                    Assert.Equal("Witnessed at Riverside North.", bp.GetFacilityFormFieldData(closing.ID));
+                    Assert.Equal("Signed by the patient or guardian.", bp.GetFormTemplateFieldData(2));
+                }
+                user.Location.LoadFacilityForms();
+                Assert.True(user.Location.CheckFacilityForms());
+
+                using (var bp = new CommonBp(user.ConnectionString))
+                {
+                    var link = bp.GetFormsLink(user.DesktopUserID, 2, Guid.NewGuid().ToString(), 1, formId);
+                    var page = new System.Net.WebClient().DownloadString(link.Value);
+                    Assert.Contains("Witnessed at Riverside North.", page);
+                }
+            }
+        }
+
+        [Fact]
+        public void ReviewRequestIsQueuedOrSentAndCounted()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var user = LogInNorth(server);
+                Assert.True(user.Location.ReviewRequest && user.Location.HasReviewUrl);
+                using (var bp = new CommonBp(user.ConnectionString))
+                {
+                    // Methods.SendReviewRequest: with a rating asked first the request is queued, else it is texted and marked sent.
+                    int rated = bp.InsertReviewRequest(new InsertReviewRequestQueryObj { FacilityID = 2, PatientID = 1, To = "5125550102", RequestMessage = "How was your visit?", Low = 3 });
+                    Assert.True(user.QueueReviewRequest(rated).Value);
+                    bp.UpdateReviewRequestQueued(rated);
+                    int direct = bp.InsertReviewRequest(new InsertReviewRequestQueryObj { FacilityID = 2, PatientID = 1, From = bp.GetFacilityPhoneNumber(2), To = "5125550102", RequestMessage = "Please review us" });
+                    Assert.Equal("Please review us", bp.GetReviewRequest(direct).RequestMessage);
+                    bp.UpdateReviewRequestSent(direct, true);
+
+                    Assert.Equal(2, bp.GetReviewRequestsSent(2, 1).Count);
+                    Assert.Empty(bp.GetReviewRequestsSent(2, 2));
+                }
+                var kept = server.Records("reviewrequests");
+                Assert.True((bool)kept.Single(r => (int)r["ID"] == 1)["Queued"]);
+                Assert.Equal("5125550100", (string)kept.Single(r => (int)r["ID"] == 2)["From"]);
+                Assert.Single(server.Records("reviewrequestqueue"));
+            }
+        }
+
+        [Fact]
+        public void CarePlanIsPricedSummarizedAndAccepted()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var user = LogInNorth(server);
+                using (var bp = new TpBp(user.ConnectionString))
+                {
+                    // The care calculator opens Nguyen's care plan: 3 of 4 visits billed to his policy, whose $380 deductible takes them all.
+                    var cpm = bp.GetCarePlanModel(1);
+                    Assert.Equal(3, cpm.CarePlan.InsVisits);
+                    Assert.Equal("$275.00", cpm.ReportData.AppliedToDeductible);
+                    Assert.Equal("$57.75", cpm.ReportData.AdditionalExp);
+                    Assert.Equal(new[] { 1, 4, 2, 1 }, cpm.ItemSummary.Select(i => i.Count));
+
+                    // The fourth visit's services billed too (ChangeInsVisits), then the exercise taken off (the summary menu's Delete).
+                    foreach (var v in cpm.Visits.Where(v => v.VisitNo == 4 && !v.IsProduct)) v.Ins = true;
+                    cpm = bp.RefreshCarePlanPricing(cpm);
+                    Assert.Equal("$315.00", cpm.ReportData.AppliedToDeductible);
+                    cpm.Visits.RemoveAll(v => v.Item == "97110");
+                    cpm = bp.SummarizeCarePlan(cpm);
+                    Assert.DoesNotContain(cpm.ItemSummary, i => i.Item == "97110");
+                    Assert.Equal(new[] { 135m, 40m, 40m, 52.75m }, cpm.VisitSummary.Select(v => v.PatResp));
+
+                    var saved = bp.InsertUpdatePcpCarePlan(new PcpCarePlan { PatientCaseID = 2, PcpID = 1, Description = cpm.CarePlan.Description, Visits = cpm.CarePlan.Visits, InsVisits = cpm.CarePlan.InsVisits, Detail = cpm.Visits, Freqs = cpm.CarePlan.Freqs });
+                    Assert.Equal(new[] { saved.ID }, bp.GetPcpCarePlans(2, true).Select(p => p.ID));
+                    Assert.Equal(4, bp.GetModelForCarePlan(saved.ID).CarePlan.InsVisits);
+                    Assert.Equal("$267.75", bp.GetModelForCarePlan(saved.ID).ReportData.PatResp);
+                }
+            }
+        }
+    }
+}
