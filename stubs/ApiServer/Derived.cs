@@ -52,6 +52,7 @@ namespace ApiServer
                     other = new JObject();
                     foreach (var field in fill.Insert) other[field.Key] = Get(record, field.Value)?.DeepClone();
                     other["ID"] = others.Select(o => (int?)o["ID"] ?? 0).DefaultIfEmpty(0).Max() + 1;
+                    foreach (var copy in fill.IdCopy) other[copy] = other["ID"]; // e.g. a new patient's default case's PatientCaseID
                     others.Add(Fill(fill.Fill, other));
                 }
                 if (other == null) continue;
@@ -71,7 +72,7 @@ namespace ApiServer
         /// <summary>
         /// A copy of the answered record with each "rollup" field worked out over the records of
         /// another collection whose Key field holds the record's To field (and that pass its
-        /// "where"): their count, or the sum, least or greatest of their Of field (null when none), or its "last" value.
+        /// "where"): their count, whether there are any, or the sum, least or greatest of their Of field (null when none), or its "last" value.
         /// </summary>
         private JObject Rollup(Route route, JObject record)
         {
@@ -79,7 +80,9 @@ namespace ApiServer
             record = (JObject)record.DeepClone();
             foreach (var rollup in route.Rollup)
             {
-                var rows = Collection(rollup.Collection).Where(r => Same(Get(r, rollup.Key), Get(record, rollup.To))
+                // Several keys are comma-separated, each matched to its To field (e.g. a visit's charge group: its case and date).
+                string[] keys = rollup.Key.Split(','), tos = rollup.To.Split(',');
+                var rows = Collection(rollup.Collection).Where(r => keys.Select((k, i) => Same(Get(r, k), Get(record, tos[i]))).All(same => same)
                     && rollup.Where.All(w => Test(r, w.Key, w.Value))).ToList();
                 var values = rows.Select(r => Get(r, rollup.Of)).Where(v => v != null && v.Type != JTokenType.Null).ToList();
                 var order = Comparer<JToken>.Create(Compare);
@@ -87,6 +90,9 @@ namespace ApiServer
                 {
                     case "count":
                         record[rollup.Field] = rows.Count;
+                        break;
+                    case "any":
+                        record[rollup.Field] = rows.Count > 0;
                         break;
                     case "sum":
                         record[rollup.Field] = values.Sum(v => (decimal)v);
@@ -196,6 +202,8 @@ namespace ApiServer
         public Dictionary<string, string> Fields { get; set; } = new Dictionary<string, string>();
         /// <summary>Where no such record stands: the fields of the one to make, from the new record's fields.</summary>
         public Dictionary<string, string> Insert { get; set; } = new Dictionary<string, string>();
+        /// <summary>The fields of a record made so that take its new ID too.</summary>
+        public List<string> IdCopy { get; set; } = new List<string>();
         /// <summary>The fills of a record made so.</summary>
         public List<FillSpec> Fill { get; set; } = new List<FillSpec>();
         /// <summary>The values the new record must hold for this fill to apply.</summary>
@@ -203,7 +211,7 @@ namespace ApiServer
     }
 
     /// <summary>
-    /// One answered Field: Op ("count", "sum", "min", "max", "last") over the Of field of the records of
+    /// One answered Field: Op ("count", "any", "sum", "min", "max", "last") over the Of field of the records of
     /// Collection whose Key field holds the answered record's To field and that pass Where, or
     /// "list": those records themselves (e.g. a questionnaire's answers).
     /// </summary>

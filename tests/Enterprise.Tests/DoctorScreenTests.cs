@@ -1,0 +1,87 @@
+using System;
+using System.Linq;
+using NorroTra.Modules.EhrVisit;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    [Collection("TheUser")]
+    public class DoctorScreenTests
+    {
+        /// <summary>
+        /// Garcia's visit of today signed as VisitView.SaveReport signs it (the signed document, the
+        /// billing check, the visit completed) reads back signed with its charges complete on
+        /// reopening, and leaves the dashboard's list of visits still to finish.
+        /// </summary>
+        [Fact]
+        public void SignedVisitReadsBackSignedAndLeavesTheDashboard()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var db = ClinicalTests.SignIn(server);
+                var visit = new VisitData(db, 2);
+                visit.LoadData();
+                Assert.False(visit.GetVisitStatus().DocumentSigned);
+
+                visit.UpdateDocumentID(db.InsertDocument(visit.PatientCaseID, 6, "html", visit.VisitDate, "Visit note", true, "Ana Lopez"));
+                visit.DocumentSigned = true;
+                Assert.True(visit.CheckSendToBilling().SendToBilling);
+                visit.ChargeGroupComplete();
+                Assert.True(visit.CompleteVisit(true));
+
+                var reopened = new VisitData(db, 2);
+                reopened.LoadData();
+                Assert.True(reopened.DocumentSigned);
+                Assert.True(reopened.GetVisitStatus().DocumentSigned && reopened.GetVisitStatus().ChargeGroupComplete);
+                var row = db.GetPatientVisitList(visit.VisitDate, 0, true).Single(v => v.VisitID == 2);
+                Assert.True(row.VisitComplete && row.ChargeGroupComplete);
+            }
+        }
+
+        /// <summary>
+        /// An other palpation added by name on the left hip's exam (PalpView's Add Other, its tenderness
+        /// set) is listed again when the hip's exam reopens, after the setup's own palpations.
+        /// </summary>
+        [Fact]
+        public void HipExamOtherPalpationAddedByNameIsKept()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var db = ClinicalTests.SignIn(server);
+                var visit = new VisitData(db, 2);
+                visit.LoadData();
+                visit.UpdateVisitOtherPalp(7, false, 0, "Greater trochanter", "Tenderness", "Moderate");
+
+                var hip = db.GetVisitExPalps(2, 7, false);
+                Assert.Equal("Moderate", hip.OtherPalps.Single(p => p.Name == "Greater trochanter").Tenderness);
+                Assert.Contains("Gluteus Medius", hip.ExPalps.Select(p => p.Name));
+            }
+        }
+
+        /// <summary>
+        /// An Activator adjustment saved from the visit's techniques (VisitObvetroView) reads back on
+        /// reopening: in the techniques summary, and billed by the super bill's charges as 98940 for
+        /// its two regions (lumbar, sacral).
+        /// </summary>
+        [Fact]
+        public void TechniqueSavedOnTheVisitIsSummarizedAndBilled()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var db = ClinicalTests.SignIn(server);
+                var visit = new VisitData(db, 2);
+                visit.LoadData();
+                visit.UpdateObvetro(new CydeVo.Model.VisitObvetro("Activator") { CptCode = "98940", Locations = "L5,L PI" });
+
+                var reopened = new VisitData(db, 2);
+                reopened.LoadData();
+                Assert.Equal("Activator: L5, L PI", VisitHelpers.GetObvetroSummary(reopened));
+                using (var bill = new PatientVisitBilling(reopened, false))
+                {
+                    bill.CalculateCharges(true, true);
+                    Assert.Contains("98940", bill.ChargeList.Select(c => c.CptCode));
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,115 @@
+using System;
+using System.Linq;
+using System.Net.Http;
+using System.Windows.Forms;
+using CydeVo;
+using CydeVo.Model;
+using CalroRio;
+using NLog;
+using NorroTra.Modules.Diagnosis;
+using NorroTra.Modules.PatientInfo;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    [Collection("TheUser")]
+    public class PatientInfoCaseTests
+    {
+        /// <summary>
+        /// A patient made as New Patient makes it (with its case type) has its default case: Patient Info's
+        /// Diagnosis Codes tab opens on that case.
+        /// </summary>
+        [Fact]
+        public void ANewPatientsDiagnosisCodesOpenOnItsDefaultCase()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var app = TestLogin.NewAppStart(server);
+                app.GetUserName();
+                Assert.True(app.CompleteLogin());
+                var user = app.TheUser;
+                int id;
+                using (var bp = new PatientBp(user.ConnectionString))
+                    id = bp.CreatePatient("frontdesk", new NewPatientTemp { FirstName = "Ada", LastName = "Lovelace", AcctNo = "1005", CaseTypeID = 1, DOB = new DateTime(1990, 5, 1), Sex = "F" }, 0).ID;
+                var pcase = server.Records("patientcases").Single(c => (int)c["PatientID"] == id);
+
+                var idle = typeof(MainView).Assembly.GetType("CalroRio.Program").GetField("IdleTimer");
+                if (idle.GetValue(null) == null) idle.SetValue(null, new Timer());
+                using (var main = new MainView(app, new ResilientHttpClient(new HttpClient(), LogManager.GetCurrentClassLogger())))
+                {
+                    main.Show();
+                    user.MainPresenter.LoadPatientForm(id);
+                    var view = user.MainPresenter.GetControls<PatientView>().Single();
+                    view.ShowTab("diag");
+
+                    var diags = ViewParts.Part<CaseDiagPresenter>(view, "DiagPresenter");
+                    Assert.Equal((int)pcase["ID"], diags.View.PatientCaseID);
+                    Assert.Equal("Cash", user.Location.GetMyPatient(id).GetCase(diags.View.PatientCaseID).CaseType);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Patient Information's AutoPay box and DOB, and a case's financial class on Case Information, are
+        /// saved (PatientData) and read back when the patient is opened again.
+        /// </summary>
+        [Fact]
+        public void PatientInfoChangesAreReadBack()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var user = TestLogin.LogIn(server);
+                var patient = user.Location.GetMyPatient(2);
+                Assert.True(patient.UpdateAutoPay(true));
+                patient.UpdateDob(new DateTime(1975, 10, 1));
+                patient.GetCases();
+                int cash = patient.CreatePatientFinCat(1);
+                Assert.True(patient.UpdateCasePatientFinCatID(2, cash));
+
+                user.Location.RemovePatient(2);
+                patient = user.Location.GetMyPatient(2);
+                Assert.True(patient.Patient.AutoPay);
+                Assert.Equal(new DateTime(1975, 10, 1), patient.DOB);
+                var pcase = patient.GetCase(2);
+                Assert.Equal(cash, pcase.PatientFinCatID);
+                Assert.Equal(1, pcase.FinCatID);
+                Assert.Equal("Cash", (string)server.Records("patientcases").Single(c => (int)c["ID"] == 2)["FinCat"]);
+            }
+        }
+
+        /// <summary>
+        /// Patient Info's Notes list a note's replies under it, and a locked note
+        /// of another user who holds a role at the location opens only for viewing.
+        /// </summary>
+        [Fact]
+        public void ANotesReplyIsListedUnderItAndAnotherUsersLockedNoteIsOnlyViewed()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            using (var form = new Form())
+            {
+                var user = TestLogin.LogIn(server);
+                using (var bp = new NoteBp(user.ConnectionString))
+                {
+                    bp.InsertPatientNote(new PatientNote { PatientID = 2, ParentID = 1, User = "drlopez", NoteTypeID = 1, Active = true, Locked = true, Note = "Noted - book before 10am." });
+                    bp.InsertPatientNote(new PatientNote { PatientID = 2, User = "drlopez", NoteTypeID = 1, Active = true, Locked = true, Note = "Lumbar flexion improved." });
+                }
+                var view = new NorroTra.Modules.Notes.PatientNotesView { Dock = DockStyle.Fill };
+                form.Controls.Add(view);
+                form.Show();
+                view.Initialize(2);
+                Application.DoEvents();
+
+                var grid = ViewParts.Part<Infragistics.Win.UltraWinGrid.UltraGrid>(view, "NotesGrid");
+                var rows = grid.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>().ToList();
+                Assert.Equal(2, rows.Count);
+                var note = rows.Single(r => (string)r.Cells["Note"].Value == "Prefers morning appointments.");
+                note.Expanded = true;
+                var reply = Assert.Single(note.ChildBands[0].Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>());
+                Assert.Equal("Noted - book before 10am.", reply.Cells["Note"].Value);
+                Assert.Equal("View Note", reply.Cells["edit"].ToolTipText);
+                Assert.Equal("View Note", rows.Single(r => (string)r.Cells["User"].Value == "drlopez").Cells["edit"].ToolTipText);
+                Assert.Equal("Edit Note", note.Cells["edit"].ToolTipText);
+            }
+        }
+    }
+}
