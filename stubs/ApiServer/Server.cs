@@ -375,7 +375,7 @@ namespace ApiServer
             if (RunSetup(route, values, posted, records, matches) is Tuple<int, string, string> setup) return setup;
             if (RunPatients(route, values, posted, records, matches) is Tuple<int, string, string> patients) return patients;
             if (RunXray(route, db, matches) is Tuple<int, string, string> xray) return xray;
-            if (RunVisits(route, posted, records) is Tuple<int, string, string> visits) return visits;
+            if (RunVisits(route, posted, records, matches) is Tuple<int, string, string> visits) return visits;
             if (RunCarePlan(route, values) is Tuple<int, string, string> carePlan) return carePlan;
             if (RunNarrative(route, posted, matches) is Tuple<int, string, string> narrative) return narrative;
             if (route.Action == "recentsources") return Reply(route, RecentSources(route, matches));

@@ -19,7 +19,8 @@
 //    answered as Base64String beside the record's OriginalFileName.
 //  - "sastoken": blob storage hands out a container URI with a signed access token. The storage is
 //    the one named by StorageConnectionString (Azurite here); the container is named by "field"
-//    and the facility's key, and made on first use.
+//    and the facility's key (with no "field", the posted ContainerName: the exercise images'),
+//    and made on first use.
 //  - "statrun": a QuickStats run queued, then compiled and announced (Stats.cs).
 //  - "adduser": a new user (its user name not taken) with access to the posted facility in the
 //    posted role; answers a Success with the new user's ID.
@@ -82,7 +83,7 @@ namespace ApiServer
                 case "exec":
                     return Exec(db, (string)posted?["Sql"] ?? "");
                 case "sastoken":
-                    return SasToken(route, matches);
+                    return SasToken(route, matches, posted);
                 case "blob":
                     return Blob(route, db, matches);
                 case "statrun":
@@ -177,7 +178,7 @@ namespace ApiServer
             return Json(new JObject { ["OriginalFileName"] = Get(matches[0], "OriginalFileName")?.DeepClone(), ["Base64String"] = Convert.ToBase64String(content) });
         }
 
-        private Tuple<int, string, string> SasToken(Route route, List<JObject> facilities)
+        private Tuple<int, string, string> SasToken(Route route, List<JObject> facilities, JObject posted = null)
         {
             if (string.IsNullOrEmpty(StorageConnectionString))
             {
@@ -185,7 +186,7 @@ namespace ApiServer
                 return Tuple.Create(500, "No blob storage", "text/plain");
             }
             if (facilities.Count == 0) return NotFound("facility for " + route.Field);
-            string name = Regex.Replace((route.Field + "-" + (string)facilities[0]["Key"]).ToLowerInvariant(), "[^a-z0-9-]", "-");
+            string name = Regex.Replace((route.Field == null ? (string)posted?["ContainerName"] ?? "" : route.Field + "-" + (string)facilities[0]["Key"]).ToLowerInvariant(), "[^a-z0-9-]", "-");
             var container = new BlobServiceClient(StorageConnectionString).GetBlobContainerClient(name);
             container.CreateIfNotExists();
             var expires = DateTimeOffset.UtcNow.AddHours(1);

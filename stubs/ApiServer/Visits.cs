@@ -4,6 +4,8 @@
 //    then the Region: "Right" of "Knee" is "Right Knee"; an empty name is the region), as text.
 //  - "portalprimary": the posted complaint (ID) of a case history (PortalID) made its first, the
 //    others following in their order (Ordinal).
+//  - "primary": the complaint the path names made the first of those sharing its "field" (a visit's
+//    complaints), the others following in their order (Ordinal, else Rank).
 //  - "mergecomplaints": the complaints of one visit (SourceVisitID) brought into another
 //    (DestVisitID): one the visit has already (the same case complaint) takes the source's
 //    fields, the others are added; answers the visit's complaints.
@@ -22,7 +24,7 @@ namespace ApiServer
 {
     public partial class Server
     {
-        private Tuple<int, string, string> RunVisits(Route route, JObject posted, List<JObject> records)
+        private Tuple<int, string, string> RunVisits(Route route, JObject posted, List<JObject> records, List<JObject> matches)
         {
             switch (route.Action)
             {
@@ -34,6 +36,13 @@ namespace ApiServer
                     foreach (var problem in records.Where(r => Same(Get(r, "PortalID"), posted?["PortalID"])).OrderBy(r => (int?)Get(r, "Ordinal") ?? 0).ThenBy(r => (int?)r["ID"] ?? 0).ToList())
                         problem["Ordinal"] = Same(problem["ID"], posted?["ID"]) ? 1 : ordinal++;
                     return Json(true);
+                case "primary":
+                    var first = matches.FirstOrDefault();
+                    int next = 2;
+                    foreach (var problem in records.Where(r => first != null && Same(Get(r, route.Field), Get(first, route.Field)))
+                        .OrderBy(r => (int?)Get(r, "Ordinal") ?? (int?)Get(r, "Rank") ?? 0).ThenBy(r => (int?)r["ID"] ?? 0).ToList())
+                        problem["Ordinal"] = problem["Rank"] = problem == first ? 1 : next++;
+                    return Json(first != null);
                 case "mergecomplaints":
                     var target = records.Where(r => Same(Get(r, "VisitID"), posted?["DestVisitID"])).ToList();
                     foreach (var source in records.Where(r => Same(Get(r, "VisitID"), posted?["SourceVisitID"])).ToList())
