@@ -369,7 +369,13 @@ namespace Infragistics.Win.UltraWinTabControl
         {
             if (tab.Page != null)
             {
-                if (TabPages.Contains(tab.Page)) TabPages.Remove(tab.Page);
+                if (TabPages.Contains(tab.Page))
+                {
+                    // Mono fails when the selected page goes while it is the last one: the one before it is shown first.
+                    int at = TabPages.IndexOf(tab.Page);
+                    if (base.SelectedIndex == at && TabPages.Count > 1) base.SelectedIndex = at == 0 ? 1 : at - 1;
+                    TabPages.Remove(tab.Page);
+                }
                 // the shared page belongs to the control, not to the tab it was last shown in
                 if (sharedControlsPage != null && sharedControlsPage.Parent == tab.Page) tab.Page.Controls.Remove(sharedControlsPage);
                 tab.Page.Dispose();
