@@ -245,6 +245,9 @@ namespace Infragistics.Win.UltraWinGrid
                     if (view.CurrentCell != null) { view.EndEdit(); view.CurrentCell = null; }
                     view.Columns.Clear();
                     foreach (var c in cols) view.Columns.Add(MakeColumn(c));
+                    // a child band with more shown columns than the top band's shows the rest in places of their own after them
+                    foreach (var extra in DisplayLayout.Bands.Where(x => x != band).Select(ShownColumns).OrderByDescending(x => x.Count).FirstOrDefault()?.Skip(view.Columns.Count) ?? new UltraGridColumn[0])
+                        view.Columns.Add(MakeColumn(extra));
                     // child-band rows show in these columns place by place: a place any band edits is not read-only
                     foreach (var b in DisplayLayout.Bands.Where(x => x != band))
                     {
