@@ -369,7 +369,9 @@ namespace ApiServer
                 string text = (string)posted?[route.TextField] ?? (values.Count > route.Keys.Count ? (string)values[route.Keys.Count] : "");
                 // The "digits" fields (phone numbers) match the digits of a text without letters, however either is punctuated.
                 string digits = text.Any(char.IsLetter) ? "" : new string(text.Where(char.IsDigit).ToArray());
-                matches = matches.Where(r => string.IsNullOrEmpty(text) || route.Fields.Any(f =>
+                // "id=N" names the record itself (a linked patient looked up at its location).
+                if (text.StartsWith("id=", StringComparison.OrdinalIgnoreCase)) matches = matches.Where(r => Same(Get(r, route.IdField), text.Substring(3))).ToList();
+                else matches = matches.Where(r => string.IsNullOrEmpty(text) || route.Fields.Any(f =>
                     ((string)Get(r, f) ?? "").IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0)
                     || digits.Length > 0 && route.Digits.Any(f => new string(((string)Get(r, f) ?? "").Where(char.IsDigit).ToArray()).Contains(digits))).ToList();
             }
