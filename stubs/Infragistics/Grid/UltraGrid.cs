@@ -262,6 +262,9 @@ namespace Infragistics.Win.UltraWinGrid
                     if (view.CurrentCell != null) { view.EndEdit(); view.CurrentCell = null; }
                     view.Columns.Clear();
                     foreach (var c in cols) view.Columns.Add(MakeColumn(c));
+                    // a child band with more places than the top band's columns shows the rest in places of their own after them
+                    foreach (var extra in DisplayLayout.Bands.Where(x => x != band).Select(Places).OrderByDescending(x => x.Count).FirstOrDefault()?.Skip(view.Columns.Count) ?? new UltraGridColumn[0])
+                        view.Columns.Add(MakeColumn(extra));
                     // child-band rows show in these columns (Places): a place any band edits is not read-only
                     foreach (var b in DisplayLayout.Bands.Where(x => x != band))
                     {
