@@ -97,5 +97,10 @@ export MONO_WINFORMS_XIM_STYLE=disabled
 if [ -z "$DISPLAY" ]; then
     xvfb-run -a mono CalroRio.exe "$@"
 else
-    mono CalroRio.exe "$@"
+    STATUS=0
+    CLINIC_START=$$ mono CalroRio.exe "$@" || STATUS=$?
+    # The program restarts itself (a patient picked at another location, an idle timeout) by
+    # starting a new process and ending; the stand-in stays up while a program this start ran lives.
+    while grep -qz "^CLINIC_START=$$\$" /proc/[0-9]*/environ 2>/dev/null; do sleep 1; done
+    exit $STATUS
 fi
