@@ -72,12 +72,14 @@ namespace ZendeTor
 
         public void AddControl(Control ctrl, string title = "", bool docked = true)
         {
-            // A form given no size (e.g. the doctor's dashboard) grows to its first control's, within the screen.
+            // A form given no size (e.g. the doctor's dashboard) grows to its first control's, within the
+            // main window's client area where it opens (as FitToMain places a form), else the screen.
             if (MyControl == null && docked)
             {
-                var screen = Screen.PrimaryScreen.WorkingArea.Size;
-                ClientSize = new Size(Math.Min(Math.Max(ClientSize.Width, ctrl.Width), screen.Width),
-                    Math.Min(Math.Max(ClientSize.Height, ctrl.Height + TopPanelHeight), screen.Height));
+                var main = Application.OpenForms.OfType<IMainView>().FirstOrDefault()?.ClientControl;
+                var room = main == null ? Screen.PrimaryScreen.WorkingArea.Size : new Size(main.ClientSize.Width - 20 - (Width - ClientSize.Width), main.ClientSize.Height - 20 - (Height - ClientSize.Height));
+                ClientSize = new Size(Math.Min(Math.Max(ClientSize.Width, ctrl.Width), room.Width),
+                    Math.Min(Math.Max(ClientSize.Height, ctrl.Height + TopPanelHeight), room.Height));
             }
             MyControl = ctrl;
             if (docked) ctrl.Dock = DockStyle.Fill;

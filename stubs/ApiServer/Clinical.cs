@@ -28,7 +28,9 @@
 //    copays and coinsurance from the patient's insurance).
 //  - "fromvisit": the route's collection takes, for each record of the visit's collection named by
 //    "field" (its VisitID posted), the "set" fields on the record its "key" field names (e.g. a
-//    signed visit's complaints carried to the case's problems); answers Success.
+//    signed visit's complaints carried to the case's problems); a complaint made in the visit (no
+//    key yet) becomes a new problem of the visit's case, linked to it, and the case's open problem
+//    at its location is resolved as of the visit; answers Success.
 //  - "relist": the matched records give way to the list posted in "field": an item keeps the
 //    fields of the record of its ID it replaces, else it takes a new ID; each takes the "match"
 //    fields' posted values (under their mapped names) and is filled as an insert is; answers the
@@ -69,9 +71,26 @@ namespace ApiServer
             if (route.Action == "onefilled") return Reply(route, Fill(route, (JObject)(matches.Count > 0 ? Answered(route, matches[0]) : posted)?.DeepClone() ?? new JObject()));
             if (route.Action == "fromvisit")
             {
+                var visit = Find("visits", posted?["VisitID"]);
+                var problems = Collection(route.Collection);
                 foreach (var source in Collection(route.Field).Where(r => Same(Get(r, "VisitID"), posted?["VisitID"])).ToList())
                 {
-                    var target = Collection(route.Collection).FirstOrDefault(r => Same(Get(r, route.IdField), Get(source, route.TextField)));
+                    var target = problems.FirstOrDefault(r => Same(Get(r, route.IdField), Get(source, route.TextField)));
+                    if (target == null && visit != null && IsDefault(Get(source, route.TextField)))
+                    {
+                        // A complaint made in the visit joins the case's problems, as of the visit, in place of
+                        // any open one at its location.
+                        foreach (var open in problems.Where(r => Same(Get(r, "PatientCaseID"), Get(visit, "PatientCaseID")) && !Flag(r, "Resolved")
+                            && string.Equals((string)Get(r, "Location"), (string)Get(source, "Location"), StringComparison.OrdinalIgnoreCase)))
+                        {
+                            open["Resolved"] = true;
+                            open["DateResolved"] = Get(visit, "VisitDate")?.DeepClone();
+                        }
+                        target = new JObject { ["ID"] = NextId(problems), ["PatientCaseID"] = Get(visit, "PatientCaseID")?.DeepClone(), ["Rank"] = Get(source, "Rank")?.DeepClone(), ["EntryDate"] = Get(visit, "VisitDate")?.DeepClone(), ["Entered"] = Get(visit, "VisitDate")?.DeepClone(), ["Resolved"] = false };
+                        target["ProblemID"] = target["ID"];
+                        problems.Add(target);
+                        source[route.TextField] = target["ID"];
+                    }
                     if (target == null) continue;
                     foreach (var field in route.Set ?? new List<string>()) if (Get(source, field) is JToken v) target[field] = v.DeepClone();
                 }

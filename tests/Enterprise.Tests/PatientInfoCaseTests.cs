@@ -111,5 +111,59 @@ namespace Enterprise.Tests
                 Assert.Equal("Edit Note", note.Cells["edit"].ToolTipText);
             }
         }
+
+        /// <summary>
+        /// A complaint made in a visit and resolved there joins its case's complaints once the visit is completed:
+        /// Patient Info's Complaints list it as resolved (so it can be un-resolved there), and the case's open
+        /// complaint at the same location gives way to it.
+        /// </summary>
+        [Fact]
+        public void AComplaintMadeAndResolvedInAVisitIsListedWithTheCasesResolvedComplaints()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var db = ClinicalTests.SignIn(server);
+                var visit = new NorroTra.Modules.EhrVisit.VisitData(db, 2);
+                visit.LoadData();
+                int id = db.InsertVisitProblem(2, 0, 3, "", "Left Shoulder");
+                visit.GetProblemList(true, true);
+                visit.ResolveVisitProblem(id);
+                Assert.True(visit.CompleteVisit(false));
+
+                using (var bp = new ProblemBp(db.DbConnStr))
+                {
+                    var listed = bp.GetCaseProblemList(1, true);
+                    var made = Assert.Single(listed, p => p.Location == "Left Shoulder");
+                    Assert.True(made.Resolved);
+                    Assert.Equal(DateTime.Today, made.DateResolved);
+                    Assert.DoesNotContain(bp.GetCaseProblemList(1, false), p => p.ID == made.ID);
+                }
+            }
+        }
+
+        /// <summary>Patient Info's Doctor tab: Audit Log and Auto Accident each have a Close that brings the tab's buttons back.</summary>
+        [Fact]
+        public void TheDoctorTabsAuditLogAndAutoAccidentCloseBackToTheTab()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            using (var form = new Form())
+            {
+                var db = ClinicalTests.SignIn(server);
+                var view = new CalroRio.Modules.PatientInfo.DoctorView { Dock = DockStyle.Fill };
+                form.Controls.Add(view);
+                form.Show();
+                view.Initialize(db, 1);
+                var fill = ViewParts.Part<Panel>(view, "FillPanel");
+                var main = ViewParts.Part<Control>(view, "MainPanel");
+                foreach (var button in new[] { "btnAuditLog", "btnEditAccident" })
+                {
+                    ViewParts.Part<Button>(view, button).PerformClick();
+                    var shown = fill.Controls.Cast<Control>().Single();
+                    Assert.NotSame(main, shown);
+                    ViewParts.Descendants(shown).OfType<Button>().Single(b => b.Text == "Close" && b.Visible).PerformClick();
+                    Assert.Same(main, fill.Controls.Cast<Control>().Single());
+                }
+            }
+        }
     }
 }

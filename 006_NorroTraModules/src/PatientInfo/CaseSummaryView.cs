@@ -362,6 +362,9 @@ namespace NorroTra.Modules.PatientInfo
 
                             previousCase = dBp.GetPatientCase(newCaseId);
                             Db.LogAction(PatientID, newCaseId, "Insert", $"{previousCase.CaseDesc} case created", "paaPatientCase", newCaseId.ToString());
+                            // As with a default set from the menu, the patient held in the location takes the new case.
+                            if (MyLoc.CheckPatient(PatientID))
+                                MyLoc.GetMyPatient(PatientID).LoadCases();
                         }
 
                         // Passing the new id activates its row, so later actions apply to the case

@@ -23,6 +23,7 @@ namespace NorroTra.Modules.Setup
             this.UserLabel = new Infragistics.Win.Misc.UltraLabel();
             this.UserEditor = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
             this.RunButton = new Infragistics.Win.Misc.UltraButton();
+            this.CloseButton = new Infragistics.Win.Misc.UltraButton();
             this.LogGrid = new Infragistics.Win.UltraWinGrid.UltraGrid();
             this.FilterPanel.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.DateFromEditor)).BeginInit();
@@ -40,6 +41,7 @@ namespace NorroTra.Modules.Setup
             this.FilterPanel.Controls.Add(this.UserLabel);
             this.FilterPanel.Controls.Add(this.UserEditor);
             this.FilterPanel.Controls.Add(this.RunButton);
+            this.FilterPanel.Controls.Add(this.CloseButton);
             this.FilterPanel.Dock = System.Windows.Forms.DockStyle.Top;
             this.FilterPanel.Location = new System.Drawing.Point(0, 0);
             this.FilterPanel.Name = "FilterPanel";
@@ -103,6 +105,15 @@ namespace NorroTra.Modules.Setup
             this.RunButton.Text = "Run";
             this.RunButton.Click += new System.EventHandler(this.RunButton_Click);
             // 
+            // CloseButton
+            // 
+            this.CloseButton.Location = new System.Drawing.Point(645, 5);
+            this.CloseButton.Name = "CloseButton";
+            this.CloseButton.Size = new System.Drawing.Size(67, 33);
+            this.CloseButton.TabIndex = 7;
+            this.CloseButton.Text = "Close";
+            this.CloseButton.Click += new System.EventHandler(this.CloseButton_Click);
+            // 
             // LogGrid
             // 
             this.LogGrid.DisplayLayout.AutoFitStyle = Infragistics.Win.UltraWinGrid.AutoFitStyle.ExtendLastColumn;
@@ -142,6 +153,7 @@ namespace NorroTra.Modules.Setup
         private Infragistics.Win.Misc.UltraLabel UserLabel;
         private Infragistics.Win.UltraWinEditors.UltraTextEditor UserEditor;
         private Infragistics.Win.Misc.UltraButton RunButton;
+        private Infragistics.Win.Misc.UltraButton CloseButton;
         private Infragistics.Win.UltraWinGrid.UltraGrid LogGrid;
     }
 }

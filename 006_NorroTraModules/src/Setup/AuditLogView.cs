@@ -57,6 +57,8 @@ namespace NorroTra.Modules.Setup
             RefTable = refTable;
             PatientOnly = patientOnly;
             UserLabel.Visible = UserEditor.Visible = userFilter;
+            // A patient's log opens in the patient's screens, which close it on OnComplete.
+            CloseButton.Visible = patientOnly;
             UserEditor.Text = user;
             DateFromEditor.Value = DateTime.Today.AddDays(-30);
             DateToEditor.Value = DateTime.Today;
@@ -88,6 +90,11 @@ namespace NorroTra.Modules.Setup
             this.ShowWaitCursor();
             LoadData();
             this.ShowDefaultCursor();
+        }
+
+        private void CloseButton_Click(object sender, EventArgs e)
+        {
+            OnComplete?.Invoke(this, EventArgs.Empty);
         }
 
         private void LogGrid_InitializeLayout(object sender, InitializeLayoutEventArgs e)

@@ -39,6 +39,7 @@ namespace CalroRio.Modules.PatientInfo
                 var grid = new AutoAccidentGridView { Dock = DockStyle.Fill };
                 grid.Initialize(db, portal.ID, false);
                 Controls.Add(grid);
+                grid.BringToFront(); // docked after the Close button, in the room it leaves
                 grid.LoadData(values);
                 return;
             }
