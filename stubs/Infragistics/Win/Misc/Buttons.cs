@@ -43,6 +43,23 @@ namespace Infragistics.Win.Misc
             set { base.Padding = new Padding(value.Width, value.Height, value.Width, value.Height); }
         }
 
+        protected override void OnParentChanged(EventArgs e) { base.OnParentChanged(e); CountInParent(); }
+        protected override void OnLocationChanged(EventArgs e) { base.OnLocationChanged(e); CountInParent(); }
+
+        /// <summary>
+        /// Mono sizes an auto-sized panel only from its children anchored left and top: a button anchored
+        /// right or bottom is given to the panel as its minimum height (or width, across its dock), as Windows counts it.
+        /// </summary>
+        private void CountInParent()
+        {
+            var p = Parent as Panel;
+            if (p == null || !p.AutoSize || Dock != DockStyle.None || (Anchor & (AnchorStyles.Right | AnchorStyles.Bottom)) == 0) return;
+            var need = new Size(p.Dock == DockStyle.Top || p.Dock == DockStyle.Bottom ? 0 : Right + Margin.Right + p.Padding.Right,
+                p.Dock == DockStyle.Left || p.Dock == DockStyle.Right ? 0 : Bottom + Margin.Bottom + p.Padding.Bottom);
+            if (need.Width > p.MinimumSize.Width || need.Height > p.MinimumSize.Height)
+                p.MinimumSize = new Size(Math.Max(need.Width, p.MinimumSize.Width), Math.Max(need.Height, p.MinimumSize.Height));
+        }
+
         private void ApplyAppearance(Appearance a)
         {
             a.ApplyTo(this);
@@ -81,6 +98,7 @@ namespace Infragistics.Win.Misc
         {
             base.OnSizeChanged(e);
             if (shapeImage != null) ApplyShape();
+            CountInParent();
         }
 
         private void ApplyShape()
