@@ -552,10 +552,11 @@ namespace ApiServer
 
         /// <summary>
         /// A criterion's field may carry an operator: "&gt;=ApptDate" or "&lt;=ApptDate" for a range,
-        /// "~ChargeDate" for the same day at any time.
+        /// "~ChargeDate" for the same day at any time, "!Deleted" for any other value (none too).
         /// </summary>
         private static bool Test(JObject record, string field, JToken value)
         {
+            if (field.StartsWith("!")) return !Same(Get(record, field.Substring(1)), value);
             if (field.StartsWith("~"))
             {
                 return AsDate(Get(record, field.Substring(1)))?.Date is DateTime day && AsDate(value)?.Date == day;

@@ -165,5 +165,27 @@ namespace Enterprise.Tests
                 }
             }
         }
+
+        /// <summary>A deleted visit leaves the patient's visits and stays in the Patient Log as deleted; un-deleted there it is back.</summary>
+        [Fact]
+        public void ADeletedVisitIsUndeletedFromThePatientLog()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var db = ClinicalTests.SignIn(server);
+                using (var bp = new VisitBp(db.DbConnStr))
+                {
+                    Assert.True(bp.DeleteVisit(3, "drlopez", false));
+                    Assert.DoesNotContain(db.GetVisitList(1, -1), v => v.ID == 3);
+                    Assert.Equal(1, Logged(db).Deleted);
+
+                    Assert.True(bp.Undelete(3));
+                    Assert.Contains(db.GetVisitList(1, -1), v => v.ID == 3);
+                    Assert.Equal(0, Logged(db).Deleted);
+                }
+            }
+        }
+
+        private static PatientLog Logged(NorroTra.Modules.EhrData.EhrDataAccess db) => db.GetPatientLog(1, 0).Single(l => l.TypeID == 4 && l.RecordID == 3);
     }
 }

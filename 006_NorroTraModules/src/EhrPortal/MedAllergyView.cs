@@ -100,7 +100,7 @@ namespace NorroTra.Modules.EhrPortal
             if (uniiRow != null)
             {
                 UNIIEditor.DisplayText = uniiRow.RCode();
-                NameEditor.Text = uniiRow.RName();
+                NameEditor.Text = uniiRow.RDescription();
             }
         }
         private void RXCUIEditor_OnSearch(object sender, TextEventArgs e)
