@@ -570,7 +570,8 @@ namespace ApiServer
         /// <summary>
         /// A criterion's field may carry an operator: "&gt;=ApptDate" or "&lt;=ApptDate" for a range,
         /// "~ChargeDate" for the same day at any time, "?DbName" for the value or none (a record
-        /// without the field is every location's, e.g. a doctor or report view of no one location).
+        /// without the field is every location's, e.g. a doctor or report view of no one location),
+        /// "!Deleted" for any other value (none too).
         /// </summary>
         private static bool Test(JObject record, string field, JToken value)
         {
@@ -578,6 +579,7 @@ namespace ApiServer
             {
                 return Get(record, field.Substring(1)) is JToken own ? Same(own, value) : true;
             }
+            if (field.StartsWith("!")) return !Same(Get(record, field.Substring(1)), value);
             if (field.StartsWith("~"))
             {
                 return AsDate(Get(record, field.Substring(1)))?.Date is DateTime day && AsDate(value)?.Date == day;
