@@ -120,13 +120,13 @@ namespace ApiServer
         }
 
         /// <summary>
-        /// The claim of an invoice's unbilled charges (those of its ClmID) to the payer BillToID
+        /// The claim of an invoice's unbilled charges not on hold (those of its ClmID) to the payer BillToID
         /// names; answers the new claim's ID, or 0 when the invoice has none left to bill.
         /// </summary>
         private int CreateClaim(Route route, JObject posted)
         {
             var claims = Collection(route.Collection);
-            var charges = Collection("charges").Where(c => Same(c["InvoiceID"], posted["InvoiceID"]) && (int?)c["StatusID"] == 5
+            var charges = Collection("charges").Where(c => Same(c["InvoiceID"], posted["InvoiceID"]) && (int?)c["StatusID"] == 5 && (bool?)c["Hold"] != true
                 && ((int?)c["ClmID"] ?? 0) == ((int?)posted["ClmID"] ?? 0)).OrderBy(c => (int?)c["Rank"] ?? 0).ToList();
             if (charges.Count == 0) return 0;
             var pcase = One("patientcases", charges[0]["PatientCaseID"]);
@@ -336,7 +336,7 @@ namespace ApiServer
             }
             seg.Add($"SE*{seg.Count + 1}*0001");
             var text = new StringBuilder();
-            text.Append($"ISA*{S(setup, "AuthInfoQual")}*{S(setup, "AuthInfo"),-10}*{S(setup, "SecInfoQual")}*{S(setup, "SecInfo"),-10}*{S(setup, "SenderQual")}*{S(setup, "SenderID"),-15}*{S(setup, "ReceiverQual")}*{S(setup, "ReceiverID"),-15}*{now:yyMMdd}*{now:HHmm}*^*00501*{control:000000000}*{S(setup, "AckRequested")}*{usage}*{S(setup, "CompSep")}~");
+            text.Append($"ISA*{S(setup, "AuthInfoQual")}*{S(setup, "AuthInfo"),-10}*{S(setup, "SecInfoQual")}*{S(setup, "SecInfo"),-10}*{S(setup, "SenderQual")}*{S(setup, "SenderID"),-15}*{S(setup, "ReceiverQual")}*{S(setup, "ReceiverID"),-15}*{now:yyMMdd}*{now:HHmm}*^*00501*{control:000000000}*{(S(setup, "AckRequested") == "1" || S(setup, "AckRequested").Equals("true", StringComparison.OrdinalIgnoreCase) ? 1 : 0)}*{usage}*{S(setup, "CompSep")}~");
             text.Append($"GS*HC*{S(setup, "SenderID")}*{S(setup, "ReceiverID")}*{now:yyyyMMdd}*{now:HHmm}*{control}*X*005010X222A1~");
             foreach (var s in seg) text.Append(s).Append('~');
             text.Append($"GE*1*{control}~IEA*1*{control:000000000}~");

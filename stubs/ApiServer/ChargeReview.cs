@@ -27,7 +27,8 @@ namespace ApiServer
             }
             if (route.Action == "chargediaglist")
             {
-                // An invoice's charges' diagnosis slots, each with its letter and whether the charge points at it.
+                // An invoice's charges' diagnosis slots, each with its letter and whether the charge points at it
+                // (Point 2, as Edit Charge saves a pointed row; 1 a code it does not point at).
                 var diags = new JArray();
                 foreach (var c in Collection("charges").Where(c => Same(c["InvoiceID"], values.FirstOrDefault())))
                     for (int rank = 1; rank <= 12; rank++)
@@ -36,11 +37,33 @@ namespace ApiServer
                         if (code.Length == 0) continue;
                         diags.Add(new JObject
                         {
-                            ["InvoiceID"] = c["InvoiceID"], ["ChargeID"] = c["ID"], ["Rank"] = rank, ["RankLetter"] = letter, ["Code"] = code, ["Icd10"] = true,
-                            ["Description"] = S(Collection("diags").FirstOrDefault(d => Same(d["Code"], code)), "Description"), ["Point"] = S(c, "DiagPointer").Contains(letter) ? 1 : 0,
+                            ["ID"] = (int)c["ID"] * 100 + rank, ["InvoiceID"] = c["InvoiceID"], ["ChargeID"] = c["ID"], ["Rank"] = rank, ["RankLetter"] = letter, ["Code"] = code, ["Icd10"] = true,
+                            ["Description"] = S(Collection("diags").FirstOrDefault(d => Same(d["Code"], code)), "Description"), ["Point"] = S(c, "DiagPointer").Contains(letter) ? 2 : 1,
                         });
                     }
                 return Json(diags);
+            }
+            if (route.Action == "chargediag")
+            {
+                // One diagnosis row of a charge is one of its slots (its ID is the charge's ID times
+                // 100 plus the slot's rank): a row inserted (ChargeID posted) or updated (ID posted)
+                // fills its slot and its pointer letter; one deleted (its ID in the path) empties them.
+                int id = (int?)(values.FirstOrDefault() ?? posted?["ID"]) ?? 0, from = id % 100, rank = (int?)posted?["Rank"] ?? 0;
+                var owner = One("charges", posted?["ChargeID"] ?? id / 100);
+                if (owner["ID"] == null || posted != null && (rank < 1 || rank > 12)) return Json(posted?["ChargeID"] != null ? (JToken)0 : false);
+                void Slot(int r, string code, bool point)
+                {
+                    char letter = (char)('A' + r - 1);
+                    owner["Diag" + r] = code;
+                    owner["DiagPointer"] = new string(S(owner, "DiagPointer").Where(p => p != letter).Concat(point ? new[] { letter } : new char[0]).OrderBy(p => p).ToArray());
+                }
+                string code = (string)posted?["Code"] ?? "";
+                // A row moved to another rank leaves its slot, unless a row the save wrote before it (rows go
+                // from the first rank on) has taken that slot since.
+                if (from >= 1 && from != rank && (posted == null || from > rank || S(owner, "Diag" + from) == code)) Slot(from, "", false);
+                if (posted == null) return Json(true);
+                Slot(rank, code, (bool?)posted["Point"] == true);
+                return Json(posted["ChargeID"] != null ? (JToken)((int)owner["ID"] * 100 + rank) : true);
             }
             if (route.Action == "chargeinslist")
             {

@@ -341,7 +341,8 @@ namespace ApiServer
 
         /// <summary>
         /// The charges billed to the carrier (to its group when no carrier is named): StatusID 1
-        /// billed to the case's carrier, 2 to its secondary; with a balance unless All.
+        /// billed to the case's carrier, 2 to its secondary; with a balance unless All, which takes
+        /// too the charges of any other status whose case has the carrier (primary, else secondary).
         /// </summary>
         private IEnumerable<JObject> CarrierCharges(JObject q)
         {
@@ -354,6 +355,7 @@ namespace ApiServer
                 var pcase = One("patientcases", charge["PatientCaseID"]);
                 int status = (int?)charge["StatusID"] ?? 0;
                 var payer = status == 1 ? pcase["CarrierID"] : status == 2 ? pcase["SecCarrierID"] : null;
+                if ((bool?)q["All"] == true && status != 1 && status != 2) payer = pcase["CarrierID"] != null && InGroup(pcase["CarrierID"]) ? pcase["CarrierID"] : pcase["SecCarrierID"];
                 var date = AsDate(charge["ChargeDate"]) ?? DateTime.MinValue;
                 if (payer == null || !InGroup(payer) || date.Date < from.Date || date.Date > to.Date) continue;
                 if ((bool?)q["All"] != true && M(charge, "Balance") <= 0) continue;

@@ -43,6 +43,8 @@ namespace ApiServer
                     return posted["App"] != null ? (JToken)true : new JObject { ["Value"] = true, ["Reason"] = "", ["Url"] = "" };
                 case "createrefund":
                     return CreateRefund(posted, user);
+                case "voidrefund":
+                    return VoidRefund(Int(posted["ID"]), user, (string)posted["Reason"] ?? "");
                 case "transferpayment":
                     return TransferPayment(posted, user);
                 case "voidpayment":
@@ -64,6 +66,19 @@ namespace ApiServer
                     return true;
                 case "voidcharge":
                     return VoidCharge(Int(posted["ChargeID"]), user, (string)posted["Reason"] ?? "");
+                case "chargesforpmt":
+                    // The charges a payment is applied to, each once.
+                    var appliedTo = Collection("pmtcharges").Where(a => Int(a["PmtID"]) == Int(values.FirstOrDefault())).Select(a => Int(a["ChargeID"])).ToList();
+                    return new JArray(matches.Where(c => appliedTo.Contains(Int(c["ID"]))).Select(c => Answered(route, c)));
+                case "deletechargetax":
+                    // A charge's tax taken off: its total and balance drop by it.
+                    var taxed = Record("charges", "ChargeID", Int(posted["ChargeID"]));
+                    if (taxed == null || Int(taxed["TaxID"]) != Int(posted["TaxID"])) return false;
+                    taxed["Total"] = Dec(taxed["Total"]) - Dec(taxed["Tax"]);
+                    taxed["Tax"] = 0m;
+                    taxed["TaxID"] = 0;
+                    BalanceCharge(taxed);
+                    return true;
                 case "chargeclaimids":
                     var charge = Record("charges", "ChargeID", Int(values.FirstOrDefault()));
                     return new JArray(Collection("claims").Where(c => charge != null && Same(c["InvoiceID"], charge["InvoiceID"]) && Int(c["ClmID"]) == Int(charge["ClmID"]))
@@ -273,7 +288,7 @@ namespace ApiServer
                 ["PatientID"] = Int(posted["PatientID"]), ["AcctNo"] = patient["AcctNo"], ["LastName"] = patient["LastName"], ["FirstName"] = patient["FirstName"],
                 ["PatLabel"] = PatLabel(patient), ["PaymentDate"] = Date(posted["PaymentDate"])?.Date ?? DateTime.Today, ["EntryDate"] = DateTime.Now,
                 ["PmtMethodID"] = Int(posted["PmtMethodID"]), ["PmtMethod"] = method["Code"], ["PmtMethodDesc"] = method["Description"],
-                ["PmtCode"] = method["Code"], ["PmtDesc"] = method["Description"], ["SourceID"] = method["SourceID"], ["TypeID"] = method["TypeID"],
+                ["PmtCode"] = method["Code"], ["PmtDesc"] = method["Description"], ["SourceID"] = Int(method["SourceID"]), ["TypeID"] = Int(method["TypeID"]),
                 ["ExcFromStats"] = method["ExcFromStats"] ?? false, ["Amount"] = amount, ["Applied"] = 0m, ["Credit"] = amount, ["Refunded"] = 0m,
                 ["RefNo"] = posted["RefNo"] ?? "", ["Notes"] = posted["Notes"] ?? "", ["PmtReasonID"] = Int(posted["PmtReasonID"]), ["PosID"] = Int(posted["PosID"]),
                 ["CheckID"] = 0, ["User"] = posted["User"] ?? "", ["TransactionID"] = "", ["Processor"] = "", ["PmtChargeList"] = new JArray()
@@ -438,6 +453,37 @@ namespace ApiServer
             payment["Refunded"] = Dec(payment["Refunded"]) + Dec(posted["Amount"]);
             Balance(payment);
             return refund["RefundID"];
+        }
+
+        /// <summary>
+        /// Voids a refund: the write-offs it made are voided, what it took back from each charge is
+        /// applied to it again (up to the charge's balance) while its payment stands, the payment no
+        /// longer counts it as refunded, and the refund moves to the voided refunds.
+        /// </summary>
+        private JToken VoidRefund(int refundId, string user, string reason)
+        {
+            var refund = Record("refunds", "RefundID", refundId);
+            if (refund == null) return false;
+            var payment = Record("payments", "PmtID", Int(refund["PmtID"]));
+            if (payment != null)
+            {
+                payment["Refunded"] = Dec(payment["Refunded"]) - Dec(refund["Amount"]);
+                Balance(payment);
+            }
+            foreach (var line in Collection("refundcharges").Where(r => Int(r["RefundID"]) == refundId))
+            {
+                if (Int(line["WriteOffID"]) > 0) VoidPayment(Int(line["WriteOffID"]), user, reason, new HashSet<int>());
+                line["Voided"] = true;
+                var charge = Record("charges", "ChargeID", Int(line["ChargeID"]));
+                if (payment != null && charge != null) Apply(Int(payment["PmtID"]), Int(charge["ChargeID"] ?? charge["ID"]), Math.Min(Dec(line["Amount"]), Math.Max(0, Dec(charge["Balance"]))), 0, "", user);
+            }
+            Collection("refunds").Remove(refund);
+            var voided = (JObject)refund.DeepClone();
+            voided["VoidDate"] = DateTime.Today;
+            voided["VoidReason"] = reason;
+            voided["VoidUser"] = user;
+            Collection("voidedrefunds").Add(voided);
+            return true;
         }
 
         // The dates the ledger's tabs filter on (TransferDate, VoidDate, RefundDate) are kept as

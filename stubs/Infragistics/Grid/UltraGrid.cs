@@ -238,6 +238,13 @@ namespace Infragistics.Win.UltraWinGrid
                 string sig = string.Join("|", cols.Select(c => c.Key + ":" + c.Header.Caption + ":" + c.Style + ":" + (c.ValueList != null) + ":" + c.Width + ":" + c.Editable + ":" + c.DataType.Name + ":" + c.SortIndicator))
                     + string.Concat(DisplayLayout.Bands.Where(b => b != band).SelectMany(b => ShownColumns(b)).Select(c => c.Editable ? "1" : "0"))
                     + DisplayLayout.AutoFitStyle + band.ColHeadersVisible;
+                // Widths alone changed (a handler that sizes its columns again mid-edit): the view's
+                // columns take them in place, as the view is still moving through them.
+                if (sig != colSignature && colSignature != null && view.Columns.Count == cols.Count && WidthsOnly(sig, colSignature))
+                {
+                    colSignature = sig;
+                    for (int i = 0; i < cols.Count; i++) view.Columns[i].Width = Math.Max(cols[i].Width, 5);
+                }
                 if (sig != colSignature)
                 {
                     colSignature = sig;
@@ -270,6 +277,13 @@ namespace Infragistics.Win.UltraWinGrid
             }
             catch (InvalidOperationException) { }
             finally { syncing = false; }
+        }
+
+        /// <summary>Whether two column signatures differ in their widths (the fifth field of each column) alone.</summary>
+        private static bool WidthsOnly(string a, string b)
+        {
+            Func<string, string> shape = s => string.Join("|", s.Split('|').Select(c => { var f = c.Split(':'); if (f.Length > 4) f[4] = ""; return string.Join(":", f); }));
+            return shape(a) == shape(b);
         }
 
         private DataGridViewColumn MakeColumn(UltraGridColumn c)
@@ -450,6 +464,19 @@ namespace Infragistics.Win.UltraWinGrid
 
         private UltraGridCell editCell;
         private object editStart;
+
+        /// <summary>Code that sets the cell being edited sets its editor too (a search's pick written
+        /// from the edit's own update handler), so the edit's commit keeps that value.</summary>
+        internal override void OnCellValueChanged(UltraGridCell cell)
+        {
+            if (cell == editCell && editBox != null && editBox.Text != cell.StoredText)
+            {
+                editBox.TextChanged -= EditBox_TextChanged;
+                try { editBox.Text = cell.StoredText; editStart = cell.StoredText; }
+                finally { editBox.TextChanged += EditBox_TextChanged; }
+            }
+            base.OnCellValueChanged(cell);
+        }
 
         private object Shown(UltraGridCell cell, int column)
         {
