@@ -150,7 +150,7 @@ namespace ApiServer
                         var charge = One("charges", d["ChargeID"]);
                         var line = new JObject { ["CheckRefundID"] = d["CheckID"], ["ChargeID"] = d["ChargeID"], ["Amount"] = M(d, "Amount"),
                             ["PaymentDate"] = Record("payments", "PmtID", (int)d["PmtID"])?["PaymentDate"], ["ChargeDesc"] = charge["ChargeDesc"],
-                            ["PatLabel"] = PatLabel(One("patients", One("patientcases", charge["PatientCaseID"])["PatientID"])) };
+                            ["PatientID"] = One("patientcases", charge["PatientCaseID"])["PatientID"], ["PatLabel"] = PatLabel(One("patients", One("patientcases", charge["PatientCaseID"])["PatientID"])) };
                         foreach (var field in new[] { "ChargeDate", "Item", "CPTCode", "Total", "Balance" }) line[field] = charge[field];
                         return line;
                     })));
@@ -185,7 +185,8 @@ namespace ApiServer
             return new JObject { ["PatientList"] = new JArray(patients), ["CarrierList"] = new JArray(One("checks", checkId)["CarrierID"] ?? 0), ["CheckID"] = checkId };
         }
 
-        /// <summary>A check voided: what it applied taken back, and the check moved to the voided checks.</summary>
+        /// <summary>A check voided: what it applied taken back, and the check moved to the voided checks
+        /// (its VoidDate a day, as the ledger's void tabs' ranges end at a day).</summary>
         private JObject VoidCheck(JObject check, JObject q)
         {
             if (check["ID"] == null) return new JObject { ["PatientList"] = new JArray(), ["CarrierList"] = new JArray(), ["CheckID"] = 0 };
@@ -197,7 +198,7 @@ namespace ApiServer
 
         private void Voided(JObject totals, JObject q)
         {
-            totals["VoidDate"] = Now();
+            totals["VoidDate"] = Now().Date;
             totals["VoidUser"] = q["User"] ?? "";
             totals["VoidReason"] = q["Reason"] ?? "";
             AddRecord("checkvoids", totals);

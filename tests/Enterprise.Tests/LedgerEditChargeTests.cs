@@ -11,7 +11,11 @@ using CydeVo;
 using Infragistics.Win.UltraWinGrid;
 using NLog;
 using NorroTra;
+using CydeVo.Model;
+using NorroTra.Modules.Billing;
 using NorroTra.Modules.Charges;
+using NorroTra.Modules.Ledger;
+using NorroTra.Modules.Payments;
 using ZendeTor;
 using Xunit;
 using Timer = System.Windows.Forms.Timer;
@@ -22,8 +26,9 @@ namespace Enterprise.Tests
     [Collection("TheUser")]
     public class LedgerEditChargeTests
     {
-        /// <summary>Runs an action that may show message boxes; each one shown is closed and its title kept.</summary>
-        internal static List<string> ClosingDialogs(Action action)
+        /// <summary>Runs an action that may show dialogs: one that <paramref name="answer"/> takes is left to it;
+        /// each other one is closed and its title and text kept.</summary>
+        internal static List<string> ClosingDialogs(Action action, Func<Form, bool> answer = null)
         {
             var seen = new List<string>();
             using (var timer = new Timer { Interval = 200 })
@@ -32,6 +37,7 @@ namespace Enterprise.Tests
                 {
                     foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
                     {
+                        if (answer != null && answer(form)) continue;
                         seen.Add(form.Text + ": " + string.Join(" ", form.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(form))));
                         form.Close();
                     }
@@ -40,6 +46,12 @@ namespace Enterprise.Tests
                 action();
             }
             return seen;
+        }
+
+        private static bool Click(Form dialog)
+        {
+            ViewParts.Descendants(dialog).OfType<Button>().Single(b => b.Text == "Select").PerformClick();
+            return true;
         }
 
         /// <summary>Runs a job in the program's main window (its presenter opens the screens), logged in as the seed user.</summary>
@@ -94,8 +106,18 @@ namespace Enterprise.Tests
             {
                 {
                     var view = EditCharge(user, 2);
+                    // Diagnosis A: "M99.0" typed, then Tab; the code search it opens picks M99.03 (Select).
+                    var tabs = ViewParts.Part<Infragistics.Win.UltraWinTabControl.UltraTabControl>(view, "TabMain");
+                    tabs.SelectedTab = tabs.Tabs["diag"];
+                    for (int i = 0; i < 20; i++) { Application.DoEvents(); Thread.Sleep(10); }
+                    var cells = ViewParts.Part<UltraGrid>(view, "DiagGrid").Controls.OfType<DataGridView>().Single();
+                    cells.CurrentCell = cells.Rows[0].Cells[cells.Columns.Cast<DataGridViewColumn>().Single(c => ((UltraGridColumn)c.Tag).Key == "Code").Index];
+                    cells.BeginEdit(true);
+                    ((TextBox)cells.EditingControl).Text = "M99.0";
+                    Assert.Equal(new string[0], ClosingDialogs(() => typeof(DataGridView).GetMethod("ProcessTabKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(cells, new object[] { Keys.Tab }),
+                        form => form.Text == "Select Diagnosis Code" && ViewParts.Descendants(form).OfType<Button>().Single(b => b.Text == "Select").Enabled && Click(form)));
                     var diags = (DataTable)ViewParts.Part<UltraGrid>(view, "DiagGrid").DataSource;
-                    diags.Rows[0]["Code"] = "M99.03";
+                    Assert.Equal("M99.03", diags.Rows[0]["Code"]);
                     diags.Rows[0]["Point"] = 2;
                     diags.Rows[1]["Code"] = "M54.2";
                     ViewParts.Part<UltraCombo>(view, "PriEditor").Value = 2;
@@ -117,6 +139,141 @@ namespace Enterprise.Tests
                 charge = server.Records("charges").Single(c => (int)c["ID"] == 2);
                 Assert.Equal(new[] { "M54.2", "", "" }, new[] { "Diag1", "Diag2", "DiagPointer" }.Select(f => (string)charge[f]));
             });
+        }
+
+        private static LedgerData Tab(int patientId, LedgerTab tab, LedgerOptions options = null)
+        {
+            var view = new LedgerView();
+            view.Initialize(false, options ?? new LedgerOptions(patientId));
+            var data = new LedgerData(view, new LedgerPresenter(view)) { TabKey = tab };
+            data.Start();
+            Assert.Equal("", data.LoadDataError ?? "");
+            return data;
+        }
+
+        /// <summary>
+        /// Ledger → a charge's Enter Patient Adjustment: the panel's Method list offers the
+        /// adjustment method, whose adjustment is posted and applied as the panel saves it; one
+        /// posted with no method at all leaves the ledger's tabs loading and the charge's balance
+        /// standing.
+        /// </summary>
+        [Fact]
+        public void PatientAdjustmentPostedToAChargeShowsInTheLedger()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                TestLogin.LogIn(server);
+                int method;
+                using (var panel = new PmtDetailView())
+                {
+                    panel.Initialize(PmtType.Adjustment, 4);
+                    method = panel.AdjMethodID;
+                }
+                Assert.Equal("ADJ", (string)server.Records("pmtmethods").Single(m => (int)m["ID"] == method)["Code"]);
+                foreach (int m in new[] { method, 0 })
+                {
+                    int pmtId = PaymentHelpers.InsertPayment(4, DateTime.Today, m, 5m, "", "courtesy");
+                    Assert.True(PaymentHelpers.InsertPmtCharge(pmtId, 2, 5m, 0).Value);
+                }
+
+                var charge = Tab(4, LedgerTab.Charges).ChargeData.Single(c => c.ChargeID == 2);
+                Assert.Equal(35m, charge.Balance);
+                Assert.Equal(2, Tab(4, LedgerTab.Payments).PaymentData.Count(p => p.PaymentDate == DateTime.Today && p.Amount == 5m));
+                Assert.NotEmpty(Tab(4, LedgerTab.Balances).BalanceDt.Rows);
+                Assert.Equal(new[] { 0, method }, Tab(0, LedgerTab.Payments, new LedgerOptions(new DateRange(DateTime.Today), new DateRange(DateTime.Today))).PaymentSummaryData.Select(p => p.PmtMethodID).OrderBy(m => m));
+            }
+        }
+
+        /// <summary>
+        /// Ledger → Refunds → Void Refund of a refund that took back what its payment applied to a
+        /// charge: the payment's amount is applied to the charge again, the payment counts nothing
+        /// refunded, and the refund moves to the voided refunds.
+        /// </summary>
+        [Fact]
+        public void VoidedRefundPutsItsPaymentBackOnTheCharge()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var user = TestLogin.LogIn(server);
+                using (var pbp = new PaymentBp(user.ConnectionString))
+                {
+                    int pmtId = pbp.InsertPayment("frontdesk", 4, DateTime.Today, 1, 20m, "", "");
+                    pbp.InsertPmtCharge("frontdesk", pmtId, 4, 9m, 0, "");
+                    int refundId = pbp.CreateRefund(4, 0, pmtId, "frontdesk", 20m, "Overpaid", DateTime.Today, new List<RefundChargeApp> { new RefundChargeApp(4, 9m, 0, false, false, 2, "") });
+                    Assert.Equal(9m, (decimal)server.Records("charges").Single(c => (int)c["ID"] == 4)["Balance"]);
+                    Assert.True(pbp.VoidRefund(refundId, "frontdesk", "Entered in error"));
+                    var pmt = pbp.GetPayment(pmtId);
+                    Assert.Equal((9m, 11m, 0m), (pmt.Applied, pmt.Credit, pmt.Refunded));
+                }
+                Assert.Equal(0m, (decimal)server.Records("charges").Single(c => (int)c["ID"] == 4)["Balance"]);
+                Assert.Empty(Tab(4, LedgerTab.Refunds).Refunds);
+                var voided = Assert.Single(Tab(4, LedgerTab.RefundVoids).RefundVoids);
+                Assert.Equal(("Entered in error", 20m), (voided.VoidReason, voided.Amount));
+            }
+        }
+
+        /// <summary>Statements → a printed batch is processed, and no longer offered as an unprocessed batch.</summary>
+        [Fact]
+        public void PrintedStatementBatchIsNoLongerUnprocessed()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var user = TestLogin.LogIn(server);
+                using (var bp = new ReportBp(user.ConnectionString))
+                {
+                    var today = DateTime.Today;
+                    int batch = bp.InsertStatementBatch("frontdesk", today, today.AddMonths(-1), today, today.AddDays(30), "Monthly", "");
+                    Assert.Contains(bp.GetStatementBatchUnprocessed(), b => b.ID == batch);
+                    Assert.True(bp.UpdateStatementBatchProcessed(batch, true));
+                    Assert.DoesNotContain(bp.GetStatementBatchUnprocessed(), b => b.ID == batch);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Bulk Billing → Create Claims for a visit one of whose two charges is on hold: the claim
+        /// bills the other alone, and the held charge stays unbilled.
+        /// </summary>
+        [Fact]
+        public void ChargeOnHoldIsLeftOffTheClaim()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var user = TestLogin.LogIn(server);
+                var charges = new List<PendingCharge>
+                {
+                    new PendingCharge { PatientCaseID = 2, CptCode = "98940", Description = "Spinal manipulation", Units = 1, UnitPrice = 45m, Subtotal = 45m, Total = 45m },
+                    new PendingCharge { PatientCaseID = 2, CptCode = "97110", Description = "Therapeutic exercise", Units = 2, UnitPrice = 30m, Subtotal = 60m, Total = 60m },
+                };
+                using (var bp = new ChargeBp(user.ConnectionString))
+                {
+                    bp.CreateInvoice("frontdesk", 2, 2, new DateTime(2025, 3, 10), ref charges);
+                    Assert.True(bp.UpdateChargeHold(charges[1].ChargeID, true, "frontdesk", "Charge placed on hold"));
+                }
+                var context = SynchronizationContext.Current;
+                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                using (var form = new Form())
+                {
+                    var view = new BillingView { Dock = DockStyle.Fill };
+                    form.Controls.Add(view);
+                    form.Show();
+                    view.Initialize();
+                    ((UltraGrid)view.Controls.Find("ChargeTypeGrid", true).Single()).Rows.Single(r => (string)r.Cells["Description"].Value == "HCFA Paper").Activate();
+                    var tabs = view.Controls.Find("TabMain", true).Single();
+                    ViewParts.Descendants(view).OfType<ToolStrip>().SelectMany(t => t.Items.Find("create_claims", true)).Single().PerformClick();
+                    var wait = System.Diagnostics.Stopwatch.StartNew();
+                    while ((!tabs.Enabled || server.Records("claims").Count == 0) && wait.Elapsed < TimeSpan.FromSeconds(30))
+                    {
+                        Application.DoEvents();
+                        Thread.Sleep(10);
+                    }
+                }
+                SynchronizationContext.SetSynchronizationContext(context);
+                var claim = Assert.Single(server.Records("claims"));
+                Assert.Equal(45m, (decimal)claim["Total"]);
+                Assert.Equal(new[] { charges[0].ChargeID }, server.Records("claimtrans").Select(t => (int)t["ChargeID"]));
+                Assert.Equal(5, (int)server.Records("charges").Single(c => (int)c["ID"] == charges[1].ChargeID)["StatusID"]);
+            }
         }
     }
 }
