@@ -150,7 +150,7 @@ namespace ApiServer
                         var charge = One("charges", d["ChargeID"]);
                         var line = new JObject { ["CheckRefundID"] = d["CheckID"], ["ChargeID"] = d["ChargeID"], ["Amount"] = M(d, "Amount"),
                             ["PaymentDate"] = Record("payments", "PmtID", (int)d["PmtID"])?["PaymentDate"], ["ChargeDesc"] = charge["ChargeDesc"],
-                            ["PatLabel"] = PatLabel(One("patients", One("patientcases", charge["PatientCaseID"])["PatientID"])) };
+                            ["PatientID"] = One("patientcases", charge["PatientCaseID"])["PatientID"], ["PatLabel"] = PatLabel(One("patients", One("patientcases", charge["PatientCaseID"])["PatientID"])) };
                         foreach (var field in new[] { "ChargeDate", "Item", "CPTCode", "Total", "Balance" }) line[field] = charge[field];
                         return line;
                     })));
@@ -185,7 +185,8 @@ namespace ApiServer
             return new JObject { ["PatientList"] = new JArray(patients), ["CarrierList"] = new JArray(One("checks", checkId)["CarrierID"] ?? 0), ["CheckID"] = checkId };
         }
 
-        /// <summary>A check voided: what it applied taken back, and the check moved to the voided checks.</summary>
+        /// <summary>A check voided: what it applied taken back, and the check moved to the voided checks
+        /// (its VoidDate a day, as the ledger's void tabs' ranges end at a day).</summary>
         private JObject VoidCheck(JObject check, JObject q)
         {
             if (check["ID"] == null) return new JObject { ["PatientList"] = new JArray(), ["CarrierList"] = new JArray(), ["CheckID"] = 0 };
@@ -197,7 +198,7 @@ namespace ApiServer
 
         private void Voided(JObject totals, JObject q)
         {
-            totals["VoidDate"] = Now();
+            totals["VoidDate"] = Now().Date;
             totals["VoidUser"] = q["User"] ?? "";
             totals["VoidReason"] = q["Reason"] ?? "";
             AddRecord("checkvoids", totals);
@@ -341,7 +342,8 @@ namespace ApiServer
 
         /// <summary>
         /// The charges billed to the carrier (to its group when no carrier is named): StatusID 1
-        /// billed to the case's carrier, 2 to its secondary; with a balance unless All.
+        /// billed to the case's carrier, 2 to its secondary; with a balance unless All, which takes
+        /// too the charges of any other status whose case has the carrier (primary, else secondary).
         /// </summary>
         private IEnumerable<JObject> CarrierCharges(JObject q)
         {
@@ -354,6 +356,7 @@ namespace ApiServer
                 var pcase = One("patientcases", charge["PatientCaseID"]);
                 int status = (int?)charge["StatusID"] ?? 0;
                 var payer = status == 1 ? pcase["CarrierID"] : status == 2 ? pcase["SecCarrierID"] : null;
+                if ((bool?)q["All"] == true && status != 1 && status != 2) payer = pcase["CarrierID"] != null && InGroup(pcase["CarrierID"]) ? pcase["CarrierID"] : pcase["SecCarrierID"];
                 var date = AsDate(charge["ChargeDate"]) ?? DateTime.MinValue;
                 if (payer == null || !InGroup(payer) || date.Date < from.Date || date.Date > to.Date) continue;
                 if ((bool?)q["All"] != true && M(charge, "Balance") <= 0) continue;
