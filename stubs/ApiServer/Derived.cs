@@ -80,6 +80,7 @@ namespace ApiServer
             record = (JObject)record.DeepClone();
             foreach (var rollup in route.Rollup)
             {
+                if (rollup.If.Any(w => !Test(record, w.Key, w.Value))) continue; // e.g. a non-visit's type, for a non-visit only
                 // Several keys are comma-separated, each matched to its To field (e.g. a visit's charge group: its case and date).
                 string[] keys = rollup.Key.Split(','), tos = rollup.To.Split(',');
                 var rows = Collection(rollup.Collection).Where(r => keys.Select((k, i) => Same(Get(r, k), Get(record, tos[i]))).All(same => same)
@@ -212,7 +213,7 @@ namespace ApiServer
 
     /// <summary>
     /// One answered Field: Op ("count", "any", "sum", "min", "max", "last") over the Of field of the records of
-    /// Collection whose Key field holds the answered record's To field and that pass Where, or
+    /// Collection whose Key field holds the answered record's To field and that pass Where (where the record passes If), or
     /// "list": those records themselves (e.g. a questionnaire's answers).
     /// </summary>
     public class RollupSpec
@@ -224,6 +225,8 @@ namespace ApiServer
         public string Op { get; set; } = "count";
         public string Of { get; set; }
         public Dictionary<string, JToken> Where { get; set; } = new Dictionary<string, JToken>();
+        /// <summary>The values the answered record must hold for this rollup to apply.</summary>
+        public Dictionary<string, JToken> If { get; set; } = new Dictionary<string, JToken>();
         /// <summary>For "last": the rows' date field that orders them, the record's date they fall before, the answer when none does.</summary>
         public string By { get; set; }
         public string Before { get; set; }

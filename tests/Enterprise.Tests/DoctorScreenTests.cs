@@ -83,5 +83,30 @@ namespace Enterprise.Tests
                 }
             }
         }
+
+        /// <summary>
+        /// A non-visit encounter made as the dashboard's Non-Visit Encounter makes it (StackView.StartNonVisit:
+        /// a no-visit record of today, its encounter type kept as a visit value) lists on the dashboard with
+        /// the time it was entered and its encounter type as its Type, and no visit code (so it opens as a
+        /// non-visit); a visit's own code stays its Type.
+        /// </summary>
+        [Fact]
+        public void NonVisitEncounterRowShowsItsTimeAndType()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var db = ClinicalTests.SignIn(server);
+                int visitId = db.InsertVisit(2, DateTime.Today, 1, true, false, false, true);
+                db.SetVisitValue(visitId, "NonVisitType", "Phone Call");
+
+                var rows = db.GetPatientVisitList(DateTime.Today, 0, true);
+                var row = rows.Single(v => v.VisitID == visitId);
+                var entered = (DateTime)server.Records("visits").Single(v => (int)v["ID"] == visitId)["EntryDate"];
+                Assert.Equal(entered.ToString("h:mm tt", System.Globalization.CultureInfo.InvariantCulture), row.ApptTime);
+                Assert.Equal("Phone Call", row.VisitCode);
+                Assert.Equal(0, row.VisitCodeID);
+                Assert.Equal("REG", rows.Single(v => v.VisitID == 2).VisitCode);
+            }
+        }
     }
 }
