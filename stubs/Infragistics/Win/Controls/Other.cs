@@ -3,8 +3,8 @@
 // (UltraWinSpellChecker), print document (Printing), calculator (UltraWinEditors.UltraWinCalc),
 // scroll bar settings (UltraWinScrollBar), the formatted-text font dialog (SupportDialogs),
 // application styling (AppStyling) and the calc-engine types (CalcEngine). Each does the plain
-// Windows Forms thing: the form manager sets the form's caption, tabbed MDI shows MDI children
-// as they are, the spell checker offers the text for correction in a dialog.
+// Windows Forms thing: the form manager sets the form's caption, tabbed MDI shows each MDI child
+// filling the MDI area, the spell checker offers the text for correction in a dialog.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -148,7 +148,8 @@ namespace Infragistics.Win.UltraWinTabbedMdi
         public Infragistics.Win.UltraWinTabs.TabCloseButtonLocation CloseButtonLocation { get; set; }
     }
 
-    /// <summary>Raises TabClosing/TabClosed as the MDI children of MdiParent close.</summary>
+    /// <summary>Each MDI child of MdiParent is a tab that fills the MDI area, as the tab shows it (and
+    /// goes on filling it as the area is resized); TabClosing/TabClosed are raised as the children close.</summary>
     public class UltraTabbedMdiManager : Component, ISupportInitialize
     {
         private Form mdiParent;
@@ -177,11 +178,18 @@ namespace Infragistics.Win.UltraWinTabbedMdi
         public MdiTabGroupSettings TabGroupSettings { get; } = new MdiTabGroupSettings();
 
         private readonly HashSet<Form> watched = new HashSet<Form>();
+        private MdiClient area;
 
         private void OnChildActivate(object sender, EventArgs e)
         {
             Form child = mdiParent?.ActiveMdiChild;
             if (child == null || !watched.Add(child)) return;
+            if (area == null)
+            {
+                area = mdiParent.Controls.OfType<MdiClient>().First();
+                area.Resize += (s, a) => { foreach (var form in watched) Fill(form); };
+            }
+            Fill(child);
             var tab = new MdiTab(child);
             child.FormClosing += (s, a) =>
             {
@@ -190,6 +198,11 @@ namespace Infragistics.Win.UltraWinTabbedMdi
                 if (closing.Cancel) a.Cancel = true;
             };
             child.FormClosed += (s, a) => { watched.Remove(child); TabClosed?.Invoke(this, new MdiTabEventArgs(tab)); };
+        }
+
+        private void Fill(Form child)
+        {
+            if (child.WindowState == FormWindowState.Normal) child.Bounds = new Rectangle(Point.Empty, area.ClientSize);
         }
 
         public void BeginInit() { }
