@@ -106,7 +106,7 @@ namespace Enterprise.Tests
             {
                 {
                     var view = EditCharge(user, 2);
-                    // Diagnosis A: "M99.0" typed, then Tab; the code search it opens picks M99.03 (Select).
+                    // Diagnosis A: "M99.0" typed, then Tab; the code search it opens picks the first match, M99.01 (Select).
                     var tabs = ViewParts.Part<Infragistics.Win.UltraWinTabControl.UltraTabControl>(view, "TabMain");
                     tabs.SelectedTab = tabs.Tabs["diag"];
                     for (int i = 0; i < 20; i++) { Application.DoEvents(); Thread.Sleep(10); }
@@ -117,19 +117,19 @@ namespace Enterprise.Tests
                     Assert.Equal(new string[0], ClosingDialogs(() => typeof(DataGridView).GetMethod("ProcessTabKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(cells, new object[] { Keys.Tab }),
                         form => form.Text == "Select Diagnosis Code" && ViewParts.Descendants(form).OfType<Button>().Single(b => b.Text == "Select").Enabled && Click(form)));
                     var diags = (DataTable)ViewParts.Part<UltraGrid>(view, "DiagGrid").DataSource;
-                    Assert.Equal("M99.03", diags.Rows[0]["Code"]);
+                    Assert.Equal("M99.01", diags.Rows[0]["Code"]);
                     diags.Rows[0]["Point"] = 2;
                     diags.Rows[1]["Code"] = "M54.2";
                     ViewParts.Part<UltraCombo>(view, "PriEditor").Value = 2;
                     Save(view);
                 }
                 var charge = server.Records("charges").Single(c => (int)c["ID"] == 2);
-                Assert.Equal(new[] { "M99.03", "M54.2", "A", "2" }, new[] { "Diag1", "Diag2", "DiagPointer", "PriCarrID" }.Select(f => (string)charge[f]));
+                Assert.Equal(new[] { "M99.01", "M54.2", "A", "2" }, new[] { "Diag1", "Diag2", "DiagPointer", "PriCarrID" }.Select(f => (string)charge[f]));
 
                 {
                     var view = EditCharge(user, 2);
                     var grid = ViewParts.Part<UltraGrid>(view, "DiagGrid");
-                    Assert.Equal(new[] { "M99.03", "M54.2", "" }, grid.Rows.Take(3).Select(r => (string)r.Cells["Code"].Value));
+                    Assert.Equal(new[] { "M99.01", "M54.2", "" }, grid.Rows.Take(3).Select(r => (string)r.Cells["Code"].Value));
                     Assert.Equal(2, Convert.ToInt32(grid.Rows[0].Cells["Point"].Value));
                     Assert.Equal(2, ViewParts.Part<UltraCombo>(view, "PriEditor").Value);
                     typeof(InvoiceView).GetMethod("DiagGrid_ClickCellButton", BindingFlags.Instance | BindingFlags.NonPublic)
