@@ -28,7 +28,9 @@
 //    copays and coinsurance from the patient's insurance).
 //  - "fromvisit": the route's collection takes, for each record of the visit's collection named by
 //    "field" (its VisitID posted), the "set" fields on the record its "key" field names (e.g. a
-//    signed visit's complaints carried to the case's problems); answers Success.
+//    signed visit's complaints carried to the case's problems); answers Success. With "match", the
+//    record holding the match fields' values takes them, a new one where there is none (a visit's
+//    diagnoses carried to its case), and the route's one part answers (the case's diagnoses).
 //  - "relist": the matched records give way to the list posted in "field": an item keeps the
 //    fields of the record of its ID it replaces, else it takes a new ID; each takes the "match"
 //    fields' posted values (under their mapped names) and is filled as an insert is; answers the
@@ -69,12 +71,23 @@ namespace ApiServer
             if (route.Action == "onefilled") return Reply(route, Fill(route, (JObject)(matches.Count > 0 ? Answered(route, matches[0]) : posted)?.DeepClone() ?? new JObject()));
             if (route.Action == "fromvisit")
             {
+                var targets = Collection(route.Collection);
                 foreach (var source in Collection(route.Field).Where(r => Same(Get(r, "VisitID"), posted?["VisitID"])).ToList())
                 {
-                    var target = Collection(route.Collection).FirstOrDefault(r => Same(Get(r, route.IdField), Get(source, route.TextField)));
+                    // With "match", the target holds the match fields' values (posted, else the source's), and is added where there is none.
+                    JToken Key(string m) => IsDefault(posted[m]) ? Get(source, m) : posted[m];
+                    var target = route.Match == null ? targets.FirstOrDefault(r => Same(Get(r, route.IdField), Get(source, route.TextField)))
+                        : targets.FirstOrDefault(r => route.Match.All(m => Same(Get(r, m), Key(m))));
+                    if (target == null && route.Match != null)
+                    {
+                        target = Insert(route, targets, null, new List<JToken>(), null);
+                        foreach (var m in route.Match) target[m] = Key(m)?.DeepClone();
+                        Fill(route, target);
+                    }
                     if (target == null) continue;
                     foreach (var field in route.Set ?? new List<string>()) if (Get(source, field) is JToken v) target[field] = v.DeepClone();
                 }
+                if (route.Parts.Count > 0) return Run(route.Parts.Values.First(), null, new List<JToken>(), posted);
                 return Json(new JObject { ["Value"] = true, ["Reason"] = "", ["ID"] = 0, ["Url"] = "" });
             }
             if (route.Action == "relist")

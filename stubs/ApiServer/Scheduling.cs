@@ -180,7 +180,8 @@ namespace ApiServer
         /// <summary>
         /// The columns an appointment answers from what was posted: its ID as AppointID; the end
         /// from the posted minutes or else the visit type's length; the times as date-times; the
-        /// provider and visit codes, color, status code and location by their IDs; the subject.
+        /// provider and visit codes, color, status code and location by their IDs; the subject;
+        /// IntakeForm, whether FileVault holds an intake form of the patient's.
         /// </summary>
         private JObject DeriveAppt(JObject appt, string db)
         {
@@ -214,6 +215,10 @@ namespace ApiServer
             if (appt["PatientCaseIDs"] is JArray cases) appt["PatientCaseIDs"] = string.Join(",", cases);
             appt["Notes"] = appt["Notes"] ?? appt["Note"] ?? "";
             appt["Note"] = appt["Notes"];
+            // The patient's intake form is offered once FileVault holds one: a file of the patient's of the type "Intake Form".
+            var intake = Collection("sfdoctypes").FirstOrDefault(t => Same(t["Description"], "Intake Form"));
+            appt["IntakeForm"] = intake != null && Collection("sffiles").Any(f => Same(f["EntityID"], appt["PatientID"]) && Same(f["CategoryID"], intake["CategoryID"])
+                && (bool?)f["Deleted"] != true && Test(f, "*TypeIDs", intake["ID"]));
             var patient = Find("patients", appt["PatientID"]);
             if (patient != null)
             {

@@ -525,7 +525,8 @@ namespace ApiServer
 
         /// <summary>
         /// Answers as the route's "answer" says: "id", "true", "record", "raw" (the text of the
-        /// value, unquoted), or by default the JSON of the result; "wrap" puts it in an object.
+        /// value, unquoted), "success" (a Success, its Value whether there is a result), or by
+        /// default the JSON of the result; "wrap" puts it in an object.
         /// </summary>
         private Tuple<int, string, string> Reply(Route route, JToken result)
         {
@@ -539,6 +540,8 @@ namespace ApiServer
                     return Json(result != null && result.Type != JTokenType.Null && !(result.Type == JTokenType.Boolean && !(bool)result));
                 case "raw":
                     return Tuple.Create(200, result == null || result.Type == JTokenType.Null ? "" : (string)result.ToString(), "text/plain");
+                case "success":
+                    return Json(new JObject { ["Value"] = result != null && result.Type != JTokenType.Null, ["Reason"] = "" });
             }
             if (route.Wrap != null)
             {
@@ -552,10 +555,16 @@ namespace ApiServer
 
         /// <summary>
         /// A criterion's field may carry an operator: "&gt;=ApptDate" or "&lt;=ApptDate" for a range,
-        /// "~ChargeDate" for the same day at any time.
+        /// "~ChargeDate" for the same day at any time, "*TypeIDs" for a list holding the value (any
+        /// record where none is asked, e.g. a file of a document type).
         /// </summary>
         private static bool Test(JObject record, string field, JToken value)
         {
+            if (field.StartsWith("*"))
+            {
+                var list = Get(record, field.Substring(1));
+                return IsDefault(value) || (list as JArray ?? new JArray(((string)list ?? "").Split(','))).Any(v => Same(v.ToString().Trim(), value));
+            }
             if (field.StartsWith("~"))
             {
                 return AsDate(Get(record, field.Substring(1)))?.Date is DateTime day && AsDate(value)?.Date == day;

@@ -27,7 +27,8 @@
 //    seen in it, counted, with their charges and collections in the range; by location, region,
 //    state, group and source as asked; the posted Group keeps one group, Threshold the counts.
 //  - "periodstats": the StatPack of each day ("field" Day), week or month (Month) from DateFrom to
-//    DateTo, as "weeklystats" gives the weeks.
+//    DateTo, as "weeklystats" gives the weeks. A StatPack's AR is the receivables at its end: the
+//    charges to that day less the payments and adjustments applied to them by then.
 //  - "arstat": the location's receivables as the Financial tab shows them ("field" names which): a
 //    charge's balance ages from its date (Current to 30 days, 31-60, 61-90, over 90). FinCat: by the
 //    case's financial class (the posted Codes keep some), with the share over 90 days, the charges
@@ -274,7 +275,20 @@ namespace ApiServer
                 ["AVS"] = pv == 0 ? 0 : Math.Round(charged / pv, 2),
                 ["PVA"] = fa == 0 ? 0 : Math.Round((decimal)pv / fa, 2),
                 ["SIperc"] = pv == 0 ? 0 : Math.Round(100m * signedIn.Distinct().Count() / pv, 2),
+                ["AR"] = Receivable(to),
             };
+        }
+
+        /// <summary>
+        /// The receivables at the end of a day: the charges of that day and before, less what
+        /// payments and adjustments had been applied to them by then.
+        /// </summary>
+        private decimal Receivable(DateTime day)
+        {
+            var charges = Collection("charges").Where(c => Within(c, "ChargeDate", DateTime.MinValue, day)).ToList();
+            var ids = new HashSet<string>(charges.Select(c => Get(c, "ID")?.ToString()));
+            return charges.Sum(c => Amount(c, "Total")) - Collection("pmtcharges")
+                .Where(a => ids.Contains(Get(a, "ChargeID")?.ToString()) && Within(a, "DateApplied", DateTime.MinValue, day)).Sum(a => Amount(a, "Amount"));
         }
 
         private JArray PeriodStats(string period, JObject posted)

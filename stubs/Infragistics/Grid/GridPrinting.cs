@@ -1,7 +1,8 @@
 // Stand-in for the control suite's printing (Infragistics.Win.Printing and the grid's print
 // document), which no registry serves: a PrintDocument with page header and footer texts, and
 // the grid's document that prints the grid's shown rows as a table, scaled to the page width
-// when FitWidthToPages is 1. The preview dialog is the Windows Forms print preview.
+// when FitWidthToPages is 1. The preview dialog is the Windows Forms print preview, whose Print
+// button prints the document.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -132,6 +133,33 @@ namespace Infragistics.Win.Printing
         public Appearance ThumbnailCurrentPreviewPageNumberAppearance { get { return a2 ?? (a2 = new Appearance()); } set { a2 = value; } }
         public Appearance ThumbnailViewBoxAppearance { get { return a3 ?? (a3 = new Appearance()); } set { a3 = value; } }
         public string Style { get; set; }
+
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            // Mono's preview window leaves its Print button (the toolbar button tagged 0) undone: here
+            // it prints the document on its printer, as the window does elsewhere.
+            foreach (var bar in Controls.OfType<ToolBar>())
+            {
+                var print = bar.Buttons.Cast<ToolBarButton>().FirstOrDefault(b => b.Tag is int i && i == 0);
+                if (print == null) continue;
+                print.Tag = "print";
+                bar.ButtonClick += (s, a) => { if (a.Button == print) PrintOnPrinter(); };
+            }
+        }
+
+        /// <summary>Prints the document on its printer; with none to print on the user is told so.</summary>
+        private void PrintOnPrinter()
+        {
+            if (Document == null) return;
+            if (!Document.PrinterSettings.IsValid)
+            {
+                MessageBox.Show(this, string.IsNullOrEmpty(Document.PrinterSettings.PrinterName) ? "No printer is installed, so nothing was printed."
+                    : $"The printer '{Document.PrinterSettings.PrinterName}' is not available, so nothing was printed.", Document.DocumentName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+            Document.Print();
+        }
     }
 }
 

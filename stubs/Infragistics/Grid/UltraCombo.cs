@@ -26,7 +26,7 @@ namespace Infragistics.Win.UltraWinGrid
     {
         private readonly ComboBox box;
         private readonly CheckedListBox checks;
-        private ToolStripDropDown checkDrop;
+        private Form checkDrop;
         private UltraGridRow selectedRow;
         private object lastValue;
         private bool filling;
@@ -270,19 +270,44 @@ namespace Infragistics.Win.UltraWinGrid
             foreach (var r in itemRows) checks.Items.Add(new Item { Row = r, Text = DisplayOf(r) }, cc != null && UltraGridCell.ToBool(r.Cells[cc].Value));
             if (checkDrop == null)
             {
-                var host = new ToolStripControlHost(checks) { AutoSize = false, Margin = Padding.Empty, Padding = Padding.Empty };
-                checkDrop = new ToolStripDropDown { Padding = Padding.Empty };
-                checkDrop.Items.Add(host);
-                checkDrop.Closed += (s, e) => { filling = true; box.Text = CheckedText(); filling = false; AfterCloseUp?.Invoke(this, EventArgs.Empty); };
+                // The list drops in a window of its own under the combo: Mono keeps a tool-strip drop-down within
+                // the dialog that shows it, which cut the list off (a file's document types).
+                checks.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+                checks.Dock = DockStyle.Fill;
+                checkDrop = new Form { FormBorderStyle = FormBorderStyle.None, ShowInTaskbar = false, StartPosition = FormStartPosition.Manual, TopMost = true };
+                checkDrop.Controls.Add(checks);
+                checkDrop.Deactivate += (s, e) => CloseChecks();
+                checks.KeyDown += (s, e) => { if (e.KeyCode == Keys.Escape || e.KeyCode == Keys.Return) CloseChecks(); };
                 box.DropDownStyle = ComboBoxStyle.DropDownList;
                 box.DropDownHeight = 1;
                 box.DropDown += (s, e) =>
                 {
-                    checks.Size = new Size(Math.Max(Width, DropDownWidth), Math.Min(300, Math.Max(40, itemRows.Count * checks.ItemHeight + 6)));
-                    ((ToolStripControlHost)checkDrop.Items[0]).Size = checks.Size;
-                    BeginInvoke(new MethodInvoker(() => { box.DroppedDown = false; checkDrop.Show(this, 0, Height); }));
+                    checks.Font = Font;
+                    var size = new Size(Math.Max(Width, DropDownWidth), Math.Min(300, Math.Max(40, (itemRows.Count + 1) * checks.ItemHeight)));
+                    BeginInvoke(new MethodInvoker(() =>
+                    {
+                        box.DroppedDown = false;
+                        checkDrop.Bounds = new Rectangle(PointToScreen(new Point(0, Height)), size);
+                        checkDrop.Show(FindForm());
+                        checkDrop.Activate();
+                        checks.Focus();
+                    }));
                 };
             }
+        }
+
+        private void CloseChecks()
+        {
+            if (!checkDrop.Visible) return;
+            checkDrop.Hide();
+            filling = true; box.Text = CheckedText(); filling = false;
+            AfterCloseUp?.Invoke(this, EventArgs.Empty);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) checkDrop?.Dispose();
+            base.Dispose(disposing);
         }
 
         private void Checks_ItemCheck(object sender, ItemCheckEventArgs e)
@@ -292,7 +317,7 @@ namespace Infragistics.Win.UltraWinGrid
             var cc = CheckCol;
             if (item == null || cc == null) return;
             item.Row.Cells[cc].Value = e.NewValue == CheckState.Checked;
-            BeginInvoke(new MethodInvoker(() => { filling = true; box.Text = CheckedText(); filling = false; RaiseValueChangedIfNeeded(); }));
+            BeginInvoke(new MethodInvoker(() => { filling = true; box.Text = CheckedText(); filling = false; checks.Invalidate(); RaiseValueChangedIfNeeded(); }));
         }
 
         private List<object> CheckedValues()

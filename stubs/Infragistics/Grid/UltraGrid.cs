@@ -255,7 +255,12 @@ namespace Infragistics.Win.UltraWinGrid
                     if (DisplayLayout.AutoFitStyle == AutoFitStyle.ResizeAllColumns)
                         foreach (DataGridViewColumn dc in view.Columns) { dc.FillWeight = Math.Max(1, dc.Width); dc.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill; }
                     else if (DisplayLayout.AutoFitStyle == AutoFitStyle.ExtendLastColumn && view.Columns.Count > 0)
-                        view.Columns[view.Columns.Count - 1].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+                    {
+                        // The last column takes the room left, and keeps its own width where none is left (e.g. the day list's memo).
+                        var last = view.Columns[view.Columns.Count - 1];
+                        last.MinimumWidth = Math.Max(last.MinimumWidth, last.Width);
+                        last.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+                    }
                 }
                 ApplyLayoutAppearance(band);
                 shownRows = Flatten(Rows).ToList();

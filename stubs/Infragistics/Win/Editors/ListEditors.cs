@@ -258,6 +258,18 @@ namespace Infragistics.Win.UltraWinEditors
         public void BeginInit() { }
         public void EndInit() { }
 
+        /// <summary>
+        /// Auto-sized, the box, a gap and the text as it is drawn: Mono adds the text's padding and
+        /// more room besides, so a row laid out for the editor's size wraps (the Attachments window's Delete).
+        /// </summary>
+        public override Size GetPreferredSize(Size proposedSize)
+        {
+            Size size = base.GetPreferredSize(proposedSize);
+            if (!AutoSize || Text.Length == 0 || Image != null) return size;
+            int width = 13 + 3 + TextRenderer.MeasureText(Text, Font, Size.Empty, TextFormatFlags.NoPadding).Width + 4 + Padding.Horizontal;
+            return new Size(Math.Min(size.Width, width), size.Height);
+        }
+
         public event ToggleEditorBase.BeforeCheckStateChangedHandler BeforeCheckStateChanged;
         public event ToggleEditorBase.AfterCheckStateChangedHandler AfterCheckStateChanged;
 
