@@ -56,5 +56,103 @@ namespace Enterprise.Tests
                 }
             }
         }
+
+        /// <summary>Takes the printed pages (drawn on a bitmap each) in place of the printer's spool.</summary>
+        private sealed class PrintedPages : System.Drawing.Printing.PrintController
+        {
+            public int Pages;
+            public override System.Drawing.Graphics OnStartPage(System.Drawing.Printing.PrintDocument document, System.Drawing.Printing.PrintPageEventArgs e)
+            {
+                Pages++;
+                return System.Drawing.Graphics.FromImage(new System.Drawing.Bitmap(850, 1100));
+            }
+        }
+
+        [Fact]
+        public void GridReportPrintedFromItsPreviewGoesToThePrinter()
+        {
+            // The clinic's printer (the CUPS PDF printer here); with none installed the preview says so instead.
+            if (!new System.Drawing.Printing.PrinterSettings().IsValid) return;
+            using (var form = new Form())
+            {
+                var grid = new UltraGrid { Dock = DockStyle.Fill };
+                form.Controls.Add(grid);
+                var table = new System.Data.DataTable();
+                table.Columns.Add("CPTCode");
+                table.Columns.Add("Count", typeof(int));
+                table.Rows.Add("98940", 3);
+                table.Rows.Add("97140", 2);
+                grid.DataSource = table;
+                form.Show();
+                // CPT Analysis's Print: the grid's preview, then its Print button.
+                var preview = Ultra.PrintGrid(grid, "CPT Analysis", "", "CPT Analysis", "", "Created today", "2 records", "Page [Page #]", true);
+                preview.Show();
+                Application.DoEvents();
+                var pages = new PrintedPages();
+                preview.Document.PrintController = pages;
+                var bar = ViewParts.Descendants(preview).OfType<ToolBar>().Single();
+                typeof(ToolBar).GetMethod("OnButtonClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(bar, new object[] { new ToolBarButtonClickEventArgs(bar.Buttons[0]) });
+                preview.Close();
+                Assert.Equal(1, pages.Pages);
+            }
+        }
+
+        [Fact]
+        public void MonthlyStatsCarryTheReceivablesAtEachMonthsEnd()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var user = TestLogin.LogIn(server);
+                var months = new StatBp(user.ConnectionString).GetMonthlyStats(user.LocationID, new DateTime(2025, 2, 1), new DateTime(2025, 3, 31));
+                // Nguyen's $45.00 visit of 2/17/2025 is owed at February's end; $25.00 paid and $5.00 adjusted on 3/3 leave $15.00.
+                Assert.Equal(new[] { 45m, 15m }, months.OrderBy(m => m.Month).Select(m => m.Stats.AR));
+            }
+        }
+
+        [Fact]
+        public void PaymentReasonAddedUnderItsTypeIsListedAgain()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var location = TestLogin.LogIn(server).Location;
+                int type = location.GetPmtReasonTypeID("Patient Write-Off");
+                int id = location.InsertPmtReason(" Hardship ", type);
+                location.LoadPmtReasons();
+                var added = location.GetPmtReasons(PmtType.WriteOff, PmtSource.Patient).Single(r => r.ID == id);
+                Assert.Equal("Hardship", added.Description);
+                Assert.NotNull(location.CheckPmtReason("hardship", type));
+            }
+        }
+
+        [Fact]
+        public void VisitDiagnosesCarriedToTheCaseAddWhatTheCaseLacks()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var user = TestLogin.LogIn(server);
+                var bp = new DiagBp(user.ConnectionString);
+                // Garcia's unfinished visit today (2) on her case (1), which holds M54.6.
+                bp.InsertVisitDiag(2, 1, DateTime.Today, "M54.2", "Cervicalgia", "", "", 0);
+                bp.InsertVisitDiag(2, 2, DateTime.Today, "M54.6", "Pain in thoracic spine", "", "", 0);
+                var diags = bp.UpdatePatientCaseDiagsFromVisit("frontdesk", user.LocationID, 1, 1, 2);
+                Assert.Equal(new[] { "M54.2", "M54.6" }, diags.Select(d => d.Code));
+                Assert.Equal(new[] { ("M54.2", 1), ("M54.6", 2) }, bp.GetPatientCaseDiagList(1, true).OrderBy(d => d.Code).Select(d => (d.Code, d.Rank)));
+            }
+        }
+
+        [Fact]
+        public void ReactivationLinkIsKeptAsTheCasesPortalRecord()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var user = TestLogin.LogIn(server);
+                var sent = new PortalBp(user.ConnectionString).CreateReactivation(user.LocationID, 1, "frontdesk");
+                Assert.True(sent.Value);
+                Assert.Equal(1, new PatientBp(user.ConnectionString).GetCaseList(1, true).Single(c => c.ID == 1).Portal);
+                var portal = server.Records("portals").Single();
+                Assert.True((bool)portal["Reactivation"]);
+                Assert.Equal(1, (int)portal["PatientID"]);
+            }
+        }
     }
 }

@@ -31,16 +31,16 @@ namespace Infragistics.Win.Printing
         internal string Expand(string text, int page) { return (text ?? "").Replace("[Page #]", page.ToString()).Replace("<#>", page.ToString()).Replace("[Date Printed]", DateTime.Now.ToShortDateString()); }
 
         /// <summary>Draws the three texts in <paramref name="bounds"/>; returns the height used.</summary>
-        internal int Draw(Graphics g, Rectangle bounds, Font baseFont, int page)
+        internal int Draw(PageSectionsPrintDocument doc, Graphics g, Rectangle bounds, Font baseFont, int page)
         {
             if (IsEmpty) return 0;
             using (var font = appearance != null && appearance.HasFontData ? appearance.FontData.CreateFont(baseFont) : (Font)baseFont.Clone())
             {
-                int h = Math.Max(Height, (int)Math.Ceiling(font.GetHeight(g)) + 4);
+                int h = Math.Max(Height, (int)Math.Ceiling(font.GetHeight(100f)) + 4);
                 var r = new Rectangle(bounds.X, bounds.Y, bounds.Width, h);
-                TextRenderer.DrawText(g, Expand(TextLeft, page), font, r, Color.Black, TextFormatFlags.Left | TextFormatFlags.VerticalCenter);
-                TextRenderer.DrawText(g, Expand(TextCenter, page), font, r, Color.Black, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
-                TextRenderer.DrawText(g, Expand(TextRight, page), font, r, Color.Black, TextFormatFlags.Right | TextFormatFlags.VerticalCenter);
+                doc.DrawText(g, Expand(TextLeft, page), font, r, StringAlignment.Near);
+                doc.DrawText(g, Expand(TextCenter, page), font, r, StringAlignment.Center);
+                doc.DrawText(g, Expand(TextRight, page), font, r, StringAlignment.Far);
                 return h;
             }
         }
@@ -71,24 +71,60 @@ namespace Infragistics.Win.Printing
         public string Title { get; set; }
         public int PageNumber { get; private set; }
 
-        protected override void OnBeginPrint(PrintEventArgs e) { PageNumber = 0; base.OnBeginPrint(e); }
+        private bool toPrinter;
+
+        protected override void OnBeginPrint(PrintEventArgs e) { PageNumber = 0; toPrinter = e.PrintAction != PrintAction.PrintToPreview; base.OnBeginPrint(e); }
 
         protected override void OnPrintPage(PrintPageEventArgs e)
         {
             PageNumber++;
+            // Mono places a printer's text in points whatever the page unit: the page is drawn in points
+            // scaled to 1/100 inch, and each text's font enlarged by what that scale takes off it (DrawText).
+            if (toPrinter)
+            {
+                e.Graphics.PageUnit = GraphicsUnit.Point;
+                e.Graphics.ScaleTransform(0.72f, 0.72f);
+            }
             var font = appearance != null && appearance.HasFontData ? appearance.FontData.CreateFont(Control.DefaultFont) : Control.DefaultFont;
             var area = e.MarginBounds;
             // Mono draws a landscape page on a portrait sheet while its margins are landscape: the page
             // keeps within the sheet drawn on, so what is fitted to the page width is all seen.
+            // A printer's graphics has no clip, and so no sheet to keep within.
             var sheet = Rectangle.Truncate(e.Graphics.VisibleClipBounds);
             var margins = e.PageSettings.Margins;
-            area = Rectangle.Intersect(area, Rectangle.FromLTRB(sheet.Left + margins.Left, sheet.Top + margins.Top, sheet.Right - margins.Right, sheet.Bottom - margins.Bottom));
-            int top = Header.Draw(e.Graphics, area, font, PageNumber);
-            int bottom = Footer.IsEmpty ? 0 : (int)Math.Ceiling(font.GetHeight(e.Graphics)) + 4;
-            if (bottom > 0) Footer.Draw(e.Graphics, new Rectangle(area.X, area.Bottom - bottom, area.Width, bottom), font, PageNumber);
+            if (sheet.Width > 0 && sheet.Height > 0)
+                area = Rectangle.Intersect(area, Rectangle.FromLTRB(sheet.Left + margins.Left, sheet.Top + margins.Top, sheet.Right - margins.Right, sheet.Bottom - margins.Bottom));
+            int top = Header.Draw(this, e.Graphics, area, font, PageNumber);
+            int bottom = Footer.IsEmpty ? 0 : (int)Math.Ceiling(font.GetHeight(100f)) + 4;
+            if (bottom > 0) Footer.Draw(this, e.Graphics, new Rectangle(area.X, area.Bottom - bottom, area.Width, bottom), font, PageNumber);
             var body = new Rectangle(area.X, area.Y + top + (top > 0 ? 6 : 0), area.Width, area.Height - top - bottom - (top > 0 ? 6 : 0) - (bottom > 0 ? 4 : 0));
             e.HasMorePages = PrintBody(e, body, font);
             base.OnPrintPage(e);
+        }
+
+        /// <summary>
+        /// One line of text in a box (1/100 inch), centred from top to bottom and cut with an ellipsis
+        /// where it is too wide, drawn from its corner: Mono draws no text of a text renderer, nor of a
+        /// box, on a printer's page.
+        /// </summary>
+        internal void DrawText(Graphics g, string text, Font font, Rectangle r, StringAlignment align)
+        {
+            text = text ?? "";
+            using (var bmp = new Bitmap(1, 1))
+            using (var measure = Graphics.FromImage(bmp))
+            {
+                Func<string, float> width = t => measure.MeasureString(t, font, PointF.Empty, StringFormat.GenericTypographic).Width * 100f / measure.DpiX;
+                if (width(text) > r.Width)
+                {
+                    while (text.Length > 0 && width(text + "\u2026") > r.Width) text = text.Substring(0, text.Length - 1);
+                    text += "\u2026";
+                }
+                float w = width(text);
+                float x = align == StringAlignment.Far ? r.Right - w : align == StringAlignment.Center ? r.X + (r.Width - w) / 2 : r.X;
+                float y = r.Y + (r.Height - font.GetHeight(100f)) / 2;
+                using (var drawn = toPrinter ? new Font(font.FontFamily, font.SizeInPoints / 0.72f, font.Style, GraphicsUnit.Point) : (Font)font.Clone())
+                    g.DrawString(text, drawn, Brushes.Black, x, y, StringFormat.GenericTypographic);
+            }
         }
 
         /// <summary>Prints the page body; returns whether more pages follow.</summary>
@@ -158,7 +194,12 @@ namespace Infragistics.Win.Printing
                     : $"The printer '{Document.PrinterSettings.PrinterName}' is not available, so nothing was printed.", Document.DocumentName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
-            Document.Print();
+            // Mono's preview leaves its own controller on the document (the preview's, in a status dialog),
+            // which would print to the preview again.
+            var previous = Document.PrintController;
+            if (previous == null || previous.IsPreview || previous is PrintControllerWithStatusDialog) Document.PrintController = new StandardPrintController();
+            try { Document.Print(); }
+            finally { Document.PrintController = previous; }
         }
     }
 }
@@ -203,20 +244,21 @@ namespace Infragistics.Win.UltraWinGrid
         protected override bool PrintBody(PrintPageEventArgs e, Rectangle body, Font font)
         {
             if (Grid == null || cols.Count == 0) return false;
+            int first = nextRow;
             var g = e.Graphics;
             int total = cols.Sum(c => c.Width);
             float scale = FitWidthToPages > 0 && total > body.Width ? body.Width / (float)total : 1f;
             using (var f = new Font(Grid.Font.FontFamily, Math.Max(5f, Grid.Font.SizeInPoints * scale)))
             using (var bold = new Font(f, FontStyle.Bold))
             {
-                int h = (int)Math.Ceiling(f.GetHeight(g)) + 4;
+                int h = (int)Math.Ceiling(f.GetHeight(100f)) + 4;
                 int y = body.Y, x = body.X;
                 foreach (var c in cols)
                 {
                     int w = (int)(c.Width * scale);
                     var r = new Rectangle(x, y, w, h);
                     g.DrawRectangle(Pens.Gray, r);
-                    TextRenderer.DrawText(g, c.Header.Caption ?? c.Key, bold, r, Color.Black, TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+                    DrawText(g, c.Header.Caption ?? c.Key, bold, r, StringAlignment.Near);
                     x += w;
                 }
                 y += h;
@@ -226,7 +268,7 @@ namespace Infragistics.Win.UltraWinGrid
                     x = body.X;
                     if (row.IsGroupByRow)
                     {
-                        TextRenderer.DrawText(g, row.Description, bold, new Rectangle(x, y, body.Width, h), Color.Black, TextFormatFlags.Left | TextFormatFlags.VerticalCenter);
+                        DrawText(g, row.Description, bold, new Rectangle(x, y, body.Width, h), StringAlignment.Near);
                     }
                     else
                         foreach (var c in cols)
@@ -234,15 +276,15 @@ namespace Infragistics.Win.UltraWinGrid
                             int w = (int)(c.Width * scale);
                             var r = new Rectangle(x, y, w, h);
                             g.DrawRectangle(Pens.LightGray, r);
-                            var flags = TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis |
-                                (c.HasCellAppearance && c.CellAppearance.TextHAlign == HAlign.Right ? TextFormatFlags.Right : c.HasCellAppearance && c.CellAppearance.TextHAlign == HAlign.Center ? TextFormatFlags.HorizontalCenter : TextFormatFlags.Left);
-                            TextRenderer.DrawText(g, row.Cells[c].Text, f, r, Color.Black, flags);
+                            var align = c.HasCellAppearance && c.CellAppearance.TextHAlign == HAlign.Right ? StringAlignment.Far : c.HasCellAppearance && c.CellAppearance.TextHAlign == HAlign.Center ? StringAlignment.Center : StringAlignment.Near;
+                            DrawText(g, row.Cells[c].Text, f, r, align);
                             x += w;
                         }
                     y += h;
                 }
             }
-            return nextRow < rows.Count;
+            // A page that takes no row ends the print, where another would take none either.
+            return nextRow < rows.Count && nextRow > first;
         }
     }
 }
