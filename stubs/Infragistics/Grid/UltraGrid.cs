@@ -33,6 +33,20 @@ namespace Infragistics.Win.UltraWinGrid
             /// <summary>While a right button press is handled: it moves to its cell but begins no edit.</summary>
             internal bool RightDown { get; private set; }
             protected override void OnMouseDown(MouseEventArgs e) { RightDown = e.Button == MouseButtons.Right; try { base.OnMouseDown(e); } finally { RightDown = false; } }
+            // The grid's Enter ends the edit in its cell and stays on its row; the view would move a row down
+            // (a setup list's new reason, saved on Enter, would be left for the row under it).
+            protected override bool ProcessDialogKey(Keys keyData)
+            {
+                if (keyData != Keys.Enter) return base.ProcessDialogKey(keyData);
+                if (IsCurrentCellInEditMode) EndEdit();
+                return true;
+            }
+            protected override bool ProcessDataGridViewKey(KeyEventArgs e)
+            {
+                if (e.KeyData != Keys.Enter) return base.ProcessDataGridViewKey(e);
+                if (IsCurrentCellInEditMode) EndEdit();
+                return true;
+            }
         }
 
         /// <summary>The shown scrollbars' places in the grid's client coordinates (empty when hidden).</summary>
