@@ -31,7 +31,9 @@
 //    "field" (its VisitID posted), the "set" fields on the record its "key" field names (e.g. a
 //    signed visit's complaints carried to the case's problems); a complaint made in the visit (no
 //    key yet) becomes a new problem of the visit's case, linked to it, and the case's open problem
-//    at its location is resolved as of the visit; answers Success.
+//    at its location is resolved as of the visit; answers Success. With "match", the record
+//    holding the match fields' values takes them, a new one where there is none (a visit's
+//    diagnoses carried to its case), and the route's one part answers (the case's diagnoses).
 //  - "relist": the matched records give way to the list posted in "field": an item keeps the
 //    fields of the record of its ID it replaces, else it takes a new ID; each takes the "match"
 //    fields' posted values (under their mapped names) and is filled as an insert is; answers the
@@ -76,8 +78,17 @@ namespace ApiServer
                 var problems = Collection(route.Collection);
                 foreach (var source in Collection(route.Field).Where(r => Same(Get(r, "VisitID"), posted?["VisitID"])).ToList())
                 {
-                    var target = problems.FirstOrDefault(r => Same(Get(r, route.IdField), Get(source, route.TextField)));
-                    if (target == null && visit != null && IsDefault(Get(source, route.TextField)))
+                    // With "match", the target holds the match fields' values (posted, else the source's), and is added where there is none.
+                    JToken Key(string m) => IsDefault(posted[m]) ? Get(source, m) : posted[m];
+                    var target = route.Match == null ? problems.FirstOrDefault(r => Same(Get(r, route.IdField), Get(source, route.TextField)))
+                        : problems.FirstOrDefault(r => route.Match.All(m => Same(Get(r, m), Key(m))));
+                    if (target == null && route.Match != null)
+                    {
+                        target = Insert(route, problems, null, new List<JToken>(), null);
+                        foreach (var m in route.Match) target[m] = Key(m)?.DeepClone();
+                        Fill(route, target);
+                    }
+                    else if (target == null && visit != null && IsDefault(Get(source, route.TextField)))
                     {
                         // A complaint made in the visit joins the case's problems, as of the visit, in place of
                         // any open one at its location.
@@ -95,6 +106,7 @@ namespace ApiServer
                     if (target == null) continue;
                     foreach (var field in route.Set ?? new List<string>()) if (Get(source, field) is JToken v) target[field] = v.DeepClone();
                 }
+                if (route.Parts.Count > 0) return Run(route.Parts.Values.First(), null, new List<JToken>(), posted);
                 return Json(new JObject { ["Value"] = true, ["Reason"] = "", ["ID"] = 0, ["Url"] = "" });
             }
             if (route.Action == "relist")

@@ -34,6 +34,20 @@ namespace Infragistics.Win.UltraWinGrid
             /// <summary>While a right button press is handled: it moves to its cell but begins no edit.</summary>
             internal bool RightDown { get; private set; }
             protected override void OnMouseDown(MouseEventArgs e) { RightDown = e.Button == MouseButtons.Right; try { base.OnMouseDown(e); } finally { RightDown = false; } }
+            // The grid's Enter ends the edit in its cell and stays on its row; the view would move a row down
+            // (a setup list's new reason, saved on Enter, would be left for the row under it).
+            protected override bool ProcessDialogKey(Keys keyData)
+            {
+                if (keyData != Keys.Enter) return base.ProcessDialogKey(keyData);
+                if (IsCurrentCellInEditMode) EndEdit();
+                return true;
+            }
+            protected override bool ProcessDataGridViewKey(KeyEventArgs e)
+            {
+                if (e.KeyData != Keys.Enter) return base.ProcessDataGridViewKey(e);
+                if (IsCurrentCellInEditMode) EndEdit();
+                return true;
+            }
         }
 
         /// <summary>The shown scrollbars' places in the grid's client coordinates (empty when hidden).</summary>
@@ -282,7 +296,12 @@ namespace Infragistics.Win.UltraWinGrid
                     if (DisplayLayout.AutoFitStyle == AutoFitStyle.ResizeAllColumns)
                         foreach (DataGridViewColumn dc in view.Columns) { dc.FillWeight = Math.Max(1, dc.Width); dc.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill; }
                     else if (DisplayLayout.AutoFitStyle == AutoFitStyle.ExtendLastColumn && view.Columns.Count > 0)
-                        view.Columns[view.Columns.Count - 1].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+                    {
+                        // The last column takes the room left, and keeps its own width where none is left (e.g. the day list's memo).
+                        var last = view.Columns[view.Columns.Count - 1];
+                        last.MinimumWidth = Math.Max(last.MinimumWidth, last.Width);
+                        last.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+                    }
                 }
                 ApplyLayoutAppearance(band);
                 shownRows = Flatten(Rows).ToList();
