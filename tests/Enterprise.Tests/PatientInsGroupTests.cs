@@ -2,12 +2,15 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net.Http;
+using System.Threading;
+using System.Windows.Forms;
 using CydeVo;
 using CydeVo.Model;
 using Infragistics.Win.UltraWinGrid;
 using NLog;
 using NorroTra;
 using NorroTra.Modules.Login;
+using NorroTra.Modules.PatientInfo;
 using NorroTra.Modules.Search;
 using Xunit;
 
@@ -17,6 +20,22 @@ namespace Enterprise.Tests
     public class PatientInsGroupTests
     {
         private static List<UltraGridRow> Rows(SearchPresenter search) => search.SearchGrid.Rows.Cast<UltraGridRow>().ToList();
+
+        private static void Pump()
+        {
+            for (int i = 0; i < 20; i++) { Application.DoEvents(); Thread.Sleep(10); }
+        }
+
+        /// <summary>The view's grid, shown in a form as Patient Info's dialog shows it, and the cells it draws.</summary>
+        private static DataGridView Show(Form form, Control view, out UltraGrid grid)
+        {
+            view.Dock = DockStyle.Fill;
+            form.Controls.Add(view);
+            form.Show();
+            Pump();
+            grid = (UltraGrid)view.Controls.Find("ListGrid", true).Single();
+            return grid.Controls.OfType<DataGridView>().Single();
+        }
 
         [Fact]
         public void APhoneNumberTypedWithItsPunctuationFindsThePatient()
@@ -117,6 +136,53 @@ namespace Enterprise.Tests
                     Assert.Single(Assert.Single(okafor.GetPatientGroups(true)).Patients);
                     bp.DeletePatientGroup(id);
                     Assert.Empty(okafor.GetPatientGroups(true));
+                }
+            }
+        }
+    
+        /// <summary>
+        /// Patient Info → groups: each member row's cells are its own band's (the Role list under no group
+        /// column's button or list); a role picked for each member is saved and shows on reopening.
+        /// </summary>
+        [Fact]
+        public void EachMembersRolePickedInItsOwnCellShowsAgain()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var user = TestLogin.LogIn(server);
+                using (var bp = new PatientBp(user.ConnectionString))
+                {
+                    int id = bp.InsertPatientGroup(new PatientGroup(0, 1, "The Okafor Family"));
+                    bp.InsertPatientGroupPatient(new PatientGroupPatient { PatientGroupID = id, PatientID = 3 });
+                    bp.InsertPatientGroupPatient(new PatientGroupPatient { PatientGroupID = id, PatientID = 2 });
+                }
+                user.Location.GetMyPatient(3).GetPatientGroups(true);
+                var roles = new Dictionary<int, string> { [3] = "Father", [2] = "Spouse" };
+                using (var form = new Form { Size = new System.Drawing.Size(600, 400) })
+                using (var view = new PatientGroupListView())
+                {
+                    view.Initialize(3);
+                    var cells = Show(form, view, out var grid);
+                    foreach (var member in grid.Rows[0].ChildBands[0].Rows)
+                    {
+                        int r = Enumerable.Range(0, cells.RowCount).Single(i => cells[0, i].Value as string == member.Cells["AcctNo"].Text);
+                        Assert.IsType<DataGridViewButtonCell>(cells[0, r]);
+                        int c = Enumerable.Range(0, cells.ColumnCount).Single(i => cells[i, r] is DataGridViewComboBoxCell);
+                        cells.CurrentCell = cells[c, r];
+                        cells.BeginEdit(true);
+                        var list = (ComboBox)cells.EditingControl;
+                        list.SelectedIndex = list.Items.IndexOf(roles[(int)member.Cells["PatientID"].Value]);
+                        Pump();
+                        cells.EndEdit();
+                        Pump();
+                    }
+                }
+                using (var form = new Form { Size = new System.Drawing.Size(600, 400) })
+                using (var view = new PatientGroupListView())
+                {
+                    view.Initialize(3);
+                    Show(form, view, out var grid);
+                    Assert.Equal(roles.OrderBy(x => x.Key).Select(x => x.Value), grid.Rows[0].ChildBands[0].Rows.OrderBy(m => m.Cells["PatientID"].Value).Select(m => m.Cells["Role"].Text));
                 }
             }
         }

@@ -1,7 +1,7 @@
 // Stand-in for the control suite's grid (Infragistics.Win.UltraWinGrid), which no registry serves:
 // the grid control. It shows the top band's rows in a DataGridView (virtual mode: cells read and
 // write the grid's own cells), with an expanded row's child-band rows under it (each in its own
-// band's columns, under the top band's column of the same key, else place by place, indented; a row
+// band's columns and their kinds of cell, under the top band's column of the same key, else place by place, indented; a row
 // with child bands shows its expansion indicator in the row header), applies the layout's captions, widths, order, styles and
 // appearances that Windows Forms has, shows formatted-text cells as their plain text, and turns the
 // view's clicks (a link's too), edits and moves into the grid events the screens handle.
@@ -284,12 +284,54 @@ namespace Infragistics.Win.UltraWinGrid
                     view.RowCount = 0;
                     view.RowCount = shownRows.Count;
                 }
+                ShowCellKinds();
                 ShowSelection();
                 ShowActiveRow();
                 view.Invalidate();
             }
             catch (InvalidOperationException) { }
             finally { syncing = false; }
+        }
+
+        /// <summary>No shown row holds cells of another band's kinds (ShowCellKinds has nothing to undo).</summary>
+        private bool ownKinds = true;
+        /// <summary>The place a child row has no cell for.</summary>
+        private static readonly object NoCell = new object();
+
+        /// <summary>
+        /// A child-band row's cells are of its own columns' kinds (a button, a check box, a list, text) and
+        /// styles, not those of the top band's columns they show under; a place where it has no cell is
+        /// empty text. A view cell's Tag names the column it was made for (none: the view column's own).
+        /// </summary>
+        private void ShowCellKinds()
+        {
+            if (ownKinds && shownRows.All(r => r.IsGroupByRow || r.Band == DisplayLayout.Bands[0])) return;
+            ownKinds = true;
+            for (int i = 0; i < shownRows.Count; i++)
+            {
+                var row = shownRows[i];
+                var places = row.IsGroupByRow || row.Band == DisplayLayout.Bands[0] ? null : Places(row.Band);
+                ownKinds &= places == null;
+                for (int c = 0; c < view.ColumnCount; c++)
+                {
+                    object want = places == null ? null : c < places.Count && places[c] != null ? places[c] : NoCell;
+                    var shown = view[c, i];
+                    if (shown.Tag == want) continue;
+                    if (view.CurrentCell == shown) { if (view.IsCurrentCellInEditMode) continue; view.CurrentCell = null; }
+                    DataGridViewCell cell;
+                    if (want == null) cell = (DataGridViewCell)view.Columns[c].CellTemplate.Clone();
+                    else if (want == NoCell) cell = new DataGridViewTextBoxCell();
+                    else
+                    {
+                        var dc = MakeColumn((UltraGridColumn)want);
+                        cell = (DataGridViewCell)dc.CellTemplate.Clone();
+                        cell.Style = dc.DefaultCellStyle;
+                        if (cell is DataGridViewComboBoxCell combo) { combo.DisplayStyle = ((DataGridViewComboBoxColumn)dc).DisplayStyle; combo.FlatStyle = ((DataGridViewComboBoxColumn)dc).FlatStyle; }
+                    }
+                    cell.Tag = want;
+                    view.Rows[i].Cells[c] = cell;
+                }
+            }
         }
 
         private DataGridViewColumn MakeColumn(UltraGridColumn c)
@@ -404,9 +446,9 @@ namespace Infragistics.Win.UltraWinGrid
             if (row.IsGroupByRow) { e.Value = e.ColumnIndex == 0 ? (row.Expanded ? "- " : "+ ") + row.Description : null; return; }
             var cell = CellAt(e.RowIndex, e.ColumnIndex);
             if (cell == null) return;
-            var dc = view.Columns[e.ColumnIndex];
-            if (dc is DataGridViewCheckBoxColumn) e.Value = UltraGridCell.ToBool(cell.Value);
-            else if (dc is DataGridViewImageColumn)
+            var dc = view[e.ColumnIndex, e.RowIndex];
+            if (dc is DataGridViewCheckBoxCell) e.Value = UltraGridCell.ToBool(cell.Value);
+            else if (dc is DataGridViewImageCell)
             {
                 var v = cell.Value;
                 if (v is byte[]) { try { using (var ms = new System.IO.MemoryStream((byte[])v)) e.Value = Image.FromStream(ms); } catch (Exception) { e.Value = null; } }
@@ -458,7 +500,7 @@ namespace Infragistics.Win.UltraWinGrid
             object v = e.Value;
             // The view hands back what it was shown whenever an edit ends, changed or not: that is no update;
             // nor is the value the editor took when its edit began, where code has set the cell since.
-            object shown = Shown(cell, e.ColumnIndex);
+            object shown = Shown(cell, e.ColumnIndex, e.RowIndex);
             if (Equals(v, shown) || v == null && Equals(shown, "") || cell == editCell && Equals(v, editStart)) return;
             var vl = cell.ValueList ?? cell.Column.ValueList;
             if (vl != null && v is string)
@@ -466,16 +508,16 @@ namespace Infragistics.Win.UltraWinGrid
                 var item = vl.FindByDisplayText((string)v);
                 if (item != null) v = item.DataValue;
             }
-            try { cell.Value = v; if (cell == editCell) editStart = Shown(cell, e.ColumnIndex); }
+            try { cell.Value = v; if (cell == editCell) editStart = Shown(cell, e.ColumnIndex, e.RowIndex); }
             catch (Exception) { RaiseCellDataError(); }
         }
 
         private UltraGridCell editCell;
         private object editStart;
 
-        private object Shown(UltraGridCell cell, int column)
+        private object Shown(UltraGridCell cell, int column, int row)
         {
-            return view.Columns[column] is DataGridViewCheckBoxColumn ? (object)UltraGridCell.ToBool(cell.Value) : cell.StoredText;
+            return view[column, row] is DataGridViewCheckBoxCell ? (object)UltraGridCell.ToBool(cell.Value) : cell.StoredText;
         }
 
         private void View_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
@@ -554,7 +596,7 @@ namespace Infragistics.Win.UltraWinGrid
         /// <summary>Draws an edit-button cell's button (its CellButtonAppearance image) over the cell's right end.</summary>
         private bool PaintEditButton(DataGridViewCellPaintingEventArgs e)
         {
-            if (e.RowIndex < 0 || e.ColumnIndex < 0 || view.Columns[e.ColumnIndex] is DataGridViewButtonColumn) return false;
+            if (e.RowIndex < 0 || e.ColumnIndex < 0 || view[e.ColumnIndex, e.RowIndex] is DataGridViewButtonCell) return false;
             var cell = CellAt(e.RowIndex, e.ColumnIndex);
             if (cell == null || !IsEditButton(cell)) return false;
             if (!e.Handled) e.Paint(e.ClipBounds, DataGridViewPaintParts.All);
@@ -571,7 +613,7 @@ namespace Infragistics.Win.UltraWinGrid
         /// button face, under its text.</summary>
         private bool PaintButtonAppearance(DataGridViewCellPaintingEventArgs e)
         {
-            if (e.RowIndex < 0 || e.ColumnIndex < 0 || !(view.Columns[e.ColumnIndex] is DataGridViewButtonColumn)) return false;
+            if (e.RowIndex < 0 || e.ColumnIndex < 0 || !(view[e.ColumnIndex, e.RowIndex] is DataGridViewButtonCell)) return false;
             var a = CellAt(e.RowIndex, e.ColumnIndex)?.ButtonAppearanceOrNull;
             var img = a?.Image as Image;
             if (a == null || img == null && a.BackColor.IsEmpty) return false;
@@ -596,7 +638,7 @@ namespace Infragistics.Win.UltraWinGrid
         private bool PaintShortRowText(DataGridViewCellPaintingEventArgs e)
         {
             var text = e.FormattedValue as string;
-            if (e.RowIndex < 0 || string.IsNullOrEmpty(text) || e.CellStyle?.Font == null || !(view.Columns[e.ColumnIndex] is DataGridViewTextBoxColumn)
+            if (e.RowIndex < 0 || string.IsNullOrEmpty(text) || e.CellStyle?.Font == null || !(view[e.ColumnIndex, e.RowIndex] is DataGridViewTextBoxCell)
                 || e.CellBounds.Height >= e.CellStyle.Font.Height + 5 || view.IsCurrentCellInEditMode && view.CurrentCell.RowIndex == e.RowIndex && view.CurrentCell.ColumnIndex == e.ColumnIndex) return false;
             e.Paint(e.ClipBounds, e.PaintParts & ~DataGridViewPaintParts.ContentForeground);
             bool selected = (e.State & DataGridViewElementStates.Selected) != 0;
@@ -623,7 +665,7 @@ namespace Infragistics.Win.UltraWinGrid
             if (ce.Cancel) { e.Cancel = true; return; }
             IsInEditMode = true;
             editCell = cell;
-            editStart = Shown(cell, e.ColumnIndex);
+            editStart = Shown(cell, e.ColumnIndex, e.RowIndex);
             AfterEnterEditMode?.Invoke(this, EventArgs.Empty);
         }
 
@@ -773,7 +815,7 @@ namespace Infragistics.Win.UltraWinGrid
             var cell = CellAt(e.RowIndex, e.ColumnIndex);
             if (cell != null) ClickCell?.Invoke(this, new ClickCellEventArgs(cell));
             // A cell the code styles as a button in a column that is not one takes its click as the button's.
-            if (cell != null && (cell.Style == ColumnStyle.Button || cell.Style == ColumnStyle.EditButton || IsEditButton(cell)) && !(view.Columns[e.ColumnIndex] is DataGridViewButtonColumn)
+            if (cell != null && (cell.Style == ColumnStyle.Button || cell.Style == ColumnStyle.EditButton || IsEditButton(cell)) && !(view[e.ColumnIndex, e.RowIndex] is DataGridViewButtonCell)
                 && (!IsEditButton(cell) || view.PointToClient(Control.MousePosition).X >= EditButtonBounds(e.ColumnIndex, e.RowIndex).Left))
             {
                 // The click on the button began no edit: one left open would be committed to the row
@@ -795,7 +837,7 @@ namespace Infragistics.Win.UltraWinGrid
                 RaiseCellChange(cell);
                 return;
             }
-            if (cell == null || !(view.Columns[e.ColumnIndex] is DataGridViewButtonColumn)) return;
+            if (cell == null || !(view[e.ColumnIndex, e.RowIndex] is DataGridViewButtonCell)) return;
             // A disabled cell takes no click, but a button its column always shows still does
             // (a panel of buttons in a grid no one edits).
             if (cell.Activation == Activation.Disabled && cell.Column.ButtonDisplayStyle != ButtonDisplayStyle.Always) return;
@@ -894,7 +936,7 @@ namespace Infragistics.Win.UltraWinGrid
                     if (rect.Width == 0 || cell == null) continue;
                     var cellEl = new CellUIElement(rowEl, cell, Offset(rect));
                     rowEl.ChildElements.Add(cellEl);
-                    if (view.Columns[c] is DataGridViewButtonColumn) cellEl.ChildElements.Add(new CellButtonUIElement(cellEl, cell, Offset(rect)));
+                    if (view[c, r] is DataGridViewButtonCell) cellEl.ChildElements.Add(new CellButtonUIElement(cellEl, cell, Offset(rect)));
                 }
             }
             return main;
