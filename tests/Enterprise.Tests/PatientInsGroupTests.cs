@@ -21,6 +21,9 @@ namespace Enterprise.Tests
     {
         private static List<UltraGridRow> Rows(SearchPresenter search) => search.SearchGrid.Rows.Cast<UltraGridRow>().ToList();
 
+        private static void Call(object o, string method, params object[] args) =>
+            o.GetType().GetMethod(method, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic, null, args.Select(a => a.GetType()).ToArray(), null).Invoke(o, args);
+
         private static void Pump()
         {
             for (int i = 0; i < 20; i++) { Application.DoEvents(); Thread.Sleep(10); }
@@ -183,6 +186,44 @@ namespace Enterprise.Tests
                     view.Initialize(3);
                     Show(form, view, out var grid);
                     Assert.Equal(roles.OrderBy(x => x.Key).Select(x => x.Value), grid.Rows[0].ChildBands[0].Rows.OrderBy(m => m.Cells["PatientID"].Value).Select(m => m.Cells["Role"].Text));
+                }
+            }
+        }
+    
+        /// <summary>
+        /// Patient Info → links (a grid with no row selectors): the link row expands by its indicator in
+        /// the row header, and its case link's Sync, clicked, is saved and read again on reopening.
+        /// </summary>
+        [Fact]
+        public void ACaseLinksSyncClickedUnderItsExpandedLinkIsReadAgain()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var user = TestLogin.LogIn(server);
+                string key = user.Location.Key;
+                using (var bp = new ExportBp(user.ConnectionString))
+                    Assert.True(bp.LinkPatient(user.Location.ID, 3, 2, 3).Value);
+                using (var bp = new PatientLinkBp(user.ConnectionString))
+                    bp.InsertPatientLinkRecord(key, new PatientLinkRecord { PatientLinkID = Assert.Single(bp.GetPatientLinks(key, 3)).ID, RecordType = "PatientCase", ThisID = 3, OtherID = 3, AllowSync = true });
+                using (var form = new Form { Size = new System.Drawing.Size(600, 400) })
+                using (var view = new PatientLinkView())
+                {
+                    view.Initialize(3);
+                    var cells = Show(form, view, out var grid);
+                    var header = cells.GetCellDisplayRectangle(-1, 0, false);
+                    Call(cells, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, header.X + header.Width / 2, header.Y + header.Height / 2, 0));
+                    Pump();
+                    Assert.Equal(2, cells.RowCount);
+                    int sync = Enumerable.Range(0, cells.ColumnCount).Single(c => cells.Columns[c].Name == "Sync");
+                    Call(cells, "OnCellContentClick", new DataGridViewCellEventArgs(sync, 1));
+                    Pump();
+                }
+                using (var form = new Form { Size = new System.Drawing.Size(600, 400) })
+                using (var view = new PatientLinkView())
+                {
+                    view.Initialize(3);
+                    Show(form, view, out var grid);
+                    Assert.False((bool)Assert.Single(grid.Rows[0].ChildBands[0].Rows).Cells["AllowSync"].Value);
                 }
             }
         }
