@@ -2,12 +2,15 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net.Http;
+using System.Threading;
+using System.Windows.Forms;
 using CydeVo;
 using CydeVo.Model;
 using Infragistics.Win.UltraWinGrid;
 using NLog;
 using NorroTra;
 using NorroTra.Modules.Login;
+using NorroTra.Modules.PatientInfo;
 using NorroTra.Modules.Search;
 using Xunit;
 
@@ -17,6 +20,25 @@ namespace Enterprise.Tests
     public class PatientInsGroupTests
     {
         private static List<UltraGridRow> Rows(SearchPresenter search) => search.SearchGrid.Rows.Cast<UltraGridRow>().ToList();
+
+        private static void Call(object o, string method, params object[] args) =>
+            o.GetType().GetMethod(method, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic, null, args.Select(a => a.GetType()).ToArray(), null).Invoke(o, args);
+
+        private static void Pump()
+        {
+            for (int i = 0; i < 20; i++) { Application.DoEvents(); Thread.Sleep(10); }
+        }
+
+        /// <summary>The view's grid, shown in a form as Patient Info's dialog shows it, and the cells it draws.</summary>
+        private static DataGridView Show(Form form, Control view, out UltraGrid grid)
+        {
+            view.Dock = DockStyle.Fill;
+            form.Controls.Add(view);
+            form.Show();
+            Pump();
+            grid = (UltraGrid)view.Controls.Find("ListGrid", true).Single();
+            return grid.Controls.OfType<DataGridView>().Single();
+        }
 
         [Fact]
         public void APhoneNumberTypedWithItsPunctuationFindsThePatient()
@@ -117,6 +139,91 @@ namespace Enterprise.Tests
                     Assert.Single(Assert.Single(okafor.GetPatientGroups(true)).Patients);
                     bp.DeletePatientGroup(id);
                     Assert.Empty(okafor.GetPatientGroups(true));
+                }
+            }
+        }
+    
+        /// <summary>
+        /// Patient Info → groups: each member row's cells are its own band's (the Role list under no group
+        /// column's button or list); a role picked for each member is saved and shows on reopening.
+        /// </summary>
+        [Fact]
+        public void EachMembersRolePickedInItsOwnCellShowsAgain()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var user = TestLogin.LogIn(server);
+                using (var bp = new PatientBp(user.ConnectionString))
+                {
+                    int id = bp.InsertPatientGroup(new PatientGroup(0, 1, "The Okafor Family"));
+                    bp.InsertPatientGroupPatient(new PatientGroupPatient { PatientGroupID = id, PatientID = 3 });
+                    bp.InsertPatientGroupPatient(new PatientGroupPatient { PatientGroupID = id, PatientID = 2 });
+                }
+                user.Location.GetMyPatient(3).GetPatientGroups(true);
+                var roles = new Dictionary<int, string> { [3] = "Father", [2] = "Spouse" };
+                using (var form = new Form { Size = new System.Drawing.Size(600, 400) })
+                using (var view = new PatientGroupListView())
+                {
+                    view.Initialize(3);
+                    var cells = Show(form, view, out var grid);
+                    foreach (var member in grid.Rows[0].ChildBands[0].Rows)
+                    {
+                        int r = Enumerable.Range(0, cells.RowCount).Single(i => cells[0, i].Value as string == member.Cells["AcctNo"].Text);
+                        Assert.IsType<DataGridViewButtonCell>(cells[0, r]);
+                        int c = Enumerable.Range(0, cells.ColumnCount).Single(i => cells[i, r] is DataGridViewComboBoxCell);
+                        cells.CurrentCell = cells[c, r];
+                        cells.BeginEdit(true);
+                        var list = (ComboBox)cells.EditingControl;
+                        list.SelectedIndex = list.Items.IndexOf(roles[(int)member.Cells["PatientID"].Value]);
+                        Pump();
+                        cells.EndEdit();
+                        Pump();
+                    }
+                }
+                using (var form = new Form { Size = new System.Drawing.Size(600, 400) })
+                using (var view = new PatientGroupListView())
+                {
+                    view.Initialize(3);
+                    Show(form, view, out var grid);
+                    Assert.Equal(roles.OrderBy(x => x.Key).Select(x => x.Value), grid.Rows[0].ChildBands[0].Rows.OrderBy(m => m.Cells["PatientID"].Value).Select(m => m.Cells["Role"].Text));
+                }
+            }
+        }
+    
+        /// <summary>
+        /// Patient Info → links (a grid with no row selectors): the link row expands by its indicator in
+        /// the row header, and its case link's Sync, clicked, is saved and read again on reopening.
+        /// </summary>
+        [Fact]
+        public void ACaseLinksSyncClickedUnderItsExpandedLinkIsReadAgain()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var user = TestLogin.LogIn(server);
+                string key = user.Location.Key;
+                using (var bp = new ExportBp(user.ConnectionString))
+                    Assert.True(bp.LinkPatient(user.Location.ID, 3, 2, 3).Value);
+                using (var bp = new PatientLinkBp(user.ConnectionString))
+                    bp.InsertPatientLinkRecord(key, new PatientLinkRecord { PatientLinkID = Assert.Single(bp.GetPatientLinks(key, 3)).ID, RecordType = "PatientCase", ThisID = 3, OtherID = 3, AllowSync = true });
+                using (var form = new Form { Size = new System.Drawing.Size(600, 400) })
+                using (var view = new PatientLinkView())
+                {
+                    view.Initialize(3);
+                    var cells = Show(form, view, out var grid);
+                    var header = cells.GetCellDisplayRectangle(-1, 0, false);
+                    Call(cells, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, header.X + header.Width / 2, header.Y + header.Height / 2, 0));
+                    Pump();
+                    Assert.Equal(2, cells.RowCount);
+                    int sync = Enumerable.Range(0, cells.ColumnCount).Single(c => cells.Columns[c].Name == "Sync");
+                    Call(cells, "OnCellContentClick", new DataGridViewCellEventArgs(sync, 1));
+                    Pump();
+                }
+                using (var form = new Form { Size = new System.Drawing.Size(600, 400) })
+                using (var view = new PatientLinkView())
+                {
+                    view.Initialize(3);
+                    Show(form, view, out var grid);
+                    Assert.False((bool)Assert.Single(grid.Rows[0].ChildBands[0].Rows).Cells["AllowSync"].Value);
                 }
             }
         }
