@@ -444,12 +444,14 @@ namespace ApiServer
                         if (route.Map.TryGetValue(name, out var column)) name = column; // a field the screen names by its column (a complaint's Name is its Location)
                         var existing = record.Properties().FirstOrDefault(p => p.Name.Equals(name, StringComparison.OrdinalIgnoreCase));
                         record[existing?.Name ?? name] = value?.DeepClone();
+                        Assign(route, record); // a field looked up by the new value (a modifier's code by its ID)
                     }
                     return Reply(route, matches.Any());
                 case "replacelist":
                     return Reply(route, Replace(route, records, matches, posted));
                 case "copy":
-                    return Reply(route, CopyRecords(route, records, matches, posted));
+                    foreach (var made in Copies(route, records, matches, posted)) Assign(route, made.Item2); // a copied fee's schedule code looked up anew
+                    return Reply(route, true);
                 case "counter":
                     return Reply(route, Counter(route, matches));
                 case "delete":
@@ -525,7 +527,8 @@ namespace ApiServer
 
         /// <summary>
         /// Answers as the route's "answer" says: "id", "true", "record", "raw" (the text of the
-        /// value, unquoted), or by default the JSON of the result; "wrap" puts it in an object.
+        /// value, unquoted), "success" (a Success carrying the record's ID, e.g. a new item's), or by
+        /// default the JSON of the result; "wrap" puts it in an object.
         /// </summary>
         private Tuple<int, string, string> Reply(Route route, JToken result)
         {
@@ -539,6 +542,8 @@ namespace ApiServer
                     return Json(result != null && result.Type != JTokenType.Null && !(result.Type == JTokenType.Boolean && !(bool)result));
                 case "raw":
                     return Tuple.Create(200, result == null || result.Type == JTokenType.Null ? "" : (string)result.ToString(), "text/plain");
+                case "success":
+                    return Json(new JObject { ["Value"] = record != null, ["Reason"] = "", ["ID"] = record?[route.IdField] ?? 0 });
             }
             if (route.Wrap != null)
             {

@@ -4,8 +4,8 @@
 //    new ID and that Ordinal as a pair (ID, Value), as an exercise weight's insert is read.
 //  - "insertlist": one new record for each item of the posted list named by "field" (an object
 //    item's fields that hold a value (not null or empty text), a plain value as the "valueField"), with the post's other fields where the
-//    item lacks them; an item whose "match" fields a record holds already is passed over (an
-//    exercise added to a protocol twice).
+//    item lacks them, and its "fill" fields; an item whose "match" fields a record holds already is
+//    passed over (an exercise added to a protocol twice, a tax given to an item twice).
 //  - "setmatched": each item of the posted list (named by "field", or posted bare) is merged, as
 //    mapped and named by "set", into the records holding its "match" fields, read through the map
 //    or else from the post (new ordinals of records that have no ID of their own).
@@ -17,6 +17,9 @@
 //    record's field as it is (a visit type's note module: its settings saved without its place).
 //  - "acctnoeval": the account numbers of the collection's records that start with the posted
 //    Prefix and go on in digits: Code the number after the prefix, Value the account number.
+//  - "filledlist": each matched record (a coverage default) answered with the posted fields and the
+//    "defaults" it lacks (the carrier's ID, no value), then its "fill" fields from the records that
+//    hold its keys (the carrier's value and allowed amount, where it has them) and its "assign" values.
 //  - "importshare": the shared note module named by the posted Key becomes a custom module of the
 //    location, with its HTML, placeholders, micronotes and their placeholders, listed under the
 //    posted NoteModuleRef; answers the new module's ID.
@@ -51,7 +54,7 @@ namespace ApiServer
                         foreach (var p in posted.Properties().Where(p => p.Name != route.Field && Get(record, p.Name) == null)) record[p.Name] = p.Value.DeepClone();
                         if (route.Match != null && records.Any(r => route.Match.All(m => Same(Get(r, m), Get(record, m))))) continue;
                         record[route.IdField] = records.Select(r => (int?)r[route.IdField] ?? 0).DefaultIfEmpty(0).Max() + 1;
-                        records.Add(record);
+                        records.Add(Fill(route, record));
                     }
                     return Json(true);
                 case "setmatched":
@@ -87,6 +90,15 @@ namespace ApiServer
                     var kept = Insert(route, records, posted, values, null);
                     kept[route.Field] = kept[route.IdField].ToString();
                     return Tuple.Create(200, (string)kept[route.Field], "text/plain");
+                case "filledlist":
+                    return Reply(route, new JArray(matches.Select(r =>
+                    {
+                        var row = (JObject)r.DeepClone();
+                        foreach (var p in posted?.Properties() ?? Enumerable.Empty<JProperty>()) if (Get(row, p.Name) == null) row[p.Name] = p.Value.DeepClone();
+                        foreach (var d in route.Defaults) if (Get(row, d.Key) == null) row[d.Key] = d.Value.DeepClone();
+                        Assign(route, Fill(route.Fill, row));
+                        return row;
+                    })));
                 case "importshare":
                     return matches.Count == 0 ? Json(0) : Json(ImportShare(matches[0], posted));
             }

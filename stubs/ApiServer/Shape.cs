@@ -73,6 +73,7 @@ namespace ApiServer
                 }
                 var found = Collection(lookup.Value.Collection).FirstOrDefault(r => Same(Get(r, lookup.Value.To), Get(record, lookup.Value.Key)));
                 if (found != null) record[lookup.Key] = Get(found, lookup.Value.Field)?.DeepClone();
+                else if (lookup.Value.Default != null) record[lookup.Key] = lookup.Value.Default.DeepClone(); // e.g. no modifier (ID 0): no code
             }
         }
     }
@@ -84,6 +85,8 @@ namespace ApiServer
         public string Key { get; set; }
         public string To { get; set; } = "ID";
         public string Field { get; set; }
+        /// <summary>The value where no record has the key (none: the field stays as it was).</summary>
+        public JToken Default { get; set; }
     }
 
     public partial class Route

@@ -144,7 +144,11 @@ namespace NorroTra
                 {
                     // a search box (an editor of its own kind) saves through its search, not on Leave
                     case UltraTextEditor te when te.GetType() == typeof(UltraTextEditor):
-                        if (textLeave != null) { te.Leave -= textLeave; if (add) te.Leave += textLeave; }
+                        if (textLeave != null)
+                        {
+                            te.Leave -= textLeave; te.Enter -= SaveLast; FieldSaves.Remove(te);
+                            if (add) { te.Leave += textLeave; te.Enter += SaveLast; FieldSaves.Add(te, textLeave); }
+                        }
                         break;
                     case UltraCombo cbo:
                         if (comboLeave != null) { cbo.Leave -= comboLeave; if (add) cbo.Leave += comboLeave; }
@@ -174,6 +178,19 @@ namespace NorroTra
                         break;
                 }
             }
+        }
+
+        private static readonly System.Runtime.CompilerServices.ConditionalWeakTable<Control, EventHandler> FieldSaves = new System.Runtime.CompilerServices.ConditionalWeakTable<Control, EventHandler>();
+
+        /// <summary>
+        /// A screen's own Leave handler of a field (one that mirrors the typed name into its list,
+        /// which the save's duplicate check reads) runs before the field's save: each time the field
+        /// is entered, its save moves to the end of its Leave handlers.
+        /// </summary>
+        private static void SaveLast(object sender, EventArgs e)
+        {
+            var field = (Control)sender;
+            if (FieldSaves.TryGetValue(field, out var save)) { field.Leave -= save; field.Leave += save; }
         }
 
         /// <summary>

@@ -539,8 +539,10 @@ namespace Infragistics.Win.UltraWinGrid
         public bool IsChaptered { get { return isChaptered; } }
         public Type DataType { get { return isChaptered ? typeof(ChapteredColumnType) : (dataType ?? typeof(string)); } set { dataType = value; } }
         public bool Hidden { get { return hidden; } set { if (hidden == value) return; hidden = value; Changed(); } }
-        public int Width { get { return width > 0 ? width : 100; } set { width = value; Changed(); } }
+        public int Width { get { return width > 0 ? width : 100; } set { width = value; pendingAutoSize = null; Changed(); } }
         internal bool HasWidth { get { return width > 0; } }
+        /// <summary>An auto size taken before the grid was created, taken again once it is (with the rows loaded since).</summary>
+        internal PerformAutoSizeType? pendingAutoSize;
         public int MinWidth { get; set; }
         public int MaxWidth { get; set; }
         public int MaxLength { get; set; }
@@ -616,6 +618,7 @@ namespace Infragistics.Win.UltraWinGrid
                     w = Math.Max(w, TextRenderer.MeasureText(row.Cells[this].Text, font).Width + 8);
             if (MaxWidth > 0) w = Math.Min(w, MaxWidth);
             Width = Math.Max(w, MinWidth);
+            if (grid != null && !grid.IsHandleCreated) pendingAutoSize = type;
         }
 
         public void PerformAutoResize() { PerformAutoResize(PerformAutoSizeType.VisibleRows); }

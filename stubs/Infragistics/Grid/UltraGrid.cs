@@ -439,9 +439,11 @@ namespace Infragistics.Win.UltraWinGrid
             object shown = Shown(cell, e.ColumnIndex);
             if (Equals(v, shown) || v == null && Equals(shown, "") || cell == editCell && Equals(v, editStart)) return;
             var vl = cell.ValueList ?? cell.Column.ValueList;
-            if (vl != null && v is string)
+            // A child row's cell shown in its parent band's column (maybe a number's) takes what was typed
+            // as text, typed after the blank item's space too.
+            if (vl != null && (v is string || v != null && ColAt(e.ColumnIndex)?.Band != cell.Band))
             {
-                var item = vl.FindByDisplayText((string)v);
+                var item = vl.FindByDisplayText(Convert.ToString(v)) ?? vl.FindByDisplayText(Convert.ToString(v).Trim());
                 if (item != null) v = item.DataValue;
             }
             try { cell.Value = v; if (cell == editCell) editStart = Shown(cell, e.ColumnIndex); }

@@ -450,6 +450,9 @@ namespace Infragistics.Win.UltraWinGrid
                 }
                 finally { Binding = false; }
             }
+            // A column sized to its rows before the grid was created (in InitializeLayout, before the
+            // rows were loaded) is sized again to the rows it shows, as a grid binds once it is created.
+            foreach (var col in DisplayLayout.Bands.SelectMany(b => b.Columns).Where(c => c.pendingAutoSize != null).ToList()) col.PerformAutoResize(col.pendingAutoSize.Value);
             SyncView();
             if (rowSyncPending) PostRowSync();
         }

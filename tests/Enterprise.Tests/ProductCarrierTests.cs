@@ -1,0 +1,186 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using CydeVo;
+using CydeVo.Model;
+using NorroTra.Modules.ChargeEntry;
+using NorroTra.Modules.Setup;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    /// <summary>
+    /// Products and Services (a product with its taxes, fee schedules, the deletes that hand their
+    /// records on), a carrier's Type, Master and Coverage tab, a patient's charge review criteria,
+    /// charge entry's diagnoses and a second EDI setup of the same name.
+    /// </summary>
+    [Collection("TheUser")]
+    public class ProductCarrierTests
+    {
+        [Fact]
+        public void NewProductKeepsItsTaxesAndItsNdcAndATaxIsAddedToAndTakenFromAnItem()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var user = TestLogin.LogIn(server);
+                var inv = user.InventoryData;
+                inv.GetItemTaxList();
+                int city = inv.InsertTax(new Tax { Code = "CITY", Description = "City sales tax", Rate = 2m, Active = true });
+                var band = new Item("BAND2", "Elastic exercise band") { CategoryID = 2, ItemTypeID = 1, Cost = 3.25m, DefUnitPrice = 9.5m };
+                var made = inv.InsertItem(band, new List<int> { 1, city });
+                Assert.True(made.Value);
+                Assert.Equal("Products", inv.GetItem(made.ID).Category);
+                inv.UpdateItemField(made.ID, "NDC", "12345-678-90");
+                inv.AddItemTax(5, 2);
+                inv.RemoveItemTax(5, 1);
+
+                inv.Refresh();
+                Assert.Equal(new[] { "CITY 2", "ST 6.25" }, inv.GetItemTaxes(made.ID).Select(t => $"{t.Tax} {t.Rate:0.##}").OrderBy(t => t));
+                Assert.Equal(new[] { 2 }, inv.GetItemTaxes(5).Select(t => t.TaxID));
+                Assert.Equal(1, inv.GetTaxList().Single(t => t.ID == city).ItemCount);
+                var withNdc = new CalroRio.Model.InventoryData(user.ConnectionString, user.LocationID, true);
+                Assert.Equal("12345-678-90", withNdc.GetItem(made.ID).NDC);
+            }
+        }
+
+        [Fact]
+        public void CopiedFeeScheduleTakesTheItemsAndAModifierChosenShowsItsCode()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var user = TestLogin.LogIn(server);
+                var inv = user.InventoryData;
+                inv.GetFeeSchedList();
+                int pi = inv.InsertFeeSched("PI", "Personal injury fees");
+                inv.CopyFeeSched(1, pi);
+                var copied = inv.GetFeeSchedItemList(pi);
+                Assert.Equal(new[] { "97110", "98940", "98941", "99203" }, copied.Select(f => f.Code).OrderBy(c => c));
+                Assert.All(copied, f => Assert.Equal("PI", f.FeeSched));
+                Assert.Equal(4, inv.GetFeeSchedList().Single(f => f.ID == pi).Items);
+
+                var fee = copied.Single(f => f.Code == "98941");
+                inv.UpdateFeeSchedItemModifier(fee.ID, 1, 1);
+                inv.UpdateFeeSchedItemModifier(fee.ID, 2, 2);
+                inv.UpdateFeeSchedItemModifier(fee.ID, 0, 1);
+                inv.RefreshFeeSchedItems();
+                var read = inv.GetFeeSchedItem(fee.ID);
+                Assert.Equal(new object[] { 0, "", 2, "59" }, new object[] { read.Modifier1ID, read.Mod1, read.Modifier2ID, read.Mod2 });
+            }
+        }
+
+        [Fact]
+        public void DeletedCategoryAndFeeScheduleHandTheirItemsAndClassesToTheOnesChosen()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var user = TestLogin.LogIn(server);
+                var inv = user.InventoryData;
+                inv.GetCategoryList();
+                int rehab = inv.InsertCategory("REHAB", "Rehab supplies");
+                Assert.True(inv.DeleteCategory(2, rehab));
+                inv.DeleteFeeSched(1, 2);
+
+                inv.Refresh();
+                Assert.Equal(rehab, inv.GetItem("GEL4").CategoryID);
+                Assert.Equal(new[] { "REHAB", "SVC" }, inv.GetCategoryList().Select(c => c.Code).OrderBy(c => c));
+                Assert.Equal(1, inv.GetCategoryList().Single(c => c.ID == rehab).Products);
+                var cash = inv.GetFeeSchedList().Single();
+                Assert.Equal(new object[] { 2, 3, 4 }, new object[] { cash.ID, cash.FinCats, cash.PatientFinCats });
+                Assert.DoesNotContain(inv.GetFeeSchedItemList(), f => f.FeeSchedID == 1);
+            }
+        }
+
+        [Fact]
+        public void CarrierTypeAndMasterEditedInTheCarrierShowInTheCarrierList()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var user = TestLogin.LogIn(server);
+                user.MessagingCenter = new MessagingCenter(null);
+                var carrier = user.Location.GetMyCarrier(1);
+                carrier.UpdateField("CarrierTypeID", 4);
+                carrier.UpdateField("CarrierGroupID", 1);
+                carrier = user.Location.GetMyCarrier(2);
+                carrier.UpdateField("CarrierGroupID", 0);
+
+                user.Location.LoadCarriers();
+                var list = user.Location.GetCarriers();
+                Assert.Equal(new[] { "Other", "BLUE" }, new[] { list[0].Type, list[0].Group });
+                Assert.Equal(new[] { "Medicare", "" }, new[] { list[1].Type, list[1].Group });
+            }
+        }
+
+        [Fact]
+        public void CarrierCoverageValueAndAllowedAmountReadBackAndChargeEntryTakesTheAllowed()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var user = TestLogin.LogIn(server);
+                var cpt = Assert.Single(user.Location.GetCarrierCoverages(1));
+                Assert.Equal(new object[] { "98940", "", 38.5m, true }, new object[] { cpt.Code, cpt.Value, cpt.Allowed, cpt.Display });
+                user.Location.UpdateCarrierCoverage(1, cpt.CarrierCoverageDefaultID, "True");
+                using (var bp = new CarrierBp(user.ConnectionString))
+                {
+                    Assert.True(bp.UpdateCarrierCptCodeAllowed(1, "98940", 41m));
+                    Assert.True(bp.UpdateCarrierCptCodeAllowed(2, "98941", 50m));
+                }
+
+                cpt = user.Location.GetCarrierCoverages(1).Single();
+                Assert.Equal(new object[] { "True", 41m }, new object[] { cpt.Value, cpt.Allowed });
+                Assert.Equal("", user.Location.GetCarrierCoverages(2).Single().Value);
+                var data = new NorroTra.Model.UserData(user.ConnectionString);
+                Assert.Equal(new[] { 41m, 50m, 0m }, new[] { data.GetCarrierCptCodeAllowed(1, "98940"), data.GetCarrierCptCodeAllowed(2, "98941"), data.GetCarrierCptCodeAllowed(2, "98940") });
+            }
+        }
+
+        [Fact]
+        public void ChargeReviewCriteriaSavedForAPatientReadBackUntilReset()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var user = TestLogin.LogIn(server);
+                Assert.Null(user.GetChargeReviewCriteria(2));
+                user.UpdateChargeReviewCriteria(2, new ChargeReviewCriteria { PatientID = 2, Hold = 1 });
+                Assert.Equal(1, user.GetChargeReviewCriteria(2).Hold);
+                Assert.Null(user.GetChargeReviewCriteria(1));
+                user.UpdateChargeReviewCriteria(2, null);
+                Assert.Null(user.GetChargeReviewCriteria(2));
+            }
+        }
+
+        /// <summary>
+        /// Charge entry for Garcia, whose visit has a pending charge: two diagnoses added there go to
+        /// every charge after the case's, so the list each charge is saved with keeps the third.
+        /// </summary>
+        [Fact]
+        public void DiagnosesAddedInChargeEntryFollowTheCaseDiagnosisOnEveryCharge()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var user = TestLogin.LogIn(server);
+                user.GetDiagDescriptions();
+                user.MessagingCenter = new MessagingCenter(null);
+                var entry = new ChargeEntryPresenter();
+                using (var form = new Form())
+                {
+                    var view = (Control)entry.View;
+                    view.Dock = DockStyle.Fill;
+                    form.Controls.Add(view);
+                    entry.SetPatientID(1);
+                    entry.LoadData();
+                    form.Show();
+                    var charges = ViewParts.Part<PatientChargeEntryPresenter>(entry, "patientcharge_presenter");
+                    var until = DateTime.Now.AddSeconds(20);
+                    while (charges.GetDiagList().Count == 0 && DateTime.Now < until) { Application.DoEvents(); Thread.Sleep(10); }
+                    var diags = ViewParts.Part<ChargeDiagPresenter>(charges, "diag_presenter");
+                    diags.LoadDiag(new Diag(0, "M54.2", "Cervicalgia", true, true));
+                    diags.LoadDiag(new Diag(0, "M54.50", "Low back pain", true, true));
+                    Assert.Equal(new[] { "M54.6", "M54.2", "M54.50" }, charges.GetDiagList().OrderBy(d => d.ID).Select(d => d.Code));
+                }
+            }
+        }
+    }
+}
