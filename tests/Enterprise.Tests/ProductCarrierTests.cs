@@ -182,5 +182,54 @@ namespace Enterprise.Tests
                 }
             }
         }
+
+        /// <summary>
+        /// System Setup → EDI Settings: a new setup (made from the active one) named as an existing one
+        /// is refused with the program's message; named anew it is saved.
+        /// </summary>
+        [Fact]
+        public void NewEdiSetupNamedAsAnExistingOneIsRefusedAndSavedUnderANewName()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                TestLogin.LogIn(server);
+                using (var form = new Form())
+                {
+                    var view = new EdiSetupView { Dock = DockStyle.Fill };
+                    form.Controls.Add(view);
+                    form.Show();
+                    view.Initialize("edi", form);
+                    var name = (Control)view.Controls.Find("DescriptionEditor", true).Single();
+                    var on = BindingFlags.Instance | BindingFlags.NonPublic;
+                    void Type(string text)
+                    {
+                        typeof(Control).GetMethod("OnEnter", on).Invoke(name, new object[] { EventArgs.Empty });
+                        name.Text = text;
+                        typeof(Control).GetMethod("OnLeave", on).Invoke(name, new object[] { EventArgs.Empty });
+                    }
+                    var messages = new List<string>();
+                    using (var answer = new System.Windows.Forms.Timer { Interval = 100 })
+                    {
+                        // The program's message box (titled as the check that shows it) is closed as its user would.
+                        answer.Tick += (s, e) =>
+                        {
+                            foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f != form && f.Modal).ToList())
+                            {
+                                messages.Add(box.Text);
+                                box.Close();
+                            }
+                        };
+                        answer.Start();
+                        view.GetType().GetMethod("HandleToolClick", on).Invoke(view, new object[] { "add" });
+                        Type("clearinghouse");
+                        Assert.Equal(new[] { "Add EDI Setup" }, messages);
+                        Assert.Single(server.Records("edisetups"));
+                        Type("Backup house");
+                    }
+                    Assert.Single(messages);
+                    Assert.Equal(new[] { "Backup house", "Clearinghouse" }, server.Records("edisetups").Select(r => (string)r["Description"]).OrderBy(d => d));
+                }
+            }
+        }
     }
 }

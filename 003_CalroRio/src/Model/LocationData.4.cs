@@ -535,9 +535,9 @@ namespace CalroRio.Model
         {
             if (EdiSetups == null)
                 LoadEdiSetups();
-            // search the EdiSetup list for the setup
+            // search the EdiSetup list for the setup; a copy, which a caller may take as a new setup's template
             if (EdiSetups.Where(x => x.ID == ID).Any())
-                return EdiSetups.Where(x => x.ID == ID).First();
+                return JsonHelpers.CreateFromJsonString<EdiSetup>(JsonHelpers.ToJson(EdiSetups.Where(x => x.ID == ID).First()));
             else
                 return null;
         }
