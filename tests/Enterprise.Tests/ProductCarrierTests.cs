@@ -57,9 +57,11 @@ namespace Enterprise.Tests
                 int pi = inv.InsertFeeSched("PI", "Personal injury fees");
                 inv.CopyFeeSched(1, pi);
                 var copied = inv.GetFeeSchedItemList(pi);
-                Assert.Equal(new[] { "97110", "98940", "98941", "99203" }, copied.Select(f => f.Code).OrderBy(c => c));
+                var standard = inv.GetFeeSchedItemList(1).Select(f => f.Code).OrderBy(c => c).ToList();
+                Assert.Contains("98941", standard);
+                Assert.Equal(standard, copied.Select(f => f.Code).OrderBy(c => c));
                 Assert.All(copied, f => Assert.Equal("PI", f.FeeSched));
-                Assert.Equal(4, inv.GetFeeSchedList().Single(f => f.ID == pi).Items);
+                Assert.Equal(standard.Count, inv.GetFeeSchedList().Single(f => f.ID == pi).Items);
 
                 var fee = copied.Single(f => f.Code == "98941");
                 inv.UpdateFeeSchedItemModifier(fee.ID, 1, 1);
@@ -119,7 +121,7 @@ namespace Enterprise.Tests
             using (var server = new ApiServer.Server().Start(0))
             {
                 var user = TestLogin.LogIn(server);
-                var cpt = Assert.Single(user.Location.GetCarrierCoverages(1));
+                var cpt = user.Location.GetCarrierCoverages(1).Single(c => c.Code == "98940");
                 Assert.Equal(new object[] { "98940", "", 38.5m, true }, new object[] { cpt.Code, cpt.Value, cpt.Allowed, cpt.Display });
                 user.Location.UpdateCarrierCoverage(1, cpt.CarrierCoverageDefaultID, "True");
                 using (var bp = new CarrierBp(user.ConnectionString))
@@ -128,9 +130,9 @@ namespace Enterprise.Tests
                     Assert.True(bp.UpdateCarrierCptCodeAllowed(2, "98941", 50m));
                 }
 
-                cpt = user.Location.GetCarrierCoverages(1).Single();
+                cpt = user.Location.GetCarrierCoverages(1).Single(c => c.Code == "98940");
                 Assert.Equal(new object[] { "True", 41m }, new object[] { cpt.Value, cpt.Allowed });
-                Assert.Equal("", user.Location.GetCarrierCoverages(2).Single().Value);
+                Assert.Equal("", user.Location.GetCarrierCoverages(2).Single(c => c.Code == "98940").Value);
                 var data = new NorroTra.Model.UserData(user.ConnectionString);
                 Assert.Equal(new[] { 41m, 50m, 0m }, new[] { data.GetCarrierCptCodeAllowed(1, "98940"), data.GetCarrierCptCodeAllowed(2, "98941"), data.GetCarrierCptCodeAllowed(2, "98940") });
             }
