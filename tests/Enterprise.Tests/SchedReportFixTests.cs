@@ -7,6 +7,7 @@ using CydeVo;
 using Infragistics.Win.UltraWinGrid;
 using NorroTra;
 using NorroTra.Modules.Scheduler;
+using NorroTra.Modules.Setup;
 using Xunit;
 
 namespace Enterprise.Tests
@@ -152,6 +153,65 @@ namespace Enterprise.Tests
                 var portal = server.Records("portals").Single();
                 Assert.True((bool)portal["Reactivation"]);
                 Assert.Equal(1, (int)portal["PatientID"]);
+            }
+        }
+
+        /// <summary>
+        /// System Setup → User Manager → Add User, twice, as sysadmin: each new user is listed under
+        /// its own user name and names (the second one's names typed into the reused editor do not
+        /// land on the first), and again when User Manager is opened anew.
+        /// </summary>
+        [Fact]
+        public void UsersAddedInUserManagerAreListedWithTheirOwnUsernames()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var client = new ResilientHttpClient(new System.Net.Http.HttpClient(), NLog.LogManager.GetCurrentClassLogger());
+                using (var login = new NorroTra.Modules.Login.LoginHandler(client))
+                {
+                    Assert.True(login.ValidateLogin(server.BaseUrl, "sysadmin", "Admin#2024", "RIVER-MAIN"));
+                    var user = new CalroRio.Model.UserInfo(client);
+                    string error = "";
+                    user.Initialize(server.BaseUrl, login.LoginResult, Guid.NewGuid(), ref error);
+                    Constants.TheUser = user;
+                }
+                var listed = new[] { ("kmorgan", "Kim", "Morgan"), ("tnguyen", "Tam", "Nguyen") };
+                using (var form = new Form())
+                {
+                    var manager = new UserManagerView { Dock = DockStyle.Fill };
+                    form.Controls.Add(manager);
+                    manager.Initialize("um", form);
+                    form.Show();
+                    foreach (var (username, first, last) in listed)
+                    {
+                        manager.GetType().GetMethod("HandleToolClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(manager, new object[] { "add" });
+                        var view = ViewParts.Descendants(manager).OfType<UserView>().Single();
+                        // Each name typed, then focus moves on (the editors save an open user's names on Leave).
+                        foreach (var (editor, text) in new[] { ("UsernameEditor", username), ("FirstNameEditor", first), ("LastNameEditor", last), ("EmailEditor", username + "@riverside.example") })
+                        {
+                            var box = ViewParts.Part<Control>(view, editor);
+                            box.Text = text;
+                            typeof(Control).GetMethod("OnLeave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { EventArgs.Empty });
+                        }
+                        var seen = LedgerEditChargeTests.ClosingDialogs(() => ViewParts.Part<Button>(view, "CreateButton").PerformClick(),
+                            dialog => dialog.Text == "New User" && ViewParts.Descendants(dialog).OfType<Button>().Where(b => b.Text.Replace("&", "") == "Yes").Select(b => { b.PerformClick(); return true; }).FirstOrDefault());
+                        Assert.Equal(new[] { "New User" }, seen.Select(d => d.Split(':')[0]));
+                        manager.GetType().GetMethod("HandleToolClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(manager, new object[] { "return" });
+                    }
+                    AssertListed(manager);
+                }
+                using (var reopened = new UserManagerView())
+                {
+                    reopened.Initialize("um", null);
+                    AssertListed(reopened);
+                }
+
+                void AssertListed(UserManagerView manager)
+                {
+                    var rows = ViewParts.Part<UltraGrid>(manager, "ListGrid").Rows.Cast<UltraGridRow>();
+                    Assert.Equal(listed, rows.Where(r => ((string)r.Cells["Email"].Value).StartsWith("kmorgan@") || ((string)r.Cells["Email"].Value).StartsWith("tnguyen@"))
+                        .Select(r => ((string)r.Cells["Username"].Value, (string)r.Cells["FirstName"].Value, (string)r.Cells["LastName"].Value)));
+                }
             }
         }
     }

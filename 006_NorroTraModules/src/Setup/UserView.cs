@@ -127,6 +127,12 @@ namespace NorroTra.Modules.Setup
                 // tab back on.
                 TabMain.Tabs["perm"].Visible = TabMain.Tabs["log"].Visible = TabMain.Tabs["fortis"].Visible = false;
 
+                // The editor is reused: the account shown before is let go, so the name editors'
+                // Leave handlers do not write the new user's names onto it.
+                User = null;
+
+                Addition = false;
+
                 UsernameEditor.Text = "";
 
                 FirstNameEditor.Text = "";
