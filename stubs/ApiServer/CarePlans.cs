@@ -23,6 +23,11 @@
 //    figures of the financial responsibility report.
 //  - "careplansave": the posted care plan kept (a new one under a new ID, stamped), with its
 //    lines; answers it.
+//  - "pcpfamily": the care plan of the path's ID with the ones made from it (ParentID), by Ordinal.
+//  - "tpcptcodes": the codes a treatment plan (path's ID) bills: each of its therapies' CPT code
+//    (Value: how many), and the adjustment its techniques' locations call for, as Value the spinal
+//    regions (cervical, thoracic, lumbar, sacral, pelvis) they touch: 98940 for one or two, 98941
+//    for three to five; extremity techniques aside.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -76,7 +81,30 @@ namespace ApiServer
                     foreach (var line in plan["Detail"] as JArray ?? new JArray()) line["PcpCarePlanID"] = plan["ID"];
                     plans.Add(plan);
                     return Json(plan);
+                case "pcpfamily":
+                    return Json(new JArray(Collection(route.Collection).Where(p => Same(p["ID"], values[0]) || Same(Get(p, "ParentID"), values[0]))
+                        .OrderBy(p => (int?)Get(p, "Ordinal") ?? 0).Select(p => p.DeepClone())));
+                case "tpcptcodes":
+                    var codes = new JArray(Collection("tpmodalities").Where(m => Same(Get(m, "TpID"), values[0]) && !IsDefault(Get(m, "CptCode")))
+                        .GroupBy(m => (string)Get(m, "CptCode")).Select(g => new JObject { ["Code"] = g.Key, ["Value"] = g.Count() }));
+                    int regions = Collection("tpobvetros").Where(o => Same(Get(o, "TpID"), values[0]) && (string)Get(o, "CPTCode") != "98943"
+                            && !((string)Get(o, "Name") ?? "").StartsWith("extremit", StringComparison.OrdinalIgnoreCase))
+                        .SelectMany(o => ((string)Get(o, "Locations") ?? "").Split(',', '~', '|')).Select(SpinalRegion).Where(r => r != null).Distinct().Count();
+                    if (regions > 0) codes.Add(new JObject { ["Code"] = regions <= 2 ? "98940" : "98941", ["Value"] = regions });
+                    return Json(codes);
             }
+            return null;
+        }
+
+        /// <summary>The spinal region a location names (C5, T-spine "T4", "Lumbar", "Sacrum", "Left ilium"), or null.</summary>
+        private static string SpinalRegion(string location)
+        {
+            string l = location.Trim().ToLowerInvariant();
+            if (System.Text.RegularExpressions.Regex.IsMatch(l, @"^c\d|cervical|occipital")) return "cervical";
+            if (System.Text.RegularExpressions.Regex.IsMatch(l, @"^t\d|thoracic|scapula")) return "thoracic";
+            if (System.Text.RegularExpressions.Regex.IsMatch(l, @"^l\d|lumbar")) return "lumbar";
+            if (System.Text.RegularExpressions.Regex.IsMatch(l, @"^s\d|sacrum|sacral")) return "sacral";
+            if (System.Text.RegularExpressions.Regex.IsMatch(l, @"pelvi|ilium|isch|sacroiliac|^[ap]s?i[is]s?\b")) return "pelvis";
             return null;
         }
 

@@ -17,11 +17,12 @@
 //  - "exclude": the visits of each posted patient and date (the list named by "field": ID, Date)
 //    take the route's "default" as Excluded (taken out of the overdue list, or put back).
 //  - "overduecount": the open visits before today that are not excluded (of the collection named
-//    by "field") counted into the route's one record, Value, with Total their potential revenue
-//    at the "Avi" of the collection that "with" names under "Avi".
+//    by "field", of the path's location) counted into the route's one record, Value, with Total
+//    their potential revenue at the "Avi" of the collection that "with" names under "Avi".
 //  - "pcpadd": a care plan's (or its template's) visit lines (the posted Visits) with an item added
-//    as "field" says: "exam" one unit at VisitNo; "item" Units units from visit Start, ExUnits a
-//    visit (one where none), or all on the plan's summary line (visit 0) where there is no Start;
+//    as "field" says: "exam" one unit at VisitNo; "item" Units units from visit Start (the first
+//    where none, as a DC service is added), ExUnits a visit (one where none), or with no Units a
+//    line of none on the plan's summary line (visit 0, an extremity adjustment set later);
 //    "product" one unit at Start and every Interval visits after it, Units times. The item is the
 //    posted Item (a patient's plan: its code and description, with Ins) or ItemID.
 //  - "pcpfromtp": the care plan template a treatment plan template makes: its description, visits
@@ -45,7 +46,7 @@ namespace ApiServer
 {
     public partial class Server
     {
-        private Tuple<int, string, string> RunDoctor(Route route, List<JToken> values, JObject posted, List<JObject> records, List<JObject> matches)
+        private Tuple<int, string, string> RunDoctor(Route route, string db, List<JToken> values, JObject posted, List<JObject> records, List<JObject> matches)
         {
             switch (route.Action)
             {
@@ -103,9 +104,12 @@ namespace ApiServer
                             visit["Excluded"] = route.Default?.DeepClone();
                     return Json(true);
                 case "overduecount":
-                    // The overdue visits (open visits before today, not excluded) counted into the one record of the route's
-                    // collection, with their potential revenue at the average visit income of "with" (its "Avi").
-                    var overdue = Collection(route.Field).Count(v => (bool?)Get(v, "Complete") != true && (bool?)Get(v, "Excluded") != true && AsDate(Get(v, "VisitDate")) < DateTime.Today);
+                    // The overdue visits (open visits before today, not excluded, of the path's location where a visit names
+                    // one) counted into the one record of the route's collection, with their potential revenue at the average
+                    // visit income of "with" (its "Avi").
+                    var here = db == null ? null : Find("facilities", db, "DbName")?["ID"];
+                    var overdue = Collection(route.Field).Count(v => (bool?)Get(v, "Complete") != true && (bool?)Get(v, "Excluded") != true && AsDate(Get(v, "VisitDate")) < DateTime.Today
+                        && (here == null || IsDefault(Get(v, "FacilityID")) || Same(Get(v, "FacilityID"), here)));
                     var avi = (decimal?)Collection(route.With["Avi"]).Select(a => Get(a, "Avi")).FirstOrDefault() ?? 0;
                     records.Clear();
                     records.Add(new JObject { ["Value"] = overdue, ["Total"] = overdue * avi });
@@ -217,9 +221,9 @@ namespace ApiServer
                     Add(Int("VisitNo"), 1);
                     break;
                 case "item":
-                    if (Int("Start") <= 0) { Add(0, Int("Units")); break; }
+                    if (Int("Units") <= 0) { Add(0, 0); break; }
                     int per = Math.Max(Int("ExUnits"), 1);
-                    for (int left = Int("Units"), visit = Int("Start"); left > 0; left -= per, visit++) Add(visit, Math.Min(per, left));
+                    for (int left = Int("Units"), visit = Math.Max(Int("Start"), 1); left > 0; left -= per, visit++) Add(visit, Math.Min(per, left));
                     break;
                 case "product":
                     for (int n = 0; n < Int("Units"); n++) Add(Math.Max(Int("Start"), 1) + n * Math.Max(Int("Interval"), 1), 1);

@@ -360,8 +360,9 @@ namespace ApiServer
             criteria.AddRange(route.Where);
             if (db != null && route.DbField != null)
             {
-                // The database segment of the path names the facility the records belong to.
-                criteria.Add(new KeyValuePair<string, JToken>(route.DbField, db));
+                // The database segment of the path names the facility the records belong to (by
+                // its ID where the records keep a FacilityID, e.g. the Doctor Dashboard's visits).
+                criteria.Add(new KeyValuePair<string, JToken>(route.DbField, route.DbField.EndsWith("FacilityID") ? Find("facilities", db, "DbName")?["ID"] ?? db : db));
             }
             var matches = records.Where((r, i) => criteria.All(c => Test(rows[i], c.Key, c.Value))).ToList();
             if (route.Action == "search")
@@ -385,7 +386,7 @@ namespace ApiServer
             matches = Order(route, matches);
             var clinical = RunClinical(route, values, posted, matches);
             if (clinical != null) return clinical;
-            if (RunDoctor(route, values, posted, records, matches) is Tuple<int, string, string> doctor) return doctor;
+            if (RunDoctor(route, db, values, posted, records, matches) is Tuple<int, string, string> doctor) return doctor;
             if (RunAi(route, matches) is Tuple<int, string, string> ai) return ai;
             if (RunSetup(route, values, posted, records, matches) is Tuple<int, string, string> setup) return setup;
             if (RunPatients(route, values, posted, records, matches) is Tuple<int, string, string> patients) return patients;

@@ -91,6 +91,21 @@ namespace Enterprise.Tests
                 user.Location.LoadFacilityForms();
                 Assert.True(user.Location.CheckFacilityForms());
 
+                // Patient Info's Patient Forms picker (PatientView.SelectForm): the form is picked by the tick box that leads its row.
+                var dt = new System.Data.DataTable();
+                dt.Columns.Add("ID", typeof(int));
+                dt.Columns.Add("Description");
+                dt.Columns.Add("Funcs");
+                foreach (var f in user.Location.GetFacilityForms()) dt.Rows.Add(f.ID, f.Description, "Send to Patient Portal/Kiosk");
+                using (var picker = new NorroTra.Modules.Search.SearchPresenter("Select Forms", dt, "", null, new System.Collections.Generic.List<NorroTra.Model.Cf> { new NorroTra.Model.Cf("Description") },
+                    true, false, true, true, false, false, 0, "", null, true, false, false, false, true, 500, 0, 0, false, false, 0, "View Form"))
+                {
+                    var band = picker.SearchGrid.DisplayLayout.Bands[0];
+                    Assert.Equal(new[] { "Select", "Description" }, band.Columns.Where(c => !c.Hidden).OrderBy(c => c.Header.VisiblePosition).Select(c => c.Key));
+                    Call(ViewParts.Part<NorroTra.Modules.Search.SearchView>(picker, "View"), "HandleCellButtonClick", picker.SearchGrid.Rows[0], "Select");
+                    Assert.Equal(formId, (int)picker.GetSelectedRows().Rows.Cast<System.Data.DataRow>().Single()["ID"]);
+                }
+
                 using (var bp = new CommonBp(user.ConnectionString))
                 {
                     var link = bp.GetFormsLink(user.DesktopUserID, 2, Guid.NewGuid().ToString(), 1, formId);
@@ -158,5 +173,45 @@ namespace Enterprise.Tests
                 }
             }
         }
+
+        [Fact]
+        public void CarePlanMadeFromTheAssessmentIsSavedAndOpensAgain()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var user = LogInNorth(server);
+                var db = new NorroTra.Modules.EhrData.EhrDataAccess(user.ConnectionString);
+                // Schmidt's visit at North (seed 4750); the Assessment editor as EditAssess opens it, with the plan it makes.
+                NorroTra.Modules.TpPcp.PcpView OpenCarePlan(bool button)
+                {
+                    var vd = new NorroTra.Modules.EhrVisit.VisitData(db, 4750);
+                    vd.LoadData();
+                    if (vd.TpID == 0) vd.NewTp(0);
+                    var assess = new NorroTra.Modules.EhrVisit.AssessmentTpView();
+                    assess.Initialize(vd, true);
+                    var tp = ViewParts.Part<NorroTra.Modules.EhrVisit.TpSummaryView>(assess, "TpSummary");
+                    if (button) Call(tp, "PcpButton_Click", tp, EventArgs.Empty);
+                    var pcps = ViewParts.Part<NorroTra.Modules.TpPcp.PcpSummaryView>(assess, "PcpView");
+                    return ViewParts.Descendants(pcps).OfType<NorroTra.Modules.TpPcp.PcpView>().First();
+                }
+
+                // None yet: a new plan of 3 visits, the adjustment added (once a visit), described and saved.
+                var editor = OpenCarePlan(true);
+                Call(editor, "FreqEditor_OnHasTotal", editor, new ZendeTor.IntEventArgs(3));
+                Call(editor, "AddService", "98940", "98940");
+                editor.Description = "Neck care plan";
+                editor.RunSave();
+                Assert.Equal(new[] { 1, 2, 3 }, server.Records("pcps").Single(p => (int)p["PatientCaseID"] == 4)["Detail"].Select(l => (int)l["VisitNo"]));
+
+                // The button finds it for the case and links it to the plan; the next open shows it on its own tab.
+                Assert.Equal("Neck care plan", OpenCarePlan(true).Description);
+                editor = OpenCarePlan(false);
+                Assert.Equal("Neck care plan", editor.Description);
+                Assert.Equal(editor.PcpID, (int)server.Records("tps").Single(t => (int)t["PatientCaseID"] == 4)["PcpID"]);
+            }
+        }
+
+        private static void Call(object view, string name, params object[] args) =>
+            view.GetType().GetMethod(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(view, args);
     }
 }

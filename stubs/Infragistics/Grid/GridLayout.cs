@@ -429,6 +429,20 @@ namespace Infragistics.Win.UltraWinGrid
             }
         }
 
+        /// <summary>
+        /// A column given a position moves there and the band's others shift after it, so the
+        /// positions stay one order of all its columns (e.g. a Select column put at 0 comes before
+        /// a Description put at 0 earlier).
+        /// </summary>
+        internal bool MoveTo(UltraGridColumn col, int position)
+        {
+            if (!items.Contains(col)) return false;
+            var order = items.Where(c => c != col).OrderBy(c => c.Header.VisiblePositionValue).ThenBy(c => items.IndexOf(c)).ToList();
+            order.Insert(Math.Max(0, Math.Min(position, order.Count)), col);
+            for (int i = 0; i < order.Count; i++) order[i].Header.VisiblePositionValue = i;
+            return true;
+        }
+
         public void Remove(UltraGridColumn col) { items.Remove(col); Band?.Layout?.Changed(); }
         public void Remove(string key) { var c = Find(key); if (c != null) Remove(c); }
         public void Remove(int index) { Remove(items[index]); }
@@ -450,7 +464,11 @@ namespace Infragistics.Win.UltraWinGrid
         internal Action OnChange;
 
         public string Caption { get { return caption; } set { caption = value; OnChange?.Invoke(); } }
-        public int VisiblePosition { get { return visiblePosition < 0 ? 0 : visiblePosition; } set { visiblePosition = value; OnChange?.Invoke(); } }
+        public int VisiblePosition
+        {
+            get { return visiblePosition < 0 ? 0 : visiblePosition; }
+            set { if (Column?.Band == null || !Column.Band.Columns.MoveTo(Column, value)) visiblePosition = value; OnChange?.Invoke(); }
+        }
         internal int VisiblePositionValue { get { return visiblePosition; } set { visiblePosition = value; } }
         public void SetVisiblePosition(int position, bool ignoreFixed) { VisiblePosition = position; }
         public Appearance Appearance { get { return appearance ?? (appearance = new Appearance()); } set { appearance = value; } }
