@@ -208,6 +208,10 @@ namespace Enterprise.Tests
                 editor = OpenCarePlan(false);
                 Assert.Equal("Neck care plan", editor.Description);
                 Assert.Equal(editor.PcpID, (int)server.Records("tps").Single(t => (int)t["PatientCaseID"] == 4)["PcpID"]);
+
+                // Its Utilities menu's Delete takes it away.
+                Call(editor, "Delete");
+                Assert.DoesNotContain(server.Records("pcps"), p => (int)p["PatientCaseID"] == 4);
             }
         }
 

@@ -405,6 +405,9 @@ namespace Infragistics.Win.UltraWinTabControl
                     SuspendLayout();
                     int same = 0;
                     while (same < TabPages.Count && same < wanted.Count && TabPages[same] == wanted[same]) same++;
+                    // A selected page that goes hands the selection first to the last page that
+                    // stays (Mono keeps the old index and fails to paint it).
+                    if (same > 0 && SelectedIndex >= same) SelectedIndex = same - 1;
                     while (TabPages.Count > same) TabPages.RemoveAt(TabPages.Count - 1);
                     foreach (TabPage p in wanted.Skip(same)) TabPages.Add(p);
                     ResumeLayout();
