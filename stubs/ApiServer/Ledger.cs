@@ -70,13 +70,20 @@ namespace ApiServer
                     // The charges a payment is applied to, each once.
                     var appliedTo = Collection("pmtcharges").Where(a => Int(a["PmtID"]) == Int(values.FirstOrDefault())).Select(a => Int(a["ChargeID"])).ToList();
                     return new JArray(matches.Where(c => appliedTo.Contains(Int(c["ID"]))).Select(c => Answered(route, c)));
+                case "chargetaxes":
+                    // The tax rows of an invoice's charges: each tax the charge was entered with (its ItemTaxList).
+                    return new JArray(matches.SelectMany(c => (c["ItemTaxList"] as JArray ?? new JArray()).Select(t => new JObject
+                    {
+                        ["ChargeID"] = Int(c["ChargeID"] ?? c["ID"]), ["TaxID"] = Int(t["TaxID"]), ["Rate"] = Dec(t["Rate"]), ["Amount"] = Dec(t["Amount"])
+                    })));
                 case "deletechargetax":
-                    // A charge's tax taken off: its total and balance drop by it.
+                    // A charge's tax row taken off: its tax, total and balance drop by its amount.
                     var taxed = Record("charges", "ChargeID", Int(posted["ChargeID"]));
-                    if (taxed == null || Int(taxed["TaxID"]) != Int(posted["TaxID"])) return false;
-                    taxed["Total"] = Dec(taxed["Total"]) - Dec(taxed["Tax"]);
-                    taxed["Tax"] = 0m;
-                    taxed["TaxID"] = 0;
+                    var taxRow = (taxed?["ItemTaxList"] as JArray)?.FirstOrDefault(t => Int(t["TaxID"]) == Int(posted["TaxID"]));
+                    if (taxRow == null) return false;
+                    taxRow.Remove();
+                    taxed["Tax"] = Dec(taxed["Tax"]) - Dec(taxRow["Amount"]);
+                    taxed["Total"] = Dec(taxed["Total"]) - Dec(taxRow["Amount"]);
                     BalanceCharge(taxed);
                     return true;
                 case "chargeclaimids":

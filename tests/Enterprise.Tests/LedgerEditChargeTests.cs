@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using CalroRio;
 using CydeVo;
 using Infragistics.Win.UltraWinGrid;
+using Newtonsoft.Json.Linq;
 using NLog;
 using NorroTra;
 using CydeVo.Model;
@@ -138,6 +139,103 @@ namespace Enterprise.Tests
                 }
                 charge = server.Records("charges").Single(c => (int)c["ID"] == 2);
                 Assert.Equal(new[] { "M54.2", "", "" }, new[] { "Diag1", "Diag2", "DiagPointer" }.Select(f => (string)charge[f]));
+            });
+        }
+
+        /// <summary>Ito's charges of today on his General care case and Cash class (4450), as Charge Entry makes them.</summary>
+        private static List<PendingCharge> ChargesForIto(IUserInfo user, params PendingCharge[] lines)
+        {
+            var charges = lines.ToList();
+            foreach (var c in charges) { c.PatientCaseID = 4450; c.PatientFinCatID = 4450; c.Units = 1; c.RendProvID = c.TreatProvID = c.FacilityID = 1; c.LocalUse = ""; c.Diag1 = "M54.5"; }
+            using (var bp = new ChargeBp(user.ConnectionString)) bp.CreateInvoice("frontdesk", 4450, 4450, DateTime.Today, ref charges);
+            return charges;
+        }
+
+        /// <summary>
+        /// A product charged with its item's tax (GEL4, state tax 6.25%): Edit Charge lists the tax
+        /// row, and its menu's Delete takes it off; after Save the charge reopens with no tax and
+        /// the ledger owes its price alone.
+        /// </summary>
+        [Fact]
+        public void TaxRowDeletedInEditChargeIsGoneAndTheBalanceDropsByIt()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            InMainWindow(server, user =>
+            {
+                var gel = ChargesForIto(user, new PendingCharge { ItemID = 5, Item = "GEL4", Description = "Cold therapy gel, 4 oz", UnitPrice = 12m, Subtotal = 12m, Tax = 0.75m, Total = 12.75m,
+                    ItemTaxList = new List<PendingItemTax> { new PendingItemTax(0, 1, 6.25m, 0.75m) } })[0].ChargeID;
+                var view = EditCharge(user, gel);
+                var tabs = ViewParts.Part<Infragistics.Win.UltraWinTabControl.UltraTabControl>(view, "TabMain");
+                var taxes = ViewParts.Part<UltraGrid>(view, "TaxGrid");
+                Assert.True(tabs.Tabs["tax"].Visible);
+                Assert.Equal(0.75m, Convert.ToDecimal(Assert.Single(taxes.Rows).Cells["Amount"].Value));
+                typeof(InvoiceView).GetMethod("LoadMenu", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { "tax", taxes.Rows[0] });
+                // "Are you certain you want to delete this tax record?" answered Yes.
+                Assert.Equal(new string[0], ClosingDialogs(() => typeof(InvoiceView).GetMethod("HandlePopupMenuToolClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { "delete" }),
+                    form => ViewParts.Descendants(form).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes") is Button yes && Click(yes)));
+                Assert.False(tabs.Tabs["tax"].Visible);
+                Save(view);
+
+                view = EditCharge(user, gel);
+                Assert.False(ViewParts.Part<Infragistics.Win.UltraWinTabControl.UltraTabControl>(view, "TabMain").Tabs["tax"].Visible);
+                view.ParentForm.Close();
+                var charge = Tab(4450, LedgerTab.Charges).ChargeData.Single(c => c.ChargeID == gel);
+                Assert.Equal((12m, 12m), (charge.Total, charge.Balance));
+            });
+        }
+
+        private static bool Click(Button button)
+        {
+            button.PerformClick();
+            return true;
+        }
+
+        /// <summary>
+        /// Ito's two charges of one invoice: the first moved to his Low back pain case and
+        /// Commercial class (the charge's own Patient Case and Fin. Class) goes to an invoice of
+        /// its own on Save; the invoice left is then moved whole (the invoice's Case and Fin.
+        /// Class). Each charge reopens with its new case and class, and the ledger reads them.
+        /// </summary>
+        [Fact]
+        public void CaseAndClassChangedInEditChargeMoveTheChargesToThatInvoice()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            InMainWindow(server, user =>
+            {
+                var charges = ChargesForIto(user,
+                    new PendingCharge { ItemID = 1, Item = "98940", CptCode = "98940", Description = "Spinal manipulation", UnitPrice = 45m, Subtotal = 45m, Total = 45m },
+                    new PendingCharge { ItemID = 4, Item = "97110", CptCode = "97110", Description = "Therapeutic exercise", UnitPrice = 35m, Subtotal = 35m, Total = 35m });
+                int moved = charges[0].ChargeID, stays = charges[1].ChargeID;
+                Func<int, JObject> record = id => server.Records("charges").Single(c => (int)c["ID"] == id);
+                int invoice = (int)record(stays)["InvoiceID"];
+
+                var view = EditCharge(user, moved);
+                var charge = ViewParts.Part<ChargeView>(view, "MyChg");
+                ViewParts.Part<UltraCombo>(charge, "CaseEditor").Value = 4451;
+                ViewParts.Part<UltraCombo>(charge, "PatientFinCatEditor").Value = 4451;
+                Save(view);
+                // The invoices opened again (each saved as it loads) are closed.
+                foreach (var opened in user.MainPresenter.GetControls<InvoiceView>().ToList()) opened.ParentForm.Close();
+                int newInvoice = (int)record(moved)["InvoiceID"];
+                Assert.NotEqual(invoice, newInvoice);
+                Assert.Equal(invoice, (int)record(stays)["InvoiceID"]);
+                var split = server.Records("clminvs").Single(i => (int)i["ID"] == newInvoice);
+                Assert.Equal((4451, 4451), ((int)split["PatientCaseID"], (int)split["PatientFinCatID"]));
+
+                view = EditCharge(user, stays);
+                ViewParts.Part<UltraCombo>(view, "CaseEditor").Value = 4451;
+                ViewParts.Part<UltraCombo>(view, "PatientFinCatEditor").Value = 4451;
+                Save(view);
+                var whole = server.Records("clminvs").Single(i => (int)i["ID"] == invoice);
+                Assert.Equal((4451, 4451), ((int)whole["PatientCaseID"], (int)whole["PatientFinCatID"]));
+
+                foreach (var id in new[] { moved, stays })
+                {
+                    view = EditCharge(user, id);
+                    Assert.Equal((4451, 4451), ((int)ViewParts.Part<UltraCombo>(view, "CaseEditor").Value, (int)ViewParts.Part<UltraCombo>(view, "PatientFinCatEditor").Value));
+                    view.ParentForm.Close();
+                }
+                Assert.All(Tab(4450, LedgerTab.Charges).ChargeData, c => Assert.Equal((4451, 2), (c.PatientCaseID, c.FinCatID)));
             });
         }
 
