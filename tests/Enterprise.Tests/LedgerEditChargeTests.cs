@@ -328,6 +328,52 @@ namespace Enterprise.Tests
             }
         }
 
+        /// <summary>Bulk Billing → a billing type's charges → Create Claims, until its claims are made.</summary>
+        private static void CreateClaims(ApiServer.Server server, string billingType)
+        {
+            var context = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            using (var form = new Form())
+            {
+                var view = new BillingView { Dock = DockStyle.Fill };
+                form.Controls.Add(view);
+                form.Show();
+                view.Initialize();
+                ((UltraGrid)view.Controls.Find("ChargeTypeGrid", true).Single()).Rows.Single(r => (string)r.Cells["Description"].Value == billingType).Activate();
+                var tabs = view.Controls.Find("TabMain", true).Single();
+                ViewParts.Descendants(view).OfType<ToolStrip>().SelectMany(t => t.Items.Find("create_claims", true)).Single().PerformClick();
+                var wait = System.Diagnostics.Stopwatch.StartNew();
+                while ((!tabs.Enabled || server.Records("claims").Count == 0) && wait.Elapsed < TimeSpan.FromSeconds(30))
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(10);
+                }
+            }
+            SynchronizationContext.SetSynchronizationContext(context);
+        }
+
+        /// <summary>
+        /// Bulk Billing → Claims → a batch's Send EDI File, with the EDI setup's Ack. Requested
+        /// ticked (saved as its check box saves it): the 837 the program saves asks for an
+        /// interchange acknowledgment (ISA14 1) and is a production file (ISA15 P).
+        /// </summary>
+        [Fact]
+        public void EdiFileOfABatchAsksForAnAcknowledgmentWhenItsSetupDoes()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var user = TestLogin.LogIn(server);
+                user.Location.UpdateEdiSetupField(1, "AckRequested", true);
+                CreateClaims(server, "Electronic");
+                int batch = (int)Assert.Single(server.Records("billmasters"))["ID"];
+                using (var bp = new BillingBp(user.ConnectionString)) Assert.True(bp.QueueEdiProcessing(user.Location.ID, batch).Value);
+                string file;
+                using (var bp = new ClaimBp(user.ConnectionString)) file = bp.GetEdiFileData(batch);
+                var isa = file.Split('~')[0].Split('*');
+                Assert.Equal(("1", "P"), (isa[14], isa[15]));
+            }
+        }
+
         /// <summary>
         /// Bulk Billing → Create Claims for a visit one of whose two charges is on hold: the claim
         /// bills the other alone, and the held charge stays unbilled.
@@ -348,25 +394,7 @@ namespace Enterprise.Tests
                     bp.CreateInvoice("frontdesk", 2, 2, new DateTime(2025, 3, 10), ref charges);
                     Assert.True(bp.UpdateChargeHold(charges[1].ChargeID, true, "frontdesk", "Charge placed on hold"));
                 }
-                var context = SynchronizationContext.Current;
-                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-                using (var form = new Form())
-                {
-                    var view = new BillingView { Dock = DockStyle.Fill };
-                    form.Controls.Add(view);
-                    form.Show();
-                    view.Initialize();
-                    ((UltraGrid)view.Controls.Find("ChargeTypeGrid", true).Single()).Rows.Single(r => (string)r.Cells["Description"].Value == "HCFA Paper").Activate();
-                    var tabs = view.Controls.Find("TabMain", true).Single();
-                    ViewParts.Descendants(view).OfType<ToolStrip>().SelectMany(t => t.Items.Find("create_claims", true)).Single().PerformClick();
-                    var wait = System.Diagnostics.Stopwatch.StartNew();
-                    while ((!tabs.Enabled || server.Records("claims").Count == 0) && wait.Elapsed < TimeSpan.FromSeconds(30))
-                    {
-                        Application.DoEvents();
-                        Thread.Sleep(10);
-                    }
-                }
-                SynchronizationContext.SetSynchronizationContext(context);
+                CreateClaims(server, "HCFA Paper");
                 var claim = Assert.Single(server.Records("claims"));
                 Assert.Equal(45m, (decimal)claim["Total"]);
                 Assert.Equal(new[] { charges[0].ChargeID }, server.Records("claimtrans").Select(t => (int)t["ChargeID"]));
