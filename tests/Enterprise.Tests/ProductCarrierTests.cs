@@ -82,6 +82,7 @@ namespace Enterprise.Tests
                 var inv = user.InventoryData;
                 inv.GetCategoryList();
                 int rehab = inv.InsertCategory("REHAB", "Rehab supplies");
+                int patientClasses = server.Records("patientfincats").Count(r => (int)r["FeeSchedID"] == 1 || (int)r["FeeSchedID"] == 2);
                 Assert.True(inv.DeleteCategory(2, rehab));
                 inv.DeleteFeeSched(1, 2);
 
@@ -90,7 +91,7 @@ namespace Enterprise.Tests
                 Assert.Equal(new[] { "REHAB", "SVC" }, inv.GetCategoryList().Select(c => c.Code).OrderBy(c => c));
                 Assert.Equal(1, inv.GetCategoryList().Single(c => c.ID == rehab).Products);
                 var cash = inv.GetFeeSchedList().Single();
-                Assert.Equal(new object[] { 2, 3, 4 }, new object[] { cash.ID, cash.FinCats, cash.PatientFinCats });
+                Assert.Equal(new object[] { 2, 3, patientClasses }, new object[] { cash.ID, cash.FinCats, cash.PatientFinCats });
                 Assert.DoesNotContain(inv.GetFeeSchedItemList(), f => f.FeeSchedID == 1);
             }
         }
