@@ -364,6 +364,7 @@ namespace Enterprise.Tests
             {
                 var user = TestLogin.LogIn(server);
                 user.Location.UpdateEdiSetupField(1, "AckRequested", true);
+                using (var bp = new SettingsBp(user.ConnectionString)) Assert.Equal("1", bp.GetEdiSetupList().Single(s => s.ID == 1).AckRequested);
                 CreateClaims(server, "Electronic");
                 int batch = (int)Assert.Single(server.Records("billmasters"))["ID"];
                 using (var bp = new BillingBp(user.ConnectionString)) Assert.True(bp.QueueEdiProcessing(user.Location.ID, batch).Value);
