@@ -49,7 +49,9 @@ namespace ApiServer
                     return Json(new JArray(Deficiencies(One("charges", values.FirstOrDefault()))));
                 case "insertcharge":
                     // A new charge of a case with no carrier is billed to the patient (an insured case's waits, pre-bill, for its claim).
+                    // What it is expected to bring is its expected (allowed) price for each unit.
                     var added = Insert(route, Collection(route.Collection), posted, values, null);
+                    added["Expected"] = M(added, "ExpPrice") * ((int?)added["Units"] ?? 1);
                     if (((int?)One("patientcases", added["PatientCaseID"])["CarrierID"] ?? 0) == 0)
                     {
                         added["BillToID"] = added["RespParty"] = added["StatusID"] = 3;

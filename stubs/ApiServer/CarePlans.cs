@@ -23,6 +23,12 @@
 //    figures of the financial responsibility report.
 //  - "careplansave": the posted care plan kept (a new one under a new ID, stamped), with its
 //    lines; answers it.
+//  - "calccopay": charge entry's lines (TranList) each given the patient's part of it
+//    (CopayToApply) by the policy's posted figures: an insurance line pays its kind's copay
+//    (chiropractic for an adjustment code, exam for an office visit code, else therapy; "Combine"
+//    flags take the chiropractic one) once a visit, then the kind's coinsurance of what is left
+//    (of the expected price where CopayPerOnAllowed gives one), where there is no copay or
+//    CopayPerAfterAmt asks for both. A line without insurance is left at 0.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -61,6 +67,8 @@ namespace ApiServer
                     return Json(model == null ? (JToken)JValue.CreateNull() : Summarized(Priced(model)));
                 case "careplanprice":
                     return Json(Summarized(Priced((JObject)posted.DeepClone())));
+                case "calccopay":
+                    return Json(CopayApplied(posted));
                 case "careplansummary":
                     return Json(Summarized((JObject)posted.DeepClone()));
                 case "careplansave":
@@ -188,6 +196,28 @@ namespace ApiServer
             }
             model["Visits"] = new JArray(lines);
             return model;
+        }
+
+        private JArray CopayApplied(JObject q)
+        {
+            var lines = new JArray((q?["TranList"] as JArray ?? new JArray()).Select(l => l.DeepClone()));
+            var copayLeft = new Dictionary<string, decimal>();
+            foreach (var line in lines.OfType<JObject>())
+            {
+                line["CopayToApply"] = 0m;
+                if ((bool?)line["Ins"] != true) continue;
+                string code = (string)line["CptCode"] ?? "";
+                string kind = code.StartsWith("989") ? "Dc" : code.StartsWith("992") ? "Exam" : "Pt";
+                if ((kind == "Pt" && (bool?)q["CombineDcPt"] == true) || (kind == "Exam" && (bool?)q["CombineDcExam"] == true)) kind = "Dc";
+                if (!copayLeft.ContainsKey(kind)) copayLeft[kind] = Dec(q["Copay" + kind]);
+                decimal expected = Dec(line["ExpPrice"]) * ((int?)line["Units"] ?? 1);
+                decimal amount = (bool?)q["CopayPerOnAllowed"] == true && expected > 0 ? expected : Dec(line["Total"]);
+                decimal copay = Math.Min(copayLeft[kind], amount);
+                copayLeft[kind] -= copay;
+                decimal coins = copay == 0 || (bool?)q["CopayPerAfterAmt"] == true ? Math.Round((amount - copay) * Dec(q["CoIns" + kind]) / 100, 2) : 0;
+                line["CopayToApply"] = copay + coins;
+            }
+            return lines;
         }
 
         /// <summary>The discount plan's percentage (DmpoDiscPerc) of the location of the case's financial class.</summary>

@@ -20,8 +20,9 @@ namespace Enterprise.Tests
                 var user = TestLogin.LogIn(server);
                 // The seed's Medicare ERN pays Schmidt's 10/20/2026 visit: 32.00 of the 45.00
                 // manipulation (CO-45 5.00, coinsurance 8.00), 24.00 of the 35.00 therapy (CO-45 5.00, coinsurance 6.00).
+                // The seed's other ERN (a claim without a patient, ERN 4350) stays unprocessed.
                 using (var bp = new ClaimBp(user.ConnectionString))
-                    Assert.Equal(1, bp.GetErnSummaryList().Sum(s => s.Count));
+                    Assert.Equal(2, bp.GetErnSummaryList().Sum(s => s.Count));
 
                 int groupCheckId;
                 var shown = new List<string>();
@@ -52,7 +53,7 @@ namespace Enterprise.Tests
                     Assert.Equal(0m, bp.GetGroupCheck(groupCheckId).Unapplied);
                 }
                 using (var bp = new ClaimBp(user.ConnectionString))
-                    Assert.Equal(0, bp.GetErnSummaryList().Sum(s => s.Count));
+                    Assert.Equal(1, bp.GetErnSummaryList().Sum(s => s.Count));
 
                 // The ledger shows what the patient still owes: the coinsurance.
                 var view = new LedgerView();

@@ -90,7 +90,7 @@ namespace Enterprise.Tests
                 Assert.Equal(new[] { "REHAB", "SVC" }, inv.GetCategoryList().Select(c => c.Code).OrderBy(c => c));
                 Assert.Equal(1, inv.GetCategoryList().Single(c => c.ID == rehab).Products);
                 var cash = inv.GetFeeSchedList().Single();
-                Assert.Equal(new object[] { 2, 3, 4 }, new object[] { cash.ID, cash.FinCats, cash.PatientFinCats });
+                Assert.Equal(new object[] { 2, 3, 5 }, new object[] { cash.ID, cash.FinCats, cash.PatientFinCats });
                 Assert.DoesNotContain(inv.GetFeeSchedItemList(), f => f.FeeSchedID == 1);
             }
         }
@@ -181,6 +181,54 @@ namespace Enterprise.Tests
                     diags.LoadDiag(new Diag(0, "M54.2", "Cervicalgia", true, true));
                     diags.LoadDiag(new Diag(0, "M54.50", "Low back pain", true, true));
                     Assert.Equal(new[] { "M54.6", "M54.2", "M54.50" }, charges.GetDiagList().OrderBy(d => d.ID).Select(d => d.Code));
+                }
+            }
+        }
+
+        /// <summary>
+        /// A visit's super bill line (Reyes, insured) is a pending charge group that Charge Entry lists
+        /// with the case's policy, keeps its group when the pointer is set, a case change reads the
+        /// other case's primary policy, the copay is worked out from the policy, and the processed
+        /// group leaves the list; the charge's expected price shows as its expected amount.
+        /// </summary>
+        [Fact]
+        public void SuperBillLineIsAPendingChargeWithItsPolicyUntilProcessed()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var user = TestLogin.LogIn(server);
+                var data = new NorroTra.Model.UserData(user.ConnectionString);
+                int group;
+                using (var visit = new VisitBp(user.ConnectionString))
+                {
+                    group = visit.InsertChargeGroup(4350, 1, DateTime.Today);
+                    var line = new VisitCharge(0, "98940") { Item = "98940", Units = 1, Diag1 = "M54.50" };
+                    line.ID = visit.InsertVisitCharge(group, line);
+                    line.DiagPointer = "A";
+                    visit.UpdateVisitCharge(line);
+                }
+                Assert.Contains(data.GetPendingChargeGroupList(), g => g.ChargeGroupID == group && g.PatientID == 4350);
+                Assert.Contains(data.GetPendingChargeGroupList(4350), g => g.ChargeGroupID == group);
+                using (var charges = new ChargeBp(user.ConnectionString))
+                {
+                    var pending = charges.GetPendingChargeList(4350, DateTime.Today, true).Single();
+                    Assert.Equal(new object[] { group, "A", 4350, 1 }, new object[] { pending.ChargeGroupID, pending.DiagPointer, pending.PatientInsID, pending.FeeSchedID });
+                }
+                var neck = data.GetPatientCase(4351, true);
+                Assert.Equal(new object[] { 4350, true }, new object[] { neck.PriPatientInsID, neck.HasCarrier });
+                using (var ins = new InsuranceBp(user.ConnectionString))
+                {
+                    var lines = new List<Tran> { new Tran { Ins = true, CptCode = "98940", Units = 1, Total = 45m }, new Tran { Ins = true, CptCode = "97012", Units = 1, Total = 30m }, new Tran { CptCode = "GEL4", Total = 12m } };
+                    Assert.Equal(new[] { 20m, 20m, 0m }, ins.CalcCopay(lines, 20m, 20, 20m, 20, 0m, 0, false, false, false, false, false).Select(l => l.CopayToApply));
+                    Assert.Equal(new[] { 25m, 6m }, ins.CalcCopay(lines.Take(2).ToList(), 20m, 20, 20m, 20, 0m, 0, true, false, false, true, false).Select(l => l.CopayToApply));
+                }
+                using (var charges = new ChargeBp(user.ConnectionString))
+                {
+                    charges.UpdatePendingChargesProcessed(group, "frontdesk");
+                    Assert.DoesNotContain(data.GetPendingChargeGroupList(), g => g.ChargeGroupID == group);
+                    int invoice = charges.InsertClmInv(4350, 4350);
+                    int charge = charges.InsertCharge("frontdesk", invoice, DateTime.Today, new PendingCharge { PatientCaseID = 4350, PatientFinCatID = 4350, ItemID = 4350, CptCode = "97012", Units = 2, UnitPrice = 30m, ExpPrice = 24m, Total = 60m, Ins = true });
+                    Assert.Equal(48m, charges.GetOpenCharges(4350, 4350).Single(c => c.ChargeID == charge).Expected);
                 }
             }
         }
