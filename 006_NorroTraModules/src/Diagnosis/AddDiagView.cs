@@ -139,6 +139,8 @@ namespace NorroTra.Modules.Diagnosis
             this.ButtonPanel.Controls.AddRange(new System.Windows.Forms.Control[] { this.FavoritesButton, this.WizardButton, this.PrevButton, this.SetupButton, this.CloseButton });
             this.ButtonPanel.Dock = System.Windows.Forms.DockStyle.Top;
             this.ButtonPanel.Height = 36;
+            // Close shows only where a host handles OnClose and asks for it (CloseVisible).
+            this.CloseButton.Visible = false;
             this.ButtonPanel.Name = "ButtonPanel";
             // 
             // SearchEditor
