@@ -303,6 +303,8 @@ namespace Infragistics.Win.UltraWinGrid
                         last.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
                     }
                 }
+                // The same look from new column objects (a layout handler's, added again on a new binding): the view reads the new ones.
+                else for (int i = 0; i < Math.Min(cols.Count, view.Columns.Count); i++) view.Columns[i].Tag = cols[i];
                 ApplyLayoutAppearance(band);
                 shownRows = Flatten(Rows).ToList();
                 if (view.RowCount != shownRows.Count)
