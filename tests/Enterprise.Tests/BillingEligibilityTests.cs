@@ -28,13 +28,15 @@ namespace Enterprise.Tests
         private static List<string> ClosingDialogs(Action action)
         {
             var seen = new List<string>();
+            // A dialog still closing on the next tick (a busy machine) is counted once.
+            var closing = new HashSet<Form>();
             using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
             {
                 timer.Tick += (s, e) =>
                 {
                     foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
                     {
-                        seen.Add(form.Text);
+                        if (closing.Add(form)) seen.Add(form.Text);
                         form.Close();
                     }
                 };
