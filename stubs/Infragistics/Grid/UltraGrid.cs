@@ -86,10 +86,10 @@ namespace Infragistics.Win.UltraWinGrid
             view.ColumnHeaderMouseClick += View_ColumnHeaderMouseClick;
             view.ColumnWidthChanged += View_ColumnWidthChanged;
             view.DataError += (s, e) => { e.ThrowException = false; RaiseCellDataError(); };
-            view.KeyDown += (s, e) => OnKeyDown(e);
+            view.KeyDown += (s, e) => { pressed = MouseButtons.Left; OnKeyDown(e); };
             view.KeyUp += (s, e) => OnKeyUp(e);
             view.KeyPress += (s, e) => OnKeyPress(e);
-            view.MouseDown += (s, e) => { dragStart = e.Location; mouseAt = Shift(e).Location; OnMouseDown(Shift(e)); };
+            view.MouseDown += (s, e) => { pressed = e.Button; dragStart = e.Location; mouseAt = Shift(e).Location; OnMouseDown(Shift(e)); };
             view.MouseMove += (s, e) =>
             {
                 if (e.Button != MouseButtons.Left || SelectionDrag == null || (Selected.Rows.Count == 0 && Selected.Cells.Count == 0)) return;
@@ -156,6 +156,9 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         private Point dragStart;
+        // The button last pressed on the grid (a key counts as the left one): Mono raises CellClick for
+        // any button, the grid's cell and button clicks follow the left one only.
+        private MouseButtons pressed = MouseButtons.Left;
 
         protected override void OnKeyDown(KeyEventArgs e)
         {
@@ -858,6 +861,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         private void View_CellClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (pressed != MouseButtons.Left) return;
             var row = RowAt(e.RowIndex);
             if (row != null && row.IsGroupByRow && e.ColumnIndex <= 0) { row.Expanded = !row.Expanded; return; }
             var cell = CellAt(e.RowIndex, e.ColumnIndex);
@@ -875,6 +879,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         private void View_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (pressed != MouseButtons.Left) return;
             var cell = CellAt(e.RowIndex, e.ColumnIndex);
             // Mono's check box cell toggles without marking the cell dirty: the toggle is committed here.
             var box = view.CurrentCell as DataGridViewCheckBoxCell;
