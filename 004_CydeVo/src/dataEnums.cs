@@ -755,7 +755,8 @@ namespace CydeVo
     Patient = Payment,
     None = All,
     Charge = 5,
-    CO45 = 6,
+    // The write-off panel (PmtDetailView) opened by the ledger's Write-Off Balance with WriteOff.
+    CO45 = WriteOff,
     Combo = 7,
     Ins = Payment,
     Normal = 9,

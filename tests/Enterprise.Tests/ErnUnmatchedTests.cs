@@ -3,6 +3,7 @@ using System.Linq;
 using CydeVo;
 using NorroTra.Modules.Ern;
 using NorroTra.Modules.Ledger;
+using NorroTra.Modules.Payments;
 using ZendeTor;
 using Xunit;
 
@@ -56,6 +57,33 @@ namespace Enterprise.Tests
                 var charge = data.ChargeData.Single(c => c.ChargeID == chargeId);
                 Assert.Equal(30m, charge.Paid);
                 Assert.Equal(7.5m, charge.Balance);
+            }
+        }
+
+        [Fact]
+        public void LedgerWriteOffBalanceOffersTheWriteOffMethodsAndPostsAWriteOff()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                TestLogin.LogIn(server);
+                // Ledger → a charge's Write-Off Balance opens the detail panel for a write-off, as
+                // ChargePanelView.ShowDetail does, and applies it as its SavePmt does.
+                using (var panel = new PmtDetailView())
+                {
+                    panel.Initialize(PmtType.WriteOff, 4);
+                    panel.WriteOff = 35m;
+                    Assert.Equal(4650, panel.WoMethodID);
+                    int pmtId = PaymentHelpers.InsertPayment(4, DateTime.Today, panel.WoMethodID, panel.WriteOff, "", "small balance", panel.WoReasonID);
+                    Assert.True(PaymentHelpers.InsertPmtCharge(pmtId, 3, panel.WriteOff, 0).Value);
+                }
+                var view = new LedgerView();
+                view.Initialize(false, new LedgerOptions(4));
+                view.GetDateRange(LedgerTab.Charges).DateFrom = new DateTime(2026, 11, 24);
+                var data = new LedgerData(view, new LedgerPresenter(view)) { TabKey = LedgerTab.Charges };
+                data.Start();
+                var charge = data.ChargeData.Single(c => c.ChargeID == 3);
+                Assert.Equal(35m, charge.WriteOff);
+                Assert.Equal(0m, charge.Balance);
             }
         }
     }
