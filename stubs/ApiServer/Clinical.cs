@@ -35,10 +35,13 @@
 //    holding the match fields' values takes them, a new one where there is none (a visit's
 //    diagnoses carried to its case), and the route's one part answers (the case's diagnoses).
 //  - "relist": the matched records give way to the list posted in "field": an item keeps the
-//    fields of the record of its ID it replaces, else it takes a new ID; each takes the "match"
+//    fields of the record of its ID it replaces, else it takes a new ID and the route's "defaults"
+//    over its posted values (a case's new diagnosis is active); each takes the "match"
 //    fields' posted values (under their mapped names) and is filled as an insert is; answers the
 //    list as kept, with the "copy" fields (e.g. a visit's charges saved from the super bill, a
-//    case's diagnoses whose Ordinal is kept as their Rank, a user's favourite diagnoses).
+//    case's diagnoses whose Ordinal is kept as their Rank, a user's favourite diagnoses). An item
+//    flagged Deleted leaves the list: kept with the route's "assign" fields and its InactiveDate
+//    (a case's diagnosis goes to its history), or dropped where the route assigns none.
 //  - "visitdata": the case's visits before the posted date (newest first), each described as an
 //    "Exam" or a "Visit", with the count of its findings in every section of the note ("Sections"
 //    below), Story as whether it has one.
@@ -117,13 +120,21 @@ namespace ApiServer
                 var kept = new JArray();
                 foreach (var item in (posted?[route.Field] as JArray ?? new JArray()).OfType<JObject>())
                 {
+                    bool deleted = item["Deleted"]?.Type == JTokenType.Boolean && (bool)item["Deleted"];
+                    if (deleted && route.Assign.Count == 0) continue;
                     var record = (JObject)matches.FirstOrDefault(r => !IsDefault(item[route.IdField]) && Same(Get(r, route.IdField), item[route.IdField]))?.DeepClone() ?? new JObject();
+                    if (IsDefault(item[route.IdField])) foreach (var def in route.Defaults) item[def.Key] = def.Value.DeepClone();
                     Merge(route, record, item);
+                    if (deleted)
+                    {
+                        foreach (var assign in route.Assign) record[assign.Key] = assign.Value.DeepClone();
+                        record["InactiveDate"] = DateTime.Now;
+                    }
                     foreach (var field in route.Match ?? new List<string>())
                         record[field] = posted.Properties().FirstOrDefault(p => (route.Map.TryGetValue(p.Name, out var m) ? m : p.Name).Equals(field, StringComparison.OrdinalIgnoreCase))?.Value.DeepClone();
                     if (IsDefault(record[route.IdField])) record[route.IdField] = ++next;
                     records.Add(Fill(route, record));
-                    kept.Add(Copied(route, record));
+                    if (!deleted) kept.Add(Copied(route, record));
                 }
                 return Reply(route, kept);
             }

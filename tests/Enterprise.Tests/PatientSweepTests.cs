@@ -1,0 +1,55 @@
+using System.Linq;
+using System.Net.Http;
+using System.Reflection;
+using System.Windows.Forms;
+using CalroRio;
+using CydeVo;
+using CydeVo.Model;
+using NLog;
+using NorroTra.Modules.Diagnosis;
+using NorroTra.Modules.PatientInfo;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    [Collection("TheUser")]
+    public class PatientSweepTests
+    {
+        /// <summary>
+        /// Patient Info → Diagnosis Codes (CaseDiagPresenter on a case): a code added there is still the
+        /// case's when the tab is opened again, and one deleted from its row leaves the case for its history,
+        /// dated.
+        /// </summary>
+        [Fact]
+        public void ACaseDiagnosisAddedStaysAndADeletedOneGoesToTheHistory()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var app = TestLogin.NewAppStart(server);
+                app.GetUserName();
+                Assert.True(app.CompleteLogin());
+                var user = app.TheUser;
+                var idle = typeof(MainView).Assembly.GetType("CalroRio.Program").GetField("IdleTimer");
+                if (idle.GetValue(null) == null) idle.SetValue(null, new Timer());
+                using (var main = new MainView(app, new ResilientHttpClient(new HttpClient(), LogManager.GetCurrentClassLogger())))
+                {
+                    main.Show();
+                    user.MainPresenter.LoadPatientForm(4);
+                    var view = user.MainPresenter.GetControls<PatientView>().Single();
+                    view.ShowTab("diag");
+                    var presenter = ViewParts.Part<CaseDiagPresenter>(view, "DiagPresenter");
+                    var flags = BindingFlags.Instance | BindingFlags.NonPublic;
+                    typeof(CaseDiagPresenter).GetMethod("AddDiag", flags).Invoke(presenter, new object[] { new Diag("M54.50", "Low back pain, unspecified", "", "") });
+                    typeof(CaseDiagPresenter).GetMethod("Delete", flags).Invoke(presenter, new object[] { "M54.2" });
+                }
+                using (var bp = new DiagBp(user.ConnectionString))
+                {
+                    Assert.Equal(new[] { "M54.50" }, bp.GetPatientCaseDiagList(4, true).Select(d => d.Code));
+                    var gone = bp.GetPatientCaseDiagList(4, false).Single(d => d.Code == "M54.2");
+                    Assert.False(gone.Active);
+                    Assert.NotNull(gone.InactiveDate);
+                }
+            }
+        }
+    }
+}
