@@ -2,7 +2,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using ZendeTor;
+using NorroTra;
 using NorroTra.Modules.PatientInfo;
+using NorroTra.Modules.Search;
 
 namespace CalroRio
 {
@@ -32,12 +34,16 @@ namespace CalroRio
         public void Initialize(IPatientData pat, int ID)
         {
             PatientID = pat.ID;
+            // Focus leaves the pages first (a class's Copy or Delete button has it): under Mono a
+            // page removed with the focus in it has the tab control read a tab already gone.
+            if (Tabs.TabPages.Count > 0) ActiveControl = Tabs;
             Tabs.TabPages.Clear();
             Views.Clear();
             foreach (IPatientFinCatViewModel pfc in pat.GetFinCats(false))
             {
                 var view = new PatientFinCatView { Dock = DockStyle.Fill };
                 view.Initialize(PatientID, pfc.ID);
+                Join(view);
                 var page = new TabPage(pfc.Display) { Tag = pfc.ID };
                 page.Controls.Add(view);
                 Tabs.TabPages.Add(page);
@@ -72,8 +78,50 @@ namespace CalroRio
                 Views[i].Dispose();
                 Views[i] = new PatientFinCatView { Dock = DockStyle.Fill };
                 Views[i].Initialize(PatientID, PatientFinCatID);
+                Join(Views[i]);
                 page.Controls.Add(Views[i]);
             }
+        }
+
+        /// <summary>
+        /// A class's own buttons: its care calculator and payment plan open as a case's do; Copy adds
+        /// a copy of the class and shows it; Delete asks first, and where cases use the class, which
+        /// of the patient's other classes takes them.
+        /// </summary>
+        private void Join(PatientFinCatView view)
+        {
+            view.OnShowCareCalc += (s, e) => Constants.TheUser.MainPresenter.PfPatCareCalc(PatientID, view.PatientFinCatID);
+            view.OnShowPaymentPlan += (s, e) => Constants.TheUser.MainPresenter.LoadPatientPaymentPlan(PatientID, view.PatientFinCatID);
+            view.OnCopy += (s, e) =>
+            {
+                var pat = Constants.TheUser.Location.GetMyPatient(PatientID);
+                int id = pat.InsertPatientFinCat(pat.GetFinCat(e.Value).Copy());
+                if (id > 0) Initialize(pat, id);
+            };
+            view.OnDelete += (s, e) => Delete(Constants.TheUser.Location.GetMyPatient(PatientID), e.ViewModel);
+        }
+
+        private void Delete(IPatientData pat, IPatientFinCatViewModel pfc)
+        {
+            int newId = 0;
+            if (pat.CheckPatientFinCat(pfc.ID))
+            {
+                var tbl = new System.Data.DataTable();
+                tbl.Columns.Add("ID", typeof(int));
+                tbl.Columns.Add("Description");
+                foreach (var other in pat.GetFinCats(false).Where(x => x.ID != pfc.ID)) tbl.Rows.Add(other.ID, other.Display);
+                using (var search = new SearchPresenter("Select Financial Class", tbl, $"Select a financial class to replace '{pfc.Display}'", new List<string> { "ID" }, null, false, false, true, false, false, true, 0, "", null, false, false, false, false, true))
+                {
+                    search.Start("");
+                    if (search.SelectedID == 0) return;
+                    newId = search.SelectedID;
+                }
+            }
+            else if (!Methods.GetYesNo($"Are you certain you want to delete the financial class '{pfc.Display}'?", "Delete Financial Class", false))
+            {
+                return;
+            }
+            if (pat.DeletePatientFinCat(pfc.ID, newId)) Initialize(pat, newId);
         }
     }
 }

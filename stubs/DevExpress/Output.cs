@@ -373,8 +373,9 @@ namespace DevExpress.XtraReports.Reporting
             set
             {
                 report = value;
-                // The old pages' boxes go first: a box still shown must not paint a freed image.
-                Controls.Clear();
+                // The old pages' boxes go first (disposed, so that no paint already queued for one
+                // reaches it): a box must not paint a freed image.
+                foreach (var box in Controls.OfType<PictureBox>().ToList()) box.Dispose();
                 foreach (var i in images) i.Dispose();
                 images.Clear();
                 if (report == null) return;

@@ -51,5 +51,27 @@ namespace Enterprise.Tests
                 }
             }
         }
+    
+
+        /// <summary>
+        /// Utilities → Manage Financial Info: a class copied is the patient's too and no case uses it; the
+        /// class a case uses, deleted with the copy taking its place, leaves and the case moves to the copy.
+        /// </summary>
+        [Fact]
+        public void AFinancialClassDeletedHandsItsCasesToTheClassChosen()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var user = TestLogin.LogIn(server);
+                var patient = user.Location.GetMyPatient(4);
+                int copy = patient.InsertPatientFinCat(patient.GetFinCat(4).Copy());
+                Assert.True(copy > 4);
+                Assert.False(patient.CheckPatientFinCat(copy));
+                Assert.True(patient.CheckPatientFinCat(4));
+                Assert.True(patient.DeletePatientFinCat(4, copy));
+                Assert.DoesNotContain(server.Records("patientfincats"), c => (int)c["ID"] == 4);
+                Assert.Equal(copy, (int)server.Records("patientcases").Single(c => (int)c["ID"] == 4)["PatientFinCatID"]);
+            }
+        }
     }
 }
