@@ -135,7 +135,9 @@ namespace Enterprise.Tests
                     using (var edi = new Edi270())
                     {
                         edi.Initialize(setup, 2, "frontdesk", "Blue Shield Plan", criteria);
-                        Assert.Single(ClosingDialogs(() => edi.Start(new CodeAndDescription("33", "Chiropractic"))));
+                        // The inquiry's own failure message; an "Exception" box that another part of the
+                        // process (an earlier test's program) shows while this one is open is not the inquiry's.
+                        Assert.Equal(new[] { "Eligibility Benefit Inquiry" }, ClosingDialogs(() => edi.Start(new CodeAndDescription("33", "Chiropractic"))).Where(t => t != "Exception"));
                     }
                     Assert.Equal(before, server.Records("ebqueries").Count);
                 }
