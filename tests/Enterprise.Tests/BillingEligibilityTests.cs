@@ -24,28 +24,6 @@ namespace Enterprise.Tests
             type.GetProperty("Item", new[] { typeof(string) }).SetValue(settings, server.BaseUrl + "/eligibility/service.asmx", new object[] { "NorroTra_EligibilityWS_Eligibility" });
         }
 
-        /// <summary>Runs an action that may show message boxes; each one shown is closed and its title kept.</summary>
-        private static List<string> ClosingDialogs(Action action)
-        {
-            var seen = new List<string>();
-            // A dialog still closing on the next tick (a busy machine) is counted once.
-            var closing = new HashSet<Form>();
-            using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                    {
-                        if (closing.Add(form)) seen.Add(form.Text);
-                        form.Close();
-                    }
-                };
-                timer.Start();
-                action();
-            }
-            return seen;
-        }
-
         [Fact]
         public void CarrierCheckPostedToTwoChargesChangesTheirBalances()
         {
@@ -109,7 +87,7 @@ namespace Enterprise.Tests
                     {
                         edi.Initialize(setup, 2, "frontdesk", "Blue Shield Plan", criteria);
                         edi.OnRecordSaved += (s, e) => saved = e.Value;
-                        Assert.Empty(ClosingDialogs(() => edi.Start(new CodeAndDescription("33", "Chiropractic"))));
+                        Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => edi.Start(new CodeAndDescription("33", "Chiropractic"))));
                     }
                     Assert.True(saved > 0);
 
@@ -137,7 +115,7 @@ namespace Enterprise.Tests
                         edi.Initialize(setup, 2, "frontdesk", "Blue Shield Plan", criteria);
                         // The inquiry's own failure message; an "Exception" box that another part of the
                         // process (an earlier test's program) shows while this one is open is not the inquiry's.
-                        Assert.Equal(new[] { "Eligibility Benefit Inquiry" }, ClosingDialogs(() => edi.Start(new CodeAndDescription("33", "Chiropractic"))).Where(t => t != "Exception"));
+                        Assert.Equal(new[] { "Eligibility Benefit Inquiry" }, LedgerEditChargeTests.ClosingDialogs(() => edi.Start(new CodeAndDescription("33", "Chiropractic"))).Select(d => d.Split(':')[0]).Where(t => t != "Exception"));
                     }
                     Assert.Equal(before, server.Records("ebqueries").Count);
                 }

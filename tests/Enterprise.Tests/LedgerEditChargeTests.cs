@@ -32,6 +32,8 @@ namespace Enterprise.Tests
         internal static List<string> ClosingDialogs(Action action, Func<Form, bool> answer = null)
         {
             var seen = new List<string>();
+            // A dialog still closing on the next tick (a busy machine) is counted once.
+            var closing = new HashSet<Form>();
             using (var timer = new Timer { Interval = 200 })
             {
                 timer.Tick += (s, e) =>
@@ -39,7 +41,7 @@ namespace Enterprise.Tests
                     foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
                     {
                         if (answer != null && answer(form)) continue;
-                        seen.Add(form.Text + ": " + string.Join(" ", form.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(form))));
+                        if (closing.Add(form)) seen.Add(form.Text + ": " + string.Join(" ", form.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(form))));
                         form.Close();
                     }
                 };
