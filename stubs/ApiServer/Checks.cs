@@ -148,9 +148,10 @@ namespace ApiServer
                     return Json(new JArray(Collection("checkdetails").Where(d => ids.Contains((int?)d["CheckID"] ?? 0) && (int?)d["PmtID"] > 0).Select(d =>
                     {
                         var charge = One("charges", d["ChargeID"]);
+                        var patientId = One("patientcases", charge["PatientCaseID"])["PatientID"];
                         var line = new JObject { ["CheckRefundID"] = d["CheckID"], ["ChargeID"] = d["ChargeID"], ["Amount"] = M(d, "Amount"),
                             ["PaymentDate"] = Record("payments", "PmtID", (int)d["PmtID"])?["PaymentDate"], ["ChargeDesc"] = charge["ChargeDesc"],
-                            ["PatientID"] = One("patientcases", charge["PatientCaseID"])["PatientID"], ["PatLabel"] = PatLabel(One("patients", One("patientcases", charge["PatientCaseID"])["PatientID"])) };
+                            ["PatientID"] = patientId, ["PatLabel"] = PatLabel(One("patients", patientId)) };
                         foreach (var field in new[] { "ChargeDate", "Item", "CPTCode", "Total", "Balance" }) line[field] = charge[field];
                         return line;
                     })));

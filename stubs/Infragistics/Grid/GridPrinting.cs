@@ -110,22 +110,21 @@ namespace Infragistics.Win.Printing
         internal void DrawText(Graphics g, string text, Font font, Rectangle r, StringAlignment align)
         {
             text = text ?? "";
-            using (var bmp = new Bitmap(1, 1))
-            using (var measure = Graphics.FromImage(bmp))
+            Func<string, float> width = t => Measure.MeasureString(t, font, PointF.Empty, StringFormat.GenericTypographic).Width * 100f / Measure.DpiX;
+            if (width(text) > r.Width)
             {
-                Func<string, float> width = t => measure.MeasureString(t, font, PointF.Empty, StringFormat.GenericTypographic).Width * 100f / measure.DpiX;
-                if (width(text) > r.Width)
-                {
-                    while (text.Length > 0 && width(text + "\u2026") > r.Width) text = text.Substring(0, text.Length - 1);
-                    text += "\u2026";
-                }
-                float w = width(text);
-                float x = align == StringAlignment.Far ? r.Right - w : align == StringAlignment.Center ? r.X + (r.Width - w) / 2 : r.X;
-                float y = r.Y + (r.Height - font.GetHeight(100f)) / 2;
-                using (var drawn = toPrinter ? new Font(font.FontFamily, font.SizeInPoints / 0.72f, font.Style, GraphicsUnit.Point) : (Font)font.Clone())
-                    g.DrawString(text, drawn, Brushes.Black, x, y, StringFormat.GenericTypographic);
+                while (text.Length > 0 && width(text + "\u2026") > r.Width) text = text.Substring(0, text.Length - 1);
+                text += "\u2026";
             }
+            float w = width(text);
+            float x = align == StringAlignment.Far ? r.Right - w : align == StringAlignment.Center ? r.X + (r.Width - w) / 2 : r.X;
+            float y = r.Y + (r.Height - font.GetHeight(100f)) / 2;
+            using (var drawn = toPrinter ? new Font(font.FontFamily, font.SizeInPoints / 0.72f, font.Style, GraphicsUnit.Point) : (Font)font.Clone())
+                g.DrawString(text, drawn, Brushes.Black, x, y, StringFormat.GenericTypographic);
         }
+
+        /// <summary>The screen graphics texts are measured on, made once for every text drawn.</summary>
+        private static readonly Graphics Measure = Graphics.FromImage(new Bitmap(1, 1));
 
         /// <summary>Prints the page body; returns whether more pages follow.</summary>
         protected virtual bool PrintBody(PrintPageEventArgs e, Rectangle body, Font font) { return false; }

@@ -36,15 +36,10 @@ namespace Infragistics.Win.UltraWinGrid
             protected override void OnMouseDown(MouseEventArgs e) { RightDown = e.Button == MouseButtons.Right; try { base.OnMouseDown(e); } finally { RightDown = false; } }
             // The grid's Enter ends the edit in its cell and stays on its row; the view would move a row down
             // (a setup list's new reason, saved on Enter, would be left for the row under it).
-            protected override bool ProcessDialogKey(Keys keyData)
+            protected override bool ProcessDialogKey(Keys keyData) => keyData == Keys.Enter ? EnterEndsEdit() : base.ProcessDialogKey(keyData);
+            protected override bool ProcessDataGridViewKey(KeyEventArgs e) => e.KeyData == Keys.Enter ? EnterEndsEdit() : base.ProcessDataGridViewKey(e);
+            private bool EnterEndsEdit()
             {
-                if (keyData != Keys.Enter) return base.ProcessDialogKey(keyData);
-                if (IsCurrentCellInEditMode) EndEdit();
-                return true;
-            }
-            protected override bool ProcessDataGridViewKey(KeyEventArgs e)
-            {
-                if (e.KeyData != Keys.Enter) return base.ProcessDataGridViewKey(e);
                 if (IsCurrentCellInEditMode) EndEdit();
                 return true;
             }
@@ -269,12 +264,14 @@ namespace Infragistics.Win.UltraWinGrid
                 var band = DisplayLayout.Bands[0];
                 bandCols.Clear();
                 var cols = ShownColumns(band);
-                string sig = string.Join("|", cols.Select(c => c.Key + ":" + c.Header.Caption + ":" + c.Style + ":" + (c.ValueList != null) + ":" + c.Width + ":" + c.Editable + ":" + c.DataType.Name + ":" + c.SortIndicator))
+                // The columns' look, then after the last '#' their widths.
+                string shape = string.Join("|", cols.Select(c => c.Key + ":" + c.Header.Caption + ":" + c.Style + ":" + (c.ValueList != null) + ":" + c.Editable + ":" + c.DataType.Name + ":" + c.SortIndicator))
                     + string.Concat(DisplayLayout.Bands.Where(b => b != band).SelectMany(b => ShownColumns(b)).Select(c => c.Editable ? "1" : "0"))
                     + DisplayLayout.AutoFitStyle + band.ColHeadersVisible;
+                string sig = shape + "#" + string.Join(",", cols.Select(c => c.Width));
                 // Widths alone changed (a handler that sizes its columns again mid-edit): the view's
                 // columns take them in place, as the view is still moving through them.
-                if (sig != colSignature && colSignature != null && view.Columns.Count == cols.Count && WidthsOnly(sig, colSignature))
+                if (sig != colSignature && colSignature != null && view.Columns.Count == cols.Count && colSignature.Substring(0, colSignature.LastIndexOf('#')) == shape)
                 {
                     colSignature = sig;
                     for (int i = 0; i < cols.Count; i++) view.Columns[i].Width = Math.Max(cols[i].Width, 5);
@@ -322,13 +319,6 @@ namespace Infragistics.Win.UltraWinGrid
             }
             catch (InvalidOperationException) { }
             finally { syncing = false; }
-        }
-
-        /// <summary>Whether two column signatures differ in their widths (the fifth field of each column) alone.</summary>
-        private static bool WidthsOnly(string a, string b)
-        {
-            Func<string, string> shape = s => string.Join("|", s.Split('|').Select(c => { var f = c.Split(':'); if (f.Length > 4) f[4] = ""; return string.Join(":", f); }));
-            return shape(a) == shape(b);
         }
 
         /// <summary>No shown row holds cells of another band's kinds (ShowCellKinds has nothing to undo).</summary>
