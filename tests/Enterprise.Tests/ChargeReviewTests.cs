@@ -74,7 +74,8 @@ namespace Enterprise.Tests
                     var report = user.MainPresenter.GetControls<RepOptView>().Single();
                     var repDs = typeof(RepOptView).GetProperty("RepDs", BindingFlags.Instance | BindingFlags.NonPublic);
                     var wait = Stopwatch.StartNew();
-                    while (repDs.GetValue(report) == null && wait.Elapsed < TimeSpan.FromSeconds(30))
+                    // The run's worker sets RepDs before it adds the tables to it.
+                    while (!(repDs.GetValue(report) is DataSet ds && ds.Tables.Count > 0) && wait.Elapsed < TimeSpan.FromSeconds(30))
                     {
                         Application.DoEvents();
                         Thread.Sleep(10);
