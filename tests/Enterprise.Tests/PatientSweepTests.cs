@@ -1,11 +1,7 @@
 using System.Linq;
-using System.Net.Http;
 using System.Reflection;
-using System.Windows.Forms;
-using CalroRio;
 using CydeVo;
 using CydeVo.Model;
-using NLog;
 using NorroTra.Modules.Diagnosis;
 using NorroTra.Modules.PatientInfo;
 using Xunit;
@@ -25,15 +21,10 @@ namespace Enterprise.Tests
         {
             using (var server = new ApiServer.Server().Start(0))
             {
-                var app = TestLogin.NewAppStart(server);
-                app.GetUserName();
-                Assert.True(app.CompleteLogin());
-                var user = app.TheUser;
-                var idle = typeof(MainView).Assembly.GetType("CalroRio.Program").GetField("IdleTimer");
-                if (idle.GetValue(null) == null) idle.SetValue(null, new Timer());
-                using (var main = new MainView(app, new ResilientHttpClient(new HttpClient(), LogManager.GetCurrentClassLogger())))
+                UserAuth connection = null;
+                LedgerEditChargeTests.InMainWindow(server, user =>
                 {
-                    main.Show();
+                    connection = user.ConnectionString;
                     user.MainPresenter.LoadPatientForm(4);
                     var view = user.MainPresenter.GetControls<PatientView>().Single();
                     view.ShowTab("diag");
@@ -41,8 +32,8 @@ namespace Enterprise.Tests
                     var flags = BindingFlags.Instance | BindingFlags.NonPublic;
                     typeof(CaseDiagPresenter).GetMethod("AddDiag", flags).Invoke(presenter, new object[] { new Diag("M54.50", "Low back pain, unspecified", "", "") });
                     typeof(CaseDiagPresenter).GetMethod("Delete", flags).Invoke(presenter, new object[] { "M54.2" });
-                }
-                using (var bp = new DiagBp(user.ConnectionString))
+                });
+                using (var bp = new DiagBp(connection))
                 {
                     Assert.Equal(new[] { "M54.50" }, bp.GetPatientCaseDiagList(4, true).Select(d => d.Code));
                     var gone = bp.GetPatientCaseDiagList(4, false).Single(d => d.Code == "M54.2");
@@ -51,7 +42,6 @@ namespace Enterprise.Tests
                 }
             }
         }
-    
 
         /// <summary>
         /// Utilities → Manage Financial Info: a class copied is the patient's too and no case uses it; the
