@@ -66,7 +66,7 @@ namespace NorroTra.Modules.Scheduler
             {
                 using (var search = new SearchPresenter("Patient Search", $"Patient for the request from {req.FirstName} {req.LastName}", req.LastName ?? ""))
                 {
-                    search.Start();
+                    search.Start(req.LastName ?? "");
                     patientId = search.SelectedID;
                 }
                 if (patientId == 0) return false;
