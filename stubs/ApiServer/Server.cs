@@ -10,6 +10,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -103,9 +104,11 @@ namespace ApiServer
             {
                 string name = Path.GetFileNameWithoutExtension(file);
                 // Seed values may name the server's own address, e.g. a facility's EndpointUrl.
-                // {Today} and {Year} date seed records (e.g. an appointment) from the day the server starts.
+                // {Today} and {Year} date seed records (e.g. an appointment) from the day the server starts;
+                // {Now-N} is N minutes before it starts (a message received before anything sent in a run).
                 string text = File.ReadAllText(file).Replace("{BaseUrl}", BaseUrl)
                     .Replace("{Today}", DateTime.Today.ToString("yyyy-MM-dd")).Replace("{Year}", DateTime.Today.Year.ToString());
+                text = Regex.Replace(text, @"\{Now-(\d+)\}", m => DateTime.Now.AddMinutes(-int.Parse(m.Groups[1].Value)).ToString("yyyy-MM-ddTHH:mm:ss"));
                 if (name.Equals("routes", StringComparison.OrdinalIgnoreCase))
                 {
                     foreach (var prop in JObject.Parse(text).Properties())
