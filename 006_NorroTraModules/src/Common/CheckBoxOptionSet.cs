@@ -149,6 +149,9 @@ namespace NorroTra.Modules.Common
             // row or column, appended after the last.
             if (Vertical)
             {
+                // The first row is a 50 percent style too: auto-sized, it keeps the first option
+                // from stretching and pushing the next below the set's auto-sized parent.
+                MainPanel.RowStyles[0].SizeType = SizeType.AutoSize;
                 MainPanel.RowCount += 1;
                 MainPanel.RowStyles.Add(new RowStyle(SizeType.AutoSize));
                 MainPanel.Controls.Add(option, 0, MainPanel.RowCount - 1);
