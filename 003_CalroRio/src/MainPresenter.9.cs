@@ -752,6 +752,7 @@ namespace CalroRio
             var v = new DocumentsView();
             var f = Methods.InitializeForm(v, PatientFormTitle("Documents", PatientID), true, true);
             v.Initialize(0, PatientID, DocType.All, true, false, true);
+            v.OnComplete += f.Ctrl_OnComplete;
             SlickLoadForm(f);
         }
 

@@ -104,6 +104,7 @@ namespace NorroTra.Modules.DoctorHome
 							Document.DocumentsView documentsView = new Document.DocumentsView();
 							ZendeTor.ControlForm form = Methods.InitializeForm(documentsView, "Documents for " + Db.PatientIdentifier(VisitPopupMenu.Values), true, true);
 							documentsView.Initialize(DoctorID, patientId, CydeVo.DocType.Na, true, false, true);
+							documentsView.OnComplete += form.Ctrl_OnComplete;
 							OnLoadForm?.Invoke(this, new ZendeTor.FormEventArgs(form));
 						}
 						else
