@@ -11,7 +11,9 @@
 //  - "overlay": the records of the route's collection (joined as its "join" says), each overlaid with the record of the route's
 //    one part whose field named by "field" is the same; the part runs with the path values and the
 //    post (e.g. every spinal palpation of the setup, with a visit's findings where it has some); the
-//    part's records of a name none of them has follow (an other palpation the visit added by name).
+//    part's records of a name none of them has follow (an other palpation the visit added by name). Each
+//    row then takes its "fill" fields, keyed by its own fields or else the post's (a policy's CPT line
+//    takes the allowed amount of the policy's carrier).
 //  - "savefield": the field named by the posted "field" takes the posted "valueField" on the record
 //    of the "match" fields; where there is none, a record of those fields is added first (e.g. one
 //    side of a visit's palpation).
@@ -191,6 +193,9 @@ namespace ApiServer
                 var row = (JObject)Answered(route, record).DeepClone();
                 var own = found.FirstOrDefault(f => Same(Get(f, route.Field), Get(row, route.Field)));
                 if (own != null) foreach (var prop in own.Properties()) row[prop.Name] = prop.Value.DeepClone();
+                // Fills may be keyed by the post too (a policy's coverage line takes its carrier's allowed amount, by the policy's carrier).
+                var keyed = Fill(route.Fill, Completed(row, new List<JObject> { posted ?? new JObject() }));
+                foreach (var field in route.Fill.SelectMany(f => f.Fields.Keys)) if (IsDefault(row[field]) && keyed[field] != null) row[field] = keyed[field].DeepClone();
                 rows.Add(row);
             }
             // A finding under a name the collection lacks (e.g. an other palpation added by name) follows them.
