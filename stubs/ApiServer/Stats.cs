@@ -64,7 +64,9 @@
 //    parts name each calc's source): DAY, WTD, MTD, YTD, Total3/Avg3, Total12/Avg12, and Month1 to
 //    Month12, the 12 whole months before the stat date's month (Month12 the last).
 //  - "scoreboard": each scoreboard stat's figure today (Day), this week (Wtd) and month (Mtd), as
-//    its flags ask: the route's part named by the stat's ID says what is counted (as "statrun").
+//    its flags ask: the route's part named by the stat's ID says what is counted (as "statrun"), at
+//    the location asked for (the path's database, or the page's "f", its Key) where the part names
+//    the field that holds it ("dbField", a visit's FacilityID).
 //  - "productsales": the sales of products (charges whose Item is an item of ItemType Product) for
 //    the posted Year and Month: the month, its quarter ("field" Quarter) or the year to the month's
 //    end (Year); LastPeriod the period before (the year before for Year), ThisPeriodLastYear the same
@@ -178,15 +180,16 @@ namespace ApiServer
         /// The source's records dated from..to (whole days) that its "where" keeps: counted, or their
         /// "sum" fields added up.
         /// </summary>
-        private decimal Figure(Route source, DateTime from, DateTime to, JToken doctorId = null)
+        private decimal Figure(Route source, DateTime from, DateTime to, JToken doctorId = null, JToken facilityId = null)
         {
             var kept = Collection(source.Collection).Where(r => Within(r, source.Field, from, to) && source.Where.All(w => Test(r, w.Key, w.Value))
-                && (source.DoctorField == null || IsDefault(doctorId) || Same(Get(r, source.DoctorField), doctorId))).ToList();
+                && (source.DoctorField == null || IsDefault(doctorId) || Same(Get(r, source.DoctorField), doctorId))
+                && (source.DbField == null || facilityId == null || Same(Get(r, source.DbField), facilityId))).ToList();
             return source.Sum.Count == 0 ? kept.Count : kept.Sum(r => source.Sum.Sum(f => Amount(r, f)));
         }
 
         /// <summary>The actions of the compiled figures; null for any other action.</summary>
-        private Tuple<int, string, string> RunStats(Route route, JObject posted, List<JObject> matches)
+        private Tuple<int, string, string> RunStats(Route route, string db, JObject posted, List<JObject> matches)
         {
             posted = posted ?? new JObject();
             switch (route.Action)
@@ -198,7 +201,7 @@ namespace ApiServer
                 case "referralsummary":
                     return Reply(route, ReferralSummary(posted));
                 case "scoreboard":
-                    return Reply(route, Scoreboard(route, matches));
+                    return Reply(route, Scoreboard(route, matches, Collection("facilities").FirstOrDefault(f => db != null ? Same(Get(f, "DbName"), db) : Same(Get(f, "Key"), posted["f"]))?["ID"]));
                 case "refanalysis":
                     return Reply(route, RefAnalysis(route.Field == "Monthly", posted));
                 case "quickstats":
@@ -685,7 +688,7 @@ namespace ApiServer
             return new JArray(rows);
         }
 
-        private JArray Scoreboard(Route route, List<JObject> stats)
+        private JArray Scoreboard(Route route, List<JObject> stats, JToken facilityId)
         {
             var today = DateTime.Today;
             var spans = new Dictionary<string, DateTime>
@@ -704,7 +707,7 @@ namespace ApiServer
                     row["ScoreboardStatID"] = Get(stat, "ID").DeepClone();
                     row["TimeRange"] = span.Key;
                     row["LastUpdate"] = DateTime.Now;
-                    row["Value"] = Figure(source, span.Value, today).ToString(CultureInfo.InvariantCulture);
+                    row["Value"] = Figure(source, span.Value, today, null, facilityId).ToString(CultureInfo.InvariantCulture);
                     rows.Add(row);
                 }
             }
