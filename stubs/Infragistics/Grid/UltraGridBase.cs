@@ -84,6 +84,8 @@ namespace Infragistics.Win.UltraWinGrid
 
         public void SetDataBinding(object dataSource, string dataMember, bool hideNewColumns, bool hideNewBands)
         {
+            // Another source lays the bands out anew: the rows' filters (e.g. a search's typed text) go with the old one.
+            if (!ReferenceEquals(dataSource, this.dataSource)) foreach (var band in DisplayLayout.Bands.Where(b => b.ColumnFilters.Any(f => f.FilterConditions.Count > 0))) band.ColumnFilters.ClearAllFilters();
             this.dataSource = dataSource;
             this.dataMember = dataMember ?? string.Empty;
             hideNew = hideNewColumns;
