@@ -121,26 +121,38 @@ namespace ZalmeTec
     }
 
     /// <summary>
-    /// The classic encounter form: each visit's patient fields, then the sections the Show
-    /// parameters turn on, each a subreport the presenter fills.
+    /// The classic encounter form: each visit's heading (day, date and appointments) and the
+    /// patient's fields (the balances with ShowFin), then the sections the Show parameters turn
+    /// on, each a subreport the presenter fills.
     /// </summary>
     public class EncounterForm : PlainReport
     {
-        public EncounterForm() : base("Encounter Form", PlainLayout.Form)
+        private static readonly string[] FinFields = { "CurrentBal", "CurrentPatBal", "Credit", "YtdVisits", "TotalVisits", "FutureAppts" };
+
+        public EncounterForm() : base("Encounter Form", PlainLayout.Form, new[] { "PatientName", "AcctNo", "DOB", "Age", "CaseType", "HomePhone", "CellPhone",
+            "PriCarrier", "SecCarrier", "FeeSched", "FirstVisitDate", "LastVisitDate", "LastExamDate", "VisitCountdown", "AuthCountdown" }.Concat(FinFields).ToArray())
         {
             AddAddressParameters();
             foreach (var p in new[] { "ShowFutureAppts", "ShowPastVisits", "ShowDiag1", "ShowDiag2", "ShowCPT", "ShowPrice", "ShowNotes", "ShowDmpo", "ShowSig", "ShowFin" })
                 AddParameter(p, typeof(bool), false);
             AddParameter("DmpoLabel", typeof(string), "", false);
-            AddSubreport("FutureAppts", new PlainTableReport("Future Appointments"), "ShowFutureAppts");
-            AddSubreport("PreviousVisits", new PlainTableReport("Previous Visits"), "ShowPastVisits");
+            AddSubreport("FutureAppts", new PlainTableReport("Future Appointments", "ApptDateTime", "VisitCode", "Description"), "ShowFutureAppts");
+            AddSubreport("PreviousVisits", new PlainTableReport("Previous Visits", "VisitDate", "Description"), "ShowPastVisits");
             AddSubreport("PatientDiag1", new EncounterFormDiagnosis(), "ShowDiag1");
-            AddSubreport("Notes", new PlainTableReport("Notes"), "ShowNotes");
+            AddSubreport("Notes", new PlainTableReport("Notes", "EntryDate", "User", "Note"), "ShowNotes");
             var cpt = AddSubreport("CptCodes", new EncounterFormCpt(), "ShowCPT");
             cpt.ParameterBindings.Add(new ParameterBinding("AppointID", null, "AppointID"));
             cpt.ParameterBindings.Add(new ParameterBinding("ShowPrice", Parameters["ShowPrice"]));
             AddSubreport("PatientDiag2", new EncounterFormDiagnosis(), "ShowDiag2");
         }
+
+        protected override void AddExtras()
+        {
+            var header = AddLabel(Detail, "", Detail.HeightF, 20F, true);
+            header.DataBindings.Add(new XRBinding("Text", null, "Header"));
+        }
+
+        protected override IEnumerable<string> SelectFields(List<string> names) => names.Where(n => ParameterIsTrue("ShowFin") || !FinFields.Contains(n));
     }
 
     /// <summary>

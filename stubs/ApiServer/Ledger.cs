@@ -732,22 +732,26 @@ namespace ApiServer
         }
 
         /// <summary>
-        /// The encounter form's line for each appointment of the day (or of one case): the
-        /// appointment and its patient, the case it is for, the patient's age on that day and the
-        /// patient's visits and balances.
+        /// The encounter form's line for each appointment of the day (or of one case; of the posted
+        /// StartTime..EndTime where an EndTime is given) that a cancelled, rescheduled or missed
+        /// one (a status of no appointment) is not: the appointment and its patient, the case it is
+        /// for, the patient's age on that day and the patient's visits and balances. A case asked
+        /// for with no appointment that day has one line of its own, without an appointment.
         /// </summary>
         private JToken EncData(Route route, JObject posted, List<JObject> matches)
         {
             int caseFilter = Int(posted["PatientCaseID"]);
             var list = new JArray();
-            foreach (var appt in matches)
+            var appts = EncAppts(matches, posted);
+            if (caseFilter > 0 && !appts.Any(a => EncCaseID(a) == caseFilter) && Record("patientcases", "ID", caseFilter) is JObject own)
+                appts.Add(new JObject { ["AppointID"] = 0, ["PatientID"] = own["PatientID"], ["PatientCaseID"] = caseFilter, ["StartTime"] = 0 });
+            foreach (var appt in appts)
             {
                 var row = (JObject)Join(route.Join, appt).DeepClone();
-                string cases = (string)Get(row, "PatientCaseIDs") ?? "";
-                int caseId = Int(Get(row, "PatientCaseID")) > 0 ? Int(Get(row, "PatientCaseID")) : cases.Split(',').Select(c => c.Trim()).Where(c => c.Length > 0).Select(c => Int(c)).FirstOrDefault();
+                int caseId = EncCaseID(row);
                 if (caseFilter > 0 && caseId != caseFilter) continue;
                 var pcase = Record("patientcases", "ID", caseId) ?? new JObject();
-                var day = Date(Get(row, "ApptDate")) ?? DateTime.Today;
+                var day = Date(Get(row, "ApptDate")) ?? Date(posted["ApptDate"]) ?? DateTime.Today;
                 var dob = Date(Get(row, "DOB"));
                 int age = dob == null ? 0 : Age(dob.Value, day);
                 var stats = (JObject)PatientStats(Int(Get(row, "PatientID")));
@@ -763,6 +767,23 @@ namespace ApiServer
         }
 
         /// <summary>
+        /// The appointments an encounter form prints: not of a status of no appointment (cancelled,
+        /// rescheduled, no show), and within the posted StartTime..EndTime where an EndTime is given.
+        /// </summary>
+        private List<JObject> EncAppts(IEnumerable<JObject> appts, JObject posted)
+        {
+            int from = Int(posted["StartTime"]), to = Int(posted["EndTime"]);
+            return appts.Where(a => !((bool?)Find("apptstatuses", a["ApptStatusID"])?["Noappt"] ?? false)
+                && (to == 0 || Int(a["StartTime"]) >= from && Int(a["StartTime"]) <= to)).ToList();
+        }
+
+        private static int EncCaseID(JObject appt)
+        {
+            return Int(appt["PatientCaseID"]) > 0 ? Int(appt["PatientCaseID"])
+                : ((string)appt["PatientCaseIDs"] ?? "").Split(',').Where(c => c.Trim().Length > 0).Select(c => Int(c.Trim())).FirstOrDefault();
+        }
+
+        /// <summary>
         /// A list of the encounter form, kind by kind, for each appointment of the day (of the case
         /// given), tagged with its AppointID: the fee items, the case's diagnoses, the patient's
         /// previous visits, future appointments, notes, products sold, visit countdowns and
@@ -773,12 +794,13 @@ namespace ApiServer
             var day = (Date(posted["ApptDate"]) ?? DateTime.Today).Date;
             int caseFilter = Int(posted["PatientCaseID"]);
             var appts = new List<Tuple<int, int, int>>(); // AppointID, PatientID, PatientCaseID
-            foreach (var appt in Collection("appts").Where(a => Date(a["ApptDate"])?.Date == day).OrderBy(a => Int(a["StartTime"])))
+            foreach (var appt in EncAppts(Collection("appts").Where(a => Date(a["ApptDate"])?.Date == day).OrderBy(a => Int(a["StartTime"])), posted))
             {
-                int caseId = Int(appt["PatientCaseID"]) > 0 ? Int(appt["PatientCaseID"])
-                    : ((string)appt["PatientCaseIDs"] ?? "").Split(',').Where(c => c.Trim().Length > 0).Select(c => Int(c.Trim())).FirstOrDefault();
+                int caseId = EncCaseID(appt);
                 if (caseFilter == 0 || caseId == caseFilter) appts.Add(Tuple.Create(Int(appt["AppointID"] ?? appt["ID"]), Int(appt["PatientID"]), caseId));
             }
+            // A case with no appointment that day prints as one form of its own (AppointID 0), as the day's line for it (EncData) does.
+            if (caseFilter > 0 && appts.Count == 0 && Record("patientcases", "ID", caseFilter) is JObject own) appts.Add(Tuple.Create(0, Int(own["PatientID"]), caseFilter));
             bool onePer = (bool?)posted["OnePer"] == true;
             var list = new JArray();
             var seen = new HashSet<int>();
