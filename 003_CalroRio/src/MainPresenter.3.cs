@@ -202,6 +202,7 @@ namespace CalroRio
 
                     var dv = new NorroTra.Modules.Document.DocumentsView();
                     InitializeForm(frm, dv, PatientFormTitle("Documents", e.PatientID));
+                    dv.OnComplete += frm.Ctrl_OnComplete;
                     dv.Initialize(0, e.PatientID, DocType.All, true, false, true);
                     SlickLoadForm(frm);
 
