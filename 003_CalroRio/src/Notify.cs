@@ -31,7 +31,8 @@ namespace CalroRio
         private readonly string subscribeKey;
         private readonly string logFile;
         private readonly object sync = new object();
-        // Each channel with the number of the last message published before it was subscribed.
+        // Each channel with the number of the last message it has had (at first, the last one
+        // published before it was subscribed).
         private readonly Dictionary<string, long> channels = new Dictionary<string, long>();
         private CancellationTokenSource listening;
 
@@ -106,17 +107,20 @@ namespace CalroRio
                 try
                 {
                     string names;
-                    lock (sync) names = string.Join(",", channels.Keys.Select(Uri.EscapeDataString));
+                    List<string> asked;
+                    lock (sync) names = string.Join(",", (asked = channels.Keys.ToList()).Select(Uri.EscapeDataString));
                     var answer = JObject.Parse(client.GetStringAsync($"{ServiceUrl}subscribe/{names}?since={since}").Result);
                     if (token.IsCancellationRequested) return;
                     foreach (JObject m in answer["messages"])
                     {
                         string channel = (string)m["channel"];
                         bool wanted;
-                        lock (sync) wanted = channels.TryGetValue(channel, out long start) && (long)m["seq"] > start;
+                        lock (sync) if (wanted = channels.TryGetValue(channel, out long start) && (long)m["seq"] > start) channels[channel] = (long)m["seq"];
                         if (wanted) Receive(channel, m["message"]);
                     }
-                    since = (long)answer["since"];
+                    // A channel subscribed while this listen waited was not asked for: the next
+                    // listen asks from its start, so what came on it meanwhile is not passed over.
+                    lock (sync) since = channels.Where(c => !asked.Contains(c.Key)).Select(c => c.Value).Concat(new[] { (long)answer["since"] }).Min();
                 }
                 catch (Exception ex)
                 {
