@@ -155,6 +155,12 @@ namespace ApiServer
                     Write(response, 200, _pubSub.Answer(segments, body, context.Request.QueryString).ToString(Formatting.None), "application/json");
                     return;
                 }
+                if (segments[0].Equals("fortis", StringComparison.OrdinalIgnoreCase))
+                {
+                    var gateway = Gateway(segments, context.Request.HttpMethod, body, context.Request.QueryString);
+                    Write(response, gateway.Item1, gateway.Item2, gateway.Item3);
+                    return;
+                }
                 var answer = segments[0].Equals("pages", StringComparison.OrdinalIgnoreCase) ? Page(segments, context.Request.QueryString)
                     : Answer(segments, context.Request.Headers["Authorization"], body, context.Request.ContentType);
                 Write(response, answer.Item1, answer.Item2, answer.Item3);
@@ -397,6 +403,7 @@ namespace ApiServer
             if (RunCarePlan(route, values, posted) is Tuple<int, string, string> carePlan) return carePlan;
             if (RunNarrative(route, posted, matches) is Tuple<int, string, string> narrative) return narrative;
             if (route.Action == "recentsources") return Reply(route, RecentSources(route, matches));
+            if (RunPos(route, db, values, posted) is Tuple<int, string, string> pos) return pos;
             var more = RunMore(route, db, values, posted, records, matches);
             if (more != null) return more;
             switch (route.Action)
