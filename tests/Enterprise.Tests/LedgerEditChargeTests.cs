@@ -57,10 +57,10 @@ namespace Enterprise.Tests
             return true;
         }
 
-        /// <summary>Runs a job in the program's main window (its presenter opens the screens), logged in as the seed user.</summary>
-        internal static void InMainWindow(ApiServer.Server server, Action<IUserInfo> job)
+        /// <summary>Runs a job in the program's main window (its presenter opens the screens), logged in as the seed user (or the one named).</summary>
+        internal static void InMainWindow(ApiServer.Server server, Action<IUserInfo> job, string user = "frontdesk", string password = "Desk#2024")
         {
-            var app = TestLogin.NewAppStart(server);
+            var app = TestLogin.NewAppStart(server, user, password);
             app.GetUserName();
             Assert.True(app.CompleteLogin());
             var idle = typeof(MainView).Assembly.GetType("CalroRio.Program").GetField("IdleTimer");

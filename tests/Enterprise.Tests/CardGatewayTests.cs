@@ -1,0 +1,83 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using NorroTra.Modules.Pos;
+using ZendeTor;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    /// <summary>
+    /// Card payments at NORTH through the card gateway's stand-in, which declines every card: the
+    /// program's ProcessTransaction, as the Payment Register's card buttons start it.
+    /// </summary>
+    [Collection("TheUser")]
+    public class CardGatewayTests
+    {
+        /// <summary>
+        /// A sale on Garcia's card on file (profile 1, the gateway's account vault av5330): the
+        /// gateway declines it, the program reports "Declined" and the POS transaction is recorded failed.
+        /// </summary>
+        [Fact]
+        public void ASaleOnTheCardOnFileIsDeclinedAndRecordedFailed()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var app = TestLogin.NewAppStart(server, "northdesk", "North#2024");
+                app.GetUserName();
+                Assert.True(app.CompleteLogin());
+                using (var sale = new ProcessTransaction(1, 25m) { Processor = Merch.Fortis })
+                {
+                    Assert.True(sale.Initialize().Value);
+                    bool completed = false;
+                    sale.OnTranComplete += (s, e) => completed = true;
+                    Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => sale.Start(TranType.Sale, 1)));
+                    Assert.True(completed);
+                    Assert.False(sale.Success);
+                    Assert.Equal("Declined", sale.ResponseDescription);
+                    var charged = Assert.Single(server.Records("fortistransactions"));
+                    Assert.Equal(new[] { "av5330", "4242", "301", "F" + sale.PosID.ToString("D12") },
+                        new[] { "account_vault_id", "last_four", "status_id", "transaction_api_id" }.Select(f => (string)charged[f]));
+                    var pos = Assert.Single(server.Records("postransactions"));
+                    Assert.Equal(sale.PosID, (int)pos["ID"]);
+                    Assert.True((bool)pos["Failed"]);
+                    Assert.False((bool)pos["Success"]);
+                    Assert.Equal("Declined", (string)pos["ResultMsg"]);
+                }
+            }
+        }
+
+        /// <summary>
+        /// A sale through the gateway's pay form: the gateway declines it and posts it to NORTH's
+        /// transaction postback, whose message 82 tells the program; it then reads the failed POS
+        /// transaction and reports "Declined". The form is closed once the message has come.
+        /// </summary>
+        [Fact]
+        public void APayFormSaleIsDeclinedThroughThePostbackAndMessage82()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+                LedgerEditChargeTests.InMainWindow(server, user =>
+                {
+                    var callbacks = new List<MessageEventArgs>();
+                    user.MessagingCenter.OnHasMessage += (s, e) => { if (e.MessageType == MessageType.FortisTransactionCallback) callbacks.Add(e); };
+                    using (var completed = new ManualResetEventSlim())
+                    using (var sale = new ProcessTransaction(1, 30m) { Processor = Merch.Fortis })
+                    {
+                        Assert.True(sale.Initialize().Value);
+                        sale.OnTranComplete += (s, e) => completed.Set();
+                        var until = DateTime.Now.AddMinutes(1);
+                        var closed = LedgerEditChargeTests.ClosingDialogs(() => sale.Start(TranType.Sale), form => form.Text == "Fortis" && callbacks.Count == 0 && DateTime.Now < until);
+                        Assert.Equal("Fortis", Assert.Single(closed).Split(':')[0]);
+                        Assert.True(completed.Wait(TimeSpan.FromSeconds(30)));
+                        Assert.Equal(sale.PosID, Assert.Single(callbacks).ID);
+                        Assert.False(sale.Success);
+                        Assert.Equal("Declined", sale.ResponseDescription);
+                        var pos = Assert.Single(server.Records("postransactions"));
+                        Assert.True((bool)pos["Failed"]);
+                        Assert.Equal((string)Assert.Single(server.Records("fortistransactions"))["id"], (string)pos["TransactionID"]);
+                    }
+                }, "northdesk", "North#2024");
+        }
+    }
+}
