@@ -74,7 +74,7 @@ namespace ApiServer
                     case "PUT":
                     case "PATCH":
                         string action = (string)fields["action"];
-                        foreach (var p in fields.Properties().Where(p => p.Name != "action")) record[p.Name] = p.Value.DeepClone();
+                        foreach (var p in fields.Properties().Where(p => p.Name != "action" && p.Name != "id")) record[p.Name] = p.Value.DeepClone();
                         if (resource == "transactions" && action != null && action != "edit") Transact(record, action);
                         return GatewayAnswer(version, single, record);
                     case "DELETE":
