@@ -302,9 +302,9 @@ namespace NorroTra.Modules.ChargeEntry {
 
 
         /// <summary>
-        /// Removes the charge and its taxes. It then renumbers the remaining charges from 0 in list
-        /// order, so ordinals always match row positions. Taxes are matched by the old ordinal
-        /// before the renumbering. ChargeDiags keep their old ordinals.
+        /// Removes the charge and its taxes. It then renumbers the remaining charges and their taxes
+        /// from 0 in list order, so ordinals always match row positions. ChargeDiags keep their old
+        /// ordinals.
         /// </summary>
         private void Delete(object sender, IntEventArgs e) {
             var ordinal = TranList[e.Value].Ordinal;
@@ -325,6 +325,7 @@ namespace NorroTra.Modules.ChargeEntry {
             //  Hopefully this works...
             var ordinal2 = 0;
             foreach (var tr in TranList) {
+                foreach (var tax in TaxList.Where(x => x.Ordinal == tr.Ordinal)) tax.Ordinal = ordinal2;
                 tr.Ordinal = ordinal2;
                 ordinal2++;
             }
