@@ -872,10 +872,10 @@ namespace CalroRio.Model
                 id = o.InsertCategory(code, description);
             }
 
-            // Throws if the category list was never loaded. The cached entry also lacks the new
-            // ID, so ID lookups cannot find it until the next reload.
+            // Throws if the category list was never loaded.
             CategoryList.Add(new Category
             {
+                ID = id,
                 Code = code,
                 Description = description
             });
