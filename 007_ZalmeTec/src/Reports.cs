@@ -102,7 +102,7 @@ namespace ZalmeTec
             AddAddressParameters();
             var charges = AddSubreport("ChargeList", new PlainTableReport("Charges", "ChargeDate", "Item", "ChargeDesc", "Units", "UnitPrice", "Tax", "Total"));
             charges.BeforePrint += (s, e) => charges.ReportSource.DataSource = (GetCurrentRow() as CydeVo.Model.VisitReceipt)?.ChargeList;
-            AddSubreport("FutureAppts", new PlainTableReport("Future Appointments"));
+            AddSubreport("FutureAppts", new PlainTableReport("Future Appointments", "Description"));
         }
     }
 

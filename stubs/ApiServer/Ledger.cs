@@ -687,9 +687,21 @@ namespace ApiServer
                     ["Units"] = c["Units"], ["UnitPrice"] = c["UnitPrice"], ["SubTotal"] = Get(c, "SubTotal"), ["Tax"] = c["Tax"] ?? 0,
                     ["Total"] = c["Total"], ["RendProvID"] = c["RendProvID"] ?? 0
                 })),
-                ["FutureApptList"] = new JArray(Collection("appts").Where(a => Int(a["PatientID"]) == patientId && Date(a["ApptDate"])?.Date > visitDate.Date)
-                    .OrderBy(a => Date(a["ApptDateTime"] ?? a["ApptDate"])).Select(a => a.DeepClone()))
+                ["FutureApptList"] = new JArray(Collection("appts").Where(a => Int(a["PatientID"]) == patientId && Date(a["ApptDate"])?.Date > visitDate.Date && (bool?)a["Noappt"] != true)
+                    .OrderBy(a => Date(a["ApptDateTime"] ?? a["ApptDate"])).Select(FutureAppt))
             };
+        }
+
+        /// <summary>
+        /// An appointment as a receipt lists it: its Description is its day, date, time and visit
+        /// code (e.g. "Tu 1/15 10:30am  REG").
+        /// </summary>
+        private static JObject FutureAppt(JObject appt)
+        {
+            var at = Date(appt["ApptDateTime"] ?? appt["ApptDate"]) ?? DateTime.MinValue;
+            var line = (JObject)appt.DeepClone();
+            line["Description"] = $"{at.DayOfWeek.ToString().Substring(0, 2)} {at.Month}/{at.Day} {at.ToString("h:mm tt", UsCulture).Replace(" AM", "am").Replace(" PM", "pm")}  {appt["VisitCode"]}";
+            return line;
         }
 
         /// <summary>
