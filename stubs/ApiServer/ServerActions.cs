@@ -43,6 +43,12 @@ using Newtonsoft.Json.Linq;
 
 namespace ApiServer
 {
+    public partial class Route
+    {
+        /// <summary>For "exec": columns answered as the sum of the record's fields named (e.g. a charge's Adjustment: its Adj and WriteOff).</summary>
+        public Dictionary<string, List<string>> Plus { get; set; } = new Dictionary<string, List<string>>();
+    }
+
     public partial class Server
     {
         /// <summary>
@@ -150,7 +156,8 @@ namespace ApiServer
                 var rows = answer as JArray ?? new JArray(answer);
                 // A data table holds plain values only: nested lists of a record are left out. A part
                 // that names its "fields" answers those columns, in that order, on every row (a field
-                // the record holds under another name is named in "copy"; one it lacks is null).
+                // the record holds under another name is named in "copy", one it answers as the sum of
+                // others in "plus"; one it lacks is null).
                 tables.Add(new JArray(rows.OfType<JObject>().Select(r => TableRow(part, r))).ToString(Formatting.None));
             }
             return Json(tables);
@@ -162,7 +169,8 @@ namespace ApiServer
             var row = new JObject();
             foreach (var field in part.Fields)
             {
-                var value = Get(record, field) ?? (part.Copy.TryGetValue(field, out var from) ? Get(record, from) : null);
+                var value = part.Plus.TryGetValue(field, out var terms) ? (JToken)terms.Sum(t => (decimal?)Get(record, t) ?? 0)
+                    : Get(record, field) ?? (part.Copy.TryGetValue(field, out var from) ? Get(record, from) : null);
                 row[field] = value?.DeepClone() ?? JValue.CreateNull();
             }
             return row;
