@@ -527,9 +527,10 @@ namespace Infragistics.Win.UltraWinGrid
             if (cell == null) return;
             object v = e.Value;
             // The view hands back what it was shown whenever an edit ends, changed or not: that is no update;
-            // nor is the value the editor took when its edit began, where code has set the cell since.
+            // nor is the value the editor took when its edit began, where code has set the cell since; nor
+            // is nothing picked where the cell shows a blank (Mono's list may open with its blank item unchosen).
             object shown = Shown(cell, e.ColumnIndex, e.RowIndex);
-            if (Equals(v, shown) || v == null && Equals(shown, "") || cell == editCell && Equals(v, editStart)) return;
+            if (Equals(v, shown) || (v == null || Equals(v, "")) && shown is string blank && blank.Trim().Length == 0 || cell == editCell && Equals(v, editStart)) return;
             var vl = cell.ValueList ?? cell.Column.ValueList;
             // A child row's cell shown in its parent band's column (maybe a number's) takes what was typed
             // as text, typed after the blank item's space too.
