@@ -322,7 +322,9 @@ namespace ApiServer
                 seg.Add($"N4*{S(policy, "City")}*{S(policy, "State")}*{S(policy, "Zip")}");
                 if (AsDate(policy["DOB"]) is DateTime dob) seg.Add($"DMG*D8*{dob:yyyyMMdd}*{S(policy, "Sex")}");
                 seg.Add($"NM1*PR*2*{S(carrier, "Company")}*****PI*{S(carrier, "PayerID")}");
-                seg.Add($"CLM*{claim["ClaimID"]}*{Money(M(claim, "Total"))}***11:B:1*Y*A*Y*Y");
+                // Box 22's resubmission code (7 replaces, 8 voids) is the claim's frequency, and its reference the payer's claim number.
+                seg.Add($"CLM*{claim["ClaimID"]}*{Money(M(claim, "Total"))}***11:B:{(S(claim, "Box22Code").Length > 0 ? S(claim, "Box22Code") : "1")}*Y*A*Y*Y");
+                if (S(claim, "Box22RefNo").Length > 0) seg.Add($"REF*F8*{S(claim, "Box22RefNo")}");
                 var diags = Enumerable.Range(1, 12).Select(i => S(lines.FirstOrDefault(), "Diag" + i).Replace(".", "")).Where(d => d.Length > 0).ToList();
                 if (diags.Count > 0) seg.Add("HI*" + string.Join("*", diags.Select((d, i) => (i == 0 ? "ABK:" : "ABF:") + d)));
                 seg.Add($"NM1*82*1*{S(doctor, "LastName")}*{S(doctor, "FirstName")}****XX*{S(doctor, "NPI")}");
