@@ -58,8 +58,18 @@ namespace ApiServer
                     }
                     return Reply(route, Fill(route, added));
                 case "rollbackclaims":
-                    // The claims' charges become billable again (pre-bill, on no claim); the claims stay until deleted.
+                    // The claims' charges become billable again (pre-bill, on no claim); the claims stay until deleted,
+                    // but leave a batch not yet sent, so that it does not bill them again.
                     var rolled = (posted?["ClaimIds"] as JArray ?? new JArray()).Select(id => (int)id).ToList();
+                    foreach (var claim in Collection("claims").Where(c => rolled.Contains((int?)c["ID"] ?? 0)).ToList())
+                    {
+                        var batch = One("billmasters", claim["BillMasterID"]);
+                        if (batch["ID"] == null || (bool?)batch["Billed"] == true) continue;
+                        batch["ClaimCount"] = ((int?)batch["ClaimCount"] ?? 1) - 1;
+                        batch["TotalBilled"] = M(batch, "TotalBilled") - M(claim, "Total");
+                        claim["BillMasterID"] = 0;
+                        foreach (var line in Collection("claimtrans").Where(t => Same(t["ClaimID"], claim["ID"]))) line["BillMasterID"] = 0;
+                    }
                     foreach (var line in Collection("claimtrans").Where(t => rolled.Contains((int?)t["ClaimID"] ?? 0)).ToList())
                     {
                         var charge = One("charges", line["ChargeID"]);
