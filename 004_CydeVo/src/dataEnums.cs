@@ -23,7 +23,8 @@ namespace CydeVo
     Secondary = 2,
     Patient = 3,
     // Names the screens use: an alias shares its member's value, a name with no member takes the next free value.
-    Insurance = 4,
+    // Insurance is the payer billed first (a new check's default methods, an insured charge's party).
+    Insurance = Primary,
     Payer = 5,
     Referral = 6
   }
