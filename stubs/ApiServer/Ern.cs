@@ -18,6 +18,7 @@ namespace ApiServer
             {
                 case "ernsummary":
                     // The unprocessed, not ignored ERN checks counted by the month they came in.
+                    ProcessErnFiles();
                     return Json(new JArray(Unprocessed().GroupBy(c => AsDate(c["EntryDate"])?.ToString("yyyy-MM"))
                         .Select(g => new JObject
                         {
@@ -27,6 +28,7 @@ namespace ApiServer
                 case "ernchecks":
                     // A month's ERN checks, or with no month those still to be processed.
                     int month = (int?)posted?["Month"] ?? 0, year = (int?)posted?["Year"] ?? 0;
+                    ProcessErnFiles();
                     return Json(new JArray((month > 0 ? Collection("ernchecks").Where(c => AsDate(c["EntryDate"]) is DateTime d && d.Month == month && d.Year == year)
                         : Unprocessed()).Select(c => c.DeepClone())));
                 case "erncarriers":
@@ -36,7 +38,16 @@ namespace ApiServer
                         .Select(id => new JObject { ["CarrierID"] = id, ["CarrierGroupID"] = One("carriers", id)["CarrierGroupID"] ?? 0 })));
                 case "deleteernfile":
                     // Reprocess ERN File, first step: the file's checks and their claims, lines and adjustments are taken out.
+                    // The downloaded file (ernfiles, by name) keeps what its processing read, for its next processing.
                     var fileChecks = new HashSet<int>(Collection("ernchecks").Where(c => Same(c["ERNFileID"], values.FirstOrDefault())).Select(c => (int)c["ID"]));
+                    var name = Collection("ernchecks").Where(c => fileChecks.Contains((int)c["ID"])).Select(c => S(c, "FileName")).FirstOrDefault();
+                    if (name != null)
+                    {
+                        var file = Collection("ernfiles").FirstOrDefault(f => S(f, "FileName") == name) ?? AddRecord("ernfiles", new JObject { ["FileName"] = name });
+                        file["Processed"] = true;
+                        file["Content"] = new JObject(ErnParts.Select(part => new JProperty(part, new JArray(Collection(part)
+                            .Where(r => fileChecks.Contains((int?)r[part == "ernchecks" ? "ID" : "ERNCheckID"] ?? 0)).Select(r => r.DeepClone())))));
+                    }
                     foreach (var part in new[] { "erntranadjs", "erntrans", "ernclaims", "erncheckadjs" })
                         Collection(part).RemoveAll(r => fileChecks.Contains((int?)r["ERNCheckID"] ?? 0));
                     Collection("ernchecks").RemoveAll(c => fileChecks.Contains((int)c["ID"]));
@@ -51,6 +62,28 @@ namespace ApiServer
                     return Json(ProcessErn(posted));
             }
             return ChargeReviewAction(route, values, posted);
+        }
+
+        private static readonly string[] ErnParts = { "ernchecks", "ernclaims", "erntrans", "erntranadjs", "erncheckadjs" };
+
+        /// <summary>
+        /// The clearinghouse's ERN processing: each downloaded file set to be processed again
+        /// (Reprocess ERN File) gives its checks, claims, lines and adjustments once more, the
+        /// checks unprocessed and on no carrier check.
+        /// </summary>
+        private void ProcessErnFiles()
+        {
+            foreach (var file in Collection("ernfiles").Where(f => (bool?)f["Processed"] == false && f["Content"] is JObject))
+            {
+                foreach (var part in ErnParts)
+                    foreach (JObject record in (file["Content"][part] as JArray ?? new JArray()).Select(r => r.DeepClone()))
+                    {
+                        if (part == "ernchecks") { record["Processed"] = false; record["CheckID"] = 0; }
+                        if (part == "ernchecks" || part == "ernclaims") { record["Ignored"] = false; record["IgnoreReason"] = ""; }
+                        Collection(part).Add(record);
+                    }
+                file["Processed"] = true;
+            }
         }
 
         private IEnumerable<JObject> Unprocessed() =>
