@@ -100,8 +100,10 @@ namespace NorroTra.Modules.CarrierInfo {
             try {
                 using (var cn = new CarrierBp(TheUser.ConnectionString)) {
                     // Writes on every value change, including the "0" set while loading and the
-                    // stored value echoed back. The location cache is not reloaded here.
+                    // stored value echoed back; the location cache is reloaded, as for AutoPaid, so
+                    // that reopening the carrier shows (and writes back) the value just saved.
                     cn.UpdateCarrierEobSetting(CarrierID, BalGoesToOption.Tag.ToString(), BalGoesToOption.Value);
+                    MyLoc.LoadCarrierEobSettings(CarrierID);
                 }
             } catch (Exception ex) {
                 Methods.DisplayEx(ex, "CarrierEobSettingsView.BalGoesTo");
