@@ -40,6 +40,11 @@ namespace Infragistics.Win.UltraWinGrid
             public override string ToString() { return Text; }
         }
 
+        // Left once until entered again, as the text editors are (TextEditorControlBase.OnLeave).
+        private bool left;
+        protected override void OnEnter(EventArgs e) { left = false; base.OnEnter(e); }
+        protected override void OnLeave(EventArgs e) { if (left) return; left = true; base.OnLeave(e); }
+
         public UltraCombo()
         {
             box = new ComboBox { Dock = DockStyle.Fill, DropDownStyle = ComboBoxStyle.DropDown, IntegralHeight = false, MaxDropDownItems = 12 };

@@ -81,14 +81,24 @@ namespace Infragistics.Win.UltraWinEditors
 
         protected override void OnEnter(EventArgs e)
         {
+            left = false;
             var cancel = new CancelEventArgs();
             BeforeEnterEditMode?.Invoke(this, cancel);
             base.OnEnter(e);
             AfterEnterEditMode?.Invoke(this, EventArgs.Empty);
         }
 
+        /// <summary>
+        /// Under Mono a Leave handler that shows a message leaves the focus half moved: each time the
+        /// message closes, the field clicked gets the focus again and this editor is left again (the
+        /// message comes back for ever). An editor is left once until it is entered again.
+        /// </summary>
+        private bool left;
+
         protected override void OnLeave(EventArgs e)
         {
+            if (left) return;
+            left = true;
             BeforeExitEditMode?.Invoke(this, new CancelEventArgs());
             base.OnLeave(e);
             AfterExitEditMode?.Invoke(this, EventArgs.Empty);
