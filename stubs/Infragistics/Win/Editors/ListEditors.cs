@@ -644,6 +644,25 @@ namespace Infragistics.Win.UltraWinEditors
             if (droppedDown) OnCloseUp(EventArgs.Empty);
         }
 
+        private static readonly System.Reflection.MethodInfo PlatformFocus = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI")?
+            .GetMethod("SetFocus", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);
+
+        /// <summary>
+        /// Under Mono a message box that closes leaves the platform's focus on the editor last
+        /// focused, while the editor no longer counts as focused: a click on it then gives it no focus
+        /// and its keys go nowhere (the date range's boxes took no digits after its message). An
+        /// editor that the click left unfocused is handed the keyboard focus anew.
+        /// </summary>
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            if (!Focused && PlatformFocus != null && FindForm() is Form form)
+            {
+                PlatformFocus.Invoke(null, new object[] { form.Handle });
+                PlatformFocus.Invoke(null, new object[] { Handle });
+            }
+            base.OnMouseDown(e);
+        }
+
         protected override void OnCloseUp(EventArgs eventargs)
         {
             droppedDown = false;
