@@ -274,7 +274,8 @@ namespace Infragistics.Win.UltraWinGrid
                 if (sig != colSignature && colSignature != null && view.Columns.Count == cols.Count && colSignature.Substring(0, colSignature.LastIndexOf('#')) == shape)
                 {
                     colSignature = sig;
-                    for (int i = 0; i < cols.Count; i++) view.Columns[i].Width = Math.Max(cols[i].Width, 5);
+                    // The last column that extends keeps the width it had as its minimum (below): a smaller one is refused by the view.
+                    for (int i = 0; i < cols.Count; i++) view.Columns[i].Width = Math.Max(Math.Max(cols[i].Width, 5), view.Columns[i].MinimumWidth);
                 }
                 if (sig != colSignature)
                 {
