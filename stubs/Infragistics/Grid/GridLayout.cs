@@ -657,9 +657,11 @@ namespace Infragistics.Win.UltraWinGrid
             return all && any ? CheckState.Checked : any ? CheckState.Indeterminate : CheckState.Unchecked;
         }
 
+        /// <summary>Indeterminate is the header's look of rows that differ: their cells keep their values.</summary>
         public void SetHeaderCheckedState(RowsCollection rows, CheckState state)
         {
-            SetHeaderCheckedState(rows, state == CheckState.Checked);
+            if (state == CheckState.Indeterminate) Layout?.Grid?.RaiseAfterHeaderCheckStateChanged(this, rows);
+            else SetHeaderCheckedState(rows, state == CheckState.Checked);
         }
 
         public void SetHeaderCheckedState(RowsCollection rows, bool check)

@@ -612,7 +612,11 @@ namespace Infragistics.Win.UltraWinGrid
         internal bool RaiseBeforeSortChange(UltraGridBand band) { var e = new BeforeSortChangeEventArgs(band, band.SortedColumns); BeforeSortChange?.Invoke(this, e); return !e.Cancel; }
         protected virtual void OnAfterRowFilterChanged(EventArgs e) { AfterRowFilterChanged?.Invoke(this, e); }
         protected virtual void OnAfterPerformAction(AfterUltraGridPerformActionEventArgs e) { AfterPerformAction?.Invoke(this, e); }
-        internal void RaiseAfterHeaderCheckStateChanged(UltraGridColumn col, RowsCollection rows) { AfterHeaderCheckStateChanged?.Invoke(this, new AfterHeaderCheckStateChangedEventArgs(col, rows)); }
+        internal void RaiseAfterHeaderCheckStateChanged(UltraGridColumn col, RowsCollection rows)
+        {
+            // A screen that sets the header's state from its rows turns the event off for that time (EventManager).
+            if (EventManager.IsEnabled(GridEventIds.AfterHeaderCheckStateChanged)) AfterHeaderCheckStateChanged?.Invoke(this, new AfterHeaderCheckStateChangedEventArgs(col, rows));
+        }
         internal bool RaiseBeforeHeaderCheckStateChanged(UltraGridColumn col, RowsCollection rows, CheckState newState, CheckState current)
         {
             var e = new BeforeHeaderCheckStateChangedEventArgs(col, rows, newState, current);
