@@ -58,8 +58,18 @@ namespace ApiServer
                     }
                     return Reply(route, Fill(route, added));
                 case "rollbackclaims":
-                    // The claims' charges become billable again (pre-bill, on no claim); the claims stay until deleted.
+                    // The claims' charges become billable again (pre-bill, on no claim); the claims stay until deleted,
+                    // but leave a batch not yet sent, so that it does not bill them again.
                     var rolled = (posted?["ClaimIds"] as JArray ?? new JArray()).Select(id => (int)id).ToList();
+                    foreach (var claim in Collection("claims").Where(c => rolled.Contains((int?)c["ID"] ?? 0)).ToList())
+                    {
+                        var batch = One("billmasters", claim["BillMasterID"]);
+                        if (batch["ID"] == null || (bool?)batch["Billed"] == true) continue;
+                        batch["ClaimCount"] = ((int?)batch["ClaimCount"] ?? 1) - 1;
+                        batch["TotalBilled"] = M(batch, "TotalBilled") - M(claim, "Total");
+                        claim["BillMasterID"] = 0;
+                        foreach (var line in Collection("claimtrans").Where(t => Same(t["ClaimID"], claim["ID"]))) line["BillMasterID"] = 0;
+                    }
                     foreach (var line in Collection("claimtrans").Where(t => rolled.Contains((int?)t["ClaimID"] ?? 0)).ToList())
                     {
                         var charge = One("charges", line["ChargeID"]);
@@ -322,7 +332,9 @@ namespace ApiServer
                 seg.Add($"N4*{S(policy, "City")}*{S(policy, "State")}*{S(policy, "Zip")}");
                 if (AsDate(policy["DOB"]) is DateTime dob) seg.Add($"DMG*D8*{dob:yyyyMMdd}*{S(policy, "Sex")}");
                 seg.Add($"NM1*PR*2*{S(carrier, "Company")}*****PI*{S(carrier, "PayerID")}");
-                seg.Add($"CLM*{claim["ClaimID"]}*{Money(M(claim, "Total"))}***11:B:1*Y*A*Y*Y");
+                // Box 22's resubmission code (7 replaces, 8 voids) is the claim's frequency, and its reference the payer's claim number.
+                seg.Add($"CLM*{claim["ClaimID"]}*{Money(M(claim, "Total"))}***11:B:{(S(claim, "Box22Code").Length > 0 ? S(claim, "Box22Code") : "1")}*Y*A*Y*Y");
+                if (S(claim, "Box22RefNo").Length > 0) seg.Add($"REF*F8*{S(claim, "Box22RefNo")}");
                 var diags = Enumerable.Range(1, 12).Select(i => S(lines.FirstOrDefault(), "Diag" + i).Replace(".", "")).Where(d => d.Length > 0).ToList();
                 if (diags.Count > 0) seg.Add("HI*" + string.Join("*", diags.Select((d, i) => (i == 0 ? "ABK:" : "ABF:") + d)));
                 seg.Add($"NM1*82*1*{S(doctor, "LastName")}*{S(doctor, "FirstName")}****XX*{S(doctor, "NPI")}");
