@@ -506,6 +506,10 @@ namespace NorroTra.Modules.EhrVisit
             ControlPanel.Visible = false;
             SummaryPanel.Visible = true;
             ControlPanel.Dock = DockStyle.None;
+            // Mono leaves a hidden right-anchored control where it was while its panel was resized; both
+            // are put back beside the lines they end (6 px on, as designed), where Windows keeps them.
+            OnsetEditor.Left = DiagEditor.Right + 6;
+            CalendarPanel.Left = ObvetroEditor.Right + 6;
             OnsetEditor.Visible = true;
             if (Vd.Treating)
             {

@@ -53,12 +53,31 @@ namespace Infragistics.Win.Misc
         private void CountInParent()
         {
             var p = Parent as Panel;
-            if (p == null || !p.AutoSize || Dock != DockStyle.None || (Anchor & (AnchorStyles.Right | AnchorStyles.Bottom)) == 0) return;
+            if (p == null || !p.AutoSize || !shown || Dock != DockStyle.None || (Anchor & (AnchorStyles.Right | AnchorStyles.Bottom)) == 0) return;
             var need = new Size(p.Dock == DockStyle.Top || p.Dock == DockStyle.Bottom ? 0 : Right + Margin.Right + p.Padding.Right,
                 p.Dock == DockStyle.Left || p.Dock == DockStyle.Right ? 0 : Bottom + Margin.Bottom + p.Padding.Bottom);
             if (need.Width > p.MinimumSize.Width || need.Height > p.MinimumSize.Height)
                 p.MinimumSize = new Size(Math.Max(need.Width, p.MinimumSize.Width), Math.Max(need.Height, p.MinimumSize.Height));
         }
+
+        /// <summary>
+        /// A hidden button takes no room in its auto-sized panel, as in Windows: hiding one that counts
+        /// there counts the panel's minimum again from the buttons still shown.
+        /// </summary>
+        protected override void SetVisibleCore(bool value)
+        {
+            base.SetVisibleCore(value);
+            if (shown == value) return;
+            shown = value;
+            var p = Parent as Panel;
+            if (value) CountInParent();
+            else if (p != null && p.AutoSize && Dock == DockStyle.None && (Anchor & (AnchorStyles.Right | AnchorStyles.Bottom)) != 0)
+            {
+                p.MinimumSize = Size.Empty;
+                foreach (Control c in p.Controls) (c as UltraButton)?.CountInParent();
+            }
+        }
+        private bool shown = true;
 
         private void ApplyAppearance(Appearance a)
         {
