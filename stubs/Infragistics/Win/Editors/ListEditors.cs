@@ -480,7 +480,7 @@ namespace Infragistics.Win.UltraWinEditors
         /// <summary>The date shown (today's when the editor is empty).</summary>
         public DateTime DateTime
         {
-            get { return base.Value; }
+            get { return isNull ? DateTime.Today : base.Value; }
             set { Value = value; }
         }
 
