@@ -8,7 +8,7 @@ namespace NorroTra.Modules.Therapy
 {
     /// <summary>
     /// The modalities that can be added to the therapy, from the presenter's list. A double-click
-    /// adds one (OnAdd); with the selected modalities shown, a double-click on one of those asks
+    /// (or a click on its Selected tick box) adds one (OnAdd); with the selected modalities shown, a double-click on one of those asks
     /// for it to be edited (OnEdit, by the visit modality's ID).
     /// </summary>
     public partial class AddModalityView : UserControl
@@ -68,12 +68,23 @@ namespace NorroTra.Modules.Therapy
 
         private void ModalityGrid_DoubleClickRow(object sender, DoubleClickRowEventArgs e)
         {
-            if (Convert.ToBoolean(e.Row.Cells["Selected"].Value))
+            Pick(e.Row);
+        }
+
+        /// <summary>A click on a modality's Selected tick box picks it as a double-click on its row does.</summary>
+        private void ModalityGrid_ClickCell(object sender, ClickCellEventArgs e)
+        {
+            if (e.Cell.Column.Key == "Selected") Pick(e.Cell.Row);
+        }
+
+        private void Pick(UltraGridRow row)
+        {
+            if (Convert.ToBoolean(row.Cells["Selected"].Value))
             {
-                OnEdit?.Invoke(this, new IdEventArgs(Convert.ToInt32(e.Row.Cells["ID"].Value)));
+                OnEdit?.Invoke(this, new IdEventArgs(Convert.ToInt32(row.Cells["ID"].Value)));
                 return;
             }
-            int id = Convert.ToInt32(e.Row.Cells["ModalityID"].Value);
+            int id = Convert.ToInt32(row.Cells["ModalityID"].Value);
             var m = Presenter.AvailableModalityList.FirstOrDefault(x => x.ID == id);
             if (m != null)
                 OnAdd?.Invoke(this, new ModalityEventArgs(m));
@@ -135,6 +146,7 @@ namespace NorroTra.Modules.Therapy
             this.ModalityGrid.Name = "ModalityGrid";
             this.ModalityGrid.TabIndex = 0;
             this.ModalityGrid.DoubleClickRow += new Infragistics.Win.UltraWinGrid.DoubleClickRowEventHandler(this.ModalityGrid_DoubleClickRow);
+            this.ModalityGrid.ClickCell += new Infragistics.Win.UltraWinGrid.ClickCellEventHandler(this.ModalityGrid_ClickCell);
             // 
             // AddModalityView
             // 
