@@ -287,7 +287,7 @@ namespace ApiServer
             decimal cash = lines.Sum(l => Dec(l["Charge"]) + Dec(l["Tax"]));
             model["ReportData"] = new JObject
             {
-                ["InsuranceCompany"] = (string)Get(policy, "Carrier") ?? "",
+                ["InsuranceCompany"] = policy == null ? "" : (string)Get(policy, "Carrier") ?? "",
                 ["RemainingDeductible"] = policy == null ? "" : Money(Math.Max(0, Dec(Get(policy, "Deductible")) - Dec(Get(policy, "DeductibleMet")))),
                 ["Coins"] = policy == null ? "" : $"{Dec(Get(policy, "CoInsDC")):0.##}%", ["Copay"] = policy == null ? "" : Money(Dec(Get(policy, "CopayDC"))), ["Max"] = "",
                 ["InsuranceCovers"] = Money(lines.Sum(l => Dec(l["PriPmt"]))), ["AppliedToDeductible"] = Money(lines.Sum(l => Dec(l["Deductible"]))),
