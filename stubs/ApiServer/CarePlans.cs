@@ -23,6 +23,13 @@
 //    figures of the financial responsibility report.
 //  - "careplansave": the posted care plan kept (a new one under a new ID, stamped), with its
 //    lines; answers it.
+//  - "pcpfromtemplate": a care plan made from the care plan template of the path's first value for
+//    the case of the treatment plan of the second (with "field" insert: for the case of the second,
+//    and kept as a new plan): the template's description, visits and frequencies, a line for each
+//    template line with its item's code and description, on insurance where the case has a policy.
+//  - "pcpoftp": a care plan made from the treatment plan of the path's ID, for its case: its visits
+//    and frequencies, and each visit billing the codes "tpcptcodes" gives that an item has (a
+//    therapy code once for each of its therapies, an adjustment code once).
 //  - "pcpfamily": the care plan of the path's ID with the ones made from it (ParentID), by Ordinal.
 //  - "tpcptcodes": the codes a treatment plan (path's ID) bills: each of its therapies' CPT code
 //    (Value: how many), and the adjustment its techniques' locations call for, as Value the spinal
@@ -93,15 +100,71 @@ namespace ApiServer
                     return Json(new JArray(Collection(route.Collection).Where(p => Same(p["ID"], values[0]) || Same(Get(p, "ParentID"), values[0]))
                         .OrderBy(p => (int?)Get(p, "Ordinal") ?? 0).Select(p => p.DeepClone())));
                 case "tpcptcodes":
-                    var codes = new JArray(Collection("tpmodalities").Where(m => Same(Get(m, "TpID"), values[0]) && !IsDefault(Get(m, "CptCode")))
-                        .GroupBy(m => (string)Get(m, "CptCode")).Select(g => new JObject { ["Code"] = g.Key, ["Value"] = g.Count() }));
-                    int regions = Collection("tpobvetros").Where(o => Same(Get(o, "TpID"), values[0]) && (string)Get(o, "CPTCode") != "98943"
-                            && !((string)Get(o, "Name") ?? "").StartsWith("extremit", StringComparison.OrdinalIgnoreCase))
-                        .SelectMany(o => ((string)Get(o, "Locations") ?? "").Split(',', '~', '|')).Select(SpinalRegion).Where(r => r != null).Distinct().Count();
-                    if (regions > 0) codes.Add(new JObject { ["Code"] = regions <= 2 ? "98940" : "98941", ["Value"] = regions });
-                    return Json(codes);
+                    return Json(TpCptCodes(values[0]));
+                case "pcpfromtemplate":
+                    var template = Find("pcptemplates", values[0]);
+                    if (template == null || values.Count < 2) return Json(JValue.CreateNull());
+                    bool insert = route.Field == "insert";
+                    var fromTemplate = NewPcp(insert ? values[1] : Find("tps", values[1])?["PatientCaseID"], template["Description"], (int?)template["Visits"] ?? 0, template["Freqs"],
+                        (template["Detail"] as JArray ?? new JArray()).OfType<JObject>());
+                    if (insert)
+                    {
+                        var pcps = Collection(route.Collection);
+                        int lineId = pcps.SelectMany(p => p["Detail"] as JArray ?? new JArray()).Select(l => (int?)l["ID"] ?? 0).DefaultIfEmpty(0).Max();
+                        fromTemplate["ID"] = NextId(pcps);
+                        foreach (var line in (JArray)fromTemplate["Detail"]) { line["ID"] = ++lineId; line["PcpID"] = fromTemplate["ID"]; }
+                        pcps.Add(fromTemplate);
+                    }
+                    return Json(fromTemplate);
+                case "pcpoftp":
+                    var tp = Find("tps", values[0]);
+                    if (tp == null) return Json(JValue.CreateNull());
+                    int tpVisits = (int?)Get(tp, "Visits") ?? 0;
+                    var tpLines = TpCptCodes(tp["ID"]).Select((c, i) => new { Item = Collection("items").FirstOrDefault(it => Same(Get(it, "CptCode"), c["Code"])), Ordinal = i + 1, Units = ((string)c["Code"]).StartsWith("989") ? 1 : (int)c["Value"] })
+                        .Where(c => c.Item != null).ToList();
+                    var tpFreqs = new JArray(Collection("tpfreqs").Where(f => Same(Get(f, "TpID"), tp["ID"])).OrderBy(f => (int?)Get(f, "Ordinal") ?? 0).Select(f => f.DeepClone()));
+                    var caseOfTp = Find("patientcases", Get(tp, "PatientCaseID"));
+                    return Json(NewPcp(Get(tp, "PatientCaseID"), Get(tp, "StageOfCare") is JToken stage && !IsDefault(stage) ? stage : Get(caseOfTp, "Description") ?? "", tpVisits, tpFreqs,
+                        Enumerable.Range(1, tpVisits).SelectMany(v => tpLines.Select(l => new JObject { ["VisitNo"] = v, ["Ordinal"] = l.Ordinal, ["ItemID"] = l.Item["ID"], ["Units"] = l.Units }))));
             }
             return null;
+        }
+
+        /// <summary>
+        /// The codes a treatment plan bills: each of its therapies' CPT code (Value: how many), and the
+        /// adjustment its techniques' spinal regions call for (Value: how many regions).
+        /// </summary>
+        private JArray TpCptCodes(JToken tpId)
+        {
+            var codes = new JArray(Collection("tpmodalities").Where(m => Same(Get(m, "TpID"), tpId) && !IsDefault(Get(m, "CptCode")))
+                .GroupBy(m => (string)Get(m, "CptCode")).Select(g => new JObject { ["Code"] = g.Key, ["Value"] = g.Count() }));
+            int regions = Collection("tpobvetros").Where(o => Same(Get(o, "TpID"), tpId) && (string)Get(o, "CPTCode") != "98943"
+                    && !((string)Get(o, "Name") ?? "").StartsWith("extremit", StringComparison.OrdinalIgnoreCase))
+                .SelectMany(o => ((string)Get(o, "Locations") ?? "").Split(',', '~', '|')).Select(SpinalRegion).Where(r => r != null).Distinct().Count();
+            if (regions > 0) codes.Add(new JObject { ["Code"] = regions <= 2 ? "98940" : "98941", ["Value"] = regions });
+            return codes;
+        }
+
+        /// <summary>
+        /// A new, active care plan of a case: the lines (VisitNo, Ordinal, ItemID, Units) take their item's code,
+        /// description and CPT code, and are on insurance where the case has a policy (then every visit is an insurance one).
+        /// </summary>
+        private JObject NewPcp(JToken patientCaseId, JToken description, int visits, JToken freqs, IEnumerable<JObject> lines)
+        {
+            var caseRecord = Find("patientcases", patientCaseId);
+            bool ins = caseRecord != null && Policy(patientCaseId) != null;
+            return new JObject
+            {
+                ["ID"] = 0, ["ParentID"] = 0, ["Ordinal"] = 0, ["EntryDate"] = DateTime.Now, ["PatientCaseID"] = patientCaseId?.DeepClone() ?? 0,
+                ["FeeSchedID"] = (int?)Get(Find("patientfincats", Get(caseRecord ?? new JObject(), "PatientFinCatID")) ?? new JObject(), "FeeSchedID") ?? 0,
+                ["Description"] = description?.DeepClone() ?? "", ["Visits"] = visits, ["InsVisits"] = ins ? visits : 0, ["Active"] = true,
+                ["Freqs"] = freqs?.DeepClone() ?? new JArray(),
+                ["Detail"] = new JArray(lines.Select(l => Find("items", l["ItemID"]) is JObject item ? new JObject
+                {
+                    ["ID"] = 0, ["PcpID"] = 0, ["VisitNo"] = l["VisitNo"]?.DeepClone(), ["Ordinal"] = l["Ordinal"]?.DeepClone(), ["ItemID"] = item["ID"].DeepClone(), ["Units"] = l["Units"]?.DeepClone() ?? 1,
+                    ["Ins"] = ins, ["Item"] = Get(item, "Code")?.DeepClone() ?? "", ["Description"] = Get(item, "Description")?.DeepClone() ?? "", ["CPTCode"] = Get(item, "CptCode")?.DeepClone() ?? ""
+                } : null).Where(l => l != null))
+            };
         }
 
         /// <summary>The spinal region a location names (C5, T-spine "T4", "Lumbar", "Sacrum", "Left ilium"), or null.</summary>
