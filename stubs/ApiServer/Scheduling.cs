@@ -4,7 +4,12 @@
 // search of the multi-scheduler, several appointments booked at once, a check-in, the daily
 // schedule and appointment list reports, counts of related records (a patient's active cases),
 // and the message center's lists and sends (a sent text or portal message is kept as an outgoing
-// message; no text or e-mail leaves this machine), and the server's clock.
+// message; no text or e-mail leaves this machine), the server's clock, and the exams a patient's
+// next appointment calls for ("apptexams", from the patient's visits, the matched records): NP,
+// a new patient's exam, where the patient has no visit before today; else RE, a re-exam, where a
+// current treatment plan (not complete, re-exam not waived) of an active case of the patient (its
+// re-exam not waived) is used up: as many visits of the case since its start as it plans, or past
+// its expiry date.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -166,6 +171,14 @@ namespace ApiServer
                     })));
                 case "copyhours":
                     return Reply(route, CopyHours(route, values, posted ?? new JObject()));
+                case "apptexams":
+                    var seen = matches.Where(v => (bool?)Get(v, "NoVisit") != true && AsDate(Get(v, "VisitDate")) < DateTime.Today).ToList();
+                    bool np = seen.Count == 0;
+                    bool re = !np && Collection("patientcases").Where(c => Same(Get(c, "PatientID"), posted?["PatientID"]) && (bool?)Get(c, "Active") != false && (bool?)Get(c, "NoReExamRequired") != true)
+                        .Any(c => Collection("tps").Any(tp => Same(Get(tp, "PatientCaseID"), c["ID"]) && (bool?)Get(tp, "Complete") != true && (bool?)Get(tp, "NoReExam") != true
+                            && (((int?)Get(tp, "Visits") ?? 0) > 0 && seen.Count(v => Same(Get(v, "PatientCaseID"), c["ID"]) && AsDate(Get(v, "VisitDate")) >= (AsDate(Get(tp, "StartDate")) ?? DateTime.MinValue).Date) >= (int)Get(tp, "Visits")
+                                || AsDate(Get(tp, "ExpDate")) <= DateTime.Today)));
+                    return Json(new JObject { ["PatientID"] = posted?["PatientID"], ["NP"] = np, ["RE"] = re, ["Guest"] = false });
                 default:
                     return Reply(route, Compute(route, values, posted, matches));
             }
