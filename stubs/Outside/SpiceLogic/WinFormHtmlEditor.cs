@@ -121,6 +121,21 @@ namespace SpiceLogic.WinHTMLEditor.WinForm
             BtnSuperScript.Click += (s, e) => Wrap("sup");
         }
 
+        /// <summary>
+        /// A host that lays out no toolbar of its own gets the editor's own first toolbar: Save (the
+        /// host handles its click), the clipboard, the inline formatting and undo, each by its name.
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            if (Toolbar1.Items.Count == 0)
+            {
+                var named = new (ToolStripButton Button, string Text)[] { (BtnSave, "Save"), (BtnCut, "Cut"), (BtnCopy, "Copy"), (BtnPaste, "Paste"), (BtnBold, "Bold"), (BtnItalic, "Italic"), (BtnUnderline, "Underline"), (BtnFormatUndo, "Undo") };
+                foreach (var (button, text) in named) if (string.IsNullOrEmpty(button.Text)) button.Text = text;
+                Toolbar1.Items.AddRange(new ToolStripItem[] { BtnSave, TlstrpSeparator1, BtnCut, BtnCopy, BtnPaste, TlstrpSeparator3, BtnBold, BtnItalic, BtnUnderline, TlstrpSeparator4, BtnFormatUndo });
+            }
+            base.OnLoad(e);
+        }
+
         /// <summary>The HTML of the document body, kept as given.</summary>
         public string BodyHtml
         {
