@@ -530,7 +530,9 @@ namespace Infragistics.Win.UltraWinGrid
 
         public UltraGridColumn(string key, int visiblePosition) : this(key) { Header.VisiblePositionValue = visiblePosition; }
 
-        public UltraGridColumn(string key, int visiblePosition, int id) : this(key) { Header.VisiblePositionValue = visiblePosition; }
+        /// <summary>A designer's column whose id names the value list of its layout (the one made with that id) whose texts its cells show.</summary>
+        public UltraGridColumn(string key, int visiblePosition, int id) : this(key) { Header.VisiblePositionValue = visiblePosition; valueListId = id; }
+        private readonly int valueListId;
 
         public UltraGridColumn(string key, int visiblePosition, object valueList) : this(key) { Header.VisiblePositionValue = visiblePosition; }
 
@@ -591,7 +593,7 @@ namespace Infragistics.Win.UltraWinGrid
         public AutoCompleteMode AutoCompleteMode { get; set; }
         public Activation CellActivation { get { return activation; } set { activation = value; Changed(); } }
         public ColumnStyle Style { get { return style; } set { style = value; Changed(); } }
-        public ValueList ValueList { get { return valueList; } set { valueList = value; Changed(); } }
+        public ValueList ValueList { get { return valueList ?? (valueListId != 0 ? Layout?.ValueLists.FirstOrDefault(v => v.ContextID == valueListId) : null); } set { valueList = value; Changed(); } }
         public object EditorComponent { get; set; }
         /// <summary>The editor the cells edit with; where none is set, the one the column's values call for
         /// (a masked editor for numbers, else a text editor).</summary>

@@ -382,6 +382,8 @@ namespace Infragistics.Win.UltraWinGrid
             else dc = new DataGridViewTextBoxColumn();
             dc.Name = c.Key;
             dc.HeaderText = c.Header.Caption ?? c.Key;
+            // A column of a captioned group (e.g. a stat's period over each provider's column) shows the group's caption above its own.
+            if (!string.IsNullOrEmpty(c.Group?.Header.Caption)) dc.HeaderText = c.Group.Header.Caption + Environment.NewLine + dc.HeaderText;
             dc.Width = Math.Max(c.Width, 5);
             if (c.MinWidth > 2) dc.MinimumWidth = c.MinWidth;
             dc.ReadOnly = !c.Editable;

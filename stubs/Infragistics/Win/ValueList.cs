@@ -141,7 +141,9 @@ namespace Infragistics.Win
         private Appearance appearance;
 
         public ValueList() { }
-        public ValueList(int contextID) { }
+        public ValueList(int contextID) { ContextID = contextID; }
+        /// <summary>The id a designer's column names the list by.</summary>
+        internal int ContextID;
         public ValueList(string key) : base(key) { }
 
         public ValueListItemsCollection ValueListItems { get { return valueListItems; } }
