@@ -24,8 +24,8 @@
 //  - "careplansave": the posted care plan kept (a new one under a new ID, stamped), with its
 //    lines; answers it.
 //  - "pcpfromtemplate": a care plan made from the care plan template of the path's first value for
-//    the case of the treatment plan of the second (with "field" insert: for the case of the second,
-//    and kept as a new plan): the template's description, visits and frequencies, a line for each
+//    the case of the treatment plan of the second (with "field" insert: for the case of the first,
+//    from the template of the second, and kept as a new plan): the template's description, visits and frequencies, a line for each
 //    template line with its item's code and description, on insurance where the case has a policy.
 //  - "pcpoftp": a care plan made from the treatment plan of the path's ID, for its case: its visits
 //    and frequencies, and each visit billing the codes "tpcptcodes" gives that an item has (a
@@ -102,10 +102,10 @@ namespace ApiServer
                 case "tpcptcodes":
                     return Json(TpCptCodes(values[0]));
                 case "pcpfromtemplate":
-                    var template = Find("pcptemplates", values[0]);
-                    if (template == null || values.Count < 2) return Json(JValue.CreateNull());
                     bool insert = route.Field == "insert";
-                    var fromTemplate = NewPcp(insert ? values[1] : Find("tps", values[1])?["PatientCaseID"], template["Description"], (int?)template["Visits"] ?? 0, template["Freqs"],
+                    var template = values.Count < 2 ? null : Find("pcptemplates", values[insert ? 1 : 0]);
+                    if (template == null) return Json(JValue.CreateNull());
+                    var fromTemplate = NewPcp(insert ? values[0] : Find("tps", values[1])?["PatientCaseID"], template["Description"], (int?)template["Visits"] ?? 0, template["Freqs"],
                         (template["Detail"] as JArray ?? new JArray()).OfType<JObject>());
                     if (insert)
                     {

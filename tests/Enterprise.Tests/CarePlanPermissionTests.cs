@@ -1,0 +1,186 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using CydeVo;
+using CydeVo.Model;
+using Infragistics.Win.UltraWinGrid;
+using NorroTra;
+using NorroTra.Modules.CareCalc;
+using NorroTra.Modules.Scheduler;
+using NorroTra.Modules.Setup;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    /// <summary>A user's permissions, care plans of a case without a policy or made from a template, and the exam an appointment calls for.</summary>
+    [Collection("TheUser")]
+    public class CarePlanPermissionTests
+    {
+        private static void Call(object view, string name, params object[] args) =>
+            view.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, args);
+
+        /// <summary>
+        /// User Manager → a user's Permissions: Reports granted to Dr. Lopez (denied it at Main) reads
+        /// back as Reports when his user is opened again, and no other feature is granted with it.
+        /// </summary>
+        [Fact]
+        public void PermissionGrantedReadsBackAsThatFeature()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var client = new ResilientHttpClient(new System.Net.Http.HttpClient(), NLog.LogManager.GetCurrentClassLogger());
+                using (var login = new NorroTra.Modules.Login.LoginHandler(client))
+                {
+                    Assert.True(login.ValidateLogin(server.BaseUrl, "sysadmin", "Admin#2024", "RIVER-MAIN"));
+                    var user = new CalroRio.Model.UserInfo(client);
+                    string error = "";
+                    user.Initialize(server.BaseUrl, login.LoginResult, Guid.NewGuid(), ref error);
+                    Constants.TheUser = user;
+                }
+                UltraGridRow Row(UserView view, string feature) =>
+                    ViewParts.Part<UltraGrid>(view, "PermGrid").Rows.Cast<UltraGridRow>().Single(r => (string)r.Cells["Description"].Value == feature);
+                // His user opened, and Main picked in his locations, whose permissions the tab shows.
+                void Open(UserView view)
+                {
+                    view.Initialize(3);
+                    ViewParts.Part<UltraGrid>(view, "FacilityGrid").Rows.Cast<UltraGridRow>().Single(r => (int)r.Cells["ID"].Value == 1).Activate();
+                }
+                using (var view = new UserView())
+                {
+                    Open(view);
+                    var reports = Row(view, "Reports");
+                    Assert.True((bool)reports.Cells["Denied"].Value);
+                    Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => Call(view, "PermGrid_ClickCellButton", view, new CellEventArgs(reports.Cells["Denied"]))));
+                }
+                using (var reopened = new UserView())
+                {
+                    Open(reopened);
+                    Assert.False((bool)Row(reopened, "Reports").Cells["Denied"].Value);
+                    Assert.Equal(new[] { "Doctor Documentation", "EHR", "Patient Information", "Reports", "Scheduler", "Therapy Log" },
+                        ViewParts.Part<UltraGrid>(reopened, "PermGrid").Rows.Cast<UltraGridRow>().Where(r => !(bool)r.Cells["Denied"].Value).Select(r => (string)r.Cells["Description"].Value).OrderBy(d => d));
+                }
+            }
+        }
+
+        /// <summary>
+        /// Care Calc on Schmidt's case, which has no policy: the plan opens priced as cash, is priced
+        /// again and summarised after a visit is taken off, and reopens as accepted.
+        /// </summary>
+        [Fact]
+        public void UninsuredCasesCarePlanIsPricedSummarisedAndAccepted()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var app = TestLogin.NewAppStart(server, "northdesk", "North#2024");
+                app.GetUserName();
+                Assert.True(app.CompleteLogin());
+                Pcp pcp;
+                using (var bp = new TpBp(app.TheUser.ConnectionString))
+                {
+                    // What the care plan editor saves: two visits of an adjustment, a tube of gel on the first.
+                    pcp = bp.InsertUpdatePcp(new Pcp(4, "Neck care", 2, 0)
+                    {
+                        Freqs = new List<Freq>(),
+                        Detail = new List<PcpVisit>
+                        {
+                            new PcpVisit { VisitNo = 1, Ordinal = 1, ItemID = 1, Units = 1, Item = "98940", CPTCode = "98940" },
+                            new PcpVisit { VisitNo = 1, Ordinal = 2, ItemID = 5, Units = 1, Item = "GEL4" },
+                            new PcpVisit { VisitNo = 2, Ordinal = 1, ItemID = 1, Units = 1, Item = "98940", CPTCode = "98940" }
+                        }
+                    });
+                }
+                using (var view = new PcpCareCalcView())
+                {
+                    Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => view.Initialize(0, pcp.ID, 4, 4)));
+                    Assert.Equal("", view.Cpm.ReportData.InsuranceCompany);
+                    Assert.Equal(0, view.Cpm.CarePlan.InsVisits);
+                    Assert.Equal(new[] { 57.75m, 45m }, view.Cpm.VisitSummary.Select(v => v.PatResp));
+                    Assert.Equal(view.Cpm.ReportData.CashOnly, view.Cpm.ReportData.PatResp);
+
+                    view.Cpm.Visits.RemoveAll(v => v.VisitNo == 2);
+                    Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => { Call(view, "RefreshPricing"); Call(view, "SummarizeCarePlan"); Call(view, "Save"); }));
+                    Assert.Equal(new[] { 57.75m }, view.Cpm.VisitSummary.Select(v => v.PatResp));
+                }
+                int accepted = (int)server.Records("pcpcareplans").Single()["ID"];
+                using (var reopened = new PcpCareCalcView())
+                {
+                    Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => reopened.Initialize(0, accepted, 4)));
+                    Assert.Equal(new[] { 57.75m }, reopened.Cpm.VisitSummary.Select(v => v.PatResp));
+                }
+            }
+        }
+
+        /// <summary>
+        /// Care Calc → From a Template for Nguyen's treatment plan: the template's lines come on his
+        /// policy and the calculator prices them; the patient's own From a Template keeps a plan of his case.
+        /// </summary>
+        [Fact]
+        public void CarePlanMadeFromATemplate()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            LedgerEditChargeTests.InMainWindow(server, user =>
+            {
+                int tpId;
+                using (var bp = new TpBp(user.ConnectionString))
+                {
+                    // A template as its setup saves it, and a treatment plan of Nguyen's case.
+                    bp.InsertUpdatePcpTemplate(new PcpTemplate
+                    {
+                        Description = "Low back program", Visits = 2, Shared = true,
+                        Detail = new List<PcpTemplateVisit> { new PcpTemplateVisit { VisitNo = 1, Ordinal = 1, ItemID = 1, Units = 1 }, new PcpTemplateVisit { VisitNo = 2, Ordinal = 1, ItemID = 4, Units = 2 } }
+                    });
+                    tpId = bp.InsertTp(2, 2, DateTime.Today, DateTime.Today, null, false, "", "");
+                }
+                bool Select(Form dialog) =>
+                    dialog.Text == "Select Care Plan Template" && ViewParts.Descendants(dialog).OfType<Button>().Where(b => b.Text == "Select").Select(b => { b.PerformClick(); return true; }).FirstOrDefault();
+
+                Pcp pcp = null;
+                Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => pcp = user.MainPresenter.NewCarePlanFromTemplate(2, tpId), Select));
+                Assert.NotNull(pcp);
+                Assert.Equal(("Low back program", 2), (pcp.Description, pcp.PatientCaseID));
+                Assert.Equal(new[] { ("98940", 1, true), ("97110", 2, true) }, pcp.Detail.Select(l => (l.Item, l.Units, l.Ins)));
+                using (var view = new PcpCareCalcView())
+                {
+                    Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => view.Initialize(0, pcp, 2)));
+                    Assert.Equal(2, view.Cpm.CarePlan.InsVisits);
+                    Assert.NotEqual("", view.Cpm.ReportData.InsuranceCompany);
+                }
+
+                Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => pcp = user.MainPresenter.NewCarePlanFromTemplate(2, new TpBp(user.ConnectionString).GetPcpTemplates(user.UserLogin)), Select));
+                using (var bp = new TpBp(user.ConnectionString))
+                    Assert.Equal(new[] { "98940", "97110" }, bp.GetPcp(pcp.ID).Detail.Select(l => l.Item));
+            });
+        }
+
+        /// <summary>
+        /// Book Appointment with the mandatory exam setting on: Reyes, never seen, needs a new patient
+        /// exam; Garcia, seen before, none, until her treatment plan's one visit is used.
+        /// </summary>
+        [Fact]
+        public void ExamBannerIsWorkedOutFromThePatientsVisits()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            LedgerEditChargeTests.InMainWindow(server, user =>
+            {
+                // My Settings' box: highlight appointments when an NP or progress exam is necessary.
+                user.UpdateUserFacilitySetting("MandatoryNPExam", "True");
+                string Banner(int patientId)
+                {
+                    user.MainPresenter.NewAppt(patientId);
+                    var view = user.MainPresenter.GetControls<SchedMultiView>().Single(v => v.PatientID == patientId);
+                    var label = ViewParts.Part<Control>(view, "NPExamLabel");
+                    string text = label.Visible ? label.Text : "";
+                    view.ParentForm.Close();
+                    return text;
+                }
+                Assert.Equal("NP EXAM REQUIRED", Banner(4350));
+                Assert.Equal("", Banner(1));
+                using (var bp = new TpBp(user.ConnectionString))
+                    bp.InsertTp(1, 1, new DateTime(2025, 1, 1), new DateTime(2025, 1, 1), null, false, "", "");
+                Assert.Equal("RE-EXAM REQUIRED", Banner(1));
+            });
+        }
+    }
+}
