@@ -292,6 +292,13 @@ namespace Infragistics.Win.UltraWinGrid
                         var shown = Places(b);
                         for (int i = 0; i < Math.Min(shown.Count, view.Columns.Count); i++) if (shown[i] != null && shown[i].Editable) view.Columns[i].ReadOnly = false;
                     }
+                    // Headers of more than one line (a group's caption above the column's) get their height, which Mono's sizing leaves at one line.
+                    int lines = view.Columns.Cast<DataGridViewColumn>().Select(dc => dc.HeaderText.Split('\n').Length).DefaultIfEmpty(1).Max();
+                    if (lines > 1)
+                    {
+                        view.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+                        view.ColumnHeadersHeight = lines * (view.ColumnHeadersDefaultCellStyle.Font ?? view.Font).Height + 8;
+                    }
                     // Each column's share is its width before the fill mode resizes it.
                     if (DisplayLayout.AutoFitStyle == AutoFitStyle.ResizeAllColumns)
                         foreach (DataGridViewColumn dc in view.Columns) { dc.FillWeight = Math.Max(1, dc.Width); dc.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill; }
