@@ -22,7 +22,8 @@ namespace ApiServer
         private readonly object _sync = new object();
         private readonly Dictionary<string, List<JObject>> _collections = new Dictionary<string, List<JObject>>(StringComparer.OrdinalIgnoreCase);
         private readonly Dictionary<string, Route> _routes = new Dictionary<string, Route>(StringComparer.OrdinalIgnoreCase);
-        private readonly HashSet<string> _tokens = new HashSet<string>();
+        /// <summary>The user name each token was given to.</summary>
+        private readonly Dictionary<string, string> _tokens = new Dictionary<string, string>();
         private readonly PubSub _pubSub = new PubSub();
         private HttpListener _listener;
         private Thread _thread;
@@ -228,6 +229,11 @@ namespace ApiServer
                 // (a list matches a record holding any of its values).
                 values.Add(posted);
             }
+            if (route.UserField != null && posted is JObject own && IsDefault(own[route.UserField]))
+            {
+                // A record saved without its user's name takes the signed-in user's (e.g. a care plan template, which only its user or a shared one lists).
+                lock (_sync) own[route.UserField] = _tokens[authorization.Substring(7).Trim()];
+            }
             if (posted is JObject obj)
             {
                 // A nested object (e.g. the charge line "T" of an insert) is read as part of the body.
@@ -269,7 +275,7 @@ namespace ApiServer
             if (authorization == null || !authorization.StartsWith("Bearer ", StringComparison.OrdinalIgnoreCase)) return false;
             lock (_sync)
             {
-                return _tokens.Contains(authorization.Substring(7).Trim());
+                return _tokens.ContainsKey(authorization.Substring(7).Trim());
             }
         }
 
@@ -322,7 +328,7 @@ namespace ApiServer
                 result["Success"] = true;
                 result["Msg"] = "";
                 string token = Guid.NewGuid().ToString("N");
-                _tokens.Add(token);
+                _tokens[token] = (string)user["Username"];
                 result["Token"] = token;
                 return result;
             }
@@ -797,6 +803,7 @@ namespace ApiServer
         public string DbField { get; set; }
         public JoinSpec Join { get; set; }
         public string Form { get; set; }
+        public string UserField { get; set; }
         public Dictionary<string, JToken> Where { get; set; } = new Dictionary<string, JToken>();
         public List<string> GroupBy { get; set; } = new List<string>();
         public List<string> Sum { get; set; } = new List<string>();

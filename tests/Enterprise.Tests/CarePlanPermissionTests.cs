@@ -125,10 +125,10 @@ namespace Enterprise.Tests
                 int tpId;
                 using (var bp = new TpBp(user.ConnectionString))
                 {
-                    // A template as its setup saves it, and a treatment plan of Nguyen's case.
+                    // A template as the care plan editor saves it (its user is the one signed in), and a treatment plan of Nguyen's case.
                     bp.InsertUpdatePcpTemplate(new PcpTemplate
                     {
-                        Description = "Low back program", Visits = 2, Shared = true,
+                        Description = "Low back program", Visits = 2,
                         Detail = new List<PcpTemplateVisit> { new PcpTemplateVisit { VisitNo = 1, Ordinal = 1, ItemID = 1, Units = 1 }, new PcpTemplateVisit { VisitNo = 2, Ordinal = 1, ItemID = 4, Units = 2 } }
                     });
                     tpId = bp.InsertTp(2, 2, DateTime.Today, DateTime.Today, null, false, "", "");
