@@ -293,11 +293,14 @@ namespace Infragistics.Win.UltraWinGrid
                         for (int i = 0; i < Math.Min(shown.Count, view.Columns.Count); i++) if (shown[i] != null && shown[i].Editable) view.Columns[i].ReadOnly = false;
                     }
                     // Headers of more than one line (a group's caption above the column's) get their height, which Mono's sizing leaves at one line.
-                    int lines = view.Columns.Cast<DataGridViewColumn>().Select(dc => dc.HeaderText.Split('\n').Length).DefaultIfEmpty(1).Max();
-                    if (lines > 1)
+                    // (A line wider than its column wraps onto more.)
+                    var headerFont = view.ColumnHeadersDefaultCellStyle.Font ?? view.Font;
+                    if (view.Columns.Cast<DataGridViewColumn>().Any(dc => dc.HeaderText.Contains("\n")))
                     {
+                        int lines = view.Columns.Cast<DataGridViewColumn>().Select(dc => dc.HeaderText.Split('\n')
+                            .Sum(l => Math.Max(1, (int)Math.Ceiling(TextRenderer.MeasureText(l.Trim(), headerFont).Width / (double)Math.Max(1, dc.Width - 8))))).Max();
                         view.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
-                        view.ColumnHeadersHeight = lines * (view.ColumnHeadersDefaultCellStyle.Font ?? view.Font).Height + 8;
+                        view.ColumnHeadersHeight = lines * headerFont.Height + 8;
                     }
                     // Each column's share is its width before the fill mode resizes it.
                     if (DisplayLayout.AutoFitStyle == AutoFitStyle.ResizeAllColumns)
