@@ -105,8 +105,10 @@ namespace ApiServer
                     bool insert = route.Field == "insert";
                     var template = values.Count < 2 ? null : Find("pcptemplates", values[insert ? 1 : 0]);
                     if (template == null) return Json(JValue.CreateNull());
-                    var fromTemplate = NewPcp(insert ? values[0] : Find("tps", values[1])?["PatientCaseID"], template["Description"], (int?)template["Visits"] ?? 0, template["Freqs"],
-                        (template["Detail"] as JArray ?? new JArray()).OfType<JObject>());
+                    var templateLines = (template["Detail"] as JArray ?? new JArray()).OfType<JObject>().ToList();
+                    // A template saved from a plan keeps no count of its visits: its lines give it.
+                    int templateVisits = Math.Max((int?)template["Visits"] ?? 0, templateLines.Select(l => (int?)l["VisitNo"] ?? 0).DefaultIfEmpty(0).Max());
+                    var fromTemplate = NewPcp(insert ? values[0] : Find("tps", values[1])?["PatientCaseID"], template["Description"], templateVisits, template["Freqs"], templateLines);
                     if (insert)
                     {
                         var pcps = Collection(route.Collection);
