@@ -6,7 +6,8 @@
 // and the message center's lists and sends (a sent text or portal message is kept as an outgoing
 // message; no text or e-mail leaves this machine), the server's clock, and the exams a patient's
 // next appointment calls for ("apptexams", from the patient's visits, the matched records): NP,
-// a new patient's exam, where the patient has no visit before today; else RE, a re-exam, where a
+// a new patient's exam, where the patient has no visit before today (nor a last visit date before
+// it on the patient's record); else RE, a re-exam, where a
 // current treatment plan (not complete, re-exam not waived) of an active case of the patient (its
 // re-exam not waived) is used up: as many visits of the case since its start as it plans, or past
 // its expiry date.
@@ -173,7 +174,7 @@ namespace ApiServer
                     return Reply(route, CopyHours(route, values, posted ?? new JObject()));
                 case "apptexams":
                     var seen = matches.Where(v => (bool?)Get(v, "NoVisit") != true && AsDate(Get(v, "VisitDate")) < DateTime.Today).ToList();
-                    bool np = seen.Count == 0;
+                    bool np = seen.Count == 0 && !(AsDate(Get(Find("patients", posted?["PatientID"]) ?? new JObject(), "LastVisitDate")) < DateTime.Today);
                     bool re = !np && Collection("patientcases").Where(c => Same(Get(c, "PatientID"), posted?["PatientID"]) && (bool?)Get(c, "Active") != false && (bool?)Get(c, "NoReExamRequired") != true)
                         .Any(c => Collection("tps").Any(tp => Same(Get(tp, "PatientCaseID"), c["ID"]) && (bool?)Get(tp, "Complete") != true && (bool?)Get(tp, "NoReExam") != true
                             && (((int?)Get(tp, "Visits") ?? 0) > 0 && seen.Count(v => Same(Get(v, "PatientCaseID"), c["ID"]) && AsDate(Get(v, "VisitDate")) >= (AsDate(Get(tp, "StartDate")) ?? DateTime.MinValue).Date) >= (int)Get(tp, "Visits")

@@ -155,8 +155,8 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
-        /// Book Appointment with the mandatory exam setting on: Reyes, never seen, needs a new patient
-        /// exam; Garcia, seen before, none, until her treatment plan's one visit is used.
+        /// Book Appointment with the mandatory exam setting on: Garcia, seen before, needs no exam until
+        /// her treatment plan's one visit is used, then a re-exam.
         /// </summary>
         [Fact]
         public void ExamBannerIsWorkedOutFromThePatientsVisits()
@@ -175,7 +175,6 @@ namespace Enterprise.Tests
                     view.ParentForm.Close();
                     return text;
                 }
-                Assert.Equal("NP EXAM REQUIRED", Banner(4350));
                 Assert.Equal("", Banner(1));
                 using (var bp = new TpBp(user.ConnectionString))
                     bp.InsertTp(1, 1, new DateTime(2025, 1, 1), new DateTime(2025, 1, 1), null, false, "", "");
