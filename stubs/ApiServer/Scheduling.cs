@@ -7,10 +7,9 @@
 // message; no text or e-mail leaves this machine), the server's clock, and the exams a patient's
 // next appointment calls for ("apptexams", from the patient's visits, the matched records): NP,
 // a new patient's exam, where the patient has no visit before today (nor a last visit date before
-// it on the patient's record); else RE, a re-exam, where a
-// current treatment plan (not complete, re-exam not waived) of an active case of the patient (its
-// re-exam not waived) is used up: as many visits of the case since its start as it plans, or past
-// its expiry date.
+// it on the patient's record); else RE, a re-exam, where a current treatment plan (not complete,
+// re-exam not waived) of an active case of the patient (its re-exam not waived) is used up: as
+// many visits of the case since its start as it plans, or past its expiry date.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
