@@ -66,7 +66,7 @@ namespace ApiServer
                         .Select(x => new JObject
                         {
                             ["PatientCaseID"] = x.c["ID"].DeepClone(), ["TpID"] = x.tp?["ID"]?.DeepClone() ?? 0, ["PcpID"] = x.pcp?["ID"]?.DeepClone() ?? 0,
-                            ["Case"] = Get(x.c, "Description")?.DeepClone() ?? "", ["Description"] = Get(x.pcp, "Description")?.DeepClone() ?? "",
+                            ["Case"] = Get(x.c, "Description")?.DeepClone() ?? "", ["Description"] = x.pcp == null ? "" : Get(x.pcp, "Description")?.DeepClone() ?? "",
                             ["LastVisitDate"] = Collection("visits").Where(v => Same(Get(v, "PatientCaseID"), x.c["ID"])).Select(v => AsDate(Get(v, "VisitDate"))).Max()
                         })));
                 case "careplans":

@@ -113,8 +113,9 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
-        /// Care Calc → From a Template for Nguyen's treatment plan: the template's lines come on his
-        /// policy and the calculator prices them; the patient's own From a Template keeps a plan of his case.
+        /// Care Calc for Schmidt, whose case has a treatment plan but no care plan: From a Template
+        /// gives the template's lines, as cash (her case has no policy), priced in the calculator.
+        /// Then Nguyen's own From a Template keeps a plan of his case, on his policy.
         /// </summary>
         [Fact]
         public void CarePlanMadeFromATemplate()
@@ -122,35 +123,36 @@ namespace Enterprise.Tests
             using (var server = new ApiServer.Server().Start(0))
             LedgerEditChargeTests.InMainWindow(server, user =>
             {
-                int tpId;
                 using (var bp = new TpBp(user.ConnectionString))
                 {
-                    // A template as the care plan editor saves it (its user is the one signed in), and a treatment plan of Nguyen's case.
+                    // A template as the care plan editor saves it (its user is the one signed in), and a treatment plan of Schmidt's case.
                     bp.InsertUpdatePcpTemplate(new PcpTemplate
                     {
                         Description = "Low back program", Visits = 2,
                         Detail = new List<PcpTemplateVisit> { new PcpTemplateVisit { VisitNo = 1, Ordinal = 1, ItemID = 1, Units = 1 }, new PcpTemplateVisit { VisitNo = 2, Ordinal = 1, ItemID = 4, Units = 2 } }
                     });
-                    tpId = bp.InsertTp(2, 2, DateTime.Today, DateTime.Today, null, false, "", "");
+                    bp.InsertTp(4, 2, DateTime.Today, DateTime.Today, null, false, "", "");
                 }
-                bool Select(Form dialog) =>
-                    dialog.Text == "Select Care Plan Template" && ViewParts.Descendants(dialog).OfType<Button>().Where(b => b.Text == "Select").Select(b => { b.PerformClick(); return true; }).FirstOrDefault();
+                bool Click(Form dialog, string title, string button) =>
+                    dialog.Text == title && ViewParts.Descendants(dialog).OfType<Button>().Where(b => b.Text == button).Select(b => { b.PerformClick(); return true; }).FirstOrDefault();
+                bool Select(Form dialog) => Click(dialog, "Select Care Plan Template", "Select");
+
+                using (var calc = new PcpCareCalcSummaryView())
+                {
+                    bool shown = false;
+                    Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => shown = calc.Initialize(4),
+                        dialog => Click(dialog, "Treatment Plan / No Care Plan", "Create Care Plan From a Template") || Select(dialog)));
+                    Assert.True(shown);
+                    var cpm = ViewParts.Descendants(calc).OfType<PcpCareCalcView>().Single().Cpm;
+                    Assert.Equal(("Low back program", 4, 0), (cpm.CarePlan.Description, cpm.CarePlan.PatientCaseID, cpm.CarePlan.InsVisits));
+                    Assert.Equal(new[] { ("98940", 1), ("97110", 2) }, cpm.Visits.Select(l => (l.Item, l.Units)));
+                    Assert.Equal(new[] { 45m, 70m }, cpm.VisitSummary.Select(v => v.PatResp));
+                }
 
                 Pcp pcp = null;
-                Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => pcp = user.MainPresenter.NewCarePlanFromTemplate(2, tpId), Select));
-                Assert.NotNull(pcp);
-                Assert.Equal(("Low back program", 2), (pcp.Description, pcp.PatientCaseID));
-                Assert.Equal(new[] { ("98940", 1, true), ("97110", 2, true) }, pcp.Detail.Select(l => (l.Item, l.Units, l.Ins)));
-                using (var view = new PcpCareCalcView())
-                {
-                    Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => view.Initialize(0, pcp, 2)));
-                    Assert.Equal(2, view.Cpm.CarePlan.InsVisits);
-                    Assert.NotEqual("", view.Cpm.ReportData.InsuranceCompany);
-                }
-
                 Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => pcp = user.MainPresenter.NewCarePlanFromTemplate(2, new TpBp(user.ConnectionString).GetPcpTemplates(user.UserLogin)), Select));
                 using (var bp = new TpBp(user.ConnectionString))
-                    Assert.Equal(new[] { "98940", "97110" }, bp.GetPcp(pcp.ID).Detail.Select(l => l.Item));
+                    Assert.Equal(new[] { ("98940", true), ("97110", true) }, bp.GetPcp(pcp.ID).Detail.Select(l => (l.Item, l.Ins)));
             });
         }
 
