@@ -293,6 +293,16 @@ namespace Infragistics.Win.UltraWinGrid
                         var shown = Places(b);
                         for (int i = 0; i < Math.Min(shown.Count, view.Columns.Count); i++) if (shown[i] != null && shown[i].Editable) view.Columns[i].ReadOnly = false;
                     }
+                    // Headers of more than one line (a group's caption above the column's) get their height, which Mono's sizing leaves at one line.
+                    // (A line wider than its column wraps onto more.)
+                    var headerFont = view.ColumnHeadersDefaultCellStyle.Font ?? view.Font;
+                    if (view.Columns.Cast<DataGridViewColumn>().Any(dc => dc.HeaderText.Contains("\n")))
+                    {
+                        int lines = view.Columns.Cast<DataGridViewColumn>().Select(dc => dc.HeaderText.Split('\n')
+                            .Sum(l => Math.Max(1, (int)Math.Ceiling(TextRenderer.MeasureText(l.Trim(), headerFont).Width / (double)Math.Max(1, dc.Width - 8))))).Max();
+                        view.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+                        view.ColumnHeadersHeight = lines * headerFont.Height + 8;
+                    }
                     // Each column's share is its width before the fill mode resizes it.
                     if (DisplayLayout.AutoFitStyle == AutoFitStyle.ResizeAllColumns)
                         foreach (DataGridViewColumn dc in view.Columns) { dc.FillWeight = Math.Max(1, dc.Width); dc.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill; }
@@ -383,6 +393,8 @@ namespace Infragistics.Win.UltraWinGrid
             else dc = new DataGridViewTextBoxColumn();
             dc.Name = c.Key;
             dc.HeaderText = c.Header.Caption ?? c.Key;
+            // A column of a captioned group (e.g. a stat's period over each provider's column) shows the group's caption above its own.
+            if (!string.IsNullOrEmpty(c.Group?.Header.Caption)) dc.HeaderText = c.Group.Header.Caption + Environment.NewLine + dc.HeaderText;
             dc.Width = Math.Max(c.Width, 5);
             if (c.MinWidth > 2) dc.MinimumWidth = c.MinWidth;
             dc.ReadOnly = !c.Editable;
