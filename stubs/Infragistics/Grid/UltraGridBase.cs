@@ -273,7 +273,8 @@ namespace Infragistics.Win.UltraWinGrid
             var top = collection.ParentRow == null ? rows : collection;
             var list = top == rows ? ResolveList() : top.List;
             var fresh = top.Load(list);
-            foreach (var r in fresh) RaiseInitializeRow(r, false);
+            // Rows added before the grid is created wait for its layout, as bound rows do (OnHandleCreated).
+            if (!layoutPending) foreach (var r in fresh) RaiseInitializeRow(r, false);
             if (activeRow != null && !RowStillThere(activeRow)) { activeRow = null; activeCell = null; }
             Selected.Rows.RemoveQuiet(r => !RowStillThere(r));
             OnRowsChanged();
