@@ -353,7 +353,7 @@ namespace ApiServer
                 int id = appts.Select(r => (int?)r["ID"] ?? 0).DefaultIfEmpty(0).Max() + 1;
                 appts.Add(new JObject
                 {
-                    ["ID"] = id, ["PatientID"] = posted["PatientID"], ["FacilityID"] = posted["FacilityID"], ["DoctorID"] = slot["DoctorID"],
+                    ["ID"] = id, ["PatientID"] = posted["PatientID"], ["FacilityID"] = posted["FacilityID"], ["DbName"] = db, ["DoctorID"] = slot["DoctorID"],
                     ["VisitCodeID"] = slot["VisitCodeID"], ["ApptStatusID"] = pending?["ID"], ["ApptDate"] = slot["ApptDate"],
                     ["StartTime"] = slot["StartTime"], ["PatientCaseIDs"] = slot["PatientCaseIds"], ["Notes"] = posted["Note"] ?? "", ["Room"] = ""
                 });
@@ -451,9 +451,8 @@ namespace ApiServer
         private JArray BookedCount(Route route, string db, List<JObject> records, JObject q)
         {
             DateTime from = AsDate(q["ApptDateFrom"])?.Date ?? DateTime.Today, to = AsDate(q["ApptDateTo"])?.Date ?? from;
-            var facility = db == null ? null : Find("facilities", db, "DbName");
             var booked = Collection("appts").Where(a => AsDate(a["ApptDate"])?.Date is DateTime d && d >= from && d <= to
-                && (facility == null || Same(a["FacilityID"], facility["ID"]))
+                && (db == null || Same(a["DbName"], db))
                 && !((bool?)Find("apptstatuses", a["ApptStatusID"])?["Noappt"] ?? false)).ToList();
             return new JArray(records.Select(r =>
             {
