@@ -188,7 +188,7 @@ namespace ApiServer
                     // A list for one patient's report (e.g. the account ledger): none when no patient is named.
                     return Int(posted["PatientID"]) == 0 ? new JArray() : new JArray(matches.Select(r => Answered(route, r)));
                 case "encform":
-                    return EncForm(route.Field, posted);
+                    return EncForm(route.Field, posted, matches);
                 case "iteminventory":
                     return ItemInventory(posted);
                 case "processinventory":
@@ -796,17 +796,17 @@ namespace ApiServer
         }
 
         /// <summary>
-        /// A list of the encounter form, kind by kind, for each appointment of the day (of the case
+        /// A list of the encounter form, kind by kind, for each appointment of the day at the location asked for (of the case
         /// given), tagged with its AppointID: the fee items, the case's diagnoses, the patient's
         /// previous visits, future appointments, notes, products sold, visit countdowns and
         /// authorizations.
         /// </summary>
-        private JToken EncForm(string kind, JObject posted)
+        private JToken EncForm(string kind, JObject posted, List<JObject> located)
         {
             var day = (Date(posted["ApptDate"]) ?? DateTime.Today).Date;
             int caseFilter = Int(posted["PatientCaseID"]);
             var appts = new List<Tuple<int, int, int>>(); // AppointID, PatientID, PatientCaseID
-            foreach (var appt in EncAppts(Collection("appts").Where(a => Date(a["ApptDate"])?.Date == day).OrderBy(a => Int(a["StartTime"])), posted))
+            foreach (var appt in EncAppts(located.Where(a => Date(a["ApptDate"])?.Date == day).OrderBy(a => Int(a["StartTime"])), posted))
             {
                 int caseId = EncCaseID(appt);
                 if (caseFilter == 0 || caseId == caseFilter) appts.Add(Tuple.Create(Int(appt["AppointID"] ?? appt["ID"]), Int(appt["PatientID"]), caseId));
