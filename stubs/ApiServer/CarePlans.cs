@@ -2,7 +2,8 @@
 // express.
 //  - "pcptotal": the posted visit lines (the list bound after the path's new total of visits)
 //    rebuilt to fit that total: the lines of visits past it are dropped, the plan's summary
-//    line (visit 0) and the visits within it kept.
+//    line (visit 0) and the visits within it kept; each visit added past the last one gets an
+//    empty placeholder line (ItemID 0, insured as the last visit's line), which items fill later.
 //  - "pcpcases": a patient's active cases (path value) that have a care plan (pcps) or a current
 //    treatment plan (tps), each with the plan's ID and description and the treatment plan's ID.
 //  - "careplans": a patient's accepted care plans (pcpcareplans of the patient's cases; with the
@@ -58,7 +59,11 @@ namespace ApiServer
                 case "pcptotal":
                     int total = values.Count > 0 && int.TryParse((string)values[0], out var n) ? n : 0;
                     var lines = values.Count > 1 ? values[1] as JArray ?? new JArray() : new JArray();
-                    return Json(new JArray(lines.OfType<JObject>().Where(l => ((int?)l["VisitNo"] ?? 0) <= total)));
+                    var fitted = lines.OfType<JObject>().Where(l => ((int?)l["VisitNo"] ?? 0) <= total).ToList();
+                    var last = fitted.OrderBy(l => (int?)l["VisitNo"] ?? 0).LastOrDefault();
+                    for (int visitNo = ((int?)last?["VisitNo"] ?? total) + 1; visitNo <= total; visitNo++)
+                        fitted.Add(new JObject { ["ID"] = 0, ["PcpID"] = last["PcpID"]?.DeepClone(), ["VisitNo"] = visitNo, ["Ordinal"] = 1, ["ItemID"] = 0, ["Units"] = 0, ["Ins"] = last["Ins"]?.DeepClone() });
+                    return Json(new JArray(fitted));
                 case "pcpcases":
                     return Json(new JArray(Collection("patientcases").Where(c => Same(Get(c, "PatientID"), values[0]) && (bool?)Get(c, "Active") != false)
                         .Select(c => new { c, pcp = Pcps(c["ID"]).FirstOrDefault(), tp = Collection("tps").LastOrDefault(t => Same(Get(t, "PatientCaseID"), c["ID"]) && (bool?)Get(t, "Complete") != true) })
