@@ -249,7 +249,7 @@ namespace ApiServer
                 decimal copayLeft = policy == null ? 0 : Dec(Get(policy, adjusted ? "CopayDC" : "CopayPT"));
                 foreach (var line in visit)
                 {
-                    var item = Find("items", line["ItemID"]);
+                    var item = Find("items", line["ItemID"]) ?? new JObject(); // a visit's empty placeholder line (ItemID 0) is priced at nothing
                     var fee = Collection("feescheditems").FirstOrDefault(f => Same(Get(f, "FeeSchedID"), feeSchedId) && Same(Get(f, "ItemID"), line["ItemID"]));
                     decimal unitPrice = fee != null ? Dec(Get(fee, "UnitPrice")) : Dec(Get(item, "DefUnitPrice"));
                     decimal expPrice = fee != null && Dec(Get(fee, "ExpPrice")) > 0 ? Dec(Get(fee, "ExpPrice")) : unitPrice;
