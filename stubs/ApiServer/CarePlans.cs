@@ -2,8 +2,9 @@
 // express.
 //  - "pcptotal": the posted visit lines (the list bound after the path's new total of visits)
 //    rebuilt to fit that total: the lines of visits past it are dropped, the plan's summary
-//    line (visit 0) and the visits within it kept; each visit added past the last one gets an
-//    empty placeholder line (ItemID 0, insured as the last visit's line), which items fill later.
+//    line (visit 0) and the visits within it kept; a total past the last visit posted adds an
+//    empty placeholder line (ItemID 0, of the same plan and insured as the last line) for each
+//    added visit, which items fill later.
 //  - "pcpcases": a patient's active cases (path value) that have a care plan (pcps) or a current
 //    treatment plan (tps), each with the plan's ID and description and the treatment plan's ID.
 //  - "careplans": a patient's accepted care plans (pcpcareplans of the patient's cases; with the
@@ -60,9 +61,16 @@ namespace ApiServer
                     int total = values.Count > 0 && int.TryParse((string)values[0], out var n) ? n : 0;
                     var lines = values.Count > 1 ? values[1] as JArray ?? new JArray() : new JArray();
                     var fitted = lines.OfType<JObject>().Where(l => ((int?)l["VisitNo"] ?? 0) <= total).ToList();
-                    var last = fitted.OrderBy(l => (int?)l["VisitNo"] ?? 0).LastOrDefault();
+                    var last = lines.OfType<JObject>().OrderBy(l => (int?)l["VisitNo"] ?? 0).LastOrDefault();
                     for (int visitNo = ((int?)last?["VisitNo"] ?? total) + 1; visitNo <= total; visitNo++)
-                        fitted.Add(new JObject { ["ID"] = 0, ["PcpID"] = last["PcpID"]?.DeepClone(), ["VisitNo"] = visitNo, ["Ordinal"] = 1, ["ItemID"] = 0, ["Units"] = 0, ["Ins"] = last["Ins"]?.DeepClone() });
+                    {
+                        var placeholder = (JObject)last.DeepClone();
+                        foreach (var field in new[] { "ID", "ItemID", "Units" }) placeholder[field] = 0;
+                        foreach (var field in new[] { "Item", "Description", "CPTCode" }) placeholder[field] = "";
+                        placeholder["VisitNo"] = visitNo;
+                        placeholder["Ordinal"] = 1;
+                        fitted.Add(placeholder);
+                    }
                     return Json(new JArray(fitted));
                 case "pcpcases":
                     return Json(new JArray(Collection("patientcases").Where(c => Same(Get(c, "PatientID"), values[0]) && (bool?)Get(c, "Active") != false)
