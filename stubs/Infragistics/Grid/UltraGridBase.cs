@@ -133,6 +133,11 @@ namespace Infragistics.Win.UltraWinGrid
             var t = pd.PropertyType;
             // A table's bands are its relations (their rows come as a bindable list); a column is a column, whatever it holds.
             if (typeof(DataRowView).IsAssignableFrom(pd.ComponentType)) return typeof(IBindingList).IsAssignableFrom(t);
+            return IsList(t);
+        }
+
+        private static bool IsList(Type t)
+        {
             if (t == typeof(string) || t == typeof(byte[]) || t.IsArray && t.GetElementType().IsPrimitive) return false;
             return typeof(IList).IsAssignableFrom(t) || typeof(IListSource).IsAssignableFrom(t)
                 || (t.IsGenericType && typeof(IEnumerable).IsAssignableFrom(t) && t.GetGenericArguments().Length == 1 && !t.IsArray && t.GetGenericTypeDefinition() != typeof(Nullable<>) && (t.GetInterface("ICollection`1") != null || t.Name.StartsWith("IList") || t.Name.StartsWith("ICollection") || t.Name.StartsWith("IEnumerable")));
@@ -152,7 +157,8 @@ namespace Infragistics.Win.UltraWinGrid
                 col.Descriptor = pd;
                 col.dataType = System.Nullable.GetUnderlyingType(pd.PropertyType) != null && !typeof(DataRowView).IsAssignableFrom(pd.ComponentType) ? pd.PropertyType : pd.PropertyType;
                 col.isChaptered = IsChapter(pd);
-                if (isNew) { col.FromData = true; band.Columns.Insert(col); if (hideNew) col.Hidden = true; }
+                // A table's column that holds a list (a record's child list copied into the table) has no value to show: its rows are the relation's band.
+                if (isNew) { col.FromData = true; band.Columns.Insert(col); if (hideNew || !col.isChaptered && IsList(pd.PropertyType)) col.Hidden = true; }
                 seen.Add(col);
                 if (col.isChaptered && depth < 6)
                 {
