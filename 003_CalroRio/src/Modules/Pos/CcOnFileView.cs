@@ -107,6 +107,13 @@ namespace CalroRio
         private void Grid_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
             if (loading || e.RowIndex < 0) return;
+            // The presenter saves and reloads the list, which waits until the grid has ended its edit.
+            BeginInvoke((Action)(() => CellChanged(e.RowIndex, e.ColumnIndex)));
+        }
+
+        private void CellChanged(int rowIndex, int columnIndex)
+        {
+            var e = new DataGridViewCellEventArgs(columnIndex, rowIndex);
             var row = Grid.Rows[e.RowIndex];
             int id = (int)row.Tag;
             object value = row.Cells[e.ColumnIndex].Value;
