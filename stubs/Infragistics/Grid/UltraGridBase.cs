@@ -262,6 +262,13 @@ namespace Infragistics.Win.UltraWinGrid
                     break;
                 default:
                     ReloadRows(rows);
+                    // A row added to a list that had none (e.g. User Manager's one location) is the list's
+                    // current item, so it becomes the active row as after a binding.
+                    if (e.ListChangedType == ListChangedType.ItemAdded && activeRow == null && !rowSyncPending && SyncsActiveRow && SyncWithCurrencyManager && rows.DataRowsInListOrder.Count == 1)
+                    {
+                        rowSyncPending = true;
+                        PostRowSync();
+                    }
                     break;
             }
         }
