@@ -1,0 +1,50 @@
+using System;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using CydeVo;
+using Infragistics.Win.UltraWinGrid;
+using NorroTra;
+using NorroTra.Modules.Setup;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    /// <summary>User Manager's permissions of a user who has one location, where no location is picked by hand.</summary>
+    [Collection("TheUser")]
+    public class UserPermissionsOneLocationTests
+    {
+        /// <summary>
+        /// User Manager → Fran Desk (Main only, so the location list is hidden): her Permissions tab
+        /// shows the features she holds at Main, as the program's own opening of the user leaves it.
+        /// </summary>
+        [Fact]
+        public void AUserWithOneLocationShowsHerPermissions()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var client = new ResilientHttpClient(new System.Net.Http.HttpClient(), NLog.LogManager.GetCurrentClassLogger());
+                using (var login = new NorroTra.Modules.Login.LoginHandler(client))
+                {
+                    Assert.True(login.ValidateLogin(server.BaseUrl, "sysadmin", "Admin#2024", "RIVER-MAIN"));
+                    var user = new CalroRio.Model.UserInfo(client);
+                    string error = "";
+                    user.Initialize(server.BaseUrl, login.LoginResult, Guid.NewGuid(), ref error);
+                    Constants.TheUser = user;
+                }
+                using (var form = new Form())
+                using (var view = new UserView { Dock = DockStyle.Fill })
+                {
+                    form.Controls.Add(view);
+                    form.Show();
+                    view.Initialize(2);
+                    var perms = ViewParts.Part<UltraGrid>(view, "PermGrid");
+                    string[] Granted() => perms.Rows.Cast<UltraGridRow>().Where(r => !(bool)r.Cells["Denied"].Value).Select(r => (string)r.Cells["Description"].Value).OrderBy(d => d).ToArray();
+                    var until = DateTime.Now.AddSeconds(20);
+                    while (Granted().Length == 0 && DateTime.Now < until) { Application.DoEvents(); Thread.Sleep(10); }
+                    Assert.Equal(new[] { "Balance Contracts", "Billing", "Calendar", "Charge Entry", "Messages", "New Patients", "Patient Information", "Products and Services", "Reports", "Scheduler" }, Granted());
+                }
+            }
+        }
+    }
+}
