@@ -36,16 +36,17 @@ namespace ApiServer
             return null;
         }
 
-        private string FortisLocationId(string db)
+        /// <summary>A facility setting of the location the database names ("" where it has none).</summary>
+        private string LocationSetting(string db, string code)
         {
             var facility = Find("facilities", db, "DbName");
-            return (string)Collection("facilitysettings").FirstOrDefault(s => facility != null && Same(Get(s, "FacilityID"), facility["ID"]) && Same(Get(s, "Code"), "FortisLocationId"))?["Value"] ?? "";
+            return (string)Collection("facilitysettings").FirstOrDefault(s => facility != null && Same(Get(s, "FacilityID"), facility["ID"]) && Same(Get(s, "Code"), code))?["Value"] ?? "";
         }
 
         /// <summary>The patient's contact at the location's gateway account; made from the patient where asked.</summary>
         private JObject FortisContact(string db, JToken patientId, bool create)
         {
-            string location = FortisLocationId(db);
+            string location = LocationSetting(db, "FortisLocationId");
             var contacts = Collection("fortiscontacts");
             var contact = contacts.FirstOrDefault(c => (string)c["location_id"] == location && Same(c["contact_api_id"], patientId));
             var patient = Find("patients", patientId);
@@ -123,8 +124,7 @@ namespace ApiServer
             pos["NameOnCard"] = transaction["account_holder_name"] ?? "";
             pos["AuthNo"] = transaction["auth_code"] ?? "";
             var facility = Find("facilities", db, "DbName");
-            string key = (string)Collection("facilitysettings").FirstOrDefault(s => facility != null && Same(Get(s, "FacilityID"), facility["ID"]) && Same(Get(s, "Code"), "PnSubscribeKey"))?["Value"] ?? "";
-            _pubSub.Publish(key, "ch_notify_op-" + db, new JObject { ["MessageTypeId"] = FortisTransactionCallback, ["Id"] = pos["ID"], ["facilityId"] = facility?["ID"] });
+            _pubSub.Publish(LocationSetting(db, "PnSubscribeKey"), "ch_notify_op-" + db, new JObject { ["MessageTypeId"] = FortisTransactionCallback, ["Id"] = pos["ID"], ["facilityId"] = facility?["ID"] });
             return true;
         }
     }
