@@ -285,6 +285,38 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// Ledger → a charge's Enter Patient Adjustment → Apply → Yes: the panel closes over the
+        /// refreshed ledger with the charge's new balance. Its save waits until the ledger's
+        /// refresh is marked done; left waiting, the program ran on after Log Off.
+        /// </summary>
+        [Fact]
+        public void AdjustmentAppliedInTheLedgerClosesItsPanelOnceTheLedgerIsRefreshed()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            InMainWindow(server, user =>
+            {
+                user.MainPresenter.PfLedger(4);
+                var ledger = user.MainPresenter.GetControls<LedgerView>().Single();
+                var panel = (ChargePanelView)ledger.GetChgGrid();
+                ledger.ShowDetail(panel.Grid.Rows.Cast<UltraGridRow>().Single(r => r.GChargeID() == 3), PmtType.Adjustment);
+                var detail = ViewParts.Part<PmtDetailView>(panel, "PmtDet");
+                detail.Adjust = 5m;
+                bool waiting = false;
+                using (var guard = new Timer { Interval = 15000 })
+                {
+                    // A save still waiting after 15 s is let go here, so that the test fails instead of hanging.
+                    guard.Tick += (s, e) => { guard.Stop(); waiting = panel.Refreshing; panel.Refreshing = false; };
+                    guard.Start();
+                    Assert.Equal(new string[0], ClosingDialogs(() => ViewParts.Part<Button>(detail, "DoneButton").PerformClick(),
+                        form => ViewParts.Descendants(form).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes") is Button yes && Click(yes)));
+                }
+                Assert.False(waiting);
+                Assert.False(ViewParts.Part<Panel>(panel, "DetailPanel").Visible);
+                Assert.Equal(30m, panel.Grid.Rows.Cast<UltraGridRow>().Single(r => r.GChargeID() == 3).GBalance());
+            });
+        }
+
+        /// <summary>
         /// Ledger → Refunds → Void Refund of a refund that took back what its payment applied to a
         /// charge: the payment's amount is applied to the charge again, the payment counts nothing
         /// refunded, and the refund moves to the voided refunds.

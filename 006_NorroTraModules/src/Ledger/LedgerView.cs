@@ -252,7 +252,7 @@ namespace NorroTra.Modules.Ledger
                     else
                     {
                         var panel = new ChargePanelView { PatientID = PatientID };
-                        panel.OnRefreshLedger += (s, e) => RefreshLedger();
+                        panel.OnRefreshLedger += (s, e) => { RefreshLedger(); panel.Refreshing = false; };
                         view = Hook(panel, tab);
                     }
                     break;
