@@ -642,7 +642,7 @@ namespace Infragistics.Win.UltraWinGrid
         /// <summary>The cell's value; a bound nullable field with none reads as DBNull, as the grid's row readers (GDateTimeNull, GInt, …) test for.</summary>
         public object Value
         {
-            get { var v = RawValue; return v == null && Column.Descriptor != null && Nullable.GetUnderlyingType(Column.Descriptor.PropertyType) != null ? DBNull.Value : v; }
+            get { var v = RawValue; return v == null && Column.Descriptor != null && System.Nullable.GetUnderlyingType(Column.Descriptor.PropertyType) != null ? DBNull.Value : v; }
             set { SetValue(value, true); }
         }
 

@@ -1,0 +1,54 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinGrid;
+using NorroTra.Modules.ChargeEntry;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    /// <summary>Charge Entry's modifiers, as a clinic's staff set them on a charge row.</summary>
+    [Collection("TheUser")]
+    public class HcTests
+    {
+        private static void PumpUntil(Func<bool> done)
+        {
+            var until = DateTime.Now.AddSeconds(20);
+            while (!done() && DateTime.Now < until) { Application.DoEvents(); Thread.Sleep(10); }
+        }
+
+        /// <summary>
+        /// Charge Entry for Garcia: 98940 picked, its Mods button opened and GP typed as Mod 1; the
+        /// Mods button opened again shows GP in the modifiers it offers (the row's empty modifiers
+        /// are read as blanks, where the grid's read of them stopped the click).
+        /// </summary>
+        [Fact]
+        public void ModifiersTypedOnAChargeShowWhenItsModsButtonIsOpenedAgain()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            LedgerEditChargeTests.InMainWindow(server, user =>
+            {
+                user.MainPresenter.LoadChargeEntry(1);
+                var view = user.MainPresenter.GetControls<ChargeEntryView>().Single();
+                var entry = (ChargeEntryPresenter)view.Presenter;
+                var charges = ViewParts.Part<PatientChargeEntryPresenter>(entry, "patientcharge_presenter");
+                PumpUntil(() => charges.GetTranList().Count == 1);
+                entry.SetItem(-1, 0, 1);
+
+                var entryView = ViewParts.Descendants(view).OfType<PatientChargeEntryView>().Single();
+                var cells = entryView.Controls.Find("DataGrid", true).Cast<UltraGrid>().Single(g => g.Parent.Parent == entryView).Controls.OfType<DataGridView>().Single();
+                var mods = cells.Columns.Cast<DataGridViewColumn>().Single(c => ((UltraGridColumn)c.Tag).Key == "Mods").Index;
+                Action clickMods = () => typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(cells, new object[] { new DataGridViewCellEventArgs(mods, 1) });
+                clickMods();
+                ViewParts.Part<ModView>(charges, "mod_view").Mod1 = "GP";
+                Assert.Equal("GP", charges.GetTranList()[1].Mod1);
+
+                clickMods();
+                var reopened = ViewParts.Part<ModView>(charges, "mod_view");
+                Assert.Equal(new[] { "GP", "", "", "" }, new[] { reopened.Mod1, reopened.Mod2, reopened.Mod3, reopened.Mod4 });
+            });
+        }
+    }
+}
