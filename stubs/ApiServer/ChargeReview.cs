@@ -138,6 +138,8 @@ namespace ApiServer
                 // A charge is billed to its case's carriers unless Charge Review set its own.
                 row["PriCarrID"] = row["PriCarrID"] ?? row["CarrierID"] ?? 0;
                 row["SecCarrID"] = row["SecCarrID"] ?? row["SecCarrierID"] ?? 0;
+                // Its bill type is its financial class's (PatientFinCat.BillTypeID) unless it or its case names one.
+                if ((int?)row["BillTypeID"] is null) row["BillTypeID"] = One("patientfincats", row["PatientFinCatID"])["BillTypeID"] ?? 0;
                 // The charges just saved are read back by their IDs alone.
                 if (q["IDs"] is JArray ids && ids.Count > 0) { if (ids.Any(id => Same(id, row["ID"]))) yield return row; continue; }
                 var date = (AsDate(row["ChargeDate"]) ?? DateTime.MinValue).Date;
