@@ -1895,7 +1895,7 @@ namespace CalroRio
             int CarrierID = Convert.ToInt32(menu.GetValue("CarrierID"));
             if (key == FledgerCheck.edit)
             {
-                if (!menu.CheckValue("IsRefund"))
+                if (!menu.CheckValue("isRefund"))
                     TheUser.MainPresenter.LoadChkRegForm(0, CarrierID, 0, CheckID);
             }
             else if (key == FledgerCheck.voidit)

@@ -2,7 +2,8 @@
 // route table can't express ("statementdata" action). For the statement date and the charge
 // date range asked, it answers one row per charge that is owed by the patient (or, when asked,
 // still pending with insurance), with what insurance and the patient paid and adjusted, the
-// balances and the aging; the patient payments of those invoices; and one name a patient.
+// balances, the aging and the patient's last statement date; the patient payments of those
+// invoices; and one name a patient.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -38,6 +39,9 @@ namespace ApiServer
                     .OrderBy(c => (DateTime)AsDate(c["ChargeDate"])).ToList();
                 if (charges.Count == 0) continue;
                 var patientRows = new List<JObject>();
+                // The patient's last statement: the latest date of a batch that printed it or sent it to the portal.
+                var lastStmt = Collection("statementbatchreportdata").Where(d => Same(d["PatientID"], patient["ID"]) && ((int?)d["Printed"] == 1 || (int?)d["SentToPortal"] == 1))
+                    .Select(d => AsDate(One("statementbatches", d["StatementBatchID"])["StatementDate"])).Max();
                 foreach (var charge in charges)
                 {
                     var pcase = cases.First(k => Same(k["ID"], charge["PatientCaseID"]));
@@ -65,7 +69,7 @@ namespace ApiServer
                         ["AppPmt"] = Sum(true, 1) + Sum(false, 1), ["Balance"] = balance, ["TotalBalance"] = balance,
                         ["InsBalance"] = patientOwes ? 0m : balance, ["PatBalance"] = owed,
                         ["CurrentDue"] = days <= 30 ? owed : 0m, ["Bal31to60"] = days > 30 && days <= 60 ? owed : 0m, ["Bal61to90"] = days > 60 && days <= 90 ? owed : 0m, ["Over90"] = days > 90 ? owed : 0m,
-                        ["StatementDate"] = stmtDate, ["StmtMsg"] = S(patient, "StmtMsg"), ["Collections"] = (bool?)patient["Collections"] ?? false, ["Tier"] = 1,
+                        ["StatementDate"] = stmtDate, ["LastStmtDate"] = lastStmt, ["StmtMsg"] = S(patient, "StmtMsg"), ["Collections"] = (bool?)patient["Collections"] ?? false, ["Tier"] = 1,
                     };
                     patientRows.Add(row);
                     foreach (var p in applied.Where(p => ((int?)p["SourceID"] ?? 3) == 3 && AsDate(p["PaymentDate"]) <= stmtDate))
