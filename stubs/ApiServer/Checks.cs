@@ -224,6 +224,8 @@ namespace ApiServer
             result["Posted"] = details.Sum(d => M(d, "Amount"));
             result["Applied"] = details.Where(d => ((int?)d["PmtID"] ?? 0) > 0).Sum(d => M(d, "Amount"));
             result["Unapplied"] = M(check, "Amount") - (decimal)result["Applied"];
+            result["Allowed"] = details.Sum(d => M(d, "Allowed"));
+            result["Disallowed"] = details.Sum(d => M(d, "Disallowed"));
             result["Adj"] = details.Sum(d => M(d, "Adjust"));
             result["AdjApplied"] = details.Where(d => ((int?)d["AdjID"] ?? 0) > 0).Sum(d => M(d, "Adjust"));
             result["Complete"] = (decimal)result["Unapplied"] == 0 && details.Any();

@@ -37,6 +37,21 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// Carrier ledger → Checks: a check's row shows what its postings allowed (the check
+        /// register shows Schmidt's 11/10/2026 visit allowed 45.00 on Medicare check 2).
+        /// </summary>
+        [Fact]
+        public void CarrierLedgersCheckShowsWhatItsPostingsAllowed()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var user = TestLogin.LogIn(server);
+                using (var bp = new CheckBp(user.ConnectionString))
+                    Assert.Equal(45m, bp.GetChecksForCarrier(2, new DateTime(2026, 11, 1), new DateTime(2026, 12, 14)).Single(c => c.CheckID == 2).Allowed);
+            }
+        }
+
+        /// <summary>
         /// Unprocessed ERNs → an ERN processed into a master check whose carrier check is made →
         /// Reprocess ERN File lists the carrier checks made from it (the row keeps the master
         /// check's ID), not a check of that number made elsewhere.
