@@ -433,6 +433,7 @@ namespace ApiServer
                             var row = new JObject();
                             foreach (var field in route.GroupBy) row[field] = Get(g.First(), field)?.DeepClone();
                             foreach (var field in route.Sum) row[field] = g.Sum(r => (decimal?)Get(r, field) ?? 0);
+                            foreach (var plus in route.Plus) row[plus.Key] = g.Sum(r => plus.Value.Sum(t => (decimal?)Get(r, t) ?? 0));
                             // A field the row answers under another name (e.g. an invoice's DOS is its ChargeDate).
                             foreach (var copy in route.Copy) row[copy.Key] = row[copy.Value]?.DeepClone();
                             return row;

@@ -45,7 +45,7 @@ namespace ApiServer
 {
     public partial class Route
     {
-        /// <summary>For "exec": columns answered as the sum of the record's fields named (e.g. a charge's Adjustment: its Adj and WriteOff).</summary>
+        /// <summary>For "exec" and "sum": columns answered as the sum of the record's fields named (e.g. a charge's Adjustment: its Adj and WriteOff).</summary>
         public Dictionary<string, List<string>> Plus { get; set; } = new Dictionary<string, List<string>>();
     }
 
