@@ -30,5 +30,13 @@ namespace CydeVo.Model
         public int InvoiceID { get; set; }
         public int ClmID { get; set; }
         public int CarrierID { get; set; }
+        public int PatientCaseID { get; set; }
+        public int StatusID { get; set; }
+        public int RendProvID { get; set; }
+        public int ReferProvID { get; set; }
+        public string DiagPointer { get; set; }
+        public int Units { get; set; }
+        public decimal UnitPrice { get; set; }
+        public decimal SubTotal { get; set; }
     }
 }
