@@ -24,6 +24,13 @@ namespace ApiServer
                     return Json(QueueEdi(posted));
                 case "queueeditest":
                     return Json(QueueEdiTest(posted));
+                case "eobhistory":
+                    // A carrier's EOB values from its payment history: for each CPT code it paid,
+                    // the allowed, paid and adjusted amounts of its latest check line.
+                    return Json(new JArray(Collection(route.Collection).Where(d => Same(d["CarrierID"], values.FirstOrDefault()))
+                        .Select(d => new { Line = d, Code = S(One("charges", d["ChargeID"]), "CPTCode") }).Where(x => x.Code.Length > 0)
+                        .GroupBy(x => x.Code).Select(g => g.OrderBy(x => (DateTime?)x.Line["ChargeDate"]).Last())
+                        .Select(x => new JObject { ["CPTCode"] = x.Code, ["Allowed"] = M(x.Line, "Allowed"), ["Amount"] = M(x.Line, "Amount"), ["Adjust"] = M(x.Line, "Adjust") })));
                 case "statementdata":
                     return Json(StatementData(posted));
                 case "pairs":

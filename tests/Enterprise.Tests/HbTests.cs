@@ -78,6 +78,39 @@ namespace Enterprise.Tests
             }
         }
 
+        /// <summary>
+        /// Carrier MCARE → EOB Settings → Auto-populate from History: the Medicare check's line
+        /// for Schmidt's 98940 (allowed 45.00, paid 36.00) becomes the carrier's 98940 row, which
+        /// is there when the tab is opened again.
+        /// </summary>
+        [Fact]
+        public void EobSettingsAutoPopulatedFromTheCarriersPaymentHistoryAreKept()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                TestLogin.LogIn(server);
+                NorroTra.Modules.CarrierInfo.CarrierEobSettingsView Open(Form form)
+                {
+                    var view = new NorroTra.Modules.CarrierInfo.CarrierEobSettingsView { Dock = DockStyle.Fill };
+                    form.Controls.Add(view);
+                    form.Show();
+                    view.Initialize(2);
+                    return view;
+                }
+                using (var form = new Form())
+                {
+                    var view = Open(form);
+                    typeof(NorroTra.Modules.CarrierInfo.CarrierEobSettingsView).GetMethod("AutoButton_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { view, System.EventArgs.Empty });
+                }
+                using (var form = new Form())
+                {
+                    var grid = ViewParts.Descendants(Open(form)).OfType<UltraGrid>().Single();
+                    var row = Assert.Single(grid.Rows);
+                    Assert.Equal(("98940", 45m, 36m), ((string)row.Cells["CPTCode"].Value, System.Convert.ToDecimal(row.Cells["Allowed"].Value), System.Convert.ToDecimal(row.Cells["Amount"].Value)));
+                }
+            }
+        }
+
         private static bool Click(Button button)
         {
             button.PerformClick();
