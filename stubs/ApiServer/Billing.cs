@@ -139,14 +139,15 @@ namespace ApiServer
         }
 
         /// <summary>
-        /// The claim of an invoice's unbilled charges not on hold (those of its ClmID) to the payer BillToID
-        /// names; answers the new claim's ID, or 0 when the invoice has none left to bill.
+        /// The claim of an invoice's unbilled charges not on hold (those of its ClmID, billed to the payer
+        /// BillToID names: the charge's own, else its case's) to that payer; answers the new claim's ID, or 0 when the invoice has none left to bill.
         /// </summary>
         private int CreateClaim(Route route, JObject posted)
         {
             var claims = Collection(route.Collection);
             var charges = Collection("charges").Where(c => Same(c["InvoiceID"], posted["InvoiceID"]) && (int?)c["StatusID"] == 5 && (bool?)c["Hold"] != true
-                && ((int?)c["ClmID"] ?? 0) == ((int?)posted["ClmID"] ?? 0)).OrderBy(c => (int?)c["Rank"] ?? 0).ToList();
+                && ((int?)c["ClmID"] ?? 0) == ((int?)posted["ClmID"] ?? 0)
+                && ((int?)c["BillToID"] ?? (int?)One("patientcases", c["PatientCaseID"])["BillToID"] ?? 1) == ((int?)posted["BillToID"] ?? 1)).OrderBy(c => (int?)c["Rank"] ?? 0).ToList();
             if (charges.Count == 0) return 0;
             var pcase = One("patientcases", charges[0]["PatientCaseID"]);
             var patient = One("patients", pcase["PatientID"]);

@@ -41,6 +41,23 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// Bulk Billing → Schmidt's 97140 (charge 3) → Bill to Patient, then Create Claims: the
+        /// Medicare claim of her visit holds only the 98940 still billed to Medicare.
+        /// </summary>
+        [Fact]
+        public void ChargeBilledToThePatientStaysOffTheCarriersClaim()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var user = TestLogin.LogIn(server);
+                using (var bp = new CydeVo.ChargeBp(user.ConnectionString)) bp.UpdateChargeBillToID(3, 3);
+                int claimId = BillingHelpers.CreateClaim(2, BillingHelpers.CreateBillMaster(1, 2, 1), CydeVo.BillTo.Primary, 2, 0);
+                Assert.Equal(new[] { 2 }, server.Records("claimtrans").Where(t => (int)t["ClaimID"] == claimId).Select(t => (int)t["ChargeID"]));
+                Assert.Equal(45m, (decimal)server.Records("claims").Single(c => (int)c["ID"] == claimId)["Total"]);
+            }
+        }
+
+        /// <summary>
         /// System Setup → EDI Settings → Add EDI Setup "Backup house", then its Sender ID typed
         /// and left: no message, and the Sender ID shows when the setup is opened again.
         /// </summary>
