@@ -38,8 +38,8 @@ namespace Enterprise.Tests
 
         /// <summary>
         /// The case history's "Change to Primary Complaint" on its second complaint makes it the first one
-        /// when the case history is opened again; completing the case history writes its family health
-        /// history onto the patient's.
+        /// when the case history is opened again, taking no mode of onset nobody chose; completing the case
+        /// history writes its family health history onto the patient's.
         /// </summary>
         [Fact]
         public void ACaseHistorysPrimaryComplaintAndFamilyHistoryAreKept()
@@ -64,6 +64,10 @@ namespace Enterprise.Tests
                 typeof(NewProblemView).GetMethod("PriButton_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(second, new object[] { null, EventArgs.Empty });
                 var first = (NewProblemView)ViewParts.Part<NewProblemPresenter>(Open(visit, form), "Complaint1").View;
                 Assert.Equal("Right knee", ViewParts.Part<Control>(first, "NameEditor").Text);
+                // No mode of onset was chosen: none is taken from the list, shown, or saved half a second later.
+                for (int i = 0; i < 100; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+                Assert.Equal("", ViewParts.Part<Control>(first, "ModeOfOnsetEditor").Text);
+                Assert.All(server.Records("portalproblems"), r => Assert.True(string.IsNullOrEmpty((string)r["ModeOfOnset"])));
 
                 using (var bp = new PortalBp(db.DbConnStr))
                     bp.InsertPortalFamilyHealthHistory(visit.PortalID, new FamilyHealthHistory { Description = "Heart disease", Relation = "Father", Present = true });

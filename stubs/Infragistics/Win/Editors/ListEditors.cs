@@ -153,7 +153,7 @@ namespace Infragistics.Win.UltraWinEditors
         public void BeginInit() { }
         public void EndInit() { }
 
-        private bool listChanging;
+        private bool listChanging, binding;
         private int keepIndex;
         private string keepText;
 
@@ -166,13 +166,22 @@ namespace Infragistics.Win.UltraWinEditors
             {
                 var list = value as IBindingList;
                 if (list != null) list.ListChanged += (s, e) => { if (base.DataSource == list) { listChanging = true; keepIndex = SelectedIndex; keepText = Text; } };
-                base.DataSource = value;
+                // Binding is no pick either: an editor with nothing chosen keeps nothing chosen and no text, and
+                // raises no ValueChanged (a bound ComboBox takes the first item).
+                binding = SelectedIndex < 0;
+                try
+                {
+                    base.DataSource = value;
+                    if (binding && SelectedIndex >= 0) { SelectedIndex = -1; Text = ""; }
+                }
+                finally { binding = false; }
                 if (list != null) list.ListChanged += (s, e) => { if (listChanging && keepIndex < 0 && SelectedIndex >= 0) { SelectedIndex = -1; Text = keepText; } listChanging = false; };
             }
         }
 
         private void RaiseValueChanged()
         {
+            if (binding) return;
             object v = Value;
             if (Equals(v, lastValue)) return;
             lastValue = v;
