@@ -747,17 +747,13 @@ namespace ApiServer
         /// The encounter form's line for each appointment of the day (or of one case; of the posted
         /// StartTime..EndTime where an EndTime is given) that a cancelled, rescheduled or missed
         /// one (a status of no appointment) is not: the appointment and its patient, the case it is
-        /// for, the patient's age on that day and the patient's visits and balances. A case asked
-        /// for with no appointment that day has one line of its own, without an appointment.
+        /// for, the patient's age on that day and the patient's visits and balances.
         /// </summary>
         private JToken EncData(Route route, JObject posted, List<JObject> matches)
         {
             int caseFilter = Int(posted["PatientCaseID"]);
             var list = new JArray();
-            var appts = EncAppts(matches, posted);
-            if (caseFilter > 0 && !appts.Any(a => EncCaseID(a) == caseFilter) && Record("patientcases", "ID", caseFilter) is JObject own)
-                appts.Add(new JObject { ["AppointID"] = 0, ["PatientID"] = own["PatientID"], ["PatientCaseID"] = caseFilter, ["StartTime"] = 0 });
-            foreach (var appt in appts)
+            foreach (var appt in EncAppts(matches, posted))
             {
                 var row = (JObject)Join(route.Join, appt).DeepClone();
                 int caseId = EncCaseID(row);
@@ -781,12 +777,17 @@ namespace ApiServer
         /// <summary>
         /// The appointments an encounter form prints: not of a status of no appointment (cancelled,
         /// rescheduled, no show), and within the posted StartTime..EndTime where an EndTime is given.
+        /// A case asked for (PatientCaseID) with none of them has one of its own, without an appointment
+        /// (AppointID 0), for the day's line and its form.
         /// </summary>
         private List<JObject> EncAppts(IEnumerable<JObject> appts, JObject posted)
         {
-            int from = Int(posted["StartTime"]), to = Int(posted["EndTime"]);
-            return appts.Where(a => !((bool?)Find("apptstatuses", a["ApptStatusID"])?["Noappt"] ?? false)
+            int from = Int(posted["StartTime"]), to = Int(posted["EndTime"]), caseFilter = Int(posted["PatientCaseID"]);
+            var list = appts.Where(a => !((bool?)Find("apptstatuses", a["ApptStatusID"])?["Noappt"] ?? false)
                 && (to == 0 || Int(a["StartTime"]) >= from && Int(a["StartTime"]) <= to)).ToList();
+            if (caseFilter > 0 && !list.Any(a => EncCaseID(a) == caseFilter) && Record("patientcases", "ID", caseFilter) is JObject own)
+                list.Add(new JObject { ["AppointID"] = 0, ["PatientID"] = own["PatientID"], ["PatientCaseID"] = caseFilter, ["StartTime"] = 0 });
+            return list;
         }
 
         private static int EncCaseID(JObject appt)
@@ -811,8 +812,6 @@ namespace ApiServer
                 int caseId = EncCaseID(appt);
                 if (caseFilter == 0 || caseId == caseFilter) appts.Add(Tuple.Create(Int(appt["AppointID"] ?? appt["ID"]), Int(appt["PatientID"]), caseId));
             }
-            // A case with no appointment that day prints as one form of its own (AppointID 0), as the day's line for it (EncData) does.
-            if (caseFilter > 0 && appts.Count == 0 && Record("patientcases", "ID", caseFilter) is JObject own) appts.Add(Tuple.Create(0, Int(own["PatientID"]), caseFilter));
             bool onePer = (bool?)posted["OnePer"] == true;
             var list = new JArray();
             var seen = new HashSet<int>();
