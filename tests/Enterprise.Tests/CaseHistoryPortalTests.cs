@@ -8,6 +8,7 @@ using NorroTra;
 using NorroTra.Modules.EhrPortal;
 using NorroTra.Modules.EhrVisit;
 using NorroTra.Modules.Problem;
+using Infragistics.Win.UltraWinGrid;
 using Xunit;
 
 namespace Enterprise.Tests
@@ -118,6 +119,39 @@ namespace Enterprise.Tests
             row.Cells["IsYes"].Value = yes;
             row.Cells["Detail"].Value = detail;
             typeof(RosView).GetMethod("UpdateFromRow", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { row });
+        }
+
+        /// <summary>
+        /// A complaint taken in through the visit's case history and filed into the case is listed by
+        /// Patient Info → Doctor → Complaints (ComplaintListView) with the date it was entered.
+        /// </summary>
+        [Fact]
+        public void AComplaintFiledFromTheCaseHistoryIsListedOnTheCase()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            using (var form = new Form())
+            {
+                var db = ClinicalTests.SignIn(server);
+                var visit = new VisitData(db, 2);
+                visit.LoadData();
+                visit.InsertPortal(true, false);
+                form.Show();
+
+                var portal = new PortalPresenter(new PortalView(), visit);
+                Assert.True(portal.Initialize(visit.PortalID, 1));
+                form.Controls.Add((Control)portal.View);
+                var complaint = (NewProblemView)ViewParts.Part<NewProblemPresenter>(portal, "Complaint1").View;
+                var name = ViewParts.Part<Control>(complaint, "NameEditor");
+                name.Text = "Neck";
+                typeof(NewProblemView).GetMethod("Field_Leave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(complaint, new object[] { name, EventArgs.Empty });
+                var merge = ViewParts.Part<Button>(portal.View, "MergeButton");
+                typeof(PortalView).GetMethod("MergeButton_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(portal.View, new object[] { merge, EventArgs.Empty });
+
+                var list = new ComplaintListView();
+                list.Initialize(db, 1);
+                var row = ViewParts.Part<UltraGrid>(list, "ListGrid").Rows.Cast<UltraGridRow>().Single(r => (string)r.Cells["Location"].Value == "Neck");
+                Assert.Equal(DateTime.Today, ((DateTime)row.Cells["Entered"].Value).Date);
+            }
         }
     }
 }

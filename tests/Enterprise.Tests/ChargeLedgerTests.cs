@@ -5,6 +5,7 @@ using CydeVo;
 using CydeVo.Model;
 using NorroTra.Modules.Ledger;
 using ZendeTor;
+using NorroTra.Modules.Payments;
 using Xunit;
 
 namespace Enterprise.Tests
@@ -164,6 +165,27 @@ namespace Enterprise.Tests
                 Assert.Equal(1, Assert.Single(Tab(view, 2, LedgerTab.Invoices).Invoices).InvoiceID);
                 range.DateFrom = new DateTime(2025, 2, 17);
                 Assert.Empty(Tab(view, 2, LedgerTab.Invoices).Invoices);
+            }
+        }
+
+        /// <summary>
+        /// Ledger → Invoices after a write-off on one of the invoice's charges: the invoice's Adj.
+        /// counts it, as its printed Total Adj. does, so Total less Adj. is its Balance.
+        /// </summary>
+        [Fact]
+        public void AWriteOffCountsInTheAdjustmentsOfItsInvoice()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                TestLogin.LogIn(server);
+                int pmtId = PaymentHelpers.InsertPayment(4, DateTime.Today, 4650, 10m, "", "");
+                Assert.True(PaymentHelpers.InsertPmtCharge(pmtId, 2, 10m, 0).Value);
+                var view = new LedgerView();
+                view.Initialize(false, new LedgerOptions(4));
+                var data = new LedgerData(view, new LedgerPresenter(view)) { TabKey = LedgerTab.Invoices };
+                data.Start();
+                var invoice = data.Invoices.Single(i => i.InvoiceID == 2);
+                Assert.Equal((80m, 10m, 70m), (invoice.Total, invoice.Adj, invoice.Balance));
             }
         }
     }

@@ -11,6 +11,7 @@ using CydeVo.Model;
 using NorroTra;
 using NorroTra.Modules.Billing;
 using NorroTra.Modules.Reports;
+using System.Collections.Generic;
 using Xunit;
 
 namespace Enterprise.Tests
@@ -85,6 +86,22 @@ namespace Enterprise.Tests
                     Assert.Equal("Schmidt", rows[0]["LastName"]);
                 }
                 SynchronizationContext.SetSynchronizationContext(context);
+            }
+        }
+
+        /// <summary>
+        /// Charge Review for Okafor, whose case is on his Cash class (billed by statement), with
+        /// Billing Type STMT ticked: his 97110 charge is listed, with STMT as its Bill Type.
+        /// </summary>
+        [Fact]
+        public void ACashPatientsChargeIsListedByChargeReviewUnderStatementBilling()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            using (var bp = new ChargeBp(TestLogin.LogIn(server).ConnectionString))
+            {
+                var stmt = bp.GetChargesForChargeReview(new DateTime(2026, 1, 1), new DateTime(2026, 12, 31), 3, 0, 0, 0, 0, 0, "", new List<int>(), new List<int>(), -1,
+                    new List<int> { 3 }, -1, -1, -1, -1, null, null, "", 0, 0, 0, 0, 0);
+                Assert.Equal(new[] { 5, 3 }, stmt.Select(c => new[] { c.ChargeID, c.BillTypeID }).Single());
             }
         }
     }

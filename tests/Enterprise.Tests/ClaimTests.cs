@@ -8,6 +8,7 @@ using CydeVo;
 using CydeVo.Model;
 using Infragistics.Win.UltraWinGrid;
 using NorroTra.Modules.Billing;
+using System.Reflection;
 using Xunit;
 
 namespace Enterprise.Tests
@@ -74,6 +75,58 @@ namespace Enterprise.Tests
                 Assert.Equal((int)master["ID"], (int)claim["BillMasterID"]);
                 Assert.Equal("frontdesk", (string)claim["User"]);
             }
+        }
+
+        /// <summary>
+        /// Bulk Billing → Charges (charge view) → a charge's menu button → Place Charge on Hold,
+        /// answered Yes: the menu opens (the charge row carries its case and status) and the
+        /// charge is held, so it leaves the unbilled list.
+        /// </summary>
+        [Fact]
+        public void BulkBillingChargeMenuPutsTheChargeOnHold()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            LedgerEditChargeTests.InMainWindow(server, user =>
+            {
+                var on = BindingFlags.Instance | BindingFlags.NonPublic;
+                typeof(CalroRio.MainPresenter).GetMethod("LoadBulkBilling", on).Invoke(user.MainPresenter, null);
+                var view = user.MainPresenter.GetControls<BillingView>().Single();
+                for (int i = 0; i < 20; i++) { Application.DoEvents(); Thread.Sleep(10); }
+                var grid = ViewParts.Part<UltraGrid>(view, "ChargeGrid");
+                var charge3 = grid.Rows.Single(r => (int)r.Cells["ChargeID"].Value == 3);
+                Assert.Equal(new string[0], LedgerEditChargeTests.ClosingDialogs(() =>
+                    typeof(BillingView).GetMethod("ChargeGrid_ClickCellButton", on).Invoke(view, new object[] { grid, new CellEventArgs(charge3.Cells["func"]) })));
+                var menu = ViewParts.Part<NorroTra.Modules.Common.PopupMenu>(view, "PopupMenu");
+                var hold = menu.Tools.Cast<Infragistics.Win.UltraWinToolbars.ToolBase>().Single(t => t.SharedProps.Caption == "Place Charge on Hold");
+                LedgerEditChargeTests.ClosingDialogs(() => typeof(BillingView).GetMethod("HandlePopupMenuToolClick", on).Invoke(view, new object[] { hold.Key }),
+                    form => ViewParts.Descendants(form).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes") is Button yes && Click(yes));
+                Assert.True((bool)server.Records("charges").Single(c => (int)c["ID"] == 3)["Hold"]);
+                using (var bp = new CydeVo.ChargeBp(user.ConnectionString))
+                    Assert.Equal(new[] { 2 }, bp.GetChargesForBulkBilling("").Select(c => c.ChargeID));
+            });
+        }
+
+        /// <summary>
+        /// Bulk Billing → Schmidt's 97140 (charge 3) → Bill to Patient, then Create Claims: the
+        /// Medicare claim of her visit holds only the 98940 still billed to Medicare.
+        /// </summary>
+        [Fact]
+        public void ChargeBilledToThePatientStaysOffTheCarriersClaim()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var user = TestLogin.LogIn(server);
+                using (var bp = new CydeVo.ChargeBp(user.ConnectionString)) bp.UpdateChargeBillToID(3, 3);
+                int claimId = BillingHelpers.CreateClaim(2, BillingHelpers.CreateBillMaster(1, 2, 1), CydeVo.BillTo.Primary, 2, 0);
+                Assert.Equal(new[] { 2 }, server.Records("claimtrans").Where(t => (int)t["ClaimID"] == claimId).Select(t => (int)t["ChargeID"]));
+                Assert.Equal(45m, (decimal)server.Records("claims").Single(c => (int)c["ID"] == claimId)["Total"]);
+            }
+        }
+
+        private static bool Click(Button button)
+        {
+            button.PerformClick();
+            return true;
         }
     }
 }

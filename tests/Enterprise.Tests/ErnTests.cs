@@ -67,5 +67,30 @@ namespace Enterprise.Tests
                 Assert.Equal(32m, data.ChargeData.Single(c => c.ChargeID == 6).Paid);
             }
         }
+
+        /// <summary>
+        /// Unprocessed ERNs → an ERN processed into a master check whose carrier check is made →
+        /// Reprocess ERN File lists the carrier checks made from it (the row keeps the master
+        /// check's ID), not a check of that number made elsewhere.
+        /// </summary>
+        [Fact]
+        public void ReprocessErnFileListsTheCarrierChecksMadeFromTheErn()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var user = TestLogin.LogIn(server);
+                int groupCheckId;
+                using (var process = new ErnCreateCheck(1, 2, 0, 0))
+                {
+                    process.Start();
+                    groupCheckId = process.GroupCheckID;
+                }
+                using (var bp = new CheckBp(user.ConnectionString))
+                {
+                    var made = bp.CreateCheckFromGroupCheck("sysadmin", groupCheckId, 2);
+                    Assert.Equal(new[] { made.CheckID }, bp.GetCheckList(new List<int> { groupCheckId }).Select(c => c.CheckID));
+                }
+            }
+        }
     }
 }

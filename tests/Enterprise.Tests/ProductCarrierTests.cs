@@ -8,6 +8,7 @@ using CydeVo;
 using CydeVo.Model;
 using NorroTra.Modules.ChargeEntry;
 using NorroTra.Modules.Setup;
+using Infragistics.Win.UltraWinGrid;
 using Xunit;
 
 namespace Enterprise.Tests
@@ -15,7 +16,8 @@ namespace Enterprise.Tests
     /// <summary>
     /// Products and Services (a product with its taxes, fee schedules, the deletes that hand their
     /// records on), a carrier's Type, Master and Coverage tab, a patient's charge review criteria,
-    /// charge entry's diagnoses and a second EDI setup of the same name.
+    /// charge entry's diagnoses, EDI setups (a second of the same name, a new one's Sender ID) and a
+    /// carrier's EOB settings filled from its payment history.
     /// </summary>
     [Collection("TheUser")]
     public class ProductCarrierTests
@@ -279,6 +281,77 @@ namespace Enterprise.Tests
                     }
                     Assert.Single(messages);
                     Assert.Equal(new[] { "Backup house", "Clearinghouse" }, server.Records("edisetups").Select(r => (string)r["Description"]).OrderBy(d => d));
+                }
+            }
+        }
+
+        /// <summary>
+        /// System Setup → EDI Settings → Add EDI Setup "Backup house", then its Sender ID typed
+        /// and left: no message, and the Sender ID shows when the setup is opened again.
+        /// </summary>
+        [Fact]
+        public void NewEdiSetupTakesItsSenderId()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                TestLogin.LogIn(server);
+                using (var form = new Form())
+                {
+                    var view = new NorroTra.Modules.Setup.EdiSetupView { Dock = DockStyle.Fill };
+                    form.Controls.Add(view);
+                    form.Show();
+                    view.Initialize("edi", form);
+                    var on = BindingFlags.Instance | BindingFlags.NonPublic;
+                    void Edit(string field, string text)
+                    {
+                        var editor = view.Controls.Find(field, true).Single();
+                        typeof(Control).GetMethod("OnEnter", on).Invoke(editor, new object[] { System.EventArgs.Empty });
+                        editor.Text = text;
+                        typeof(Control).GetMethod("OnLeave", on).Invoke(editor, new object[] { System.EventArgs.Empty });
+                    }
+                    Assert.Equal(new string[0], LedgerEditChargeTests.ClosingDialogs(() =>
+                    {
+                        view.GetType().GetMethod("HandleToolClick", on).Invoke(view, new object[] { "add" });
+                        Edit("DescriptionEditor", "Backup house");
+                        Edit("SenderIDEditor", "BACKUP1");
+                    }));
+                    view.Initialize("edi", form);
+                    var grid = ViewParts.Part<UltraGrid>(view, "ListGrid");
+                    grid.ActiveRow = grid.Rows.Single(r => (string)r.Cells["Description"].Value == "Backup house");
+                    Assert.Equal("BACKUP1", view.Controls.Find("SenderIDEditor", true).Single().Text);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Carrier MCARE → EOB Settings → Auto-populate from History: the Medicare check's line
+        /// for Schmidt's 98940 (allowed 45.00, paid 36.00) becomes the carrier's 98940 row, which
+        /// is there when the tab is opened again.
+        /// </summary>
+        [Fact]
+        public void EobSettingsAutoPopulatedFromTheCarriersPaymentHistoryAreKept()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                TestLogin.LogIn(server);
+                NorroTra.Modules.CarrierInfo.CarrierEobSettingsView Open(Form form)
+                {
+                    var view = new NorroTra.Modules.CarrierInfo.CarrierEobSettingsView { Dock = DockStyle.Fill };
+                    form.Controls.Add(view);
+                    form.Show();
+                    view.Initialize(2);
+                    return view;
+                }
+                using (var form = new Form())
+                {
+                    var view = Open(form);
+                    typeof(NorroTra.Modules.CarrierInfo.CarrierEobSettingsView).GetMethod("AutoButton_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { view, System.EventArgs.Empty });
+                }
+                using (var form = new Form())
+                {
+                    var grid = ViewParts.Descendants(Open(form)).OfType<UltraGrid>().Single();
+                    var row = Assert.Single(grid.Rows);
+                    Assert.Equal(("98940", 45m, 36m), ((string)row.Cells["CPTCode"].Value, System.Convert.ToDecimal(row.Cells["Allowed"].Value), System.Convert.ToDecimal(row.Cells["Amount"].Value)));
                 }
             }
         }

@@ -217,5 +217,33 @@ namespace Enterprise.Tests
 
         private static void Call(object view, string name, params object[] args) =>
             view.GetType().GetMethod(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(view, args);
+
+        /// <summary>
+        /// The care plan editor's frequency raised past the plan's visits (ChangePcpTotalVisits, as
+        /// PcpView's frequency editor calls it) gives the plan a line for each new visit; the plan saved
+        /// so reopens in the care calculator with that many visits, priced.
+        /// </summary>
+        [Fact]
+        public void ACarePlanGrownByItsFrequencyKeepsItsNewVisits()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var app = TestLogin.NewAppStart(server, "northdesk", "North#2024");
+                app.GetUserName();
+                Assert.True(app.CompleteLogin());
+                using (var bp = new TpBp(app.TheUser.ConnectionString))
+                {
+                    var pcp = bp.GetPcp(1);
+                    pcp.Detail = bp.ChangePcpTotalVisits(pcp.Detail, 6);
+                    Assert.Equal(6, pcp.Detail.Max(v => v.VisitNo));
+                    pcp.Visits = 6;
+                    bp.InsertUpdatePcp(pcp);
+
+                    var cpm = bp.GetCarePlanModel(1);
+                    Assert.Equal(6, cpm.CarePlan.Visits);
+                    Assert.Equal("$57.75", cpm.ReportData.AdditionalExp);
+                }
+            }
+        }
     }
 }

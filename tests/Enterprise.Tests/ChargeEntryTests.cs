@@ -11,9 +11,9 @@ using Xunit;
 
 namespace Enterprise.Tests
 {
-    /// <summary>Charge Entry's modifiers on a charge row; Charge Review's bill type of a cash patient's charge.</summary>
+    /// <summary>Charge Entry: the modifiers of a charge row.</summary>
     [Collection("TheUser")]
-    public class HcTests
+    public class ChargeEntryTests
     {
         private static void PumpUntil(Func<bool> done)
         {
@@ -51,22 +51,6 @@ namespace Enterprise.Tests
                 var reopened = ViewParts.Part<ModView>(charges, "mod_view");
                 Assert.Equal(new[] { "GP", "", "", "" }, new[] { reopened.Mod1, reopened.Mod2, reopened.Mod3, reopened.Mod4 });
             });
-        }
-
-        /// <summary>
-        /// Charge Review for Okafor, whose case is on his Cash class (billed by statement), with
-        /// Billing Type STMT ticked: his 97110 charge is listed, with STMT as its Bill Type.
-        /// </summary>
-        [Fact]
-        public void ACashPatientsChargeIsListedByChargeReviewUnderStatementBilling()
-        {
-            using (var server = new ApiServer.Server().Start(0))
-            using (var bp = new ChargeBp(TestLogin.LogIn(server).ConnectionString))
-            {
-                var stmt = bp.GetChargesForChargeReview(new DateTime(2026, 1, 1), new DateTime(2026, 12, 31), 3, 0, 0, 0, 0, 0, "", new List<int>(), new List<int>(), -1,
-                    new List<int> { 3 }, -1, -1, -1, -1, null, null, "", 0, 0, 0, 0, 0);
-                Assert.Equal(new[] { 5, 3 }, stmt.Select(c => new[] { c.ChargeID, c.BillTypeID }).Single());
-            }
         }
     }
 }

@@ -13,7 +13,7 @@ using Xunit;
 namespace Enterprise.Tests
 {
     [Collection("TheUser")]
-    public class HlTests
+    public class PatientPaymentTests
     {
         /// <summary>
         /// Patient pop-up → Patient Payment for Schmidt: 50.00 CASH, charge 2 ($45.00) ticked
@@ -48,27 +48,6 @@ namespace Enterprise.Tests
                 var charge = server.Records("charges").Single(c => (int)c["ID"] == 2);
                 Assert.Equal((30m, 5m, 10m, 0m), ((decimal)charge["Paid"], (decimal)charge["Adj"], (decimal)charge["WriteOff"], (decimal)charge["Balance"]));
             });
-        }
-
-        /// <summary>
-        /// Ledger → Invoices after a write-off on one of the invoice's charges: the invoice's Adj.
-        /// counts it, as its printed Total Adj. does, so Total less Adj. is its Balance.
-        /// </summary>
-        [Fact]
-        public void AWriteOffCountsInTheAdjustmentsOfItsInvoice()
-        {
-            using (var server = new ApiServer.Server().Start(0))
-            {
-                TestLogin.LogIn(server);
-                int pmtId = PaymentHelpers.InsertPayment(4, DateTime.Today, 4650, 10m, "", "");
-                Assert.True(PaymentHelpers.InsertPmtCharge(pmtId, 2, 10m, 0).Value);
-                var view = new LedgerView();
-                view.Initialize(false, new LedgerOptions(4));
-                var data = new LedgerData(view, new LedgerPresenter(view)) { TabKey = LedgerTab.Invoices };
-                data.Start();
-                var invoice = data.Invoices.Single(i => i.InvoiceID == 2);
-                Assert.Equal((80m, 10m, 70m), (invoice.Total, invoice.Adj, invoice.Balance));
-            }
         }
     }
 }
