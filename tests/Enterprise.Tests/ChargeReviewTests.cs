@@ -10,8 +10,8 @@ using CydeVo;
 using CydeVo.Model;
 using NorroTra;
 using NorroTra.Modules.Billing;
+using NorroTra.Modules.Charges;
 using NorroTra.Modules.Reports;
-using System.Collections.Generic;
 using Xunit;
 
 namespace Enterprise.Tests
@@ -30,6 +30,30 @@ namespace Enterprise.Tests
                 app.GetUserName();
                 Assert.True(app.CompleteLogin());
                 var user = app.TheUser;
+
+                // Charge Review for Okafor, whose case is on his Cash class (billed by statement), with Billing
+                // Type STMT ticked and Run: his 97110 charge is listed, with STMT as its Bill Type.
+                var context = SynchronizationContext.Current;
+                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                using (var form = new Form())
+                {
+                    var review = new ChargeReviewView { Dock = DockStyle.Fill };
+                    form.Controls.Add(review);
+                    form.Show();
+                    var okafor = new ChargeReviewCriteria { PatientID = 3, DateFrom = new DateTime(2026, 1, 1), DateTo = new DateTime(2026, 12, 31) };
+                    okafor.BillType.Add(3);
+                    review.Initialize(okafor);
+                    typeof(ChargeReviewView).GetMethod("HandleMainToolClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(review, new object[] { "run", null });
+                    var grid = review.GetChgGrid();
+                    var wait = Stopwatch.StartNew();
+                    while ((!grid.Enabled || grid.Rows.Count == 0) && wait.Elapsed < TimeSpan.FromSeconds(30))
+                    {
+                        Application.DoEvents();
+                        Thread.Sleep(10);
+                    }
+                    Assert.Equal(new[] { 5, 3 }, grid.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>().Select(r => new[] { (int)r.Cells["ChargeID"].Value, (int)r.Cells["BillTypeID"].Value }).Single());
+                }
+                SynchronizationContext.SetSynchronizationContext(context);
 
                 // Charge Review's commit of a hold on Schmidt's unbilled therapy charge: only what
                 // changed is set, the rest of the raw charge says "leave it".
@@ -61,7 +85,6 @@ namespace Enterprise.Tests
                 var idle = typeof(MainView).Assembly.GetType("CalroRio.Program").GetField("IdleTimer");
                 if (idle.GetValue(null) == null) idle.SetValue(null, new System.Windows.Forms.Timer());
                 Constants.UpdateMsg = "";
-                var context = SynchronizationContext.Current;
                 SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
                 using (var main = new MainView(app, new ResilientHttpClient(new System.Net.Http.HttpClient(), NLog.LogManager.GetCurrentClassLogger())))
                 using (var form = new Form())
@@ -86,22 +109,6 @@ namespace Enterprise.Tests
                     Assert.Equal("Schmidt", rows[0]["LastName"]);
                 }
                 SynchronizationContext.SetSynchronizationContext(context);
-            }
-        }
-
-        /// <summary>
-        /// Charge Review for Okafor, whose case is on his Cash class (billed by statement), with
-        /// Billing Type STMT ticked: his 97110 charge is listed, with STMT as its Bill Type.
-        /// </summary>
-        [Fact]
-        public void ACashPatientsChargeIsListedByChargeReviewUnderStatementBilling()
-        {
-            using (var server = new ApiServer.Server().Start(0))
-            using (var bp = new ChargeBp(TestLogin.LogIn(server).ConnectionString))
-            {
-                var stmt = bp.GetChargesForChargeReview(new DateTime(2026, 1, 1), new DateTime(2026, 12, 31), 3, 0, 0, 0, 0, 0, "", new List<int>(), new List<int>(), -1,
-                    new List<int> { 3 }, -1, -1, -1, -1, null, null, "", 0, 0, 0, 0, 0);
-                Assert.Equal(new[] { 5, 3 }, stmt.Select(c => new[] { c.ChargeID, c.BillTypeID }).Single());
             }
         }
     }

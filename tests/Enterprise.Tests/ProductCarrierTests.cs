@@ -238,7 +238,8 @@ namespace Enterprise.Tests
 
         /// <summary>
         /// System Setup → EDI Settings: a new setup (made from the active one) named as an existing one
-        /// is refused with the program's message; named anew it is saved.
+        /// is refused with the program's message, shown once more when the EDI House box is left and no
+        /// more when it is left again; named anew it is saved.
         /// </summary>
         [Fact]
         public void NewEdiSetupNamedAsAnExistingOneIsRefusedAndSavedUnderANewName()
@@ -277,9 +278,16 @@ namespace Enterprise.Tests
                         Type("clearinghouse");
                         Assert.Equal(new[] { "Add EDI Setup" }, messages);
                         Assert.Single(server.Records("edisetups"));
+                        // The EDI House box left shows the message once more; left again (the focus handed
+                        // back to the name as the message closes) it shows no more.
+                        var house = view.Controls.Find("EdiHouseEditor", true).Single();
+                        typeof(Control).GetMethod("OnEnter", on).Invoke(house, new object[] { EventArgs.Empty });
+                        typeof(Control).GetMethod("OnLeave", on).Invoke(house, new object[] { EventArgs.Empty });
+                        typeof(Control).GetMethod("OnLeave", on).Invoke(house, new object[] { EventArgs.Empty });
+                        Assert.Equal(2, messages.Count);
                         Type("Backup house");
                     }
-                    Assert.Single(messages);
+                    Assert.Equal(new[] { "Add EDI Setup", "Add EDI Setup" }, messages);
                     Assert.Equal(new[] { "Backup house", "Clearinghouse" }, server.Records("edisetups").Select(r => (string)r["Description"]).OrderBy(d => d));
                 }
             }
