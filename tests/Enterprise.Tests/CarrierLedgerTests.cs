@@ -6,7 +6,8 @@ using CydeVo;
 using CydeVo.Model;
 using NorroTra.Modules.Checks;
 using NorroTra.Modules.Common;
-using NorroTra.Modules.Ern;
+using NorroTra.Modules.Ledger;
+using ZendeTor;
 using Xunit;
 
 namespace Enterprise.Tests
@@ -45,9 +46,13 @@ namespace Enterprise.Tests
         {
             using (var server = new ApiServer.Server().Start(0))
             {
-                var user = TestLogin.LogIn(server);
-                using (var bp = new CheckBp(user.ConnectionString))
-                    Assert.Equal(45m, bp.GetChecksForCarrier(2, new DateTime(2026, 11, 1), new DateTime(2026, 12, 14)).Single(c => c.CheckID == 2).Allowed);
+                TestLogin.LogIn(server);
+                var view = new LedgerView();
+                view.Initialize(false, new LedgerOptions { CarrierID = 2 });
+                var checks = new LedgerData(view, new LedgerPresenter(view)) { TabKey = LedgerTab.Checks };
+                checks.Start();
+                Assert.Equal("", checks.LoadDataError ?? "");
+                Assert.Equal(45m, checks.Checks.Single(c => c.CheckID == 2).Allowed);
             }
         }
     }

@@ -1,8 +1,8 @@
 using System;
 using System.Linq;
 using CydeVo;
-using ZendeTor;
 using CydeVo.Model;
+using ZendeTor;
 using Xunit;
 
 namespace Enterprise.Tests
@@ -55,30 +55,32 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
-        /// An appointment booked at NORTH (ApptBp.InsertAppoint) is read back by the schedule's query
-        /// (ApptBp.GetApptsForSched) under NORTH's login and not under MAIN's, and MAIN's appointment
-        /// of today (Garcia's) stays out of NORTH's. No scheduler screen is opened.
+        /// An appointment booked in NORTH's scheduler is among the appointments NORTH's scheduler loads
+        /// for its calendar (SchedulerData.LoadApptsForSched) and not among MAIN's, and MAIN's
+        /// appointment of today (Garcia's) stays out of NORTH's.
         /// </summary>
         [Fact]
-        public void AnAppointmentBookedAtNorthIsReadForNorthsScheduleAndNotForMains()
+        public void TheSchedulerLoadsOnlyItsOwnLocationsAppointments()
         {
             using (var server = new ApiServer.Server().Start(0))
             {
-                var north = TestLogin.NewAppStart(server, "northdesk", "North#2024");
-                north.GetUserName();
-                Assert.True(north.CompleteLogin());
-                var northAppts = new ApptBp(north.TheUser.ConnectionString);
-                int id = northAppts.InsertAppoint(4, new Appointment
+                ISchedulerData Scheduler(string login, string password)
                 {
-                    PatientID = 4, FacilityID = north.TheUser.Location.GetDefaultFacilityID(), DoctorID = 1, VisitCodeID = 1, ApptStatusID = 5,
-                    ApptDate = DateTime.Today, StartTime = 660, EndTime = 675, PatientCaseIDs = "4", Room = ""
-                }, north.TheUser.UserLogin);
-                Assert.Equal(new[] { id }, northAppts.GetApptsForSched(DateTime.Today, DateTime.Today, false, false, "").Select(a => a.ID));
-
-                var main = TestLogin.NewAppStart(server);
-                main.GetUserName();
-                Assert.True(main.CompleteLogin());
-                Assert.Equal(new[] { 1 }, new ApptBp(main.TheUser.ConnectionString).GetApptsForSched(DateTime.Today, DateTime.Today, false, false, "").Select(a => a.PatientID));
+                    var app = TestLogin.NewAppStart(server, login, password);
+                    app.GetUserName();
+                    Assert.True(app.CompleteLogin());
+                    return app.TheUser.Location.SchedulerData;
+                }
+                int[] Today(ISchedulerData sched, Func<SchedAppt, int> field)
+                {
+                    sched.LoadApptsForSched(DateTime.Today);
+                    return sched.ApptsForSched.Where(a => a.ApptDate.Date == DateTime.Today).Select(field).ToArray();
+                }
+                var north = Scheduler("northdesk", "North#2024");
+                int id = north.InsertAppt(4, DateTime.Today, 660, 15, 1, 1, 5, "", "");
+                Assert.True(id > 0);
+                Assert.Equal(new[] { id }, Today(north, a => a.ID));
+                Assert.Equal(new[] { 1 }, Today(Scheduler("frontdesk", "Desk#2024"), a => a.PatientID));
             }
         }
     }
