@@ -219,29 +219,30 @@ namespace Enterprise.Tests
             view.GetType().GetMethod(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(view, args);
 
         /// <summary>
-        /// The care plan editor's frequency raised past the plan's visits (ChangePcpTotalVisits, as
-        /// PcpView's frequency editor calls it) gives the plan a line for each new visit; the plan saved
-        /// so reopens in the care calculator with that many visits, priced.
+        /// Nguyen's care plan opened in the care plan editor (PcpView) and its frequency raised past the
+        /// plan's visits, then saved: the plan has a line for each new visit, and reopens in the care
+        /// calculator with that many visits, priced.
         /// </summary>
         [Fact]
         public void ACarePlanGrownByItsFrequencyKeepsItsNewVisits()
         {
             using (var server = new ApiServer.Server().Start(0))
+            using (var form = new System.Windows.Forms.Form())
             {
-                var app = TestLogin.NewAppStart(server, "northdesk", "North#2024");
-                app.GetUserName();
-                Assert.True(app.CompleteLogin());
-                using (var bp = new TpBp(app.TheUser.ConnectionString))
-                {
-                    var pcp = bp.GetPcp(1);
-                    pcp.Detail = bp.ChangePcpTotalVisits(pcp.Detail, 6);
-                    Assert.Equal(6, pcp.Detail.Max(v => v.VisitNo));
-                    pcp.Visits = 6;
-                    bp.InsertUpdatePcp(pcp);
+                LogInNorth(server);
+                var editor = new NorroTra.Modules.TpPcp.PcpView { Dock = System.Windows.Forms.DockStyle.Fill };
+                form.Controls.Add(editor);
+                form.Show();
+                editor.Initialize(2, 1);
+                Call(editor, "FreqEditor_OnHasTotal", editor, new ZendeTor.IntEventArgs(6));
+                Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => editor.RunSave()));
+                Assert.Equal(6, server.Records("pcps").Single(p => (int)p["ID"] == 1)["Detail"].Max(l => (int)l["VisitNo"]));
 
-                    var cpm = bp.GetCarePlanModel(1);
-                    Assert.Equal(6, cpm.CarePlan.Visits);
-                    Assert.Equal("$57.75", cpm.ReportData.AdditionalExp);
+                using (var calc = new NorroTra.Modules.CareCalc.PcpCareCalcView())
+                {
+                    Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => calc.Initialize(0, 1, 2, 2)));
+                    Assert.Equal(6, calc.Cpm.CarePlan.Visits);
+                    Assert.Equal("$57.75", calc.Cpm.ReportData.AdditionalExp);
                 }
             }
         }
