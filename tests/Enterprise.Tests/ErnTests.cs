@@ -1,7 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
 using CydeVo;
+using Infragistics.Win.UltraWinGrid;
+using NorroTra;
 using NorroTra.Modules.Ern;
 using NorroTra.Modules.Ledger;
 using ZendeTor;
@@ -70,8 +75,8 @@ namespace Enterprise.Tests
 
         /// <summary>
         /// Unprocessed ERNs → an ERN processed into a master check whose carrier check is made →
-        /// Reprocess ERN File lists the carrier checks made from it (the row keeps the master
-        /// check's ID), not a check of that number made elsewhere.
+        /// Reprocess ERN File, answered Yes to see the checks: the listing holds the carrier checks
+        /// made from it (the row keeps the master check's ID), not a check of that number made elsewhere.
         /// </summary>
         [Fact]
         public void ReprocessErnFileListsTheCarrierChecksMadeFromTheErn()
@@ -79,17 +84,39 @@ namespace Enterprise.Tests
             using (var server = new ApiServer.Server().Start(0))
             {
                 var user = TestLogin.LogIn(server);
-                int groupCheckId;
+                int groupCheckId, made;
                 using (var process = new ErnCreateCheck(1, 2, 0, 0))
                 {
                     process.Start();
                     groupCheckId = process.GroupCheckID;
                 }
                 using (var bp = new CheckBp(user.ConnectionString))
+                    made = bp.CreateCheckFromGroupCheck("sysadmin", groupCheckId, 2).CheckID;
+
+                var context = SynchronizationContext.Current;
+                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                var listed = new List<int>();
+                using (var form = new Form())
                 {
-                    var made = bp.CreateCheckFromGroupCheck("sysadmin", groupCheckId, 2);
-                    Assert.Equal(new[] { made.CheckID }, bp.GetCheckList(new List<int> { groupCheckId }).Select(c => c.CheckID));
+                    var view = new ErnView { Dock = DockStyle.Fill };
+                    form.Controls.Add(view);
+                    form.Show();
+                    view.Initialize(12, 2026);
+                    var grid = ViewParts.Part<UltraGrid>(view, "ListGrid");
+                    var until = DateTime.Now.AddSeconds(30);
+                    while (!grid.Rows.Any(r => r.GInt("ERNFileID") == 1) && DateTime.Now < until) { Application.DoEvents(); Thread.Sleep(10); }
+                    grid.ActiveRow = grid.Rows.First(r => r.GInt("ERNFileID") == 1);
+                    LedgerEditChargeTests.ClosingDialogs(() => typeof(ErnView).GetMethod("HandleMainToolClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { "reproc" }),
+                        dialog =>
+                        {
+                            var parts = ViewParts.Descendants(dialog).ToList();
+                            if (parts.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes") is Button yes) { yes.PerformClick(); return true; }
+                            foreach (var list in parts.OfType<UltraGrid>()) listed.AddRange(list.Rows.Select(r => r.GInt("CheckID")));
+                            return false;
+                        });
                 }
+                SynchronizationContext.SetSynchronizationContext(context);
+                Assert.Equal(new[] { made }, listed);
             }
         }
     }
