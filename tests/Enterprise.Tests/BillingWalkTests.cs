@@ -74,21 +74,5 @@ namespace Enterprise.Tests
                 Assert.All(server.Records("pmtcharges").Where(a => (int)a["PmtID"] == 3), a => Assert.Equal("MC77813", (string)a["RefNo"]));
             }
         }
-        [Fact]
-        public void ReprocessedErnFileLeavesNoneOfItsChecksAndIsQueuedAgain()
-        {
-            using (var server = new ApiServer.Server().Start(0))
-            {
-                var user = TestLogin.LogIn(server);
-                // Unprocessed ERNs → the MC002 file's check → Reprocess ERN File.
-                using (var bp = new ClaimBp(user.ConnectionString))
-                    Assert.True(bp.DeleteErnFile(1));
-                using (var bp = new CommonBp(user.ConnectionString))
-                    Assert.True(bp.UnprocessErnFile(1, "MC002_20261204.835"));
-                Assert.DoesNotContain(server.Records("ernchecks"), c => (int)c["ERNFileID"] == 1);
-                Assert.Empty(server.Records("erntrans").Where(t => (int)t["ERNCheckID"] == 1));
-                Assert.Contains(server.Records("ernfiles"), f => (string)f["FileName"] == "MC002_20261204.835" && !(bool)f["Processed"]);
-            }
-        }
     }
 }

@@ -93,9 +93,50 @@ namespace Enterprise.Tests
                 using (var bp = new CheckBp(user.ConnectionString))
                     made = bp.CreateCheckFromGroupCheck("sysadmin", groupCheckId, 2).CheckID;
 
-                var context = SynchronizationContext.Current;
-                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
                 var listed = new List<int>();
+                Reprocess(1, dialog =>
+                {
+                    foreach (var list in ViewParts.Descendants(dialog).OfType<UltraGrid>()) listed.AddRange(list.Rows.Select(r => r.GInt("CheckID")));
+                    return false;
+                });
+                Assert.Equal(new[] { made }, listed);
+            }
+        }
+
+        /// <summary>
+        /// Unprocessed ERNs → the MC002 file's check → Reprocess ERN File, answered Yes: by the time the
+        /// program says the file is set to be reprocessed, none of its checks or lines are left and the
+        /// file is queued again.
+        /// </summary>
+        [Fact]
+        public void ReprocessedErnFileLeavesNoneOfItsChecksAndIsQueuedAgain()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                TestLogin.LogIn(server);
+                bool gone = false, queued = false;
+                var messages = Reprocess(1, dialog =>
+                {
+                    gone = !server.Records("ernchecks").Any(c => (int)c["ERNFileID"] == 1) && !server.Records("erntrans").Any(t => (int)t["ERNCheckID"] == 1);
+                    queued = server.Records("ernfiles").Any(f => (string)f["FileName"] == "MC002_20261204.835" && !(bool)f["Processed"]);
+                    return false;
+                });
+                Assert.Equal(new[] { "Reprocess ERN File" }, messages.Select(m => m.Split(':')[0]));
+                Assert.True(gone);
+                Assert.True(queued);
+            }
+        }
+
+        /// <summary>
+        /// Unprocessed ERNs for 12/2026 → the ERN file's row → Reprocess ERN File, each Yes clicked; every
+        /// other dialog goes to <paramref name="answer"/> first and is closed unless it takes it.
+        /// </summary>
+        private static List<string> Reprocess(int ernFileId, Func<Form, bool> answer)
+        {
+            var context = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            try
+            {
                 using (var form = new Form())
                 {
                     var view = new ErnView { Dock = DockStyle.Fill };
@@ -104,20 +145,22 @@ namespace Enterprise.Tests
                     view.Initialize(12, 2026);
                     var grid = ViewParts.Part<UltraGrid>(view, "ListGrid");
                     var until = DateTime.Now.AddSeconds(30);
-                    while (!grid.Rows.Any(r => r.GInt("ERNFileID") == 1) && DateTime.Now < until) { Application.DoEvents(); Thread.Sleep(10); }
-                    grid.ActiveRow = grid.Rows.First(r => r.GInt("ERNFileID") == 1);
-                    LedgerEditChargeTests.ClosingDialogs(() => typeof(ErnView).GetMethod("HandleMainToolClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { "reproc" }),
-                        dialog =>
-                        {
-                            var parts = ViewParts.Descendants(dialog).ToList();
-                            if (parts.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes") is Button yes) { yes.PerformClick(); return true; }
-                            foreach (var list in parts.OfType<UltraGrid>()) listed.AddRange(list.Rows.Select(r => r.GInt("CheckID")));
-                            return false;
-                        });
+                    while (!grid.Rows.Any(r => r.GInt("ERNFileID") == ernFileId) && DateTime.Now < until) { Application.DoEvents(); Thread.Sleep(10); }
+                    grid.ActiveRow = grid.Rows.First(r => r.GInt("ERNFileID") == ernFileId);
+                    return LedgerEditChargeTests.ClosingDialogs(() => typeof(ErnView).GetMethod("HandleMainToolClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { "reproc" }),
+                        dialog => ViewParts.Descendants(dialog).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes") is Button yes ? Yes(yes) : answer(dialog));
                 }
-                SynchronizationContext.SetSynchronizationContext(context);
-                Assert.Equal(new[] { made }, listed);
             }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(context);
+            }
+        }
+
+        private static bool Yes(Button yes)
+        {
+            yes.PerformClick();
+            return true;
         }
     }
 }
