@@ -6,6 +6,7 @@ using System.Threading;
 using System.Windows.Forms;
 using CydeVo;
 using Infragistics.Win.UltraWinGrid;
+using NorroTra;
 using NorroTra.Modules.ChargeEntry;
 using Xunit;
 
@@ -51,6 +52,40 @@ namespace Enterprise.Tests
                 var reopened = ViewParts.Part<ModView>(charges, "mod_view");
                 Assert.Equal(new[] { "GP", "", "", "" }, new[] { reopened.Mod1, reopened.Mod2, reopened.Mod3, reopened.Mod4 });
             });
+        }
+
+        /// <summary>
+        /// Charge Entry for Garcia, whose visit's charges were completed: its menu's Reset These Charges,
+        /// answered Yes, brings the visit back into the list, uncompleted and reset by the user.
+        /// </summary>
+        [Fact]
+        public void ResetChargeGroupReturnsTheVisitToTheListUncompleted()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            LedgerEditChargeTests.InMainWindow(server, user =>
+            {
+                var group = server.Records("chargegroups").First(g => (int)g["ChargeGroupID"] == 1);
+                group["Complete"] = true;
+                group["Processed"] = true;
+                user.MainPresenter.LoadChargeEntry(1);
+                var view = user.MainPresenter.GetControls<ChargeEntryView>().Single();
+                var list = ViewParts.Part<UltraGrid>(ViewParts.Descendants(view).OfType<ChargeGroupListView>().Single(), "DataGrid");
+                IEnumerable<int> Listed() => list.Rows.Cast<UltraGridRow>().Select(r => r.GInt("ChargeGroupID"));
+                Assert.DoesNotContain(1, Listed());
+                Assert.Empty(LedgerEditChargeTests.ClosingDialogs(
+                    () => typeof(ChargeEntryPresenter).GetMethod("GroupMenuToolClicked", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(view.Presenter, new object[] { view, new ZendeTor.PatientVisitEventArgs(1, 1, DateTime.Today, 0, 0, 1) { Code = "reset" } }),
+                    dialog => ViewParts.Descendants(dialog).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes") is Button yes && Yes(yes)));
+                Assert.Contains(1, Listed());
+                Assert.False((bool)group["Complete"]);
+                Assert.Equal("frontdesk", (string)group["ResetBy"]);
+            });
+        }
+
+        private static bool Yes(Button yes)
+        {
+            yes.PerformClick();
+            return true;
         }
     }
 }
