@@ -32,27 +32,5 @@ namespace Enterprise.Tests
                 }
             }
         }
-        [Fact]
-        public void CheckDateAndReferenceEditedAfterApplyingReachTheCheckPayments()
-        {
-            using (var server = new ApiServer.Server().Start(0))
-            {
-                var user = TestLogin.LogIn(server);
-                // Check register → MCARE check #2 (applied, paying Schmidt's payment 3) → new date and reference → Save.
-                using (var bp = new CheckBp(user.ConnectionString))
-                {
-                    var check = bp.GetCheck(2);
-                    var orig = check.CheckDate;
-                    check.CheckDate = new System.DateTime(2026, 12, 1);
-                    check.CheckNo = "MC77813";
-                    Assert.True(bp.UpdateCheck(check));
-                    Assert.True(bp.RefreshCheckCharges(2, orig.ToShortDateString(), "MC77812", "frontdesk"));
-                }
-                var pmt = server.Records("payments").First(p => (int)p["ID"] == 3);
-                Assert.Equal(new System.DateTime(2026, 12, 1), (System.DateTime)pmt["PaymentDate"]);
-                Assert.Equal("MC77813", (string)pmt["RefNo"]);
-                Assert.All(server.Records("pmtcharges").Where(a => (int)a["PmtID"] == 3), a => Assert.Equal("MC77813", (string)a["RefNo"]));
-            }
-        }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using CydeVo;
 using CydeVo.Model;
@@ -12,7 +13,7 @@ using Xunit;
 
 namespace Enterprise.Tests
 {
-    /// <summary>The carrier ledger's Checks tab: a check's Edit Check and what its postings allowed.</summary>
+    /// <summary>The carrier ledger's Checks tab (a check's Edit Check, what its postings allowed) and the check register it opens.</summary>
     [Collection("TheUser")]
     public class CarrierLedgerTests
     {
@@ -54,6 +55,37 @@ namespace Enterprise.Tests
                 Assert.Equal("", checks.LoadDataError ?? "");
                 Assert.Equal(45m, checks.Checks.Single(c => c.CheckID == 2).Allowed);
             }
+        }
+
+        /// <summary>
+        /// Check register → MCARE check #2 (applied, paying Schmidt's payment 3) → a new date and
+        /// reference → Save, answered Yes to the applied check's warning: the payment and its
+        /// applications take the new date and reference.
+        /// </summary>
+        [Fact]
+        public void CheckDateAndReferenceEditedAfterApplyingReachTheCheckPayments()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            LedgerEditChargeTests.InMainWindow(server, user =>
+            {
+                user.MainPresenter.LoadChkRegForm(0, 2, 0, 2);
+                var register = user.MainPresenter.GetControls<CheckRegisterView>().Single();
+                ViewParts.Part<NorroTra.Modules.Common.DateSingle>(register, "CheckDateEditor").DateFrom = new DateTime(2026, 12, 1);
+                ViewParts.Part<Control>(register, "RefNoEditor").Text = "MC77813";
+                var messages = LedgerEditChargeTests.ClosingDialogs(() => typeof(CheckRegisterView).GetMethod("SaveCheck", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, null),
+                    dialog => ViewParts.Descendants(dialog).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes") is Button yes && Yes(yes));
+                Assert.Empty(messages);
+                var pmt = server.Records("payments").First(p => (int)p["ID"] == 3);
+                Assert.Equal(new DateTime(2026, 12, 1), (DateTime)pmt["PaymentDate"]);
+                Assert.Equal("MC77813", (string)pmt["RefNo"]);
+                Assert.All(server.Records("pmtcharges").Where(a => (int)a["PmtID"] == 3), a => Assert.Equal("MC77813", (string)a["RefNo"]));
+            });
+        }
+
+        private static bool Yes(Button yes)
+        {
+            yes.PerformClick();
+            return true;
         }
     }
 }
