@@ -49,5 +49,40 @@ namespace Enterprise.Tests
                 Assert.Equal((30m, 5m, 10m, 0m), ((decimal)charge["Paid"], (decimal)charge["Adj"], (decimal)charge["WriteOff"], (decimal)charge["Balance"]));
             });
         }
+
+        /// <summary>
+        /// Ledger → Payments → Edit Payment on Nguyen's $5 adjustment (charge 1, balance $15): its amount
+        /// saved as 8, then as 30, is reapplied to the charge up to the charge's balance, the rest left
+        /// as credit.
+        /// </summary>
+        [Fact]
+        public void AdjustmentWithANewAmountIsReappliedToItsChargeUpToTheBalance()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var user = TestLogin.LogIn(server);
+                decimal Charge(string field) => (decimal)server.Records("charges").First(c => (int)c["ID"] == 1)[field];
+                void Edit(decimal amount)
+                {
+                    using (var form = new Form())
+                    using (var bp = new PaymentBp(user.ConnectionString))
+                    {
+                        var view = new PmtView { Dock = DockStyle.Fill };
+                        form.Controls.Add(view);
+                        view.Initialize(bp.GetPayment(2), false);
+                        form.Show();
+                        ViewParts.Part<UltraCurrencyEditor>(view, "AmountEditor").Value = amount;
+                        Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => ViewParts.Part<Button>(view, "SaveButton").PerformClick()));
+                        Assert.True(view.Saved);
+                    }
+                }
+                Edit(8m);
+                Assert.Equal((8m, 12m), (Charge("Adj"), Charge("Balance")));
+                Edit(30m);
+                Assert.Equal(0m, Charge("Balance"));
+                using (var bp = new PaymentBp(user.ConnectionString))
+                    Assert.Equal((20m, 10m), (bp.GetPayment(2).Applied, bp.GetPayment(2).Credit));
+            }
+        }
     }
 }
