@@ -82,6 +82,42 @@ namespace Enterprise.Tests
             });
         }
 
+        /// <summary>
+        /// Carrier ledger → Checks → the seed's Medicare check MC77812 (it paid 36.00 of Schmidt's 11/10
+        /// manipulation) → Void Check, answered Yes and given a reason: its payment comes off the charge,
+        /// the check goes, and its void is kept with the reason.
+        /// </summary>
+        [Fact]
+        public void VoidedCarrierCheckTakesItsPaymentsBackOffTheCharges()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            LedgerEditChargeTests.InMainWindow(server, user =>
+            {
+                using (var grid = new Control())
+                {
+                    var menu = new PopupMenu { ID = 1 };
+                    user.MainPresenter.LoadCheckFunc(menu, grid, grid.Font, 2, 2, false);
+                    bool voided = false;
+                    Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => voided = user.MainPresenter.CheckFuncHandler(menu, FledgerCheck.voidit, null), dialog =>
+                    {
+                        if (ViewParts.Descendants(dialog).OfType<NorroTra.Modules.Common.ValuePrompt>().FirstOrDefault() is NorroTra.Modules.Common.ValuePrompt reason)
+                        {
+                            reason.Value = "Sent back by the bank";
+                            return Yes(ViewParts.Part<Button>(reason, "SaveButton"));
+                        }
+                        return ViewParts.Descendants(dialog).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes") is Button yes && Yes(yes);
+                    }));
+                    Assert.True(voided);
+                }
+                var charge = server.Records("charges").Single(c => (int)c["ID"] == 4);
+                Assert.Equal((45m, 0m), ((decimal)charge["Balance"], (decimal)charge["Paid"]));
+                Assert.DoesNotContain(server.Records("payments"), p => (int)p["ID"] == 3);
+                Assert.DoesNotContain(server.Records("checks"), c => (int)c["ID"] == 2);
+                var kept = server.Records("checkvoids").Single();
+                Assert.Equal(("MC77812", "Sent back by the bank"), ((string)kept["CheckNo"], (string)kept["VoidReason"]));
+            });
+        }
+
         private static bool Yes(Button yes)
         {
             yes.PerformClick();

@@ -141,28 +141,6 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void VoidedCarrierCheckTakesItsPaymentsBackOffTheCharges()
-        {
-            using (var server = new ApiServer.Server().Start(0))
-            {
-                var user = TestLogin.LogIn(server);
-                // The seed's Medicare check MC77812 paid 36.00 of Schmidt's 11/10 manipulation (9.00 left).
-                using (var bp = new CheckBp(user.ConnectionString))
-                {
-                    var affected = bp.VoidCheck("frontdesk", "Sent back by the bank", 2);
-                    Assert.Equal(new[] { 4 }, affected.PatientList);
-                }
-                var charge = server.Records("charges").Single(c => (int)c["ID"] == 4);
-                Assert.Equal(45m, (decimal)charge["Balance"]);
-                Assert.Equal(0m, (decimal)charge["Paid"]);
-                Assert.DoesNotContain(server.Records("payments"), p => (int)p["ID"] == 3);
-                Assert.DoesNotContain(server.Records("checks"), c => (int)c["ID"] == 2);
-                var voided = server.Records("checkvoids").Single();
-                Assert.Equal(("MC77812", "Sent back by the bank"), ((string)voided["CheckNo"], (string)voided["VoidReason"]));
-            }
-        }
-
-        [Fact]
         public void ChargeMemoIsListedInTheChargesHistoryAndItsInvoicesLog()
         {
             using (var server = new ApiServer.Server().Start(0))
