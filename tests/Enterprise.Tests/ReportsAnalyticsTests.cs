@@ -118,16 +118,26 @@ namespace Enterprise.Tests
         {
             using (var server = new ApiServer.Server().Start(0))
             {
-                var user = TestLogin.LogIn(server);
-                using (var bp = new ClaimBp(user.ConnectionString))
+                TestLogin.LogIn(server);
+                // A claim's Memo (Methods.ClaimMemoDialog, as the claim menus call it), the memo typed in the program's prompt.
+                void Memo(int claimId, string text) => Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => Assert.True(NorroTra.Methods.ClaimMemoDialog(claimId)), dialog =>
                 {
-                    Assert.True(bp.InsertClaimMemo("frontdesk", 7, "Called MCARE, resubmitting."));
-                    bp.InsertClaimMemo("frontdesk", 8, "Another claim");
-                    var history = bp.GetClaimHistory(7);
-                    var memo = Assert.Single(history);
-                    Assert.Equal("Called MCARE, resubmitting.", memo.Description);
-                    Assert.Equal("frontdesk", memo.User);
-                    Assert.NotNull(memo.Entered);
+                    var prompt = ViewParts.Descendants(dialog).OfType<NorroTra.Modules.Common.ValuePrompt>().FirstOrDefault();
+                    if (prompt == null) return false;
+                    prompt.Value = text;
+                    ViewParts.Part<Button>(prompt, "SaveButton").PerformClick();
+                    return true;
+                }));
+                Memo(7, "Called MCARE, resubmitting.");
+                Memo(8, "Another claim");
+                // The claim's History grid, as its Enter Memo reloads it.
+                using (var history = new NorroTra.Modules.Reports.RepGridView())
+                {
+                    history.Initialize("History for Claim #7", "", null, null, null, "", "");
+                    NorroTra.Modules.Reports.Helpers.ViewClaimHistory(history, 7);
+                    var memo = Assert.Single(history.Grid.Rows);
+                    Assert.Equal(("Called MCARE, resubmitting.", "frontdesk"), ((string)memo.Cells["Description"].Value, (string)memo.Cells["User"].Value));
+                    Assert.NotNull(memo.Cells["Entered"].Value);
                 }
             }
         }
