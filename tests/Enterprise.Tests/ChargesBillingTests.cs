@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Windows.Forms;
 using CydeVo;
 using CydeVo.Model;
 using NorroTra.Modules.Ern;
@@ -144,19 +145,33 @@ namespace Enterprise.Tests
         public void ChargeMemoIsListedInTheChargesHistoryAndItsInvoicesLog()
         {
             using (var server = new ApiServer.Server().Start(0))
+            LedgerEditChargeTests.InMainWindow(server, user =>
             {
-                var user = TestLogin.LogIn(server);
-                using (var bp = new ChargeBp(user.ConnectionString))
+                // A charge's Memo (Methods.ChargeMemoDialog, as the charge menus call it), typed in the program's prompt.
+                Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => Assert.True(NorroTra.Methods.ChargeMemoDialog(new List<int> { 2 })), dialog =>
                 {
-                    Assert.True(bp.InsertChargeMemo(2, "frontdesk", "Called Medicare about the claim"));
-                    var history = bp.GetChargeHistory(2);
-                    Assert.Contains(history, h => h.Description == "Called Medicare about the claim" && h.User == "frontdesk");
-                    Assert.Contains(history, h => h.Description.StartsWith("Charge entered"));
-                    var log = bp.GetChargeLogByInvoiceID(2);
-                    Assert.Single(log, l => l.Memo && l.ChargeID == 2);
-                    Assert.Equal(new[] { 2, 3 }, log.Where(l => l.Created).Select(l => l.ChargeID).OrderBy(id => id));
+                    var prompt = ViewParts.Descendants(dialog).OfType<NorroTra.Modules.Common.ValuePrompt>().FirstOrDefault();
+                    if (prompt == null) return false;
+                    prompt.Value = "Called Medicare about the claim";
+                    ViewParts.Part<Button>(prompt, "SaveButton").PerformClick();
+                    return true;
+                }));
+                // The charge's History grid, as its Enter Memo reloads it.
+                using (var history = new NorroTra.Modules.Reports.RepGridView())
+                {
+                    history.Initialize("History", "", null, null, null, "", "");
+                    Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => NorroTra.Modules.Reports.Helpers.ViewChargeHistory(history, new List<int> { 2 })));
+                    var rows = history.Grid.Rows.Select(r => ((string)r.Cells["Description"].Value, (string)r.Cells["User"].Value)).ToList();
+                    Assert.Contains(("Called Medicare about the claim", "frontdesk"), rows);
+                    Assert.Contains(rows, r => r.Item1.StartsWith("Charge entered"));
                 }
-            }
+                // Edit Charge's log of the charge's invoice.
+                user.MainPresenter.LoadInvForm(0, 2);
+                var invoice = user.MainPresenter.GetControls<NorroTra.Modules.Charges.InvoiceView>().Single();
+                var log = (List<ChargeLog>)typeof(NorroTra.Modules.Charges.InvoiceView).GetProperty("LogList", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(invoice);
+                Assert.Single(log, l => l.Memo && l.ChargeID == 2);
+                Assert.Equal(new[] { 2, 3 }, log.Where(l => l.Created).Select(l => l.ChargeID).OrderBy(id => id));
+            });
         }
 
         [Fact]
