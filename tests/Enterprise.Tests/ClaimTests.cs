@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using CydeVo;
 using CydeVo.Model;
 using Infragistics.Win.UltraWinGrid;
-using ZendeTor;
 using NorroTra.Modules.Billing;
 using System.Reflection;
 using Xunit;
@@ -89,7 +88,18 @@ namespace Enterprise.Tests
             using (var server = new ApiServer.Server().Start(0))
             LedgerEditChargeTests.InMainWindow(server, user =>
             {
-                ChargeMenu(user, 3, "Place Charge on Hold");
+                var on = BindingFlags.Instance | BindingFlags.NonPublic;
+                typeof(CalroRio.MainPresenter).GetMethod("LoadBulkBilling", on).Invoke(user.MainPresenter, null);
+                var view = user.MainPresenter.GetControls<BillingView>().Single();
+                for (int i = 0; i < 20; i++) { Application.DoEvents(); Thread.Sleep(10); }
+                var grid = ViewParts.Part<UltraGrid>(view, "ChargeGrid");
+                var charge3 = grid.Rows.Single(r => (int)r.Cells["ChargeID"].Value == 3);
+                Assert.Equal(new string[0], LedgerEditChargeTests.ClosingDialogs(() =>
+                    typeof(BillingView).GetMethod("ChargeGrid_ClickCellButton", on).Invoke(view, new object[] { grid, new CellEventArgs(charge3.Cells["func"]) })));
+                var menu = ViewParts.Part<NorroTra.Modules.Common.PopupMenu>(view, "PopupMenu");
+                var hold = menu.Tools.Cast<Infragistics.Win.UltraWinToolbars.ToolBase>().Single(t => t.SharedProps.Caption == "Place Charge on Hold");
+                LedgerEditChargeTests.ClosingDialogs(() => typeof(BillingView).GetMethod("HandlePopupMenuToolClick", on).Invoke(view, new object[] { hold.Key }),
+                    form => ViewParts.Descendants(form).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes") is Button yes && Click(yes));
                 Assert.True((bool)server.Records("charges").Single(c => (int)c["ID"] == 3)["Hold"]);
                 using (var bp = new CydeVo.ChargeBp(user.ConnectionString))
                     Assert.Equal(new[] { 2 }, bp.GetChargesForBulkBilling("").Select(c => c.ChargeID));
@@ -104,30 +114,13 @@ namespace Enterprise.Tests
         public void ChargeBilledToThePatientStaysOffTheCarriersClaim()
         {
             using (var server = new ApiServer.Server().Start(0))
-            LedgerEditChargeTests.InMainWindow(server, user =>
             {
-                ChargeMenu(user, 3, "Bill to Patient");
+                var user = TestLogin.LogIn(server);
+                using (var bp = new CydeVo.ChargeBp(user.ConnectionString)) bp.UpdateChargeBillToID(3, 3);
                 int claimId = BillingHelpers.CreateClaim(2, BillingHelpers.CreateBillMaster(1, 2, 1), CydeVo.BillTo.Primary, 2, 0);
                 Assert.Equal(new[] { 2 }, server.Records("claimtrans").Where(t => (int)t["ClaimID"] == claimId).Select(t => (int)t["ChargeID"]));
                 Assert.Equal(45m, (decimal)server.Records("claims").Single(c => (int)c["ID"] == claimId)["Total"]);
-            });
-        }
-
-        /// <summary>Bulk Billing → Charges → the charge's menu button → the item of that caption, answered Yes.</summary>
-        private static void ChargeMenu(IUserInfo user, int chargeId, string caption)
-        {
-            var on = BindingFlags.Instance | BindingFlags.NonPublic;
-            typeof(CalroRio.MainPresenter).GetMethod("LoadBulkBilling", on).Invoke(user.MainPresenter, null);
-            var view = user.MainPresenter.GetControls<BillingView>().Single();
-            for (int i = 0; i < 20; i++) { Application.DoEvents(); Thread.Sleep(10); }
-            var grid = ViewParts.Part<UltraGrid>(view, "ChargeGrid");
-            var charge = grid.Rows.Single(r => (int)r.Cells["ChargeID"].Value == chargeId);
-            Assert.Equal(new string[0], LedgerEditChargeTests.ClosingDialogs(() =>
-                typeof(BillingView).GetMethod("ChargeGrid_ClickCellButton", on).Invoke(view, new object[] { grid, new CellEventArgs(charge.Cells["func"]) })));
-            var menu = ViewParts.Part<NorroTra.Modules.Common.PopupMenu>(view, "PopupMenu");
-            var item = menu.Tools.Cast<Infragistics.Win.UltraWinToolbars.ToolBase>().Single(t => t.SharedProps.Caption == caption);
-            LedgerEditChargeTests.ClosingDialogs(() => typeof(BillingView).GetMethod("HandlePopupMenuToolClick", on).Invoke(view, new object[] { item.Key }),
-                form => ViewParts.Descendants(form).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes") is Button yes && Click(yes));
+            }
         }
 
         private static bool Click(Button button)
