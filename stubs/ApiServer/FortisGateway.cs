@@ -10,6 +10,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
+using System.Globalization;
 using System.Linq;
 using System.Net;
 using System.Text;
@@ -74,7 +75,9 @@ namespace ApiServer
                     case "PUT":
                     case "PATCH":
                         string action = (string)fields["action"];
-                        foreach (var p in fields.Properties().Where(p => p.Name != "action" && p.Name != "id")) record[p.Name] = p.Value.DeepClone();
+                        // A transaction's status is the gateway's own result, never a field an update sets.
+                        foreach (var p in fields.Properties().Where(p => p.Name != "action" && p.Name != "id" && (resource != "transactions" || !p.Name.StartsWith("status"))))
+                            record[p.Name] = p.Value.DeepClone();
                         if (resource == "transactions" && action != null && action != "edit") Transact(record, action);
                         return GatewayAnswer(version, single, record);
                     case "DELETE":
@@ -93,6 +96,9 @@ namespace ApiServer
         {
             action = action ?? (string)transaction["action"] ?? "sale";
             transaction.Remove("action");
+            // The amount as dollars and cents (the program sends 25 for $25.00; a figure without a point reads as cents).
+            if (decimal.TryParse((string)transaction["transaction_amount"], NumberStyles.Number, CultureInfo.InvariantCulture, out decimal amount))
+                transaction["transaction_amount"] = amount.ToString("0.00", CultureInfo.InvariantCulture);
             CardOf(transaction, Collection("fortisaccountvaults").FirstOrDefault(v => (string)v["id"] == (string)transaction["account_vault_id"]));
             int status = !Approves ? Declined : action == "void" ? 201 : action == "refund" ? 111 : Approved;
             transaction["status_id"] = status;

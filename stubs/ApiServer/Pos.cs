@@ -3,8 +3,9 @@
 // the gateway is the contact of the location (facility setting FortisLocationId) whose
 // contact_api_id is the patient's ID; the patient's cards there are its account vaults. The
 // gateway's transaction webhook posts to pos/{db}/fortistransactionpostback: the POS
-// transaction it names takes the result, and the location's notification channel gets message 82
-// (FortisTransactionCallback) with the transaction's ID, as the program waits for.
+// transaction it names takes the result the gateway recorded, and the location's notification
+// channel gets message 82 (FortisTransactionCallback) with the transaction's ID, as the program
+// waits for.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -105,9 +106,12 @@ namespace ApiServer
         /// <summary>
         /// The gateway's transaction as its webhook posts it: the POS transaction its
         /// transaction_api_id names ("F" and the ID) is completed with it, and the program told.
+        /// The result is read from the gateway's own record of the transaction posted, never
+        /// from the post (which anyone may send), so a post can't approve a declined sale.
         /// </summary>
-        private bool FortisPostback(Route route, string db, JObject transaction)
+        private bool FortisPostback(Route route, string db, JObject posted)
         {
+            var transaction = Collection("fortistransactions").FirstOrDefault(t => posted != null && Same(t["id"], posted["id"]));
             string apiId = (string)transaction?["transaction_api_id"] ?? "";
             var pos = Find(route.Collection, apiId.TrimStart('F').TrimStart('0'));
             if (pos == null || !apiId.StartsWith("F")) return false;
