@@ -534,6 +534,8 @@ namespace ApiServer
             {
                 ["FromPmtID"] = from["PmtID"], ["ToPmtID"] = to["PmtID"], ["OrigPmtAmount"] = original, ["Amount"] = amount,
                 ["FromPatientID"] = from["PatientID"], ["FromPatLabel"] = PatLabel(fromPatient), ["ToPatientID"] = to["PatientID"], ["ToPatLabel"] = PatLabel(toPatient),
+                // Both patients' ledgers list the transfer (payment/getpmttransfers).
+                ["PatientIDs"] = new JArray(Int(from["PatientID"]), Int(to["PatientID"])),
                 ["User"] = user, ["Reason"] = posted["Reason"] ?? "", ["TransferDate"] = now.Date, ["FromPaymentDate"] = from["PaymentDate"], ["ToPaymentDate"] = to["PaymentDate"]
             });
             return new JObject { ["Status"] = 0, ["ErrDesc"] = "", ["ToPmtID"] = to["PmtID"], ["PaymentDate"] = to["PaymentDate"] };

@@ -514,7 +514,7 @@ namespace ApiServer
             if (posted == null) return criteria;
             var match = route.Match ?? (route.Action == "update" || route.Action == "save" || route.Action == "delete" || route.Action == "setfield" ? new List<string> { route.IdField } : null);
             var fields = new HashSet<string>(records.SelectMany(r => r.Properties().Select(p => p.Name)), StringComparer.OrdinalIgnoreCase);
-            fields.UnionWith(route.Map.Values.Where(v => v.StartsWith(">=") || v.StartsWith("<=") || v.StartsWith("~")));
+            fields.UnionWith(route.Map.Values.Where(v => v.StartsWith(">=") || v.StartsWith("<=") || v.StartsWith("~") || v.StartsWith("*")));
             foreach (var prop in posted.Properties())
             {
                 string field = route.Map.TryGetValue(prop.Name, out var mapped) ? mapped : prop.Name;
