@@ -11,9 +11,9 @@
 //  - "replace": where the field named by "field" holds the posted "Old" value (as mapped) it takes
 //    the "New" one (e.g. cases moved off a deleted case type).
 //  - "exec": the report engine posts SQL; a stored-procedure call ("EXEC name @A = 1, @B = 'x'")
-//    runs the route "exec/name" with @A, @B as the posted fields, and answers each table the route
-//    gives (a composite route gives one table a part, with the columns its "fields" name) as the
-//    JSON text of a data table.
+//    runs the route "exec/name" with @A, @B as the posted fields ("@C = 1,4" posts a list), and
+//    answers each table the route gives (a composite route gives one table a part, with the
+//    columns its "fields" name) as the JSON text of a data table.
 //  - "blob": the matching record's stored file (its "StoredFileName") read from the facility's
 //    container (as "sastoken" names it; the facility is the one of the path's database) and
 //    answered as Base64String beside the record's OriginalFileName.
@@ -141,12 +141,14 @@ namespace ApiServer
                 return Tuple.Create(404, "Unknown report query", "text/plain");
             }
             var args = new JObject();
-            foreach (Match arg in Regex.Matches(call.Groups[2].Value, @"@(\w+)\s*=\s*('(?:[^']|'')*'|[^,\s]+)"))
+            // A value may be a list ("@ItemID = 1,4", several items ticked): it matches any of them.
+            const string value = @"'(?:[^']|'')*'|[^,\s@']+";
+            foreach (Match arg in Regex.Matches(call.Groups[2].Value, $@"@(\w+)\s*=\s*((?:{value})(?:\s*,\s*(?:{value}))*)"))
             {
-                string text = arg.Groups[2].Value;
-                args[arg.Groups[1].Value] = text.StartsWith("'") ? (JToken)text.Substring(1, text.Length - 2).Replace("''", "'")
+                var items = Regex.Matches(arg.Groups[2].Value, value).Cast<Match>().Select(m => m.Value).Select(text => text.StartsWith("'") ? (JToken)text.Substring(1, text.Length - 2).Replace("''", "'")
                     : text.Equals("NULL", StringComparison.OrdinalIgnoreCase) ? JValue.CreateNull()
-                    : decimal.TryParse(text, out decimal number) ? (JToken)number : text;
+                    : decimal.TryParse(text, out decimal number) ? (JToken)number : text).ToList();
+                args[arg.Groups[1].Value] = items.Count == 1 ? items[0] : new JArray(items);
             }
             var tables = new JArray();
             var parts = proc.Action == "composite" ? proc.Parts.Values.ToList() : new List<Route> { proc };
