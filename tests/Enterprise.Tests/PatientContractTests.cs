@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using CydeVo;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinTabControl;
 using NorroTra;
 using NorroTra.Modules.Contracts;
 using NorroTra.Modules.PatientInfo;
@@ -123,6 +124,35 @@ namespace Enterprise.Tests
                     Assert.True(user.Location.GetBalanceContractImage(1).Display);
                 }
             }
+        }
+
+        /// <summary>
+        /// North, pop-up → Add Payment Contract → Cancel for a patient without a contract: the contract
+        /// view's one tab goes while the focus is on Cancel, the Contracts tab hides, and Join Wellness Club
+        /// then opens its entry there again.
+        /// </summary>
+        [Fact]
+        public void ACancelledContractEntryHidesItsTabAndTheNextEntryOpens()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+                LedgerEditChargeTests.InMainWindow(server, user =>
+                {
+                    user.MainPresenter.PfAddBalanceContract(3);
+                    var view = user.MainPresenter.GetControls<PatientView>().Single();
+                    var tabs = ViewParts.Part<UltraTabStripControl>(view, "TabMain");
+                    Assert.Equal("ppm", tabs.SelectedTab.Key);
+                    var contracts = ViewParts.Part<PatientContractTabView>(view, "ContractView");
+                    var cancel = (Button)Field(ViewParts.Descendants(contracts).OfType<NewBalanceContractView>().Single(), "CancelButton");
+                    cancel.Select(); // a click puts the focus on the button
+                    cancel.PerformClick();
+                    Assert.False(tabs.Tabs["ppm"].Visible);
+                    Assert.Equal("info", tabs.SelectedTab.Key);
+
+                    user.MainPresenter.PfAddWellnessContract(3);
+                    Assert.Same(view, user.MainPresenter.GetControls<PatientView>().Single());
+                    Assert.Equal("ppm", tabs.SelectedTab.Key);
+                    Assert.True(ViewParts.Descendants(contracts).OfType<NewWellnessContractView>().Single().Visible);
+                }, "northdesk", "North#2024");
         }
     }
 }

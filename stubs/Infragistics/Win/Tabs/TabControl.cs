@@ -371,9 +371,10 @@ namespace Infragistics.Win.UltraWinTabControl
             {
                 if (TabPages.Contains(tab.Page))
                 {
-                    // Mono fails when the selected page goes while it is the last one: the one before it is shown first.
+                    // Mono fails when the selected page goes while it is the last one, or the only one
+                    // with the focus in it: the one before it (or none) is shown first.
                     int at = TabPages.IndexOf(tab.Page);
-                    if (base.SelectedIndex == at && TabPages.Count > 1) base.SelectedIndex = at == 0 ? 1 : at - 1;
+                    if (base.SelectedIndex == at) base.SelectedIndex = TabPages.Count == 1 ? -1 : at == 0 ? 1 : at - 1;
                     TabPages.Remove(tab.Page);
                 }
                 // the shared page belongs to the control, not to the tab it was last shown in
@@ -412,8 +413,9 @@ namespace Infragistics.Win.UltraWinTabControl
                     int same = 0;
                     while (same < TabPages.Count && same < wanted.Count && TabPages[same] == wanted[same]) same++;
                     // A selected page that goes hands the selection first to the last page that
-                    // stays (Mono keeps the old index and fails to paint it).
-                    if (same > 0 && SelectedIndex >= same) SelectedIndex = same - 1;
+                    // stays, or to none where none stays (Mono keeps the old index and fails to
+                    // paint it, and fails when the focus leaves the last page while it goes).
+                    if (SelectedIndex >= same) SelectedIndex = same - 1;
                     while (TabPages.Count > same) TabPages.RemoveAt(TabPages.Count - 1);
                     foreach (TabPage p in wanted.Skip(same)) TabPages.Add(p);
                     ResumeLayout();
