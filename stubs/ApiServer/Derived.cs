@@ -149,12 +149,11 @@ namespace ApiServer
         /// <summary>Adds a copy of each match under the next id; answers each original with its copy.</summary>
         private static List<Tuple<JObject, JObject>> Copies(Route route, List<JObject> records, List<JObject> matches, JObject posted)
         {
-            int next = records.Select(r => (int?)r[route.IdField] ?? 0).DefaultIfEmpty(0).Max();
             var made = new List<Tuple<JObject, JObject>>();
             foreach (var record in matches)
             {
                 var copy = (JObject)record.DeepClone();
-                copy[route.IdField] = ++next;
+                copy[route.IdField] = NextId(records, route.IdField);
                 foreach (var field in route.IdCopy) copy[field] = copy[route.IdField]; // e.g. a copied problem's ProblemID is its own
                 foreach (var field in route.Copy) copy[field.Key] = posted?[field.Value]?.DeepClone();
                 records.Add(copy);

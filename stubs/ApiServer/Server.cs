@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Globalization;
 using System.Linq;
+using System.Runtime.CompilerServices;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -120,6 +121,7 @@ namespace ApiServer
                 else
                 {
                     _collections[name] = JArray.Parse(text).Cast<JObject>().ToList();
+                    NextId(_collections[name], "ID", 0); // the seeded IDs count as handed out
                 }
             }
         }
@@ -539,11 +541,22 @@ namespace ApiServer
             foreach (var copy in route.Copy) if (record[copy.Key] == null) record[copy.Key] = record[copy.Value]?.DeepClone();
             if (IsDefault(record[route.IdField]))
             {
-                record[route.IdField] = records.Select(r => (int?)r[route.IdField] ?? 0).DefaultIfEmpty(0).Max() + 1;
+                record[route.IdField] = NextId(records, route.IdField);
                 foreach (var copy in route.IdCopy) record[copy] = record[route.IdField];
             }
             records.Add(record);
             return record;
+        }
+
+        /// <summary>The highest ID each collection has handed out, by ID field (seeded ones too).</summary>
+        private static readonly ConditionalWeakTable<List<JObject>, Dictionary<string, int>> _lastIds = new ConditionalWeakTable<List<JObject>, Dictionary<string, int>>();
+
+        /// <summary>The ID for a new record: past every ID the collection has held, so a deleted record's is never handed out again, as a database does.</summary>
+        private static int NextId(List<JObject> records, string idField, int step = 1)
+        {
+            var last = _lastIds.GetOrCreateValue(records);
+            last.TryGetValue(idField, out int id);
+            return last[idField] = Math.Max(id, records.Select(r => (int?)r[idField] ?? 0).DefaultIfEmpty(0).Max()) + step;
         }
 
         private static void Merge(Route route, JObject record, JObject posted)

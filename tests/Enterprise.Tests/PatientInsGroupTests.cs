@@ -227,5 +227,41 @@ namespace Enterprise.Tests
                 }
             }
         }
+
+        /// <summary>
+        /// Patient Info → Insurance: a policy copied and the copy deleted, then Add Insurance (Medicare):
+        /// the new policy takes a fresh ID and its tab shows its own carrier, not the deleted copy's.
+        /// </summary>
+        [Fact]
+        public void APolicyAddedAfterADeletedCopyShowsItsOwnCarrier()
+        {
+            bool Press(Form dialog, string text)
+            {
+                ViewParts.Descendants(dialog).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == text)?.PerformClick();
+                return true;
+            }
+            using (var server = new ApiServer.Server().Start(0))
+                LedgerEditChargeTests.InMainWindow(server, user =>
+                {
+                    user.MainPresenter.LoadPatientForm(2);
+                    var view = user.MainPresenter.GetControls<PatientView>().Single();
+                    view.ShowTab("ins");
+                    PatientInsInfoView Shown() => ViewParts.Descendants(view).OfType<PatientInsInfoView>().Single();
+                    LedgerEditChargeTests.ClosingDialogs(() => ((Button)Shown().Controls.Find("CopyInsButton", true).Single()).PerformClick(), d => Press(d, "OK"));
+                    int copy = Shown().PatientInsID;
+                    Assert.NotEqual(1, copy);
+                    LedgerEditChargeTests.ClosingDialogs(() => ((Button)Shown().Controls.Find("DeleteButton", true).Single()).PerformClick(), d => Press(d, "Yes"));
+                    Assert.DoesNotContain(user.Location.GetMyPatient(2).GetInsAll(), i => i.ID == copy);
+
+                    LedgerEditChargeTests.ClosingDialogs(() => Call(view, "AddInsurance"), d =>
+                    {
+                        var grid = (UltraGrid)d.Controls.Find("DataGrid", true).Single();
+                        grid.ActiveRow = grid.Rows.Cast<UltraGridRow>().Single(r => r.GId() == 2);
+                        return Press(d, "Select");
+                    });
+                    Assert.True(Shown().PatientInsID > copy);
+                    Assert.Equal("Medicare Part B", Shown().Controls.Find("CompanyLabel", true).Single().Text);
+                });
+        }
     }
 }
