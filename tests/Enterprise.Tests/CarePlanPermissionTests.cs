@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using CydeVo;
 using CydeVo.Model;
 using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinTabControl;
 using NorroTra;
 using NorroTra.Modules.CareCalc;
 using NorroTra.Modules.Scheduler;
@@ -182,6 +183,42 @@ namespace Enterprise.Tests
                     bp.InsertTp(1, 1, new DateTime(2025, 1, 1), new DateTime(2025, 1, 1), null, false, "", "");
                 Assert.Equal("RE-EXAM REQUIRED", Banner(1));
             });
+        }
+
+        /// <summary>
+        /// Care Calc for Nguyen → the "+" tab: a second plan opens in its own "Secondary" tab, shown
+        /// and selected, with "+" after it; the first plan's tab shows the first plan again.
+        /// </summary>
+        [Fact]
+        public void ASecondPlanOpensInItsOwnTabBeforeThePlusTab()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            using (var form = new Form { Size = new System.Drawing.Size(900, 600) })
+            {
+                var app = TestLogin.NewAppStart(server, "northdesk", "North#2024");
+                app.GetUserName();
+                Assert.True(app.CompleteLogin());
+                var view = new PcpCareCalcSummaryView { Dock = DockStyle.Fill };
+                form.Controls.Add(view);
+                Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => Assert.True(view.Initialize(2))));
+                form.Show();
+                var tabs = ViewParts.Part<UltraTabStripControl>(view, "TabMain");
+                var page = ViewParts.Part<UltraTabSharedControlsPage>(view, "ControlsPage");
+                var first = page.Controls.OfType<PcpCareCalcView>().Single();
+
+                Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => tabs.SelectedTab = tabs.Tabs["+"]));
+                Assert.Equal(new[] { "0", "1", "+" }, tabs.Tabs.Select(t => t.Key));
+                Assert.Equal("Secondary", tabs.SelectedTab.Text);
+                Assert.Equal("Secondary", ((TabControl)tabs).SelectedTab.Text);
+                Assert.Same(((TabControl)tabs).SelectedTab, page.Parent);
+                var second = page.Controls.OfType<PcpCareCalcView>().Single();
+                Assert.NotSame(first, second);
+                Assert.Equal(0, second.Cpm.CarePlan.ID);
+
+                tabs.SelectedTab = tabs.Tabs["0"];
+                Assert.Same(first, page.Controls.OfType<PcpCareCalcView>().Single());
+                Assert.Equal(0, ((TabControl)tabs).SelectedIndex);
+            }
         }
     }
 }

@@ -257,6 +257,9 @@ namespace Infragistics.Win.UltraWinTabControl
         private UltraTabSharedControlsPage sharedControlsPage;
         private UltraTab selectedTab;
         private bool syncing;
+        // The tab a selection asks for while the changing handlers run: Mono holds it as selected
+        // already, though it isn't shown unless they let it be.
+        private UltraTab asking;
         // Tabs laid down in InitializeComponent before its handlers are attached select the first
         // one unheard; the control announces that tab once it is created.
         private bool announced;
@@ -422,6 +425,7 @@ namespace Infragistics.Win.UltraWinTabControl
                 }
                 if (selectedTab != null && !selectedTab.Visible) selectedTab = null;
                 UltraTab shown = base.SelectedTab?.Tag as UltraTab;
+                if (asking != null && shown == asking) shown = selectedTab;
                 if (shown != selectedTab)
                 {
                     UltraTab previous = selectedTab;
@@ -457,11 +461,18 @@ namespace Infragistics.Win.UltraWinTabControl
             UltraTab tab = e.TabPage?.Tag as UltraTab;
             if (tab == null) return;
             if (!tab.Enabled) { e.Cancel = true; return; }
-            var changing = new SelectedTabChangingEventArgs(tab);
-            SelectedTabChanging?.Invoke(this, changing);
-            var active = new ActiveTabChangingEventArgs(tab);
-            if (!changing.Cancel) ActiveTabChanging?.Invoke(this, active);
-            e.Cancel = changing.Cancel || active.Cancel;
+            UltraTab before = selectedTab, outer = asking;
+            asking = tab;
+            try
+            {
+                var changing = new SelectedTabChangingEventArgs(tab);
+                SelectedTabChanging?.Invoke(this, changing);
+                var active = new ActiveTabChangingEventArgs(tab);
+                if (!changing.Cancel) ActiveTabChanging?.Invoke(this, active);
+                // A handler that cancels and selects another tab itself (a "+" tab adding one) keeps that tab.
+                e.Cancel = (changing.Cancel || active.Cancel) && selectedTab == before;
+            }
+            finally { asking = outer; }
         }
 
         protected override void OnCreateControl()
