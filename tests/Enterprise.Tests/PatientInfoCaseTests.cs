@@ -5,6 +5,8 @@ using System.Windows.Forms;
 using CydeVo;
 using CydeVo.Model;
 using CalroRio;
+using Infragistics.Win.UltraWinTabControl;
+using Infragistics.Win.UltraWinToolbars;
 using NLog;
 using NorroTra.Modules.Diagnosis;
 using NorroTra.Modules.PatientInfo;
@@ -187,5 +189,30 @@ namespace Enterprise.Tests
         }
 
         private static PatientLog Logged(NorroTra.Modules.EhrData.EhrDataAccess db) => db.GetPatientLog(1, 0).Single(l => l.TypeID == 4 && l.RecordID == 3);
+
+        /// <summary>
+        /// Case Information → Show Inactive Cases with the focus in the one case shown: its tab goes as
+        /// the tabs are laid again (Mono failed there), and the inactive case's tab shows beside it.
+        /// </summary>
+        [Fact]
+        public void ShowInactiveCasesLaysTheCaseTabsAgainWithTheFocusInACase()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+                LedgerEditChargeTests.InMainWindow(server, user =>
+                {
+                    server.Records("patientcases").Single(c => (int)c["ID"] == 4351)["Active"] = false;
+                    user.MainPresenter.LoadPatientForm(4350);
+                    var view = user.MainPresenter.GetControls<PatientView>().Single();
+                    view.ShowTab("case");
+                    var cases = ViewParts.Part<UltraTabStripControl>(ViewParts.Part<PatientCaseTabView>(view, "CaseTabView"), "TabMain");
+                    Assert.Equal(new[] { "4350" }, cases.Tabs.Select(t => t.Key));
+                    ViewParts.Descendants(cases).OfType<TextBox>().First(t => t.Visible).Select();
+                    view.GetType().GetMethod("TbmMain_ToolClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(view, new object[] { view, new ToolClickEventArgs(ViewParts.Part<UltraToolbarsManager>(view, "TbmMain").Tools["show_case"]) });
+                    Assert.Equal(new[] { "4350", "4351" }, cases.Tabs.Select(t => t.Key));
+                    Assert.Equal("4350", cases.SelectedTab.Key);
+                    Assert.Equal(0, ((TabControl)cases).SelectedIndex);
+                });
+        }
     }
 }
