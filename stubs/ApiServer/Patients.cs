@@ -27,7 +27,7 @@
 //    (IncludeResolved: a case's complaints).
 //  - "cascade": deletes the matched records with the records of the "children" collections that
 //    point to them (a policy's links to financial classes and its coverage; a group's members).
-//  - "casecharges", "inslistitems", "groupsof", "linkpatients", "exportpatient": see each case below.
+//  - "casecharges", "inslistitems", "groupsof", "linkpatients", "exportpatient", "newpatient": see each case below.
 //  - "updateanswered": an "update" that answers the record as a "one" route would, joined and with its
 //    rollups (a patient's referring patient set, with the names the screen shows).
 //  - "succeed": deletes the matched records ("delete": true; not while a "children" record points to
@@ -164,6 +164,11 @@ namespace ApiServer
                 case "open":
                     var open = (bool?)posted?["IncludeResolved"] == true ? matches : matches.Where(r => (bool?)r["Resolved"] != true);
                     return Reply(route, new JArray(open.Select(r => Answered(route, r))));
+                case "newpatient":
+                    // A patient made in the program (New Patient, a guest) keeps the Name its readers take, "Last, First" as the seed's.
+                    var newPatient = Fill(route, Insert(route, records, posted, values, null));
+                    newPatient["Name"] = $"{newPatient["LastName"]}, {newPatient["FirstName"]}";
+                    return Reply(route, newPatient);
                 case "updateanswered":
                     foreach (var m in matches)
                     {
