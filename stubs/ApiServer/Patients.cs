@@ -223,7 +223,10 @@ namespace ApiServer
                 list.Add(copy);
                 return copy;
             }
-            var patient = Copy("patients", source, new JObject { ["AcctNo"] = q["AcctNo"], ["DefCaseID"] = 0 });
+            // The copy is the destination's patient; the original, where it kept no location, is the source's from now on.
+            string destDb = (string)One("facilities", q["DestFacilityID"])["DbName"];
+            if (IsDefault(source["DbName"])) source["DbName"] = One("facilities", q["SourceFacilityID"])["DbName"];
+            var patient = Copy("patients", source, new JObject { ["AcctNo"] = q["AcctNo"], ["DefCaseID"] = 0, ["DbName"] = destDb });
             patient["PatientID"] = patient["ID"];
             var cases = new List<Tuple<JToken, JToken, bool>>();
             foreach (var c in q["Cases"] ?? new JArray())
@@ -247,7 +250,7 @@ namespace ApiServer
             if ((bool?)q["FutureAppts"] == true)
                 foreach (var a in Collection("appts").Where(a => Same(a["PatientID"], source["ID"]) && AsDate(a["ApptDate"]) > DateTime.Today).ToList())
                 {
-                    var appt = Copy("appts", a, new JObject { ["PatientID"] = patient["ID"], ["FacilityID"] = q["DestFacilityID"] });
+                    var appt = Copy("appts", a, new JObject { ["PatientID"] = patient["ID"], ["FacilityID"] = q["DestFacilityID"], ["DbName"] = destDb });
                     appt["AppointID"] = appt["ID"];
                 }
             if ((bool?)q["Notes"] == true)

@@ -154,11 +154,11 @@ namespace ApiServer
                         };
                         foreach (var span in spans.Where(s => Flag(item, s.Key)))
                         {
-                            calcValues.Add(new JObject { ["AutoStatID"] = run["ID"], ["AutoStatCalcID"] = calc["ID"], ["ColName"] = span.Key, ["Value"] = Figure(source, span.Value[0], span.Value[1], doctorId), ["Monthly"] = false });
+                            calcValues.Add(new JObject { ["AutoStatID"] = run["ID"], ["AutoStatCalcID"] = calc["ID"], ["ColName"] = span.Key, ["Value"] = Figure(source, span.Value[0], span.Value[1], doctorId, facilityId), ["Monthly"] = false });
                         }
                         foreach (int months in new[] { 3, 12 })
                         {
-                            decimal total = Figure(source, month.AddMonths(-months), month.AddDays(-1), doctorId);
+                            decimal total = Figure(source, month.AddMonths(-months), month.AddDays(-1), doctorId, facilityId);
                             if (Flag(item, "Total" + months)) calc["Total" + months] = total;
                             if (Flag(item, "Avg" + months)) calc["Avg" + months] = Math.Round(total / months, 2);
                         }
@@ -178,13 +178,16 @@ namespace ApiServer
 
         /// <summary>
         /// The source's records dated from..to (whole days) that its "where" keeps: counted, or their
-        /// "sum" fields added up.
+        /// "sum" fields added up. With a location, only its records (the source's "dbField" holds it;
+        /// a record that keeps none, e.g. a charge or payment, is its alliance's first location's).
         /// </summary>
         private decimal Figure(Route source, DateTime from, DateTime to, JToken doctorId = null, JToken facilityId = null)
         {
+            var facility = facilityId == null ? null : Find("facilities", facilityId);
+            var first = facility == null ? null : Collection("facilities").First(f => Same(Get(f, "AllianceID"), Get(facility, "AllianceID")))["ID"];
             var kept = Collection(source.Collection).Where(r => Within(r, source.Field, from, to) && source.Where.All(w => Test(r, w.Key, w.Value))
                 && (source.DoctorField == null || IsDefault(doctorId) || Same(Get(r, source.DoctorField), doctorId))
-                && (source.DbField == null || facilityId == null || Same(Get(r, source.DbField), facilityId))).ToList();
+                && (source.DbField == null || facilityId == null || Same(IsDefault(Get(r, source.DbField)) ? first : Get(r, source.DbField), facilityId))).ToList();
             return source.Sum.Count == 0 ? kept.Count : kept.Sum(r => source.Sum.Sum(f => Amount(r, f)));
         }
 
@@ -417,7 +420,7 @@ namespace ApiServer
                 var from = sunday < range[0] ? range[0] : sunday;
                 var to = sunday.AddDays(6) > range[1] ? range[1] : sunday.AddDays(6);
                 var visits = Collection("visits").Where(v => Within(v, "VisitDate", from, to) && !Flag(v, "NoVisit")).ToList();
-                var requests = Collection("apptrequests").Where(r => Within(r, "EntryDate", from, to)).ToList();
+                var requests = Collection("apptrequests").Where(r => Within(r, "EntryDate", from, to) && Test(r, "?DbName", facility["DbName"])).ToList();
                 var newPatient = requests.Where(r => !Same(Get(r, "Existing"), "Y")).ToList();
                 var stats = StatPack(from, to);
                 weeks.Add(new JObject
