@@ -297,5 +297,7 @@ namespace ApiServer
         public List<FillSpec> Children { get; set; } = new List<FillSpec>();
         /// <summary>"succeed": the matched records are deleted.</summary>
         public bool Delete { get; set; }
+        /// <summary>The posted field naming the facility whose database the route reads in place of the path's (see Run).</summary>
+        public string DbFrom { get; set; }
     }
 }

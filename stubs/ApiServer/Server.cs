@@ -373,6 +373,8 @@ namespace ApiServer
             var rows = records.Select(r => Join(route.Join, r)).ToList();
             var criteria = Criteria(route, rows, values, posted);
             criteria.AddRange(route.Where);
+            // A post may name the location it asks about by its facility (a patient search at another location): that location's database.
+            if (route.DbFrom != null && !IsDefault(posted?[route.DbFrom])) db = (string)Find("facilities", posted[route.DbFrom])?["DbName"] ?? db;
             if (db != null && route.DbField != null)
             {
                 // The database segment of the path names the facility the records belong to (by
