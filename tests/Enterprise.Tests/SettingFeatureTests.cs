@@ -95,7 +95,7 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void GuestOfASpecialtyConsultKeepsTheReferralSourceAndReferringPatientChosenAtBooking()
+        public void GuestOfASpecialtyConsultIsBookedNotSignedInAndKeepsTheReferralSourceAndReferringPatientChosenAtBooking()
         {
             using (var server = new ApiServer.Server().Start(0))
             {
@@ -116,6 +116,8 @@ namespace Enterprise.Tests
                     var booked = user.MainPresenter.AddGuests(new List<Guest> { guest }, appt, false);
 
                     Assert.Equal(4, Assert.Single(booked).ID);
+                    // Booked for a day still to come, so not signed in.
+                    Assert.NotEqual("SI", new ApptBp(user.ConnectionString).GetAppt(booked[0].Value).Status);
                     var patient = new PatientBp(user.ConnectionString).GetPatient(4);
                     Assert.Equal(2, patient.RefSourceID);
                     Assert.Equal(1, patient.ReferringPatID);
