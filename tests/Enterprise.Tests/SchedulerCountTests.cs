@@ -41,7 +41,7 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void BookedRequestSendsItsApptAddedNotice()
+        public void BookedRequestCarriesThePatientsCaseAndSendsItsApptAddedNotice()
         {
             using (var server = new ApiServer.Server().Start(0))
             {
@@ -62,6 +62,8 @@ namespace Enterprise.Tests
                 }
 
                 var booked = server.Records("appts").Single(a => (int)a["PatientID"] == 3 && (int)a["StartTime"] == 14 * 60);
+                // Booked with Okafor's case (seed case 3), the one his appointment form ticks.
+                Assert.Equal("3", (string)booked["PatientCaseIDs"]);
                 var notice = Assert.Single(sent);
                 Assert.Equal(MessageType.ApptAdded, notice.MessageType);
                 Assert.Equal((int)booked["ID"], notice.ID);

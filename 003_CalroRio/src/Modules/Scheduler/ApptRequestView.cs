@@ -75,10 +75,13 @@ namespace NorroTra.Modules.Scheduler
             if (req.ApptDateTime == null) return false;
             var at = req.ApptDateTime.Value;
             var loc = TheUser.Location;
-            int id = loc.SchedulerData.InsertAppt(patientId, at.Date, at.ToSaTime(), loc.GetVisitCodeMinutes(req.VisitCodeID), req.DoctorID, req.VisitCodeID,
-                loc.GetApptStatusID(""), req.Notes ?? "", req.Room ?? "");
+            // Booked with the patient's case (the default one, which the scheduler's case choice starts with);
+            // as the scheduler's InsertAppt, nothing is booked without a doctor and a visit code.
+            int caseId = Methods.GetDefaultPatientCaseID(patientId);
+            int id = req.DoctorID == 0 || req.VisitCodeID == 0 ? 0 : bp.InsertAppoint(patientId, 0, req.DoctorID, req.VisitCodeID, loc.GetApptStatusID(""),
+                at.Date, at.ToSaTime(), loc.GetVisitCodeMinutes(req.VisitCodeID), req.Notes ?? "", req.Room ?? "", caseId > 0 ? caseId.ToString() : "", TheUser.UserLogin, "", "");
             if (id <= 0) return false;
-            // The booking goes out as the scheduler's other bookings do, so the other stations' schedulers show it.
+            // The booking goes out as the scheduler's other bookings do, so this station's and the other stations' schedulers show it.
             var appt = bp.GetAppt(id);
             if (appt != null)
             {
