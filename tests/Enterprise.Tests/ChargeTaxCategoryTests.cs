@@ -135,5 +135,63 @@ namespace Enterprise.Tests
                 }
             }
         }
+
+        /// <summary>
+        /// Products &amp; Services: a product made with New Product, then the STD fee schedule's menu →
+        /// Add Product to Fee Schedule: the new product is offered, picked, and is on the schedule.
+        /// </summary>
+        [Fact]
+        public void AProductMadeOnTheScreenIsAddedToAFeeSchedule()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var user = TestLogin.LogIn(server);
+                using (var form = new Form())
+                {
+                    var products = new ItemGridView { Dock = DockStyle.Fill };
+                    form.Controls.Add(products);
+                    form.Show();
+                    products.Initialize(false, 1, false);
+                    products.LoadData();
+                    Assert.Equal(new string[0], LedgerEditChargeTests.ClosingDialogs(() => ToolClick(products, "add"), f =>
+                    {
+                        var item = ViewParts.Descendants(f).OfType<ItemView>().SingleOrDefault();
+                        if (item == null) return false;
+                        item.Code = "BAND2";
+                        item.Description = "Resistance band";
+                        item.DefUnitPrice = 18m;
+                        var choices = ViewParts.Part<UltraDataSource>(item, "CategoryDataSource").Rows.Cast<UltraDataRow>();
+                        item.CategoryID = (int)choices.Single(r => (string)r["Code"] == "PROD")["ID"];
+                        ViewParts.Descendants(item).OfType<Button>().Single(b => b.Text == "Save").PerformClick();
+                        return true;
+                    }));
+                    int band = (int)server.Records("items").Single(i => (string)i["Code"] == "BAND2")["ID"];
+                    user.InventoryData.Refresh(); // the screen's Refresh
+
+                    var schedules = new FeeSchedGridView { Dock = DockStyle.Fill };
+                    form.Controls.Clear();
+                    form.Controls.Add(schedules);
+                    schedules.Initialize(false, false);
+                    schedules.LoadData();
+                    var grid = ViewParts.Descendants(schedules).OfType<UltraGrid>().First();
+                    var std = grid.Rows.Cast<UltraGridRow>().Single(r => (string)r.Cells["Code"].Value == "STD");
+                    schedules.GetType().GetMethod("ShowPopupMenu", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(schedules, new object[] { std });
+                    var offered = new string[0];
+                    Assert.Equal(new string[0], LedgerEditChargeTests.ClosingDialogs(() =>
+                        schedules.GetType().GetMethod("HandleFeeToolClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(schedules, new object[] { "product" }), f =>
+                    {
+                        var search = ViewParts.Descendants(f).OfType<NorroTra.Modules.Search.SearchView>().SingleOrDefault();
+                        var rows = search?.SearchGrid.Rows.Cast<UltraGridRow>().ToList();
+                        if (rows == null || rows.Count == 0) return false;
+                        offered = rows.Select(r => r.Cells["Code"].Value.ToString()).ToArray();
+                        foreach (var row in rows) row.Cells["Selected"].Value = row.Cells["Code"].Value.ToString() == "BAND2";
+                        search.HandleSelectButtonClick();
+                        return true;
+                    }));
+                    Assert.Contains("BAND2", offered);
+                    Assert.Contains(server.Records("feescheditems"), f => (int)f["ItemID"] == band && (int)f["FeeSchedID"] == (int)std.Cells["ID"].Value);
+                }
+            }
+        }
     }
 }
