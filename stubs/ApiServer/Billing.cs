@@ -109,6 +109,9 @@ namespace ApiServer
             return CheckAction(route, values, posted);
         }
 
+        /// <summary>Whom a charge is billed to: its own Bill To, else its case's, else the primary carrier.</summary>
+        private int BillTo(JObject charge) => (int?)charge["BillToID"] ?? (int?)One("patientcases", charge["PatientCaseID"])["BillToID"] ?? 1;
+
         private JObject One(string collection, JToken id) => Collection(collection).FirstOrDefault(r => Same(r["ID"], id)) ?? new JObject();
 
         private static string S(JToken record, string field) => (string)(record as JObject)?.GetValue(field, StringComparison.OrdinalIgnoreCase) ?? "";
@@ -147,11 +150,12 @@ namespace ApiServer
             var claims = Collection(route.Collection);
             var charges = Collection("charges").Where(c => Same(c["InvoiceID"], posted["InvoiceID"]) && (int?)c["StatusID"] == 5 && (bool?)c["Hold"] != true
                 && ((int?)c["ClmID"] ?? 0) == ((int?)posted["ClmID"] ?? 0)
-                && ((int?)c["BillToID"] ?? (int?)One("patientcases", c["PatientCaseID"])["BillToID"] ?? 1) == ((int?)posted["BillToID"] ?? 1)).OrderBy(c => (int?)c["Rank"] ?? 0).ToList();
-            if (charges.Count == 0) return 0;
+                && BillTo(c) == ((int?)posted["BillToID"] ?? 1)).OrderBy(c => (int?)c["Rank"] ?? 0).ToList();
+            int billTo = (int?)posted["BillToID"] ?? 1;
+            // Only a carrier (primary or secondary) is sent a claim: the patient's charges go on the patient's statement.
+            if (charges.Count == 0 || billTo != 1 && billTo != 2) return 0;
             var pcase = One("patientcases", charges[0]["PatientCaseID"]);
             var patient = One("patients", pcase["PatientID"]);
-            int billTo = (int?)posted["BillToID"] ?? 1;
             var carrierId = billTo == 2 ? pcase["SecCarrierID"] : pcase["CarrierID"];
             var diags = Collection("patientcasediags").Where(d => Same(d["PatientCaseID"], pcase["ID"]) && (bool?)d["Active"] != false)
                 .OrderBy(d => (int?)d["Rank"] ?? 0).Select(d => S(d, "Code")).Take(12).ToList();
@@ -180,6 +184,7 @@ namespace ApiServer
             {
                 charge["StatusID"] = billTo;
                 charge["ClaimID"] = id;
+                charge["LastBillDate"] = DateTime.Now;
                 var line = new JObject
                 {
                     ["ClaimID"] = id, ["ChargeID"] = charge["ChargeID"] ?? charge["ID"], ["DOS"] = charge["ChargeDate"], ["CPTCode"] = S(charge, "CPTCode"),

@@ -80,8 +80,9 @@ namespace ApiServer
             }
             if (route.Action == "unheld")
             {
-                // Unbilled charges (status 5) that are not on hold, with their case and patient.
-                return Json(new JArray(Collection(route.Collection).Where(c => (int?)c["StatusID"] == 5 && (bool?)c["Hold"] != true)
+                // Unbilled charges (status 5) that are not on hold, with their case and patient; one billed to the
+                // patient (its own Bill To, else its case's) goes on the patient's statement, not on a claim.
+                return Json(new JArray(Collection(route.Collection).Where(c => (int?)c["StatusID"] == 5 && (bool?)c["Hold"] != true && BillTo(c) != 3)
                     .OrderBy(c => AsDate(c["ChargeDate"])).Select(c => Join(route.Join, c))));
             }
             if (route.Action == "clminvcase")
