@@ -326,8 +326,10 @@ namespace ApiServer
             result["PatientID"] = patient["ID"];
             foreach (var field in new[] { "ChargeDate", "InvoiceID", "CPTCode", "Mod1", "Mod2", "Mod3", "Mod4", "Units", "UnitPrice", "Total" }) result[field] = charge[field];
             foreach (var field in new[] { "FirstName", "LastName", "AcctNo" }) result[field] = patient[field];
-            // What the charge was paid, adjusted and written off before this check (e.g. by another carrier check).
-            var earlier = EarlierPayments(detail).ToList();
+            // What the charge was paid, adjusted and written off before this check (e.g. by another carrier check); once the
+            // line is posted, its own posting too, as the register shows a posted line's balance as its total less these.
+            bool posted = new[] { "PmtID", "AdjID", "WriteOffID" }.Any(f => ((int?)detail[f] ?? 0) > 0);
+            var earlier = (posted ? Collection("pmtcharges").Where(p => Same(p["ChargeID"], detail["ChargeID"])) : EarlierPayments(detail)).ToList();
             result["PrevPaid"] = earlier.Where(p => (int?)p["TypeID"] == 1).Sum(p => M(p, "Amount"));
             result["PrevAdj"] = earlier.Where(p => (int?)p["TypeID"] == 2).Sum(p => M(p, "Amount"));
             result["PrevWO"] = earlier.Where(p => (int?)p["TypeID"] == 3).Sum(p => M(p, "Amount"));

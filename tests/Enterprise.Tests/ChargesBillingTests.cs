@@ -54,15 +54,26 @@ namespace Enterprise.Tests
             {
                 var user = TestLogin.LogIn(server);
                 var dos = new DateTime(2026, 10, 20);
+                int checkId;
                 using (var bp = new CheckBp(user.ConnectionString))
                 {
                     // A Medicare paper check paid 10.00 of Schmidt's 10/20/2026 manipulation first.
-                    int checkId = bp.InsertCheck("frontdesk", new DateTime(2026, 12, 1), "MC90002", 2, "", 0, 0, 10m, 0);
+                    checkId = bp.InsertCheck("frontdesk", new DateTime(2026, 12, 1), "MC90002", 2, "", 0, 0, 10m, 0);
                     var visit = new CheckPatient { CheckID = checkId, PatientID = 4, ChargeDate = dos, Amount = 10m };
                     Assert.True(bp.UpdateCheckDetail(visit, new CheckDetail { CheckID = checkId, CarrierID = 2, ChargeID = 6, PatientID = 4, ChargeDate = dos, Total = 45m, Amount = 10m }));
                     Assert.All(bp.ApplyCheck(checkId, "frontdesk"), r => Assert.Equal(0, r.Status));
-                    // The check's own posting is not a previous payment of its charge.
-                    Assert.Equal(0m, bp.GetCheckCharges(checkId).CheckDetails.Single().PrevPaid);
+                }
+                // The posted check opened again in the register (carrier ledger → Edit Check): the
+                // visit's balance is the charge's as the ledger holds it, 35.00 of 45.00.
+                using (var form = new System.Windows.Forms.Form())
+                {
+                    var register = new NorroTra.Modules.Checks.CheckRegisterView { Dock = System.Windows.Forms.DockStyle.Fill };
+                    form.Controls.Add(register);
+                    form.Show();
+                    register.Initialize(0, 2, 0, checkId);
+                    var visit = ViewParts.Part<Infragistics.Win.UltraWinGrid.UltraGrid>(register, "VisitGrid").Rows.Single();
+                    Assert.Equal((decimal)server.Records("charges").Single(c => (int)c["ID"] == 6)["Balance"], (decimal)visit.Cells["Balance"].Value);
+                    Assert.Equal(35m, (decimal)visit.Cells["Balance"].Value);
                 }
 
                 // The ERN for the same visit, processed into a master check.
