@@ -2,8 +2,8 @@
 // route table can't express ("statementdata" action). For the statement date and the charge
 // date range asked, it answers one row per charge that is owed by the patient (or, when asked,
 // still pending with insurance), with what insurance and the patient paid and adjusted, the
-// balances, the aging and the patient's last statement date; the patient payments of those
-// invoices; and one name a patient.
+// balances (a charge an earlier statement billed as the previous balance), the aging and the
+// patient's last statement date; the patient payments of those invoices; and one name a patient.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -35,7 +35,7 @@ namespace ApiServer
                 if (nameTo.Length > 0 && string.Compare(last, nameTo, StringComparison.OrdinalIgnoreCase) > 0 && !last.StartsWith(nameTo, StringComparison.OrdinalIgnoreCase)) continue;
                 var cases = Collection("patientcases").Where(c => Same(c["PatientID"], patient["ID"]) && (caseTypes.Count == 0 || caseTypes.Contains((int?)c["CaseTypeID"] ?? 0))).ToList();
                 var charges = Collection("charges").Where(c => cases.Any(k => Same(k["ID"], c["PatientCaseID"])) && AsDate(c["ChargeDate"]) is DateTime d && d.Date >= from.Date && d.Date <= to.Date)
-                    .Where(c => (bool?)c["Hold"] != true && (all || ((zero || M(c, "Balance") > 0) && ((int?)c["StatusID"] == 3 || pendIns))))
+                    .Where(c => ((bool?)c["Hold"] != true || Stated(c)) && (all || ((zero || M(c, "Balance") > 0) && ((int?)c["StatusID"] == 3 || pendIns))))
                     .OrderBy(c => (DateTime)AsDate(c["ChargeDate"])).ToList();
                 if (charges.Count == 0) continue;
                 var patientRows = new List<JObject>();
@@ -64,7 +64,7 @@ namespace ApiServer
                         ["UnitAmount"] = M(charge, "UnitPrice"), ["ChargeDesc"] = S(charge, "ChargeDesc"), ["CPTCode"] = S(charge, "CPTCode"),
                         ["BillToID"] = charge["StatusID"], ["Status"] = charge["StatusID"], ["RespParty"] = charge["RespParty"], ["CaseTypeID"] = pcase["CaseTypeID"], ["FinCatID"] = pcase["FinCatID"],
                         ["DefFinCatID"] = (cases.FirstOrDefault(k => (bool?)k["IsDefault"] == true) ?? pcase)["FinCatID"],
-                        ["Total"] = M(charge, "Total"), ["CurrCharges"] = M(charge, "Total"),
+                        ["Total"] = M(charge, "Total"), ["CurrCharges"] = Stated(charge) ? 0m : M(charge, "Total"), ["PrevBalance"] = Stated(charge) ? balance : 0m,
                         ["InsPaid"] = Sum(true, 1), ["InsAdj"] = Sum(true, 2), ["PatPaid"] = Sum(false, 1), ["PatAdj"] = Sum(false, 2),
                         ["AppPmt"] = Sum(true, 1) + Sum(false, 1), ["Balance"] = balance, ["TotalBalance"] = balance,
                         ["InsBalance"] = patientOwes ? 0m : balance, ["PatBalance"] = owed,
@@ -92,5 +92,11 @@ namespace ApiServer
             }
             return new JObject { ["StatementDataList"] = rows, ["PaymentList"] = paymentRows, ["NameCounts"] = names };
         }
+
+        /// <summary>
+        /// A charge a printed statement billed: the print marks it billed (Billed 2) and holds it. It stays on the
+        /// account as the previous balance of the statements after it; a charge only held from the summary stays off.
+        /// </summary>
+        private static bool Stated(JObject charge) => (bool?)charge["Hold"] == true && (int?)charge["Billed"] == 2;
     }
 }
