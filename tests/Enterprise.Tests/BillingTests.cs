@@ -3,9 +3,6 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Threading;
-using System.Windows.Forms;
-using Infragistics.Win.UltraWinGrid;
-using NorroTra.Modules.Billing;
 using CydeVo;
 using CydeVo.Model;
 using NorroTra.Modules.Edi;
@@ -140,61 +137,6 @@ namespace Enterprise.Tests
                     Assert.True(string.IsNullOrEmpty(data.LoadDataError), tab + ": " + data.LoadDataError);
                 }
             }
-        }
-
-        /// <summary>
-        /// Bulk Billing → Schmidt's 97140 (charge 3) → its menu's Bill to Patient, answered Yes: the
-        /// charge leaves the electronic group, and Create Claims then bills Medicare her 98940 alone;
-        /// the batch's 837 holds that one claim of 45.00.
-        /// </summary>
-        [Fact]
-        public void ChargeTurnedToBillToPatientStaysOffTheCarriersClaimAndItsEdiFile()
-        {
-            using (var server = new ApiServer.Server().Start(0))
-            {
-                var user = TestLogin.LogIn(server);
-                var on = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
-                var context = SynchronizationContext.Current;
-                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-                using (var form = new Form())
-                {
-                    var view = new BillingView { Dock = DockStyle.Fill };
-                    form.Controls.Add(view);
-                    form.Show();
-                    view.Initialize();
-                    var charges = ViewParts.Part<UltraGrid>(view, "ChargeGrid");
-                    var charge3 = charges.Rows.Single(r => (int)r.Cells["ChargeID"].Value == 3);
-                    typeof(BillingView).GetMethod("ChargeGrid_ClickCellButton", on).Invoke(view, new object[] { charges, new CellEventArgs(charge3.Cells["func"]) });
-                    var menu = ViewParts.Part<NorroTra.Modules.Common.PopupMenu>(view, "PopupMenu");
-                    var billToPatient = menu.Tools.Cast<Infragistics.Win.UltraWinToolbars.ToolBase>().Single(t => t.SharedProps.Caption == "Bill to Patient");
-                    LedgerEditChargeTests.ClosingDialogs(() => typeof(BillingView).GetMethod("HandlePopupMenuToolClick", on).Invoke(view, new object[] { billToPatient.Key }),
-                        f => ViewParts.Descendants(f).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes") is Button yes && Yes(yes));
-                    var group = ViewParts.Part<UltraGrid>(view, "ChargeTypeGrid").Rows.Single(r => (string)r.Cells["Description"].Value == "Electronic");
-                    Assert.Equal((1, 45m), ((int)group.Cells["Count"].Value, (decimal)group.Cells["Total"].Value));
-                    group.Activate();
-                    var tabs = view.Controls.Find("TabMain", true).Single();
-                    ViewParts.Descendants(view).OfType<ToolStrip>().SelectMany(t => t.Items.Find("create_claims", true)).Single().PerformClick();
-                    var wait = System.Diagnostics.Stopwatch.StartNew();
-                    while ((!tabs.Enabled || server.Records("claims").Count == 0) && wait.Elapsed < TimeSpan.FromSeconds(30))
-                    {
-                        Application.DoEvents();
-                        Thread.Sleep(10);
-                    }
-                }
-                SynchronizationContext.SetSynchronizationContext(context);
-                var claim = Assert.Single(server.Records("claims"));
-                Assert.Equal(new[] { 2 }, server.Records("claimtrans").Select(t => (int)t["ChargeID"]));
-                int batch = (int)claim["BillMasterID"];
-                using (var bp = new BillingBp(user.ConnectionString)) Assert.True(bp.QueueEdiProcessing(user.Location.ID, batch).Value);
-                using (var bp = new ClaimBp(user.ConnectionString))
-                    Assert.Equal(new[] { "45.00" }, bp.GetEdiFileData(batch).Split('~').Where(x => x.StartsWith("CLM*")).Select(x => x.Split('*')[2]));
-            }
-        }
-
-        private static bool Yes(Button button)
-        {
-            button.PerformClick();
-            return true;
         }
     }
 }

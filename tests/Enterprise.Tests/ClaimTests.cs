@@ -107,8 +107,9 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
-        /// Bulk Billing → Schmidt's 97140 (charge 3) → Bill to Patient, then Create Claims: the
-        /// Medicare claim of her visit holds only the 98940 still billed to Medicare.
+        /// Bulk Billing → Schmidt's 97140 (charge 3) → its menu's Bill to Patient, answered Yes: the
+        /// charge leaves the electronic group, and Create Claims then bills Medicare her 98940 alone;
+        /// the batch's 837 holds that one claim of 45.00.
         /// </summary>
         [Fact]
         public void ChargeBilledToThePatientStaysOffTheCarriersClaim()
@@ -116,10 +117,41 @@ namespace Enterprise.Tests
             using (var server = new ApiServer.Server().Start(0))
             {
                 var user = TestLogin.LogIn(server);
-                using (var bp = new CydeVo.ChargeBp(user.ConnectionString)) bp.UpdateChargeBillToID(3, 3);
-                int claimId = BillingHelpers.CreateClaim(2, BillingHelpers.CreateBillMaster(1, 2, 1), CydeVo.BillTo.Primary, 2, 0);
-                Assert.Equal(new[] { 2 }, server.Records("claimtrans").Where(t => (int)t["ClaimID"] == claimId).Select(t => (int)t["ChargeID"]));
-                Assert.Equal(45m, (decimal)server.Records("claims").Single(c => (int)c["ID"] == claimId)["Total"]);
+                var on = BindingFlags.Instance | BindingFlags.NonPublic;
+                var context = SynchronizationContext.Current;
+                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                using (var form = new Form())
+                {
+                    var view = new BillingView { Dock = DockStyle.Fill };
+                    form.Controls.Add(view);
+                    form.Show();
+                    view.Initialize();
+                    var charges = ViewParts.Part<UltraGrid>(view, "ChargeGrid");
+                    var charge3 = charges.Rows.Single(r => (int)r.Cells["ChargeID"].Value == 3);
+                    typeof(BillingView).GetMethod("ChargeGrid_ClickCellButton", on).Invoke(view, new object[] { charges, new CellEventArgs(charge3.Cells["func"]) });
+                    var menu = ViewParts.Part<NorroTra.Modules.Common.PopupMenu>(view, "PopupMenu");
+                    var billToPatient = menu.Tools.Cast<Infragistics.Win.UltraWinToolbars.ToolBase>().Single(t => t.SharedProps.Caption == "Bill to Patient");
+                    LedgerEditChargeTests.ClosingDialogs(() => typeof(BillingView).GetMethod("HandlePopupMenuToolClick", on).Invoke(view, new object[] { billToPatient.Key }),
+                        f => ViewParts.Descendants(f).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes") is Button yes && Click(yes));
+                    var group = ViewParts.Part<UltraGrid>(view, "ChargeTypeGrid").Rows.Single(r => (string)r.Cells["Description"].Value == "Electronic");
+                    Assert.Equal((1, 45m), ((int)group.Cells["Count"].Value, (decimal)group.Cells["Total"].Value));
+                    group.Activate();
+                    var tabs = view.Controls.Find("TabMain", true).Single();
+                    All(view).OfType<ToolStrip>().SelectMany(t => t.Items.Find("create_claims", true)).Single().PerformClick();
+                    var wait = Stopwatch.StartNew();
+                    while ((!tabs.Enabled || server.Records("claims").Count == 0) && wait.Elapsed < TimeSpan.FromSeconds(30))
+                    {
+                        Application.DoEvents();
+                        Thread.Sleep(10);
+                    }
+                }
+                SynchronizationContext.SetSynchronizationContext(context);
+                var claim = Assert.Single(server.Records("claims"));
+                Assert.Equal(new[] { 2 }, server.Records("claimtrans").Select(t => (int)t["ChargeID"]));
+                int batch = (int)claim["BillMasterID"];
+                using (var bp = new BillingBp(user.ConnectionString)) Assert.True(bp.QueueEdiProcessing(user.Location.ID, batch).Value);
+                using (var bp = new ClaimBp(user.ConnectionString))
+                    Assert.Equal(new[] { "45.00" }, bp.GetEdiFileData(batch).Split('~').Where(x => x.StartsWith("CLM*")).Select(x => x.Split('*')[2]));
             }
         }
 
