@@ -31,5 +31,29 @@ namespace Enterprise.Tests
                 }
             }
         }
+
+        [Fact]
+        public void PatientExportedToAnotherLocationIsListedOnceAtEach()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                // Garcia exported from MAIN to NORTH as 1005, as Export Patient's Start Export sends it.
+                var user = TestLogin.LogIn(server);
+                using (var bp = new ExportBp(user.ConnectionString))
+                    Assert.True(bp.ExportPatient(new CydeVo.Model.ExportPatientQueryObj { SourceFacilityID = 1, SourcePatientID = 1, DestFacilityID = 2, Username = user.UserLogin, AcctNo = "1005" }).Value);
+                // The patient search at MAIN lists her own record alone; at NORTH (northdesk), only the copy.
+                Assert.Equal(new[] { "1001" }, Listed("garcia"));
+                var north = TestLogin.NewAppStart(server, "northdesk", "North#2024");
+                north.GetUserName();
+                Assert.True(north.CompleteLogin());
+                Assert.Equal(new[] { "1005" }, Listed("garcia"));
+            }
+        }
+
+        private static string[] Listed(string text)
+        {
+            using (var search = new SearchPresenter("Patient Search", "", text))
+                return search.SearchGrid.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>().Select(r => (string)r.Cells["AcctNo"].Value).ToArray();
+        }
     }
 }

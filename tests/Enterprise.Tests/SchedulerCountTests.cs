@@ -93,5 +93,38 @@ namespace Enterprise.Tests
                 }
             }
         }
+
+        [Fact]
+        public void ApptRequestsListedAndCountedAreTheLocationsOwn()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                // The Appt. Req. window at MAIN (frontdesk), then at NORTH (northdesk): each lists and counts its own location's web requests.
+                TestLogin.LogIn(server);
+                Assert.Equal(new[] { 1, 2 }, OpenRequests(out string mainStatus));
+                Assert.Equal("2 appointment request(s)", mainStatus);
+                var north = TestLogin.NewAppStart(server, "northdesk", "North#2024");
+                north.GetUserName();
+                Assert.True(north.CompleteLogin());
+                Assert.Equal(new[] { 6100 }, OpenRequests(out string northStatus));
+                Assert.Equal("1 appointment request(s)", northStatus);
+            }
+        }
+
+        private static int[] OpenRequests(out string status)
+        {
+            using (var form = new Form())
+            {
+                var view = new ApptRequestView();
+                string shown = null;
+                view.OnHasStatus += (s, e) => shown = e.Value;
+                form.Controls.Add(view);
+                form.Show();
+                view.Initialize();
+                status = shown;
+                var grid = (DataGridView)view.Controls.Find("Grid", true).Single();
+                return grid.Rows.Cast<DataGridViewRow>().Select(r => ((ApptRequest)r.DataBoundItem).ID).ToArray();
+            }
+        }
     }
 }

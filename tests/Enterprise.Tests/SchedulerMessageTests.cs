@@ -9,6 +9,7 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinSchedule;
 using NorroTra;
 using NorroTra.Modules.Appointment;
+using NorroTra.Modules.Messages;
 using NorroTra.Modules.Scheduler;
 using NorroTra.Modules.Search;
 using Xunit;
@@ -144,5 +145,53 @@ namespace Enterprise.Tests
                 Assert.Equal("frontdesk", (string)reply["User"]);
             }
         }
+
+        [Fact]
+        public void MessageCenterListsOnlyItsLocationsMessages()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                // At MAIN: the practice's unread messages are MAIN's (not Reyes's portal message at NORTH); a text
+                // sent from Garcia's conversation shows in it.
+                TestLogin.LogIn(server);
+                using (var form = new Form())
+                {
+                    Assert.Equal(new[] { "Garcia, Maria", "Nguyen, Thanh" }, Listed(form));
+                    var sms = Conversation(form, 1);
+                    ViewParts.Part<Infragistics.Win.UltraWinEditors.UltraTextEditor>(sms, "MessageEditor").Text = "See you at 3.";
+                    ViewParts.Part<Infragistics.Win.Misc.UltraButton>(sms, "SendButton").PerformClick();
+                    Assert.Equal(new[] { "Running 10 minutes late today.", "See you at 3." }, Chat(sms));
+                }
+                // At NORTH: its own message alone, and nothing of Garcia's texts at MAIN.
+                var north = TestLogin.NewAppStart(server, "northdesk", "North#2024");
+                north.GetUserName();
+                Assert.True(north.CompleteLogin());
+                using (var form = new Form())
+                {
+                    Assert.Equal(new[] { "Reyes, Daniel" }, Listed(form));
+                    Assert.Empty(Chat(Conversation(form, 1)));
+                }
+            }
+        }
+
+        private static MessageCenterView Open(Form form, int patientId)
+        {
+            var center = new MessageCenterView();
+            form.Controls.Add(center);
+            form.Show();
+            center.Initialize(patientId, patientId > 0, false, false);
+            return center;
+        }
+
+        /// <summary>The practice's Message Center list: who each message is from, newest first.</summary>
+        private static string[] Listed(Form form) =>
+            ViewParts.Part<Infragistics.Win.UltraWinDataSource.UltraDataSource>(Open(form, 0), "GridDataSource").Rows.Select(r => (string)r["From"]).ToArray();
+
+        private static SmsMessageView Conversation(Form form, int patientId) => ViewParts.Descendants(Open(form, patientId)).OfType<SmsMessageView>().Single();
+
+        /// <summary>The texts a conversation shows, oldest first (its caption rows, ID 0, left out).</summary>
+        private static string[] Chat(SmsMessageView sms) =>
+            ((System.Data.DataTable)ViewParts.Part<UltraGrid>(ViewParts.Part<ChatView>(sms, "Chat"), "MsgGrid").DataSource).Rows.Cast<System.Data.DataRow>()
+                .Where(r => (int)r["ID"] > 0).Select(r => (string)r["Out"] + (string)r["In"]).ToArray();
     }
 }
