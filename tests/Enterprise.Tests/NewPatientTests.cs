@@ -76,6 +76,9 @@ namespace Enterprise.Tests
                     var row = Assert.Single(search.SearchGrid.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>());
                     Assert.Equal("Lovelace", row.Cells["LastName"].Value);
                 }
+                // Picked as Garcia's referring patient (as PatientDemographicsView saves the choice), she shows by name.
+                using (var bp = new PatientBp(user.ConnectionString))
+                    Assert.Equal("Lovelace, Ada", bp.UpdateReferringPatID(1, created).ReferringPat);
             }
         }
     }
