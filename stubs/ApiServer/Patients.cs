@@ -27,7 +27,7 @@
 //    (IncludeResolved: a case's complaints).
 //  - "cascade": deletes the matched records with the records of the "children" collections that
 //    point to them (a policy's links to financial classes and its coverage; a group's members).
-//  - "casecharges", "inslistitems", "groupsof", "linkpatients", "exportpatient": see each case below.
+//  - "casecharges", "inslistitems", "groupsof", "linkpatients", "exportpatient", "newpatient": see each case below.
 //  - "updateanswered": an "update" that answers the record as a "one" route would, joined and with its
 //    rollups (a patient's referring patient set, with the names the screen shows).
 //  - "succeed": deletes the matched records ("delete": true; not while a "children" record points to
@@ -164,6 +164,11 @@ namespace ApiServer
                 case "open":
                     var open = (bool?)posted?["IncludeResolved"] == true ? matches : matches.Where(r => (bool?)r["Resolved"] != true);
                     return Reply(route, new JArray(open.Select(r => Answered(route, r))));
+                case "newpatient":
+                    // A patient made in the program (New Patient, a guest) keeps the Name its readers take, "Last, First" as the seed's.
+                    var newPatient = Fill(route, Insert(route, records, posted, values, null));
+                    newPatient["Name"] = $"{newPatient["LastName"]}, {newPatient["FirstName"]}";
+                    return Reply(route, newPatient);
                 case "updateanswered":
                     foreach (var m in matches)
                     {
@@ -218,7 +223,10 @@ namespace ApiServer
                 list.Add(copy);
                 return copy;
             }
-            var patient = Copy("patients", source, new JObject { ["AcctNo"] = q["AcctNo"], ["DefCaseID"] = 0 });
+            // The copy is the destination's patient; the original, where it kept no location, is the source's from now on.
+            string destDb = (string)One("facilities", q["DestFacilityID"])["DbName"];
+            if (IsDefault(source["DbName"])) source["DbName"] = One("facilities", q["SourceFacilityID"])["DbName"];
+            var patient = Copy("patients", source, new JObject { ["AcctNo"] = q["AcctNo"], ["DefCaseID"] = 0, ["DbName"] = destDb });
             patient["PatientID"] = patient["ID"];
             var cases = new List<Tuple<JToken, JToken, bool>>();
             foreach (var c in q["Cases"] ?? new JArray())
@@ -242,7 +250,7 @@ namespace ApiServer
             if ((bool?)q["FutureAppts"] == true)
                 foreach (var a in Collection("appts").Where(a => Same(a["PatientID"], source["ID"]) && AsDate(a["ApptDate"]) > DateTime.Today).ToList())
                 {
-                    var appt = Copy("appts", a, new JObject { ["PatientID"] = patient["ID"], ["FacilityID"] = q["DestFacilityID"] });
+                    var appt = Copy("appts", a, new JObject { ["PatientID"] = patient["ID"], ["FacilityID"] = q["DestFacilityID"], ["DbName"] = destDb });
                     appt["AppointID"] = appt["ID"];
                 }
             if ((bool?)q["Notes"] == true)
@@ -289,5 +297,7 @@ namespace ApiServer
         public List<FillSpec> Children { get; set; } = new List<FillSpec>();
         /// <summary>"succeed": the matched records are deleted.</summary>
         public bool Delete { get; set; }
+        /// <summary>The posted field naming the facility whose database the route reads in place of the path's (see Run).</summary>
+        public string DbFrom { get; set; }
     }
 }

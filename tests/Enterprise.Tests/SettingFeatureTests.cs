@@ -83,19 +83,21 @@ namespace Enterprise.Tests
                     presenter.Initialize(view, tips);
                     presenter.LoadData();
 
-                    // November's charges are Dr. Lopez's ($185 in the month, $265 in the year); Dr. Kim has none.
+                    // NORTH's visit of 10/20/2026 is Dr. Lopez's (the year's, none in November); Dr. Kim has none. The seed's
+                    // charges are MAIN's ($185 in November there), none NORTH's.
                     var grid = (DataTable)ViewParts.Descendants(view).OfType<UltraGrid>().Single(g => g.DataSource is DataTable t && t.Columns.Contains("Calculation")).DataSource;
+                    var visits = grid.Select().Single(r => (string)r["Calculation"] == "Patient visits");
+                    Assert.Equal(new object[] { "1", "0", "0" }, new[] { visits["YTD_1"], visits["MTD_1"], visits["YTD_4800"] });
                     var charges = grid.Select().Single(r => (string)r["Calculation"] == "Charges");
-                    Assert.Equal(185m.ToString("c"), charges["MTD_1"]);
-                    Assert.Equal(265m.ToString("c"), charges["YTD_1"]);
-                    Assert.Equal(0m.ToString("c"), charges["MTD_4800"]);
+                    Assert.Equal(0m.ToString("c"), charges["MTD_1"]);
+                    Assert.Equal(0m.ToString("c"), charges["YTD_1"]);
                 }
                 Assert.Equal(new[] { 1 }, TestLogin.LogIn(server).Location.GetTreatingDoctorIDs());
             }
         }
 
         [Fact]
-        public void GuestOfASpecialtyConsultKeepsTheReferralSourceAndReferringPatientChosenAtBooking()
+        public void GuestOfASpecialtyConsultIsBookedNotSignedInAndKeepsTheReferralSourceAndReferringPatientChosenAtBooking()
         {
             using (var server = new ApiServer.Server().Start(0))
             {
@@ -116,6 +118,8 @@ namespace Enterprise.Tests
                     var booked = user.MainPresenter.AddGuests(new List<Guest> { guest }, appt, false);
 
                     Assert.Equal(4, Assert.Single(booked).ID);
+                    // Booked for a day still to come, so not signed in.
+                    Assert.NotEqual("SI", new ApptBp(user.ConnectionString).GetAppt(booked[0].Value).Status);
                     var patient = new PatientBp(user.ConnectionString).GetPatient(4);
                     Assert.Equal(2, patient.RefSourceID);
                     Assert.Equal(1, patient.ReferringPatID);
