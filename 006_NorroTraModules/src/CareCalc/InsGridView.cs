@@ -380,7 +380,7 @@ namespace NorroTra.Modules.CareCalc
         /// </summary>
         private void ResizeGrid()
         {
-            Ultra.SizeUltraGrid(MyGrid);
+            Ultra.SizeUltraGrid(MyGrid, false);
             // The Description column is shown or hidden along with the description flag, and the
             // visible text column is the one sized to fit.
             MyGrid.DisplayLayout.Bands[0].Columns["Description"].Hidden = !DescriptionVisible;
