@@ -151,10 +151,11 @@ namespace Enterprise.Tests
                 using (var main = new MainView(app, new ResilientHttpClient(new HttpClient(), LogManager.GetCurrentClassLogger())))
                 {
                     main.Show();
-                    // Patient pop-up -> Care Calc for Nguyen (patient 2, insured by BCBS): neither he nor the carrier has coverage values.
+                    // Patient pop-up -> Care Calc for Nguyen (patient 2, insured by BCBS): the carrier's allowed amounts are its
+                    // insurance bible, so no warning asks for one.
                     user.MainPresenter.PfPatCareCalc(2);
                     var calc = user.MainPresenter.GetControls<CareCalcView>().Single();
-                    Assert.StartsWith("Please add insurance bible information", ViewParts.Part<Control>(calc, "CovWarningLabel").Text);
+                    Assert.Equal("", ViewParts.Part<Control>(calc, "CovWarningLabel").Text);
 
                     // Select Treatment Plan: the setup "Acute Care" (3 a week for 2 weeks, then 2 a week for 3 weeks).
                     var timer = new Timer { Interval = 100 };
@@ -178,7 +179,18 @@ namespace Enterprise.Tests
                     var rows = ins.InsGrid.Rows.Cast<UltraGridRow>().ToDictionary(r => (string)r.Cells["CPTCode"].Value);
                     Assert.Equal(38.50m, rows["98940"].Cells["Allowed"].Value);
                     Assert.Equal(28.00m, rows["97110"].Cells["Allowed"].Value);
-                    foreach (var row in rows.Values) row.Cells["Quantity"].Value = calc.SchedTotalVisits;
+                    // Each Qty cell clicked into and 12 typed, then the next row's: the typed quantity is priced.
+                    for (int i = 0; i < 20; i++) Application.DoEvents();
+                    var cells = ins.InsGrid.Controls.OfType<DataGridView>().Single();
+                    var qty = cells.Columns.Cast<DataGridViewColumn>().Single(c => ((UltraGridColumn)c.Tag).Key == "Quantity").Index;
+                    foreach (var row in rows.Values)
+                    {
+                        cells.CurrentCell = cells.Rows[row.Index].Cells[qty];
+                        Assert.True(cells.IsCurrentCellInEditMode || cells.BeginEdit(true));
+                        cells.EditingControl.Text = calc.SchedTotalVisits.ToString();
+                        cells.CurrentCell = cells.Rows[(row.Index + 1) % rows.Count].Cells[qty];
+                    }
+                    Assert.Equal(new[] { 462.00m, 336.00m }, new[] { rows["98940"], rows["97110"] }.Select(r => Convert.ToDecimal(r.Cells["Total"].Value)));
 
                     // 12 x 38.50 = 462.00 DC and 12 x 28.00 = 336.00 PT: the patient pays 12 copays of 25.00 and 30.00 and
                     // 20% and 10% coinsurance from his insurance, the carrier the rest.
