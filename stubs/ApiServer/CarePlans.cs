@@ -5,6 +5,8 @@
 //    line (visit 0) and the visits within it kept; a total past the last visit posted adds an
 //    empty placeholder line (ItemID 0, of the same plan and insured as the last line) for each
 //    added visit, which items fill later.
+//  - "pcptemplatesave": a "save" of the posted care plan template; one posted without a total of
+//    visits (Save as Template from a patient's plan) has the visits its lines reach.
 //  - "pcpcases": a patient's active cases (path value) that have a care plan (pcps) or a current
 //    treatment plan (tps), each with the plan's ID and description and the treatment plan's ID.
 //  - "careplans": a patient's accepted care plans (pcpcareplans of the patient's cases; with the
@@ -72,6 +74,10 @@ namespace ApiServer
                         fitted.Add(placeholder);
                     }
                     return Json(new JArray(fitted));
+                case "pcptemplatesave":
+                    // Save as Template from a patient's plan posts no total: the template has the visits its lines reach.
+                    if (IsDefault(posted?["Visits"])) posted["Visits"] = (posted["Detail"] as JArray ?? new JArray()).Select(l => (int?)l["VisitNo"] ?? 0).DefaultIfEmpty(0).Max();
+                    return Run(new Route { Collection = route.Collection, Action = "save", Match = route.Match, UserField = route.UserField, Answer = route.Answer }, null, values, posted);
                 case "pcpcases":
                     return Json(new JArray(Collection("patientcases").Where(c => Same(Get(c, "PatientID"), values[0]) && (bool?)Get(c, "Active") != false)
                         .Select(c => new { c, pcp = Pcps(c["ID"]).FirstOrDefault(), tp = Collection("tps").LastOrDefault(t => Same(Get(t, "PatientCaseID"), c["ID"]) && (bool?)Get(t, "Complete") != true) })

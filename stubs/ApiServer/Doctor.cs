@@ -26,7 +26,8 @@
 //    "product" one unit at Start and every Interval visits after it, Units times. The item is the
 //    posted Item (a patient's plan: its code and description, with Ins) or ItemID.
 //  - "pcpfromtp": the care plan template a treatment plan template makes: its description, visits
-//    and frequencies, and a line a visit for each of its therapies whose CPT code is an item's.
+//    and frequencies, and a line a visit for each of its therapies whose CPT code is an item's
+//    (with none, an empty placeholder line a visit, as "pcptotal" adds; "pcpadd" fills them).
 //  - "logtimes": a log's runs of time as posted (Times: ID, DateFrom, DateTo; or the one run of
 //    StartTime, EndTime): the runs take the posted times (a run with ID 0 is added), the log's
 //    start, end and TotalTime are worked out from them; the route's "set" and "assign" fields are
@@ -199,21 +200,22 @@ namespace ApiServer
             {
                 var line = visits.OfType<JObject>().FirstOrDefault(v => (int?)v["VisitNo"] == visitNo && Same(v["ItemID"], item?["ID"] ?? posted["ItemID"]));
                 if (line != null) { line["Units"] = ((int?)line["Units"] ?? 0) + units; return; }
-                line = new JObject
+                // The visit's empty placeholder line (ItemID 0) takes the item, else a line is added.
+                line = visits.OfType<JObject>().FirstOrDefault(v => visitNo > 0 && (int?)v["VisitNo"] == visitNo && ((int?)v["ItemID"] ?? 0) == 0);
+                if (line == null) visits.Add(line = new JObject
                 {
                     ["VisitNo"] = visitNo,
                     ["Ordinal"] = visits.OfType<JObject>().Where(v => (int?)v["VisitNo"] == visitNo).Select(v => (int?)v["Ordinal"] ?? 0).DefaultIfEmpty(0).Max() + 1,
-                    ["ItemID"] = item?["ID"] ?? posted["ItemID"],
-                    ["CPTCode"] = posted["CptCode"] ?? item?["CptCode"],
-                    ["Units"] = units
-                };
+                });
+                line["ItemID"] = item?["ID"] ?? posted["ItemID"];
+                line["CPTCode"] = posted["CptCode"] ?? item?["CptCode"];
+                line["Units"] = units;
                 if (item != null)
                 {
                     line["Item"] = item["Code"];
                     line["Description"] = item["Description"];
                     line["Ins"] = Int("Ins") != 0;
                 }
-                visits.Add(line);
             }
             switch (kind)
             {
@@ -246,6 +248,10 @@ namespace ApiServer
                 for (int visit = 1; visit <= visits; visit++)
                     detail.Add(new JObject { ["VisitNo"] = visit, ["Ordinal"] = ordinal, ["ItemID"] = item["ID"], ["CPTCode"] = item["CptCode"], ["Units"] = 1 });
             }
+            // With no therapy to bill, each visit is an empty placeholder line (ItemID 0), which services added later fill.
+            if (detail.Count == 0)
+                for (int visit = 1; visit <= visits; visit++)
+                    detail.Add(new JObject { ["VisitNo"] = visit, ["Ordinal"] = 1, ["ItemID"] = 0, ["CPTCode"] = "", ["Units"] = 0 });
             return new JObject
             {
                 ["ID"] = 0, ["Description"] = template?["Description"], ["Visits"] = visits, ["Username"] = template?["Username"],

@@ -222,5 +222,30 @@ namespace Enterprise.Tests
                 }
             }
         }
+
+        [Fact]
+        public void CarePlanTabOfANewTreatmentPlanTemplateHasItsVisitsAndPutsAnAdjustmentOnEach()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                ClinicalTests.SignIn(server);
+                using (var bp = new TpBp(Constants.TheUser.ConnectionString))
+                using (var form = new System.Windows.Forms.Form())
+                {
+                    // Treatment Plan Setup -> a new template of 8 visits with no therapies -> its Care Plan tab (TpTemplateView.LoadPcpTemplate).
+                    var view = new NorroTra.Modules.TpPcp.PcpTemplateView { Dock = System.Windows.Forms.DockStyle.Fill };
+                    form.Controls.Add(view);
+                    view.Initialize(bp.GetPcpTemplateFromTpTemplate(new TpTemplate { Description = "Eight visits", Data = new TpTemplateData { Visits = 8 } }));
+                    form.Show();
+                    Assert.Equal(8, view.GetTemplate().Visits);
+
+                    // Services -> 98940 (the item's button): one unit on each of the 8 visits.
+                    typeof(NorroTra.Modules.TpPcp.PcpTemplateView).GetMethod("AddService", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(view, new object[] { 1, "98940" });
+                    var adjustments = view.GetTemplate().Detail.Where(v => v.CPTCode == "98940").ToList();
+                    Assert.Equal(Enumerable.Range(1, 8), adjustments.Select(v => v.VisitNo));
+                    Assert.All(adjustments, v => Assert.Equal(1, v.Units));
+                }
+            }
+        }
     }
 }
