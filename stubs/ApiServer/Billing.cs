@@ -48,7 +48,7 @@ namespace ApiServer
                     {
                         var record = (JObject)value.DeepClone();
                         foreach (var p in posted.Properties().Where(p => p.Name != "Values" && record[p.Name] == null)) record[p.Name] = p.Value.DeepClone();
-                        record["ID"] = target.Select(r => (int?)r["ID"] ?? 0).DefaultIfEmpty(0).Max() + 1;
+                        record["ID"] = NextId(target, "ID");
                         target.Add(record);
                     }
                     return Json(true);
@@ -159,7 +159,7 @@ namespace ApiServer
             var carrierId = billTo == 2 ? pcase["SecCarrierID"] : pcase["CarrierID"];
             var diags = Collection("patientcasediags").Where(d => Same(d["PatientCaseID"], pcase["ID"]) && (bool?)d["Active"] != false)
                 .OrderBy(d => (int?)d["Rank"] ?? 0).Select(d => S(d, "Code")).Take(12).ToList();
-            int id = claims.Select(r => (int?)r["ID"] ?? 0).DefaultIfEmpty(0).Max() + 1;
+            int id = NextId(claims, "ID");
             var claim = new JObject();
             foreach (var p in posted.Properties()) claim[p.Name] = p.Value.DeepClone();
             claim["ID"] = claim["ClaimID"] = id;

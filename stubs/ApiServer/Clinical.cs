@@ -152,7 +152,7 @@ namespace ApiServer
                     foreach (var name in section.Value)
                     {
                         var records = Collection(name);
-                        int next = records.Select(r => (int?)r["ID"] ?? 0).DefaultIfEmpty(0).Max();
+                        int next = NextId(records, "ID", 0);
                         foreach (var record in records.Where(r => Same(Get(r, "VisitID"), source) && (name != "visittexts" || Same(Get(r, "Code"), "Story"))).ToList())
                         {
                             var copy = (JObject)record.DeepClone();

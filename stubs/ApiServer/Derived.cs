@@ -51,7 +51,7 @@ namespace ApiServer
                     // from the new record's fields, with its own fills.
                     other = new JObject();
                     foreach (var field in fill.Insert) other[field.Key] = Get(record, field.Value)?.DeepClone();
-                    other["ID"] = others.Select(o => (int?)o["ID"] ?? 0).DefaultIfEmpty(0).Max() + 1;
+                    other["ID"] = NextId(others, "ID");
                     foreach (var copy in fill.IdCopy) other[copy] = other["ID"]; // e.g. a new patient's default case's PatientCaseID
                     others.Add(Fill(fill.Fill, other));
                 }

@@ -193,7 +193,7 @@ namespace ApiServer
                 ["PatientID"] = q[from + "PatientID"], ["FacilityID"] = q[to + "FacilityID"], ["OtherPatientID"] = q[to + "PatientID"] };
             var sides = new[] { Side("Source", "Dest"), Side("Dest", "Source") };
             if (links.Any(l => sides[0].Properties().All(p => Same(l[p.Name], p.Value)))) return Succeeded(false, "These patient records are linked already.");
-            int next = links.Select(l => (int?)l["ID"] ?? 0).DefaultIfEmpty(0).Max();
+            int next = NextId(links, "ID", 0);
             foreach (var side in sides)
             {
                 side["ID"] = ++next;
@@ -218,7 +218,7 @@ namespace ApiServer
             {
                 var list = Collection(collection);
                 var copy = (JObject)original.DeepClone();
-                copy["ID"] = list.Select(r => (int?)r["ID"] ?? 0).DefaultIfEmpty(0).Max() + 1;
+                copy["ID"] = NextId(list, "ID");
                 foreach (var v in values.Properties()) copy[v.Name] = v.Value.DeepClone();
                 list.Add(copy);
                 return copy;
@@ -278,7 +278,7 @@ namespace ApiServer
             foreach (var child in children)
             {
                 var list = Collection(child.Collection);
-                int next = list.Select(r => (int?)r["ID"] ?? 0).DefaultIfEmpty(0).Max();
+                int next = NextId(list, "ID", 0);
                 foreach (var original in list.Where(r => Same(Get(r, child.Key), from)).ToList())
                 {
                     var copy = (JObject)original.DeepClone();

@@ -71,7 +71,7 @@ namespace ApiServer
                 if (desc.Length == 0) continue;
                 history.Add(new JObject
                 {
-                    ["ID"] = history.Select(h => (int?)h["ID"] ?? 0).DefaultIfEmpty(0).Max() + 1,
+                    ["ID"] = NextId(history, "ID"),
                     ["AppointID"] = id, ["EntryDate"] = Now(), ["User"] = user, ["LogDesc"] = desc
                 });
             }
@@ -350,7 +350,7 @@ namespace ApiServer
             var answer = new JArray();
             foreach (var slot in (posted?["Appointments"] as JArray ?? new JArray()).OfType<JObject>())
             {
-                int id = appts.Select(r => (int?)r["ID"] ?? 0).DefaultIfEmpty(0).Max() + 1;
+                int id = NextId(appts, "ID");
                 appts.Add(new JObject
                 {
                     ["ID"] = id, ["PatientID"] = posted["PatientID"], ["FacilityID"] = posted["FacilityID"], ["DbName"] = db, ["DoctorID"] = slot["DoctorID"],

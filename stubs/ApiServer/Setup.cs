@@ -57,7 +57,7 @@ namespace ApiServer
                         var record = item is JObject o ? new JObject(o.Properties().Where(p => p.Value.Type != JTokenType.Null && !(p.Value.Type == JTokenType.String && (string)p.Value == ""))) : new JObject { [route.ValueField] = item.DeepClone() };
                         foreach (var p in posted.Properties().Where(p => p.Name != route.Field && Get(record, p.Name) == null)) record[p.Name] = p.Value.DeepClone();
                         if (route.Match != null && records.Any(r => route.Match.All(m => Same(Get(r, m), Get(record, m))))) continue;
-                        record[route.IdField] = records.Select(r => (int?)r[route.IdField] ?? 0).DefaultIfEmpty(0).Max() + 1;
+                        record[route.IdField] = NextId(records, route.IdField);
                         records.Add(Fill(route, record));
                     }
                     return Json(true);

@@ -847,7 +847,7 @@ namespace ApiServer
 
         private static int NextId(List<JObject> records)
         {
-            return records.Select(r => (int?)r["ID"] ?? 0).DefaultIfEmpty(0).Max() + 1;
+            return NextId(records, "ID");
         }
     }
 }
