@@ -51,7 +51,7 @@ namespace ApiServer
                     // from the new record's fields, with its own fills.
                     other = new JObject();
                     foreach (var field in fill.Insert) other[field.Key] = Get(record, field.Value)?.DeepClone();
-                    other["ID"] = others.Select(o => (int?)o["ID"] ?? 0).DefaultIfEmpty(0).Max() + 1;
+                    other["ID"] = NextId(others, "ID");
                     foreach (var copy in fill.IdCopy) other[copy] = other["ID"]; // e.g. a new patient's default case's PatientCaseID
                     others.Add(Fill(fill.Fill, other));
                 }
@@ -149,12 +149,11 @@ namespace ApiServer
         /// <summary>Adds a copy of each match under the next id; answers each original with its copy.</summary>
         private static List<Tuple<JObject, JObject>> Copies(Route route, List<JObject> records, List<JObject> matches, JObject posted)
         {
-            int next = records.Select(r => (int?)r[route.IdField] ?? 0).DefaultIfEmpty(0).Max();
             var made = new List<Tuple<JObject, JObject>>();
             foreach (var record in matches)
             {
                 var copy = (JObject)record.DeepClone();
-                copy[route.IdField] = ++next;
+                copy[route.IdField] = NextId(records, route.IdField);
                 foreach (var field in route.IdCopy) copy[field] = copy[route.IdField]; // e.g. a copied problem's ProblemID is its own
                 foreach (var field in route.Copy) copy[field.Key] = posted?[field.Value]?.DeepClone();
                 records.Add(copy);

@@ -8,6 +8,7 @@ using CydeVo;
 using CydeVo.Model;
 using Infragistics.Win.UltraWinGrid;
 using NorroTra.Modules.Billing;
+using System.Reflection;
 using Xunit;
 
 namespace Enterprise.Tests
@@ -74,6 +75,90 @@ namespace Enterprise.Tests
                 Assert.Equal((int)master["ID"], (int)claim["BillMasterID"]);
                 Assert.Equal("frontdesk", (string)claim["User"]);
             }
+        }
+
+        /// <summary>
+        /// Bulk Billing → Charges (charge view) → a charge's menu button → Place Charge on Hold,
+        /// answered Yes: the menu opens (the charge row carries its case and status) and the
+        /// charge is held, so it leaves the unbilled list.
+        /// </summary>
+        [Fact]
+        public void BulkBillingChargeMenuPutsTheChargeOnHold()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            LedgerEditChargeTests.InMainWindow(server, user =>
+            {
+                var on = BindingFlags.Instance | BindingFlags.NonPublic;
+                typeof(CalroRio.MainPresenter).GetMethod("LoadBulkBilling", on).Invoke(user.MainPresenter, null);
+                var view = user.MainPresenter.GetControls<BillingView>().Single();
+                for (int i = 0; i < 20; i++) { Application.DoEvents(); Thread.Sleep(10); }
+                var grid = ViewParts.Part<UltraGrid>(view, "ChargeGrid");
+                var charge3 = grid.Rows.Single(r => (int)r.Cells["ChargeID"].Value == 3);
+                Assert.Equal(new string[0], LedgerEditChargeTests.ClosingDialogs(() =>
+                    typeof(BillingView).GetMethod("ChargeGrid_ClickCellButton", on).Invoke(view, new object[] { grid, new CellEventArgs(charge3.Cells["func"]) })));
+                var menu = ViewParts.Part<NorroTra.Modules.Common.PopupMenu>(view, "PopupMenu");
+                var hold = menu.Tools.Cast<Infragistics.Win.UltraWinToolbars.ToolBase>().Single(t => t.SharedProps.Caption == "Place Charge on Hold");
+                LedgerEditChargeTests.ClosingDialogs(() => typeof(BillingView).GetMethod("HandlePopupMenuToolClick", on).Invoke(view, new object[] { hold.Key }),
+                    form => ViewParts.Descendants(form).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes") is Button yes && Click(yes));
+                Assert.True((bool)server.Records("charges").Single(c => (int)c["ID"] == 3)["Hold"]);
+                using (var bp = new CydeVo.ChargeBp(user.ConnectionString))
+                    Assert.Equal(new[] { 2 }, bp.GetChargesForBulkBilling("").Select(c => c.ChargeID));
+            });
+        }
+
+        /// <summary>
+        /// Bulk Billing → Schmidt's 97140 (charge 3) → its menu's Bill to Patient, answered Yes: the
+        /// charge leaves the electronic group, and Create Claims then bills Medicare her 98940 alone;
+        /// the batch's 837 holds that one claim of 45.00.
+        /// </summary>
+        [Fact]
+        public void ChargeBilledToThePatientStaysOffTheCarriersClaim()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var user = TestLogin.LogIn(server);
+                var on = BindingFlags.Instance | BindingFlags.NonPublic;
+                var context = SynchronizationContext.Current;
+                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                using (var form = new Form())
+                {
+                    var view = new BillingView { Dock = DockStyle.Fill };
+                    form.Controls.Add(view);
+                    form.Show();
+                    view.Initialize();
+                    var charges = ViewParts.Part<UltraGrid>(view, "ChargeGrid");
+                    var charge3 = charges.Rows.Single(r => (int)r.Cells["ChargeID"].Value == 3);
+                    typeof(BillingView).GetMethod("ChargeGrid_ClickCellButton", on).Invoke(view, new object[] { charges, new CellEventArgs(charge3.Cells["func"]) });
+                    var menu = ViewParts.Part<NorroTra.Modules.Common.PopupMenu>(view, "PopupMenu");
+                    var billToPatient = menu.Tools.Cast<Infragistics.Win.UltraWinToolbars.ToolBase>().Single(t => t.SharedProps.Caption == "Bill to Patient");
+                    LedgerEditChargeTests.ClosingDialogs(() => typeof(BillingView).GetMethod("HandlePopupMenuToolClick", on).Invoke(view, new object[] { billToPatient.Key }),
+                        f => ViewParts.Descendants(f).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes") is Button yes && Click(yes));
+                    var group = ViewParts.Part<UltraGrid>(view, "ChargeTypeGrid").Rows.Single(r => (string)r.Cells["Description"].Value == "Electronic");
+                    Assert.Equal((1, 45m), ((int)group.Cells["Count"].Value, (decimal)group.Cells["Total"].Value));
+                    group.Activate();
+                    var tabs = view.Controls.Find("TabMain", true).Single();
+                    All(view).OfType<ToolStrip>().SelectMany(t => t.Items.Find("create_claims", true)).Single().PerformClick();
+                    var wait = Stopwatch.StartNew();
+                    while ((!tabs.Enabled || server.Records("claims").Count == 0) && wait.Elapsed < TimeSpan.FromSeconds(30))
+                    {
+                        Application.DoEvents();
+                        Thread.Sleep(10);
+                    }
+                }
+                SynchronizationContext.SetSynchronizationContext(context);
+                var claim = Assert.Single(server.Records("claims"));
+                Assert.Equal(new[] { 2 }, server.Records("claimtrans").Select(t => (int)t["ChargeID"]));
+                int batch = (int)claim["BillMasterID"];
+                using (var bp = new BillingBp(user.ConnectionString)) Assert.True(bp.QueueEdiProcessing(user.Location.ID, batch).Value);
+                using (var bp = new ClaimBp(user.ConnectionString))
+                    Assert.Equal(new[] { "45.00" }, bp.GetEdiFileData(batch).Split('~').Where(x => x.StartsWith("CLM*")).Select(x => x.Split('*')[2]));
+            }
+        }
+
+        private static bool Click(Button button)
+        {
+            button.PerformClick();
+            return true;
         }
     }
 }

@@ -257,6 +257,9 @@ namespace Infragistics.Win.UltraWinTabControl
         private UltraTabSharedControlsPage sharedControlsPage;
         private UltraTab selectedTab;
         private bool syncing;
+        // The tab a selection asks for while the changing handlers run: Mono holds it as selected
+        // already, though it isn't shown unless they let it be.
+        private UltraTab asking;
         // Tabs laid down in InitializeComponent before its handlers are attached select the first
         // one unheard; the control announces that tab once it is created.
         private bool announced;
@@ -371,9 +374,10 @@ namespace Infragistics.Win.UltraWinTabControl
             {
                 if (TabPages.Contains(tab.Page))
                 {
-                    // Mono fails when the selected page goes while it is the last one: the one before it is shown first.
+                    // Mono fails when the selected page goes while it is the last one, or the only one
+                    // with the focus in it: the one before it (or none) is shown first.
                     int at = TabPages.IndexOf(tab.Page);
-                    if (base.SelectedIndex == at && TabPages.Count > 1) base.SelectedIndex = at == 0 ? 1 : at - 1;
+                    if (base.SelectedIndex == at) base.SelectedIndex = TabPages.Count == 1 ? -1 : at == 0 ? 1 : at - 1;
                     TabPages.Remove(tab.Page);
                 }
                 // the shared page belongs to the control, not to the tab it was last shown in
@@ -412,14 +416,16 @@ namespace Infragistics.Win.UltraWinTabControl
                     int same = 0;
                     while (same < TabPages.Count && same < wanted.Count && TabPages[same] == wanted[same]) same++;
                     // A selected page that goes hands the selection first to the last page that
-                    // stays (Mono keeps the old index and fails to paint it).
-                    if (same > 0 && SelectedIndex >= same) SelectedIndex = same - 1;
+                    // stays, or to none where none stays (Mono keeps the old index and fails to
+                    // paint it, and fails when the focus leaves the last page while it goes).
+                    if (SelectedIndex >= same) SelectedIndex = same - 1;
                     while (TabPages.Count > same) TabPages.RemoveAt(TabPages.Count - 1);
                     foreach (TabPage p in wanted.Skip(same)) TabPages.Add(p);
                     ResumeLayout();
                 }
                 if (selectedTab != null && !selectedTab.Visible) selectedTab = null;
                 UltraTab shown = base.SelectedTab?.Tag as UltraTab;
+                if (asking != null && shown == asking) shown = selectedTab;
                 if (shown != selectedTab)
                 {
                     UltraTab previous = selectedTab;
@@ -455,11 +461,18 @@ namespace Infragistics.Win.UltraWinTabControl
             UltraTab tab = e.TabPage?.Tag as UltraTab;
             if (tab == null) return;
             if (!tab.Enabled) { e.Cancel = true; return; }
-            var changing = new SelectedTabChangingEventArgs(tab);
-            SelectedTabChanging?.Invoke(this, changing);
-            var active = new ActiveTabChangingEventArgs(tab);
-            if (!changing.Cancel) ActiveTabChanging?.Invoke(this, active);
-            e.Cancel = changing.Cancel || active.Cancel;
+            UltraTab before = selectedTab, outer = asking;
+            asking = tab;
+            try
+            {
+                var changing = new SelectedTabChangingEventArgs(tab);
+                SelectedTabChanging?.Invoke(this, changing);
+                var active = new ActiveTabChangingEventArgs(tab);
+                if (!changing.Cancel) ActiveTabChanging?.Invoke(this, active);
+                // A handler that cancels and selects another tab itself (a "+" tab adding one) keeps that tab.
+                e.Cancel = (changing.Cancel || active.Cancel) && selectedTab == before;
+            }
+            finally { asking = outer; }
         }
 
         protected override void OnCreateControl()
