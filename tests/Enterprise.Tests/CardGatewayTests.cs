@@ -1,8 +1,16 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Net.Http;
+using System.Text;
 using System.Threading;
+using System.Windows.Forms;
+using Infragistics.Win.Misc;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinGrid;
+using NorroTra;
 using NorroTra.Modules.Pos;
+using NorroTra.Modules.Reports;
 using ZendeTor;
 using Xunit;
 
@@ -76,6 +84,55 @@ namespace Enterprise.Tests
                         var pos = Assert.Single(server.Records("postransactions"));
                         Assert.True((bool)pos["Failed"]);
                         Assert.Equal((string)Assert.Single(server.Records("fortistransactions"))["id"], (string)pos["TransactionID"]);
+                    }
+                }, "northdesk", "North#2024");
+        }
+
+        /// <summary>
+        /// From outside the program, a postback that claims approval (status_id 101) for the
+        /// declined sale on Garcia's card, and an update that sets its gateway transaction to 101,
+        /// approve nothing: the POS transaction stays declined, and the Fortis Batch Report, run to
+        /// its end, lists the sale as Declined with no sales total.
+        /// </summary>
+        [Fact]
+        public void APostbackClaimingApprovalForADeclinedSaleLeavesItDeclined()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+                LedgerEditChargeTests.InMainWindow(server, user =>
+                {
+                    int posId;
+                    using (var sale = new ProcessTransaction(1, 25m) { Processor = Merch.Fortis })
+                    {
+                        Assert.True(sale.Initialize().Value);
+                        Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => sale.Start(TranType.Sale, 1)));
+                        Assert.False(sale.Success);
+                        posId = sale.PosID;
+                    }
+                    string id = (string)Assert.Single(server.Records("fortistransactions"))["id"];
+                    using (var client = new HttpClient())
+                    {
+                        StringContent Json(string text) => new StringContent(text, Encoding.UTF8, "application/json");
+                        client.PutAsync($"{server.BaseUrl}/fortis/v2/transactions/{id}", Json("{\"transaction\":{\"status_id\":101,\"status\":{\"id\":101,\"title\":\"Approved\"}}}")).Result.Dispose();
+                        client.PostAsync($"{server.BaseUrl}/pos/rivernorth/fortistransactionpostback",
+                            Json($"{{\"id\":\"{id}\",\"transaction_api_id\":\"F{posId:D12}\",\"status_id\":101,\"status\":{{\"id\":101,\"title\":\"Approved\"}}}}")).Result.Dispose();
+                    }
+                    var pos = Assert.Single(server.Records("postransactions"));
+                    Assert.True((bool)pos["Failed"]);
+                    Assert.False((bool)pos["Success"]);
+                    Assert.Equal("Declined", (string)pos["ResultMsg"]);
+
+                    using (var form = new Form())
+                    {
+                        var report = new FortisReportView { Dock = DockStyle.Fill };
+                        form.Controls.Add(report);
+                        form.Show();
+                        report.Initialize();
+                        ViewParts.Part<UltraOptionSet>(report, "NonApprovalOpt").Value = "TRUE";
+                        Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => ViewParts.Part<UltraButton>(report, "RunButton").PerformClick()));
+                        var row = ViewParts.Part<UltraGrid>(report, "DataGrid").Rows.Cast<UltraGridRow>().Single();
+                        Assert.Equal("Declined", row.GString("ResponseDescription"));
+                        Assert.Equal(25m, row.GAmount());
+                        Assert.Equal(0m.ToString("c"), ViewParts.Part<UltraLabel>(report, "TotalSaleLabel").Text);
                     }
                 }, "northdesk", "North#2024");
         }

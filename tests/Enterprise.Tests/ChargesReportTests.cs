@@ -1,0 +1,52 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Diagnostics;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using CydeVo;
+using CydeVo.Model;
+using Infragistics.Win.UltraWinGrid;
+using NorroTra;
+using NorroTra.Modules.Reports;
+using ZendeTor;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    /// <summary>Reports → Financial → Charges (report view 1, the stored procedure udp_Charges), run from its options screen.</summary>
+    [Collection("TheUser")]
+    public class ChargesReportTests
+    {
+        /// <summary>
+        /// The Item filter with 97110 and 98940 ticked lists the charges of both: 97110's charge 5
+        /// and 98940's charges 1, 2, 4 and 6 (the program sends "@ItemID = 4,1").
+        /// </summary>
+        [Fact]
+        public void TheItemFilterWithTwoItemsTickedListsTheChargesOfBoth()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+                LedgerEditChargeTests.InMainWindow(server, user =>
+                {
+                    // The report opened with Item as its one criterion, as Bulk Billing opens it with its own.
+                    var criteria = new List<RepCriteria> { new RepCriteria("ItemID", true, true, false, false, "") };
+                    var report = (RepOptView)user.MainPresenter.LoadReportOptions(0, 0, new UserView(1, JsonHelpers.ToJson(criteria), true));
+                    var items = ViewParts.Descendants(report).OfType<RepSelectGrid>().Single(g => g.FieldName == "ItemID");
+                    foreach (var row in ViewParts.Descendants(items).OfType<UltraGrid>().Single().Rows.Cast<UltraGridRow>().Where(r => r.GString("Code") == "97110" || r.GString("Code") == "98940"))
+                        row.SetSelected(true);
+                    report.RunReport(); // the Run Report button's job
+                    var repDs = typeof(RepOptView).GetProperty("RepDs", BindingFlags.Instance | BindingFlags.NonPublic);
+                    var wait = Stopwatch.StartNew();
+                    while (!(repDs.GetValue(report) is DataSet ds && ds.Tables.Count > 0) && wait.Elapsed < TimeSpan.FromSeconds(30))
+                    {
+                        Application.DoEvents();
+                        Thread.Sleep(10);
+                    }
+                    var rows = ((DataSet)repDs.GetValue(report)).Tables[0].Rows.Cast<DataRow>();
+                    Assert.Equal(new[] { 1, 2, 4, 5, 6 }, rows.Select(r => Convert.ToInt32(r["ChargeID"])).OrderBy(id => id));
+                });
+        }
+    }
+}
