@@ -207,5 +207,26 @@ namespace Enterprise.Tests
                 }
             }
         }
+
+        /// <summary>
+        /// Care Calc for Nguyen: an insured item added, then the plan saved a second time (as each Create Fin. Resp. Form
+        /// saves it): the calculator reloads the same plan, its item and Reset All still there.
+        /// </summary>
+        [Fact]
+        public void CareCalcSavedASecondTimeKeepsItsItemAndResetAll()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+                LedgerEditChargeTests.InMainWindow(server, user =>
+                {
+                    user.MainPresenter.PfPatCareCalc(2);
+                    var calc = user.MainPresenter.GetControls<CareCalcView>().Single();
+                    var ins = ViewParts.Part<InsGridView>(calc, "CtrlCareCalcIns");
+                    ins.AddItems(user.Location.GetInsItemListForCarePlan(1, 1, new List<int>()).Where(i => i.CptCode == "98940").ToList());
+                    var save = All(calc).OfType<ToolStrip>().SelectMany(t => t.Items.Find("save", true)).Single();
+                    Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => { save.PerformClick(); save.PerformClick(); }));
+                    Assert.Equal(new[] { "98940" }, ins.InsGrid.Rows.Cast<UltraGridRow>().Select(r => (string)r.Cells["CPTCode"].Value));
+                    Assert.True(ViewParts.Part<Infragistics.Win.UltraWinToolbars.ButtonTool>(calc, "ResetAllButton").SharedProps.Visible);
+                });
+        }
     }
 }
