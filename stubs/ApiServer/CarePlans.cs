@@ -9,6 +9,8 @@
 //    visits (Save as Template from a patient's plan) has the visits its lines reach.
 //  - "pcpcases": a patient's active cases (path value) that have a care plan (pcps) or a current
 //    treatment plan (tps), each with the plan's ID and description and the treatment plan's ID.
+//  - "patcareplan": the care calculator's plan of a financial class and policy, as "onefilled" answers it,
+//    with the policy's remaining deductible (Deductible less DeductibleMet) as its DC and PT deductible.
 //  - "careplans": a patient's accepted care plans (pcpcareplans of the patient's cases; with the
 //    second path value True only the active ones).
 //  - "careplanmodel": the care plan model of a patient's plan: from the pcp of the path's ID, or
@@ -88,6 +90,12 @@ namespace ApiServer
                             ["Case"] = Get(x.c, "Description")?.DeepClone() ?? "", ["Description"] = x.pcp == null ? "" : Get(x.pcp, "Description")?.DeepClone() ?? "",
                             ["LastVisitDate"] = Collection("visits").Where(v => Same(Get(v, "PatientCaseID"), x.c["ID"])).Select(v => AsDate(Get(v, "VisitDate"))).Max()
                         })));
+                case "patcareplan":
+                    // The calculator's plan ("onefilled") with the policy's remaining deductible, for adjustments and therapy alike.
+                    var patPlan = (JObject)JToken.Parse(Run(new Route { Collection = route.Collection, Action = "onefilled", Match = route.Match, Fill = route.Fill }, null, values, posted).Item2);
+                    var patPolicy = Find("patientins", posted?["PatientInsID"]);
+                    if (patPolicy != null) patPlan["DCDed"] = patPlan["PTDed"] = Math.Max(0, Dec(Get(patPolicy, "Deductible")) - Dec(Get(patPolicy, "DeductibleMet")));
+                    return Json(patPlan);
                 case "careplans":
                     var caseIds = Collection("patientcases").Where(c => Same(Get(c, "PatientID"), values[0])).Select(c => c["ID"]).ToList();
                     bool activeOnly = values.Count > 1 && string.Equals((string)values[1], "true", StringComparison.OrdinalIgnoreCase);

@@ -192,12 +192,13 @@ namespace Enterprise.Tests
                     }
                     Assert.Equal(new[] { 462.00m, 336.00m }, new[] { rows["98940"], rows["97110"] }.Select(r => Convert.ToDecimal(r.Cells["Total"].Value)));
 
-                    // 12 x 38.50 = 462.00 DC and 12 x 28.00 = 336.00 PT: the patient pays 12 copays of 25.00 and 30.00 and
-                    // 20% and 10% coinsurance from his insurance, the carrier the rest.
+                    // 12 x 38.50 = 462.00 DC and 12 x 28.00 = 336.00 PT: the patient pays 12 copays of 25.00 and 30.00, his
+                    // policy's remaining deductible (500.00 less 120.00 met) of each, and 20% and 10% coinsurance of what
+                    // is left (82.00 DC, nothing PT), which leaves the carrier nothing.
                     var figures = ViewParts.Part<InsCalcView>(calc, "CtrlCareCalcInsCalc");
                     Assert.Equal(new[] { 300m, 360m }, new[] { figures.DCCopayTot, figures.PTCopayTot });
-                    Assert.Equal(new[] { 92.40m, 33.60m }, new[] { figures.DCCoinsTot, figures.PTCoinsTot });
-                    Assert.Equal(12.00m, figures.InsPays);
+                    Assert.Equal(new[] { 16.40m, 0m }, new[] { figures.DCCoinsTot, figures.PTCoinsTot });
+                    Assert.Equal(0m, figures.InsPays);
 
                     All(calc).OfType<ToolStrip>().SelectMany(t => t.Items.Find("save", true)).Single().PerformClick();
                     var saved = NorroTra.Modules.CareCalc.Helpers.GetPatCarePlan(2, 1);
