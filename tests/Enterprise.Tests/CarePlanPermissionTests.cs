@@ -220,5 +220,38 @@ namespace Enterprise.Tests
                 Assert.Equal(0, ((TabControl)tabs).SelectedIndex);
             }
         }
+
+        /// <summary>
+        /// Care Calc for Nguyen: his case's plan saved, then "+" and the Secondary plan saved: Care Calc opened anew
+        /// lists both saved plans, each in its own "(Accepted)" tab before "+", the newest (the second) first.
+        /// </summary>
+        [Fact]
+        public void ASavedSecondPlanIsListedAgainWhenCareCalcIsOpenedAnew()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            using (var form = new Form { Size = new System.Drawing.Size(900, 600) })
+            {
+                var app = TestLogin.NewAppStart(server, "northdesk", "North#2024");
+                app.GetUserName();
+                Assert.True(app.CompleteLogin());
+                var view = new PcpCareCalcSummaryView { Dock = DockStyle.Fill };
+                form.Controls.Add(view);
+                Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => Assert.True(view.Initialize(2))));
+                form.Show();
+                var tabs = ViewParts.Part<UltraTabStripControl>(view, "TabMain");
+                var page = ViewParts.Part<UltraTabSharedControlsPage>(view, "ControlsPage");
+                Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => Call(page.Controls.OfType<PcpCareCalcView>().Single(), "Save")));
+                Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => tabs.SelectedTab = tabs.Tabs["+"]));
+                var second = page.Controls.OfType<PcpCareCalcView>().Single();
+                Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => Call(second, "Save")));
+
+                var reopened = new PcpCareCalcSummaryView { Dock = DockStyle.Fill };
+                form.Controls.Clear();
+                form.Controls.Add(reopened);
+                Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => Assert.True(reopened.Initialize(2))));
+                Assert.Equal(new[] { "Low back care plan (Accepted)", "Low back care plan (Accepted)", "+" }, ViewParts.Part<UltraTabStripControl>(reopened, "TabMain").Tabs.Select(t => t.Text));
+                Assert.Equal(second.Cpm.CarePlan.ID, ViewParts.Part<UltraTabSharedControlsPage>(reopened, "ControlsPage").Controls.OfType<PcpCareCalcView>().Single().Cpm.CarePlan.ID);
+            }
+        }
     }
 }
