@@ -5,8 +5,12 @@
 //    line (visit 0) and the visits within it kept; a total past the last visit posted adds an
 //    empty placeholder line (ItemID 0, of the same plan and insured as the last line) for each
 //    added visit, which items fill later.
+//  - "pcptemplatesave": a "save" of the posted care plan template; one posted without a total of
+//    visits (Save as Template from a patient's plan) has the visits its lines reach.
 //  - "pcpcases": a patient's active cases (path value) that have a care plan (pcps) or a current
 //    treatment plan (tps), each with the plan's ID and description and the treatment plan's ID.
+//  - "patcareplan": the care calculator's plan of a financial class and policy, as "onefilled" answers it,
+//    with the policy's remaining deductible (Deductible less DeductibleMet) as its DC and PT deductible.
 //  - "careplans": a patient's accepted care plans (pcpcareplans of the patient's cases; with the
 //    second path value True only the active ones).
 //  - "careplanmodel": the care plan model of a patient's plan: from the pcp of the path's ID, or
@@ -72,6 +76,10 @@ namespace ApiServer
                         fitted.Add(placeholder);
                     }
                     return Json(new JArray(fitted));
+                case "pcptemplatesave":
+                    // Save as Template from a patient's plan posts no total: the template has the visits its lines reach.
+                    if (IsDefault(posted?["Visits"])) posted["Visits"] = (posted["Detail"] as JArray ?? new JArray()).Select(l => (int?)l["VisitNo"] ?? 0).DefaultIfEmpty(0).Max();
+                    return Run(new Route { Collection = route.Collection, Action = "save", Match = route.Match, UserField = route.UserField, Answer = route.Answer }, null, values, posted);
                 case "pcpcases":
                     return Json(new JArray(Collection("patientcases").Where(c => Same(Get(c, "PatientID"), values[0]) && (bool?)Get(c, "Active") != false)
                         .Select(c => new { c, pcp = Pcps(c["ID"]).FirstOrDefault(), tp = Collection("tps").LastOrDefault(t => Same(Get(t, "PatientCaseID"), c["ID"]) && (bool?)Get(t, "Complete") != true) })
@@ -82,6 +90,12 @@ namespace ApiServer
                             ["Case"] = Get(x.c, "Description")?.DeepClone() ?? "", ["Description"] = x.pcp == null ? "" : Get(x.pcp, "Description")?.DeepClone() ?? "",
                             ["LastVisitDate"] = Collection("visits").Where(v => Same(Get(v, "PatientCaseID"), x.c["ID"])).Select(v => AsDate(Get(v, "VisitDate"))).Max()
                         })));
+                case "patcareplan":
+                    // The calculator's plan ("onefilled") with the policy's remaining deductible, for adjustments and therapy alike.
+                    var patPlan = (JObject)JToken.Parse(Run(new Route { Collection = route.Collection, Action = "onefilled", Match = route.Match, Fill = route.Fill }, null, values, posted).Item2);
+                    var patPolicy = Find("patientins", posted?["PatientInsID"]);
+                    if (patPolicy != null) patPlan["DCDed"] = patPlan["PTDed"] = Math.Max(0, Dec(Get(patPolicy, "Deductible")) - Dec(Get(patPolicy, "DeductibleMet")));
+                    return Json(patPlan);
                 case "careplans":
                     var caseIds = Collection("patientcases").Where(c => Same(Get(c, "PatientID"), values[0])).Select(c => c["ID"]).ToList();
                     bool activeOnly = values.Count > 1 && string.Equals((string)values[1], "true", StringComparison.OrdinalIgnoreCase);

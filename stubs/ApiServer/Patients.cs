@@ -27,7 +27,7 @@
 //    (IncludeResolved: a case's complaints).
 //  - "cascade": deletes the matched records with the records of the "children" collections that
 //    point to them (a policy's links to financial classes and its coverage; a group's members).
-//  - "casecharges", "inslistitems", "groupsof", "linkpatients", "exportpatient": see each case below.
+//  - "casecharges", "inslistitems", "groupsof", "linkpatients", "exportpatient", "newpatient": see each case below.
 //  - "updateanswered": an "update" that answers the record as a "one" route would, joined and with its
 //    rollups (a patient's referring patient set, with the names the screen shows).
 //  - "succeed": deletes the matched records ("delete": true; not while a "children" record points to
@@ -164,6 +164,11 @@ namespace ApiServer
                 case "open":
                     var open = (bool?)posted?["IncludeResolved"] == true ? matches : matches.Where(r => (bool?)r["Resolved"] != true);
                     return Reply(route, new JArray(open.Select(r => Answered(route, r))));
+                case "newpatient":
+                    // A patient made in the program (New Patient, a guest) keeps the Name its readers take, "Last, First" as the seed's.
+                    var newPatient = Fill(route, Insert(route, records, posted, values, null));
+                    newPatient["Name"] = $"{newPatient["LastName"]}, {newPatient["FirstName"]}";
+                    return Reply(route, newPatient);
                 case "updateanswered":
                     foreach (var m in matches)
                     {
@@ -188,7 +193,7 @@ namespace ApiServer
                 ["PatientID"] = q[from + "PatientID"], ["FacilityID"] = q[to + "FacilityID"], ["OtherPatientID"] = q[to + "PatientID"] };
             var sides = new[] { Side("Source", "Dest"), Side("Dest", "Source") };
             if (links.Any(l => sides[0].Properties().All(p => Same(l[p.Name], p.Value)))) return Succeeded(false, "These patient records are linked already.");
-            int next = links.Select(l => (int?)l["ID"] ?? 0).DefaultIfEmpty(0).Max();
+            int next = NextId(links, "ID", 0);
             foreach (var side in sides)
             {
                 side["ID"] = ++next;
@@ -213,12 +218,15 @@ namespace ApiServer
             {
                 var list = Collection(collection);
                 var copy = (JObject)original.DeepClone();
-                copy["ID"] = list.Select(r => (int?)r["ID"] ?? 0).DefaultIfEmpty(0).Max() + 1;
+                copy["ID"] = NextId(list, "ID");
                 foreach (var v in values.Properties()) copy[v.Name] = v.Value.DeepClone();
                 list.Add(copy);
                 return copy;
             }
-            var patient = Copy("patients", source, new JObject { ["AcctNo"] = q["AcctNo"], ["DefCaseID"] = 0 });
+            // The copy is the destination's patient; the original, where it kept no location, is the source's from now on.
+            string destDb = (string)One("facilities", q["DestFacilityID"])["DbName"];
+            if (IsDefault(source["DbName"])) source["DbName"] = One("facilities", q["SourceFacilityID"])["DbName"];
+            var patient = Copy("patients", source, new JObject { ["AcctNo"] = q["AcctNo"], ["DefCaseID"] = 0, ["DbName"] = destDb });
             patient["PatientID"] = patient["ID"];
             var cases = new List<Tuple<JToken, JToken, bool>>();
             foreach (var c in q["Cases"] ?? new JArray())
@@ -242,7 +250,7 @@ namespace ApiServer
             if ((bool?)q["FutureAppts"] == true)
                 foreach (var a in Collection("appts").Where(a => Same(a["PatientID"], source["ID"]) && AsDate(a["ApptDate"]) > DateTime.Today).ToList())
                 {
-                    var appt = Copy("appts", a, new JObject { ["PatientID"] = patient["ID"], ["FacilityID"] = q["DestFacilityID"] });
+                    var appt = Copy("appts", a, new JObject { ["PatientID"] = patient["ID"], ["FacilityID"] = q["DestFacilityID"], ["DbName"] = destDb });
                     appt["AppointID"] = appt["ID"];
                 }
             if ((bool?)q["Notes"] == true)
@@ -270,7 +278,7 @@ namespace ApiServer
             foreach (var child in children)
             {
                 var list = Collection(child.Collection);
-                int next = list.Select(r => (int?)r["ID"] ?? 0).DefaultIfEmpty(0).Max();
+                int next = NextId(list, "ID", 0);
                 foreach (var original in list.Where(r => Same(Get(r, child.Key), from)).ToList())
                 {
                     var copy = (JObject)original.DeepClone();
@@ -289,5 +297,7 @@ namespace ApiServer
         public List<FillSpec> Children { get; set; } = new List<FillSpec>();
         /// <summary>"succeed": the matched records are deleted.</summary>
         public bool Delete { get; set; }
+        /// <summary>The posted field naming the facility whose database the route reads in place of the path's (see Run).</summary>
+        public string DbFrom { get; set; }
     }
 }

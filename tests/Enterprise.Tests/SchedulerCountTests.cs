@@ -41,7 +41,7 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void BookedRequestSendsItsApptAddedNotice()
+        public void BookedRequestCarriesThePatientsCaseAndSendsItsApptAddedNotice()
         {
             using (var server = new ApiServer.Server().Start(0))
             {
@@ -62,6 +62,8 @@ namespace Enterprise.Tests
                 }
 
                 var booked = server.Records("appts").Single(a => (int)a["PatientID"] == 3 && (int)a["StartTime"] == 14 * 60);
+                // Booked with Okafor's case (seed case 3), the one his appointment form ticks.
+                Assert.Equal("3", (string)booked["PatientCaseIDs"]);
                 var notice = Assert.Single(sent);
                 Assert.Equal(MessageType.ApptAdded, notice.MessageType);
                 Assert.Equal((int)booked["ID"], notice.ID);
@@ -89,6 +91,39 @@ namespace Enterprise.Tests
                     // Nguyen's portal message is no text of Garcia's.
                     Assert.Empty(bp.GetSmsMessages(2, 30, false, false, false));
                 }
+            }
+        }
+
+        [Fact]
+        public void ApptRequestsListedAndCountedAreTheLocationsOwn()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                // The Appt. Req. window at MAIN (frontdesk), then at NORTH (northdesk): each lists and counts its own location's web requests.
+                TestLogin.LogIn(server);
+                Assert.Equal(new[] { 1, 2 }, OpenRequests(out string mainStatus));
+                Assert.Equal("2 appointment request(s)", mainStatus);
+                var north = TestLogin.NewAppStart(server, "northdesk", "North#2024");
+                north.GetUserName();
+                Assert.True(north.CompleteLogin());
+                Assert.Equal(new[] { 6100 }, OpenRequests(out string northStatus));
+                Assert.Equal("1 appointment request(s)", northStatus);
+            }
+        }
+
+        private static int[] OpenRequests(out string status)
+        {
+            using (var form = new Form())
+            {
+                var view = new ApptRequestView();
+                string shown = null;
+                view.OnHasStatus += (s, e) => shown = e.Value;
+                form.Controls.Add(view);
+                form.Show();
+                view.Initialize();
+                status = shown;
+                var grid = (DataGridView)view.Controls.Find("Grid", true).Single();
+                return grid.Rows.Cast<DataGridViewRow>().Select(r => ((ApptRequest)r.DataBoundItem).ID).ToArray();
             }
         }
     }
