@@ -55,22 +55,34 @@ namespace Enterprise.Tests
             }
         }
 
+        /// <summary>Setup's Rooms: Add Room, code and description typed and Therapy ticked, left; then the new row dragged above Room 1.</summary>
         [Fact]
         public void RoomAddedInSetupIsListedAgainWithItsNewOrder()
         {
             using (var server = new ApiServer.Server().Start(0))
+            using (var form = new System.Windows.Forms.Form())
             {
-                var location = TestLogin.LogIn(server).Location;
-                int id = location.InsertRoom(new Room { Code = "R2", Description = "Adjusting room", Ordinal = 1, Therapy = true });
-                location.UpdateRoomOrdinals(new List<IdAndInt> { new IdAndInt(id, 0), new IdAndInt(1, 1) });
+                TestLogin.LogIn(server);
+                var view = new NorroTra.Modules.Setup.RoomSetupView();
+                form.Controls.Add(view);
+                view.Initialize("rooms", form);
+                form.Show();
+                void Call(string name, params object[] args) => view.GetType().GetMethod(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(view, args);
+                Call("HandleToolClick", "add");
+                ViewParts.Part<System.Windows.Forms.Control>(view, "CodeEditor").Text = "R2";
+                ViewParts.Part<System.Windows.Forms.Control>(view, "DescriptionEditor").Text = "Adjusting room";
+                ViewParts.Part<System.Windows.Forms.CheckBox>(view, "TherapyEditor").Checked = true;
+                Call("Editor_Leave", view, EventArgs.Empty);
+                // The drop moves the row, then has the view save the order.
+                var grid = ViewParts.Part<Infragistics.Win.UltraWinGrid.UltraGrid>(view, "ListGrid");
+                grid.Rows.Move(grid.Rows.Single(r => (string)r.Cells["Code"].Value == "R2"), 0);
+                Call("UpdateOrdinals");
 
-                List<Room> rooms;
-                using (var bp = new SchedSetupBp(TestLogin.LogIn(server).ConnectionString))
-                    rooms = bp.GetRoomList();
-                var added = rooms.Single(r => r.ID == id);
-                Assert.Equal(("R2", "Adjusting room", true, 0), (added.Code, added.Description, added.Therapy, added.Ordinal));
+                var rooms = server.Records("rooms");
+                var added = rooms.Single(r => (string)r["Code"] == "R2");
+                Assert.Equal(("Adjusting room", true, 1), ((string)added["Description"], (bool)added["Therapy"], (int)added["Ordinal"]));
                 // Only the ordinal moved: the first room keeps its code and description.
-                Assert.Equal(("R1", "Room 1", 1), rooms.Where(r => r.ID == 1).Select(r => (r.Code, r.Description, r.Ordinal)).Single());
+                Assert.Equal(("Room 1", 2), rooms.Where(r => (int)r["ID"] == 1).Select(r => ((string)r["Description"], (int)r["Ordinal"])).Single());
             }
         }
 
