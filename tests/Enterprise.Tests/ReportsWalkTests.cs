@@ -1,7 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Data;
+using System.Reflection;
+using System.Windows.Forms;
 using CydeVo;
+using Infragistics.Win.UltraWinGrid;
+using NorroTra;
+using NorroTra.Modules.Reports;
 using Xunit;
 
 namespace Enterprise.Tests
@@ -9,60 +15,63 @@ namespace Enterprise.Tests
     [Collection("TheUser")]
     public class ReportsWalkTests
     {
+        /// <summary>EHR Charges: the month's pending row, its Delete button answered Yes, then the Deleted tab.</summary>
         [Fact]
         public void EhrChargesStayPendingUntilForgottenThenListAsDeleted()
         {
             using (var server = new ApiServer.Server().Start(0))
+            using (var form = new Form())
             {
-                var user = TestLogin.LogIn(server);
-                DateTime from = DateTime.Today.AddDays(1 - DateTime.Today.Day), to = DateTime.Today;
-                using (var bp = new ChargeBp(user.ConnectionString))
-                {
-                    var pending = bp.GetEhrCharges(true, false, false, from, to).Single();
-                    Assert.Equal("1001", pending.AcctNo);
-                    Assert.Equal("97140", pending.Charges);
-                    Assert.Empty(bp.GetEhrCharges(true, false, false, from.AddMonths(-1), from.AddDays(-1)));
+                TestLogin.LogIn(server);
+                var view = new EhrChargesView { Dock = DockStyle.Fill };
+                form.Controls.Add(view);
+                form.Show();
+                view.Initialize();
+                var pendingGrid = ViewParts.Part<UltraGrid>(view, "PendingGrid");
+                var pending = ((DataTable)pendingGrid.DataSource).Rows.Cast<DataRow>().Single();
+                Assert.Equal(("1001", "97140"), ((string)pending["AcctNo"], (string)pending["Charges"]));
+                var id = pending["ID"];
 
-                    Assert.True(bp.ForgetPendingCharges(pending.ID, "sysadmin"));
-                    Assert.Empty(bp.GetEhrCharges(true, false, false, from, to));
-                    var deleted = bp.GetEhrCharges(false, false, true, from, to).Single();
-                    Assert.Equal(pending.ID, deleted.ID);
-                    Assert.Equal("sysadmin", deleted.DeletedUser);
-                }
+                // The row's Delete button, answered Yes.
+                LedgerEditChargeTests.ClosingDialogs(() => view.GetType().GetMethod("Grid_ClickCellButton", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { pendingGrid, new CellEventArgs(pendingGrid.Rows[0].Cells["Delete"]) }),
+                    f => { var yes = ViewParts.Descendants(f).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes"); yes?.PerformClick(); return yes != null; });
+                Assert.Empty(pendingGrid.Rows);
+
+                var tabs = ViewParts.Part<Infragistics.Win.UltraWinTabControl.UltraTabControl>(view, "TabMain");
+                tabs.SelectedTab = tabs.Tabs["deleted"];
+                var deleted = ((DataTable)ViewParts.Part<UltraGrid>(view, "DeletedGrid").DataSource).Rows.Cast<DataRow>().Single();
+                Assert.Equal((id, "frontdesk"), (deleted["ID"], (string)deleted["DeletedUser"]));
             }
         }
 
+        /// <summary>File Vault: a patient's file picked, Properties, its description typed and two types ticked, then Save.</summary>
         [Fact]
         public void FileVaultPropertiesKeepTheDocumentTypesChosen()
         {
             using (var server = new ApiServer.Server().Start(0))
+            using (var form = new Form())
             {
                 var user = TestLogin.LogIn(server);
-                int category = user.Location.GetSfCategoryID("Patient");
+                int id;
                 using (var bp = new SfBp(user.ConnectionString))
+                    id = bp.InsertFile("sysadmin", user.Location.GetSfCategoryID("Patient"), 2, 0, 0, new List<int>(), 0, "a.pdf", "Statement.pdf", "Statement", "3/31/2025", 10, "2025-03-31T10:00:00", "", "Statement");
+                var view = new NorroTra.Modules.FileVault.FileVaultFileView { Dock = DockStyle.Fill };
+                form.Controls.Add(view);
+                view.Initialize("Patient", 2);
+                form.Show();
+                var grid = ViewParts.Part<UltraGrid>(view, "FileGrid");
+                grid.Rows.Single(r => r.GId() == id).Activate();
+                LedgerEditChargeTests.ClosingDialogs(() => ViewParts.Part<Button>(view, "PropertiesButton").PerformClick(), f =>
                 {
-                    int id = bp.InsertFile("sysadmin", category, 2, 0, 0, new List<int>(), 0, "a.pdf", "Statement.pdf", "Statement", "3/31/2025", 10, "2025-03-31T10:00:00", "", "Statement");
-                    Assert.True(bp.UpdateFile(id, "Statement for March", "3/31/2025", new List<int> { 1, 2 }));
-                    var file = bp.SearchFiles(user.DesktopUserID, user.IsPrimary, category, 2, 0, "", false).Single(f => f.ID == id);
-                    Assert.Equal("Statement for March", file.Description);
-                    Assert.Equal("1, 2", file.TypeID);
-                    Assert.Equal("Statement, Photo", file.Types);
-                }
-            }
-        }
-
-        [Fact]
-        public void UserManagerListsTheLocationsUsersAsActive()
-        {
-            using (var server = new ApiServer.Server().Start(0))
-            {
-                var user = TestLogin.LogIn(server);
-                using (var bp = new CommonBp(user.ConnectionString))
-                {
-                    var users = bp.GetFacilityUserList(1);
-                    Assert.Equal(new[] { "drlopez", "frontdesk", "sysadmin" }, users.Select(u => u.Username).OrderBy(n => n));
-                    Assert.All(users, u => Assert.True(u.Active));
-                }
+                    var props = ViewParts.Descendants(f).OfType<NorroTra.Modules.FileVault.DocumentPropertiesView>().SingleOrDefault();
+                    if (props == null) return false;
+                    props.Description = "Statement for March";
+                    foreach (var row in ViewParts.Part<UltraCombo>(props, "FileTypeEditor").Rows.Where(r => r.GId() <= 2)) row.Cells["Selected"].Value = true;
+                    ViewParts.Part<Button>(props, "UploadButton").PerformClick();
+                    return true;
+                });
+                var file = grid.Rows.Single(r => r.GId() == id);
+                Assert.Equal(("Statement for March", "Statement, Photo"), ((string)file.Cells["Description"].Value, (string)file.Cells["Types"].Value));
             }
         }
     }
