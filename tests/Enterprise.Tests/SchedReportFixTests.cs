@@ -104,7 +104,10 @@ namespace Enterprise.Tests
             using (var server = new ApiServer.Server().Start(0))
             {
                 var user = TestLogin.LogIn(server);
-                var months = new StatBp(user.ConnectionString).GetMonthlyStats(user.LocationID, new DateTime(2025, 2, 1), new DateTime(2025, 3, 31));
+                // What the Monthly Stats tab runs for the selected location and range (MonthPresenter.Run).
+                var run = new NorroTra.Modules.Stats.RunMonthStats(new System.Collections.Generic.List<int> { user.LocationID }, new DateTime(2025, 2, 1), new DateTime(2025, 3, 31));
+                run.Run();
+                var months = run.Calculations;
                 // Nguyen's $45.00 visit of 2/17/2025 is owed at February's end; $25.00 paid and $5.00 adjusted on 3/3 leave $15.00.
                 Assert.Equal(new[] { 45m, 15m }, months.OrderBy(m => m.Month).Select(m => m.Stats.AR));
             }
@@ -125,35 +128,49 @@ namespace Enterprise.Tests
             }
         }
 
+        /// <summary>
+        /// Edit Appointment for Garcia's appointment today, moved from her case (1), whose unfinished
+        /// visit holds two diagnoses, to a second case: the save carries to case 1 what it lacks.
+        /// </summary>
         [Fact]
         public void VisitDiagnosesCarriedToTheCaseAddWhatTheCaseLacks()
         {
             using (var server = new ApiServer.Server().Start(0))
+            LedgerEditChargeTests.InMainWindow(server, user =>
             {
-                var user = TestLogin.LogIn(server);
+                // The visit's diagnoses as the visit enters them; case 1 holds M54.6 already.
                 var bp = new DiagBp(user.ConnectionString);
-                // Garcia's unfinished visit today (2) on her case (1), which holds M54.6.
                 bp.InsertVisitDiag(2, 1, DateTime.Today, "M54.2", "Cervicalgia", "", "", 0);
                 bp.InsertVisitDiag(2, 2, DateTime.Today, "M54.6", "Pain in thoracic spine", "", "", 0);
-                var diags = bp.UpdatePatientCaseDiagsFromVisit("frontdesk", user.LocationID, 1, 1, 2);
-                Assert.Equal(new[] { "M54.2", "M54.6" }, diags.Select(d => d.Code));
-                Assert.Equal(new[] { ("M54.2", 1), ("M54.6", 2) }, bp.GetPatientCaseDiagList(1, true).OrderBy(d => d.Code).Select(d => (d.Code, d.Rank)));
-            }
+                new PatientBp(user.ConnectionString).InsertPatientCase(new CydeVo.Model.PatientCase { PatientID = 1, CaseTypeID = 1, PatientFinCatID = 1, Description = "Neck", Active = true });
+
+                user.MainPresenter.LoadApptForm(2);
+                var view = user.MainPresenter.GetControls<NorroTra.Modules.Appointment.AppointmentView>().Single(v => !v.IsDisposed && v.Visible);
+                Application.DoEvents();
+                var boxes = ViewParts.Descendants(ViewParts.Part<Control>(view, "CaseOptionSet")).OfType<Infragistics.Win.UltraWinEditors.UltraCheckEditor>().ToList();
+                boxes.Single(b => b.Text == "Neck").Checked = true;
+                boxes.Single(b => b.Text == "General care").Checked = false;
+                LedgerEditChargeTests.ClosingDialogs(() => ((Button)view.Controls.Find("SaveButton", true).Single()).PerformClick());
+
+                Assert.Equal(new[] { ("M54.2", 1), ("M54.6", 2) }, server.Records("patientcasediags").Where(d => (int)d["PatientCaseID"] == 1)
+                    .OrderBy(d => (string)d["Code"]).Select(d => ((string)d["Code"], (int)d["Rank"])));
+            });
         }
 
+        /// <summary>Send Reactivation Link for Garcia (the scheduler's and portal view's menu), her one case with complaints picked by itself.</summary>
         [Fact]
         public void ReactivationLinkIsKeptAsTheCasesPortalRecord()
         {
             using (var server = new ApiServer.Server().Start(0))
+            LedgerEditChargeTests.InMainWindow(server, user =>
             {
-                var user = TestLogin.LogIn(server);
-                var sent = new PortalBp(user.ConnectionString).CreateReactivation(user.LocationID, 1, "frontdesk");
-                Assert.True(sent.Value);
+                var seen = LedgerEditChargeTests.ClosingDialogs(() => user.MainPresenter.SendReactivationLink(1));
+                Assert.Contains("sent successfully", Assert.Single(seen));
                 Assert.Equal(1, new PatientBp(user.ConnectionString).GetCaseList(1, true).Single(c => c.ID == 1).Portal);
                 var portal = server.Records("portals").Single();
                 Assert.True((bool)portal["Reactivation"]);
                 Assert.Equal(1, (int)portal["PatientID"]);
-            }
+            });
         }
 
         /// <summary>
