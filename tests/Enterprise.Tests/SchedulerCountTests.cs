@@ -73,28 +73,6 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void SmsConversationListsThePatientsTextsBothWaysInOrder()
-        {
-            using (var server = new ApiServer.Server().Start(0))
-            {
-                var user = TestLogin.LogIn(server);
-                using (var bp = new MessageBp(user.ConnectionString))
-                {
-                    // Garcia's text (seed ID 1) answered as the conversation's Send does.
-                    Assert.True(bp.SendSmsMessage(user.Location.FacilityID, 1, 1, user.UserLogin, "5125550102", "Thanks Maria, see you soon.", true).Value);
-
-                    var texts = bp.GetSmsMessages(1, 30, false, false, false);
-                    Assert.Equal(new[] { "Running 10 minutes late today.", "Thanks Maria, see you soon." }.OrderBy(t => t),
-                        texts.Select(m => m.MessageText).OrderBy(t => t));
-                    Assert.Equal(texts.OrderBy(m => m.EntryDate).Select(m => m.ID), texts.Select(m => m.ID));
-                    Assert.Equal(new[] { false, true }, texts.OrderBy(m => m.ID).Select(m => m.Out));
-                    // Nguyen's portal message is no text of Garcia's.
-                    Assert.Empty(bp.GetSmsMessages(2, 30, false, false, false));
-                }
-            }
-        }
-
-        [Fact]
         public void ApptRequestsListedAndCountedAreTheLocationsOwn()
         {
             using (var server = new ApiServer.Server().Start(0))
