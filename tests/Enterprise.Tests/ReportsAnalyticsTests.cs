@@ -57,26 +57,35 @@ namespace Enterprise.Tests
             }
         }
 
+        /// <summary>Analytics' Retention Stats tab: the month picked and Run; the totals grid and the location's row.</summary>
         [Fact]
         public void RetentionStatsCountTheMonthsActivePatientsAndThoseWhoFellOff()
         {
             using (var server = new ApiServer.Server().Start(0))
+            using (var form = new Form())
             {
-                var user = TestLogin.LogIn(server);
-                using (var bp = new StatBp(user.ConnectionString))
+                TestLogin.LogIn(server);
+                var view = new RetentionStatsV2View { Dock = DockStyle.Fill };
+                view.Initialize(new Infragistics.Win.UltraWinToolTip.UltraToolTipManager());
+                form.Controls.Add(view);
+                form.Show();
+                DataRow Run(int month, string location)
                 {
-                    // November 2026: Schmidt and Okafor charged; October: Schmidt only.
-                    var stats = bp.GetRetentionStatsV2(user.AllianceID, "", 2026, 11);
-                    decimal Value(int midx, string calc) => stats.Single(s => s.Location.Length == 0 && s.MIdx == midx && s.Calc == calc).Value;
-                    Assert.Equal(2m, Value(0, "ActivePatients"));
-                    Assert.Equal(1m, Value(1, "ActivePatients"));
-                    Assert.Equal(0m, Value(0, "FallOff"));
-                    Assert.Equal(10, stats.First(s => s.MIdx == 1).Month);
-                    Assert.Contains(stats, s => s.Location == "Riverside Main Clinic" && s.MIdx == 0 && s.Calc == "ActivePatients" && s.Value == 2m);
-
-                    // December: neither is seen, so both fell off.
-                    Assert.Equal(2m, bp.GetRetentionStatsV2(user.AllianceID, "", 2026, 12).Single(s => s.Location.Length == 0 && s.MIdx == 0 && s.Calc == "FallOff").Value);
+                    ViewParts.Part<UltraCombo>(view, "YearEditor").Value = 2026;
+                    ViewParts.Part<UltraCombo>(view, "MonthEditor").Value = month;
+                    var run = ViewParts.Part<Infragistics.Win.Misc.UltraButton>(view, "RunButton");
+                    run.PerformClick();
+                    for (var until = DateTime.Now.AddSeconds(20); !run.Enabled && DateTime.Now < until;) Application.DoEvents();
+                    var grid = ViewParts.Part<UltraGrid>(view, location == null ? "TotalsGrid" : "StatGrid");
+                    return ((DataTable)grid.DataSource).Rows.Cast<DataRow>().Single(r => location == null || (string)r["Location"] == location);
                 }
+                // November 2026: Schmidt and Okafor charged; October (the second month) Schmidt only.
+                var totals = Run(11, null);
+                decimal Value(DataRow row, string column) => decimal.Parse((string)row[column]);
+                Assert.Equal((2m, 1m, 0m), (Value(totals, "Month0ActivePatients"), Value(totals, "Month1ActivePatients"), Value(totals, "Month0FallOff")));
+                Assert.Equal(2m, Value(Run(11, "Riverside Main Clinic"), "Month0ActivePatients"));
+                // December: neither is seen, so both fell off.
+                Assert.Equal(2m, Value(Run(12, null), "Month0FallOff"));
             }
         }
 
