@@ -2,9 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using CydeVo;
 using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinEditors;
+using NorroTra;
 using CydeVo.Model;
 using NorroTra.Modules.Reports;
 using Xunit;
@@ -151,40 +154,87 @@ namespace Enterprise.Tests
             }
         }
 
+        /// <summary>
+        /// North: the patients' Payment Contract tabs (Place On Hold; Cancel of a part-paid and of an
+        /// unpaid contract) and Garcia's membership tab (Place On Hold with a reason, a new bill date
+        /// saved, Inactive with a reason); the PPM report's grids list what they left.
+        /// </summary>
         [Fact]
         public void ContractsAndMembershipsAreHeldVoidedAndDeletedAsThePpmReportLists()
         {
             using (var server = new ApiServer.Server().Start(0))
             {
-                var user = TestLogin.LogIn(server);
+                var app = TestLogin.NewAppStart(server, "northdesk", "North#2024");
+                app.GetUserName();
+                Assert.True(app.CompleteLogin());
+                var user = app.TheUser;
+                int held, voided, deleted, member;
+                // Saved as the contract and membership entries save them; the voided one has a draft paid.
                 using (var bp = new ContractBp(user.ConnectionString))
                 {
-                    int held = bp.InsertBalanceContract(1, "Care plan", 300m, 0, new DateTime(2026, 12, 1));
-                    int voided = bp.InsertBalanceContract(3, "Exam plan", 120m, 0, new DateTime(2026, 12, 1));
-                    int deleted = bp.InsertBalanceContract(4, "Old plan", 90m, 0, new DateTime(2026, 12, 1));
-                    Assert.True(bp.BalanceContractHold(held, true, "northdesk"));
-                    Assert.True(bp.BalanceContractVoid(voided, "northdesk", "Paid in full"));
-                    Assert.True(bp.DeleteBalanceContract(deleted, "northdesk"));
+                    held = bp.InsertBalanceContract(1, "Care plan", 300m, 0, new DateTime(2026, 12, 1));
+                    voided = bp.InsertBalanceContract(3, "Exam plan", 120m, 0, new DateTime(2026, 12, 1));
+                    bp.UpdateBalanceContractSchedulePaymentID(bp.InsertBalanceContractSchedule(voided, 1, new DateTime(2026, 12, 1), 40m), 1, 1);
+                    deleted = bp.InsertBalanceContract(4, "Old plan", 90m, 0, new DateTime(2026, 12, 1));
+                    member = bp.InsertMembership("northdesk", 1, new DateTime(2026, 12, 1), 49m, new DateTime(2027, 1, 1), 0);
+                }
+                // Yes to each question, No to starting a new contract, and the reason typed where one is asked.
+                bool Answer(Form f, string reason)
+                {
+                    var value = f.Controls.Find("ValueEditor", true).FirstOrDefault();
+                    if (value != null) { value.Text = reason; ((Button)f.Controls.Find("SaveButton", true).Single()).PerformClick(); return true; }
+                    string pick = ViewParts.Descendants(f).Any(c => c.Text.Contains("new contract")) ? "No" : "Yes";
+                    var button = ViewParts.Descendants(f).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == pick);
+                    button?.PerformClick();
+                    return button != null;
+                }
+                void Press(Control view, string button, string reason = "") =>
+                    LedgerEditChargeTests.ClosingDialogs(() => ViewParts.Part<Button>(view, button).PerformClick(), f => Answer(f, reason));
+                using (var form = new Form())
+                {
+                    form.Show();
+                    foreach (var (patient, contract, button) in new[] { (1, held, "HoldButton"), (3, voided, "DeleteButton"), (4, deleted, "DeleteButton") })
+                    {
+                        var view = new NorroTra.Modules.Contracts.BalanceContractView(new System.Drawing.Bitmap(1, 1), new System.Drawing.Bitmap(1, 1));
+                        form.Controls.Add(view);
+                        view.Initialize(patient);
+                        ViewParts.Part<UltraGrid>(view, "ContractGrid").Rows.Single(r => r.GId() == contract).Activate();
+                        Press(view, button, "Paid in full");
+                    }
+                    var membership = new NorroTra.Modules.Contracts.MembershipView();
+                    form.Controls.Add(membership);
+                    membership.Initialize(1);
+                    Press(membership, "HoldButton", "Travelling");
+                    ViewParts.Part<UltraDateTimeEditor>(membership, "NextBillDateEditor").DateTime = new DateTime(2027, 2, 1);
+                    Press(membership, "SaveButton");
+                    Press(membership, "InactiveButton", "Moved away");
+                }
 
-                    var list = bp.GetBalanceContractList();
+                // The PPM report, every option set to All.
+                using (var form = new Form())
+                {
+                    var report = new PpmReportView { Dock = DockStyle.Fill };
+                    form.Controls.Add(report);
+                    report.Initialize();
+                    form.Show();
+                    foreach (var name in new[] { "optBalActive", "optBalHold", "MemActiveEditor", "MemHoldEditor" })
+                        ViewParts.Part<Infragistics.Win.UltraWinEditors.UltraOptionSet>(report, name).Value = -1;
+                    var tabs = ViewParts.Part<Infragistics.Win.UltraWinTabControl.UltraTabControl>(report, "TabMain");
+                    tabs.SelectedTab = tabs.Tabs["balance"];
+                    report.GetType().GetMethod("Run", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(report, null);
+                    var list = ((IEnumerable<BalanceContract>)ViewParts.Part<UltraGrid>(report, "BalanceGrid").DataSource).ToList();
                     Assert.True(list.Single(c => c.ID == held).Hold);
                     Assert.True(list.Single(c => c.ID == held).Active);
                     Assert.Equal("1001", list.Single(c => c.ID == held).AcctNo); // the report's Account # and patient name
                     Assert.True(list.Single(c => c.ID == voided).Void);
                     Assert.False(list.Single(c => c.ID == voided).Active);
                     Assert.True(list.Single(c => c.ID == deleted).Deleted);
-                    Assert.DoesNotContain(bp.GetBalanceContractListForDisplay(), c => c.ID == deleted);
-
-                    // A membership held with its reason, given a new bill date, then made inactive (the Membership tab's row menu).
-                    int member = bp.InsertMembership("northdesk", 1, new DateTime(2026, 12, 1), 49m, new DateTime(2027, 1, 1), 0);
-                    Assert.True(bp.MembershipHold("northdesk", member, true, "Travelling"));
-                    Assert.True(bp.UpdateMembershipNextBillDate("northdesk", member, new DateTime(2027, 2, 1)));
-                    var held2 = bp.GetMemberships(1).Single(m => m.ID == member);
-                    Assert.True(held2.Hold);
-                    Assert.Equal("Travelling", held2.HoldReason);
-                    Assert.Equal(new DateTime(2027, 2, 1), held2.NextBillDate);
-                    Assert.True(bp.MembershipInactive("northdesk", member, "Moved away"));
-                    Assert.False(bp.GetMemberships(1).Single(m => m.ID == member).Active);
+                    tabs.SelectedTab = tabs.Tabs["mem"];
+                    report.GetType().GetMethod("Run", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(report, null);
+                    var row = ((DataTable)ViewParts.Part<UltraGrid>(report, "MemGrid").DataSource).Rows.Cast<DataRow>().Single(r => (int)r["ID"] == member);
+                    Assert.Equal((true, "northdesk: Travelling", new DateTime(2027, 2, 1)), ((bool)row["Hold"], (string)row["HoldReason"], (DateTime)row["NextBillDate"]));
+                    Assert.False((bool)row["Active"]);
+                    Assert.Equal("northdesk: Moved away", row["InactiveReason"]);
                 }
             }
         }
