@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
@@ -6,6 +7,8 @@ using System.Threading;
 using System.Threading.Tasks;
 using CydeVo;
 using CydeVo.Service;
+using Infragistics.Win.UltraWinGrid;
+using NorroTra.Modules.Search;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
@@ -63,15 +66,19 @@ namespace Enterprise.Tests
             using (var server = new OneShotServer(200, reply))
             {
                 var auth = Connectivity.GetUserAuth(server.BaseUrl, "clinic1", "tok-123");
-                var found = new PatientBp(auth).PatientSearch("sm");
-                server.Dispose();
+                // The Patient Search dialog opened with "sm" typed, as the search box opens it.
+                using (var search = new SearchPresenter("Patient Search", "", "sm", auth: auth))
+                {
+                    server.Dispose();
 
-                Assert.Equal("POST", server.Method);
-                Assert.Equal("/patient/clinic1/patientsearch", server.Path);
-                Assert.Equal("sm", (string)JObject.Parse(server.Body)["SearchText"]);
-                Assert.Equal("Bearer tok-123", server.Authorization);
-                Assert.Equal(new[] { "Jones", "Smith" }, found.ConvertAll(p => p.LastName));
-                Assert.Equal(7, found[1].PatientID);
+                    Assert.Equal("POST", server.Method);
+                    Assert.Equal("/patient/clinic1/patientsearch", server.Path);
+                    Assert.Equal("sm", (string)JObject.Parse(server.Body)["SearchText"]);
+                    Assert.Equal("Bearer tok-123", server.Authorization);
+                    var rows = search.SearchGrid.Rows.Cast<UltraGridRow>().ToList();
+                    Assert.Equal(new[] { "Jones", "Smith" }, rows.Select(r => (string)r.Cells["LastName"].Value));
+                    Assert.Equal(7, Convert.ToInt32(rows[1].Cells["PatientID"].Value));
+                }
             }
         }
 
