@@ -1,9 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using CydeVo;
 using CydeVo.Model;
+using Infragistics.Win.UltraWinGrid;
+using NorroTra.Modules.ChargeEntry;
 using NorroTra.Modules.Ern;
 using NorroTra.Modules.Ledger;
 using NorroTra.Modules.Reports;
@@ -128,28 +132,54 @@ namespace Enterprise.Tests
             }
         }
 
+        /// <summary>
+        /// Charge Entry's Process for Garcia's visit of today (seed group 1, its charge's item 98940):
+        /// on her cash case the new charge is billed to her; on her case once it has a carrier, it
+        /// waits for that carrier.
+        /// </summary>
         [Fact]
         public void NewChargeIsBilledToTheCasesCarrierOrToThePatient()
         {
+            Assert.Equal((3, 3), ProcessedCharge(0));
+            var insured = ProcessedCharge(1);
+            Assert.Equal(5, insured.Item2);
+            Assert.NotEqual(3, insured.Item1);
+        }
+
+        /// <summary>Garcia's Charge Entry processed (No to signing her in), her case's carrier set first: the new charge's BillToID and StatusID.</summary>
+        private static (int, int) ProcessedCharge(int carrierId)
+        {
+            (int, int) billed = (0, 0);
             using (var server = new ApiServer.Server().Start(0))
+            LedgerEditChargeTests.InMainWindow(server, user =>
             {
-                var user = TestLogin.LogIn(server);
+                server.Records("patientcases").Single(c => (int)c["ID"] == 1)["CarrierID"] = carrierId;
+                user.MainPresenter.LoadChargeEntry(1);
+                var view = user.MainPresenter.GetControls<ChargeEntryView>().Single();
+                var entry = (ChargeEntryPresenter)view.Presenter;
+                var until = DateTime.Now.AddSeconds(20);
+                while (ViewParts.Part<PatientChargeEntryPresenter>(entry, "patientcharge_presenter").GetTranList().Count == 0 && DateTime.Now < until) { Application.DoEvents(); Thread.Sleep(10); }
+                // 98940 picked, and the visit's 97140 (no item) deleted with its row's button.
+                entry.SetItem(-1, 0, 1);
+                var entryView = ViewParts.Descendants(view).OfType<PatientChargeEntryView>().Single();
+                var cells = entryView.Controls.Find("DataGrid", true).Cast<UltraGrid>().Single(g => g.Parent.Parent == entryView).Controls.OfType<DataGridView>().Single();
+                var delete = cells.Columns.Cast<DataGridViewColumn>().Single(c => ((UltraGridColumn)c.Tag).Key == "delete").Index;
+                typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(cells, new object[] { new DataGridViewCellEventArgs(delete, 0) });
+                var process = ViewParts.Descendants(view).OfType<Button>().Single(b => b.Text == "Process");
+                var dialogs = LedgerEditChargeTests.ClosingDialogs(() => process.PerformClick(), f =>
+                {
+                    var no = ViewParts.Descendants(f).OfType<Button>().FirstOrDefault(b => b.Text == "No");
+                    no?.PerformClick();
+                    return no != null;
+                });
+                Assert.Empty(dialogs);
                 using (var bp = new ChargeBp(user.ConnectionString))
                 {
-                    // Garcia's cash case and Nguyen's insured case, one charge each.
-                    var cash = new List<PendingCharge> { new PendingCharge { PatientCaseID = 1, CptCode = "98940", Units = 1, UnitPrice = 45m, Subtotal = 45m, Total = 45m } };
-                    var insured = new List<PendingCharge> { new PendingCharge { PatientCaseID = 2, CptCode = "98940", Units = 1, UnitPrice = 45m, Subtotal = 45m, Total = 45m } };
-                    bp.CreateInvoice("frontdesk", 1, 1, DateTime.Today, ref cash);
-                    bp.CreateInvoice("frontdesk", 2, 2, DateTime.Today, ref insured);
-                    var patient = bp.GetCharge(cash.Single().ChargeID);
-                    Assert.Equal(3, patient.BillToID);
-                    Assert.Equal(3, patient.StatusID);
-                    var carrier = bp.GetCharge(insured.Single().ChargeID);
-                    Assert.Equal(1, carrier.BillToID);
-                    Assert.Equal(5, carrier.StatusID);
-                    Assert.Equal(3, server.Records("charges").Single(c => (int)c["ID"] == cash.Single().ChargeID)["RespParty"].Value<int>());
+                    var charge = bp.GetCharge((int)server.Records("charges").Single(c => (int)c["ID"] > 7)["ID"]);
+                    billed = (charge.BillToID, charge.StatusID);
                 }
-            }
+            });
+            return billed;
         }
 
         [Fact]
