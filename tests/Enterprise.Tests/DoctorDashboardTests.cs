@@ -1,9 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using CydeVo;
 using CydeVo.Model;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinGrid;
 using NorroTra;
+using NorroTra.Modules.TreatmentPlan;
 using Xunit;
 
 namespace Enterprise.Tests
@@ -172,25 +177,37 @@ namespace Enterprise.Tests
             }
         }
 
+        /// <summary>
+        /// Treatment Plan Setup's Templates tab: a new template described and saved with its toolbar is
+        /// listed; opened again from the list, renamed and saved, it is the same template renamed.
+        /// </summary>
         [Fact]
         public void TreatmentPlanTemplateSavedIsListedAndSavedAgainInPlace()
         {
             using (var server = new ApiServer.Server().Start(0))
+            using (var form = new Form())
             {
                 ClinicalTests.SignIn(server);
-                using (var bp = new TpBp(Constants.TheUser.ConnectionString))
-                {
-                    var template = new TpTemplate { Username = "drlopez", Description = "Acute low back", Data = new TpTemplateData { Visits = 12, StageOfCare = "Repair" } };
-                    var saved = bp.InsertUpdateTpTemplate(template);
-                    Assert.True(saved.ID > 0);
-                    template.ID = saved.ID;
-                    template.Description = "Acute low back, 4 weeks";
-                    bp.InsertUpdateTpTemplate(template);
+                var on = BindingFlags.Instance | BindingFlags.NonPublic;
+                var setup = new TpTemplateSetupView { Dock = DockStyle.Fill };
+                form.Controls.Add(setup);
+                form.Show();
+                setup.Initialize();
+                var editor = ViewParts.Part<TpTemplateView>(setup, "Editor");
+                var grid = ViewParts.Part<UltraGrid>(setup, "TemplateGrid");
+                Action save = () => typeof(TpTemplateView).GetMethod("Tbm_ToolClick", on).Invoke(editor, new object[] { null, null });
 
-                    var listed = bp.GetTpTemplates("drlopez").Single();
-                    Assert.Equal("Acute low back, 4 weeks", listed.Description);
-                    Assert.Equal(12, bp.GetTpTemplate(saved.ID).Data.Visits);
-                }
+                ViewParts.Part<UltraTextEditor>(editor, "DescriptionEditor").Text = "Acute low back";
+                save();
+                var row = grid.Rows.Cast<UltraGridRow>().Single();
+                Assert.Equal("Acute low back", row.Cells["Description"].Value);
+                int id = Convert.ToInt32(row.Cells["ID"].Value);
+
+                typeof(TpTemplateSetupView).GetMethod("TemplateGrid_DoubleClickRow", on).Invoke(setup, new object[] { grid, new DoubleClickRowEventArgs(row, RowArea.Cells) });
+                ViewParts.Part<UltraTextEditor>(editor, "DescriptionEditor").Text = "Acute low back, 4 weeks";
+                save();
+                row = grid.Rows.Cast<UltraGridRow>().Single();
+                Assert.Equal((id, "Acute low back, 4 weeks"), (Convert.ToInt32(row.Cells["ID"].Value), (string)row.Cells["Description"].Value));
             }
         }
         [Fact]
