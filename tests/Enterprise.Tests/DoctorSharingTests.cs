@@ -55,28 +55,38 @@ namespace Enterprise.Tests
             }
         }
 
+        /// <summary>
+        /// A micronote's Share (Helpers.ShareMicronote, as the Documentation page's menu runs it): a new
+        /// description typed, the other location picked; the location gets a copy of its own.
+        /// </summary>
         [Fact]
         public void MicronoteSharedWithALocationIsACopyOfItsOwn()
         {
             using (var server = new ApiServer.Server().Start(0))
             {
+                // The user works at North too (North's desk access handed over), so there is a location to share with.
+                server.Records("useraccess").Single(a => (int)a["UserID"] == 20)["UserID"] = 2;
                 var user = TestLogin.LogIn(server);
-                MicroNoteAll all;
-                using (var notes = new NoteBp(user.ConnectionString))
+                var seen = LedgerEditChargeTests.ClosingDialogs(() => NorroTra.Modules.Notes.Helpers.ShareMicronote(1), dialog =>
                 {
-                    all = new MicroNoteAll { MicroNote = notes.GetMicroNote(1), Placeholders = notes.GetMicroNotePlaceholders(1) };
-                }
-                all.MicroNote.Description = "Improving (shared)";
-                using (var bp = new CommonBp(user.ConnectionString))
-                {
-                    Assert.True(bp.ShareMicroNote(2, all).Value);
-                }
+                    if (ViewParts.Descendants(dialog).OfType<NorroTra.Modules.Common.ValuePrompt>().FirstOrDefault() is NorroTra.Modules.Common.ValuePrompt prompt)
+                    {
+                        prompt.Value = "Improving (shared)";
+                        ViewParts.Part<Button>(prompt, "SaveButton").PerformClick();
+                        return true;
+                    }
+                    if (!(ViewParts.Descendants(dialog).OfType<NorroTra.Modules.Search.SearchView>().FirstOrDefault() is NorroTra.Modules.Search.SearchView search)) return false;
+                    search.SearchGrid.Rows[0].Activate();
+                    ViewParts.Part<Button>(search, "SelectButton").PerformClick();
+                    return true;
+                });
+                Assert.Contains(seen, m => m.Contains("'Improving (shared)' was successfully shared with"));
                 using (var notes = new NoteBp(user.ConnectionString))
                 {
                     var list = notes.GetMicroNotes();
                     var copy = list.Single(m => m.Description == "Improving (shared)");
                     Assert.NotEqual(1, copy.ID);
-                    Assert.Equal(all.MicroNote.Value, copy.Value);
+                    Assert.Equal(list.Single(m => m.ID == 1).Value, copy.Value);
                     Assert.Equal("Improving", list.Single(m => m.ID == 1).Description);
                 }
             }
