@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using CydeVo;
@@ -35,22 +36,37 @@ namespace Enterprise.Tests
             }
         }
 
+        /// <summary>
+        /// The custom note module Home Care shared (Helpers.ShareCustomNoteModule, as the Documentation
+        /// page's Share runs it), its description and author typed: it is listed under the key it
+        /// comes back with, and shared again it gets another key.
+        /// </summary>
         [Fact]
         public void SharedNoteModuleIsListedUnderItsKey()
         {
             using (var server = new ApiServer.Server().Start(0))
             {
                 var user = TestLogin.LogIn(server);
+                Func<string, Saved> share = description =>
+                {
+                    Saved saved = null;
+                    var answers = new Queue<string>(new[] { description, "Ana Lopez" });
+                    Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => saved = NorroTra.Modules.Notes.Helpers.ShareCustomNoteModule(4501), dialog =>
+                    {
+                        if (!(ViewParts.Descendants(dialog).OfType<NorroTra.Modules.Common.ValuePrompt>().FirstOrDefault() is NorroTra.Modules.Common.ValuePrompt prompt) || answers.Count == 0) return false;
+                        prompt.Value = answers.Dequeue();
+                        ViewParts.Part<Button>(prompt, "SaveButton").PerformClick();
+                        return true;
+                    }));
+                    return saved;
+                };
+                var first = share("Shoulder care");
+                Assert.True(first.Value);
+                Assert.NotEqual(first.Key, share("Neck care").Key);
                 using (var bp = new CommonBp(user.ConnectionString))
                 {
-                    var share = new NoteModuleShare { Description = "Shoulder care", SOAP = "P", FacilityID = 1, CreatedBy = "Ana Lopez", HTML = "<p>Ice</p>" };
-                    string key = bp.InsertNoteModuleShare(share);
-                    Assert.NotEqual("", key);
-                    string second = bp.InsertNoteModuleShare(new NoteModuleShare { Description = "Neck care" });
-                    Assert.NotEqual(key, second);
-                    var listed = bp.GetNoteModuleShares().Single(s => s.Key == key);
-                    Assert.Equal("Shoulder care", listed.Description);
-                    Assert.Equal("<p>Ice</p>", listed.HTML);
+                    var listed = bp.GetNoteModuleShares().Single(s => s.Key == first.Key);
+                    Assert.Equal(("Shoulder care", "Ana Lopez"), (listed.Description, listed.CreatedBy));
                 }
             }
         }
