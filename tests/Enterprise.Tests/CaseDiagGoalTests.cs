@@ -1,8 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using CydeVo;
 using CydeVo.Model;
+using Infragistics.Win.UltraWinGrid;
+using NorroTra;
+using NorroTra.Modules.Setup;
 using NorroTra.Modules.EhrVisit;
 using Xunit;
 
@@ -66,21 +71,36 @@ namespace Enterprise.Tests
             }
         }
 
+        /// <summary>
+        /// Treatment Plan Setup's frequencies (TpFreqSetupView): a step of plan 1 deleted from its value
+        /// grid, then plan 2 deleted with its row menu's Delete; both are gone on reading.
+        /// </summary>
         [Fact]
         public void PlanFrequencyAndItsStepDeletedInSetupAreGoneOnReading()
         {
             using (var server = new ApiServer.Server().Start(0))
+            using (var form = new Form())
             {
                 var db = ClinicalTests.SignIn(server);
+                var on = BindingFlags.Instance | BindingFlags.NonPublic;
+                var view = new TpFreqSetupView { Dock = DockStyle.Fill };
+                form.Controls.Add(view);
+                form.Show();
+                view.Initialize();
+                var plans = ViewParts.Part<UltraGrid>(view, "ListGrid");
+                plans.Rows.Single(r => r.GId() == 1).Activate();
+                typeof(TpFreqSetupView).GetMethod("ValueGrid_OnDelete", on).Invoke(view, new object[] { null, new ZendeTor.IntEventArgs(1) });
+                plans.Rows.Single(r => r.GId() == 2).Activate();
+                typeof(TpFreqSetupView).GetMethod("HandlePopupMenuToolClick", on).Invoke(view, new object[] { "delete" });
+                Assert.DoesNotContain(plans.Rows.Cast<UltraGridRow>(), r => r.GId() == 2);
                 using (var bp = new TpBp(db.DbConnStr))
                 {
-                    Assert.True(bp.DeleteTpFreqSetupValue(1));
                     Assert.Equal(new[] { 2 }, bp.GetTpFreqSetupValues(1).Select(v => v.ID));
-                    Assert.True(bp.DeleteTpFreqSetup(2));
                     Assert.DoesNotContain(bp.GetTpFreqSetupList(), f => f.ID == 2);
                 }
             }
         }
+
         [Fact]
         public void CarePlanTemplateVisitsFitANewTotalOfVisits()
         {
