@@ -101,24 +101,29 @@ namespace Enterprise.Tests
             }
         }
 
+        /// <summary>
+        /// A care plan template of 6 visits (PcpTemplateView) whose frequency now totals 4 visits: its
+        /// visits past the 4th are dropped, the template-wide one (visit 0) and the first visit kept.
+        /// </summary>
         [Fact]
         public void CarePlanTemplateVisitsFitANewTotalOfVisits()
         {
             using (var server = new ApiServer.Server().Start(0))
+            using (var form = new Form())
             {
-                var db = ClinicalTests.SignIn(server);
+                ClinicalTests.SignIn(server);
                 var visits = new List<PcpTemplateVisit>
                 {
                     new PcpTemplateVisit { VisitNo = 0, Ordinal = 1, ItemID = 1, Units = 4, CPTCode = "97110" },
                     new PcpTemplateVisit { VisitNo = 1, Ordinal = 1, ItemID = 2, Units = 1, CPTCode = "99203" },
                     new PcpTemplateVisit { VisitNo = 6, Ordinal = 1, ItemID = 2, Units = 1, CPTCode = "99213" }
                 };
-                using (var bp = new TpBp(db.DbConnStr))
-                {
-                    // Treatment Plan Setup's care plan tab: the frequency now totals 4 visits.
-                    var kept = bp.ChangePcpTemplateTotalVisits(visits, 4);
-                    Assert.Equal(new[] { "97110", "99203" }, kept.Select(v => v.CPTCode));
-                }
+                var view = new NorroTra.Modules.TpPcp.PcpTemplateView { Dock = DockStyle.Fill };
+                form.Controls.Add(view);
+                view.Initialize(new PcpTemplate { Description = "Six visits", Visits = 6, Detail = visits });
+                form.Show();
+                typeof(NorroTra.Modules.TpPcp.PcpTemplateView).GetMethod("FreqEditor_OnHasTotal", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { null, new ZendeTor.IntEventArgs(4) });
+                Assert.Equal(new[] { "97110", "99203" }, view.GetTemplate().Detail.Select(v => v.CPTCode));
             }
         }
     }
