@@ -1,8 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using CydeVo;
 using CydeVo.Model;
+using Infragistics.Win.UltraWinGrid;
+using NorroTra;
+using NorroTra.Modules.Setup;
 using NorroTra.Modules.EhrVisit;
 using Xunit;
 
@@ -66,39 +71,59 @@ namespace Enterprise.Tests
             }
         }
 
+        /// <summary>
+        /// Treatment Plan Setup's frequencies (TpFreqSetupView): a step of plan 1 deleted from its value
+        /// grid, then plan 2 deleted with its row menu's Delete; both are gone on reading.
+        /// </summary>
         [Fact]
         public void PlanFrequencyAndItsStepDeletedInSetupAreGoneOnReading()
         {
             using (var server = new ApiServer.Server().Start(0))
+            using (var form = new Form())
             {
                 var db = ClinicalTests.SignIn(server);
+                var on = BindingFlags.Instance | BindingFlags.NonPublic;
+                var view = new TpFreqSetupView { Dock = DockStyle.Fill };
+                form.Controls.Add(view);
+                form.Show();
+                view.Initialize();
+                var plans = ViewParts.Part<UltraGrid>(view, "ListGrid");
+                plans.Rows.Single(r => r.GId() == 1).Activate();
+                typeof(TpFreqSetupView).GetMethod("ValueGrid_OnDelete", on).Invoke(view, new object[] { null, new ZendeTor.IntEventArgs(1) });
+                plans.Rows.Single(r => r.GId() == 2).Activate();
+                typeof(TpFreqSetupView).GetMethod("HandlePopupMenuToolClick", on).Invoke(view, new object[] { "delete" });
+                Assert.DoesNotContain(plans.Rows.Cast<UltraGridRow>(), r => r.GId() == 2);
                 using (var bp = new TpBp(db.DbConnStr))
                 {
-                    Assert.True(bp.DeleteTpFreqSetupValue(1));
                     Assert.Equal(new[] { 2 }, bp.GetTpFreqSetupValues(1).Select(v => v.ID));
-                    Assert.True(bp.DeleteTpFreqSetup(2));
                     Assert.DoesNotContain(bp.GetTpFreqSetupList(), f => f.ID == 2);
                 }
             }
         }
+
+        /// <summary>
+        /// A care plan template of 6 visits (PcpTemplateView) whose frequency now totals 4 visits: its
+        /// visits past the 4th are dropped, the template-wide one (visit 0) and the first visit kept.
+        /// </summary>
         [Fact]
         public void CarePlanTemplateVisitsFitANewTotalOfVisits()
         {
             using (var server = new ApiServer.Server().Start(0))
+            using (var form = new Form())
             {
-                var db = ClinicalTests.SignIn(server);
+                ClinicalTests.SignIn(server);
                 var visits = new List<PcpTemplateVisit>
                 {
                     new PcpTemplateVisit { VisitNo = 0, Ordinal = 1, ItemID = 1, Units = 4, CPTCode = "97110" },
                     new PcpTemplateVisit { VisitNo = 1, Ordinal = 1, ItemID = 2, Units = 1, CPTCode = "99203" },
                     new PcpTemplateVisit { VisitNo = 6, Ordinal = 1, ItemID = 2, Units = 1, CPTCode = "99213" }
                 };
-                using (var bp = new TpBp(db.DbConnStr))
-                {
-                    // Treatment Plan Setup's care plan tab: the frequency now totals 4 visits.
-                    var kept = bp.ChangePcpTemplateTotalVisits(visits, 4);
-                    Assert.Equal(new[] { "97110", "99203" }, kept.Select(v => v.CPTCode));
-                }
+                var view = new NorroTra.Modules.TpPcp.PcpTemplateView { Dock = DockStyle.Fill };
+                form.Controls.Add(view);
+                view.Initialize(new PcpTemplate { Description = "Six visits", Visits = 6, Detail = visits });
+                form.Show();
+                typeof(NorroTra.Modules.TpPcp.PcpTemplateView).GetMethod("FreqEditor_OnHasTotal", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { null, new ZendeTor.IntEventArgs(4) });
+                Assert.Equal(new[] { "97110", "99203" }, view.GetTemplate().Detail.Select(v => v.CPTCode));
             }
         }
     }

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using CydeVo;
@@ -35,48 +36,73 @@ namespace Enterprise.Tests
             }
         }
 
+        /// <summary>
+        /// The custom note module Home Care shared (Helpers.ShareCustomNoteModule, as the Documentation
+        /// page's Share runs it), its description and author typed: it is listed under the key it
+        /// comes back with, and shared again it gets another key.
+        /// </summary>
         [Fact]
         public void SharedNoteModuleIsListedUnderItsKey()
         {
             using (var server = new ApiServer.Server().Start(0))
             {
                 var user = TestLogin.LogIn(server);
+                Func<string, Saved> share = description =>
+                {
+                    Saved saved = null;
+                    var answers = new Queue<string>(new[] { description, "Ana Lopez" });
+                    Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => saved = NorroTra.Modules.Notes.Helpers.ShareCustomNoteModule(4501), dialog =>
+                    {
+                        if (!(ViewParts.Descendants(dialog).OfType<NorroTra.Modules.Common.ValuePrompt>().FirstOrDefault() is NorroTra.Modules.Common.ValuePrompt prompt) || answers.Count == 0) return false;
+                        prompt.Value = answers.Dequeue();
+                        ViewParts.Part<Button>(prompt, "SaveButton").PerformClick();
+                        return true;
+                    }));
+                    return saved;
+                };
+                var first = share("Shoulder care");
+                Assert.True(first.Value);
+                Assert.NotEqual(first.Key, share("Neck care").Key);
                 using (var bp = new CommonBp(user.ConnectionString))
                 {
-                    var share = new NoteModuleShare { Description = "Shoulder care", SOAP = "P", FacilityID = 1, CreatedBy = "Ana Lopez", HTML = "<p>Ice</p>" };
-                    string key = bp.InsertNoteModuleShare(share);
-                    Assert.NotEqual("", key);
-                    string second = bp.InsertNoteModuleShare(new NoteModuleShare { Description = "Neck care" });
-                    Assert.NotEqual(key, second);
-                    var listed = bp.GetNoteModuleShares().Single(s => s.Key == key);
-                    Assert.Equal("Shoulder care", listed.Description);
-                    Assert.Equal("<p>Ice</p>", listed.HTML);
+                    var listed = bp.GetNoteModuleShares().Single(s => s.Key == first.Key);
+                    Assert.Equal(("Shoulder care", "Ana Lopez"), (listed.Description, listed.CreatedBy));
                 }
             }
         }
 
+        /// <summary>
+        /// A micronote's Share (Helpers.ShareMicronote, as the Documentation page's menu runs it): a new
+        /// description typed, the other location picked; the location gets a copy of its own.
+        /// </summary>
         [Fact]
         public void MicronoteSharedWithALocationIsACopyOfItsOwn()
         {
             using (var server = new ApiServer.Server().Start(0))
             {
+                // The user works at North too (North's desk access handed over), so there is a location to share with.
+                server.Records("useraccess").Single(a => (int)a["UserID"] == 20)["UserID"] = 2;
                 var user = TestLogin.LogIn(server);
-                MicroNoteAll all;
-                using (var notes = new NoteBp(user.ConnectionString))
+                var seen = LedgerEditChargeTests.ClosingDialogs(() => NorroTra.Modules.Notes.Helpers.ShareMicronote(1), dialog =>
                 {
-                    all = new MicroNoteAll { MicroNote = notes.GetMicroNote(1), Placeholders = notes.GetMicroNotePlaceholders(1) };
-                }
-                all.MicroNote.Description = "Improving (shared)";
-                using (var bp = new CommonBp(user.ConnectionString))
-                {
-                    Assert.True(bp.ShareMicroNote(2, all).Value);
-                }
+                    if (ViewParts.Descendants(dialog).OfType<NorroTra.Modules.Common.ValuePrompt>().FirstOrDefault() is NorroTra.Modules.Common.ValuePrompt prompt)
+                    {
+                        prompt.Value = "Improving (shared)";
+                        ViewParts.Part<Button>(prompt, "SaveButton").PerformClick();
+                        return true;
+                    }
+                    if (!(ViewParts.Descendants(dialog).OfType<NorroTra.Modules.Search.SearchView>().FirstOrDefault() is NorroTra.Modules.Search.SearchView search)) return false;
+                    search.SearchGrid.Rows[0].Activate();
+                    ViewParts.Part<Button>(search, "SelectButton").PerformClick();
+                    return true;
+                });
+                Assert.Contains(seen, m => m.Contains("'Improving (shared)' was successfully shared with"));
                 using (var notes = new NoteBp(user.ConnectionString))
                 {
                     var list = notes.GetMicroNotes();
                     var copy = list.Single(m => m.Description == "Improving (shared)");
                     Assert.NotEqual(1, copy.ID);
-                    Assert.Equal(all.MicroNote.Value, copy.Value);
+                    Assert.Equal(list.Single(m => m.ID == 1).Value, copy.Value);
                     Assert.Equal("Improving", list.Single(m => m.ID == 1).Description);
                 }
             }
