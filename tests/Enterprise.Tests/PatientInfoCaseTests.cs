@@ -8,6 +8,7 @@ using CalroRio;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinToolbars;
 using NLog;
+using NorroTra;
 using NorroTra.Modules.Diagnosis;
 using NorroTra.Modules.PatientInfo;
 using Xunit;
@@ -168,27 +169,47 @@ namespace Enterprise.Tests
             }
         }
 
-        /// <summary>A deleted visit leaves the patient's visits and stays in the Patient Log as deleted; un-deleted there it is back.</summary>
+        /// <summary>
+        /// A visit deleted (as the visit's Delete does) leaves the patient's visits and stays in Doctor → Patient Log
+        /// as deleted; its edit button there, answered Yes, un-deletes it and the log shows it again.
+        /// </summary>
         [Fact]
         public void ADeletedVisitIsUndeletedFromThePatientLog()
         {
             using (var server = new ApiServer.Server().Start(0))
+            using (var form = new Form())
             {
                 var db = ClinicalTests.SignIn(server);
-                using (var bp = new VisitBp(db.DbConnStr))
-                {
-                    Assert.True(bp.DeleteVisit(3, "drlopez", false));
-                    Assert.DoesNotContain(db.GetVisitList(1, -1), v => v.ID == 3);
-                    Assert.Equal(1, Logged(db).Deleted);
+                Assert.True(db.DeleteVisit(3));
+                Assert.DoesNotContain(db.GetVisitList(1, -1), v => v.ID == 3);
 
-                    Assert.True(bp.Undelete(3));
-                    Assert.Contains(db.GetVisitList(1, -1), v => v.ID == 3);
-                    Assert.Equal(0, Logged(db).Deleted);
-                }
+                var view = new CalroRio.Modules.PatientInfo.DoctorView { Dock = DockStyle.Fill };
+                form.Controls.Add(view);
+                form.Show();
+                view.Initialize(db, 1);
+                ViewParts.Part<Button>(view, "btnPatientLog").PerformClick();
+                var log = ViewParts.Part<PatientLogView>(view, "PatientLogView");
+                var grid = ViewParts.Part<Infragistics.Win.UltraWinGrid.UltraGrid>(log, "LogGrid");
+                Infragistics.Win.UltraWinGrid.UltraGridRow Logged() => grid.Rows.Single(r => r.GTypeID() == 4 && r.GInt("RecordID") == 3);
+                Assert.True(Logged().GBool("Deleted"));
+                Assert.True(Logged().Hidden);
+
+                var asked = LedgerEditChargeTests.ClosingDialogs(
+                    () => typeof(PatientLogView).GetMethod("LogGrid_ClickCellButton", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(log, new object[] { grid, new Infragistics.Win.UltraWinGrid.CellEventArgs(Logged().Cells["edit"]) }),
+                    dialog => ViewParts.Descendants(dialog).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes") is Button yes && Click(yes));
+                Assert.Empty(asked);
+                Assert.Contains(db.GetVisitList(1, -1), v => v.ID == 3);
+                Assert.False(Logged().GBool("Deleted"));
+                Assert.False(Logged().Hidden);
             }
         }
 
-        private static PatientLog Logged(NorroTra.Modules.EhrData.EhrDataAccess db) => db.GetPatientLog(1, 0).Single(l => l.TypeID == 4 && l.RecordID == 3);
+        private static bool Click(Button button)
+        {
+            button.PerformClick();
+            return true;
+        }
 
         /// <summary>
         /// Case Information → Show Inactive Cases with the focus in the one case shown: its tab goes as
