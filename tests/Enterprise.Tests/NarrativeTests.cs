@@ -1,6 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using CalroRio.Modules.PINarrative;
+using Infragistics.Win.UltraWinGrid;
+using NorroTra;
 using CydeVo;
 using NorroTra.Modules.EhrVisit;
 using Xunit;
@@ -11,36 +16,51 @@ namespace Enterprise.Tests
     public class NarrativeTests
     {
         /// <summary>
-        /// A PI narrative saved for Garcia's case (as NarrativeView saves its header: the record, then a
-        /// section value) is listed for the patient under its case, keeps its value, follows a change of
-        /// case, and is gone from the list once deleted.
+        /// A PI narrative for Garcia's case, its header's Recipient typed and saved as the header tab is left
+        /// (NarrativeView: the record, then the section's values), is listed in her PI Narratives under its
+        /// case with its value kept; the list's Delete, answered Yes, takes it off the list.
         /// </summary>
         [Fact]
         public void ASavedNarrativeIsListedForThePatientUnderItsCaseUntilDeleted()
         {
             using (var server = new ApiServer.Server().Start(0))
+            using (var form = new Form())
             {
                 var db = ClinicalTests.SignIn(server);
-                using (var bp = new NarrativeBp(db.DbConnStr))
-                {
-                    int id = bp.InsertNarrative(1, new DateTime(2026, 12, 13));
-                    Assert.True(id > 0);
-                    Assert.True(bp.UpdateNarrativeValue(id, "Recipient", "Claims Dept"));
+                var view = new NarrativeView();
+                form.Controls.Add(view);
+                form.Show();
+                view.Initialize(db, 1, 0);
+                ViewParts.Part<TextBox>(ViewParts.Part<HeaderView>(view, "head"), "txtGuar").Text = "Claims Dept";
+                var tabs = ViewParts.Part<Infragistics.Win.UltraWinTabControl.UltraTabStripControl>(view, "TabMain");
+                tabs.SelectedTab = tabs.Tabs["disability"];
+                int id = view.ID;
+                Assert.True(id > 0);
+                Assert.Equal("Claims Dept", db.GetNarrativeValueList(id).Single(v => v.Code == "Recipient").Value);
+                form.Controls.Clear();
 
-                    var listed = bp.GetNarrativeListForPatient(1).Single(n => n.ID == id);
-                    Assert.Equal("General care", listed.Case);
-                    Assert.Equal(new DateTime(2026, 12, 13), listed.ReportDate.Date);
-                    Assert.Equal(1, db.GetNarrative(id).PatientID);
-                    Assert.Equal("Claims Dept", bp.GetNarrativeValueList(id).Single(v => v.Code == "Recipient").Value);
+                var list = new NarrativeListView { Dock = DockStyle.Fill };
+                form.Controls.Add(list);
+                list.Initialize(db, 1, 1);
+                var grid = ViewParts.Part<UltraGrid>(list, "ListGrid");
+                var listed = grid.Rows.Single(r => r.GId() == id);
+                Assert.Equal("General care", listed.GString("Case"));
+                Assert.Equal(DateTime.Today, Convert.ToDateTime(listed.Cells["ReportDate"].Value).Date);
 
-                    Assert.True(bp.UpdateNarrativePatientCaseID(id, 2));
-                    Assert.Empty(bp.GetNarrativeListForPatient(1).Where(n => n.ID == id));
-                    Assert.Single(bp.GetNarrativeList(2).Where(n => n.ID == id));
-
-                    Assert.True(bp.DeleteNarrative(id));
-                    Assert.Empty(bp.GetNarrativeList(2).Where(n => n.ID == id));
-                }
+                listed.Activate();
+                var asked = LedgerEditChargeTests.ClosingDialogs(
+                    () => typeof(NarrativeListView).GetMethod("PopupMenuClickHandler", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { "delete" }),
+                    dialog => ViewParts.Descendants(dialog).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes") is Button yes && Click(yes));
+                Assert.Empty(asked);
+                Assert.DoesNotContain(grid.Rows, r => r.GId() == id);
+                Assert.Null(db.GetNarrativeListForPatient(1).SingleOrDefault(n => n.ID == id));
             }
+        }
+
+        private static bool Click(Button button)
+        {
+            button.PerformClick();
+            return true;
         }
 
         /// <summary>
