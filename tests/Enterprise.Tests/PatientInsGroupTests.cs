@@ -88,61 +88,77 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
-        /// Insurance tab → Delete this Insurance Record: a policy that a financial class bills first
-        /// counts its case's charges and stays; one with none is deleted (PatientData.DeleteIns).
+        /// Patient Info → Insurance → Delete on Nguyen's Blue Shield policy, which a financial class bills
+        /// first: the message counts its charges (all primary) and the policy stays. (One with no charges is
+        /// deleted: APolicyAddedAfterADeletedCopyShowsItsOwnCarrier.)
         /// </summary>
         [Fact]
-        public void APolicyWithChargesIsCountedAndOneWithoutIsDeleted()
+        public void APolicyWithChargesIsCountedAndKept()
         {
             using (var server = new ApiServer.Server().Start(0))
-            {
-                var user = TestLogin.LogIn(server);
-                using (var bp = new ChargeBp(user.ConnectionString))
+                LedgerEditChargeTests.InMainWindow(server, user =>
                 {
-                    int count = bp.GetCaseInsChargeCount(1);
-                    Assert.True(count > 0);
-                    Assert.Equal(count, bp.GetCaseInsChargeCountPri(1));
-                    Assert.Equal(0, bp.GetCaseInsChargeCountSec(1));
-                    Assert.Equal(0, bp.GetCaseInsChargeCount(2));
-                }
-                user.Location.GetMyPatient(4).DeleteIns(2);
-                using (var bp = new InsuranceBp(user.ConnectionString))
-                {
-                    Assert.Empty(bp.GetPatientInsList(4));
-                    Assert.Single(bp.GetPatientInsList(2));
-                }
-            }
+                    user.MainPresenter.LoadPatientForm(2);
+                    var view = user.MainPresenter.GetControls<PatientView>().Single();
+                    view.ShowTab("ins");
+                    var ins = ViewParts.Descendants(view).OfType<PatientInsInfoView>().Single();
+                    Assert.Equal(1, ins.PatientInsID);
+                    var shown = LedgerEditChargeTests.ClosingDialogs(() => ((Button)ins.Controls.Find("DeleteButton", true).Single()).PerformClick());
+                    var message = Assert.Single(shown);
+                    var counted = System.Text.RegularExpressions.Regex.Match(message, @"attached to (\d+) charges?\..*\n(\d+) Primary charge", System.Text.RegularExpressions.RegexOptions.Singleline);
+                    Assert.True(counted.Success, message);
+                    Assert.True(int.Parse(counted.Groups[1].Value) > 0);
+                    Assert.Equal(counted.Groups[1].Value, counted.Groups[2].Value);
+                    Assert.DoesNotContain("Secondary", message);
+                    Assert.Contains(user.Location.GetMyPatient(2).GetInsAll(), i => i.ID == 1);
+                });
         }
 
-        /// <summary>Patient Info → groups: a new group with two members, a role, a member removed, the group deleted.</summary>
+        /// <summary>
+        /// Patient Info → groups, Okafor's family group of two: a member's delete, answered Yes, takes him
+        /// off the group; the group's delete, with one member left, deletes the group at once.
+        /// </summary>
         [Fact]
-        public void AGroupIsMadeChangedAndDeleted()
+        public void AMemberAndThenTheGroupAreDeletedFromTheGroupList()
         {
             using (var server = new ApiServer.Server().Start(0))
             {
                 var user = TestLogin.LogIn(server);
                 var okafor = user.Location.GetMyPatient(3);
+                int id;
                 using (var bp = new PatientBp(user.ConnectionString))
                 {
-                    int id = bp.InsertPatientGroup(new PatientGroup(0, 1, "The Okafor Family"));
-                    okafor.InsertPatientGroupPatient(new List<int> { id });
+                    id = bp.InsertPatientGroup(new PatientGroup(0, 1, "The Okafor Family"));
+                    bp.InsertPatientGroupPatient(new PatientGroupPatient { PatientGroupID = id, PatientID = 3 });
                     bp.InsertPatientGroupPatient(new PatientGroupPatient { PatientGroupID = id, PatientID = 2 });
-                    bp.InsertPatientGroupPatient(new PatientGroupPatient { PatientGroupID = id, PatientID = 2 });
-                    bp.UpdatePatientGroupPatient(new PatientGroupPatient { PatientGroupID = id, PatientID = 3, Description = "Father" });
+                }
+                okafor.GetPatientGroups(true);
+                using (var form = new Form { Size = new System.Drawing.Size(600, 400) })
+                using (var view = new PatientGroupListView())
+                {
+                    view.Initialize(3);
+                    Show(form, view, out var grid);
+                    void ClickCell(UltraGridCell cell, Func<Form, bool> answer = null) =>
+                        Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => typeof(PatientGroupListView).GetMethod("ListGrid_ClickCellButton", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(view, new object[] { grid, new CellEventArgs(cell) }), answer));
 
-                    var group = Assert.Single(okafor.GetPatientGroups(true));
-                    Assert.Equal("Family", group.PatientGroupType);
-                    Assert.Equal("Father", group.Role);
-                    Assert.Equal(new[] { "Nguyen", "Okafor" }, group.Patients.Select(p => p.LastName).OrderBy(n => n));
+                    var group = grid.Rows.Single(r => r.GId() == id);
+                    ClickCell(group.ChildBands[0].Rows.Single(m => m.GInt("PatientID") == 2).Cells["delete"],
+                        dialog => ViewParts.Descendants(dialog).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes") is Button yes && Press(yes));
+                    Assert.Equal(new[] { "Okafor" }, Assert.Single(okafor.GetPatientGroups(true)).Patients.Select(p => p.LastName));
 
-                    bp.DeletePatientGroupPatient(new PatientGroupPatient { PatientGroupID = id, PatientID = 2 });
-                    Assert.Single(Assert.Single(okafor.GetPatientGroups(true)).Patients);
-                    bp.DeletePatientGroup(id);
+                    ClickCell(grid.Rows.Single(r => r.GId() == id).Cells["delete"]);
                     Assert.Empty(okafor.GetPatientGroups(true));
+                    Assert.Empty(grid.Rows);
                 }
             }
         }
-    
+
+        private static bool Press(Button button)
+        {
+            button.PerformClick();
+            return true;
+        }
+
         /// <summary>
         /// Patient Info → groups: each member row's cells are its own band's (the Role list under no group
         /// column's button or list); a role picked for each member is saved and shows on reopening.
