@@ -1,5 +1,10 @@
 using System;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinGrid;
+using NorroTra;
+using NorroTra.Modules.EhrPortal;
 using CydeVo;
 using CydeVo.Model;
 using NorroTra.Modules.EhrVisit;
@@ -101,30 +106,36 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
-        /// A medication added from Patient Info's Medications is listed for the day with its dose;
-        /// Confirm stamps it confirmed for the day, and once deactivated it leaves the active list.
+        /// A medication added for Garcia (as the add dialog saves it) is listed in Patient Info's Medications
+        /// with its dose and a Confirm button; Confirm, clicked, stamps it confirmed for the day; once
+        /// deactivated it leaves the list.
         /// </summary>
         [Fact]
         public void MedicationAddedIsListedConfirmedAndLeavesTheActiveListOnceDeactivated()
         {
             using (var server = new ApiServer.Server().Start(0))
+            using (var form = new Form())
             {
                 var db = ClinicalTests.SignIn(server);
                 var today = DateTime.Today;
                 int id = db.InsertPatientMed(1, today, "197806", "", "Ibuprofen 600 MG Oral Tablet", null, null, true, "", "", "600 mg", "Twice a day", "", 0, "");
-                db.PatientMedConfirmed(id, today, 1);
+                var view = new PatientMedView { Dock = DockStyle.Fill };
+                form.Controls.Add(view);
+                form.Show();
+                view.Initialize(db, 1, 1, today, false);
+                view.LoadData();
+                var grid = ViewParts.Part<UltraGrid>(view, "MedGrid");
+                UltraGridRow Med() => grid.Rows.Single(r => r.GId() == id);
+                Assert.Equal(new[] { "Ibuprofen 600 MG Oral Tablet", "600 mg", "Confirm" }, new[] { Med().GString("Name"), Med().GString("Dosage"), Med().GString("LastConfirmed") });
 
-                using (var bp = new EhrBp(db.DbConnStr))
-                {
-                    var med = bp.GetPatientMedListByDate(1, true, true, today).Single();
-                    Assert.Equal(new[] { "Ibuprofen 600 MG Oral Tablet", "600 mg" }, new[] { med.Name, med.Dosage });
-                    Assert.Equal(today, Convert.ToDateTime(med.LastConfirmed));
-                    Assert.Empty(bp.GetPatientMedListByDate(2, true, true, today));
+                typeof(PatientMedView).GetMethod("MedGrid_ClickCellButton", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { grid, new CellEventArgs(Med().Cells["LastConfirmed"]) });
+                Assert.NotEqual("Confirm", Med().GString("LastConfirmed"));
+                Assert.Equal(today, Convert.ToDateTime(Med().GString("LastConfirmed")).Date);
+                Assert.False(Med().Hidden);
 
-                    db.DeactivatePatientMed(id);
-                    Assert.Empty(bp.GetPatientMedListByDate(1, true, true, today));
-                    Assert.False(bp.GetPatientMedListByDate(1, false, true, today).Single().Active);
-                }
+                db.DeactivatePatientMed(id);
+                view.LoadData();
+                Assert.True(Med().Hidden);
             }
         }
     }
