@@ -24,25 +24,35 @@ namespace Enterprise.Tests
             view.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, args);
 
         /// <summary>
-        /// A case's description and onset, changed as Case Information changes them (PatientCaseViewModel), are
-        /// read back from the service; an onset taken off again reads back empty.
+        /// Patient Info → Case Information for Garcia's case: a description typed and left, and an onset picked,
+        /// are read back from the service; an onset taken off again reads back empty.
         /// </summary>
         [Fact]
         public void ACasesFieldsAreKept()
         {
             using (var server = new ApiServer.Server().Start(0))
+            using (var form = new Form())
             {
                 ClinicalTests.SignIn(server);
+                var view = new PatientCaseView { Dock = DockStyle.Fill };
+                form.Controls.Add(view);
+                form.Show();
+                view.Initialize(1, 1);
+                var description = ViewParts.Part<UltraTextEditor>(view, "DescriptionEditor");
+                description.Text = "Neck and back care";
+                var onset = ViewParts.Part<UltraDateTimeEditor>(view, "OnsetEditor");
+                Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() =>
+                {
+                    Call(view, "TextEditor_Leave", description, EventArgs.Empty);
+                    onset.Value = new DateTime(2025, 3, 15);
+                }));
                 using (var bp = new PatientBp(Constants.TheUser.ConnectionString))
                 {
-                    var vm = new PatientCaseViewModel(bp.GetPatientCase(1));
-                    Assert.True(vm.UpdateField("Description", "Neck and back care"));
-                    Assert.True(vm.UpdateDateField("Onset", new DateTime(2025, 3, 15)));
                     var back = bp.GetPatientCase(1);
                     Assert.Equal("Neck and back care", back.Description);
                     Assert.Equal(new DateTime(2025, 3, 15), back.Onset);
 
-                    new PatientCaseViewModel(back).UpdateDateField("Onset", null);
+                    Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => onset.Value = null));
                     Assert.Null(bp.GetPatientCase(1).Onset);
                 }
             }
