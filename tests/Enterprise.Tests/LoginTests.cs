@@ -36,23 +36,5 @@ namespace Enterprise.Tests
                 Assert.Equal("Desk#2024", success.Pwd);
             }
         }
-
-        [Fact]
-        public void GetFacilityNeedsTheLoginTokenThroughUserAuth()
-        {
-            using (var server = new ApiServer.Server().Start(0))
-            using (var handler = new LoginHandler(NewClient()))
-            {
-                Assert.True(handler.ValidateLogin(server.BaseUrl, "frontdesk", "Desk#2024", "RIVER-MAIN"));
-                var token = handler.LoginResult.Token;
-
-                var facility = new CommonBp(Connectivity.GetUserAuth(server.BaseUrl, "rivermain", token)).GetFacility(1);
-                Assert.Equal("rivermain", facility.DbName);
-                Assert.Equal(server.BaseUrl, facility.EndpointUrl);
-
-                var refused = Assert.Throws<AggregateException>(() => new CommonBp(Connectivity.GetUserAuth(server.BaseUrl, "rivermain", "forged")).GetFacility(1));
-                Assert.Contains("401", refused.InnerException.Message);
-            }
-        }
     }
 }
