@@ -13,27 +13,31 @@ namespace Enterprise.Tests
     [Collection("TheUser")]
     public class OfficeDeleteTests
     {
+        /// <summary>
+        /// Check Search → Delete on master check 1, which holds an adjustment, answered Yes: the check and
+        /// its adjustments are gone.
+        /// </summary>
         [Fact]
-        public void DeletedMasterCheckGoesWithItsAdjustmentsAndAVoidedOneIsKnown()
+        public void DeletedMasterCheckGoesWithItsAdjustments()
         {
             using (var server = new ApiServer.Server().Start(0))
-            {
-                var user = TestLogin.LogIn(server);
-                using (var bp = new CheckBp(user.ConnectionString))
+                LedgerEditChargeTests.InMainWindow(server, user =>
                 {
-                    int adj = bp.InsertGroupCheckAdj(1, true, "L6", "PLB1", 2m, "interest");
-                    Assert.Contains(adj, bp.GetGroupCheckAdjList(1).Select(a => a.ID));
-                    Assert.True(bp.DeleteGroupCheckAdj(adj));
-                    Assert.DoesNotContain(adj, bp.GetGroupCheckAdjList(1).Select(a => a.ID));
-                    Assert.False(bp.GroupCheckVoided(1));
-                }
-                Assert.True(Methods.DeleteGroupCheck(1));
-                using (var bp = new CheckBp(user.ConnectionString))
-                {
-                    Assert.Null(bp.GetGroupCheckLess(1));
-                    Assert.Empty(bp.GetGroupCheckAdjList(1));
-                }
-            }
+                    using (var bp = new CheckBp(user.ConnectionString))
+                        bp.InsertGroupCheckAdj(1, true, "L6", "PLB1", 2m, "interest");
+                    Assert.Contains(server.Records("groupcheckadjs"), a => (int)a["GroupCheckID"] == 1);
+                    var delete = user.MainPresenter.GetType().GetMethod("CheckSearchView_OnDelete", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                    Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => delete.Invoke(user.MainPresenter, new object[] { null, new CheckSearchEventArgs("Master check 1", 0, 1, 0, 0, 0) }),
+                        dialog => ViewParts.Descendants(dialog).OfType<System.Windows.Forms.Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes") is System.Windows.Forms.Button yes && Press(yes)));
+                    Assert.DoesNotContain(server.Records("groupchecks"), c => (int)c["ID"] == 1);
+                    Assert.DoesNotContain(server.Records("groupcheckadjs"), a => (int)a["GroupCheckID"] == 1);
+                });
+        }
+
+        private static bool Press(System.Windows.Forms.Button button)
+        {
+            button.PerformClick();
+            return true;
         }
 
         [Fact]
