@@ -62,7 +62,10 @@ namespace Enterprise.Tests
                 };
                 var first = share("Shoulder care");
                 Assert.True(first.Value);
-                Assert.NotEqual(first.Key, share("Neck care").Key);
+                var second = share("Neck care");
+                Assert.NotEqual(first.Key, second.Key);
+                // The module keeps the key it was last shared under.
+                Assert.Equal(second.Key, (string)server.Records("notemodules").Single(m => (int)m["ID"] == 4501)["SharedKey"]);
                 using (var bp = new CommonBp(user.ConnectionString))
                 {
                     var listed = bp.GetNoteModuleShares().Single(s => s.Key == first.Key);
