@@ -122,22 +122,18 @@ namespace Enterprise.Tests
             {
                 var user = LogInNorth(server);
                 Assert.True(user.Location.ReviewRequest && user.Location.HasReviewUrl);
-                using (var bp = new CommonBp(user.ConnectionString))
-                {
-                    // Methods.SendReviewRequest: with a rating asked first the request is queued, else it is texted and marked sent.
-                    int rated = bp.InsertReviewRequest(new InsertReviewRequestQueryObj { FacilityID = 2, PatientID = 1, To = "5125550102", RequestMessage = "How was your visit?", Low = 3 });
-                    Assert.True(user.QueueReviewRequest(rated).Value);
-                    bp.UpdateReviewRequestQueued(rated);
-                    int direct = bp.InsertReviewRequest(new InsertReviewRequestQueryObj { FacilityID = 2, PatientID = 1, From = bp.GetFacilityPhoneNumber(2), To = "5125550102", RequestMessage = "Please review us" });
-                    Assert.Equal("Please review us", bp.GetReviewRequest(direct).RequestMessage);
-                    bp.UpdateReviewRequestSent(direct, true);
+                // The patient menu's Request Feedback (Methods.SendReviewRequest), its prompt answered Yes:
+                // with a rating asked first the request is queued, else it is texted from the office's number and marked sent.
+                bool Yes(System.Windows.Forms.Form f) => ViewParts.Descendants(f).OfType<System.Windows.Forms.Button>().Where(b => b.Text == "Yes").Select(b => { b.PerformClick(); return true; }).FirstOrDefault();
+                user.Location.UpdateFacilitySetting("ReviewRequestRating", "True");
+                Assert.Contains(LedgerEditChargeTests.ClosingDialogs(() => Methods.SendReviewRequest(1), Yes), m => m.Contains("should receive the request shortly"));
+                user.Location.UpdateFacilitySetting("ReviewRequestRating", "False");
+                Assert.Contains(LedgerEditChargeTests.ClosingDialogs(() => Methods.SendReviewRequest(1), Yes), m => m.Contains("should receive the request shortly"));
 
-                    Assert.Equal(2, bp.GetReviewRequestsSent(2, 1).Count);
-                    Assert.Empty(bp.GetReviewRequestsSent(2, 2));
-                }
                 var kept = server.Records("reviewrequests");
+                Assert.Equal(new[] { 1, 1 }, kept.Select(r => (int)r["PatientID"]));
                 Assert.True((bool)kept.Single(r => (int)r["ID"] == 1)["Queued"]);
-                Assert.Equal("5125550100", (string)kept.Single(r => (int)r["ID"] == 2)["From"]);
+                Assert.Equal(("5125550100", true), ((string)kept.Single(r => (int)r["ID"] == 2)["From"], (bool)kept.Single(r => (int)r["ID"] == 2)["Sent"]));
                 Assert.Single(server.Records("reviewrequestqueue"));
             }
         }
@@ -147,29 +143,31 @@ namespace Enterprise.Tests
         {
             using (var server = new ApiServer.Server().Start(0))
             {
-                var user = LogInNorth(server);
-                using (var bp = new TpBp(user.ConnectionString))
+                LogInNorth(server);
+                using (var calc = new NorroTra.Modules.CareCalc.PcpCareCalcView())
                 {
                     // The care calculator opens Nguyen's care plan: 3 of 4 visits billed to his policy, whose $380 deductible takes them all.
-                    var cpm = bp.GetCarePlanModel(1);
-                    Assert.Equal(3, cpm.CarePlan.InsVisits);
-                    Assert.Equal("$275.00", cpm.ReportData.AppliedToDeductible);
-                    Assert.Equal("$57.75", cpm.ReportData.AdditionalExp);
-                    Assert.Equal(new[] { 1, 4, 2, 1 }, cpm.ItemSummary.Select(i => i.Count));
+                    Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => calc.Initialize(0, 1, 2, 2)));
+                    Assert.Equal(3, calc.Cpm.CarePlan.InsVisits);
+                    Assert.Equal("$275.00", calc.Cpm.ReportData.AppliedToDeductible);
+                    Assert.Equal("$57.75", calc.Cpm.ReportData.AdditionalExp);
+                    Assert.Equal(new[] { 1, 4, 2, 1 }, calc.Cpm.ItemSummary.Select(i => i.Count));
 
-                    // The fourth visit's services billed too (ChangeInsVisits), then the exercise taken off (the summary menu's Delete).
-                    foreach (var v in cpm.Visits.Where(v => v.VisitNo == 4 && !v.IsProduct)) v.Ins = true;
-                    cpm = bp.RefreshCarePlanPricing(cpm);
-                    Assert.Equal("$315.00", cpm.ReportData.AppliedToDeductible);
-                    cpm.Visits.RemoveAll(v => v.Item == "97110");
-                    cpm = bp.SummarizeCarePlan(cpm);
-                    Assert.DoesNotContain(cpm.ItemSummary, i => i.Item == "97110");
-                    Assert.Equal(new[] { 135m, 40m, 40m, 52.75m }, cpm.VisitSummary.Select(v => v.PatResp));
-
-                    var saved = bp.InsertUpdatePcpCarePlan(new PcpCarePlan { PatientCaseID = 2, PcpID = 1, Description = cpm.CarePlan.Description, Visits = cpm.CarePlan.Visits, InsVisits = cpm.CarePlan.InsVisits, Detail = cpm.Visits, Freqs = cpm.CarePlan.Freqs });
-                    Assert.Equal(new[] { saved.ID }, bp.GetPcpCarePlans(2, true).Select(p => p.ID));
-                    Assert.Equal(4, bp.GetModelForCarePlan(saved.ID).CarePlan.InsVisits);
-                    Assert.Equal("$267.75", bp.GetModelForCarePlan(saved.ID).ReportData.PatResp);
+                    // The fourth visit's services billed too, priced again (Refresh Pricing), then the exercise taken off and summarized, and Save.
+                    foreach (var v in calc.Cpm.Visits.Where(v => v.VisitNo == 4 && !v.IsProduct)) v.Ins = true;
+                    Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => Call(calc, "RefreshPricing")));
+                    Assert.Equal("$315.00", calc.Cpm.ReportData.AppliedToDeductible);
+                    calc.Cpm.Visits.RemoveAll(v => v.Item == "97110");
+                    Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => { Call(calc, "SummarizeCarePlan"); Call(calc, "Save"); }));
+                    Assert.DoesNotContain(calc.Cpm.ItemSummary, i => i.Item == "97110");
+                    Assert.Equal(new[] { 135m, 40m, 40m, 52.75m }, calc.Cpm.VisitSummary.Select(v => v.PatResp));
+                }
+                int saved = (int)server.Records("pcpcareplans").Single(p => (int)p["PatientCaseID"] == 2)["ID"];
+                using (var reopened = new NorroTra.Modules.CareCalc.PcpCareCalcView())
+                {
+                    Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => reopened.Initialize(0, saved, 2)));
+                    Assert.Equal(4, reopened.Cpm.CarePlan.InsVisits);
+                    Assert.Equal("$267.75", reopened.Cpm.ReportData.PatResp);
                 }
             }
         }
