@@ -1,5 +1,7 @@
 using System.Linq;
 using CydeVo;
+using Infragistics.Win.UltraWinGrid;
+using NorroTra;
 using Xunit;
 
 namespace Enterprise.Tests
@@ -8,22 +10,24 @@ namespace Enterprise.Tests
     [Collection("TheUser")]
     public class SetupPagesTests
     {
+        private static void Call(object view, string name, params object[] args) =>
+            view.GetType().GetMethod(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(view, args);
+
         [Fact]
         public void OrthoTestAddedToConditionIsReadBackUntilRemoved()
         {
             using (var server = new ApiServer.Server().Start(0))
             {
-                var user = TestLogin.LogIn(server);
-                // What OrthoSetupView2 does when a test is dropped on the condition's grid, then removed from it.
-                using (var bp = new OrthoBp(user.ConnectionString))
+                TestLogin.LogIn(server);
+                // System Setup's Ortho page opens on the Neck condition; a test double-clicked in the tests grid joins it, double-clicked in the condition's grid leaves it.
+                using (var view = new NorroTra.Modules.Setup.OrthoSetupView2())
                 {
-                    int neck = bp.GetConditions().Single(c => c.Description == "Neck").ID;
-                    Assert.True(bp.InsertConditionOrthoTest(neck, 4, 0));
-                    var tests = bp.GetOrthoTestsByCondition(neck);
-                    Assert.Equal(4, tests.Single().ID);
-                    Assert.Equal("Empty Can", tests.Single().Name);
-                    Assert.True(bp.DeleteConditionOrthoTest(neck, 4));
-                    Assert.Empty(bp.GetOrthoTestsByCondition(neck));
+                    view.Initialize("ortho", null);
+                    var condition = ViewParts.Part<UltraGrid>(view, "ConditionGrid");
+                    Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => Call(view, "InsertConditionTest", 4)));
+                    Assert.Equal("Empty Can", condition.Rows.Single().Cells["Name"].Value);
+                    Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => Call(view, "DeleteConditionTest", 4)));
+                    Assert.Empty(condition.Rows);
                 }
             }
         }
@@ -34,13 +38,23 @@ namespace Enterprise.Tests
             using (var server = new ApiServer.Server().Start(0))
             {
                 var user = TestLogin.LogIn(server);
-                using (var bp = new OrthoBp(user.ConnectionString))
+                // The Empty Can test's settings: Add a finding, type it (each edit saved as the cell updates), then typed again.
+                using (var view = new NorroTra.Modules.Setup.OrthoTestView2())
                 {
-                    int id = bp.InsertOrthoFinding(4, 1, "weak abduction", true);
-                    Assert.True(bp.UpdateOrthoFinding(id, 1, "weak abduction, painful", true));
-                    Assert.Equal("weak abduction, painful", bp.GetOrthoFindings(4, "Empty Can").Single().Finding);
-                    Assert.Empty(bp.GetOrthoFindings(3, "Empty Can"));
+                    view.Initialize(4);
+                    Call(view, "AddButton_Click", view, System.EventArgs.Empty);
+                    var row = ViewParts.Part<UltraGrid>(view, "FindingsGrid").Rows.Last();
+                    row.SetGridRowValue("Positive", true);
+                    foreach (var text in new[] { "weak abduction", "weak abduction, painful" })
+                    {
+                        row.SetGridRowValue("Description", text);
+                        Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => Call(view, "UpdateFinding", row)));
+                    }
                 }
+                // What a visit's ortho page offers for the test in its region.
+                var db = new NorroTra.Modules.EhrData.EhrDataAccess(user.ConnectionString);
+                Assert.Equal("weak abduction, painful", db.GetOrthoFindings(4, "Empty Can").Single().Finding);
+                Assert.Empty(db.GetOrthoFindings(3, "Empty Can"));
             }
         }
 
