@@ -29,9 +29,19 @@ namespace Enterprise.Tests
                 Assert.All(visit.GetPalpList(false), p => Assert.Equal("", p.Left + p.Right));
 
                 var previous = db.GetPreviousTestList(visit.PatientCaseID, visit.VisitDate, "Sublux").Single();
-                using (var bp = new PalpBp(Constants.TheUser.ConnectionString))
+                // Import From Previous Test: the search lists the case's earlier test, its row picked and Select clicked.
+                bool Pick(System.Windows.Forms.Form dialog)
                 {
-                    Assert.True(bp.SyncPalps(visit.VisitID, previous.ID));
+                    var row = ViewParts.Descendants(dialog).OfType<Infragistics.Win.UltraWinGrid.UltraGrid>().SelectMany(g => g.Rows).FirstOrDefault();
+                    if (row == null) return false;
+                    row.Activate();
+                    ViewParts.Descendants(dialog).OfType<System.Windows.Forms.Button>().Single(b => b.Text == "Select").PerformClick();
+                    return true;
+                }
+                using (var view = new VisitSubluxView())
+                {
+                    view.Initialize(visit);
+                    Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => view.GetType().GetMethod("ImportButton_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(view, new object[] { view, EventArgs.Empty }), Pick));
                 }
 
                 var reopened = new VisitData(db, 2);
