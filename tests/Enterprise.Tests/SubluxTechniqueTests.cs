@@ -65,9 +65,16 @@ namespace Enterprise.Tests
                 var db = ClinicalTests.SignIn(server);
                 int id = db.InsertObvetro("Thompson Drop", true, "", "", "");
                 Assert.True(id > 0);
-                using (var bp = new EhrBp(db.DbConnStr))
+                // The page's grid: the new technique's CPT code and description typed, each saved as its cell updates.
+                using (var view = new NorroTra.Modules.Setup.ObvetroSetupView())
                 {
-                    Assert.True(bp.UpdateObveTro(id, "Thompson Drop", true, "", "98941", "Drop table"));
+                    view.Initialize(db);
+                    var row = ViewParts.Part<Infragistics.Win.UltraWinGrid.UltraGrid>(view, "ListGrid").Rows.Single(r => r.GId() == id);
+                    var save = view.GetType().GetMethod("Save", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                    row.SetGridRowValue("CptCode", "98941");
+                    Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => save.Invoke(view, new object[] { row })));
+                    row.SetGridRowValue("Description", "Drop table");
+                    Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => save.Invoke(view, new object[] { row })));
                 }
 
                 var kept = db.GetObveTroList(true, false).Single(t => t.ID == id);
