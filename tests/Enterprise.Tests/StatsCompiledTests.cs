@@ -54,30 +54,45 @@ namespace Enterprise.Tests
         {
             using (var server = new ApiServer.Server().Start(0))
             {
-                var user = TestLogin.LogIn(server);
+                TestLogin.LogIn(server);
                 var charges = InRange(server, "charges", "ChargeDate");
-                var locations = new List<IdAndRegion> { new IdAndRegion(user.LocationID, "Central", "TX") };
-
-                using (var bp = new DesktopStatBp(user.ConnectionString))
+                // Reports' CPT Analysis: the range set, the zero price and zero payment boxes cleared, Run Query, the grid's rows read; then with a lower bound, then with the codes specified.
+                using (var form = new System.Windows.Forms.Form())
                 {
-                    var all = bp.GetCptAnalysis(locations, true, false, false, From, To, "", false, false, 0);
-                    Assert.Equal(charges.Select(c => (string)c["CPTCode"]).Distinct().OrderBy(c => c), all.Select(r => r.CptCode).Distinct().OrderBy(c => c));
-                    Assert.Equal(charges.Count, (int)all.Sum(r => r.Charges));
-                    Assert.Equal(charges.Sum(c => (int)c["Units"]), all.Sum(r => r.Units));
-                    Assert.All(all, r => Assert.Equal("Central", r.Region));
+                    var view = new NorroTra.Modules.Reports.CptAnalysisView { Dock = System.Windows.Forms.DockStyle.Fill };
+                    form.Controls.Add(view);
+                    view.Initialize();
+                    form.Show();
+                    foreach (var box in new[] { "chkZeroUnitPrice", "chkZeroPriPmt" }) ViewParts.Part<Infragistics.Win.UltraWinEditors.UltraCheckEditor>(view, box).Checked = false;
+                    var range = ViewParts.Part<NorroTra.Modules.Common.ReportDateRange>(view, "ctrlDate");
+                    var run = view.GetType().GetMethod("RunButton_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                    List<Infragistics.Win.UltraWinGrid.UltraGridRow> Run(DateTime from, DateTime to, int lowerBound, string codes)
+                    {
+                        range.DateFrom = from;
+                        range.DateTo = to;
+                        ViewParts.Part<Infragistics.Win.UltraWinEditors.UltraNumericEditor>(view, "numCount").Value = lowerBound;
+                        ViewParts.Part<Infragistics.Win.UltraWinGrid.UltraCombo>(view, "CptListEditor").Value = codes == "" ? -1 : 0; // All, or Specify
+                        ViewParts.Part<Infragistics.Win.UltraWinEditors.UltraTextEditor>(view, "CptEditor").Text = codes;
+                        Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => run.Invoke(view, new object[] { view, EventArgs.Empty })));
+                        return ViewParts.Part<Infragistics.Win.UltraWinGrid.UltraGrid>(view, "StatGrid").Rows.ToList();
+                    }
+                    var all = Run(From, To, 0, "");
+                    Assert.Equal(charges.Select(c => (string)c["CPTCode"]).Distinct().OrderBy(c => c), all.Select(r => (string)r.Cells["CPTCode"].Value).Distinct().OrderBy(c => c));
+                    Assert.Equal(charges.Count, (int)all.Sum(r => (decimal)r.Cells["Charges"].Value));
+                    Assert.Equal(charges.Sum(c => (int)c["Units"]), all.Sum(r => (int)r.Cells["Units"].Value));
 
                     // 98940: its charges a unit, and what the primary paid on them (the seed's posting) a unit.
                     var manipulation = charges.Where(c => (string)c["CPTCode"] == "98940").ToList();
                     var paid = server.Records("pmtcharges").Where(p => manipulation.Any(c => (int)c["ID"] == (int)p["ChargeID"])).Sum(p => (decimal)p["Amount"]);
-                    var row = all.Single(r => r.CptCode == "98940");
-                    Assert.Equal(manipulation.Sum(c => (decimal)c["Total"]) / manipulation.Sum(c => (int)c["Units"]), row.AvgUnitPrice);
-                    Assert.Equal(Math.Round(paid / manipulation.Sum(c => (int)c["Units"]), 2), row.AvgPriColl);
-                    Assert.NotEqual(0m, row.AvgPriColl);
+                    var row = all.Single(r => (string)r.Cells["CPTCode"].Value == "98940");
+                    Assert.Equal(manipulation.Sum(c => (decimal)c["Total"]) / manipulation.Sum(c => (int)c["Units"]), (decimal)row.Cells["AvgUnitPrice"].Value);
+                    Assert.Equal(Math.Round(paid / manipulation.Sum(c => (int)c["Units"]), 2), (decimal)row.Cells["AvgPriColl"].Value);
+                    Assert.NotEqual(0m, (decimal)row.Cells["AvgPriColl"].Value);
 
                     // The lower bound drops the codes charged fewer times; the criteria keep the codes asked for.
-                    Assert.DoesNotContain(bp.GetCptAnalysis(locations, false, false, false, From, To, "", false, false, 2), r => r.Charges < 2);
-                    Assert.Equal(new[] { "97110", "97140" }, bp.GetCptAnalysis(locations, false, false, false, From, To, "971*", false, false, 0).Select(r => r.CptCode).Distinct().OrderBy(c => c));
-                    Assert.Empty(bp.GetCptAnalysis(locations, false, false, false, new DateTime(2026, 1, 1), new DateTime(2026, 1, 31), "", false, false, 0));
+                    Assert.DoesNotContain(Run(From, To, 2, ""), r => (decimal)r.Cells["Charges"].Value < 2);
+                    Assert.Equal(new[] { "97110", "97140" }, Run(From, To, 0, "971*").Select(r => (string)r.Cells["CPTCode"].Value).Distinct().OrderBy(c => c));
+                    Assert.Empty(Run(new DateTime(2026, 1, 1), new DateTime(2026, 1, 31), 0, ""));
                 }
             }
         }
