@@ -132,14 +132,26 @@ namespace Enterprise.Tests
             using (var server = new ApiServer.Server().Start(0))
             {
                 var user = TestLogin.LogIn(server);
+                // The Note Modules page's shared modules: the search's row ticked and Continue clicked.
+                bool Pick(System.Windows.Forms.Form dialog)
+                {
+                    var row = ViewParts.Descendants(dialog).OfType<Infragistics.Win.UltraWinGrid.UltraGrid>().SelectMany(g => g.Rows).FirstOrDefault(r => r.Cells["Description"].Value as string == "Home Care Advice");
+                    if (row == null) return false;
+                    NorroTra.Extensions.SetGridRowValue(row, "Selected", true);
+                    ViewParts.Descendants(dialog).OfType<System.Windows.Forms.Button>().Single(b => b.Text == "Continue").PerformClick();
+                    return true;
+                }
+                using (var view = new DocumentationSetupView())
+                {
+                    view.Initialize("documentation", null);
+                    Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => view.NoteModulesView.GetType().GetMethod("ViewShares", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(view.NoteModulesView, null), Pick));
+                }
                 using (var bp = new NoteBp(user.ConnectionString))
                 {
-                    int id = bp.ImportNoteModuleShare("S1", 22);
-                    var module = bp.GetNoteModuleList().Single(m => m.ID == id);
+                    var module = bp.GetNoteModuleList().Single(m => m.SharedKey == "S1");
                     Assert.True(module.Custom);
                     Assert.Equal("Home Care Advice", module.Description);
-                    Assert.Equal("S1", module.SharedKey);
-                    Assert.Equal("Ice", bp.GetMicroNotes().Single(m => m.NoteModuleID == id).Description);
+                    Assert.Equal("Ice", bp.GetMicroNotes().Single(m => m.NoteModuleID == module.ID).Description);
                 }
             }
         }
