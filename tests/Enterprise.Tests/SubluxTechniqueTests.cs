@@ -29,9 +29,19 @@ namespace Enterprise.Tests
                 Assert.All(visit.GetPalpList(false), p => Assert.Equal("", p.Left + p.Right));
 
                 var previous = db.GetPreviousTestList(visit.PatientCaseID, visit.VisitDate, "Sublux").Single();
-                using (var bp = new PalpBp(Constants.TheUser.ConnectionString))
+                // Import From Previous Test: the search lists the case's earlier test, its row picked and Select clicked.
+                bool Pick(System.Windows.Forms.Form dialog)
                 {
-                    Assert.True(bp.SyncPalps(visit.VisitID, previous.ID));
+                    var row = ViewParts.Descendants(dialog).OfType<Infragistics.Win.UltraWinGrid.UltraGrid>().SelectMany(g => g.Rows).FirstOrDefault();
+                    if (row == null) return false;
+                    row.Activate();
+                    ViewParts.Descendants(dialog).OfType<System.Windows.Forms.Button>().Single(b => b.Text == "Select").PerformClick();
+                    return true;
+                }
+                using (var view = new VisitSubluxView())
+                {
+                    view.Initialize(visit);
+                    Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => view.GetType().GetMethod("ImportButton_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(view, new object[] { view, EventArgs.Empty }), Pick));
                 }
 
                 var reopened = new VisitData(db, 2);
@@ -55,9 +65,16 @@ namespace Enterprise.Tests
                 var db = ClinicalTests.SignIn(server);
                 int id = db.InsertObvetro("Thompson Drop", true, "", "", "");
                 Assert.True(id > 0);
-                using (var bp = new EhrBp(db.DbConnStr))
+                // The page's grid: the new technique's CPT code and description typed, each saved as its cell updates.
+                using (var view = new NorroTra.Modules.Setup.ObvetroSetupView())
                 {
-                    Assert.True(bp.UpdateObveTro(id, "Thompson Drop", true, "", "98941", "Drop table"));
+                    view.Initialize(db);
+                    var row = ViewParts.Part<Infragistics.Win.UltraWinGrid.UltraGrid>(view, "ListGrid").Rows.Single(r => r.GId() == id);
+                    var save = view.GetType().GetMethod("Save", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                    row.SetGridRowValue("CptCode", "98941");
+                    Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => save.Invoke(view, new object[] { row })));
+                    row.SetGridRowValue("Description", "Drop table");
+                    Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => save.Invoke(view, new object[] { row })));
                 }
 
                 var kept = db.GetObveTroList(true, false).Single(t => t.ID == id);
