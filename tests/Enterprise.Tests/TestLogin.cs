@@ -7,6 +7,9 @@ using NLog;
 using ZendeTor;
 using Xunit;
 
+// The tests share the program's open forms (ClosingDialogs closes every modal one), so they run one class at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Enterprise.Tests
 {
     /// <summary>Constants.TheUser is shared by the whole program, so the tests that log in run apart from the others.</summary>
