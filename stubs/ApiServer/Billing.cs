@@ -148,10 +148,10 @@ namespace ApiServer
         private int CreateClaim(Route route, JObject posted)
         {
             var claims = Collection(route.Collection);
+            int billTo = (int?)posted["BillToID"] ?? 1;
             var charges = Collection("charges").Where(c => Same(c["InvoiceID"], posted["InvoiceID"]) && (int?)c["StatusID"] == 5 && (bool?)c["Hold"] != true
                 && ((int?)c["ClmID"] ?? 0) == ((int?)posted["ClmID"] ?? 0)
-                && BillTo(c) == ((int?)posted["BillToID"] ?? 1)).OrderBy(c => (int?)c["Rank"] ?? 0).ToList();
-            int billTo = (int?)posted["BillToID"] ?? 1;
+                && BillTo(c) == billTo).OrderBy(c => (int?)c["Rank"] ?? 0).ToList();
             // Only a carrier (primary or secondary) is sent a claim: the patient's charges go on the patient's statement.
             if (charges.Count == 0 || billTo != 1 && billTo != 2) return 0;
             var pcase = One("patientcases", charges[0]["PatientCaseID"]);

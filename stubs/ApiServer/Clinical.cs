@@ -118,7 +118,6 @@ namespace ApiServer
             {
                 var records = Collection(route.Collection);
                 foreach (var record in matches) records.Remove(record);
-                int next = records.Select(r => (int?)r[route.IdField] ?? 0).DefaultIfEmpty(0).Max();
                 var kept = new JArray();
                 foreach (var item in (posted?[route.Field] as JArray ?? new JArray()).OfType<JObject>())
                 {
@@ -134,7 +133,7 @@ namespace ApiServer
                     }
                     foreach (var field in route.Match ?? new List<string>())
                         record[field] = posted.Properties().FirstOrDefault(p => (route.Map.TryGetValue(p.Name, out var m) ? m : p.Name).Equals(field, StringComparison.OrdinalIgnoreCase))?.Value.DeepClone();
-                    if (IsDefault(record[route.IdField])) record[route.IdField] = ++next;
+                    if (IsDefault(record[route.IdField])) record[route.IdField] = NextId(records, route.IdField);
                     records.Add(Fill(route, record));
                     if (!deleted) kept.Add(Copied(route, record));
                 }
@@ -152,11 +151,10 @@ namespace ApiServer
                     foreach (var name in section.Value)
                     {
                         var records = Collection(name);
-                        int next = NextId(records, "ID", 0);
                         foreach (var record in records.Where(r => Same(Get(r, "VisitID"), source) && (name != "visittexts" || Same(Get(r, "Code"), "Story"))).ToList())
                         {
                             var copy = (JObject)record.DeepClone();
-                            copy["ID"] = ++next;
+                            copy["ID"] = NextId(records, "ID");
                             copy["VisitID"] = posted["VisitID"]?.DeepClone();
                             records.Add(copy);
                         }

@@ -193,10 +193,9 @@ namespace ApiServer
                 ["PatientID"] = q[from + "PatientID"], ["FacilityID"] = q[to + "FacilityID"], ["OtherPatientID"] = q[to + "PatientID"] };
             var sides = new[] { Side("Source", "Dest"), Side("Dest", "Source") };
             if (links.Any(l => sides[0].Properties().All(p => Same(l[p.Name], p.Value)))) return Succeeded(false, "These patient records are linked already.");
-            int next = NextId(links, "ID", 0);
             foreach (var side in sides)
             {
-                side["ID"] = ++next;
+                side["ID"] = NextId(links, "ID");
                 side["EntryDate"] = DateTime.Now;
                 side["AllowSync"] = allowSync;
                 links.Add(side);
@@ -278,11 +277,10 @@ namespace ApiServer
             foreach (var child in children)
             {
                 var list = Collection(child.Collection);
-                int next = NextId(list, "ID", 0);
                 foreach (var original in list.Where(r => Same(Get(r, child.Key), from)).ToList())
                 {
                     var copy = (JObject)original.DeepClone();
-                    copy["ID"] = ++next;
+                    copy["ID"] = NextId(list, "ID");
                     copy[child.Key] = to.DeepClone();
                     list.Add(copy);
                     CopyChildren(child.Fill, original["ID"], copy["ID"]);
