@@ -73,7 +73,7 @@ namespace Enterprise.Tests
                 ViewParts.Part<NorroTra.Modules.Common.DateSingle>(register, "CheckDateEditor").DateFrom = new DateTime(2026, 12, 1);
                 ViewParts.Part<Control>(register, "RefNoEditor").Text = "MC77813";
                 var messages = LedgerEditChargeTests.ClosingDialogs(() => typeof(CheckRegisterView).GetMethod("SaveCheck", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, null),
-                    dialog => ViewParts.Descendants(dialog).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes") is Button yes && Yes(yes));
+                    ViewParts.PressYes);
                 Assert.Empty(messages);
                 var pmt = server.Records("payments").First(p => (int)p["ID"] == 3);
                 Assert.Equal(new DateTime(2026, 12, 1), (DateTime)pmt["PaymentDate"]);
@@ -105,7 +105,7 @@ namespace Enterprise.Tests
                             reason.Value = "Sent back by the bank";
                             return Yes(ViewParts.Part<Button>(reason, "SaveButton"));
                         }
-                        return ViewParts.Descendants(dialog).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes") is Button yes && Yes(yes);
+                        return ViewParts.PressYes(dialog);
                     }));
                     Assert.True(voided);
                 }

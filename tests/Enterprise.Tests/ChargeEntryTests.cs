@@ -75,17 +75,11 @@ namespace Enterprise.Tests
                 Assert.Empty(LedgerEditChargeTests.ClosingDialogs(
                     () => typeof(ChargeEntryPresenter).GetMethod("GroupMenuToolClicked", BindingFlags.Instance | BindingFlags.NonPublic)
                         .Invoke(view.Presenter, new object[] { view, new ZendeTor.PatientVisitEventArgs(1, 1, DateTime.Today, 0, 0, 1) { Code = "reset" } }),
-                    dialog => ViewParts.Descendants(dialog).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes") is Button yes && Yes(yes)));
+                    ViewParts.PressYes));
                 Assert.Contains(1, Listed());
                 Assert.False((bool)group["Complete"]);
                 Assert.Equal("frontdesk", (string)group["ResetBy"]);
             });
-        }
-
-        private static bool Yes(Button yes)
-        {
-            yes.PerformClick();
-            return true;
         }
     }
 }

@@ -99,7 +99,7 @@ namespace Enterprise.Tests
                 var menu = ViewParts.Part<NorroTra.Modules.Common.PopupMenu>(view, "PopupMenu");
                 var hold = menu.Tools.Cast<Infragistics.Win.UltraWinToolbars.ToolBase>().Single(t => t.SharedProps.Caption == "Place Charge on Hold");
                 LedgerEditChargeTests.ClosingDialogs(() => typeof(BillingView).GetMethod("HandlePopupMenuToolClick", on).Invoke(view, new object[] { hold.Key }),
-                    form => ViewParts.Descendants(form).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes") is Button yes && Click(yes));
+                    ViewParts.PressYes);
                 Assert.True((bool)server.Records("charges").Single(c => (int)c["ID"] == 3)["Hold"]);
                 using (var bp = new CydeVo.ChargeBp(user.ConnectionString))
                     Assert.Equal(new[] { 2 }, bp.GetChargesForBulkBilling("").Select(c => c.ChargeID));
@@ -132,7 +132,7 @@ namespace Enterprise.Tests
                     var menu = ViewParts.Part<NorroTra.Modules.Common.PopupMenu>(view, "PopupMenu");
                     var billToPatient = menu.Tools.Cast<Infragistics.Win.UltraWinToolbars.ToolBase>().Single(t => t.SharedProps.Caption == "Bill to Patient");
                     LedgerEditChargeTests.ClosingDialogs(() => typeof(BillingView).GetMethod("HandlePopupMenuToolClick", on).Invoke(view, new object[] { billToPatient.Key }),
-                        f => ViewParts.Descendants(f).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes") is Button yes && Click(yes));
+                        ViewParts.PressYes);
                     var group = ViewParts.Part<UltraGrid>(view, "ChargeTypeGrid").Rows.Single(r => (string)r.Cells["Description"].Value == "Electronic");
                     Assert.Equal((1, 45m), ((int)group.Cells["Count"].Value, (decimal)group.Cells["Total"].Value));
                     group.Activate();
@@ -153,12 +153,6 @@ namespace Enterprise.Tests
                 using (var bp = new ClaimBp(user.ConnectionString))
                     Assert.Equal(new[] { "45.00" }, bp.GetEdiFileData(batch).Split('~').Where(x => x.StartsWith("CLM*")).Select(x => x.Split('*')[2]));
             }
-        }
-
-        private static bool Click(Button button)
-        {
-            button.PerformClick();
-            return true;
         }
     }
 }

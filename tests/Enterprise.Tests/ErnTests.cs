@@ -148,19 +148,13 @@ namespace Enterprise.Tests
                     while (!grid.Rows.Any(r => r.GInt("ERNFileID") == ernFileId) && DateTime.Now < until) { Application.DoEvents(); Thread.Sleep(10); }
                     grid.ActiveRow = grid.Rows.First(r => r.GInt("ERNFileID") == ernFileId);
                     return LedgerEditChargeTests.ClosingDialogs(() => typeof(ErnView).GetMethod("HandleMainToolClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { "reproc" }),
-                        dialog => ViewParts.Descendants(dialog).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes") is Button yes ? Yes(yes) : answer(dialog));
+                        dialog => ViewParts.PressYes(dialog) || answer(dialog));
                 }
             }
             finally
             {
                 SynchronizationContext.SetSynchronizationContext(context);
             }
-        }
-
-        private static bool Yes(Button yes)
-        {
-            yes.PerformClick();
-            return true;
         }
     }
 }

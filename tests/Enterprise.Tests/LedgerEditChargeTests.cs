@@ -174,7 +174,7 @@ namespace Enterprise.Tests
                 typeof(InvoiceView).GetMethod("LoadMenu", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { "tax", taxes.Rows[0] });
                 // "Are you certain you want to delete this tax record?" answered Yes.
                 Assert.Equal(new string[0], ClosingDialogs(() => typeof(InvoiceView).GetMethod("HandlePopupMenuToolClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { "delete" }),
-                    form => ViewParts.Descendants(form).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes") is Button yes && Click(yes)));
+                    ViewParts.PressYes));
                 Assert.False(tabs.Tabs["tax"].Visible);
                 Save(view);
 
@@ -184,12 +184,6 @@ namespace Enterprise.Tests
                 var charge = Tab(4450, LedgerTab.Charges).ChargeData.Single(c => c.ChargeID == gel);
                 Assert.Equal((12m, 12m), (charge.Total, charge.Balance));
             });
-        }
-
-        private static bool Click(Button button)
-        {
-            button.PerformClick();
-            return true;
         }
 
         /// <summary>
@@ -308,7 +302,7 @@ namespace Enterprise.Tests
                     guard.Tick += (s, e) => { guard.Stop(); waiting = panel.Refreshing; panel.Refreshing = false; };
                     guard.Start();
                     Assert.Equal(new string[0], ClosingDialogs(() => ViewParts.Part<Button>(detail, "DoneButton").PerformClick(),
-                        form => ViewParts.Descendants(form).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes") is Button yes && Click(yes)));
+                        ViewParts.PressYes));
                 }
                 Assert.False(waiting);
                 Assert.False(ViewParts.Part<Panel>(panel, "DetailPanel").Visible);

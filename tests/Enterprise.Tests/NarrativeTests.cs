@@ -50,17 +50,11 @@ namespace Enterprise.Tests
                 listed.Activate();
                 var asked = LedgerEditChargeTests.ClosingDialogs(
                     () => typeof(NarrativeListView).GetMethod("PopupMenuClickHandler", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { "delete" }),
-                    dialog => ViewParts.Descendants(dialog).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes") is Button yes && Click(yes));
+                    ViewParts.PressYes);
                 Assert.Empty(asked);
                 Assert.DoesNotContain(grid.Rows, r => r.GId() == id);
                 Assert.Null(db.GetNarrativeListForPatient(1).SingleOrDefault(n => n.ID == id));
             }
-        }
-
-        private static bool Click(Button button)
-        {
-            button.PerformClick();
-            return true;
         }
 
         /// <summary>

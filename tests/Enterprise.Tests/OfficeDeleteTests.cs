@@ -28,16 +28,10 @@ namespace Enterprise.Tests
                     Assert.Contains(server.Records("groupcheckadjs"), a => (int)a["GroupCheckID"] == 1);
                     var delete = user.MainPresenter.GetType().GetMethod("CheckSearchView_OnDelete", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
                     Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => delete.Invoke(user.MainPresenter, new object[] { null, new CheckSearchEventArgs("Master check 1", 0, 1, 0, 0, 0) }),
-                        dialog => ViewParts.Descendants(dialog).OfType<System.Windows.Forms.Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes") is System.Windows.Forms.Button yes && Press(yes)));
+                        ViewParts.PressYes));
                     Assert.DoesNotContain(server.Records("groupchecks"), c => (int)c["ID"] == 1);
                     Assert.DoesNotContain(server.Records("groupcheckadjs"), a => (int)a["GroupCheckID"] == 1);
                 });
-        }
-
-        private static bool Press(System.Windows.Forms.Button button)
-        {
-            button.PerformClick();
-            return true;
         }
 
         [Fact]

@@ -197,18 +197,12 @@ namespace Enterprise.Tests
                 var asked = LedgerEditChargeTests.ClosingDialogs(
                     () => typeof(PatientLogView).GetMethod("LogGrid_ClickCellButton", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
                         .Invoke(log, new object[] { grid, new Infragistics.Win.UltraWinGrid.CellEventArgs(Logged().Cells["edit"]) }),
-                    dialog => ViewParts.Descendants(dialog).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes") is Button yes && Click(yes));
+                    ViewParts.PressYes);
                 Assert.Empty(asked);
                 Assert.Contains(db.GetVisitList(1, -1), v => v.ID == 3);
                 Assert.False(Logged().GBool("Deleted"));
                 Assert.False(Logged().Hidden);
             }
-        }
-
-        private static bool Click(Button button)
-        {
-            button.PerformClick();
-            return true;
         }
 
         /// <summary>

@@ -143,7 +143,7 @@ namespace Enterprise.Tests
 
                     var group = grid.Rows.Single(r => r.GId() == id);
                     ClickCell(group.ChildBands[0].Rows.Single(m => m.GInt("PatientID") == 2).Cells["delete"],
-                        dialog => ViewParts.Descendants(dialog).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes") is Button yes && Press(yes));
+                        ViewParts.PressYes);
                     Assert.Equal(new[] { "Okafor" }, Assert.Single(okafor.GetPatientGroups(true)).Patients.Select(p => p.LastName));
 
                     ClickCell(grid.Rows.Single(r => r.GId() == id).Cells["delete"]);
@@ -151,12 +151,6 @@ namespace Enterprise.Tests
                     Assert.Empty(grid.Rows);
                 }
             }
-        }
-
-        private static bool Press(Button button)
-        {
-            button.PerformClick();
-            return true;
         }
 
         /// <summary>

@@ -34,7 +34,7 @@ namespace Enterprise.Tests
 
                 // The row's Delete button, answered Yes.
                 LedgerEditChargeTests.ClosingDialogs(() => view.GetType().GetMethod("Grid_ClickCellButton", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { pendingGrid, new CellEventArgs(pendingGrid.Rows[0].Cells["Delete"]) }),
-                    f => { var yes = ViewParts.Descendants(f).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes"); yes?.PerformClick(); return yes != null; });
+                    ViewParts.PressYes);
                 Assert.Empty(pendingGrid.Rows);
 
                 var tabs = ViewParts.Part<Infragistics.Win.UltraWinTabControl.UltraTabControl>(view, "TabMain");

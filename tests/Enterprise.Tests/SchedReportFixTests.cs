@@ -211,7 +211,7 @@ namespace Enterprise.Tests
                             typeof(Control).GetMethod("OnLeave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { EventArgs.Empty });
                         }
                         var seen = LedgerEditChargeTests.ClosingDialogs(() => ViewParts.Part<Button>(view, "CreateButton").PerformClick(),
-                            dialog => dialog.Text == "New User" && ViewParts.Descendants(dialog).OfType<Button>().Where(b => b.Text.Replace("&", "") == "Yes").Select(b => { b.PerformClick(); return true; }).FirstOrDefault());
+                            dialog => dialog.Text == "New User" && ViewParts.PressYes(dialog));
                         Assert.Equal(new[] { "New User" }, seen.Select(d => d.Split(':')[0]));
                         manager.GetType().GetMethod("HandleToolClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(manager, new object[] { "return" });
                     }

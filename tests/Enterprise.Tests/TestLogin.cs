@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Net.Http;
 using System.Windows.Forms;
 using CalroRio.Modules.App;
@@ -41,6 +42,14 @@ namespace Enterprise.Tests
         /// <summary>A view's designer field (a control or presenter it holds), read by its name.</summary>
         public static T Part<T>(object view, string name) =>
             (T)view.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(view);
+
+        /// <summary>Answers a dialog Yes: presses its Yes button where it has one, and says whether it did.</summary>
+        public static bool PressYes(Form dialog)
+        {
+            var yes = Descendants(dialog).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes");
+            yes?.PerformClick();
+            return yes != null;
+        }
 
         /// <summary>Every control a control holds, at any depth (not the control itself).</summary>
         public static System.Collections.Generic.IEnumerable<Control> Descendants(Control parent)
