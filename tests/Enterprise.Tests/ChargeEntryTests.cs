@@ -16,12 +16,6 @@ namespace Enterprise.Tests
     [Collection("TheUser")]
     public class ChargeEntryTests
     {
-        private static void PumpUntil(Func<bool> done)
-        {
-            var until = DateTime.Now.AddSeconds(20);
-            while (!done() && DateTime.Now < until) { Application.DoEvents(); Thread.Sleep(10); }
-        }
-
         /// <summary>
         /// Charge Entry for Garcia: 98940 picked, its Mods button opened and GP typed as Mod 1; the
         /// Mods button opened again shows GP in the modifiers it offers (the row's empty modifiers
@@ -37,7 +31,7 @@ namespace Enterprise.Tests
                 var view = user.MainPresenter.GetControls<ChargeEntryView>().Single();
                 var entry = (ChargeEntryPresenter)view.Presenter;
                 var charges = ViewParts.Part<PatientChargeEntryPresenter>(entry, "patientcharge_presenter");
-                PumpUntil(() => charges.GetTranList().Count == 1);
+                ViewParts.PumpUntil(() => charges.GetTranList().Count == 1);
                 entry.SetItem(-1, 0, 1);
 
                 var entryView = ViewParts.Descendants(view).OfType<PatientChargeEntryView>().Single();

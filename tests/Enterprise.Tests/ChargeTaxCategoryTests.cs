@@ -17,12 +17,6 @@ namespace Enterprise.Tests
     [Collection("TheUser")]
     public class ChargeTaxCategoryTests
     {
-        private static void PumpUntil(Func<bool> done)
-        {
-            var until = DateTime.Now.AddSeconds(20);
-            while (!done() && DateTime.Now < until) { Application.DoEvents(); Thread.Sleep(10); }
-        }
-
         private static void ToolClick(Control view, string key) =>
             view.GetType().GetMethod("HandleToolClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { key });
 
@@ -42,7 +36,7 @@ namespace Enterprise.Tests
                 var view = user.MainPresenter.GetControls<ChargeEntryView>().Single();
                 var entry = (ChargeEntryPresenter)view.Presenter;
                 var charges = ViewParts.Part<PatientChargeEntryPresenter>(entry, "patientcharge_presenter");
-                PumpUntil(() => charges.GetTranList().Count == 1);
+                ViewParts.PumpUntil(() => charges.GetTranList().Count == 1);
                 entry.SetItem(-1, 0, 5);
                 entry.SetItem(-1, 0, 1);
                 Assert.Equal(new[] { "97140", "GEL4", "98940" }, charges.GetTranList().Select(t => t.CptCode.Length > 0 ? t.CptCode : t.Item));

@@ -157,8 +157,7 @@ namespace Enterprise.Tests
                 user.MainPresenter.LoadChargeEntry(1);
                 var view = user.MainPresenter.GetControls<ChargeEntryView>().Single();
                 var entry = (ChargeEntryPresenter)view.Presenter;
-                var until = DateTime.Now.AddSeconds(20);
-                while (ViewParts.Part<PatientChargeEntryPresenter>(entry, "patientcharge_presenter").GetTranList().Count == 0 && DateTime.Now < until) { Application.DoEvents(); Thread.Sleep(10); }
+                ViewParts.PumpUntil(() => ViewParts.Part<PatientChargeEntryPresenter>(entry, "patientcharge_presenter").GetTranList().Count > 0);
                 // 98940 picked, and the visit's 97140 (no item) deleted with its row's button.
                 entry.SetItem(-1, 0, 1);
                 var entryView = ViewParts.Descendants(view).OfType<PatientChargeEntryView>().Single();

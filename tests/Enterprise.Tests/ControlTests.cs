@@ -105,12 +105,6 @@ namespace Enterprise.Tests
             }
         }
 
-        private static void PumpUntil(Func<bool> done)
-        {
-            var until = DateTime.Now.AddSeconds(20);
-            while (!done() && DateTime.Now < until) { Application.DoEvents(); Thread.Sleep(10); }
-        }
-
         [Fact]
         public void ChargeEntryShowsThePendingChargesAndQuickStatsPicksTheRunJustCompiled()
         {
@@ -133,7 +127,7 @@ namespace Enterprise.Tests
                     entry.LoadData();
                     form.Show();
                     var panel = Field<Control>(view, "PatientPanel");
-                    PumpUntil(() => panel.Visible);
+                    ViewParts.PumpUntil(() => panel.Visible);
                     Assert.True(panel.Visible);
                     var entryView = Find<PatientChargeEntryView>(view);
                     var charges = entryView.Controls.Find("DataGrid", true).Cast<UltraGrid>().Single(g => g.Parent.Parent == entryView);
@@ -156,7 +150,7 @@ namespace Enterprise.Tests
 
                     var location = new CommonBp(user.ConnectionString).GetFacility(user.LocationID);
                     Assert.True(user.QueueRunStatSet(location.ID, location.StatSetID, DateTime.Today, user.UserLogin).Value);
-                    PumpUntil(() => server.Records("autostats").Count == 2);
+                    ViewParts.PumpUntil(() => server.Records("autostats").Count == 2);
                     view.GetType().GetMethod("Bgw_RunWorkerCompleted", BindingFlags.Instance | BindingFlags.NonPublic)
                         .Invoke(view, new object[] { null, new System.ComponentModel.RunWorkerCompletedEventArgs(null, null, false) });
                     Assert.Equal(2, runs.Value);

@@ -144,8 +144,7 @@ namespace Enterprise.Tests
                     form.Show();
                     view.Initialize(12, 2026);
                     var grid = ViewParts.Part<UltraGrid>(view, "ListGrid");
-                    var until = DateTime.Now.AddSeconds(30);
-                    while (!grid.Rows.Any(r => r.GInt("ERNFileID") == ernFileId) && DateTime.Now < until) { Application.DoEvents(); Thread.Sleep(10); }
+                    ViewParts.PumpUntil(() => grid.Rows.Any(r => r.GInt("ERNFileID") == ernFileId), 30);
                     grid.ActiveRow = grid.Rows.First(r => r.GInt("ERNFileID") == ernFileId);
                     return LedgerEditChargeTests.ClosingDialogs(() => typeof(ErnView).GetMethod("HandleMainToolClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { "reproc" }),
                         dialog => ViewParts.PressYes(dialog) || answer(dialog));

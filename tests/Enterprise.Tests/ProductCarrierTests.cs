@@ -178,8 +178,7 @@ namespace Enterprise.Tests
                     entry.LoadData();
                     form.Show();
                     var charges = ViewParts.Part<PatientChargeEntryPresenter>(entry, "patientcharge_presenter");
-                    var until = DateTime.Now.AddSeconds(20);
-                    while (charges.GetDiagList().Count == 0 && DateTime.Now < until) { Application.DoEvents(); Thread.Sleep(10); }
+                    ViewParts.PumpUntil(() => charges.GetDiagList().Count > 0);
                     var diags = ViewParts.Part<ChargeDiagPresenter>(charges, "diag_presenter");
                     diags.LoadDiag(new Diag(0, "M54.2", "Cervicalgia", true, true));
                     diags.LoadDiag(new Diag(0, "M54.50", "Low back pain", true, true));

@@ -78,7 +78,7 @@ namespace Enterprise.Tests
                     ViewParts.Part<UltraCombo>(view, "MonthEditor").Value = month;
                     var run = ViewParts.Part<Infragistics.Win.Misc.UltraButton>(view, "RunButton");
                     run.PerformClick();
-                    for (var until = DateTime.Now.AddSeconds(20); !run.Enabled && DateTime.Now < until;) Application.DoEvents();
+                    ViewParts.PumpUntil(() => run.Enabled);
                     var grid = ViewParts.Part<UltraGrid>(view, location == null ? "TotalsGrid" : "StatGrid");
                     return ((DataTable)grid.DataSource).Rows.Cast<DataRow>().Single(r => location == null || (string)r["Location"] == location);
                 }

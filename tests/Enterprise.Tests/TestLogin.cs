@@ -51,6 +51,13 @@ namespace Enterprise.Tests
             return yes != null;
         }
 
+        /// <summary>Lets the program's messages run until <paramref name="done"/> holds, or the seconds given have passed.</summary>
+        public static void PumpUntil(Func<bool> done, int seconds = 20)
+        {
+            var until = DateTime.Now.AddSeconds(seconds);
+            while (!done() && DateTime.Now < until) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+        }
+
         /// <summary>Every control a control holds, at any depth (not the control itself).</summary>
         public static System.Collections.Generic.IEnumerable<Control> Descendants(Control parent)
         {

@@ -40,8 +40,7 @@ namespace Enterprise.Tests
                     view.Initialize(2);
                     var perms = ViewParts.Part<UltraGrid>(view, "PermGrid");
                     string[] Granted() => perms.Rows.Cast<UltraGridRow>().Where(r => !(bool)r.Cells["Denied"].Value).Select(r => (string)r.Cells["Description"].Value).OrderBy(d => d).ToArray();
-                    var until = DateTime.Now.AddSeconds(20);
-                    while (Granted().Length == 0 && DateTime.Now < until) { Application.DoEvents(); Thread.Sleep(10); }
+                    ViewParts.PumpUntil(() => Granted().Length > 0);
                     Assert.Equal(new[] { "Balance Contracts", "Billing", "Calendar", "Charge Entry", "Messages", "New Patients", "Patient Information", "Products and Services", "Reports", "Scheduler" }, Granted());
                 }
             }
