@@ -124,11 +124,10 @@ namespace Enterprise.Tests
                 Assert.True(user.Location.ReviewRequest && user.Location.HasReviewUrl);
                 // The patient menu's Request Feedback (Methods.SendReviewRequest), its prompt answered Yes:
                 // with a rating asked first the request is queued, else it is texted from the office's number and marked sent.
-                bool Yes(System.Windows.Forms.Form f) => ViewParts.Descendants(f).OfType<System.Windows.Forms.Button>().Where(b => b.Text == "Yes").Select(b => { b.PerformClick(); return true; }).FirstOrDefault();
                 user.Location.UpdateFacilitySetting("ReviewRequestRating", "True");
-                Assert.Contains(LedgerEditChargeTests.ClosingDialogs(() => Methods.SendReviewRequest(1), Yes), m => m.Contains("should receive the request shortly"));
+                Assert.Contains(LedgerEditChargeTests.ClosingDialogs(() => Methods.SendReviewRequest(1), ViewParts.PressYes), m => m.Contains("should receive the request shortly"));
                 user.Location.UpdateFacilitySetting("ReviewRequestRating", "False");
-                Assert.Contains(LedgerEditChargeTests.ClosingDialogs(() => Methods.SendReviewRequest(1), Yes), m => m.Contains("should receive the request shortly"));
+                Assert.Contains(LedgerEditChargeTests.ClosingDialogs(() => Methods.SendReviewRequest(1), ViewParts.PressYes), m => m.Contains("should receive the request shortly"));
 
                 var kept = server.Records("reviewrequests");
                 Assert.Equal(new[] { 1, 1 }, kept.Select(r => (int)r["PatientID"]));
