@@ -14,7 +14,7 @@ namespace ApiServer
 {
     public partial class Server
     {
-        private Tuple<int, string, string> Custom(Route route, List<JToken> values, JObject posted)
+        private Tuple<int, string, string> Custom(Route route, string db, List<JToken> values, JObject posted)
         {
             switch (route.Action)
             {
@@ -55,13 +55,22 @@ namespace ApiServer
                 case "checkcharge":
                     return Json(new JArray(Deficiencies(One("charges", values.FirstOrDefault()))));
                 case "insertcharge":
-                    // A new charge of a case with no carrier is billed to the patient (an insured case's waits, pre-bill, for its claim).
+                    // A new charge of a case with no carrier is billed to the patient (an insured case's waits, pre-bill, for its claim,
+                    // billed to whom the case bills). It is the location's whose database the path names.
                     // What it is expected to bring is its expected (allowed) price for each unit.
-                    var added = Insert(route, Collection(route.Collection), posted, values, null);
+                    var added = Insert(route, Collection(route.Collection), posted, values, db);
                     added["Expected"] = M(added, "ExpPrice") * ((int?)added["Units"] ?? 1);
                     if (((int?)One("patientcases", added["PatientCaseID"])["CarrierID"] ?? 0) == 0)
                     {
                         added["BillToID"] = added["RespParty"] = added["StatusID"] = 3;
+                    }
+                    else added["BillToID"] = BillTo(added);
+                    // The visit's pending group (its case's, that day) is processed once its charges are entered, with the group's
+                    // own rows or not (Charge Entry takes a group whose rows were all deleted for a visit with none).
+                    foreach (var group in Collection("chargegroups").Where(g => Same(g["PatientCaseID"], added["PatientCaseID"]) && Test(g, "~ChargeDate", added["ChargeDate"]) && (bool?)g["Processed"] != true))
+                    {
+                        group["Processed"] = true;
+                        group["ProcessedBy"] = posted?["User"];
                     }
                     return Reply(route, Fill(route, added));
                 case "rollbackclaims":

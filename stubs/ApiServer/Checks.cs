@@ -410,7 +410,7 @@ namespace ApiServer
                     {
                         ["PatientID"] = patientId, ["PmtMethodID"] = method, ["Amount"] = amount,
                         ["PaymentDate"] = check["CheckDate"], ["RefNo"] = check["CheckNo"], ["Notes"] = "", ["User"] = user,
-                    });
+                    }, (string)charge["DbName"]);
                     var payment = Record("payments", "PmtID", (int)id);
                     payment["CheckID"] = check["ID"];
                     Apply((int)id, (int)charge["ID"], amount, M(detail, "Deductible"), "", user);

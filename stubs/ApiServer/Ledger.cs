@@ -20,7 +20,7 @@ namespace ApiServer
         /// Runs a route whose action is worked out here; matches are the route's records that meet
         /// its criteria.
         /// </summary>
-        private JToken Compute(Route route, List<JToken> values, JObject posted, List<JObject> matches)
+        private JToken Compute(Route route, string db, List<JToken> values, JObject posted, List<JObject> matches)
         {
             posted = posted ?? new JObject();
             string user = (string)posted["User"] ?? "";
@@ -32,7 +32,7 @@ namespace ApiServer
                     return matches.Select(r => Get(r, route.Field)).Where(v => v != null && v.Type != JTokenType.Null)
                         .OrderByDescending(v => v, Comparer<JToken>.Create(Compare)).FirstOrDefault() ?? JValue.CreateNull();
                 case "insertpayment":
-                    return InsertPayment(posted);
+                    return InsertPayment(posted, db);
                 case "getpayment":
                     return GetPayment(Int(posted["ID"] ?? (values.Count > 0 ? values[0] : null)));
                 case "applypayment":
@@ -285,7 +285,7 @@ namespace ApiServer
 
         // ---- payments ----
 
-        private JToken InsertPayment(JObject posted)
+        private JToken InsertPayment(JObject posted, string db)
         {
             var method = Record("pmtmethods", "ID", Int(posted["PmtMethodID"])) ?? new JObject();
             var patient = Patient(Int(posted["PatientID"]));
@@ -298,7 +298,7 @@ namespace ApiServer
                 ["PmtCode"] = method["Code"], ["PmtDesc"] = method["Description"], ["SourceID"] = Int(method["SourceID"]), ["TypeID"] = Int(method["TypeID"]),
                 ["ExcFromStats"] = method["ExcFromStats"] ?? false, ["Amount"] = amount, ["Applied"] = 0m, ["Credit"] = amount, ["Refunded"] = 0m,
                 ["RefNo"] = posted["RefNo"] ?? "", ["Notes"] = posted["Notes"] ?? "", ["PmtReasonID"] = Int(posted["PmtReasonID"]), ["PosID"] = Int(posted["PosID"]),
-                ["CheckID"] = 0, ["User"] = posted["User"] ?? "", ["TransactionID"] = "", ["Processor"] = "", ["PmtChargeList"] = new JArray()
+                ["CheckID"] = 0, ["User"] = posted["User"] ?? "", ["TransactionID"] = "", ["Processor"] = "", ["PmtChargeList"] = new JArray(), ["DbName"] = db
             }, "PmtID");
             return payment["PmtID"];
         }
@@ -442,7 +442,7 @@ namespace ApiServer
                 int writeOffId = 0;
                 if ((bool?)app["WriteOff"] == true && Int(posted["WriteOffMethodID"]) > 0)
                 {
-                    writeOffId = (int)InsertPayment(new JObject { ["User"] = user, ["PatientID"] = payment["PatientID"], ["PaymentDate"] = refundDate, ["PmtMethodID"] = posted["WriteOffMethodID"], ["Amount"] = taken, ["Notes"] = app["WriteOffReason"] ?? "" });
+                    writeOffId = (int)InsertPayment(new JObject { ["User"] = user, ["PatientID"] = payment["PatientID"], ["PaymentDate"] = refundDate, ["PmtMethodID"] = posted["WriteOffMethodID"], ["Amount"] = taken, ["Notes"] = app["WriteOffReason"] ?? "" }, (string)payment["DbName"]);
                     Apply(writeOffId, chargeId, taken, 0, (string)app["WriteOffReason"] ?? "", user);
                 }
                 if ((bool?)app["ReturnToInventory"] == true)

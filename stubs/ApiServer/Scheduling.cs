@@ -180,7 +180,7 @@ namespace ApiServer
                                 || AsDate(Get(tp, "ExpDate")) <= DateTime.Today)));
                     return Json(new JObject { ["PatientID"] = posted?["PatientID"], ["NP"] = np, ["RE"] = re, ["Guest"] = false });
                 default:
-                    return Reply(route, Compute(route, values, posted, matches));
+                    return Reply(route, Compute(route, db, values, posted, matches));
             }
         }
 

@@ -498,7 +498,7 @@ namespace ApiServer
                     return Reply(route, matches.Any());
                 default:
                     // The actions worked out in code: billing's (Billing.cs), else the scheduler's (Scheduling.cs), else the ledger's (Ledger.cs).
-                    return Custom(route, values, posted) ?? Custom(route, db, values, matches, posted);
+                    return Custom(route, db, values, posted) ?? Custom(route, db, values, matches, posted);
             }
         }
 

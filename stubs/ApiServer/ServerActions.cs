@@ -128,7 +128,7 @@ namespace ApiServer
                     string text = $"{posted?["Name"]},\n\nYour {posted?["Report"]} is attached{(parts.Count > 0 ? " " + string.Join(", ", parts) : "")}.";
                     return Json(new JObject { ["HTMLBody"] = System.Net.WebUtility.HtmlEncode(text).Replace("\n", "<br>"), ["TextBody"] = text });
             }
-            if (RunStats(route, db, posted, matches) is Tuple<int, string, string> stats) return stats;
+            if (RunStats(route, db, values, posted, matches) is Tuple<int, string, string> stats) return stats;
             return null;
         }
 

@@ -53,8 +53,8 @@
 //    "field" Quarter) or the year to the month's end (Year). Collections, Visits (PV), NewPatients
 //    (FA), Conversions (FANE), AVI, PVA and CaseAvg (collections a new patient) for the period
 //    (CurrentPeriod), the same period a year before (PriorYear) and the one before it (PriorPeriod;
-//    none for the year), with the differences and their percentage; for the location (LocList, its
-//    consultant in RdList) and the whole (Sum).
+//    none for the year), with the differences and their percentage; for each location of the alliance
+//    (LocList), its consultant (RdList) and the whole (Sum).
 //  - "refanalysis": the new patients (FirstVisitDate) of each referral source group. With "field"
 //    Monthly, a count a group a month over the 12 months to this one; else for the posted Year and
 //    Month's month (Period 1), quarter (2) or year to the month's end (3), with the period before
@@ -83,6 +83,7 @@
 //  - "doctordaily": the Doctor Daily Report of the posted Day (see DoctorDaily).
 //  - "casetypefincats": the case type / financial class pairs of the cases with charges from
 //    DateFrom to DateTo, with the number of charges (Count).
+//  - "pendinggroups": Charge Entry's pending list, the location's charge groups and visits not yet charged (see PendingGroups).
 using System;
 using System.Globalization;
 using System.Collections.Generic;
@@ -178,21 +179,25 @@ namespace ApiServer
 
         /// <summary>
         /// The source's records dated from..to (whole days) that its "where" keeps: counted, or their
-        /// "sum" fields added up. With a location, only its records (the source's "dbField" holds it;
-        /// a record that keeps none, e.g. a charge or payment, is its alliance's first location's).
+        /// "sum" fields added up; with a "join", each read with its joined record's fields (a payment's
+        /// application with its charge's). With a location, only its records (the source's "dbField"
+        /// holds it: its ID, e.g. a visit's FacilityID, or its database, e.g. a charge's DbName; a record
+        /// that keeps none is its alliance's first location's).
         /// </summary>
         private decimal Figure(Route source, DateTime from, DateTime to, JToken doctorId = null, JToken facilityId = null)
         {
             var facility = facilityId == null ? null : Find("facilities", facilityId);
             var first = facility == null ? null : Collection("facilities").First(f => Same(Get(f, "AllianceID"), Get(facility, "AllianceID")))["ID"];
-            var kept = Collection(source.Collection).Where(r => Within(r, source.Field, from, to) && source.Where.All(w => Test(r, w.Key, w.Value))
+            // A location kept by its database name (a patient's DbName) is that facility's.
+            JToken Held(JObject r) => source.DbField == "DbName" ? Find("facilities", Get(r, "DbName"), "DbName")?["ID"] : Get(r, source.DbField);
+            var kept = Collection(source.Collection).Select(r => Join(source.Join, r)).Where(r => Within(r, source.Field, from, to) && source.Where.All(w => Test(r, w.Key, w.Value))
                 && (source.DoctorField == null || IsDefault(doctorId) || Same(Get(r, source.DoctorField), doctorId))
-                && (source.DbField == null || facilityId == null || Same(IsDefault(Get(r, source.DbField)) ? first : Get(r, source.DbField), facilityId))).ToList();
+                && (source.DbField == null || facilityId == null || Same(IsDefault(Held(r)) ? first : Held(r), facilityId))).ToList();
             return source.Sum.Count == 0 ? kept.Count : kept.Sum(r => source.Sum.Sum(f => Amount(r, f)));
         }
 
         /// <summary>The actions of the compiled figures; null for any other action.</summary>
-        private Tuple<int, string, string> RunStats(Route route, string db, JObject posted, List<JObject> matches)
+        private Tuple<int, string, string> RunStats(Route route, string db, List<JToken> values, JObject posted, List<JObject> matches)
         {
             posted = posted ?? new JObject();
             switch (route.Action)
@@ -225,11 +230,34 @@ namespace ApiServer
                     return Reply(route, CaseTypeFinCats(posted));
                 case "doctordaily":
                     return Reply(route, DoctorDaily(posted, matches));
+                case "pendinggroups":
+                    return Reply(route, PendingGroups(route, db, values, matches));
                 case "ages":
                     return Reply(route, new JArray(matches.Where(p => AsDate(Get(p, "DOB")) != null)
                         .Select(p => new JObject { ["ID"] = Get(p, "ID"), ["Code"] = "", ["Value"] = Age(AsDate(Get(p, "DOB")).Value, DateTime.Today).ToString() })));
             }
             return null;
+        }
+
+        /// <summary>
+        /// Charge Entry's pending list: the location's charge groups not yet processed (the route's
+        /// matches), and each day a patient was signed in at the location (an appointment of status SI,
+        /// of the patient in the path, if any) with no charge group and no charge that day, as a visit
+        /// with no group (ChargeGroupID 0) on the appointment's first case, else the patient's default case.
+        /// </summary>
+        private JArray PendingGroups(Route route, string db, List<JToken> values, List<JObject> groups)
+        {
+            var signedIn = Collection("apptstatuses").Where(st => Same(st["Code"], "SI")).Select(st => st["ID"]).ToList();
+            var visits = Collection("appts").Where(a => Same(a["DbName"], db) && signedIn.Any(id => Same(id, a["ApptStatusID"])) && (values.Count == 0 || Same(a["PatientID"], values[0]))
+                    && !Collection("chargegroups").Any(g => Same(g["PatientID"], a["PatientID"]) && Test(g, "~ChargeDate", a["ApptDate"]))
+                    && !Collection("charges").Any(c => ChargePatientID(c) == ((int?)a["PatientID"] ?? 0) && Test(c, "~ChargeDate", a["ApptDate"])))
+                .GroupBy(a => $"{a["PatientID"]}|{AsDate(a["ApptDate"])?.Date:d}").Select(g => g.First())
+                .Select(a => new JObject
+                {
+                    ["ID"] = 0, ["ChargeGroupID"] = 0, ["PatientID"] = a["PatientID"], ["ChargeDate"] = AsDate(a["ApptDate"])?.Date, ["RendProvID"] = a["DoctorID"], ["Charges"] = "", ["Total"] = 0,
+                    ["PatientCaseID"] = int.TryParse(((string)a["PatientCaseIDs"] ?? "").Split(',')[0], out int caseId) && caseId > 0 ? caseId : Find("patients", a["PatientID"])?["DefCaseID"],
+                });
+            return new JArray(groups.Concat(visits).OrderBy(r => AsDate(r["ChargeDate"])).Select(r => Answered(route, r)));
         }
 
         /// <summary>
@@ -338,24 +366,33 @@ namespace ApiServer
                     ["Week"] = CultureInfo.InvariantCulture.Calendar.GetWeekOfYear(sunday.AddDays(6), CalendarWeekRule.FirstDay, DayOfWeek.Sunday),
                     ["DateFrom"] = sunday,
                     ["DateTo"] = sunday.AddDays(6),
-                    ["Stats"] = StatPack(from, to),
+                    ["Stats"] = StatPack(from, to, posted["FacilityID"]),
                 });
             }
             return weeks;
         }
 
-        private JObject StatPack(DateTime from, DateTime to)
+        /// <summary>
+        /// The StatPack of a range; with a location (its facility ID), of its records only: its visits
+        /// (FacilityID), and the charges, payments and patients of its database (DbName; a record that
+        /// keeps none is its alliance's first location's).
+        /// </summary>
+        private JObject StatPack(DateTime from, DateTime to, JToken facilityId = null)
         {
-            var signedIn = Collection("visits").Where(v => Within(v, "VisitDate", from, to) && !Flag(v, "NoVisit"))
+            var facility = IsDefault(facilityId) ? null : Find("facilities", facilityId);
+            var first = facility == null ? null : Collection("facilities").First(f => Same(Get(f, "AllianceID"), Get(facility, "AllianceID")));
+            string Key(string field) => field == "FacilityID" ? "ID" : field;
+            bool Here(JObject r, string field) => facility == null || Same(IsDefault(Get(r, field)) ? first[Key(field)] : Get(r, field), facility[Key(field)]);
+            var signedIn = Collection("visits").Where(v => Within(v, "VisitDate", from, to) && !Flag(v, "NoVisit") && Here(v, "FacilityID"))
                 .Select(v => Get(v, "PatientID") + "|" + AsDate(Get(v, "VisitDate")).Value.Date.ToString("d")).ToList();
-            var charges = Collection("charges").Where(c => Within(c, "ChargeDate", from, to)).ToList();
+            var charges = Collection("charges").Where(c => Within(c, "ChargeDate", from, to) && Here(c, "DbName")).ToList();
             var days = new HashSet<string>(signedIn);
             days.UnionWith(charges.Select(c => PatientOf(c) + "|" + AsDate(Get(c, "ChargeDate")).Value.Date.ToString("d")));
-            var patients = Collection("patients");
+            var patients = Collection("patients").Where(p => Here(p, "DbName")).ToList();
             int pv = days.Count;
             int fa = patients.Count(p => Within(p, "FirstVisitDate", from, to));
             decimal charged = charges.Sum(c => Amount(c, "Total"));
-            decimal collected = Collection("payments").Where(p => Within(p, "PaymentDate", from, to) && Same(Get(p, "TypeID"), 1)).Sum(p => Amount(p, "Amount"));
+            decimal collected = Collection("payments").Where(p => Within(p, "PaymentDate", from, to) && Same(Get(p, "TypeID"), 1) && Here(p, "DbName")).Sum(p => Amount(p, "Amount"));
             return new JObject
             {
                 ["PV"] = pv,
@@ -371,17 +408,17 @@ namespace ApiServer
                 ["AVS"] = pv == 0 ? 0 : Math.Round(charged / pv, 2),
                 ["PVA"] = fa == 0 ? 0 : Math.Round((decimal)pv / fa, 2),
                 ["SIperc"] = pv == 0 ? 0 : Math.Round(100m * signedIn.Distinct().Count() / pv, 2),
-                ["AR"] = Receivable(to),
+                ["AR"] = Receivable(to, c => Here(c, "DbName")),
             };
         }
 
         /// <summary>
-        /// The receivables at the end of a day: the charges of that day and before, less what
-        /// payments and adjustments had been applied to them by then.
+        /// The receivables at the end of a day: the charges of that day and before (that "kept" keeps),
+        /// less what payments and adjustments had been applied to them by then.
         /// </summary>
-        private decimal Receivable(DateTime day)
+        private decimal Receivable(DateTime day, Func<JObject, bool> kept)
         {
-            var charges = Collection("charges").Where(c => Within(c, "ChargeDate", DateTime.MinValue, day)).ToList();
+            var charges = Collection("charges").Where(c => Within(c, "ChargeDate", DateTime.MinValue, day) && kept(c)).ToList();
             var ids = new HashSet<string>(charges.Select(c => Get(c, "ID")?.ToString()));
             return charges.Sum(c => Amount(c, "Total")) - Collection("pmtcharges")
                 .Where(a => ids.Contains(Get(a, "ChargeID")?.ToString()) && Within(a, "DateApplied", DateTime.MinValue, day)).Sum(a => Amount(a, "Amount"));
@@ -403,7 +440,7 @@ namespace ApiServer
                     row["DateTo"] = end;
                 }
                 else row["Date"] = start;
-                row["Stats"] = StatPack(start < range[0] ? range[0] : start, end > range[1] ? range[1] : end);
+                row["Stats"] = StatPack(start < range[0] ? range[0] : start, end > range[1] ? range[1] : end, posted["FacilityID"]);
                 rows.Add(row);
             }
             return rows;
@@ -444,36 +481,41 @@ namespace ApiServer
             var from = period == "Quarter" ? month.AddMonths(-(month.Month - 1) % 3) : period == "Year" ? new DateTime(month.Year, 1, 1) : month;
             var to = period == "Quarter" ? from.AddMonths(3).AddDays(-1) : month.AddMonths(1).AddDays(-1);
             int span = period == "Quarter" ? 3 : 1;
-            decimal[] Figures(DateTime f, DateTime t)
+            decimal[] Figures(DateTime f, DateTime t, JToken facilityId)
             {
-                var pack = StatPack(f, t);
+                var pack = StatPack(f, t, facilityId);
                 decimal collections = (decimal)pack["Collections"], fa = (int)pack["FA"];
                 return new[] { collections, (int)pack["PV"], fa, (int)pack["FANE"], (decimal)pack["AVI"], (decimal)pack["PVA"], fa == 0 ? 0 : Math.Round(collections / fa, 2) };
             }
             var names = new[] { "Collections", "Visits", "NewPatients", "Conversions", "AVI", "PVA", "CaseAvg" };
-            var current = Figures(from, to);
-            var priorYear = Figures(from.AddYears(-1), to.AddYears(-1));
-            var priorPeriod = period == "Year" ? null : Figures(from.AddMonths(-span), from.AddDays(-1));
-            var values = new JArray();
-            for (int i = 0; i < names.Length; i++)
+            JArray Values(JToken facilityId)
             {
-                void Add(string range, decimal value) => values.Add(new JObject { ["Name"] = names[i], ["TimeRange"] = range, ["Value"] = value });
-                Add("CurrentPeriod", current[i]);
-                foreach (var prior in new[] { Tuple.Create("PriorYear", priorYear), Tuple.Create("PriorPeriod", priorPeriod) }.Where(p => p.Item2 != null))
+                var current = Figures(from, to, facilityId);
+                var priorYear = Figures(from.AddYears(-1), to.AddYears(-1), facilityId);
+                var priorPeriod = period == "Year" ? null : Figures(from.AddMonths(-span), from.AddDays(-1), facilityId);
+                var values = new JArray();
+                for (int i = 0; i < names.Length; i++)
                 {
-                    Add(prior.Item1, prior.Item2[i]);
-                    Add(prior.Item1 + "Diff", current[i] - prior.Item2[i]);
-                    Add(prior.Item1 + "Perc", prior.Item2[i] == 0 ? 0 : Math.Round(100 * (current[i] - prior.Item2[i]) / prior.Item2[i], 2));
+                    void Add(string range, decimal value) => values.Add(new JObject { ["Name"] = names[i], ["TimeRange"] = range, ["Value"] = value });
+                    Add("CurrentPeriod", current[i]);
+                    foreach (var prior in new[] { Tuple.Create("PriorYear", priorYear), Tuple.Create("PriorPeriod", priorPeriod) }.Where(p => p.Item2 != null))
+                    {
+                        Add(prior.Item1, prior.Item2[i]);
+                        Add(prior.Item1 + "Diff", current[i] - prior.Item2[i]);
+                        Add(prior.Item1 + "Perc", prior.Item2[i] == 0 ? 0 : Math.Round(100 * (current[i] - prior.Item2[i]) / prior.Item2[i], 2));
+                    }
                 }
+                return values;
             }
-            var facility = Collection("facilities").FirstOrDefault(f => Same(Get(f, "AllianceID"), posted["AllianceID"])) ?? new JObject();
-            JObject Calc(string rd, string location) => new JObject { ["RDFBC"] = rd, ["Location"] = location, ["Owner"] = "", ["State"] = (string)facility["State"] ?? "", ["Values"] = values.DeepClone() };
+            var facilities = Collection("facilities").Where(f => Same(Get(f, "AllianceID"), posted["AllianceID"])).ToList();
+            var facility = facilities.FirstOrDefault() ?? new JObject();
+            JObject Calc(JObject at, string rd, string location, JToken facilityId) => new JObject { ["RDFBC"] = rd, ["Location"] = location, ["Owner"] = "", ["State"] = (string)at["State"] ?? "", ["Values"] = Values(facilityId) };
             string consultant = (string)facility["Consultant"] ?? "";
             return new JObject
             {
-                ["RdList"] = new JArray(Calc(consultant, "")),
-                ["LocList"] = new JArray(Calc(consultant, (string)facility["Location"] ?? "")),
-                ["Sum"] = Calc("", ""),
+                ["RdList"] = new JArray(Calc(facility, consultant, "", null)),
+                ["LocList"] = new JArray(facilities.Select(f => Calc(f, (string)f["Consultant"] ?? "", (string)f["Location"] ?? "", f["ID"]))),
+                ["Sum"] = Calc(facility, "", "", null),
             };
         }
 

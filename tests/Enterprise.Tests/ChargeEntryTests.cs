@@ -75,5 +75,52 @@ namespace Enterprise.Tests
                 Assert.Equal("frontdesk", (string)group["ResetBy"]);
             });
         }
+
+        /// <summary>
+        /// Charge Entry for Garcia: her visit of today (seed group 1), 98940 added and the
+        /// visit's 97140 (no item) deleted with its row's button, then Process (No to signing her in).
+        /// The group leaves the list, and Reports → EHR Charges lists it under Processed, not Pending.
+        /// </summary>
+        [Fact]
+        public void AProcessedChargeGroupIsNoLongerPending()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            LedgerEditChargeTests.InMainWindow(server, user =>
+            {
+                user.MainPresenter.LoadChargeEntry(1);
+                var view = user.MainPresenter.GetControls<ChargeEntryView>().Single();
+                var entry = (ChargeEntryPresenter)view.Presenter;
+                var list = ViewParts.Part<UltraGrid>(ViewParts.Descendants(view).OfType<ChargeGroupListView>().Single(), "DataGrid");
+                IEnumerable<int> Listed() => list.Rows.Cast<UltraGridRow>().Select(r => r.GInt("ChargeGroupID"));
+                ViewParts.PumpUntil(() => ViewParts.Part<PatientChargeEntryPresenter>(entry, "patientcharge_presenter").GetTranList().Count == 1);
+                Assert.Contains(1, Listed());
+                entry.SetItem(-1, 0, 1);
+                var entryView = ViewParts.Descendants(view).OfType<PatientChargeEntryView>().Single();
+                var cells = entryView.Controls.Find("DataGrid", true).Cast<UltraGrid>().Single(g => g.Parent.Parent == entryView).Controls.OfType<DataGridView>().Single();
+                var delete = cells.Columns.Cast<DataGridViewColumn>().Single(c => ((UltraGridColumn)c.Tag).Key == "delete").Index;
+                typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(cells, new object[] { new DataGridViewCellEventArgs(delete, 0) });
+                var process = ViewParts.Descendants(view).OfType<Button>().Single(b => b.Text == "Process");
+                Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => process.PerformClick(), f =>
+                {
+                    var no = ViewParts.Descendants(f).OfType<Button>().FirstOrDefault(b => b.Text == "No");
+                    no?.PerformClick();
+                    return no != null;
+                }));
+                Assert.DoesNotContain(1, Listed());
+
+                using (var form = new Form())
+                {
+                    var ehr = new NorroTra.Modules.Reports.EhrChargesView { Dock = DockStyle.Fill };
+                    form.Controls.Add(ehr);
+                    form.Show();
+                    ehr.Initialize();
+                    IEnumerable<int> Rows(string grid) => ((System.Data.DataTable)ViewParts.Part<UltraGrid>(ehr, grid).DataSource).Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToInt32(r["ID"]));
+                    Assert.DoesNotContain(1, Rows("PendingGrid"));
+                    var tabs = ViewParts.Part<Infragistics.Win.UltraWinTabControl.UltraTabControl>(ehr, "TabMain");
+                    tabs.SelectedTab = tabs.Tabs["processed"];
+                    Assert.Contains(1, Rows("ProcessedGrid"));
+                }
+            });
+        }
     }
 }

@@ -134,16 +134,15 @@ namespace Enterprise.Tests
 
         /// <summary>
         /// Charge Entry's Process for Garcia's visit of today (seed group 1, its charge's item 98940):
-        /// on her cash case the new charge is billed to her; on her case once it has a carrier, it
-        /// waits for that carrier.
+        /// on her cash case the new charge is billed to her; on her case once it has a carrier, it is
+        /// billed to that carrier (Bill To 1, the primary) and waits for it.
         /// </summary>
         [Fact]
         public void NewChargeIsBilledToTheCasesCarrierOrToThePatient()
         {
             Assert.Equal((3, 3), ProcessedCharge(0));
             var insured = ProcessedCharge(1);
-            Assert.Equal(5, insured.Item2);
-            Assert.NotEqual(3, insured.Item1);
+            Assert.Equal((1, 5), insured);
         }
 
         /// <summary>Garcia's Charge Entry processed (No to signing her in), her case's carrier set first: the new charge's BillToID and StatusID.</summary>

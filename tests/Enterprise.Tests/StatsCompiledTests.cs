@@ -25,7 +25,8 @@ namespace Enterprise.Tests
             using (var server = new ApiServer.Server().Start(0))
             {
                 var user = TestLogin.LogIn(server);
-                var charges = InRange(server, "charges", "ChargeDate");
+                // The location's own charges and payments (those of its database).
+                var charges = InRange(server, "charges", "ChargeDate").Where(c => (string)c["DbName"] == user.DbName).ToList();
                 Assert.NotEmpty(charges);
 
                 // What the Weekly Stats tab runs for the selected location and range (WeekPresenter.Run).
@@ -36,7 +37,7 @@ namespace Enterprise.Tests
                 Assert.All(weeks, w => Assert.Equal(DayOfWeek.Sunday, w.DateFrom.DayOfWeek));
                 Assert.Equal(From.AddDays(-(int)From.DayOfWeek), weeks.First().DateFrom);
                 Assert.Equal(charges.Sum(c => (decimal)c["Total"]), weeks.Sum(w => w.Charges));
-                Assert.Equal(InRange(server, "payments", "PaymentDate").Where(p => (int)p["TypeID"] == 1).Sum(p => (decimal)p["Amount"]), weeks.Sum(w => w.Collections));
+                Assert.Equal(InRange(server, "payments", "PaymentDate").Where(p => (int)p["TypeID"] == 1 && (string)p["DbName"] == user.DbName).Sum(p => (decimal)p["Amount"]), weeks.Sum(w => w.Collections));
 
                 // A week's visits are the days its patients were charged or seen, and AVS is its charges a visit.
                 var last = charges.Max(c => (DateTime)c["ChargeDate"]);

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Concurrent;
 using System.Data;
 using System.Linq;
+using System.Collections.Generic;
 using System.Windows.Forms;
 using CalroRio;
 using CydeVo;
@@ -9,6 +10,8 @@ using CydeVo.Model;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolTip;
 using Newtonsoft.Json.Linq;
+using NorroTra.Modules.Appointment;
+using NorroTra.Modules.ChargeEntry;
 using NorroTra.Modules.Stats;
 using ZendeTor;
 using Xunit;
@@ -26,8 +29,8 @@ namespace Enterprise.Tests
                 var user = TestLogin.LogIn(server);
                 Database location;
                 using (var bp = new CommonBp(user.ConnectionString)) location = bp.GetFacility(user.LocationID); // as QuickStatsView.GetDatabase finds it
-                // The last day with charges in the seed; its month's charges and the three months before it.
-                var charges = server.Records("charges").Select(c => new { Date = (DateTime)c["ChargeDate"], Total = (decimal)c["Total"] }).ToList();
+                // The last day with charges in the seed; its month's charges and the three months before it, of the location's database.
+                var charges = server.Records("charges").Where(c => (string)c["DbName"] == user.DbName).Select(c => new { Date = (DateTime)c["ChargeDate"], Total = (decimal)c["Total"] }).ToList();
                 DateTime statDate = charges.Max(c => c.Date).Date, month = new DateTime(statDate.Year, statDate.Month, 1);
                 decimal mtd = charges.Where(c => c.Date >= month && c.Date <= statDate).Sum(c => c.Total);
                 decimal before = charges.Where(c => c.Date >= month.AddMonths(-3) && c.Date < month).Sum(c => c.Total);
@@ -65,6 +68,70 @@ namespace Enterprise.Tests
                     Assert.Equal(Math.Round(before / 3, 2).ToString("c"), row["Avg3_" + location.ID]);
                 }
             }
+        }
+
+        /// <summary>
+        /// At NORTH, Reyes walks in (Walk-In, Check-in ticked) and Charge Entry, from her visit in its
+        /// pending list, charges her 98940 ($45). NORTH's QuickStats of today, run as the screen runs
+        /// it, and its Daily Stats count it; MAIN's, in the same screens, do not.
+        /// </summary>
+        [Fact]
+        public void AChargeEnteredAtNorthCountsInNorthsQuickStatsAndDailyStatsNotInMains()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            LedgerEditChargeTests.InMainWindow(server, user =>
+            {
+                user.MainPresenter.PfWalkIn(4350, "", "");
+                var walkin = Application.OpenForms.Cast<Form>().SelectMany(ViewParts.Descendants).OfType<WalkinView>().Distinct().Single();
+                ViewParts.Part<CheckBox>(walkin, "CheckInEditor").Checked = true;
+                ViewParts.Part<Button>(walkin, "OkButton").PerformClick();
+
+                user.MainPresenter.LoadChargeEntry();
+                var view = user.MainPresenter.GetControls<ChargeEntryView>().Single();
+                var entry = (ChargeEntryPresenter)view.Presenter;
+                var patient = ViewParts.Part<PatientChargeEntryPresenter>(entry, "patientcharge_presenter");
+                ViewParts.PumpUntil(() => patient.PatientID == 4350);
+                entry.SetItem(-1, 0, 1);
+                var process = ViewParts.Descendants(view).OfType<Button>().Single(b => b.Text == "Process");
+                Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => process.PerformClick()));
+                Assert.Equal("rivernorth", (string)server.Records("charges").Single(c => (int)c["ID"] > 7)["DbName"]);
+
+                using (var form = new Form())
+                using (var tips = new UltraToolTipManager())
+                {
+                    // QuickStats of each location: the run its Run New queues, compiled, then shown.
+                    var quick = new QuickStatsView();
+                    form.Controls.Add(quick);
+                    var presenter = new QuickStatsPresenter();
+                    presenter.Initialize(quick, tips);
+                    string Charged(int facilityId)
+                    {
+                        int runs = server.Records("autostats").Count;
+                        Assert.True(user.QueueRunStatSet(facilityId, quick.GetDatabase(facilityId).StatSetID, DateTime.Today, user.UserLogin).Value);
+                        ViewParts.PumpUntil(() => server.Records("autostats").Count > runs);
+                        quick.SelectedDatabase = facilityId;
+                        presenter.LoadData();
+                        var grid = (DataTable)ViewParts.Descendants(quick).OfType<UltraGrid>().Single().DataSource;
+                        return (string)grid.Select().Single(r => (string)r["Calculation"] == "Charges")["DAY_" + facilityId];
+                    }
+                    Assert.Equal(45m.ToString("c"), Charged(2));
+                    Assert.Equal(0m.ToString("c"), Charged(1));
+
+                    // Daily Stats of today for both locations, every weekday ticked.
+                    var daily = new DayView();
+                    form.Controls.Add(daily);
+                    new DayPresenter().Initialize(daily, tips);
+                    daily.SelectedDatabases = new List<int> { 1, 2 };
+                    daily.DateFrom = daily.DateTo = DateTime.Today;
+                    foreach (var day in ViewParts.Part<UltraCombo>(daily, "DowDropDown").Rows) day.Cells["Selected"].Value = true;
+                    daily.Run();
+                    DataTable Shown() => ViewParts.Part<UltraGrid>(daily, "DataGrid")?.DataSource as DataTable;
+                    ViewParts.PumpUntil(() => Shown()?.Rows.Count == 1);
+                    var today = Shown().Rows[0];
+                    Assert.Equal(45m.ToString("c"), today["Charges_2"]);
+                    Assert.Equal(0m.ToString("c"), today["Charges_1"]);
+                }
+            }, "northdesk", "North#2024");
         }
     }
 }
