@@ -83,14 +83,15 @@ namespace Enterprise.Tests
                     presenter.Initialize(view, tips);
                     presenter.LoadData();
 
-                    // NORTH's visit of 10/20/2026 is Dr. Lopez's (the year's, none in November); Dr. Kim has none. The seed's
-                    // charges are MAIN's ($185 in November there), none NORTH's.
+                    // NORTH's visit of 10/20/2026 is Dr. Lopez's (the year's, none in November), with its own two charges ($80;
+                    // the others are MAIN's); Dr. Kim has none. No payment was applied to them: Collections reads $0.00.
                     var grid = (DataTable)ViewParts.Descendants(view).OfType<UltraGrid>().Single(g => g.DataSource is DataTable t && t.Columns.Contains("Calculation")).DataSource;
                     var visits = grid.Select().Single(r => (string)r["Calculation"] == "Patient visits");
                     Assert.Equal(new object[] { "1", "0", "0" }, new[] { visits["YTD_1"], visits["MTD_1"], visits["YTD_4800"] });
                     var charges = grid.Select().Single(r => (string)r["Calculation"] == "Charges");
                     Assert.Equal(0m.ToString("c"), charges["MTD_1"]);
-                    Assert.Equal(0m.ToString("c"), charges["YTD_1"]);
+                    Assert.Equal(80m.ToString("c"), charges["YTD_1"]);
+                    Assert.Equal(0m.ToString("c"), grid.Select().Single(r => (string)r["Calculation"] == "Collections")["YTD_1"]);
                 }
                 Assert.Equal(new[] { 1 }, TestLogin.LogIn(server).Location.GetTreatingDoctorIDs());
             }
