@@ -70,7 +70,8 @@ namespace ApiServer
                     foreach (var group in Collection("chargegroups").Where(g => Same(g["PatientCaseID"], added["PatientCaseID"]) && Test(g, "~ChargeDate", added["ChargeDate"]) && (bool?)g["Processed"] != true))
                     {
                         group["Processed"] = true;
-                        group["ProcessedBy"] = posted?["User"];
+                        group["ProcessedUser"] = posted?["User"];
+                        group["DateProcessed"] = Now();
                     }
                     return Reply(route, Fill(route, added));
                 case "rollbackclaims":
