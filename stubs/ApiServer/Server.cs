@@ -416,6 +416,7 @@ namespace ApiServer
             if (RunCarePlan(route, values, posted) is Tuple<int, string, string> carePlan) return carePlan;
             if (RunNarrative(route, posted, matches) is Tuple<int, string, string> narrative) return narrative;
             if (route.Action == "recentsources") return Reply(route, RecentSources(route, matches));
+            if (route.Action == "statementcharges") return Reply(route, StatementCharges(route, matches));
             if (RunPos(route, db, values, posted) is Tuple<int, string, string> pos) return pos;
             var more = RunMore(route, db, values, posted, records, matches);
             if (more != null) return more;
