@@ -1,8 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
 using CydeVo;
 using CydeVo.Model;
+using Infragistics.Win.UltraWinGrid;
+using NorroTra.Modules.Billing;
 using Xunit;
 
 namespace Enterprise.Tests
@@ -34,6 +39,73 @@ namespace Enterprise.Tests
                     Assert.True(run.Result.Value, run.Result.Reason);
                     Assert.Equal(printed, run.GetSummary().Single().LastStmtDate);
                 }
+            }
+        }
+    
+        /// <summary>
+        /// Bulk Billing → Schmidt's 98940 waiting on Medicare (charge 2) → its menu's Bill to Patient,
+        /// answered Yes: the next statement run (StatementData, as the Statements screen runs it) has
+        /// its 45.00 due from her with the 9.00 she owed, none of it pending insurance, whether
+        /// charges pending insurance are included or not.
+        /// </summary>
+        [Fact]
+        public void PatientBilledChargePendingInsuranceIsDueFromThePatient()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            LedgerEditChargeTests.InMainWindow(server, user =>
+            {
+                var on = BindingFlags.Instance | BindingFlags.NonPublic;
+                typeof(CalroRio.MainPresenter).GetMethod("LoadBulkBilling", on).Invoke(user.MainPresenter, null);
+                var view = user.MainPresenter.GetControls<BillingView>().Single();
+                for (int i = 0; i < 20; i++) { Application.DoEvents(); Thread.Sleep(10); }
+                var grid = ViewParts.Part<UltraGrid>(view, "ChargeGrid");
+                typeof(BillingView).GetMethod("ChargeGrid_ClickCellButton", on).Invoke(view, new object[] { grid, new CellEventArgs(grid.Rows.Single(r => (int)r.Cells["ChargeID"].Value == 2).Cells["func"]) });
+                var billToPatient = ViewParts.Part<NorroTra.Modules.Common.PopupMenu>(view, "PopupMenu").Tools.Cast<Infragistics.Win.UltraWinToolbars.ToolBase>().Single(t => t.SharedProps.Caption == "Bill to Patient");
+                LedgerEditChargeTests.ClosingDialogs(() => typeof(BillingView).GetMethod("HandlePopupMenuToolClick", on).Invoke(view, new object[] { billToPatient.Key }), ViewParts.PressYes);
+                foreach (var pendIns in new[] { false, true })
+                    using (var run = new NorroTra.Modules.Reports.StatementData())
+                    {
+                        run.Initialize(4, new DateTime(2026, 12, 13), new DateTime(2026, 11, 1), new DateTime(2026, 12, 12), new List<CaseTypeFinCat>(), -1, "", "", false, false, false, pendIns);
+                        run.Run();
+                        Assert.True(run.Result.Value, run.Result.Reason);
+                        var schmidt = run.GetSummary().Single();
+                        Assert.Equal((54m, pendIns ? 35m : 0m), (schmidt.TotalDue, schmidt.InsBalance));
+                    }
+            });
+        }
+    
+        /// <summary>
+        /// Schmidt's 98940 of 11/10 (Medicare paid 36.00, 9.00 hers) on a statement printed 12/1 (its
+        /// batch, printed row and charge marked as printing marks them): the next run shows it as her
+        /// previous balance with nothing paid on it since, so her row adds up; held from the summary
+        /// (as Place Charges on Hold holds it), it is left out of the run after.
+        /// </summary>
+        [Fact]
+        public void StatedChargeIsPreviousBalanceUntilHeldFromTheSummary()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var user = TestLogin.LogIn(server);
+                var printed = new DateTime(2026, 12, 1);
+                using (var bp = new ReportBp(user.ConnectionString))
+                {
+                    int batch = bp.InsertStatementBatch("frontdesk", printed, printed.AddMonths(-1), printed, printed.AddDays(30), "Monthly", "");
+                    bp.InsertStatementBatchReportData(new List<StatementBatchReportData> { new StatementBatchReportData { StatementBatchID = batch, PatientID = 4, Data = "", Printed = 1, SentToPortal = -1 } });
+                }
+                using (var cb = new ChargeBp(user.ConnectionString)) cb.UpdateChargeListHoldAndStatus(new List<int> { 4 }, true, 3, "frontdesk", 2, "Patient Statement");
+                List<StatementSummaryPatient> Run()
+                {
+                    using (var run = new NorroTra.Modules.Reports.StatementData())
+                    {
+                        run.Initialize(4, new DateTime(2026, 12, 13), new DateTime(2026, 11, 1), new DateTime(2026, 12, 12), new List<CaseTypeFinCat>(), -1, "", "", false, false, false, false);
+                        run.Run();
+                        return run.GetSummary();
+                    }
+                }
+                var schmidt = Run().Single();
+                Assert.Equal((9m, 0m, 0m, 9m), (schmidt.PrevBalance, schmidt.CurrCharges, schmidt.InsPaidAdj, schmidt.TotalBalance));
+                using (var cb = new ChargeBp(user.ConnectionString)) cb.UpdateChargeListHold(new List<int> { 4 }, true, "frontdesk", "Placed on hold in Statement Summary");
+                Assert.Empty(Run());
             }
         }
     }
