@@ -10,7 +10,8 @@
 //  - "pcpcases": a patient's active cases (path value) that have a care plan (pcps) or a current
 //    treatment plan (tps), each with the plan's ID and description and the treatment plan's ID.
 //  - "patcareplan": the care calculator's plan of a financial class and policy, as "onefilled" answers it,
-//    with the policy's remaining deductible (Deductible less DeductibleMet) as its DC and PT deductible.
+//    with what the policy's coverage has left of its DC deductible (code Deductible, "amount|met") and of
+//    its PT deductible (PTDeductible) as its DC and PT deductible.
 //  - "careplans": a patient's accepted care plans (pcpcareplans of the patient's cases; with the
 //    second path value True only the active ones).
 //  - "careplanmodel": the care plan model of a patient's plan: from the pcp of the path's ID, or
@@ -91,10 +92,16 @@ namespace ApiServer
                             ["LastVisitDate"] = Collection("visits").Where(v => Same(Get(v, "PatientCaseID"), x.c["ID"])).Select(v => AsDate(Get(v, "VisitDate"))).Max()
                         })));
                 case "patcareplan":
-                    // The calculator's plan ("onefilled") with the policy's remaining deductible, for adjustments and therapy alike.
+                    // The calculator's plan ("onefilled") with what the policy's coverage has left of its DC and of its PT deductible.
                     var patPlan = (JObject)JToken.Parse(Run(new Route { Collection = route.Collection, Action = "onefilled", Match = route.Match, Fill = route.Fill }, null, values, posted).Item2);
-                    var patPolicy = Find("patientins", posted?["PatientInsID"]);
-                    if (patPolicy != null) patPlan["DCDed"] = patPlan["PTDed"] = Math.Max(0, Dec(Get(patPolicy, "Deductible")) - Dec(Get(patPolicy, "DeductibleMet")));
+                    var patCoverage = JArray.Parse(Run(_routes["insurance/getpatientinscoveragelist"], null, new List<JToken>(), new JObject { ["PatientInsID"] = posted?["PatientInsID"] }).Item2);
+                    decimal Left(string code)
+                    {
+                        var amounts = ((string)patCoverage.FirstOrDefault(c => Same(c["Code"], code))?["Value"] ?? "").Split('|'); // "amount|met"
+                        decimal Amount(int i) => i < amounts.Length && decimal.TryParse(amounts[i], NumberStyles.Number, CultureInfo.InvariantCulture, out var d) ? d : 0;
+                        return Math.Max(0, Amount(0) - Amount(1));
+                    }
+                    if (Find("patientins", posted?["PatientInsID"]) != null) { patPlan["DCDed"] = Left("Deductible"); patPlan["PTDed"] = Left("PTDeductible"); }
                     return Json(patPlan);
                 case "careplans":
                     var caseIds = Collection("patientcases").Where(c => Same(Get(c, "PatientID"), values[0])).Select(c => c["ID"]).ToList();

@@ -192,12 +192,13 @@ namespace Enterprise.Tests
                     }
                     Assert.Equal(new[] { 462.00m, 336.00m }, new[] { rows["98940"], rows["97110"] }.Select(r => Convert.ToDecimal(r.Cells["Total"].Value)));
 
-                    // 12 x 38.50 = 462.00 DC and 12 x 28.00 = 336.00 PT: the patient pays 12 copays of 25.00 and 30.00, his
-                    // policy's remaining deductible (500.00 less 120.00 met) of each, and 20% and 10% coinsurance of what
-                    // is left (82.00 DC, nothing PT), which leaves the carrier nothing.
+                    // 12 x 38.50 = 462.00 DC and 12 x 28.00 = 336.00 PT: the patient pays 12 copays of 25.00 and 30.00, what
+                    // his coverage has left of its DC deductible (500.00 less 120.00 met) and of its PT one (250.00 less 50.00),
+                    // and 20% and 10% coinsurance of what is left (82.00 DC, 136.00 PT), which leaves the carrier nothing.
                     var figures = ViewParts.Part<InsCalcView>(calc, "CtrlCareCalcInsCalc");
                     Assert.Equal(new[] { 300m, 360m }, new[] { figures.DCCopayTot, figures.PTCopayTot });
-                    Assert.Equal(new[] { 16.40m, 0m }, new[] { figures.DCCoinsTot, figures.PTCoinsTot });
+                    Assert.Equal(new[] { 380m, 200m }, new[] { figures.UnmetDCDeductible, figures.UnmetPTDeductible });
+                    Assert.Equal(new[] { 16.40m, 13.60m }, new[] { figures.DCCoinsTot, figures.PTCoinsTot });
                     Assert.Equal(0m, figures.InsPays);
 
                     All(calc).OfType<ToolStrip>().SelectMany(t => t.Items.Find("save", true)).Single().PerformClick();
