@@ -23,7 +23,8 @@
 //    as "field" says: "exam" one unit at VisitNo; "item" Units units from visit Start (the first
 //    where none, as a DC service is added), ExUnits a visit (one where none), or with no Units a
 //    line of none on the plan's summary line (visit 0, an extremity adjustment set later);
-//    "product" one unit at Start and every Interval visits after it, Units times. The item is the
+//    "product" one unit at Start and every Interval visits after it, Units times. Units are the
+//    item's total (a Unit Summary's edit): its earlier lines keep none. The item is the
 //    posted Item (a patient's plan: its code and description, with Ins) or ItemID.
 //  - "pcpfromtp": the care plan template a treatment plan template makes: its description, visits
 //    and frequencies, and a line a visit for each of its therapies whose CPT code is an item's
@@ -217,6 +218,7 @@ namespace ApiServer
                     line["Ins"] = Int("Ins") != 0;
                 }
             }
+            if (kind != "exam" && Int("Units") > 0) foreach (var line in visits.OfType<JObject>().Where(v => (int?)v["VisitNo"] > 0 && Same(v["ItemID"], item?["ID"] ?? posted["ItemID"]))) line["Units"] = 0;
             switch (kind)
             {
                 case "exam":

@@ -90,7 +90,10 @@ namespace Infragistics.Win.UltraWinGrid
             this.dataMember = dataMember ?? string.Empty;
             hideNew = hideNewColumns;
             if (initCount > 0) { bindPending = true; return; }
-            Bind(true);
+            // A grid not yet placed in a form has no binding context: its rows are read now, and laid
+            // out (InitializeLayout, InitializeRow) once it is created, with the handlers attached by then.
+            layoutPending = Parent == null && !IsHandleCreated;
+            Bind(!layoutPending);
         }
 
         private bool hideNew;
