@@ -264,5 +264,48 @@ namespace Enterprise.Tests
                 }
             }
         }
+
+        [Fact]
+        public void CarePlanTemplatesUnitSummaryHidesItsIdsAndSetsAServicesTotalThroughItsEditButton()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                ClinicalTests.SignIn(server);
+                using (var bp = new TpBp(Constants.TheUser.ConnectionString))
+                using (var form = new Form())
+                {
+                    // A template of 4 visits, 98940 on each; its Unit Summary binds before its layout handler is attached.
+                    var view = new NorroTra.Modules.TpPcp.PcpTemplateView { Dock = DockStyle.Fill };
+                    form.Controls.Add(view);
+                    view.Initialize(bp.GetPcpTemplateFromTpTemplate(new TpTemplate { Description = "Four visits", Data = new TpTemplateData { Visits = 4 } }));
+                    form.Show();
+                    var on = BindingFlags.Instance | BindingFlags.NonPublic;
+                    typeof(NorroTra.Modules.TpPcp.PcpTemplateView).GetMethod("AddService", on).Invoke(view, new object[] { 1, "98940" });
+                    var grid = ViewParts.Part<UltraGrid>(view, "SummaryGrid");
+                    ViewParts.PumpUntil(() => grid.IsHandleCreated);
+                    var band = grid.DisplayLayout.Bands[0];
+                    Assert.True(band.Columns["ItemID"].Hidden && band.Columns["CptCode"].Hidden);
+                    Assert.Equal(Infragistics.Win.UltraWinGrid.ColumnStyle.EditButton, band.Columns["Total"].Style);
+
+                    // Total's edit button: 2 units, from visit 3.
+                    var answers = new Queue<string>(new[] { "2", "3" });
+                    var answered = new HashSet<Form>();
+                    LedgerEditChargeTests.ClosingDialogs(
+                        () => typeof(NorroTra.Modules.TpPcp.PcpTemplateView).GetMethod("SummaryGrid_ClickCellButton", on).Invoke(view, new object[] { grid, new CellEventArgs(grid.Rows[0].Cells["Total"]) }),
+                        f =>
+                        {
+                            if (!answered.Add(f)) return true;
+                            var pad = ViewParts.Descendants(f).OfType<NorroTra.Modules.Common.NumPadView>().Single();
+                            pad.Value = answers.Dequeue();
+                            pad.Saved = true;
+                            f.Close();
+                            return true;
+                        });
+                    Assert.Equal(2, Convert.ToInt32(grid.Rows[0].Cells["Total"].Value));
+                    var saved = bp.GetPcpTemplate(bp.InsertUpdatePcpTemplate(view.GetTemplate()).ID);
+                    Assert.Equal(new[] { 0, 0, 1, 1 }, saved.Detail.Where(v => v.CPTCode == "98940").OrderBy(v => v.VisitNo).Select(v => v.Units));
+                }
+            }
+        }
     }
 }
