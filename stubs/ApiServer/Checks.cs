@@ -186,13 +186,14 @@ namespace ApiServer
             return new JObject { ["PatientList"] = new JArray(patients), ["CarrierList"] = new JArray(One("checks", checkId)["CarrierID"] ?? 0), ["CheckID"] = checkId };
         }
 
-        /// <summary>A check voided: what it applied taken back, and the check moved to the voided checks
-        /// (its VoidDate a day, as the ledger's void tabs' ranges end at a day).</summary>
+        /// <summary>A check voided: what it applied taken back with its lines, and the check moved to the voided
+        /// checks with its totals (its VoidDate a day, as the ledger's void tabs' ranges end at a day).</summary>
         private JObject VoidCheck(JObject check, JObject q)
         {
             if (check["ID"] == null) return new JObject { ["PatientList"] = new JArray(), ["CarrierList"] = new JArray(), ["CheckID"] = 0 };
-            var affected = UnapplyCheck((int)check["ID"], 0, false);
             Voided(CheckTotals(check), q);
+            var affected = UnapplyCheck((int)check["ID"], 0, true);
+            Collection("checkpatients").RemoveAll(v => Same(v["CheckID"], check["ID"]));
             Collection("checks").Remove(check);
             return affected;
         }

@@ -225,12 +225,12 @@ namespace ApiServer
         }
 
         /// <summary>
-        /// Adds a record with the next ID, copied to the collection's own ID field (e.g. PmtID).
+        /// Adds a record with the next ID (NextId: none handed out before), copied to the collection's own ID field (e.g. PmtID).
         /// </summary>
         private JObject AddRecord(string collection, JObject record, string idCopy = null)
         {
             var records = Collection(collection);
-            int id = records.Select(r => Int(r["ID"])).DefaultIfEmpty(0).Max() + 1;
+            int id = NextId(records, "ID");
             record["ID"] = id;
             if (idCopy != null) record[idCopy] = id;
             records.Add(record);

@@ -83,7 +83,7 @@ namespace ApiServer
                 string exp = (string)vault["exp_date"] ?? "";
                 var profile = new JObject
                 {
-                    ["ID"] = profiles.Select(p => (int?)p["ID"] ?? 0).DefaultIfEmpty(0).Max() + 1, ["PatientID"] = patientId, ["EntryDate"] = DateTime.Now,
+                    ["ID"] = NextId(profiles, "ID"), ["PatientID"] = patientId, ["EntryDate"] = DateTime.Now,
                     ["Description"] = vault["title"] ?? "", ["PaymentMethod"] = ((string)vault["account_type"] ?? "").ToUpperInvariant(), ["Cc"] = true, ["Eft"] = false,
                     ["NameOnAccount"] = vault["account_holder_name"] ?? "", ["AccountNo"] = $"{vault["first_six"]}****{vault["last_four"]}",
                     ["ExpDate"] = exp.Length == 4 ? new DateTime(2000 + int.Parse(exp.Substring(2)), int.Parse(exp.Substring(0, 2)), 1).AddMonths(1).AddDays(-1) : (DateTime?)null,

@@ -74,6 +74,31 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// The seed's Medicare check #2 (Schmidt's $36 line) voided, then the Medicare ERN made into a
+        /// carrier check: the new check has a number of its own and lists only the ERN's lines.
+        /// </summary>
+        [Fact]
+        public void CheckMadeAfterAVoidGetsANewNumber()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var user = TestLogin.LogIn(server);
+                using (var process = new ErnCreateCheck(1, 2, 0, 0))
+                {
+                    process.Start();
+                    using (var bp = new CheckBp(user.ConnectionString))
+                    {
+                        bp.VoidCheck("frontdesk", "Wrong carrier", 2);
+                        var made = bp.CreateCheckFromGroupCheck("frontdesk", process.GroupCheckID, 2);
+                        Assert.NotEqual(2, made.CheckID);
+                        Assert.Equal(new[] { 6, 7 }, bp.GetCheckCharges(made.CheckID).CheckDetails.Select(d => d.ChargeID).OrderBy(i => i));
+                        Assert.Empty(bp.GetCheckCharges(2).CheckDetails);
+                    }
+                }
+            }
+        }
+
+        /// <summary>
         /// Unprocessed ERNs → an ERN processed into a master check whose carrier check is made →
         /// Reprocess ERN File, answered Yes to see the checks: the listing holds the carrier checks
         /// made from it (the row keeps the master check's ID), not a check of that number made elsewhere.
