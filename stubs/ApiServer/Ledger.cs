@@ -493,8 +493,8 @@ namespace ApiServer
             return true;
         }
 
-        // The dates the ledger's tabs filter on (TransferDate, VoidDate, RefundDate) are kept as
-        // days, as the tabs' date ranges end at a day.
+        // The dates the ledger's tabs filter on (a transfer's TransferDay, VoidDate, RefundDate) are
+        // kept as days, as the tabs' date ranges end at a day; a transfer's TransferDate keeps its time.
 
         /// <summary>
         /// Moves part of a payment's credit (or of what it applied to one charge) to another
@@ -536,7 +536,7 @@ namespace ApiServer
                 ["FromPatientID"] = from["PatientID"], ["FromPatLabel"] = PatLabel(fromPatient), ["ToPatientID"] = to["PatientID"], ["ToPatLabel"] = PatLabel(toPatient),
                 // Both patients' ledgers list the transfer (payment/getpmttransfers).
                 ["PatientIDs"] = new JArray(Int(from["PatientID"]), Int(to["PatientID"])),
-                ["User"] = user, ["Reason"] = posted["Reason"] ?? "", ["TransferDate"] = now.Date, ["FromPaymentDate"] = from["PaymentDate"], ["ToPaymentDate"] = to["PaymentDate"]
+                ["User"] = user, ["Reason"] = posted["Reason"] ?? "", ["TransferDate"] = now, ["TransferDay"] = now.Date, ["FromPaymentDate"] = from["PaymentDate"], ["ToPaymentDate"] = to["PaymentDate"]
             });
             return new JObject { ["Status"] = 0, ["ErrDesc"] = "", ["ToPmtID"] = to["PmtID"], ["PaymentDate"] = to["PaymentDate"] };
         }
