@@ -130,7 +130,9 @@ namespace Enterprise.Tests
                 Assert.Equal(161m, Tab(location, 0, LedgerTab.Totals).TotalsAR.Paid);
                 Assert.Equal(5m, Assert.Single(Tab(view, 1, LedgerTab.Refunds).Refunds).Amount);
                 Assert.Equal(second, Assert.Single(Tab(view, 1, LedgerTab.Voids).PaymentVoids).PmtID);
-                Assert.Equal(5m, Assert.Single(Tab(view, 1, LedgerTab.XferPmts).XferPmts).Amount);
+                var transfer = Assert.Single(Tab(view, 1, LedgerTab.XferPmts).XferPmts);
+                Assert.Equal(5m, transfer.Amount);
+                Assert.NotEqual(TimeSpan.Zero, transfer.TransferDate.TimeOfDay); // Transferred shows the time it was made
 
                 using (var bp = new PatientBp(user.ConnectionString))
                 {

@@ -22,6 +22,22 @@ namespace Enterprise.Tests
     [Collection("TheUser")]
     public class ProductCarrierTests
     {
+        /// <summary>
+        /// Products → GEL4's Move to Services, then Refresh: the item is a service by its type's text too,
+        /// which Fee Schedules → Add Service and Tax → Add Product Tax filter on.
+        /// </summary>
+        [Fact]
+        public void AProductMovedToServicesIsListedAsAService()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var inv = TestLogin.LogIn(server).InventoryData;
+                inv.UpdateItemField(5, "ItemTypeID", 2);
+                inv.Refresh();
+                Assert.Equal("Service", inv.GetItemList(2, false).Single(i => i.ID == 5).ItemType);
+            }
+        }
+
         [Fact]
         public void NewProductKeepsItsTaxesAndItsNdcAndATaxIsAddedToAndTakenFromAnItem()
         {
