@@ -9,6 +9,8 @@ using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using NorroTra;
+using NorroTra.Modules.Ledger;
+using NorroTra.Modules.Payments;
 using NorroTra.Modules.Pos;
 using NorroTra.Modules.Reports;
 using ZendeTor;
@@ -17,8 +19,9 @@ using Xunit;
 namespace Enterprise.Tests
 {
     /// <summary>
-    /// Card payments at NORTH through the card gateway's stand-in, which declines every card: the
-    /// program's ProcessTransaction, as the Payment Register's card buttons start it.
+    /// Card payments at NORTH through the card gateway's stand-in, which declines every card unless
+    /// a test sets it to approve: the program's ProcessTransaction, as the Payment Register's card
+    /// buttons start it.
     /// </summary>
     [Collection("TheUser")]
     public class CardGatewayTests
@@ -134,6 +137,45 @@ namespace Enterprise.Tests
                         Assert.Equal(25m, row.GAmount());
                         Assert.Equal(0m.ToString("c"), ViewParts.Part<UltraLabel>(report, "TotalSaleLabel").Text);
                     }
+                }, "northdesk", "North#2024");
+        }
+
+        /// <summary>
+        /// Payment Register for Garcia at NORTH: $25.00 on her card on file (the gateway's stand-in
+        /// set to approve, for this test alone), Process Card: the program records the POS
+        /// transaction's success, posts the payment with the gateway's transaction, and the ledger
+        /// lists it.
+        /// </summary>
+        [Fact]
+        public void AnApprovedSaleOnTheCardOnFileIsPostedAndShowsOnTheLedger()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+                LedgerEditChargeTests.InMainWindow(server, user =>
+                {
+                    ApiServer.Server.Approves = true;
+                    try
+                    {
+                        user.MainPresenter.PfPatPmt(1);
+                        var register = user.MainPresenter.GetControls<PmtRegView>().Single();
+                        Application.DoEvents();
+                        var methods = ViewParts.Part<UltraCombo>(register, "PatPmtMethodEditor");
+                        methods.SelectedRow = methods.Rows.Cast<UltraGridRow>().Single(r => r.GPaymentProfileID() == 1);
+                        ViewParts.Part<UltraCurrencyEditor>(register, "AmountEditor").Value = 25m;
+                        var process = ViewParts.Part<UltraButton>(register, "OnFileButton");
+                        Assert.True(process.Visible);
+                        Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => process.PerformClick()));
+                        ViewParts.PumpUntil(() => server.Records("payments").Any(p => (int)p["PatientID"] == 1 && (decimal)p["Amount"] == 25m));
+                    }
+                    finally { ApiServer.Server.Approves = false; }
+
+                    // The POS record as the program posts an approval, linked to the payment it made.
+                    var pos = Assert.Single(server.Records("postransactions"));
+                    Assert.Equal((true, false, "Approved"), ((bool)pos["Success"], (bool)pos["Failed"], (string)pos["ResultMsg"]));
+                    user.MainPresenter.PfLedger(1);
+                    var ledger = user.MainPresenter.GetControls<LedgerView>().Single();
+                    ledger.LoadView(CydeVo.LedgerTab.Payments, true);
+                    var paid = ViewParts.Descendants(ledger).OfType<PaymentGridView>().Single().Rows.Cast<UltraGridRow>().Single(r => r.GInt("PosID") == (int)pos["ID"]);
+                    Assert.Equal(((int)pos["RefID"], 25m, "F" + ((int)pos["ID"]).ToString("D12")), (paid.GPmtID(), paid.GAmount(), (string)paid.Cells["RefNo"].Value));
                 }, "northdesk", "North#2024");
         }
     }
