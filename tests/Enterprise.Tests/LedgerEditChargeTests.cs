@@ -310,6 +310,20 @@ namespace Enterprise.Tests
             });
         }
 
+        [System.Runtime.InteropServices.DllImport("libX11")] private static extern IntPtr XOpenDisplay(IntPtr name);
+        [System.Runtime.InteropServices.DllImport("libX11")] private static extern int XSetInputFocus(IntPtr display, IntPtr window, int revertTo, IntPtr time);
+        [System.Runtime.InteropServices.DllImport("libX11")] private static extern int XCloseDisplay(IntPtr display);
+
+        /// <summary>Gives a form the input focus, as a click on it does where a window manager runs (none runs under the tests), so that Form.ActiveForm is that form.</summary>
+        private static void Activate(Form form)
+        {
+            var display = XOpenDisplay(IntPtr.Zero);
+            XSetInputFocus(display, form.Handle, 2, IntPtr.Zero);
+            XCloseDisplay(display);
+            ViewParts.PumpUntil(() => Form.ActiveForm == form, 5);
+            Assert.Same(form, Form.ActiveForm);
+        }
+
         /// <summary>
         /// Ledger → Refunds → Void Refund of a refund that took back what its payment applied to a
         /// charge: the payment's amount is applied to the charge again, the payment counts nothing
@@ -319,23 +333,48 @@ namespace Enterprise.Tests
         public void VoidedRefundPutsItsPaymentBackOnTheCharge()
         {
             using (var server = new ApiServer.Server().Start(0))
+            InMainWindow(server, user =>
             {
-                var user = TestLogin.LogIn(server);
+                int pmtId;
                 using (var pbp = new PaymentBp(user.ConnectionString))
                 {
-                    int pmtId = pbp.InsertPayment("frontdesk", 4, DateTime.Today, 1, 20m, "", "");
+                    pmtId = pbp.InsertPayment("frontdesk", 4, DateTime.Today, 1, 20m, "", "");
                     pbp.InsertPmtCharge("frontdesk", pmtId, 4, 9m, 0, "");
-                    int refundId = pbp.CreateRefund(4, 0, pmtId, "frontdesk", 20m, "Overpaid", DateTime.Today, new List<RefundChargeApp> { new RefundChargeApp(4, 9m, 0, false, false, 2, "") });
-                    Assert.Equal(9m, (decimal)server.Records("charges").Single(c => (int)c["ID"] == 4)["Balance"]);
-                    Assert.True(pbp.VoidRefund(refundId, "frontdesk", "Entered in error"));
-                    var pmt = pbp.GetPayment(pmtId);
-                    Assert.Equal((9m, 11m, 0m), (pmt.Applied, pmt.Credit, pmt.Refunded));
+                    pbp.CreateRefund(4, 0, pmtId, "frontdesk", 20m, "Overpaid", DateTime.Today, new List<RefundChargeApp> { new RefundChargeApp(4, 9m, 0, false, false, 2, "") });
                 }
+                Assert.Equal(9m, (decimal)server.Records("charges").Single(c => (int)c["ID"] == 4)["Balance"]);
+
+                // Schmidt's ledger → Refunds → the refund's menu → Void Refund, answered Yes and given a reason.
+                user.MainPresenter.PfLedger(4);
+                var ledger = user.MainPresenter.GetControls<LedgerView>().Single();
+                ledger.LoadView(LedgerTab.Refunds, true);
+                var refunds = ViewParts.Descendants(ledger).OfType<RefundGrid>().Single();
+                var on = BindingFlags.Instance | BindingFlags.NonPublic;
+                // A right click on the row opens its menu (RefundGrid.MyGrid_MouseUp).
+                typeof(RefundGrid).GetMethod("LoadMenu", on).Invoke(refunds, new object[] { Assert.Single(refunds.Rows), "func" });
+                Activate(ledger.ParentForm); // Void Refund asks its reason over the active form
+                var menu = ViewParts.Part<NorroTra.Modules.Common.PopupMenu>(refunds, "PopupMenu");
+                var voidIt = menu.Tools.Cast<Infragistics.Win.UltraWinToolbars.ToolBase>().Single(t => t.SharedProps.Caption == "Void Refund");
+                Assert.Empty(ClosingDialogs(() => typeof(RefundGrid).GetMethod("PopupMenu_ToolClick", on).Invoke(refunds, new object[] { menu, new Infragistics.Win.UltraWinToolbars.ToolClickEventArgs(voidIt) }), dialog =>
+                {
+                    if (ViewParts.Descendants(dialog).OfType<NorroTra.Modules.Common.ValuePrompt>().FirstOrDefault() is NorroTra.Modules.Common.ValuePrompt reason)
+                    {
+                        reason.Value = "Entered in error";
+                        ViewParts.Part<Button>(reason, "SaveButton").PerformClick();
+                        return true;
+                    }
+                    return ViewParts.PressYes(dialog);
+                }));
+
+                // The payment is applied to the charge again and counts nothing refunded; the refund is now among the voided ones.
                 Assert.Equal(0m, (decimal)server.Records("charges").Single(c => (int)c["ID"] == 4)["Balance"]);
-                Assert.Empty(Tab(4, LedgerTab.Refunds).Refunds);
-                var voided = Assert.Single(Tab(4, LedgerTab.RefundVoids).RefundVoids);
-                Assert.Equal(("Entered in error", 20m), (voided.VoidReason, voided.Amount));
-            }
+                using (var pbp = new PaymentBp(user.ConnectionString))
+                    Assert.Equal((9m, 11m, 0m), (pbp.GetPayment(pmtId).Applied, pbp.GetPayment(pmtId).Credit, pbp.GetPayment(pmtId).Refunded));
+                Assert.Empty(refunds.Rows);
+                ledger.LoadView(LedgerTab.RefundVoids, true);
+                var voided = Assert.Single(ViewParts.Descendants(ledger).OfType<RefundVoidGrid>().Single().Grid.Rows.Cast<UltraGridRow>());
+                Assert.Equal(("Entered in error", 20m), ((string)voided.Cells["VoidReason"].Value, voided.GAmount()));
+            });
         }
 
         /// <summary>Statements → a printed batch is processed, and no longer offered as an unprocessed batch.</summary>
