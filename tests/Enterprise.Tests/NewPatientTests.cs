@@ -5,8 +5,10 @@ using System.Windows.Forms;
 using CydeVo;
 using CydeVo.Model;
 using Infragistics.Win.UltraWinEditors;
+using NorroTra.Modules.Common;
 using NorroTra.Modules.PatientInfo;
 using NorroTra.Modules.Search;
+using ZendeTor;
 using Xunit;
 
 namespace Enterprise.Tests
@@ -18,8 +20,8 @@ namespace Enterprise.Tests
         public void NewPatientIsCreatedWithTheNextAccountNumberAndIsFoundByTheSearch()
         {
             using (var server = new ApiServer.Server().Start(0))
+            LedgerEditChargeTests.InMainWindow(server, user =>
             {
-                var user = TestLogin.LogIn(server);
                 int created = 0;
                 using (var form = new Form())
                 {
@@ -76,10 +78,22 @@ namespace Enterprise.Tests
                     var row = Assert.Single(search.SearchGrid.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>());
                     Assert.Equal("Lovelace", row.Cells["LastName"].Value);
                 }
-                // Picked as Garcia's referring patient (as PatientDemographicsView saves the choice), she shows by name.
-                using (var bp = new PatientBp(user.ConnectionString))
-                    Assert.Equal("Lovelace, Ada", bp.UpdateReferringPatID(1, created).ReferringPat);
-            }
+                // Garcia's Patient Information → Referring Patient's search for "lovel" → Select: the new patient is her
+                // referrer, shown there by name.
+                user.MainPresenter.LoadPatientForm(1);
+                var demographics = ViewParts.Descendants(user.MainPresenter.GetControls<PatientView>().Single()).OfType<PatientDemographicsView>().Single();
+                var referrer = ViewParts.Part<SearchBox>(demographics, "ReferringPatEditor");
+                Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => typeof(PatientDemographicsView).GetMethod("ReferringPatEditor_OnSearch", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(demographics, new object[] { referrer, new TextEventArgs("lovel") }), dialog =>
+                {
+                    var select = ViewParts.Descendants(dialog).OfType<Button>().FirstOrDefault(b => b.Text == "Select");
+                    if (dialog.Text != "Select Referring Patient" || select == null || !select.Enabled) return false;
+                    select.PerformClick();
+                    return true;
+                }));
+                Assert.Equal("Lovelace, Ada", referrer.DisplayText);
+                Assert.Equal(created, (int)server.Records("patients").Single(p => (int)p["PatientID"] == 1)["ReferringPatID"]);
+            });
         }
     }
 }
