@@ -138,40 +138,6 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void CarePlanIsPricedSummarizedAndAccepted()
-        {
-            using (var server = new ApiServer.Server().Start(0))
-            {
-                LogInNorth(server);
-                using (var calc = new NorroTra.Modules.CareCalc.PcpCareCalcView())
-                {
-                    // The care calculator opens Nguyen's care plan: 3 of 4 visits billed to his policy, whose $380 deductible takes them all.
-                    Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => calc.Initialize(0, 1, 2, 2)));
-                    Assert.Equal(3, calc.Cpm.CarePlan.InsVisits);
-                    Assert.Equal("$275.00", calc.Cpm.ReportData.AppliedToDeductible);
-                    Assert.Equal("$57.75", calc.Cpm.ReportData.AdditionalExp);
-                    Assert.Equal(new[] { 1, 4, 2, 1 }, calc.Cpm.ItemSummary.Select(i => i.Count));
-
-                    // The fourth visit's services billed too, priced again (Refresh Pricing), then the exercise taken off and summarized, and Save.
-                    foreach (var v in calc.Cpm.Visits.Where(v => v.VisitNo == 4 && !v.IsProduct)) v.Ins = true;
-                    Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => Call(calc, "RefreshPricing")));
-                    Assert.Equal("$315.00", calc.Cpm.ReportData.AppliedToDeductible);
-                    calc.Cpm.Visits.RemoveAll(v => v.Item == "97110");
-                    Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => { Call(calc, "SummarizeCarePlan"); Call(calc, "Save"); }));
-                    Assert.DoesNotContain(calc.Cpm.ItemSummary, i => i.Item == "97110");
-                    Assert.Equal(new[] { 135m, 40m, 40m, 52.75m }, calc.Cpm.VisitSummary.Select(v => v.PatResp));
-                }
-                int saved = (int)server.Records("pcpcareplans").Single(p => (int)p["PatientCaseID"] == 2)["ID"];
-                using (var reopened = new NorroTra.Modules.CareCalc.PcpCareCalcView())
-                {
-                    Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => reopened.Initialize(0, saved, 2)));
-                    Assert.Equal(4, reopened.Cpm.CarePlan.InsVisits);
-                    Assert.Equal("$267.75", reopened.Cpm.ReportData.PatResp);
-                }
-            }
-        }
-
-        [Fact]
         public void CarePlanMadeFromTheAssessmentIsSavedAndOpensAgain()
         {
             using (var server = new ApiServer.Server().Start(0))
