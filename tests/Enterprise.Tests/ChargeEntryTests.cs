@@ -12,10 +12,41 @@ using Xunit;
 
 namespace Enterprise.Tests
 {
-    /// <summary>Charge Entry: the modifiers of a charge row.</summary>
+    /// <summary>Charge Entry: the diagnoses and modifiers of a charge row.</summary>
     [Collection("TheUser")]
     public class ChargeEntryTests
     {
+        /// <summary>
+        /// Charge entry for Garcia, whose visit has a pending charge: two diagnoses added there go to
+        /// every charge after the case's, so the list each charge is saved with keeps the third.
+        /// </summary>
+        [Fact]
+        public void DiagnosesAddedInChargeEntryFollowTheCaseDiagnosisOnEveryCharge()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var user = TestLogin.LogIn(server);
+                user.GetDiagDescriptions();
+                user.MessagingCenter = new MessagingCenter(null);
+                var entry = new ChargeEntryPresenter();
+                using (var form = new Form())
+                {
+                    var view = (Control)entry.View;
+                    view.Dock = DockStyle.Fill;
+                    form.Controls.Add(view);
+                    entry.SetPatientID(1);
+                    entry.LoadData();
+                    form.Show();
+                    var charges = ViewParts.Part<PatientChargeEntryPresenter>(entry, "patientcharge_presenter");
+                    ViewParts.PumpUntil(() => charges.GetDiagList().Count > 0);
+                    var diags = ViewParts.Part<ChargeDiagPresenter>(charges, "diag_presenter");
+                    diags.LoadDiag(new CydeVo.Model.Diag(0, "M54.2", "Cervicalgia", true, true));
+                    diags.LoadDiag(new CydeVo.Model.Diag(0, "M54.50", "Low back pain", true, true));
+                    Assert.Equal(new[] { "M54.6", "M54.2", "M54.50" }, charges.GetDiagList().OrderBy(d => d.ID).Select(d => d.Code));
+                }
+            }
+        }
+
         /// <summary>
         /// Charge Entry for Garcia: 98940 picked, its Mods button opened and GP typed as Mod 1; the
         /// Mods button opened again shows GP in the modifiers it offers (the row's empty modifiers

@@ -22,6 +22,21 @@ namespace Enterprise.Tests
         private static System.Collections.Generic.IEnumerable<Control> All(Control c) => new[] { c }.Concat(c.Controls.Cast<Control>().SelectMany(All));
 
         [Fact]
+        public void ChargeReviewCriteriaSavedForAPatientReadBackUntilReset()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var user = TestLogin.LogIn(server);
+                Assert.Null(user.GetChargeReviewCriteria(2));
+                user.UpdateChargeReviewCriteria(2, new ChargeReviewCriteria { PatientID = 2, Hold = 1 });
+                Assert.Equal(1, user.GetChargeReviewCriteria(2).Hold);
+                Assert.Null(user.GetChargeReviewCriteria(1));
+                user.UpdateChargeReviewCriteria(2, null);
+                Assert.Null(user.GetChargeReviewCriteria(2));
+            }
+        }
+
+        [Fact]
         public void ChargeHeldInChargeReviewKeepsItsOtherFieldsLeavesBulkBillingAndIsListedByChargesOnHold()
         {
             using (var server = new ApiServer.Server().Start(0))

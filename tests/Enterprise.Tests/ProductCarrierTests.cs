@@ -15,9 +15,8 @@ namespace Enterprise.Tests
 {
     /// <summary>
     /// Products and Services (a product with its taxes, fee schedules, the deletes that hand their
-    /// records on), a carrier's Type, Master and Coverage tab, a patient's charge review criteria,
-    /// charge entry's diagnoses, EDI setups (a second of the same name, a new one's Sender ID) and a
-    /// carrier's EOB settings filled from its payment history.
+    /// records on), a carrier's Type, Master and Coverage tab, EDI setups (a second of the same
+    /// name, a new one's Sender ID) and a carrier's EOB settings filled from its payment history.
     /// </summary>
     [Collection("TheUser")]
     public class ProductCarrierTests
@@ -138,52 +137,6 @@ namespace Enterprise.Tests
                 Assert.Equal("", user.Location.GetCarrierCoverages(2).Single(c => c.Code == "98940").Value);
                 var data = new NorroTra.Model.UserData(user.ConnectionString);
                 Assert.Equal(new[] { 41m, 50m, 0m }, new[] { data.GetCarrierCptCodeAllowed(1, "98940"), data.GetCarrierCptCodeAllowed(2, "98941"), data.GetCarrierCptCodeAllowed(2, "98940") });
-            }
-        }
-
-        [Fact]
-        public void ChargeReviewCriteriaSavedForAPatientReadBackUntilReset()
-        {
-            using (var server = new ApiServer.Server().Start(0))
-            {
-                var user = TestLogin.LogIn(server);
-                Assert.Null(user.GetChargeReviewCriteria(2));
-                user.UpdateChargeReviewCriteria(2, new ChargeReviewCriteria { PatientID = 2, Hold = 1 });
-                Assert.Equal(1, user.GetChargeReviewCriteria(2).Hold);
-                Assert.Null(user.GetChargeReviewCriteria(1));
-                user.UpdateChargeReviewCriteria(2, null);
-                Assert.Null(user.GetChargeReviewCriteria(2));
-            }
-        }
-
-        /// <summary>
-        /// Charge entry for Garcia, whose visit has a pending charge: two diagnoses added there go to
-        /// every charge after the case's, so the list each charge is saved with keeps the third.
-        /// </summary>
-        [Fact]
-        public void DiagnosesAddedInChargeEntryFollowTheCaseDiagnosisOnEveryCharge()
-        {
-            using (var server = new ApiServer.Server().Start(0))
-            {
-                var user = TestLogin.LogIn(server);
-                user.GetDiagDescriptions();
-                user.MessagingCenter = new MessagingCenter(null);
-                var entry = new ChargeEntryPresenter();
-                using (var form = new Form())
-                {
-                    var view = (Control)entry.View;
-                    view.Dock = DockStyle.Fill;
-                    form.Controls.Add(view);
-                    entry.SetPatientID(1);
-                    entry.LoadData();
-                    form.Show();
-                    var charges = ViewParts.Part<PatientChargeEntryPresenter>(entry, "patientcharge_presenter");
-                    ViewParts.PumpUntil(() => charges.GetDiagList().Count > 0);
-                    var diags = ViewParts.Part<ChargeDiagPresenter>(charges, "diag_presenter");
-                    diags.LoadDiag(new Diag(0, "M54.2", "Cervicalgia", true, true));
-                    diags.LoadDiag(new Diag(0, "M54.50", "Low back pain", true, true));
-                    Assert.Equal(new[] { "M54.6", "M54.2", "M54.50" }, charges.GetDiagList().OrderBy(d => d.ID).Select(d => d.Code));
-                }
             }
         }
 
