@@ -118,8 +118,9 @@ namespace Enterprise.Tests
                     var booked = user.MainPresenter.AddGuests(new List<Guest> { guest }, appt, false);
 
                     Assert.Equal(4, Assert.Single(booked).ID);
-                    // Booked for a day still to come, so not signed in.
-                    Assert.NotEqual("SI", new ApptBp(user.ConnectionString).GetAppt(booked[0].Value).Status);
+                    // Booked for a day still to come, so not signed in: Pending (status 5, whose code is empty).
+                    var status = new ApptBp(user.ConnectionString).GetAppt(booked[0].Value);
+                    Assert.Equal((5, ""), (status.ApptStatusID, status.Status));
                     var patient = new PatientBp(user.ConnectionString).GetPatient(4);
                     Assert.Equal(2, patient.RefSourceID);
                     Assert.Equal(1, patient.ReferringPatID);
