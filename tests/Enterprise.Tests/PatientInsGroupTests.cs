@@ -245,10 +245,12 @@ namespace Enterprise.Tests
         [Fact]
         public void APolicyAddedAfterADeletedCopyShowsItsOwnCarrier()
         {
-            bool Press(Form dialog, string text)
+            // The dialog named answered with its button; any other is closed and fails the test.
+            bool Press(Form dialog, string title, string text)
             {
-                ViewParts.Descendants(dialog).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == text)?.PerformClick();
-                return true;
+                var button = dialog.Text == title ? ViewParts.Descendants(dialog).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == text) : null;
+                button?.PerformClick();
+                return button != null;
             }
             using (var server = new ApiServer.Server().Start(0))
                 LedgerEditChargeTests.InMainWindow(server, user =>
@@ -257,18 +259,19 @@ namespace Enterprise.Tests
                     var view = user.MainPresenter.GetControls<PatientView>().Single();
                     view.ShowTab("ins");
                     PatientInsInfoView Shown() => ViewParts.Descendants(view).OfType<PatientInsInfoView>().Single();
-                    LedgerEditChargeTests.ClosingDialogs(() => ((Button)Shown().Controls.Find("CopyInsButton", true).Single()).PerformClick(), d => Press(d, "OK"));
+                    Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => ((Button)Shown().Controls.Find("CopyInsButton", true).Single()).PerformClick(), d => Press(d, "New Insurance Record", "OK")));
                     int copy = Shown().PatientInsID;
                     Assert.NotEqual(1, copy);
-                    LedgerEditChargeTests.ClosingDialogs(() => ((Button)Shown().Controls.Find("DeleteButton", true).Single()).PerformClick(), d => Press(d, "Yes"));
+                    Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => ((Button)Shown().Controls.Find("DeleteButton", true).Single()).PerformClick(), ViewParts.PressYes));
                     Assert.DoesNotContain(user.Location.GetMyPatient(2).GetInsAll(), i => i.ID == copy);
 
-                    LedgerEditChargeTests.ClosingDialogs(() => Call(view, "AddInsurance"), d =>
+                    Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => Call(view, "AddInsurance"), d =>
                     {
+                        if (d.Text != "Select Carrier") return false;
                         var grid = (UltraGrid)d.Controls.Find("DataGrid", true).Single();
                         grid.ActiveRow = grid.Rows.Cast<UltraGridRow>().Single(r => r.GId() == 2);
-                        return Press(d, "Select");
-                    });
+                        return Press(d, "Select Carrier", "Select");
+                    }));
                     Assert.True(Shown().PatientInsID > copy);
                     Assert.Equal("Medicare Part B", Shown().Controls.Find("CompanyLabel", true).Single().Text);
                 });
