@@ -72,7 +72,7 @@ namespace Enterprise.Tests
 
         /// <summary>
         /// At NORTH, Reyes walks in (Walk-In, Check-in ticked) and Charge Entry, from her visit in its
-        /// pending list, charges her 98940 ($45). NORTH's QuickStats of today, run as the screen runs
+        /// pending list, charges her 98940 ($45) and takes $20 for it. NORTH's QuickStats of today, run as the screen runs
         /// it, and its Daily Stats count it; MAIN's, in the same screens, do not.
         /// </summary>
         [Fact]
@@ -92,6 +92,7 @@ namespace Enterprise.Tests
                 var patient = ViewParts.Part<PatientChargeEntryPresenter>(entry, "patientcharge_presenter");
                 ViewParts.PumpUntil(() => patient.PatientID == 4350);
                 entry.SetItem(-1, 0, 1);
+                ViewParts.Descendants(view).OfType<ChargeEntryPaymentView>().Single().Amount = 20;
                 var process = ViewParts.Descendants(view).OfType<Button>().Single(b => b.Text == "Process");
                 Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => process.PerformClick()));
                 Assert.Equal("rivernorth", (string)server.Records("charges").Single(c => (int)c["ID"] > 7)["DbName"]);
@@ -104,7 +105,7 @@ namespace Enterprise.Tests
                     form.Controls.Add(quick);
                     var presenter = new QuickStatsPresenter();
                     presenter.Initialize(quick, tips);
-                    string Charged(int facilityId)
+                    string Figure(int facilityId, string calc)
                     {
                         int runs = server.Records("autostats").Count;
                         Assert.True(user.QueueRunStatSet(facilityId, quick.GetDatabase(facilityId).StatSetID, DateTime.Today, user.UserLogin).Value);
@@ -112,10 +113,12 @@ namespace Enterprise.Tests
                         quick.SelectedDatabase = facilityId;
                         presenter.LoadData();
                         var grid = (DataTable)ViewParts.Descendants(quick).OfType<UltraGrid>().Single().DataSource;
-                        return (string)grid.Select().Single(r => (string)r["Calculation"] == "Charges")["DAY_" + facilityId];
+                        return (string)grid.Select().Single(r => (string)r["Calculation"] == calc)["DAY_" + facilityId];
                     }
-                    Assert.Equal(45m.ToString("c"), Charged(2));
-                    Assert.Equal(0m.ToString("c"), Charged(1));
+                    Assert.Equal(45m.ToString("c"), Figure(2, "Charges"));
+                    Assert.Equal(20m.ToString("c"), Figure(2, "Collections"));
+                    Assert.Equal(0m.ToString("c"), Figure(1, "Charges"));
+                    Assert.Equal(0m.ToString("c"), Figure(1, "Collections"));
 
                     // Daily Stats of today for both locations, every weekday ticked.
                     var daily = new DayView();
@@ -130,6 +133,8 @@ namespace Enterprise.Tests
                     var today = Shown().Rows[0];
                     Assert.Equal(45m.ToString("c"), today["Charges_2"]);
                     Assert.Equal(0m.ToString("c"), today["Charges_1"]);
+                    Assert.Equal(20m.ToString("c"), today["Collections_2"]);
+                    Assert.Equal(0m.ToString("c"), today["Collections_1"]);
                 }
             }, "northdesk", "North#2024");
         }
