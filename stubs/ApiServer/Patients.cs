@@ -27,7 +27,7 @@
 //    (IncludeResolved: a case's complaints).
 //  - "cascade": deletes the matched records with the records of the "children" collections that
 //    point to them (a policy's links to financial classes and its coverage; a group's members).
-//  - "casecharges", "inslistitems", "groupsof", "linkpatients", "exportpatient", "newpatient": see each case below.
+//  - "casecharges", "inslistitems", "groupsof", "linkpatients", "exportpatient", "newpatient", "firstvisit": see each case below.
 //  - "updateanswered": an "update" that answers the record as a "one" route would, joined and with its
 //    rollups (a patient's referring patient set, with the names the screen shows).
 //  - "succeed": deletes the matched records ("delete": true; not while a "children" record points to
@@ -43,7 +43,7 @@ namespace ApiServer
 {
     public partial class Server
     {
-        private Tuple<int, string, string> RunPatients(Route route, List<JToken> values, JObject posted, List<JObject> records, List<JObject> matches)
+        private Tuple<int, string, string> RunPatients(Route route, string db, List<JToken> values, JObject posted, List<JObject> records, List<JObject> matches)
         {
             switch (route.Action)
             {
@@ -165,10 +165,16 @@ namespace ApiServer
                     var open = (bool?)posted?["IncludeResolved"] == true ? matches : matches.Where(r => (bool?)r["Resolved"] != true);
                     return Reply(route, new JArray(open.Select(r => Answered(route, r))));
                 case "newpatient":
-                    // A patient made in the program (New Patient, a guest) keeps the Name its readers take, "Last, First" as the seed's.
-                    var newPatient = Fill(route, Insert(route, records, posted, values, null));
+                    // A patient made in the program (New Patient, a guest) keeps the Name its readers take, "Last, First" as the seed's, and its location (the path's database).
+                    var newPatient = Fill(route, Insert(route, records, posted, values, db));
                     newPatient["Name"] = $"{newPatient["LastName"]}, {newPatient["FirstName"]}";
                     return Reply(route, newPatient);
+                case "firstvisit":
+                    // A new visit (not a non-visit) is its patient's first where the patient has no FirstVisitDate yet (the New Patients figure).
+                    var visit = Fill(route, Insert(route, records, posted, values, db));
+                    var visitor = Find("patients", visit["PatientID"]);
+                    if (visitor != null && IsDefault(visitor["FirstVisitDate"]) && (bool?)visit["NoVisit"] != true) visitor["FirstVisitDate"] = visit["VisitDate"]?.DeepClone();
+                    return Reply(route, visit);
                 case "updateanswered":
                     foreach (var m in matches)
                     {

@@ -288,7 +288,7 @@ namespace ApiServer
         /// <summary>
         /// A message sent to a patient (text or portal reply): kept as an outgoing message of the
         /// route's type, dated now, under the patient's name; MarkAllAsRead marks the patient's
-        /// incoming messages of that type read. Answers the new ID or a Success.
+        /// incoming messages of that type at the location read. Answers the new ID or a Success.
         /// </summary>
         private Tuple<int, string, string> Send(Route route, JObject posted, string db)
         {
@@ -303,7 +303,7 @@ namespace ApiServer
             }
             if ((bool?)posted?["MarkAllAsRead"] == true)
             {
-                foreach (var m in messages.Where(m => Same(m["PatientID"], sent["PatientID"]) && Same(m["Type"], sent["Type"]) && !((bool?)m["Out"] ?? false)))
+                foreach (var m in messages.Where(m => Same(m["PatientID"], sent["PatientID"]) && Same(m["Type"], sent["Type"]) && Same(m["DbName"], sent["DbName"]) && !((bool?)m["Out"] ?? false)))
                     m["Read"] = true;
             }
             if (route.Answer != null) return Reply(route, sent);

@@ -410,7 +410,7 @@ namespace ApiServer
             if (RunDoctor(route, db, values, posted, records, matches) is Tuple<int, string, string> doctor) return doctor;
             if (RunAi(route, matches) is Tuple<int, string, string> ai) return ai;
             if (RunSetup(route, values, posted, records, matches) is Tuple<int, string, string> setup) return setup;
-            if (RunPatients(route, values, posted, records, matches) is Tuple<int, string, string> patients) return patients;
+            if (RunPatients(route, db, values, posted, records, matches) is Tuple<int, string, string> patients) return patients;
             if (RunXray(route, db, matches) is Tuple<int, string, string> xray) return xray;
             if (RunVisits(route, posted, records, matches) is Tuple<int, string, string> visits) return visits;
             if (RunCarePlan(route, values, posted) is Tuple<int, string, string> carePlan) return carePlan;

@@ -22,35 +22,13 @@ namespace Enterprise.Tests
             using (var server = new ApiServer.Server().Start(0))
             LedgerEditChargeTests.InMainWindow(server, user =>
             {
-                int created = 0;
-                using (var form = new Form())
+                // Add Insurance: the entry's tab saves the whole entry as each field is left
+                // (PatientInsTempView.UpdateField), here with the carrier, relation and ID picked.
+                int created = Create(id =>
                 {
-                    // As the main window's New Patient tool opens it: the view in its form, then the presenter.
-                    var view = new NewPatientView { Dock = DockStyle.Fill };
-                    form.Controls.Add(view);
-                    var presenter = new NewPatientPresenter(view);
-                    presenter.OnComplete += (s, e) => created = e.ID;
-                    string msg = "";
-                    Assert.True(presenter.LoadData(0, null, ref msg), msg);
-                    form.Show();
-
-                    // What the user types and picks; a typed field hands its value on when it loses the focus.
-                    Control Field(Control c, string name) => c.Controls.Find(name, true).Single();
-                    var leave = typeof(Control).GetMethod("OnLeave", BindingFlags.Instance | BindingFlags.NonPublic);
-                    Field(view, "FirstNameEditor").Text = "Ada";
-                    Field(view, "LastNameEditor").Text = "Lovelace";
-                    var dob = (UltraDateTimeEditor)Field(Field(view, "DobEditor"), "DateFromEditor");
-                    dob.Value = new DateTime(1990, 5, 1);
-                    foreach (var typed in new[] { Field(view, "FirstNameEditor"), Field(view, "LastNameEditor"), dob })
-                        leave.Invoke(typed, new object[] { EventArgs.Empty });
-                    ((UltraComboEditor)Field(view, "GenderEditor")).Value = "F";
-                    // Add Insurance: the entry's tab saves the whole entry as each field is left
-                    // (PatientInsTempView.UpdateField), here with the carrier, relation and ID picked.
                     using (var bp = new InsuranceBp(user.ConnectionString))
-                        bp.PatientInsTemp(new PatientInsTemp { NewPatientTempID = presenter.GetID(), CarrierID = 1, RelID = 1, IDNum = "W100200" });
-                    new[] { "CreateButton", "Create2Button" }.Select(n => Field(view, n)).Cast<Button>().Single(b => b.Visible).PerformClick();
-                    Assert.False(form.Visible);
-                }
+                        bp.PatientInsTemp(new PatientInsTemp { NewPatientTempID = id, CarrierID = 1, RelID = 1, IDNum = "W100200" });
+                });
 
                 // The patient the program sent: typed name, the next account number, the facility's state, the first case type.
                 var patient = server.Records("patients").Single(p => (string)p["LastName"] == "Lovelace");
@@ -94,6 +72,51 @@ namespace Enterprise.Tests
                 Assert.Equal("Lovelace, Ada", referrer.DisplayText);
                 Assert.Equal(created, (int)server.Records("patients").Single(p => (int)p["PatientID"] == 1)["ReferringPatID"]);
             });
+        }
+
+        [Fact]
+        public void APatientMadeAtOneLocationIsNotFoundByTheOthersSearch()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                // New Patient at NORTH: NORTH's search lists her, MAIN's doesn't.
+                LedgerEditChargeTests.InMainWindow(server, user => Create(), "northdesk", "North#2024");
+                Assert.Equal(new[] { "1005" }, PatientSearchTests.Listed("lovel"));
+                TestLogin.LogIn(server);
+                Assert.Empty(PatientSearchTests.Listed("lovel"));
+            }
+        }
+
+        /// <summary>The main window's New Patient for Ada Lovelace (F, 5/1/1990), saved with Create; answers the new patient's ID.</summary>
+        private static int Create(Action<int> beforeCreate = null)
+        {
+            int created = 0;
+            using (var form = new Form())
+            {
+                // As the main window's New Patient tool opens it: the view in its form, then the presenter.
+                var view = new NewPatientView { Dock = DockStyle.Fill };
+                form.Controls.Add(view);
+                var presenter = new NewPatientPresenter(view);
+                presenter.OnComplete += (s, e) => created = e.ID;
+                string msg = "";
+                Assert.True(presenter.LoadData(0, null, ref msg), msg);
+                form.Show();
+
+                // What the user types and picks; a typed field hands its value on when it loses the focus.
+                Control Field(Control c, string name) => c.Controls.Find(name, true).Single();
+                var leave = typeof(Control).GetMethod("OnLeave", BindingFlags.Instance | BindingFlags.NonPublic);
+                Field(view, "FirstNameEditor").Text = "Ada";
+                Field(view, "LastNameEditor").Text = "Lovelace";
+                var dob = (UltraDateTimeEditor)Field(Field(view, "DobEditor"), "DateFromEditor");
+                dob.Value = new DateTime(1990, 5, 1);
+                foreach (var typed in new[] { Field(view, "FirstNameEditor"), Field(view, "LastNameEditor"), dob })
+                    leave.Invoke(typed, new object[] { EventArgs.Empty });
+                ((UltraComboEditor)Field(view, "GenderEditor")).Value = "F";
+                beforeCreate?.Invoke(presenter.GetID());
+                new[] { "CreateButton", "Create2Button" }.Select(n => Field(view, n)).Cast<Button>().Single(b => b.Visible).PerformClick();
+                Assert.False(form.Visible);
+            }
+            return created;
         }
     }
 }

@@ -69,21 +69,21 @@ namespace Enterprise.Tests
                     user.Initialize(server.BaseUrl, login.LoginResult, Guid.NewGuid(), ref error);
                     Constants.TheUser = user;
                 }
-                using (var search = new SearchPresenter("Patient Search", "", "oka", true))
+                using (var search = new SearchPresenter("Patient Search", "", "reyes", true))
                 {
                     search.SelectedDatabaseID = 2;
-                    search.RunPatientSearch("oka");
+                    search.RunPatientSearch("reyes");
                     var row = Assert.Single(Rows(search));
                     Assert.Equal("Riverside North Clinic", row.Cells["Location"].Value);
                     Assert.Equal(2, row.Cells["DatabaseID"].Value);
                 }
                 using (var bp = new CommonBp(Constants.TheUser.ConnectionString))
-                    Assert.True(bp.InsertAppStartupWithPatient("sysadmin", 2, "", 3));
+                    Assert.True(bp.InsertAppStartupWithPatient("sysadmin", 2, "", 4350));
 
                 var restarted = TestLogin.NewAppStart(server, "sysadmin", "Admin#2024");
                 restarted.GetUserName();
                 Assert.Equal("RIVER-NORTH", restarted.LoginResult.FacilityKey);
-                Assert.Equal(3, restarted.PatientID);
+                Assert.Equal(4350, restarted.PatientID);
             }
         }
 

@@ -50,7 +50,7 @@ namespace Enterprise.Tests
             }
         }
 
-        private static string[] Listed(string text)
+        internal static string[] Listed(string text)
         {
             using (var search = new SearchPresenter("Patient Search", "", text))
                 return search.SearchGrid.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>().Select(r => (string)r.Cells["AcctNo"].Value).ToArray();

@@ -159,7 +159,7 @@ namespace NorroTra.Modules.PatientInfo
 
                 // The destination cases live in the other facility's database. They are read with
                 // that facility's login token, not with this user's connection string.
-                using (var sp = new CydeVo.PatientBp(CydeVo.Connectivity.GetUserAuth(TheUser.ApiUrl, destDb.Code, TheUser.GetLoginToken(destFacilityId))))
+                using (var sp = new CydeVo.PatientBp(CydeVo.Connectivity.GetUserAuth(TheUser.ApiUrl, destDb.DbName, TheUser.GetLoginToken(destFacilityId))))
                 {
                     destCases =
                         sp.GetPatientCaseList(destPatientId).Where(x => x.Active)

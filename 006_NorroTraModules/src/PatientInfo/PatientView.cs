@@ -904,7 +904,7 @@ namespace NorroTra.Modules.PatientInfo
             }
 
             // The patient search below runs against the chosen location using this authorization.
-            var auth = Connectivity.GetUserAuth(TheUser.ApiUrl, r.Code, TheUser.GetLoginToken(r.Key));
+            var auth = Connectivity.GetUserAuth(TheUser.ApiUrl, r.DbName, TheUser.GetLoginToken(r.Key));
 
             int accountId;
 
