@@ -28,6 +28,16 @@ namespace ApiServer
             {
                 case "feelist":
                     return FeeList(route, posted, matches);
+                case "itemfield":
+                    // An item's field set, and the copies its fee schedules' entries keep: its type (moved between products and services) and its active mark.
+                    foreach (var item in matches)
+                    {
+                        string name = (string)posted[route.Field], copy = name == "ItemTypeID" ? name : name == "Active" ? "ItemActive" : null;
+                        item[name] = posted[route.ValueField]?.DeepClone();
+                        Assign(route, item); // its type's text
+                        foreach (var fee in Collection("feescheditems").Where(f => copy != null && Same(f["ItemID"], item["ID"]))) fee[copy] = item[name].DeepClone();
+                    }
+                    return matches.Any();
                 case "max":
                     return matches.Select(r => Get(r, route.Field)).Where(v => v != null && v.Type != JTokenType.Null)
                         .OrderByDescending(v => v, Comparer<JToken>.Create(Compare)).FirstOrDefault() ?? JValue.CreateNull();

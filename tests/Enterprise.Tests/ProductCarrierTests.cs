@@ -23,7 +23,8 @@ namespace Enterprise.Tests
     {
         /// <summary>
         /// Products → GEL4's Move to Services, then Refresh: the item is a service by its type's text too,
-        /// which Fee Schedules → Add Service and Tax → Add Product Tax filter on.
+        /// which Fee Schedules → Add Service and Tax → Add Product Tax filter on. Services → 97012's Move to
+        /// Products: its entry in the STD fee schedule is listed as a product.
         /// </summary>
         [Fact]
         public void AProductMovedToServicesIsListedAsAService()
@@ -31,9 +32,12 @@ namespace Enterprise.Tests
             using (var server = new ApiServer.Server().Start(0))
             {
                 var inv = TestLogin.LogIn(server).InventoryData;
+                inv.GetFeeSchedItemList();
                 inv.UpdateItemField(5, "ItemTypeID", 2);
+                inv.UpdateItemField(4350, "ItemTypeID", 1);
                 inv.Refresh();
                 Assert.Equal("Service", inv.GetItemList(2, false).Single(i => i.ID == 5).ItemType);
+                Assert.Equal(1, inv.GetFeeSchedItemList(1).Single(f => f.ItemID == 4350).ItemTypeID);
             }
         }
 
