@@ -60,6 +60,8 @@ namespace ApiServer
                     // What it is expected to bring is its expected (allowed) price for each unit.
                     var added = Insert(route, Collection(route.Collection), posted, values, db);
                     added["Expected"] = M(added, "ExpPrice") * ((int?)added["Units"] ?? 1);
+                    // Charge Entry's rows keep theirs as SubTotal, which its copy onto the charge (by exact name) leaves behind.
+                    if (M(added, "Subtotal") == 0) added["Subtotal"] = M(added, "UnitPrice") * ((int?)added["Units"] ?? 1);
                     if (((int?)One("patientcases", added["PatientCaseID"])["CarrierID"] ?? 0) == 0)
                     {
                         added["BillToID"] = added["RespParty"] = added["StatusID"] = 3;
