@@ -62,6 +62,9 @@ namespace ApiServer
                     added["Expected"] = M(added, "ExpPrice") * ((int?)added["Units"] ?? 1);
                     // Charge Entry's rows keep theirs as SubTotal, which its copy onto the charge (by exact name) leaves behind.
                     if (M(added, "Subtotal") == 0) added["Subtotal"] = M(added, "UnitPrice") * ((int?)added["Units"] ?? 1);
+                    // Its rows come back from its copay calculation without their carrier (its Tran holds none): a charge posted
+                    // with none has its case's, joined in as for the seed charges.
+                    if (((int?)added["CarrierID"] ?? 0) == 0) added.Remove("CarrierID");
                     if (((int?)One("patientcases", added["PatientCaseID"])["CarrierID"] ?? 0) == 0)
                     {
                         added["BillToID"] = added["RespParty"] = added["StatusID"] = 3;

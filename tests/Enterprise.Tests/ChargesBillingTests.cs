@@ -145,7 +145,7 @@ namespace Enterprise.Tests
             Assert.Equal((1, 5), insured);
         }
 
-        /// <summary>Garcia's Charge Entry processed (No to signing her in), her case's carrier set first: the new charge's BillToID and StatusID; its subtotal is its price.</summary>
+        /// <summary>Garcia's Charge Entry processed (No to signing her in), her case's carrier set first: the new charge's BillToID and StatusID; its subtotal is its price, its carrier in Bulk Billing the case's.</summary>
         private static (int, int) ProcessedCharge(int carrierId)
         {
             (int, int) billed = (0, 0);
@@ -176,6 +176,7 @@ namespace Enterprise.Tests
                     var charge = bp.GetCharge((int)server.Records("charges").Single(c => (int)c["ID"] > 7)["ID"]);
                     billed = (charge.BillToID, charge.StatusID);
                     Assert.Equal(charge.Total, charge.SubTotal);
+                    Assert.Equal(carrierId, bp.GetChargesForBulkBilling("").SingleOrDefault(c => c.ChargeID == charge.ChargeID)?.CarrierID ?? 0);
                 }
             });
             return billed;
