@@ -29,13 +29,14 @@ namespace ApiServer
                 case "feelist":
                     return FeeList(route, posted, matches);
                 case "itemfield":
-                    // An item's field set, and the copies its fee schedules' entries keep: its type (moved between products and services) and its active mark.
+                    // An item's field set as "setfield" sets it (its type's text looked up), and the copies its fee schedules' entries
+                    // keep: its type (moved between products and services) and its active mark.
+                    string itemField = (string)posted[route.Field], feeCopy = itemField == "ItemTypeID" ? itemField : itemField == "Active" ? "ItemActive" : null;
                     foreach (var item in matches)
                     {
-                        string name = (string)posted[route.Field], copy = name == "ItemTypeID" ? name : name == "Active" ? "ItemActive" : null;
-                        item[name] = posted[route.ValueField]?.DeepClone();
-                        Assign(route, item); // its type's text
-                        foreach (var fee in Collection("feescheditems").Where(f => copy != null && Same(f["ItemID"], item["ID"]))) fee[copy] = item[name].DeepClone();
+                        SetField(route, item, itemField, posted[route.ValueField]);
+                        if (feeCopy != null)
+                            foreach (var fee in Collection("feescheditems").Where(f => Same(f["ItemID"], item["ID"]))) fee[feeCopy] = posted[route.ValueField]?.DeepClone();
                     }
                     return matches.Any();
                 case "max":

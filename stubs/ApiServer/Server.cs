@@ -281,6 +281,15 @@ namespace ApiServer
             return Tuple.Create(200, token.ToString(Formatting.None), "application/json");
         }
 
+        /// <summary>A "setfield" route's field of one record set to the value posted for it.</summary>
+        private void SetField(Route route, JObject record, string name, JToken value)
+        {
+            if (route.Map.TryGetValue(name, out var column)) name = column; // a field the screen names by its column (a complaint's Name is its Location)
+            var existing = record.Properties().FirstOrDefault(p => p.Name.Equals(name, StringComparison.OrdinalIgnoreCase));
+            record[existing?.Name ?? name] = value?.DeepClone();
+            Assign(route, record); // a field looked up by the new value (a modifier's code by its ID)
+        }
+
         private bool Authorized(string authorization)
         {
             if (authorization == null || !authorization.StartsWith("Bearer ", StringComparison.OrdinalIgnoreCase)) return false;
@@ -478,14 +487,7 @@ namespace ApiServer
                     // The posted object names the field to set and holds its new value ("setfieldnull": the text NULL clears it, a case's onset taken off).
                     var value = posted[route.ValueField];
                     if (route.Action == "setfieldnull" && value?.Type == JTokenType.String && ((string)value).Equals("NULL", StringComparison.OrdinalIgnoreCase)) value = JValue.CreateNull();
-                    foreach (var record in matches)
-                    {
-                        string name = (string)posted[route.Field];
-                        if (route.Map.TryGetValue(name, out var column)) name = column; // a field the screen names by its column (a complaint's Name is its Location)
-                        var existing = record.Properties().FirstOrDefault(p => p.Name.Equals(name, StringComparison.OrdinalIgnoreCase));
-                        record[existing?.Name ?? name] = value?.DeepClone();
-                        Assign(route, record); // a field looked up by the new value (a modifier's code by its ID)
-                    }
+                    foreach (var record in matches) SetField(route, record, (string)posted[route.Field], value);
                     return Reply(route, matches.Any());
                 case "replacelist":
                     return Reply(route, Replace(route, records, matches, posted));
