@@ -121,7 +121,7 @@ namespace ApiServer
                     if (master != null) master["Billed"] = true;
                     return Json(master != null);
             }
-            return CheckAction(route, values, posted);
+            return CheckAction(route, db, values, posted);
         }
 
         /// <summary>Whom a charge is billed to: its own Bill To, else its case's, else the primary carrier.</summary>

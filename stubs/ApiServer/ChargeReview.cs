@@ -14,9 +14,9 @@ namespace ApiServer
     {
         private static readonly string[] Lists = { "BillToID", "StatusID", "BillTypeID", "FacilityID" };
 
-        private Tuple<int, string, string> ChargeReviewAction(Route route, List<JToken> values, JObject posted)
+        private Tuple<int, string, string> ChargeReviewAction(Route route, string db, List<JToken> values, JObject posted)
         {
-            if (route.Action == "chargereviewlist") return Json(new JArray(ReviewCharges(route, posted ?? new JObject())));
+            if (route.Action == "chargereviewlist") return Json(new JArray(ReviewCharges(route, posted ?? new JObject()).Where(c => OfLocation(route, db, posted, c))));
             if (route.Action == "chargeins")
             {
                 // The charge's primary (bill-to 1) or secondary carrier: the policy's, or none.
@@ -80,9 +80,9 @@ namespace ApiServer
             }
             if (route.Action == "unheld")
             {
-                // Unbilled charges (status 5) that are not on hold, with their case and patient; one billed to the
+                // The location's unbilled charges (status 5) that are not on hold, with their case and patient; one billed to the
                 // patient (its own Bill To, else its case's) goes on the patient's statement, not on a claim.
-                return Json(new JArray(Collection(route.Collection).Where(c => (int?)c["StatusID"] == 5 && (bool?)c["Hold"] != true && BillTo(c) != 3)
+                return Json(new JArray(Collection(route.Collection).Where(c => OfLocation(route, db, posted, c) && (int?)c["StatusID"] == 5 && (bool?)c["Hold"] != true && BillTo(c) != 3)
                     .OrderBy(c => AsDate(c["ChargeDate"])).Select(c => Join(route.Join, c))));
             }
             if (route.Action == "clminvcase")

@@ -15,7 +15,7 @@ namespace ApiServer
 {
     public partial class Server
     {
-        private Tuple<int, string, string> CheckAction(Route route, List<JToken> values, JObject posted)
+        private Tuple<int, string, string> CheckAction(Route route, string db, List<JToken> values, JObject posted)
         {
             // A route of a master check names its collections (groupchecks, groupcheckdetails).
             bool group = route.Collection?.StartsWith("group") == true;
@@ -26,7 +26,7 @@ namespace ApiServer
                     var check = One(kind + "s", values.FirstOrDefault() ?? posted?["ID"]);
                     return Json(group ? GroupCheckTotals(check) : CheckTotals(check));
                 case "carriercharges":
-                    return Json(new JArray(CarrierCharges(posted)));
+                    return Json(new JArray(CarrierCharges(posted, c => OfLocation(route, db, posted, c))));
                 case "checkcharges":
                     var id = values.FirstOrDefault();
                     var details = Collection(kind + "details").Where(d => Same(d[key], id)).Select(DetailWithCharge).ToList();
@@ -112,6 +112,7 @@ namespace ApiServer
                         ["GroupCheckID"] = 0, ["CarrierID"] = refunded["CarrierID"], ["CarrierGroupID"] = refunded["CarrierGroupID"], ["EntryDate"] = Now(),
                         ["CheckDate"] = posted["Date"], ["CheckNo"] = refunded["CheckNo"], ["PmtMethodID"] = posted["PmtMethodID"], ["AdjMethodID"] = posted["AdjMethodID"],
                         ["TypeID"] = 3, ["Amount"] = posted["Amount"], ["Notes"] = posted["Reason"] ?? "", ["RefCheckID"] = refunded["ID"], ["User"] = posted["User"] ?? "", ["Complete"] = false,
+                        ["DbName"] = refunded["DbName"],
                     }, "CheckID");
                     return Json(refund["ID"]);
                 case "checkdetailforpatient":
@@ -157,11 +158,19 @@ namespace ApiServer
                     })));
                 case "unappliedchecks":
                     // The checks (or master checks) with money not yet applied to charges.
-                    return Json(new JArray(Collection(kind + "s").Select(group ? (Func<JObject, JObject>)GroupCheckTotals : CheckTotals)
+                    return Json(new JArray(Collection(kind + "s").Where(c => OfLocation(route, db, posted, c)).Select(group ? (Func<JObject, JObject>)GroupCheckTotals : CheckTotals)
                         .Where(c => c != null && (decimal)c["Unapplied"] > 0)));
             }
-            return ErnAction(route, values, posted);
+            return ErnAction(route, db, values, posted);
         }
+
+        /// <summary>
+        /// Whether a record is the location's whose database the path names, where the route keeps
+        /// to one ("dbField", e.g. a check's DbName, unless the post names the "dbUnless" field): an
+        /// action that reads its collection itself keeps to it as the table's routes do.
+        /// </summary>
+        private static bool OfLocation(Route route, string db, JObject posted, JObject record) =>
+            db == null || route.DbField == null || route.DbUnless != null && !IsDefault(posted?[route.DbUnless]) || Test(record, route.DbField, db);
 
         /// <summary>
         /// Takes back what a check's postings (those of one charge, or all) applied: the payments
@@ -283,6 +292,7 @@ namespace ApiServer
                 ["GroupCheckID"] = master["ID"], ["CarrierID"] = q["CarrierID"], ["CarrierGroupID"] = master["CarrierGroupID"], ["EntryDate"] = Now(),
                 ["CheckDate"] = master["CheckDate"], ["CheckNo"] = master["CheckNo"], ["PmtMethodID"] = master["PmtMethodID"], ["AdjMethodID"] = master["AdjMethodID"],
                 ["Amount"] = details.Sum(d => M(d, "Amount")), ["Notes"] = master["Notes"] ?? "", ["User"] = q["User"] ?? "", ["Complete"] = false,
+                ["DbName"] = master["DbName"],
             }, "CheckID");
             foreach (var detail in details)
             {
@@ -350,14 +360,15 @@ namespace ApiServer
         /// The charges billed to the carrier (to its group when no carrier is named): StatusID 1
         /// billed to the case's carrier, 2 to its secondary; with a balance unless All, which takes
         /// too the charges of any other status whose case has the carrier (primary, else secondary).
+        /// Only the charges "here" keeps (the location's).
         /// </summary>
-        private IEnumerable<JObject> CarrierCharges(JObject q)
+        private IEnumerable<JObject> CarrierCharges(JObject q, Func<JObject, bool> here)
         {
             int carrierId = (int?)q["CarrierID"] ?? 0, groupId = (int?)q["CarrierGroupID"] ?? 0;
             var from = AsDate(q["DateFrom"]) ?? DateTime.MinValue;
             var to = AsDate(q["DateTo"]) ?? DateTime.MaxValue;
             bool InGroup(JToken id) => carrierId > 0 ? Same(id, carrierId) : Same(One("carriers", id)["CarrierGroupID"], groupId);
-            foreach (var charge in Collection("charges"))
+            foreach (var charge in Collection("charges").Where(here))
             {
                 var pcase = One("patientcases", charge["PatientCaseID"]);
                 int status = (int?)charge["StatusID"] ?? 0;

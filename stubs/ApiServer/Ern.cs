@@ -12,25 +12,25 @@ namespace ApiServer
 {
     public partial class Server
     {
-        private Tuple<int, string, string> ErnAction(Route route, List<JToken> values, JObject posted)
+        private Tuple<int, string, string> ErnAction(Route route, string db, List<JToken> values, JObject posted)
         {
             switch (route.Action)
             {
                 case "ernsummary":
-                    // The unprocessed, not ignored ERN checks counted by the month they came in.
+                    // The location's unprocessed, not ignored ERN checks counted by the month they came in.
                     ProcessErnFiles();
-                    return Json(new JArray(Unprocessed().GroupBy(c => AsDate(c["EntryDate"])?.ToString("yyyy-MM"))
+                    return Json(new JArray(Unprocessed().Where(c => OfLocation(route, db, posted, c)).GroupBy(c => AsDate(c["EntryDate"])?.ToString("yyyy-MM"))
                         .Select(g => new JObject
                         {
                             ["Year"] = AsDate(g.First()["EntryDate"])?.Year ?? 0, ["Month"] = AsDate(g.First()["EntryDate"])?.Month ?? 0,
                             ["Count"] = g.Count(), ["Paid"] = g.Sum(c => M(c, "TotalPaid")),
                         })));
                 case "ernchecks":
-                    // A month's ERN checks, or with no month those still to be processed.
+                    // The location's ERN checks of a month, or with no month those still to be processed.
                     int month = (int?)posted?["Month"] ?? 0, year = (int?)posted?["Year"] ?? 0;
                     ProcessErnFiles();
                     return Json(new JArray((month > 0 ? Collection("ernchecks").Where(c => AsDate(c["EntryDate"]) is DateTime d && d.Month == month && d.Year == year)
-                        : Unprocessed()).Select(c => c.DeepClone())));
+                        : Unprocessed()).Where(c => OfLocation(route, db, posted, c)).Select(c => c.DeepClone())));
                 case "erncarriers":
                     // The carriers the check's claims were paid for, with their master carrier.
                     return Json(new JArray(Collection("ernclaims").Where(c => Same(c["ERNCheckID"], values.FirstOrDefault()) && (bool?)c["Ignored"] != true)
@@ -61,7 +61,7 @@ namespace ApiServer
                 case "processern":
                     return Json(ProcessErn(posted));
             }
-            return ChargeReviewAction(route, values, posted);
+            return ChargeReviewAction(route, db, values, posted);
         }
 
         private static readonly string[] ErnParts = { "ernchecks", "ernclaims", "erntrans", "erntranadjs", "erncheckadjs" };

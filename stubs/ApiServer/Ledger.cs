@@ -12,6 +12,16 @@ using Newtonsoft.Json.Linq;
 
 namespace ApiServer
 {
+    public partial class Route
+    {
+        /// <summary>
+        /// The posted field (e.g. PatientID) that, where the post names one, lifts the route's
+        /// "dbField": a patient's ledger lists all the patient's records, the location's ledger
+        /// (patient 0) only the location's (see Run).
+        /// </summary>
+        public string DbUnless { get; set; }
+    }
+
     public partial class Server
     {
         private static readonly CultureInfo UsCulture = CultureInfo.GetCultureInfo("en-US");
@@ -102,9 +112,9 @@ namespace ApiServer
                     return new JArray(Collection("claims").Where(c => charge != null && Same(c["InvoiceID"], charge["InvoiceID"]) && Int(c["ClmID"]) == Int(charge["ClmID"]))
                         .Select(c => Int(c["ClaimID"] ?? c["ID"])));
                 case "pmtsummary":
-                    // Patient 0 (the location's totals) sums every patient's payments.
+                    // Patient 0 (the location's totals) sums every patient's payments at the location (matches: the route's "dbField"); a patient's, all of theirs.
                     int pmtPatient = Int(values.FirstOrDefault());
-                    return new JArray(Collection("payments").Where(p => pmtPatient == 0 || Int(p["PatientID"]) == pmtPatient)
+                    return new JArray((pmtPatient == 0 ? matches : Collection("payments")).Where(p => pmtPatient == 0 || Int(p["PatientID"]) == pmtPatient)
                         .GroupBy(p => new { PatientID = Int(p["PatientID"]), TypeID = Int(p["TypeID"]) })
                         .Select(g => new JObject
                         {
@@ -443,7 +453,7 @@ namespace ApiServer
                 ["PatientID"] = payment["PatientID"], ["LastName"] = patient["LastName"], ["FirstName"] = patient["FirstName"], ["AcctNo"] = patient["AcctNo"],
                 ["PatLabel"] = PatLabel(patient), ["EntryDate"] = DateTime.Now, ["User"] = user, ["Amount"] = Dec(posted["Amount"]), ["Reason"] = posted["Reason"] ?? "",
                 ["PosID"] = 0, ["TransactionID"] = "", ["Processor"] = "", ["PmtID"] = pmtId, ["PaymentDate"] = payment["PaymentDate"], ["RefundDate"] = refundDate,
-                ["Collections"] = false, ["IsVoid"] = false, ["PmtIsVoid"] = false
+                ["Collections"] = false, ["IsVoid"] = false, ["PmtIsVoid"] = false, ["DbName"] = payment["DbName"]
             }, "RefundID");
             foreach (var app in posted["Charges"] as JArray ?? new JArray())
             {

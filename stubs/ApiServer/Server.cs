@@ -386,7 +386,7 @@ namespace ApiServer
             criteria.AddRange(route.Where);
             // A post may name the location it asks about by its facility (a patient search at another location): that location's database.
             if (route.DbFrom != null && !IsDefault(posted?[route.DbFrom])) db = (string)Find("facilities", posted[route.DbFrom])?["DbName"] ?? db;
-            if (db != null && route.DbField != null)
+            if (db != null && route.DbField != null && (route.DbUnless == null || IsDefault(posted?[route.DbUnless])))
             {
                 // The database segment of the path names the facility the records belong to (by
                 // its ID where the records keep a FacilityID, e.g. the Doctor Dashboard's visits).

@@ -150,6 +150,44 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// At NORTH, Reyes is charged GEL4 and pays $12 cash for it. NORTH's Location Ledger, opened
+        /// on the day as Billing → Location Ledger opens it, lists the day's charge and payment, and
+        /// the charge again under the day's row; MAIN's lists none of it.
+        /// </summary>
+        [Fact]
+        public void AChargeAndAPaymentMadeAtNorthAreOnNorthsLocationLedgerNotOnMains()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var north = TestLogin.NewAppStart(server, "northdesk", "North#2024");
+                north.GetUserName();
+                Assert.True(north.CompleteLogin());
+                var rows = Charges(north.TheUser.Location.InventoryData.GetFeeSchedItemList().Single(f => f.FeeSchedID == 0 && f.Code == "GEL4"));
+                rows[0].PatientCaseID = rows[0].PatientFinCatID = 4350;
+                var today = DateTime.Today;
+                using (var cbp = new ChargeBp(north.TheUser.ConnectionString))
+                using (var pbp = new PaymentBp(north.TheUser.ConnectionString))
+                {
+                    cbp.CreateInvoice("northdesk", 4350, 4350, today, ref rows);
+                    int pmtId = pbp.InsertPayment("northdesk", 4350, today, 1, 12m, "", "");
+                    Assert.True(pbp.InsertPmtCharge("northdesk", pmtId, rows[0].ChargeID, 12m, 0, "").Value);
+                }
+                // The day's charges, payments and the charges under the day's rows (LedgerPresenter's OnLoadChgSummaryData) of the location signed in.
+                (decimal, decimal, decimal) Day()
+                {
+                    var view = new LedgerView();
+                    view.Initialize(false, new LedgerOptions(new DateRange(today), new DateRange(today)));
+                    using (var bp = new ChargeBp(NorroTra.Constants.TheUser.ConnectionString))
+                        return (Tab(view, 0, LedgerTab.Charges).ChargeSummaryData.Sum(c => c.Total), Tab(view, 0, LedgerTab.Payments).PaymentSummaryData.Sum(p => p.Amount),
+                            bp.GetPatientChargesLedger(0, today, today, -1, -1).Sum(c => c.Total));
+                }
+                Assert.Equal((12m, 12m, 12m), Day());
+                TestLogin.LogIn(server);
+                Assert.Equal((0m, 0m, 0m), Day());
+            }
+        }
+
+        /// <summary>
         /// A tab's "less than" date asks for what came before the day shown: the seed invoice of
         /// 2/17/2025 shows before 2/18/2025 and not before 2/17/2025.
         /// </summary>
