@@ -82,6 +82,44 @@ namespace Enterprise.Tests
         /// answered Yes: the menu opens (the charge row carries its case and status) and the
         /// charge is held, so it leaves the unbilled list.
         /// </summary>
+        /// <summary>
+        /// At NORTH, Reyes's 98940 is entered on his Blue Shield case: NORTH's Bulk Billing has it to
+        /// bill; MAIN's has only MAIN's own (Schmidt's two Medicare charges).
+        /// </summary>
+        [Fact]
+        public void AChargeEnteredAtNorthIsOnNorthsBulkBillingNotMains()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var north = TestLogin.NewAppStart(server, "northdesk", "North#2024");
+                north.GetUserName();
+                Assert.True(north.CompleteLogin());
+                var charges = new List<PendingCharge> { new PendingCharge { PatientCaseID = 4350, CptCode = "98940", Description = "Spinal manipulation", Units = 1, UnitPrice = 45m, Subtotal = 45m, Total = 45m } };
+                using (var bp = new ChargeBp(north.TheUser.ConnectionString))
+                    bp.CreateInvoice("northdesk", 4350, 4350, DateTime.Today, ref charges);
+                // The charges of every group the screen lists, and those of the group it shows.
+                (int, List<int>) Listed()
+                {
+                    using (var form = new Form())
+                    {
+                        var view = new BillingView { Dock = DockStyle.Fill };
+                        form.Controls.Add(view);
+                        form.Show();
+                        view.Initialize();
+                        return (ViewParts.Part<UltraGrid>(view, "ChargeTypeGrid").Rows.Sum(r => (int)r.Cells["Count"].Value),
+                            ViewParts.Part<UltraGrid>(view, "ChargeGrid").Rows.Select(r => (int)r.Cells["ChargeID"].Value).ToList());
+                    }
+                }
+                var (count, ids) = Listed();
+                Assert.Equal(1, count);
+                Assert.Equal(new[] { charges[0].ChargeID }, ids);
+                TestLogin.LogIn(server);
+                (count, ids) = Listed();
+                Assert.Equal(2, count);
+                Assert.Equal(new[] { 2, 3 }, ids);
+            }
+        }
+
         [Fact]
         public void BulkBillingChargeMenuPutsTheChargeOnHold()
         {
