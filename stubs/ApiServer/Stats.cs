@@ -19,10 +19,10 @@
 // The other figures are compiled from the records for the range asked, as the stats service does:
 //  - "weeklystats": one row a week (Sunday to Saturday) from DateFrom to DateTo, or through the
 //    posted Year, for the posted FacilityID (DatabaseID). Its StatPack: PV, the patient visits (the
-//    days a patient has a visit, not NoVisit, or a charge); NE, the prospects (patients entered,
+//    visit records, not NoVisit nor deleted, as QuickStats and the scoreboard count them); NE, the prospects (patients entered,
 //    EntryDate); FA, the new patients (FirstVisitDate); FANE, patients who are both; Charges (the
 //    charges' Total); Collections (payments of TypeID 1); AVI and AVS, collections and charges a
-//    visit; PVA, visits a new patient; SIperc, the share of visits signed in (a visit record).
+//    visit; PVA, visits a new patient; SIperc, the share of visits signed in (their appointment checked in).
 //  - "cptanalysis": the range's charges by carrier (the case's primary, else the patient's first
 //    insurance) and code (the route's "field": CPTCode or Item), kept by the posted Criteria (codes,
 //    comma-separated; a trailing * or % takes a prefix), the NonZero flags and the Threshold (number
@@ -71,8 +71,9 @@
 //    the posted Year and Month: the month, its quarter ("field" Quarter) or the year to the month's
 //    end (Year); LastPeriod the period before (the year before for Year), ThisPeriodLastYear the same
 //    period a year before, with differences and percentages. Sales the charges' Total, Patients
-//    those charged, AvgAge their age at the period's end; for the location (the alliance's first,
-//    its consultant as RDFBC, its owner as Doctor), each product (Detail) and the whole (Summary).
+//    those charged, AvgAge their age at the period's end; for each location posted (Locations, its
+//    consultant as RDFBC, its owner as Doctor; none posted: the alliance's), each of its products
+//    (Detail) and the whole (Summary), each of the charges of its location's database (DbName).
 //  - "retention": for the posted Year and Month (MIdx 0) and the 12 months before it (MIdx 1-12),
 //    for the location and the whole (no Location): Conv % (patients entered in the 3 months to the
 //    month's end who have had a first visit), PE1 % (the month's new patients seen again on a later
@@ -223,7 +224,7 @@ namespace ApiServer
                 case "arstat":
                     return Reply(route, ArStat(route.Field, posted));
                 case "productsales":
-                    return Reply(route, ProductSales(route.Field, posted));
+                    return Reply(route, ProductSales(route.Field, posted, db));
                 case "retention":
                     return Reply(route, Retention(posted));
                 case "casetypefincats":
@@ -380,16 +381,11 @@ namespace ApiServer
         private JObject StatPack(DateTime from, DateTime to, JToken facilityId = null)
         {
             var facility = IsDefault(facilityId) ? null : Find("facilities", facilityId);
-            var first = facility == null ? null : Collection("facilities").First(f => Same(Get(f, "AllianceID"), Get(facility, "AllianceID")));
-            string Key(string field) => field == "FacilityID" ? "ID" : field;
-            bool Here(JObject r, string field) => facility == null || Same(IsDefault(Get(r, field)) ? first[Key(field)] : Get(r, field), facility[Key(field)]);
-            var signedIn = Collection("visits").Where(v => Within(v, "VisitDate", from, to) && !Flag(v, "NoVisit") && Here(v, "FacilityID"))
-                .Select(v => Get(v, "PatientID") + "|" + AsDate(Get(v, "VisitDate")).Value.Date.ToString("d")).ToList();
+            bool Here(JObject r, string field) => At(r, field, facility);
+            var visits = Collection("visits").Where(v => Within(v, "VisitDate", from, to) && IsVisit(v) && Here(v, "FacilityID")).ToList();
             var charges = Collection("charges").Where(c => Within(c, "ChargeDate", from, to) && Here(c, "DbName")).ToList();
-            var days = new HashSet<string>(signedIn);
-            days.UnionWith(charges.Select(c => PatientOf(c) + "|" + AsDate(Get(c, "ChargeDate")).Value.Date.ToString("d")));
             var patients = Collection("patients").Where(p => Here(p, "DbName")).ToList();
-            int pv = days.Count;
+            int pv = visits.Count;
             int fa = patients.Count(p => Within(p, "FirstVisitDate", from, to));
             decimal charged = charges.Sum(c => Amount(c, "Total"));
             decimal collected = Collection("payments").Where(p => Within(p, "PaymentDate", from, to) && Same(Get(p, "TypeID"), 1) && Here(p, "DbName")).Sum(p => Amount(p, "Amount"));
@@ -407,9 +403,52 @@ namespace ApiServer
                 ["AVI"] = pv == 0 ? 0 : Math.Round(collected / pv, 2),
                 ["AVS"] = pv == 0 ? 0 : Math.Round(charged / pv, 2),
                 ["PVA"] = fa == 0 ? 0 : Math.Round((decimal)pv / fa, 2),
-                ["SIperc"] = pv == 0 ? 0 : Math.Round(100m * signedIn.Distinct().Count() / pv, 2),
+                ["SIperc"] = pv == 0 ? 0 : Math.Round(100m * visits.Count(SignedIn) / pv, 2),
                 ["AR"] = Receivable(to, c => Here(c, "DbName")),
             };
+        }
+
+        /// <summary>
+        /// A visit the figures count (QuickStats' and the scoreboard's visits as the StatPack's PV): a
+        /// visit record, not NoVisit and not deleted.
+        /// </summary>
+        private static bool IsVisit(JObject visit)
+        {
+            return !Flag(visit, "NoVisit") && !Flag(visit, "Deleted");
+        }
+
+        /// <summary>A visit signed in: its appointment checked in (a CheckinTime, or the status SI).</summary>
+        private bool SignedIn(JObject visit)
+        {
+            var appt = IsDefault(Get(visit, "AppointID")) ? null : Find("appts", Get(visit, "AppointID"));
+            return appt != null && (AsDate(appt["CheckinTime"]) != null || Same(Find("apptstatuses", appt["ApptStatusID"])?["Code"], "SI"));
+        }
+
+        /// <summary>
+        /// Whether a record is the facility's, by the field that holds its location (a visit's FacilityID;
+        /// a charge's, payment's, patient's or appointment's DbName); a record that keeps none is its
+        /// alliance's first location's. With no facility, every record is.
+        /// </summary>
+        private bool At(JObject record, string field, JObject facility)
+        {
+            if (facility == null) return true;
+            string key = field == "FacilityID" ? "ID" : field;
+            var own = Get(record, field);
+            return Same(IsDefault(own) ? Collection("facilities").First(f => Same(Get(f, "AllianceID"), Get(facility, "AllianceID")))[key] : own, facility[key]);
+        }
+
+        /// <summary>
+        /// The locations a request names: its facility IDs ("1,2", a list of IDs or of records with an
+        /// ID, e.g. the posted FacilityCodes), else the path's database's, else the alliance's (all of
+        /// them where none is posted).
+        /// </summary>
+        private List<JObject> Places(JToken ids, string db, JToken allianceId = null)
+        {
+            var named = (ids as JArray)?.Select(i => i is JObject o ? Get(o, "ID") : i).ToList()
+                ?? ((string)ids ?? "").Split(',').Select(i => (JToken)i.Trim().Trim('\'')).Where(i => (string)i != "").ToList();
+            var places = Collection("facilities").Where(f => named.Any(i => Same(Get(f, "ID"), i))).ToList();
+            if (places.Count == 0 && db != null) places = Collection("facilities").Where(f => Same(Get(f, "DbName"), db)).ToList();
+            return places.Count > 0 ? places : Collection("facilities").Where(f => IsDefault(allianceId) || Same(Get(f, "AllianceID"), allianceId)).ToList();
         }
 
         /// <summary>
@@ -759,7 +798,7 @@ namespace ApiServer
             return rows;
         }
 
-        private JObject ProductSales(string period, JObject posted)
+        private JObject ProductSales(string period, JObject posted, string db)
         {
             var month = new DateTime((int?)posted["Year"] ?? DateTime.Today.Year, Math.Max(1, (int?)posted["Month"] ?? 1), 1);
             var from = period == "Quarter" ? month.AddMonths(-(month.Month - 1) % 3) : period == "Year" ? new DateTime(month.Year, 1, 1) : month;
@@ -771,7 +810,8 @@ namespace ApiServer
                 ["ThisPeriodLastYear"] = new[] { from.AddYears(-1), to.AddYears(-1) },
             };
             var products = new HashSet<string>(Collection("items").Where(i => Same(Get(i, "ItemType"), "Product")).Select(i => (string)Get(i, "Code")), StringComparer.OrdinalIgnoreCase);
-            var sold = Collection("charges").Where(c => products.Contains((string)Get(c, "Item") ?? "")).ToList();
+            var places = Places(posted["Locations"], db, posted["AllianceID"]);
+            var sold = Collection("charges").Where(c => products.Contains((string)Get(c, "Item") ?? "") && places.Any(f => At(c, "DbName", f))).ToList();
             JObject Figures(Func<JObject, bool> kept)
             {
                 var row = new JObject();
@@ -794,25 +834,27 @@ namespace ApiServer
                     }
                 return row;
             }
-            var facility = Collection("facilities").FirstOrDefault(f => Same(Get(f, "AllianceID"), posted["AllianceID"])) ?? new JObject();
-            JObject Place(JObject row, string item)
+            JObject Place(JObject row, string item, JObject at)
             {
-                row["RDFBC"] = (string)facility["Consultant"] ?? "";
-                row["Location"] = (string)facility["Location"] ?? "";
-                row["Doctor"] = (string)facility["Owner"] ?? "";
-                row["State"] = (string)facility["State"] ?? "";
+                row["RDFBC"] = (string)at["Consultant"] ?? "";
+                row["Location"] = (string)at["Location"] ?? "";
+                row["Doctor"] = (string)at["Owner"] ?? "";
+                row["State"] = (string)at["State"] ?? "";
                 if (item != null) row["Item"] = item;
                 return row;
             }
             var all = Figures(c => true);
-            var rd = (JObject)all.DeepClone();
-            rd["RDFBC"] = (string)facility["Consultant"] ?? "";
             return new JObject
             {
-                ["Fbc"] = new JArray(rd),
-                ["Location"] = new JArray(Place((JObject)all.DeepClone(), null)),
-                ["Detail"] = new JArray(sold.Select(c => (string)Get(c, "Item")).Distinct(StringComparer.OrdinalIgnoreCase).OrderBy(i => i)
-                    .Select(item => Place(Figures(c => string.Equals((string)Get(c, "Item"), item, StringComparison.OrdinalIgnoreCase)), item))),
+                ["Fbc"] = new JArray(places.GroupBy(f => (string)f["Consultant"] ?? "").Select(g =>
+                {
+                    var rd = Figures(c => g.Any(f => At(c, "DbName", f)));
+                    rd["RDFBC"] = g.Key;
+                    return rd;
+                })),
+                ["Location"] = new JArray(places.Select(f => Place(Figures(c => At(c, "DbName", f)), null, f))),
+                ["Detail"] = new JArray(places.SelectMany(f => sold.Where(c => At(c, "DbName", f)).Select(c => (string)Get(c, "Item")).Distinct(StringComparer.OrdinalIgnoreCase).OrderBy(i => i)
+                    .Select(item => Place(Figures(c => At(c, "DbName", f) && string.Equals((string)Get(c, "Item"), item, StringComparison.OrdinalIgnoreCase)), item, f)))),
                 ["Summary"] = all,
             };
         }

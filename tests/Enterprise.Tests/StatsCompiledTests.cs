@@ -39,13 +39,12 @@ namespace Enterprise.Tests
                 Assert.Equal(charges.Sum(c => (decimal)c["Total"]), weeks.Sum(w => w.Charges));
                 Assert.Equal(InRange(server, "payments", "PaymentDate").Where(p => (int)p["TypeID"] == 1 && (string)p["DbName"] == user.DbName).Sum(p => (decimal)p["Amount"]), weeks.Sum(w => w.Collections));
 
-                // A week's visits are the days its patients were charged or seen, and AVS is its charges a visit.
+                // A week's visits are the location's visit records (as QuickStats and the scoreboard count them), and AVS is its charges a visit.
                 var last = charges.Max(c => (DateTime)c["ChargeDate"]);
                 var week = weeks.Single(w => w.DateFrom <= last && last <= w.DateTo);
-                var days = charges.Where(c => (DateTime)c["ChargeDate"] >= week.DateFrom && (DateTime)c["ChargeDate"] <= week.DateTo)
-                    .Select(c => c["PatientCaseID"] + "|" + c["ChargeDate"]).Distinct().Count();
-                Assert.Equal(days, week.PV);
-                Assert.Equal(Math.Round(week.Charges / week.PV, 2), week.AVS);
+                var visits = InRange(server, "visits", "VisitDate").Count(v => (int)v["FacilityID"] == user.LocationID && (DateTime)v["VisitDate"] >= week.DateFrom && (DateTime)v["VisitDate"] <= week.DateTo);
+                Assert.Equal(visits, week.PV);
+                Assert.Equal(week.PV == 0 ? 0 : Math.Round(week.Charges / week.PV, 2), week.AVS);
                 Assert.Equal(0, weeks.Single(w => w.DateFrom == new DateTime(2026, 10, 4)).PV);
             }
         }

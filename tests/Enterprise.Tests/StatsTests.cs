@@ -12,6 +12,7 @@ using Infragistics.Win.UltraWinToolTip;
 using Newtonsoft.Json.Linq;
 using NorroTra.Modules.Appointment;
 using NorroTra.Modules.ChargeEntry;
+using NorroTra.Modules.Reports;
 using NorroTra.Modules.Stats;
 using ZendeTor;
 using Xunit;
@@ -137,6 +138,57 @@ namespace Enterprise.Tests
                     Assert.Equal(0m.ToString("c"), today["Collections_1"]);
                 }
             }, "northdesk", "North#2024");
+        }
+
+        /// <summary>
+        /// At NORTH, Reyes walks in and Charge Entry sells her a GEL4. Product Sales of this month, run
+        /// at each location for its own (as the screen preselects it), show it at NORTH, not at MAIN.
+        /// </summary>
+        [Fact]
+        public void NorthsProductSaleIsNotInMainsProductSales()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                LedgerEditChargeTests.InMainWindow(server, user =>
+                {
+                    user.MainPresenter.PfWalkIn(4350, "", "");
+                    var walkin = Application.OpenForms.Cast<Form>().SelectMany(ViewParts.Descendants).OfType<WalkinView>().Distinct().Single();
+                    ViewParts.Part<CheckBox>(walkin, "CheckInEditor").Checked = true;
+                    ViewParts.Part<Button>(walkin, "OkButton").PerformClick();
+                    user.MainPresenter.LoadChargeEntry();
+                    var view = user.MainPresenter.GetControls<ChargeEntryView>().Single();
+                    var entry = (ChargeEntryPresenter)view.Presenter;
+                    ViewParts.PumpUntil(() => ViewParts.Part<PatientChargeEntryPresenter>(entry, "patientcharge_presenter").PatientID == 4350);
+                    entry.SetItem(-1, 0, 5);
+                    var process = ViewParts.Descendants(view).OfType<Button>().Single(b => b.Text == "Process");
+                    Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => process.PerformClick()));
+                }, "northdesk", "North#2024");
+                var sale = server.Records("charges").Single(c => (string)c["Item"] == "GEL4");
+                Assert.Equal("rivernorth", (string)sale["DbName"]);
+
+                object GrandTotal(string name, string password)
+                {
+                    object total = null;
+                    LedgerEditChargeTests.InMainWindow(server, user =>
+                    {
+                        using (var form = new Form())
+                        using (var tips = new UltraToolTipManager())
+                        {
+                            var view = new ProductSalesReportView();
+                            form.Controls.Add(view);
+                            view.Initialize(tips);
+                            form.Show();
+                            ViewParts.Part<Button>(view, "RunButton").PerformClick();
+                            var grid = ViewParts.Part<UltraGrid>(view, "StatGrid");
+                            ViewParts.PumpUntil(() => (grid.DataSource as DataTable)?.Rows.Count > 0);
+                            total = ((DataTable)grid.DataSource).Select().Single(r => (string)r["Location"] == "Grand Totals")["SalesThisPeriod"];
+                        }
+                    }, name, password);
+                    return total;
+                }
+                Assert.Equal((decimal)sale["Total"], GrandTotal("northdesk", "North#2024"));
+                Assert.Equal(0m, GrandTotal("frontdesk", "Desk#2024"));
+            }
         }
     }
 }
