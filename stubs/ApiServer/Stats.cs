@@ -23,18 +23,20 @@
 //    EntryDate); FA, the new patients (FirstVisitDate); FANE, patients who are both; Charges (the
 //    charges' Total); Collections (payments of TypeID 1); AVI and AVS, collections and charges a
 //    visit; PVA, visits a new patient; SIperc, the share of visits signed in (their appointment checked in).
-//  - "cptanalysis": the range's charges by carrier (the case's primary, else the patient's first
+//  - "cptanalysis": the range's charges of the locations posted (IDs; by DbName) by carrier (the case's primary, else the patient's first
 //    insurance) and code (the route's "field": CPTCode or Item), kept by the posted Criteria (codes,
 //    comma-separated; a trailing * or % takes a prefix), the NonZero flags and the Threshold (number
 //    of charges). Units added up; AvgUnitPrice and AvgPriColl, charged and primary paid (PriPmt,
 //    else the charge's primary postings) a unit; PriCollPerc, the one of the other.
 //  - "referralsummary": the patients of each referral source new in the range (with FaOnly), or also
-//    seen in it, counted, with their charges and collections in the range; by location, region,
+//    seen in it, counted, with their charges and collections in the range, of the locations posted
+//    (FacilityCodes: patients, charges and payments by DbName, visits by FacilityID); by location, region,
 //    state, group and source as asked; the posted Group keeps one group, Threshold the counts.
 //  - "periodstats": the StatPack of each day ("field" Day), week or month (Month) from DateFrom to
 //    DateTo, as "weeklystats" gives the weeks. A StatPack's AR is the receivables at its end: the
 //    charges to that day less the payments and adjustments applied to them by then.
-//  - "arstat": the location's receivables as the Financial tab shows them ("field" names which): a
+//  - "arstat": the location's receivables as the Financial tab shows them ("field" names which; the
+//    records of the path's database: charges, payments by DbName, visits by FacilityID): a
 //    charge's balance ages from its date (Current to 30 days, 31-60, 61-90, over 90). FinCat: by the
 //    case's financial class (the posted Codes keep some), with the share over 90 days, the charges
 //    of the last 90 days a day (DailyAvg), the days of charges the balance holds (AvgDays) and the
@@ -44,8 +46,8 @@
 //    Statements: patients owing on charges billed to them (StatusID 3). Overdue: visits with no charge that day (Value),
 //    the collections a visit (AVI) and what they would bring (Total).
 //  - "signins": the Weekly Sign-In report, a row a week (Sunday to Saturday) from DateFrom to DateTo,
-//    the same in Summary, ConsultantSummary and Detail (the records are one location's, the
-//    alliance's first): SI, the visits signed in; SINP, those on the patient's first visit day; NE
+//    the same in Summary, ConsultantSummary and Detail (the records are one location's: the posted
+//    FacilityID's, else the alliance's first): SI, the visits signed in (as Signed In %); SINP, those on the patient's first visit day; NE
 //    and FA as the StatPack's; the appointment requests made that week (Requests), from new patients
 //    (NpRequests, not Existing "Y") and existing ones (ExRequests), those given an appointment
 //    (NpSched, ExSched) and those marked a lead (Leads).
@@ -59,9 +61,10 @@
 //    Monthly, a count a group a month over the 12 months to this one; else for the posted Year and
 //    Month's month (Period 1), quarter (2) or year to the month's end (3), with the period before
 //    and the same period a year before, their differences and percentages. Grand totals, and the
-//    same by consultant and by location (the alliance's first location).
+//    same by consultant and by location (the posted FacilityID's patients, by DbName; none: the alliance's, under its first location).
 //  - "quickstats": the QuickStats summary at the posted StatDate, compiled as a run is (the route's
-//    parts name each calc's source): DAY, WTD, MTD, YTD, Total3/Avg3, Total12/Avg12, and Month1 to
+//    parts name each calc's source and the field that holds its location), of the locations posted
+//    (FacilityID, else Locations; none: the alliance's): DAY, WTD, MTD, YTD, Total3/Avg3, Total12/Avg12, and Month1 to
 //    Month12, the 12 whole months before the stat date's month (Month12 the last).
 //  - "scoreboard": each scoreboard stat's figure today (Day), this week (Wtd) and month (Mtd), as
 //    its flags ask: the route's part named by the stat's ID says what is counted (as "statrun"), at
@@ -75,15 +78,15 @@
 //    consultant as RDFBC, its owner as Doctor; none posted: the alliance's), each of its products
 //    (Detail) and the whole (Summary), each of the charges of its location's database (DbName).
 //  - "retention": for the posted Year and Month (MIdx 0) and the 12 months before it (MIdx 1-12),
-//    for the location and the whole (no Location): Conv % (patients entered in the 3 months to the
+//    for each location (of its own records) and the whole (no Location): Conv % (patients entered in the 3 months to the
 //    month's end who have had a first visit), PE1 % (the month's new patients seen again on a later
 //    day), PE2 % (the month before's new patients seen in the month), Active (patients with a
 //    patient visit in the month, as the StatPack's PV), Fall Off # (those seen the month before and
 //    not in the month), NS/Cancel % (the month's appointments with status NS or CW).
 //  - "ages": each patient's age today (Value), by the patient's ID.
-//  - "doctordaily": the Doctor Daily Report of the posted Day (see DoctorDaily).
+//  - "doctordaily": the Doctor Daily Report of the posted Day, of the path's database (see DoctorDaily).
 //  - "casetypefincats": the case type / financial class pairs of the cases with charges from
-//    DateFrom to DateTo, with the number of charges (Count).
+//    DateFrom to DateTo (of the path's database), with the number of charges (Count).
 //  - "pendinggroups": Charge Entry's pending list, the location's charge groups and visits not yet charged (see PendingGroups).
 using System;
 using System.Globalization;
@@ -222,15 +225,15 @@ namespace ApiServer
                 case "periodstats":
                     return Reply(route, PeriodStats(route.Field, posted));
                 case "arstat":
-                    return Reply(route, ArStat(route.Field, posted));
+                    return Reply(route, ArStat(route.Field, posted, db));
                 case "productsales":
                     return Reply(route, ProductSales(route.Field, posted, db));
                 case "retention":
                     return Reply(route, Retention(posted));
                 case "casetypefincats":
-                    return Reply(route, CaseTypeFinCats(posted));
+                    return Reply(route, CaseTypeFinCats(posted, db));
                 case "doctordaily":
-                    return Reply(route, DoctorDaily(posted, matches));
+                    return Reply(route, DoctorDaily(posted, matches, db));
                 case "pendinggroups":
                     return Reply(route, PendingGroups(route, db, values, matches));
                 case "ages":
@@ -270,9 +273,12 @@ namespace ApiServer
         /// each status counted for the day, week, month and year to the day and the 12 months to it; and
         /// the day's appointments by status.
         /// </summary>
-        private JObject DoctorDaily(JObject posted, List<JObject> appts)
+        private JObject DoctorDaily(JObject posted, List<JObject> appts, string db)
         {
             var day = (AsDate(posted["Day"]) ?? DateTime.Today).Date;
+            // The location's own money (the path's database): a payment's application and a refund are their payment's.
+            var here = db == null ? null : Find("facilities", db, "DbName");
+            bool Ours(JToken pmtId) => At(Find("payments", pmtId, "PmtID") ?? Find("voidedpayments", pmtId, "PmtID") ?? new JObject(), "DbName", here);
             JObject Named(JToken patientId, JObject row)
             {
                 var patient = Find("patients", patientId) ?? new JObject();
@@ -283,17 +289,17 @@ namespace ApiServer
             string Money(decimal value) => value.ToString("C", CultureInfo.GetCultureInfo("en-US"));
             var status = new Func<JObject, JObject>(a => Find("apptstatuses", a["ApptStatusID"]) ?? new JObject());
             var today = appts.Where(a => Within(a, "ApptDate", day, day)).OrderBy(a => AsDate(a["ApptDateTime"])).ToList();
-            var charges = Collection("charges").Where(c => Within(c, "ChargeDate", day, day)).ToList();
-            var applied = Collection("pmtcharges").Where(a => Within(a, "DateApplied", day, day) && (int?)a["TypeID"] == 1).Select(a =>
+            var charges = Collection("charges").Where(c => Within(c, "ChargeDate", day, day) && At(c, "DbName", here)).ToList();
+            var applied = Collection("pmtcharges").Where(a => Within(a, "DateApplied", day, day) && (int?)a["TypeID"] == 1 && Ours(a["PmtID"])).Select(a =>
             {
                 var pmt = Find("payments", a["PmtID"], "PmtID") ?? new JObject();
                 var charge = Find("charges", a["ChargeID"]) ?? new JObject();
                 return Named(pmt["PatientID"], new JObject { ["PmtType"] = pmt["PmtDesc"], ["PaymentDate"] = pmt["PaymentDate"], ["PmtEntryDate"] = pmt["EntryDate"],
                     ["ChargeDate"] = charge["ChargeDate"], ["CPTCode"] = charge["CPTCode"], ["PmtAmount"] = a["Amount"] });
             });
-            var voids = Collection("voidedpayments").Where(v => Within(v, "VoidDate", day, day))
+            var voids = Collection("voidedpayments").Where(v => Within(v, "VoidDate", day, day) && At(v, "DbName", here))
                 .Select(v => Named(v["PatientID"], new JObject { ["PmtType"] = $"Void: {v["PmtDesc"]}", ["PaymentDate"] = v["PaymentDate"], ["PmtAmount"] = v["Amount"] }))
-                .Concat(Collection("refunds").Where(r => Within(r, "RefundDate", day, day))
+                .Concat(Collection("refunds").Where(r => Within(r, "RefundDate", day, day) && Ours(r["PmtID"]))
                 .Select(r => Named(r["PatientID"], new JObject { ["PmtType"] = "Refund", ["PaymentDate"] = r["RefundDate"], ["PmtAmount"] = r["Amount"] })));
             var nps = today.Where(a => Same(Find("visitcodes", a["VisitCodeID"])?["VisitType"], "NP")).Select(a =>
             {
@@ -313,7 +319,7 @@ namespace ApiServer
             {
                 ["DoctorDailySnapPaymentsReports"] = new JArray(applied),
                 ["DoctorDailySnapChargesReports"] = new JArray(charges.Select(c => Named(ChargePatientID(c), new JObject { ["ChargeDate"] = c["ChargeDate"], ["CPTCode"] = c["CPTCode"], ["Total"] = c["Total"] }))),
-                ["DoctorDailySnapCollectionsReports"] = new JArray(Collection("payments").Where(p => Within(p, "PaymentDate", day, day) && (int?)p["TypeID"] == 1)
+                ["DoctorDailySnapCollectionsReports"] = new JArray(Collection("payments").Where(p => Within(p, "PaymentDate", day, day) && (int?)p["TypeID"] == 1 && At(p, "DbName", here))
                     .Select(p => Named(p["PatientID"], new JObject { ["PmtType"] = p["PmtDesc"], ["PaymentDate"] = p["PaymentDate"], ["PmtAmount"] = p["Amount"] }))),
                 ["DoctorDailySnapVoidReports"] = new JArray(voids),
                 ["DoctorDailySnapNpReports"] = new JArray(nps),
@@ -488,17 +494,17 @@ namespace ApiServer
         private JObject SignIns(JObject posted)
         {
             var range = Range(posted);
-            var facility = Collection("facilities").FirstOrDefault(f => Same(Get(f, "AllianceID"), posted["AllianceID"])) ?? new JObject();
+            var facility = Places(posted["FacilityID"], null, posted["AllianceID"]).FirstOrDefault() ?? new JObject();
             var weeks = new JArray();
             int ordinal = 0;
             for (var sunday = range[0].AddDays(-(int)range[0].DayOfWeek); sunday <= range[1]; sunday = sunday.AddDays(7))
             {
                 var from = sunday < range[0] ? range[0] : sunday;
                 var to = sunday.AddDays(6) > range[1] ? range[1] : sunday.AddDays(6);
-                var visits = Collection("visits").Where(v => Within(v, "VisitDate", from, to) && !Flag(v, "NoVisit")).ToList();
+                var visits = Collection("visits").Where(v => Within(v, "VisitDate", from, to) && IsVisit(v) && SignedIn(v) && At(v, "FacilityID", facility)).ToList();
                 var requests = Collection("apptrequests").Where(r => Within(r, "EntryDate", from, to) && Test(r, "?DbName", facility["DbName"])).ToList();
                 var newPatient = requests.Where(r => !Same(Get(r, "Existing"), "Y")).ToList();
-                var stats = StatPack(from, to);
+                var stats = StatPack(from, to, facility["ID"]);
                 weeks.Add(new JObject
                 {
                     ["Year"] = sunday.AddDays(6).Year, ["Ordinal"] = ++ordinal, ["Week"] = $"{sunday:M/d} - {sunday.AddDays(6):M/d}", ["DateFrom"] = sunday, ["DateTo"] = sunday.AddDays(6),
@@ -560,14 +566,16 @@ namespace ApiServer
 
         private JObject RefAnalysis(bool monthly, JObject posted)
         {
-            var facility = Collection("facilities").FirstOrDefault(f => Same(Get(f, "AllianceID"), posted["AllianceID"])) ?? new JObject();
+            // The new patients of the location posted (FacilityID; none: the alliance's), by DbName.
+            var places = Places(posted["FacilityID"], null, posted["AllianceID"]);
+            var facility = places.FirstOrDefault() ?? new JObject();
             var groups = Collection("referralsourcegroups").ToDictionary(g => Get(g, "ID").ToString(), g => (string)Get(g, "Description") ?? "");
             string GroupOf(JObject patient)
             {
                 var source = Collection("referralsources").FirstOrDefault(r => Same(Get(r, "ID"), Get(patient, "RefSourceID")));
                 return source != null && groups.TryGetValue(Get(source, "RefSourceGroupID")?.ToString() ?? "", out string g) ? g : null;
             }
-            int Count(string group, DateTime from, DateTime to) => Collection("patients").Count(p => Within(p, "FirstVisitDate", from, to) && GroupOf(p) == group);
+            int Count(string group, DateTime from, DateTime to) => Collection("patients").Count(p => Within(p, "FirstVisitDate", from, to) && GroupOf(p) == group && places.Any(f => At(p, "DbName", f)));
             var rows = new JArray();
             if (monthly)
             {
@@ -607,6 +615,9 @@ namespace ApiServer
         {
             DateTime statDate = (AsDate(posted["StatDate"]) ?? DateTime.Today).Date, month = new DateTime(statDate.Year, statDate.Month, 1);
             string Text(decimal value) => value.ToString(CultureInfo.InvariantCulture);
+            // The locations asked for (the posted FacilityID, else Locations; none: the alliance's), each figure theirs added up.
+            var places = Places(IsDefault(posted["FacilityID"]) ? posted["Locations"] : posted["FacilityID"], null, posted["AllianceID"]);
+            decimal Figure(Route source, DateTime from, DateTime to) => places.Sum(f => this.Figure(source, from, to, null, f["ID"]));
             var rows = new JArray();
             foreach (var part in route.Parts)
             {
@@ -631,10 +642,13 @@ namespace ApiServer
             return (decimal?)Get(charge, "Balance") ?? Amount(charge, "Total") - Amount(charge, "Paid") - Amount(charge, "Adj");
         }
 
-        private JToken ArStat(string which, JObject posted)
+        private JToken ArStat(string which, JObject posted, string db)
         {
             var today = DateTime.Today;
-            var owing = Collection("charges").Where(c => Owed(c) != 0).ToList();
+            // The location's own records (the path's database).
+            var here = db == null ? null : Find("facilities", db, "DbName");
+            List<JObject> Ours(string collection, string field) => Collection(collection).Where(r => At(r, field, here)).ToList();
+            var owing = Ours("charges", "DbName").Where(c => Owed(c) != 0).ToList();
             JObject CaseOf(JObject c) => Collection("patientcases").FirstOrDefault(k => Same(Get(k, "ID"), Get(c, "PatientCaseID")));
             int top = (int?)posted["Top"] is int t && t > 0 ? t : int.MaxValue;
             switch (which)
@@ -643,7 +657,7 @@ namespace ApiServer
                     var codes = ((string)posted["Codes"] ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(c => c.Trim()).ToList();
                     return new JArray(Collection("fincats").Where(f => codes.Count == 0 || codes.Contains((string)Get(f, "Code"), StringComparer.OrdinalIgnoreCase)).Select(f =>
                     {
-                        var charges = Collection("charges").Where(c => Same(Get(CaseOf(c) ?? new JObject(), "FinCatID"), Get(f, "ID"))).ToList();
+                        var charges = Ours("charges", "DbName").Where(c => Same(Get(CaseOf(c) ?? new JObject(), "FinCatID"), Get(f, "ID"))).ToList();
                         decimal Aged(int from, int to) => charges.Where(c => (today - AsDate(Get(c, "ChargeDate")).Value.Date).Days is int d && d >= from && d <= to).Sum(Owed);
                         decimal balance = charges.Sum(Owed), over90 = Aged(91, int.MaxValue), charged = charges.Sum(c => Amount(c, "Total"));
                         decimal daily = Math.Round(charges.Where(c => Within(c, "ChargeDate", today.AddDays(-90), today)).Sum(c => Amount(c, "Total")) / 90, 2);
@@ -663,7 +677,7 @@ namespace ApiServer
                         .Where(c => c.Carrier != null).GroupBy(c => (string)c.Carrier["Company"])
                         .Select(g => new JObject { ["Carrier"] = g.Key, ["Amount"] = g.Sum(c => Owed(c.Charge)) }).OrderByDescending(r => (decimal)r["Amount"]).Take(top));
                 case "Patient":
-                    var paying = new HashSet<string>(Collection("payments").Where(p => Within(p, "PaymentDate", today.AddDays(-30), today)).Select(p => Get(p, "PatientID")?.ToString()));
+                    var paying = new HashSet<string>(Ours("payments", "DbName").Where(p => Within(p, "PaymentDate", today.AddDays(-30), today)).Select(p => Get(p, "PatientID")?.ToString()));
                     return new JArray(owing.GroupBy(c => PatientOf(c)?.ToString()).Where(g => g.Key != null && !paying.Contains(g.Key)
                         && !Flag(Collection("patients").FirstOrDefault(p => Same(Get(p, "ID"), g.Key)) ?? new JObject(), "Collections")).Select(g =>
                     {
@@ -673,9 +687,9 @@ namespace ApiServer
                 case "Statements":
                     return owing.Where(c => Same(Get(c, "StatusID"), 3) && Owed(c) > 0).Select(c => PatientOf(c)?.ToString()).Distinct().Count();
                 default:
-                    var charged = new HashSet<string>(Collection("charges").Select(c => PatientOf(c) + "|" + AsDate(Get(c, "ChargeDate"))?.Date.ToString("d")));
-                    int overdue = Collection("visits").Count(v => !Flag(v, "NoVisit") && !charged.Contains(Get(v, "PatientID") + "|" + AsDate(Get(v, "VisitDate"))?.Date.ToString("d")));
-                    var all = StatPack(DateTime.MinValue, today);
+                    var charged = new HashSet<string>(Ours("charges", "DbName").Select(c => PatientOf(c) + "|" + AsDate(Get(c, "ChargeDate"))?.Date.ToString("d")));
+                    int overdue = Ours("visits", "FacilityID").Count(v => IsVisit(v) && !charged.Contains(Get(v, "PatientID") + "|" + AsDate(Get(v, "VisitDate"))?.Date.ToString("d")));
+                    var all = StatPack(DateTime.MinValue, today, here?["ID"]);
                     return new JObject { ["Value"] = overdue, ["AVI"] = all["AVI"], ["Total"] = overdue * (decimal)all["AVI"] };
             }
         }
@@ -693,7 +707,10 @@ namespace ApiServer
         private JArray CptAnalysis(Route route, JObject posted)
         {
             var range = Range(posted);
-            var location = (posted["IDs"] as JArray)?.FirstOrDefault() as JObject ?? new JObject();
+            // The charges of the locations posted (IDs, by DbName), each under its location's region and state.
+            var places = Places(posted["IDs"], null);
+            var codes = (posted["IDs"] as JArray)?.OfType<JObject>().ToList() ?? new List<JObject>();
+            JObject LocationOf(JObject charge) => codes.FirstOrDefault(c => places.Any(f => Same(f["ID"], c["ID"]) && At(charge, "DbName", f))) ?? new JObject();
             var terms = ((string)posted["Criteria"] ?? "").Split(new[] { ',', ' ' }, StringSplitOptions.RemoveEmptyEntries);
             bool Wanted(string code) => terms.Length == 0 || terms.Any(t => t.EndsWith("*") || t.EndsWith("%")
                 ? code.StartsWith(t.TrimEnd('*', '%'), StringComparison.OrdinalIgnoreCase) : code.Equals(t, StringComparison.OrdinalIgnoreCase));
@@ -701,11 +718,12 @@ namespace ApiServer
                 .Where(p => Same(Get(p, "ChargeID"), Get(c, "ID")) && Same(Get(p, "SourceID"), 1) && Same(Get(p, "TypeID"), 1)).Sum(p => Amount(p, "Amount"));
             string Text(string flag, JToken value) => (bool?)posted[flag] == true ? (string)value ?? "" : "";
             var rows = Collection("charges")
-                .Where(c => Within(c, "ChargeDate", range[0], range[1]) && Wanted((string)Get(c, route.Field) ?? "")
+                .Where(c => Within(c, "ChargeDate", range[0], range[1]) && places.Any(f => At(c, "DbName", f)) && Wanted((string)Get(c, route.Field) ?? "")
                     && (posted["NonZeroUnitPrice"]?.Value<bool>() != true || Amount(c, "UnitPrice") != 0)
                     && (posted["NonZeroPriPayment"]?.Value<bool>() != true || Primary(c) != 0))
-                .Select(c => new { Charge = c, Carrier = CarrierOf(c) })
-                .GroupBy(c => Tuple.Create((string)Get(c.Charge, route.Field) ?? "", (string)c.Carrier?["Company"] ?? "", Text("IncludePayerID", c.Carrier?["PayerID"])))
+                .Select(c => new { Charge = c, Carrier = CarrierOf(c), Location = LocationOf(c) })
+                .GroupBy(c => Tuple.Create((string)Get(c.Charge, route.Field) ?? "", (string)c.Carrier?["Company"] ?? "", Text("IncludePayerID", c.Carrier?["PayerID"]),
+                    Text("IncludeRegion", c.Location["Region"]), Text("IncludeState", c.Location["State"])))
                 .Where(g => g.Count() >= ((int?)posted["Threshold"] ?? 0))
                 .OrderBy(g => g.Key.Item1).ThenBy(g => g.Key.Item2)
                 .Select(g =>
@@ -714,8 +732,8 @@ namespace ApiServer
                     var carrier = g.First().Carrier;
                     return new JObject
                     {
-                        ["Region"] = Text("IncludeRegion", location["Region"]),
-                        ["State"] = Text("IncludeState", location["State"]),
+                        ["Region"] = g.Key.Item4,
+                        ["State"] = g.Key.Item5,
                         ["PayerID"] = g.Key.Item3,
                         ["MasterCarrier"] = (string)carrier?["Group"] ?? g.Key.Item2,
                         ["Carrier"] = g.Key.Item2,
@@ -734,22 +752,27 @@ namespace ApiServer
         private JArray ReferralSummary(JObject posted)
         {
             var range = Range(posted);
-            var location = (posted["FacilityCodes"] as JArray)?.FirstOrDefault() as JObject ?? new JObject();
-            var charges = Collection("charges").Where(c => Within(c, "ChargeDate", range[0], range[1])).ToList();
+            // The records of the locations posted (FacilityCodes), a patient's row under its location's code.
+            var places = Places(posted["FacilityCodes"], null);
+            var codes = (posted["FacilityCodes"] as JArray)?.OfType<JObject>().ToList() ?? new List<JObject>();
+            bool Ours(JObject r, string field) => places.Any(f => At(r, field, f));
+            JObject LocationOf(JObject patient) => codes.FirstOrDefault(c => places.Any(f => Same(f["ID"], c["ID"]) && At(patient, "DbName", f))) ?? new JObject();
+            var charges = Collection("charges").Where(c => Within(c, "ChargeDate", range[0], range[1]) && Ours(c, "DbName")).ToList();
             var seen = new HashSet<string>(charges.Select(c => PatientOf(c)?.ToString())
-                .Concat(Collection("visits").Where(v => Within(v, "VisitDate", range[0], range[1]) && !Flag(v, "NoVisit")).Select(v => Get(v, "PatientID")?.ToString())));
+                .Concat(Collection("visits").Where(v => Within(v, "VisitDate", range[0], range[1]) && IsVisit(v) && Ours(v, "FacilityID")).Select(v => Get(v, "PatientID")?.ToString())));
             bool faOnly = (bool?)posted["FaOnly"] ?? false;
             string Text(string flag, JToken value) => (bool?)posted[flag] == true ? (string)value ?? "" : "";
             var rows = Collection("patients")
-                .Where(p => Within(p, "FirstVisitDate", range[0], range[1]) || !faOnly && seen.Contains(Get(p, "ID")?.ToString()))
+                .Where(p => Ours(p, "DbName") && (Within(p, "FirstVisitDate", range[0], range[1]) || !faOnly && seen.Contains(Get(p, "ID")?.ToString())))
                 .Select(p =>
                 {
                     var source = Collection("referralsources").FirstOrDefault(s => Same(Get(s, "ID"), Get(p, "RefSourceID")));
                     var group = source == null ? null : Collection("referralsourcegroups").FirstOrDefault(g => Same(Get(g, "ID"), Get(source, "RefSourceGroupID")));
-                    return new { Patient = p, Source = source, Group = (string)group?["Description"] ?? "" };
+                    return new { Patient = p, Source = source, Group = (string)group?["Description"] ?? "", Location = LocationOf(p) };
                 })
                 .Where(p => p.Source != null && (string.IsNullOrEmpty((string)posted["Group"]) || p.Group.Equals((string)posted["Group"], StringComparison.OrdinalIgnoreCase)))
-                .GroupBy(p => Tuple.Create(Text("IncludeGroup", p.Group), Text("IncludeSource", p.Source["Code"]), Text("IncludeSource", p.Source["Description"])))
+                .GroupBy(p => Tuple.Create(Text("IncludeGroup", p.Group), Text("IncludeSource", p.Source["Code"]), Text("IncludeSource", p.Source["Description"]),
+                    Text("IncludeLocation", p.Location["Location"]), Text("IncludeRegion", p.Location["Region"]), Text("IncludeState", p.Location["State"])))
                 .Where(g => g.Count() >= ((int?)posted["Threshold"] ?? 0))
                 .OrderBy(g => g.Key.Item1).ThenBy(g => g.Key.Item2)
                 .Select(g =>
@@ -757,15 +780,15 @@ namespace ApiServer
                     var ids = new HashSet<string>(g.Select(p => Get(p.Patient, "ID").ToString()));
                     return new JObject
                     {
-                        ["Location"] = Text("IncludeLocation", location["Location"]),
-                        ["Region"] = Text("IncludeRegion", location["Region"]),
-                        ["State"] = Text("IncludeState", location["State"]),
+                        ["Location"] = g.Key.Item4,
+                        ["Region"] = g.Key.Item5,
+                        ["State"] = g.Key.Item6,
                         ["RefSourceGroup"] = g.Key.Item1,
                         ["Code"] = g.Key.Item2,
                         ["RefSource"] = g.Key.Item3,
                         ["Count"] = g.Count(),
                         ["Charges"] = charges.Where(c => ids.Contains(PatientOf(c)?.ToString())).Sum(c => Amount(c, "Total")),
-                        ["Payments"] = Collection("payments").Where(p => ids.Contains(Get(p, "PatientID")?.ToString()) && Same(Get(p, "TypeID"), 1)
+                        ["Payments"] = Collection("payments").Where(p => ids.Contains(Get(p, "PatientID")?.ToString()) && Same(Get(p, "TypeID"), 1) && Ours(p, "DbName")
                             && Within(p, "PaymentDate", range[0], range[1])).Sum(p => Amount(p, "Amount")),
                     };
                 });
@@ -864,10 +887,10 @@ namespace ApiServer
             var month = new DateTime((int?)posted["Year"] ?? DateTime.Today.Year, Math.Max(1, (int?)posted["Month"] ?? 1), 1);
             var consultants = ((string)posted["Consultants"] ?? "").Split(',').Select(c => c.Trim().Trim('\'')).Where(c => c.Length > 0).ToList();
             var patients = Collection("patients");
-            HashSet<string> Seen(DateTime from, DateTime to)
+            HashSet<string> Seen(DateTime from, DateTime to, JObject at)
             {
-                var seen = new HashSet<string>(Collection("visits").Where(v => Within(v, "VisitDate", from, to) && !Flag(v, "NoVisit")).Select(v => Get(v, "PatientID")?.ToString()));
-                seen.UnionWith(Collection("charges").Where(c => Within(c, "ChargeDate", from, to)).Select(c => PatientOf(c)?.ToString()).Where(id => id != null));
+                var seen = new HashSet<string>(Collection("visits").Where(v => Within(v, "VisitDate", from, to) && IsVisit(v) && At(v, "FacilityID", at)).Select(v => Get(v, "PatientID")?.ToString()));
+                seen.UnionWith(Collection("charges").Where(c => Within(c, "ChargeDate", from, to) && At(c, "DbName", at)).Select(c => PatientOf(c)?.ToString()).Where(id => id != null));
                 return seen;
             }
             JObject Calc(string calc, string display, decimal value, int? num = null, int? den = null) =>
@@ -880,22 +903,25 @@ namespace ApiServer
             {
                 var from = month.AddMonths(-midx);
                 var to = from.AddMonths(1).AddDays(-1);
-                var active = Seen(from, to);
-                var before = Seen(from.AddMonths(-1), from.AddDays(-1));
-                var fresh = patients.Where(p => Within(p, "FirstVisitDate", from, to)).ToList();
-                var lastFresh = patients.Where(p => Within(p, "FirstVisitDate", from.AddMonths(-1), from.AddDays(-1))).ToList();
-                var prospects = patients.Where(p => Within(p, "EntryDate", from.AddMonths(-2), to)).ToList();
-                var appts = Collection("appts").Where(a => Within(a, "ApptDate", from, to)).ToList();
-                var figures = new[]
+                // Each location of its own records (visits by FacilityID; charges, patients and appointments by DbName), then the whole.
+                foreach (var place in places.Select(f => (JObject)f.DeepClone()).Concat(new[] { new JObject() }))
                 {
-                    Perc("Last3MoNPConvPerc", "Conv %", prospects.Count(p => AsDate(Get(p, "FirstVisitDate")) != null), prospects.Count),
-                    Perc("PE1", "PE1 %", fresh.Count(p => Seen(AsDate(Get(p, "FirstVisitDate")).Value.Date.AddDays(1), DateTime.MaxValue.Date).Contains(Get(p, "ID").ToString())), fresh.Count),
-                    Perc("PE2", "PE2 %", lastFresh.Count(p => active.Contains(Get(p, "ID").ToString())), lastFresh.Count),
-                    Calc("ActivePatients", "Active", active.Count),
-                    Calc("FallOff", "Fall Off #", before.Count(id => !active.Contains(id))),
-                    Perc("NoShowCancel", "NS/Cancel %", appts.Count(a => Same(Get(a, "Status"), "NS") || Same(Get(a, "Status"), "CW")), appts.Count),
-                };
-                foreach (var place in places.Take(1).Select(f => (JObject)f.DeepClone()).Concat(new[] { new JObject() }))
+                    var at = place["ID"] == null ? null : place;
+                    var active = Seen(from, to, at);
+                    var before = Seen(from.AddMonths(-1), from.AddDays(-1), at);
+                    var fresh = patients.Where(p => At(p, "DbName", at) && Within(p, "FirstVisitDate", from, to)).ToList();
+                    var lastFresh = patients.Where(p => At(p, "DbName", at) && Within(p, "FirstVisitDate", from.AddMonths(-1), from.AddDays(-1))).ToList();
+                    var prospects = patients.Where(p => At(p, "DbName", at) && Within(p, "EntryDate", from.AddMonths(-2), to)).ToList();
+                    var appts = Collection("appts").Where(a => Within(a, "ApptDate", from, to) && At(a, "DbName", at)).ToList();
+                    var figures = new[]
+                    {
+                        Perc("Last3MoNPConvPerc", "Conv %", prospects.Count(p => AsDate(Get(p, "FirstVisitDate")) != null), prospects.Count),
+                        Perc("PE1", "PE1 %", fresh.Count(p => Seen(AsDate(Get(p, "FirstVisitDate")).Value.Date.AddDays(1), DateTime.MaxValue.Date, at).Contains(Get(p, "ID").ToString())), fresh.Count),
+                        Perc("PE2", "PE2 %", lastFresh.Count(p => active.Contains(Get(p, "ID").ToString())), lastFresh.Count),
+                        Calc("ActivePatients", "Active", active.Count),
+                        Calc("FallOff", "Fall Off #", before.Count(id => !active.Contains(id))),
+                        Perc("NoShowCancel", "NS/Cancel %", appts.Count(a => Same(Get(a, "Status"), "NS") || Same(Get(a, "Status"), "CW")), appts.Count),
+                    };
                     foreach (var figure in figures)
                     {
                         var row = (JObject)figure.DeepClone();
@@ -910,14 +936,16 @@ namespace ApiServer
                         row["Month"] = from.Month;
                         rows.Add(row);
                     }
+                }
             }
             return rows;
         }
 
-        private JArray CaseTypeFinCats(JObject posted)
+        private JArray CaseTypeFinCats(JObject posted, string db)
         {
             var range = Range(posted);
-            return new JArray(Collection("charges").Where(c => Within(c, "ChargeDate", range[0], range[1]))
+            var here = db == null ? null : Find("facilities", db, "DbName");
+            return new JArray(Collection("charges").Where(c => Within(c, "ChargeDate", range[0], range[1]) && At(c, "DbName", here))
                 .Select(c => Collection("patientcases").FirstOrDefault(k => Same(Get(k, "ID"), Get(c, "PatientCaseID"))))
                 .Where(k => k != null)
                 .GroupBy(k => Get(k, "CaseTypeID") + "|" + Get(k, "FinCatID"))
