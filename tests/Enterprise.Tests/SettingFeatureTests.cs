@@ -168,7 +168,7 @@ namespace Enterprise.Tests
                 Assert.Equal(("Pending", 1), (pending.Desc, pending.Count)); // MAIN's appointment today is not NORTH's
                 Assert.Equal(new[] { "Rescheduled", "Cancelled", "No Show" }, report.DoctorDailySnapExceptionDetailsReports.Select(d => d.Description));
 
-                using (var bp = new ReportBp(user.ConnectionString)) report = bp.GetDoctorDailySummaryReport(new DateTime(2026, 11, 24));
+                using (var bp = new ReportBp(user.ConnectionString)) report = bp.GetDoctorDailySummaryReport(new DateTime(2026, 10, 20)); // NORTH's charges that day (MAIN's of 11/24 are not)
                 Assert.Equal(new[] { "98940", "97140" }, report.DoctorDailySnapChargesReports.Select(c => c.CPTCode));
                 Assert.All(report.DoctorDailySnapChargesReports, c => Assert.Equal("Schmidt", c.LastName));
             }

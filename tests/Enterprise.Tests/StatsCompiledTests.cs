@@ -54,8 +54,8 @@ namespace Enterprise.Tests
         {
             using (var server = new ApiServer.Server().Start(0))
             {
-                TestLogin.LogIn(server);
-                var charges = InRange(server, "charges", "ChargeDate");
+                var user = TestLogin.LogIn(server);
+                var charges = InRange(server, "charges", "ChargeDate").Where(c => (string)c["DbName"] == user.DbName).ToList(); // the location's own
                 // Reports' CPT Analysis: the range set, the zero price and zero payment boxes cleared, Run Query, the grid's rows read; then with a lower bound, then with the codes specified.
                 using (var form = new System.Windows.Forms.Form())
                 {
