@@ -74,7 +74,7 @@ namespace Enterprise.Tests
         /// <summary>
         /// At NORTH, Reyes walks in (Walk-In, Check-in ticked) and Charge Entry, from her visit in its
         /// pending list, charges her 98940 ($45) and takes $20 for it. NORTH's QuickStats of today, run as the screen runs
-        /// it, and its Daily Stats count it; MAIN's, in the same screens, do not.
+        /// it, and its Daily Stats count it (the day's visits alike on both); MAIN's, in the same screens, do not.
         /// </summary>
         [Fact]
         public void AChargeEnteredAtNorthCountsInNorthsQuickStatsAndDailyStatsNotInMains()
@@ -136,6 +136,8 @@ namespace Enterprise.Tests
                     Assert.Equal(0m.ToString("c"), today["Charges_1"]);
                     Assert.Equal(20m.ToString("c"), today["Collections_2"]);
                     Assert.Equal(0m.ToString("c"), today["Collections_1"]);
+                    // The day's visits alike: QuickStats' Patient visits are Daily Stats' Visits.
+                    Assert.Equal(Figure(2, "Patient visits"), today["PV_2"].ToString());
                 }
             }, "northdesk", "North#2024");
         }
