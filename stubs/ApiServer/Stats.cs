@@ -46,8 +46,8 @@
 //    Statements: patients owing on charges billed to them (StatusID 3). Overdue: visits with no charge that day (Value),
 //    the collections a visit (AVI) and what they would bring (Total).
 //  - "signins": the Weekly Sign-In report, a row a week (Sunday to Saturday) from DateFrom to DateTo,
-//    the same in Summary, ConsultantSummary and Detail (the records are one location's: the posted
-//    FacilityID's, else the alliance's first): SI, the visits signed in (as Signed In %); SINP, those on the patient's first visit day; NE
+//    for the locations asked for (the posted FacilityID; none: the alliance's): in Summary all of them, in ConsultantSummary
+//    a consultant's, in Detail each location's own records: SI, the visits signed in (as Signed In %); SINP, those on the patient's first visit day; NE
 //    and FA as the StatPack's; the appointment requests made that week (Requests), from new patients
 //    (NpRequests, not Existing "Y") and existing ones (ExRequests), those given an appointment
 //    (NpSched, ExSched) and those marked a lead (Leads).
@@ -494,30 +494,40 @@ namespace ApiServer
         private JObject SignIns(JObject posted)
         {
             var range = Range(posted);
-            var facility = Places(posted["FacilityID"], null, posted["AllianceID"]).FirstOrDefault() ?? new JObject();
-            var weeks = new JArray();
-            int ordinal = 0;
-            for (var sunday = range[0].AddDays(-(int)range[0].DayOfWeek); sunday <= range[1]; sunday = sunday.AddDays(7))
+            // The locations asked for (the posted FacilityID; none: the alliance's), each counted of its own records.
+            var places = Places(posted["FacilityID"], null, posted["AllianceID"]);
+            JArray Weeks(List<JObject> at, string consultant, string location)
             {
-                var from = sunday < range[0] ? range[0] : sunday;
-                var to = sunday.AddDays(6) > range[1] ? range[1] : sunday.AddDays(6);
-                var visits = Collection("visits").Where(v => Within(v, "VisitDate", from, to) && IsVisit(v) && SignedIn(v) && At(v, "FacilityID", facility)).ToList();
-                var requests = Collection("apptrequests").Where(r => Within(r, "EntryDate", from, to) && Test(r, "?DbName", facility["DbName"])).ToList();
-                var newPatient = requests.Where(r => !Same(Get(r, "Existing"), "Y")).ToList();
-                var stats = StatPack(from, to, facility["ID"]);
-                weeks.Add(new JObject
+                var weeks = new JArray();
+                int ordinal = 0;
+                for (var sunday = range[0].AddDays(-(int)range[0].DayOfWeek); sunday <= range[1]; sunday = sunday.AddDays(7))
                 {
-                    ["Year"] = sunday.AddDays(6).Year, ["Ordinal"] = ++ordinal, ["Week"] = $"{sunday:M/d} - {sunday.AddDays(6):M/d}", ["DateFrom"] = sunday, ["DateTo"] = sunday.AddDays(6),
-                    ["Consultant"] = (string)facility["Consultant"] ?? "", ["Location"] = (string)facility["Location"] ?? "", ["Locations"] = 1,
-                    ["SI"] = visits.Count,
-                    ["SINP"] = visits.Count(v => Collection("patients").Any(p => Same(Get(p, "ID"), Get(v, "PatientID")) && AsDate(Get(p, "FirstVisitDate"))?.Date == AsDate(Get(v, "VisitDate"))?.Date)),
-                    ["NE"] = stats["NE"], ["FA"] = stats["FA"],
-                    ["Requests"] = requests.Count, ["NpRequests"] = newPatient.Count, ["NpSched"] = newPatient.Count(r => !IsDefault(Get(r, "AppointID"))),
-                    ["ExRequests"] = requests.Count - newPatient.Count, ["ExSched"] = requests.Except(newPatient).Count(r => !IsDefault(Get(r, "AppointID"))),
-                    ["Leads"] = requests.Count(r => Flag(r, "Lead")),
-                });
+                    var from = sunday < range[0] ? range[0] : sunday;
+                    var to = sunday.AddDays(6) > range[1] ? range[1] : sunday.AddDays(6);
+                    var visits = Collection("visits").Where(v => Within(v, "VisitDate", from, to) && IsVisit(v) && SignedIn(v) && at.Any(f => At(v, "FacilityID", f))).ToList();
+                    var requests = Collection("apptrequests").Where(r => Within(r, "EntryDate", from, to) && at.Any(f => At(r, "DbName", f))).ToList();
+                    var newPatient = requests.Where(r => !Same(Get(r, "Existing"), "Y")).ToList();
+                    var stats = at.Select(f => StatPack(from, to, f["ID"])).ToList();
+                    weeks.Add(new JObject
+                    {
+                        ["Year"] = sunday.AddDays(6).Year, ["Ordinal"] = ++ordinal, ["Week"] = $"{sunday:M/d} - {sunday.AddDays(6):M/d}", ["DateFrom"] = sunday, ["DateTo"] = sunday.AddDays(6),
+                        ["Consultant"] = consultant, ["Location"] = location, ["Locations"] = at.Count,
+                        ["SI"] = visits.Count,
+                        ["SINP"] = visits.Count(v => Collection("patients").Any(p => Same(Get(p, "ID"), Get(v, "PatientID")) && AsDate(Get(p, "FirstVisitDate"))?.Date == AsDate(Get(v, "VisitDate"))?.Date)),
+                        ["NE"] = stats.Sum(t => (int)t["NE"]), ["FA"] = stats.Sum(t => (int)t["FA"]),
+                        ["Requests"] = requests.Count, ["NpRequests"] = newPatient.Count, ["NpSched"] = newPatient.Count(r => !IsDefault(Get(r, "AppointID"))),
+                        ["ExRequests"] = requests.Count - newPatient.Count, ["ExSched"] = requests.Except(newPatient).Count(r => !IsDefault(Get(r, "AppointID"))),
+                        ["Leads"] = requests.Count(r => Flag(r, "Lead")),
+                    });
+                }
+                return weeks;
             }
-            return new JObject { ["Summary"] = weeks, ["ConsultantSummary"] = weeks.DeepClone(), ["Detail"] = weeks.DeepClone() };
+            return new JObject
+            {
+                ["Summary"] = Weeks(places, "", ""),
+                ["ConsultantSummary"] = new JArray(places.GroupBy(f => (string)f["Consultant"] ?? "").SelectMany(g => Weeks(g.ToList(), g.Key, ""))),
+                ["Detail"] = new JArray(places.SelectMany(f => Weeks(new List<JObject> { f }, (string)f["Consultant"] ?? "", (string)f["Location"] ?? ""))),
+            };
         }
 
         private JObject Kbr(string period, JObject posted)
