@@ -61,7 +61,7 @@
 //    Monthly, a count a group a month over the 12 months to this one; else for the posted Year and
 //    Month's month (Period 1), quarter (2) or year to the month's end (3), with the period before
 //    and the same period a year before, their differences and percentages. Grand totals, and the
-//    same by consultant and by location (the posted FacilityID's patients, by DbName; none: the alliance's, under its first location).
+//    same by consultant and by location, each of its own patients (by DbName; the posted FacilityID's, none: the alliance's).
 //  - "quickstats": the QuickStats summary at the posted StatDate, compiled as a run is (the route's
 //    parts name each calc's source and the field that holds its location), of the locations posted
 //    (FacilityID, else Locations; none: the alliance's): DAY, WTD, MTD, YTD, Total3/Avg3, Total12/Avg12, and Month1 to
@@ -576,49 +576,58 @@ namespace ApiServer
 
         private JObject RefAnalysis(bool monthly, JObject posted)
         {
-            // The new patients of the location posted (FacilityID; none: the alliance's), by DbName.
+            // The new patients of the locations posted (FacilityID; none: the alliance's), by DbName: all of them, a consultant's, each location's.
             var places = Places(posted["FacilityID"], null, posted["AllianceID"]);
-            var facility = places.FirstOrDefault() ?? new JObject();
             var groups = Collection("referralsourcegroups").ToDictionary(g => Get(g, "ID").ToString(), g => (string)Get(g, "Description") ?? "");
             string GroupOf(JObject patient)
             {
                 var source = Collection("referralsources").FirstOrDefault(r => Same(Get(r, "ID"), Get(patient, "RefSourceID")));
                 return source != null && groups.TryGetValue(Get(source, "RefSourceGroupID")?.ToString() ?? "", out string g) ? g : null;
             }
-            int Count(string group, DateTime from, DateTime to) => Collection("patients").Count(p => Within(p, "FirstVisitDate", from, to) && GroupOf(p) == group && places.Any(f => At(p, "DbName", f)));
-            var rows = new JArray();
-            if (monthly)
+            JArray Rows(List<JObject> at)
             {
-                var first = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(-11);
-                foreach (var group in groups.Values)
-                    for (var month = first; month <= DateTime.Today; month = month.AddMonths(1))
-                        rows.Add(new JObject { ["Group"] = group, ["Month"] = month.Month, ["Year"] = month.Year, ["Count"] = Count(group, month, month.AddMonths(1).AddDays(-1)) });
-            }
-            else
-            {
-                var month = new DateTime((int?)posted["Year"] ?? DateTime.Today.Year, Math.Max(1, (int?)posted["Month"] ?? 1), 1);
-                int period = (int?)posted["Period"] ?? 1, span = period == 2 ? 3 : period == 3 ? 12 : 1;
-                var from = period == 2 ? month.AddMonths(-(month.Month - 1) % 3) : period == 3 ? new DateTime(month.Year, 1, 1) : month;
-                var to = period == 2 ? from.AddMonths(3).AddDays(-1) : month.AddMonths(1).AddDays(-1);
-                foreach (var group in groups.Values)
+                int Count(string group, DateTime from, DateTime to) => Collection("patients").Count(p => Within(p, "FirstVisitDate", from, to) && GroupOf(p) == group && at.Any(f => At(p, "DbName", f)));
+                var rows = new JArray();
+                if (monthly)
                 {
-                    int now = Count(group, from, to), last = Count(group, from.AddMonths(-span), from.AddDays(-1)), lastYear = Count(group, from.AddYears(-1), to.AddYears(-1));
-                    rows.Add(new JObject
-                    {
-                        ["Group"] = group, ["Locations"] = 1, ["ThisPeriod"] = now, ["LastPeriod"] = last, ["LastPeriodDiff"] = now - last,
-                        ["LastPeriodPerc"] = last == 0 ? 0 : Math.Round(100m * (now - last) / last, 2), ["ThisPeriodLastYear"] = lastYear,
-                        ["ThisPeriodLastYearDiff"] = now - lastYear, ["ThisPeriodLastYearPerc"] = lastYear == 0 ? 0 : Math.Round(100m * (now - lastYear) / lastYear, 2),
-                    });
+                    var first = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(-11);
+                    foreach (var group in groups.Values)
+                        for (var month = first; month <= DateTime.Today; month = month.AddMonths(1))
+                            rows.Add(new JObject { ["Group"] = group, ["Month"] = month.Month, ["Year"] = month.Year, ["Count"] = Count(group, month, month.AddMonths(1).AddDays(-1)) });
                 }
+                else
+                {
+                    var month = new DateTime((int?)posted["Year"] ?? DateTime.Today.Year, Math.Max(1, (int?)posted["Month"] ?? 1), 1);
+                    int period = (int?)posted["Period"] ?? 1, span = period == 2 ? 3 : period == 3 ? 12 : 1;
+                    var from = period == 2 ? month.AddMonths(-(month.Month - 1) % 3) : period == 3 ? new DateTime(month.Year, 1, 1) : month;
+                    var to = period == 2 ? from.AddMonths(3).AddDays(-1) : month.AddMonths(1).AddDays(-1);
+                    foreach (var group in groups.Values)
+                    {
+                        int now = Count(group, from, to), last = Count(group, from.AddMonths(-span), from.AddDays(-1)), lastYear = Count(group, from.AddYears(-1), to.AddYears(-1));
+                        rows.Add(new JObject
+                        {
+                            ["Group"] = group, ["Locations"] = at.Count, ["ThisPeriod"] = now, ["LastPeriod"] = last, ["LastPeriodDiff"] = now - last,
+                            ["LastPeriodPerc"] = last == 0 ? 0 : Math.Round(100m * (now - last) / last, 2), ["ThisPeriodLastYear"] = lastYear,
+                            ["ThisPeriodLastYearDiff"] = now - lastYear, ["ThisPeriodLastYearPerc"] = lastYear == 0 ? 0 : Math.Round(100m * (now - lastYear) / lastYear, 2),
+                        });
+                    }
+                }
+                return rows;
             }
-            JArray With(bool consultant, bool location) => new JArray(rows.Select(r =>
+            IEnumerable<JToken> With(List<JObject> at, bool consultant, bool location) => Rows(at).Select(r =>
             {
                 var row = (JObject)r.DeepClone();
+                var facility = at.FirstOrDefault() ?? new JObject();
                 if (consultant) row["Consultant"] = (string)facility["Consultant"] ?? "";
                 if (location) { row["Location"] = (string)facility["Location"] ?? ""; row["State"] = (string)facility["State"] ?? ""; }
                 return row;
-            }));
-            return new JObject { ["GrandTotals"] = With(false, false), ["TotalByConsultant"] = With(true, false), ["TotalByLocation"] = With(true, true) };
+            });
+            return new JObject
+            {
+                ["GrandTotals"] = new JArray(With(places, false, false)),
+                ["TotalByConsultant"] = new JArray(places.GroupBy(f => (string)f["Consultant"] ?? "").SelectMany(g => With(g.ToList(), true, false))),
+                ["TotalByLocation"] = new JArray(places.SelectMany(f => With(new List<JObject> { f }, true, true))),
+            };
         }
 
         private JArray QuickStats(Route route, JObject posted)
