@@ -771,18 +771,18 @@ namespace ApiServer
         private JArray ReferralSummary(JObject posted)
         {
             var range = Range(posted);
-            // The records of the locations posted (FacilityCodes), a patient's row under its location's code.
+            // The records of the locations posted (FacilityCodes): their new patients and those seen there, a patient's row under its location's code.
             var places = Places(posted["FacilityCodes"], null);
             var codes = (posted["FacilityCodes"] as JArray)?.OfType<JObject>().ToList() ?? new List<JObject>();
             bool Ours(JObject r, string field) => places.Any(f => At(r, field, f));
-            JObject LocationOf(JObject patient) => codes.FirstOrDefault(c => places.Any(f => Same(f["ID"], c["ID"]) && At(patient, "DbName", f))) ?? new JObject();
+            JObject LocationOf(JObject patient) => codes.FirstOrDefault(c => places.Any(f => Same(f["ID"], c["ID"]) && At(patient, "DbName", f))) ?? codes.FirstOrDefault() ?? new JObject();
             var charges = Collection("charges").Where(c => Within(c, "ChargeDate", range[0], range[1]) && Ours(c, "DbName")).ToList();
             var seen = new HashSet<string>(charges.Select(c => PatientOf(c)?.ToString())
                 .Concat(Collection("visits").Where(v => Within(v, "VisitDate", range[0], range[1]) && IsVisit(v) && Ours(v, "FacilityID")).Select(v => Get(v, "PatientID")?.ToString())));
             bool faOnly = (bool?)posted["FaOnly"] ?? false;
             string Text(string flag, JToken value) => (bool?)posted[flag] == true ? (string)value ?? "" : "";
             var rows = Collection("patients")
-                .Where(p => Ours(p, "DbName") && (Within(p, "FirstVisitDate", range[0], range[1]) || !faOnly && seen.Contains(Get(p, "ID")?.ToString())))
+                .Where(p => Ours(p, "DbName") && Within(p, "FirstVisitDate", range[0], range[1]) || !faOnly && seen.Contains(Get(p, "ID")?.ToString()))
                 .Select(p =>
                 {
                     var source = Collection("referralsources").FirstOrDefault(s => Same(Get(s, "ID"), Get(p, "RefSourceID")));
