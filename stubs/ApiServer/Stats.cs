@@ -80,8 +80,8 @@
 //  - "retention": for the posted Year and Month (MIdx 0) and the 12 months before it (MIdx 1-12),
 //    for each location (of its own records) and the whole (no Location): Conv % (patients entered in the 3 months to the
 //    month's end who have had a first visit), PE1 % (the month's new patients seen again on a later
-//    day), PE2 % (the month before's new patients seen in the month), Active (patients with a
-//    patient visit in the month, as the StatPack's PV), Fall Off # (those seen the month before and
+//    day), PE2 % (the month before's new patients seen in the month), Active (patients seen in the
+//    month: a visit or a charge), Fall Off # (those seen the month before and
 //    not in the month), NS/Cancel % (the month's appointments with status NS or CW).
 //  - "ages": each patient's age today (Value), by the patient's ID.
 //  - "doctordaily": the Doctor Daily Report of the posted Day, of the path's database (see DoctorDaily).
@@ -265,7 +265,7 @@ namespace ApiServer
         }
 
         /// <summary>
-        /// The Doctor Daily Report for the posted Day: the payments applied to charges that day (not
+        /// The Doctor Daily Report for the posted Day, of the location (the path's database): the payments applied to charges that day (not
         /// adjustments), the day's charges, its collections (payments, TypeID 1), voids and refunds; the
         /// day's appointments (the route's matches: the location's) of new-patient visit types, with the
         /// patient's charges that day (ChargesNP on the patient's first visit day, else ChargesNonNP); the
