@@ -186,7 +186,7 @@ namespace ApiServer
         /// "sum" fields added up; with a "join", each read with its joined record's fields (a payment's
         /// application with its charge's). With a location, only its records (the source's "dbField"
         /// holds it: its ID, e.g. a visit's FacilityID, or its database, e.g. a charge's DbName; a record
-        /// that keeps none is its alliance's first location's).
+        /// that keeps none is its alliance's first location's). Visits are those IsVisit counts.
         /// </summary>
         private decimal Figure(Route source, DateTime from, DateTime to, JToken doctorId = null, JToken facilityId = null)
         {
@@ -194,7 +194,7 @@ namespace ApiServer
             var first = facility == null ? null : Collection("facilities").First(f => Same(Get(f, "AllianceID"), Get(facility, "AllianceID")))["ID"];
             // A location kept by its database name (a patient's DbName) is that facility's.
             JToken Held(JObject r) => source.DbField == "DbName" ? Find("facilities", Get(r, "DbName"), "DbName")?["ID"] : Get(r, source.DbField);
-            var kept = Collection(source.Collection).Select(r => Join(source.Join, r)).Where(r => Within(r, source.Field, from, to) && source.Where.All(w => Test(r, w.Key, w.Value))
+            var kept = Collection(source.Collection).Select(r => Join(source.Join, r)).Where(r => Within(r, source.Field, from, to) && source.Where.All(w => Test(r, w.Key, w.Value)) && (source.Collection != "visits" || IsVisit(r))
                 && (source.DoctorField == null || IsDefault(doctorId) || Same(Get(r, source.DoctorField), doctorId))
                 && (source.DbField == null || facilityId == null || Same(IsDefault(Held(r)) ? first : Held(r), facilityId))).ToList();
             return source.Sum.Count == 0 ? kept.Count : kept.Sum(r => source.Sum.Sum(f => Amount(r, f)));
@@ -416,11 +416,14 @@ namespace ApiServer
 
         /// <summary>
         /// A visit the figures count (QuickStats' and the scoreboard's visits as the StatPack's PV): a
-        /// visit record, not NoVisit and not deleted.
+        /// visit record, not NoVisit and not deleted, whose appointment (if any) was not cancelled or
+        /// rescheduled (as the Doctor Dashboard leaves those out).
         /// </summary>
-        private static bool IsVisit(JObject visit)
+        private bool IsVisit(JObject visit)
         {
-            return !Flag(visit, "NoVisit") && !Flag(visit, "Deleted");
+            var appt = IsDefault(Get(visit, "AppointID")) ? null : Find("appts", Get(visit, "AppointID"));
+            string status = (string)Find("apptstatuses", appt?["ApptStatusID"])?["Code"];
+            return !Flag(visit, "NoVisit") && !Flag(visit, "Deleted") && status != "CW" && status != "RS";
         }
 
         /// <summary>A visit signed in: its appointment checked in (a CheckinTime, or the status SI).</summary>
