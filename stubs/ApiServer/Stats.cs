@@ -19,22 +19,24 @@
 // The other figures are compiled from the records for the range asked, as the stats service does:
 //  - "weeklystats": one row a week (Sunday to Saturday) from DateFrom to DateTo, or through the
 //    posted Year, for the posted FacilityID (DatabaseID). Its StatPack: PV, the patient visits (the
-//    days a patient has a visit, not NoVisit, or a charge); NE, the prospects (patients entered,
+//    visit records, not NoVisit nor deleted, as QuickStats and the scoreboard count them); NE, the prospects (patients entered,
 //    EntryDate); FA, the new patients (FirstVisitDate); FANE, patients who are both; Charges (the
 //    charges' Total); Collections (payments of TypeID 1); AVI and AVS, collections and charges a
-//    visit; PVA, visits a new patient; SIperc, the share of visits signed in (a visit record).
-//  - "cptanalysis": the range's charges by carrier (the case's primary, else the patient's first
+//    visit; PVA, visits a new patient; SIperc, the share of visits signed in (their appointment checked in).
+//  - "cptanalysis": the range's charges of the locations posted (IDs; by DbName) by carrier (the case's primary, else the patient's first
 //    insurance) and code (the route's "field": CPTCode or Item), kept by the posted Criteria (codes,
 //    comma-separated; a trailing * or % takes a prefix), the NonZero flags and the Threshold (number
 //    of charges). Units added up; AvgUnitPrice and AvgPriColl, charged and primary paid (PriPmt,
 //    else the charge's primary postings) a unit; PriCollPerc, the one of the other.
 //  - "referralsummary": the patients of each referral source new in the range (with FaOnly), or also
-//    seen in it, counted, with their charges and collections in the range; by location, region,
+//    seen in it, counted, with their charges and collections in the range, of the locations posted
+//    (FacilityCodes: patients, charges and payments by DbName, visits by FacilityID); by location, region,
 //    state, group and source as asked; the posted Group keeps one group, Threshold the counts.
 //  - "periodstats": the StatPack of each day ("field" Day), week or month (Month) from DateFrom to
 //    DateTo, as "weeklystats" gives the weeks. A StatPack's AR is the receivables at its end: the
 //    charges to that day less the payments and adjustments applied to them by then.
-//  - "arstat": the location's receivables as the Financial tab shows them ("field" names which): a
+//  - "arstat": the location's receivables as the Financial tab shows them ("field" names which; the
+//    records of the path's database: charges, payments by DbName, visits by FacilityID): a
 //    charge's balance ages from its date (Current to 30 days, 31-60, 61-90, over 90). FinCat: by the
 //    case's financial class (the posted Codes keep some), with the share over 90 days, the charges
 //    of the last 90 days a day (DailyAvg), the days of charges the balance holds (AvgDays) and the
@@ -44,8 +46,8 @@
 //    Statements: patients owing on charges billed to them (StatusID 3). Overdue: visits with no charge that day (Value),
 //    the collections a visit (AVI) and what they would bring (Total).
 //  - "signins": the Weekly Sign-In report, a row a week (Sunday to Saturday) from DateFrom to DateTo,
-//    the same in Summary, ConsultantSummary and Detail (the records are one location's, the
-//    alliance's first): SI, the visits signed in; SINP, those on the patient's first visit day; NE
+//    for the locations asked for (the posted FacilityID; none: the alliance's): in Summary all of them, in ConsultantSummary
+//    a consultant's, in Detail each location's own records: SI, the visits signed in (as Signed In %); SINP, those on the patient's first visit day; NE
 //    and FA as the StatPack's; the appointment requests made that week (Requests), from new patients
 //    (NpRequests, not Existing "Y") and existing ones (ExRequests), those given an appointment
 //    (NpSched, ExSched) and those marked a lead (Leads).
@@ -59,9 +61,10 @@
 //    Monthly, a count a group a month over the 12 months to this one; else for the posted Year and
 //    Month's month (Period 1), quarter (2) or year to the month's end (3), with the period before
 //    and the same period a year before, their differences and percentages. Grand totals, and the
-//    same by consultant and by location (the alliance's first location).
+//    same by consultant and by location, each of its own patients (by DbName; the posted FacilityID's, none: the alliance's).
 //  - "quickstats": the QuickStats summary at the posted StatDate, compiled as a run is (the route's
-//    parts name each calc's source): DAY, WTD, MTD, YTD, Total3/Avg3, Total12/Avg12, and Month1 to
+//    parts name each calc's source and the field that holds its location), of the locations posted
+//    (FacilityID, else Locations; none: the alliance's): DAY, WTD, MTD, YTD, Total3/Avg3, Total12/Avg12, and Month1 to
 //    Month12, the 12 whole months before the stat date's month (Month12 the last).
 //  - "scoreboard": each scoreboard stat's figure today (Day), this week (Wtd) and month (Mtd), as
 //    its flags ask: the route's part named by the stat's ID says what is counted (as "statrun"), at
@@ -71,18 +74,19 @@
 //    the posted Year and Month: the month, its quarter ("field" Quarter) or the year to the month's
 //    end (Year); LastPeriod the period before (the year before for Year), ThisPeriodLastYear the same
 //    period a year before, with differences and percentages. Sales the charges' Total, Patients
-//    those charged, AvgAge their age at the period's end; for the location (the alliance's first,
-//    its consultant as RDFBC, its owner as Doctor), each product (Detail) and the whole (Summary).
+//    those charged, AvgAge their age at the period's end; for each location posted (Locations, its
+//    consultant as RDFBC, its owner as Doctor; none posted: the alliance's), each of its products
+//    (Detail) and the whole (Summary), each of the charges of its location's database (DbName).
 //  - "retention": for the posted Year and Month (MIdx 0) and the 12 months before it (MIdx 1-12),
-//    for the location and the whole (no Location): Conv % (patients entered in the 3 months to the
+//    for each location (of its own records) and the whole (no Location): Conv % (patients entered in the 3 months to the
 //    month's end who have had a first visit), PE1 % (the month's new patients seen again on a later
-//    day), PE2 % (the month before's new patients seen in the month), Active (patients with a
-//    patient visit in the month, as the StatPack's PV), Fall Off # (those seen the month before and
+//    day), PE2 % (the month before's new patients seen in the month), Active (patients seen in the
+//    month: a visit or a charge), Fall Off # (those seen the month before and
 //    not in the month), NS/Cancel % (the month's appointments with status NS or CW).
 //  - "ages": each patient's age today (Value), by the patient's ID.
-//  - "doctordaily": the Doctor Daily Report of the posted Day (see DoctorDaily).
+//  - "doctordaily": the Doctor Daily Report of the posted Day, of the path's database (see DoctorDaily).
 //  - "casetypefincats": the case type / financial class pairs of the cases with charges from
-//    DateFrom to DateTo, with the number of charges (Count).
+//    DateFrom to DateTo (of the path's database), with the number of charges (Count).
 //  - "pendinggroups": Charge Entry's pending list, the location's charge groups and visits not yet charged (see PendingGroups).
 using System;
 using System.Globalization;
@@ -182,7 +186,7 @@ namespace ApiServer
         /// "sum" fields added up; with a "join", each read with its joined record's fields (a payment's
         /// application with its charge's). With a location, only its records (the source's "dbField"
         /// holds it: its ID, e.g. a visit's FacilityID, or its database, e.g. a charge's DbName; a record
-        /// that keeps none is its alliance's first location's).
+        /// that keeps none is its alliance's first location's). Visits are those IsVisit counts.
         /// </summary>
         private decimal Figure(Route source, DateTime from, DateTime to, JToken doctorId = null, JToken facilityId = null)
         {
@@ -190,7 +194,7 @@ namespace ApiServer
             var first = facility == null ? null : Collection("facilities").First(f => Same(Get(f, "AllianceID"), Get(facility, "AllianceID")))["ID"];
             // A location kept by its database name (a patient's DbName) is that facility's.
             JToken Held(JObject r) => source.DbField == "DbName" ? Find("facilities", Get(r, "DbName"), "DbName")?["ID"] : Get(r, source.DbField);
-            var kept = Collection(source.Collection).Select(r => Join(source.Join, r)).Where(r => Within(r, source.Field, from, to) && source.Where.All(w => Test(r, w.Key, w.Value))
+            var kept = Collection(source.Collection).Select(r => Join(source.Join, r)).Where(r => Within(r, source.Field, from, to) && source.Where.All(w => Test(r, w.Key, w.Value)) && (source.Collection != "visits" || IsVisit(r))
                 && (source.DoctorField == null || IsDefault(doctorId) || Same(Get(r, source.DoctorField), doctorId))
                 && (source.DbField == null || facilityId == null || Same(IsDefault(Held(r)) ? first : Held(r), facilityId))).ToList();
             return source.Sum.Count == 0 ? kept.Count : kept.Sum(r => source.Sum.Sum(f => Amount(r, f)));
@@ -221,15 +225,15 @@ namespace ApiServer
                 case "periodstats":
                     return Reply(route, PeriodStats(route.Field, posted));
                 case "arstat":
-                    return Reply(route, ArStat(route.Field, posted));
+                    return Reply(route, ArStat(route.Field, posted, db));
                 case "productsales":
-                    return Reply(route, ProductSales(route.Field, posted));
+                    return Reply(route, ProductSales(route.Field, posted, db));
                 case "retention":
                     return Reply(route, Retention(posted));
                 case "casetypefincats":
-                    return Reply(route, CaseTypeFinCats(posted));
+                    return Reply(route, CaseTypeFinCats(posted, db));
                 case "doctordaily":
-                    return Reply(route, DoctorDaily(posted, matches));
+                    return Reply(route, DoctorDaily(posted, matches, db));
                 case "pendinggroups":
                     return Reply(route, PendingGroups(route, db, values, matches));
                 case "ages":
@@ -261,7 +265,7 @@ namespace ApiServer
         }
 
         /// <summary>
-        /// The Doctor Daily Report for the posted Day: the payments applied to charges that day (not
+        /// The Doctor Daily Report for the posted Day, of the location (the path's database): the payments applied to charges that day (not
         /// adjustments), the day's charges, its collections (payments, TypeID 1), voids and refunds; the
         /// day's appointments (the route's matches: the location's) of new-patient visit types, with the
         /// patient's charges that day (ChargesNP on the patient's first visit day, else ChargesNonNP); the
@@ -269,9 +273,12 @@ namespace ApiServer
         /// each status counted for the day, week, month and year to the day and the 12 months to it; and
         /// the day's appointments by status.
         /// </summary>
-        private JObject DoctorDaily(JObject posted, List<JObject> appts)
+        private JObject DoctorDaily(JObject posted, List<JObject> appts, string db)
         {
             var day = (AsDate(posted["Day"]) ?? DateTime.Today).Date;
+            // The location's own money (the path's database): a payment's application and a refund are their payment's.
+            var here = db == null ? null : Find("facilities", db, "DbName");
+            bool Ours(JToken pmtId) => At(Find("payments", pmtId, "PmtID") ?? Find("voidedpayments", pmtId, "PmtID") ?? new JObject(), "DbName", here);
             JObject Named(JToken patientId, JObject row)
             {
                 var patient = Find("patients", patientId) ?? new JObject();
@@ -282,17 +289,17 @@ namespace ApiServer
             string Money(decimal value) => value.ToString("C", CultureInfo.GetCultureInfo("en-US"));
             var status = new Func<JObject, JObject>(a => Find("apptstatuses", a["ApptStatusID"]) ?? new JObject());
             var today = appts.Where(a => Within(a, "ApptDate", day, day)).OrderBy(a => AsDate(a["ApptDateTime"])).ToList();
-            var charges = Collection("charges").Where(c => Within(c, "ChargeDate", day, day)).ToList();
-            var applied = Collection("pmtcharges").Where(a => Within(a, "DateApplied", day, day) && (int?)a["TypeID"] == 1).Select(a =>
+            var charges = Collection("charges").Where(c => Within(c, "ChargeDate", day, day) && At(c, "DbName", here)).ToList();
+            var applied = Collection("pmtcharges").Where(a => Within(a, "DateApplied", day, day) && (int?)a["TypeID"] == 1 && Ours(a["PmtID"])).Select(a =>
             {
                 var pmt = Find("payments", a["PmtID"], "PmtID") ?? new JObject();
                 var charge = Find("charges", a["ChargeID"]) ?? new JObject();
                 return Named(pmt["PatientID"], new JObject { ["PmtType"] = pmt["PmtDesc"], ["PaymentDate"] = pmt["PaymentDate"], ["PmtEntryDate"] = pmt["EntryDate"],
                     ["ChargeDate"] = charge["ChargeDate"], ["CPTCode"] = charge["CPTCode"], ["PmtAmount"] = a["Amount"] });
             });
-            var voids = Collection("voidedpayments").Where(v => Within(v, "VoidDate", day, day))
+            var voids = Collection("voidedpayments").Where(v => Within(v, "VoidDate", day, day) && At(v, "DbName", here))
                 .Select(v => Named(v["PatientID"], new JObject { ["PmtType"] = $"Void: {v["PmtDesc"]}", ["PaymentDate"] = v["PaymentDate"], ["PmtAmount"] = v["Amount"] }))
-                .Concat(Collection("refunds").Where(r => Within(r, "RefundDate", day, day))
+                .Concat(Collection("refunds").Where(r => Within(r, "RefundDate", day, day) && Ours(r["PmtID"]))
                 .Select(r => Named(r["PatientID"], new JObject { ["PmtType"] = "Refund", ["PaymentDate"] = r["RefundDate"], ["PmtAmount"] = r["Amount"] })));
             var nps = today.Where(a => Same(Find("visitcodes", a["VisitCodeID"])?["VisitType"], "NP")).Select(a =>
             {
@@ -312,7 +319,7 @@ namespace ApiServer
             {
                 ["DoctorDailySnapPaymentsReports"] = new JArray(applied),
                 ["DoctorDailySnapChargesReports"] = new JArray(charges.Select(c => Named(ChargePatientID(c), new JObject { ["ChargeDate"] = c["ChargeDate"], ["CPTCode"] = c["CPTCode"], ["Total"] = c["Total"] }))),
-                ["DoctorDailySnapCollectionsReports"] = new JArray(Collection("payments").Where(p => Within(p, "PaymentDate", day, day) && (int?)p["TypeID"] == 1)
+                ["DoctorDailySnapCollectionsReports"] = new JArray(Collection("payments").Where(p => Within(p, "PaymentDate", day, day) && (int?)p["TypeID"] == 1 && At(p, "DbName", here))
                     .Select(p => Named(p["PatientID"], new JObject { ["PmtType"] = p["PmtDesc"], ["PaymentDate"] = p["PaymentDate"], ["PmtAmount"] = p["Amount"] }))),
                 ["DoctorDailySnapVoidReports"] = new JArray(voids),
                 ["DoctorDailySnapNpReports"] = new JArray(nps),
@@ -380,16 +387,11 @@ namespace ApiServer
         private JObject StatPack(DateTime from, DateTime to, JToken facilityId = null)
         {
             var facility = IsDefault(facilityId) ? null : Find("facilities", facilityId);
-            var first = facility == null ? null : Collection("facilities").First(f => Same(Get(f, "AllianceID"), Get(facility, "AllianceID")));
-            string Key(string field) => field == "FacilityID" ? "ID" : field;
-            bool Here(JObject r, string field) => facility == null || Same(IsDefault(Get(r, field)) ? first[Key(field)] : Get(r, field), facility[Key(field)]);
-            var signedIn = Collection("visits").Where(v => Within(v, "VisitDate", from, to) && !Flag(v, "NoVisit") && Here(v, "FacilityID"))
-                .Select(v => Get(v, "PatientID") + "|" + AsDate(Get(v, "VisitDate")).Value.Date.ToString("d")).ToList();
+            bool Here(JObject r, string field) => At(r, field, facility);
+            var visits = Collection("visits").Where(v => Within(v, "VisitDate", from, to) && IsVisit(v) && Here(v, "FacilityID")).ToList();
             var charges = Collection("charges").Where(c => Within(c, "ChargeDate", from, to) && Here(c, "DbName")).ToList();
-            var days = new HashSet<string>(signedIn);
-            days.UnionWith(charges.Select(c => PatientOf(c) + "|" + AsDate(Get(c, "ChargeDate")).Value.Date.ToString("d")));
             var patients = Collection("patients").Where(p => Here(p, "DbName")).ToList();
-            int pv = days.Count;
+            int pv = visits.Count;
             int fa = patients.Count(p => Within(p, "FirstVisitDate", from, to));
             decimal charged = charges.Sum(c => Amount(c, "Total"));
             decimal collected = Collection("payments").Where(p => Within(p, "PaymentDate", from, to) && Same(Get(p, "TypeID"), 1) && Here(p, "DbName")).Sum(p => Amount(p, "Amount"));
@@ -407,9 +409,55 @@ namespace ApiServer
                 ["AVI"] = pv == 0 ? 0 : Math.Round(collected / pv, 2),
                 ["AVS"] = pv == 0 ? 0 : Math.Round(charged / pv, 2),
                 ["PVA"] = fa == 0 ? 0 : Math.Round((decimal)pv / fa, 2),
-                ["SIperc"] = pv == 0 ? 0 : Math.Round(100m * signedIn.Distinct().Count() / pv, 2),
+                ["SIperc"] = pv == 0 ? 0 : Math.Round(100m * visits.Count(SignedIn) / pv, 2),
                 ["AR"] = Receivable(to, c => Here(c, "DbName")),
             };
+        }
+
+        /// <summary>
+        /// A visit the figures count (QuickStats' and the scoreboard's visits as the StatPack's PV): a
+        /// visit record, not NoVisit and not deleted, whose appointment (if any) was not cancelled or
+        /// rescheduled (as the Doctor Dashboard leaves those out).
+        /// </summary>
+        private bool IsVisit(JObject visit)
+        {
+            var appt = IsDefault(Get(visit, "AppointID")) ? null : Find("appts", Get(visit, "AppointID"));
+            string status = (string)Find("apptstatuses", appt?["ApptStatusID"])?["Code"];
+            return !Flag(visit, "NoVisit") && !Flag(visit, "Deleted") && status != "CW" && status != "RS";
+        }
+
+        /// <summary>A visit signed in: its appointment checked in (a CheckinTime, or the status SI).</summary>
+        private bool SignedIn(JObject visit)
+        {
+            var appt = IsDefault(Get(visit, "AppointID")) ? null : Find("appts", Get(visit, "AppointID"));
+            return appt != null && (AsDate(appt["CheckinTime"]) != null || Same(Find("apptstatuses", appt["ApptStatusID"])?["Code"], "SI"));
+        }
+
+        /// <summary>
+        /// Whether a record is the facility's, by the field that holds its location (a visit's FacilityID;
+        /// a charge's, payment's, patient's or appointment's DbName); a record that keeps none is its
+        /// alliance's first location's. With no facility, every record is.
+        /// </summary>
+        private bool At(JObject record, string field, JObject facility)
+        {
+            if (facility == null) return true;
+            string key = field == "FacilityID" ? "ID" : field;
+            var own = Get(record, field);
+            return Same(IsDefault(own) ? Collection("facilities").First(f => Same(Get(f, "AllianceID"), Get(facility, "AllianceID")))[key] : own, facility[key]);
+        }
+
+        /// <summary>
+        /// The locations a request names: its facility IDs ("1,2", a list of IDs or of records with an
+        /// ID, e.g. the posted FacilityCodes), else the path's database's, else the alliance's (all of
+        /// them where none is posted).
+        /// </summary>
+        private List<JObject> Places(JToken ids, string db, JToken allianceId = null)
+        {
+            var named = (ids as JArray)?.Select(i => i is JObject o ? Get(o, "ID") : i).ToList()
+                ?? ((string)ids ?? "").Split(',').Select(i => (JToken)i.Trim().Trim('\'')).Where(i => (string)i != "").ToList();
+            var places = Collection("facilities").Where(f => named.Any(i => Same(Get(f, "ID"), i))).ToList();
+            if (places.Count == 0 && db != null) places = Collection("facilities").Where(f => Same(Get(f, "DbName"), db)).ToList();
+            return places.Count > 0 ? places : Collection("facilities").Where(f => IsDefault(allianceId) || Same(Get(f, "AllianceID"), allianceId)).ToList();
         }
 
         /// <summary>
@@ -449,30 +497,40 @@ namespace ApiServer
         private JObject SignIns(JObject posted)
         {
             var range = Range(posted);
-            var facility = Collection("facilities").FirstOrDefault(f => Same(Get(f, "AllianceID"), posted["AllianceID"])) ?? new JObject();
-            var weeks = new JArray();
-            int ordinal = 0;
-            for (var sunday = range[0].AddDays(-(int)range[0].DayOfWeek); sunday <= range[1]; sunday = sunday.AddDays(7))
+            // The locations asked for (the posted FacilityID; none: the alliance's), each counted of its own records.
+            var places = Places(posted["FacilityID"], null, posted["AllianceID"]);
+            JArray Weeks(List<JObject> at, string consultant, string location)
             {
-                var from = sunday < range[0] ? range[0] : sunday;
-                var to = sunday.AddDays(6) > range[1] ? range[1] : sunday.AddDays(6);
-                var visits = Collection("visits").Where(v => Within(v, "VisitDate", from, to) && !Flag(v, "NoVisit")).ToList();
-                var requests = Collection("apptrequests").Where(r => Within(r, "EntryDate", from, to) && Test(r, "?DbName", facility["DbName"])).ToList();
-                var newPatient = requests.Where(r => !Same(Get(r, "Existing"), "Y")).ToList();
-                var stats = StatPack(from, to);
-                weeks.Add(new JObject
+                var weeks = new JArray();
+                int ordinal = 0;
+                for (var sunday = range[0].AddDays(-(int)range[0].DayOfWeek); sunday <= range[1]; sunday = sunday.AddDays(7))
                 {
-                    ["Year"] = sunday.AddDays(6).Year, ["Ordinal"] = ++ordinal, ["Week"] = $"{sunday:M/d} - {sunday.AddDays(6):M/d}", ["DateFrom"] = sunday, ["DateTo"] = sunday.AddDays(6),
-                    ["Consultant"] = (string)facility["Consultant"] ?? "", ["Location"] = (string)facility["Location"] ?? "", ["Locations"] = 1,
-                    ["SI"] = visits.Count,
-                    ["SINP"] = visits.Count(v => Collection("patients").Any(p => Same(Get(p, "ID"), Get(v, "PatientID")) && AsDate(Get(p, "FirstVisitDate"))?.Date == AsDate(Get(v, "VisitDate"))?.Date)),
-                    ["NE"] = stats["NE"], ["FA"] = stats["FA"],
-                    ["Requests"] = requests.Count, ["NpRequests"] = newPatient.Count, ["NpSched"] = newPatient.Count(r => !IsDefault(Get(r, "AppointID"))),
-                    ["ExRequests"] = requests.Count - newPatient.Count, ["ExSched"] = requests.Except(newPatient).Count(r => !IsDefault(Get(r, "AppointID"))),
-                    ["Leads"] = requests.Count(r => Flag(r, "Lead")),
-                });
+                    var from = sunday < range[0] ? range[0] : sunday;
+                    var to = sunday.AddDays(6) > range[1] ? range[1] : sunday.AddDays(6);
+                    var visits = Collection("visits").Where(v => Within(v, "VisitDate", from, to) && IsVisit(v) && SignedIn(v) && at.Any(f => At(v, "FacilityID", f))).ToList();
+                    var requests = Collection("apptrequests").Where(r => Within(r, "EntryDate", from, to) && at.Any(f => At(r, "DbName", f))).ToList();
+                    var newPatient = requests.Where(r => !Same(Get(r, "Existing"), "Y")).ToList();
+                    var stats = at.Select(f => StatPack(from, to, f["ID"])).ToList();
+                    weeks.Add(new JObject
+                    {
+                        ["Year"] = sunday.AddDays(6).Year, ["Ordinal"] = ++ordinal, ["Week"] = $"{sunday:M/d} - {sunday.AddDays(6):M/d}", ["DateFrom"] = sunday, ["DateTo"] = sunday.AddDays(6),
+                        ["Consultant"] = consultant, ["Location"] = location, ["Locations"] = at.Count,
+                        ["SI"] = visits.Count,
+                        ["SINP"] = visits.Count(v => Collection("patients").Any(p => Same(Get(p, "ID"), Get(v, "PatientID")) && AsDate(Get(p, "FirstVisitDate"))?.Date == AsDate(Get(v, "VisitDate"))?.Date)),
+                        ["NE"] = stats.Sum(t => (int)t["NE"]), ["FA"] = stats.Sum(t => (int)t["FA"]),
+                        ["Requests"] = requests.Count, ["NpRequests"] = newPatient.Count, ["NpSched"] = newPatient.Count(r => !IsDefault(Get(r, "AppointID"))),
+                        ["ExRequests"] = requests.Count - newPatient.Count, ["ExSched"] = requests.Except(newPatient).Count(r => !IsDefault(Get(r, "AppointID"))),
+                        ["Leads"] = requests.Count(r => Flag(r, "Lead")),
+                    });
+                }
+                return weeks;
             }
-            return new JObject { ["Summary"] = weeks, ["ConsultantSummary"] = weeks.DeepClone(), ["Detail"] = weeks.DeepClone() };
+            return new JObject
+            {
+                ["Summary"] = Weeks(places, "", ""),
+                ["ConsultantSummary"] = new JArray(places.GroupBy(f => (string)f["Consultant"] ?? "").SelectMany(g => Weeks(g.ToList(), g.Key, ""))),
+                ["Detail"] = new JArray(places.SelectMany(f => Weeks(new List<JObject> { f }, (string)f["Consultant"] ?? "", (string)f["Location"] ?? ""))),
+            };
         }
 
         private JObject Kbr(string period, JObject posted)
@@ -521,53 +579,67 @@ namespace ApiServer
 
         private JObject RefAnalysis(bool monthly, JObject posted)
         {
-            var facility = Collection("facilities").FirstOrDefault(f => Same(Get(f, "AllianceID"), posted["AllianceID"])) ?? new JObject();
+            // The new patients of the locations posted (FacilityID; none: the alliance's), by DbName: all of them, a consultant's, each location's.
+            var places = Places(posted["FacilityID"], null, posted["AllianceID"]);
             var groups = Collection("referralsourcegroups").ToDictionary(g => Get(g, "ID").ToString(), g => (string)Get(g, "Description") ?? "");
             string GroupOf(JObject patient)
             {
                 var source = Collection("referralsources").FirstOrDefault(r => Same(Get(r, "ID"), Get(patient, "RefSourceID")));
                 return source != null && groups.TryGetValue(Get(source, "RefSourceGroupID")?.ToString() ?? "", out string g) ? g : null;
             }
-            int Count(string group, DateTime from, DateTime to) => Collection("patients").Count(p => Within(p, "FirstVisitDate", from, to) && GroupOf(p) == group);
-            var rows = new JArray();
-            if (monthly)
+            JArray Rows(List<JObject> at)
             {
-                var first = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(-11);
-                foreach (var group in groups.Values)
-                    for (var month = first; month <= DateTime.Today; month = month.AddMonths(1))
-                        rows.Add(new JObject { ["Group"] = group, ["Month"] = month.Month, ["Year"] = month.Year, ["Count"] = Count(group, month, month.AddMonths(1).AddDays(-1)) });
-            }
-            else
-            {
-                var month = new DateTime((int?)posted["Year"] ?? DateTime.Today.Year, Math.Max(1, (int?)posted["Month"] ?? 1), 1);
-                int period = (int?)posted["Period"] ?? 1, span = period == 2 ? 3 : period == 3 ? 12 : 1;
-                var from = period == 2 ? month.AddMonths(-(month.Month - 1) % 3) : period == 3 ? new DateTime(month.Year, 1, 1) : month;
-                var to = period == 2 ? from.AddMonths(3).AddDays(-1) : month.AddMonths(1).AddDays(-1);
-                foreach (var group in groups.Values)
+                int Count(string group, DateTime from, DateTime to) => Collection("patients").Count(p => Within(p, "FirstVisitDate", from, to) && GroupOf(p) == group && at.Any(f => At(p, "DbName", f)));
+                var rows = new JArray();
+                if (monthly)
                 {
-                    int now = Count(group, from, to), last = Count(group, from.AddMonths(-span), from.AddDays(-1)), lastYear = Count(group, from.AddYears(-1), to.AddYears(-1));
-                    rows.Add(new JObject
-                    {
-                        ["Group"] = group, ["Locations"] = 1, ["ThisPeriod"] = now, ["LastPeriod"] = last, ["LastPeriodDiff"] = now - last,
-                        ["LastPeriodPerc"] = last == 0 ? 0 : Math.Round(100m * (now - last) / last, 2), ["ThisPeriodLastYear"] = lastYear,
-                        ["ThisPeriodLastYearDiff"] = now - lastYear, ["ThisPeriodLastYearPerc"] = lastYear == 0 ? 0 : Math.Round(100m * (now - lastYear) / lastYear, 2),
-                    });
+                    var first = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(-11);
+                    foreach (var group in groups.Values)
+                        for (var month = first; month <= DateTime.Today; month = month.AddMonths(1))
+                            rows.Add(new JObject { ["Group"] = group, ["Month"] = month.Month, ["Year"] = month.Year, ["Count"] = Count(group, month, month.AddMonths(1).AddDays(-1)) });
                 }
+                else
+                {
+                    var month = new DateTime((int?)posted["Year"] ?? DateTime.Today.Year, Math.Max(1, (int?)posted["Month"] ?? 1), 1);
+                    int period = (int?)posted["Period"] ?? 1, span = period == 2 ? 3 : period == 3 ? 12 : 1;
+                    var from = period == 2 ? month.AddMonths(-(month.Month - 1) % 3) : period == 3 ? new DateTime(month.Year, 1, 1) : month;
+                    var to = period == 2 ? from.AddMonths(3).AddDays(-1) : month.AddMonths(1).AddDays(-1);
+                    foreach (var group in groups.Values)
+                    {
+                        int now = Count(group, from, to), last = Count(group, from.AddMonths(-span), from.AddDays(-1)), lastYear = Count(group, from.AddYears(-1), to.AddYears(-1));
+                        rows.Add(new JObject
+                        {
+                            ["Group"] = group, ["Locations"] = at.Count, ["ThisPeriod"] = now, ["LastPeriod"] = last, ["LastPeriodDiff"] = now - last,
+                            ["LastPeriodPerc"] = last == 0 ? 0 : Math.Round(100m * (now - last) / last, 2), ["ThisPeriodLastYear"] = lastYear,
+                            ["ThisPeriodLastYearDiff"] = now - lastYear, ["ThisPeriodLastYearPerc"] = lastYear == 0 ? 0 : Math.Round(100m * (now - lastYear) / lastYear, 2),
+                        });
+                    }
+                }
+                return rows;
             }
-            JArray With(bool consultant, bool location) => new JArray(rows.Select(r =>
+            IEnumerable<JToken> With(List<JObject> at, bool consultant, bool location) => Rows(at).Select(r =>
             {
                 var row = (JObject)r.DeepClone();
+                var facility = at.FirstOrDefault() ?? new JObject();
                 if (consultant) row["Consultant"] = (string)facility["Consultant"] ?? "";
                 if (location) { row["Location"] = (string)facility["Location"] ?? ""; row["State"] = (string)facility["State"] ?? ""; }
                 return row;
-            }));
-            return new JObject { ["GrandTotals"] = With(false, false), ["TotalByConsultant"] = With(true, false), ["TotalByLocation"] = With(true, true) };
+            });
+            return new JObject
+            {
+                ["GrandTotals"] = new JArray(With(places, false, false)),
+                ["TotalByConsultant"] = new JArray(places.GroupBy(f => (string)f["Consultant"] ?? "").SelectMany(g => With(g.ToList(), true, false))),
+                ["TotalByLocation"] = new JArray(places.SelectMany(f => With(new List<JObject> { f }, true, true))),
+            };
         }
 
         private JArray QuickStats(Route route, JObject posted)
         {
             DateTime statDate = (AsDate(posted["StatDate"]) ?? DateTime.Today).Date, month = new DateTime(statDate.Year, statDate.Month, 1);
             string Text(decimal value) => value.ToString(CultureInfo.InvariantCulture);
+            // The locations asked for (the posted FacilityID, else Locations; none: the alliance's), each figure theirs added up.
+            var places = Places(IsDefault(posted["FacilityID"]) ? posted["Locations"] : posted["FacilityID"], null, posted["AllianceID"]);
+            decimal Figure(Route source, DateTime from, DateTime to) => places.Sum(f => this.Figure(source, from, to, null, f["ID"]));
             var rows = new JArray();
             foreach (var part in route.Parts)
             {
@@ -592,10 +664,13 @@ namespace ApiServer
             return (decimal?)Get(charge, "Balance") ?? Amount(charge, "Total") - Amount(charge, "Paid") - Amount(charge, "Adj");
         }
 
-        private JToken ArStat(string which, JObject posted)
+        private JToken ArStat(string which, JObject posted, string db)
         {
             var today = DateTime.Today;
-            var owing = Collection("charges").Where(c => Owed(c) != 0).ToList();
+            // The location's own records (the path's database).
+            var here = db == null ? null : Find("facilities", db, "DbName");
+            List<JObject> Ours(string collection, string field) => Collection(collection).Where(r => At(r, field, here)).ToList();
+            var owing = Ours("charges", "DbName").Where(c => Owed(c) != 0).ToList();
             JObject CaseOf(JObject c) => Collection("patientcases").FirstOrDefault(k => Same(Get(k, "ID"), Get(c, "PatientCaseID")));
             int top = (int?)posted["Top"] is int t && t > 0 ? t : int.MaxValue;
             switch (which)
@@ -604,7 +679,7 @@ namespace ApiServer
                     var codes = ((string)posted["Codes"] ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(c => c.Trim()).ToList();
                     return new JArray(Collection("fincats").Where(f => codes.Count == 0 || codes.Contains((string)Get(f, "Code"), StringComparer.OrdinalIgnoreCase)).Select(f =>
                     {
-                        var charges = Collection("charges").Where(c => Same(Get(CaseOf(c) ?? new JObject(), "FinCatID"), Get(f, "ID"))).ToList();
+                        var charges = Ours("charges", "DbName").Where(c => Same(Get(CaseOf(c) ?? new JObject(), "FinCatID"), Get(f, "ID"))).ToList();
                         decimal Aged(int from, int to) => charges.Where(c => (today - AsDate(Get(c, "ChargeDate")).Value.Date).Days is int d && d >= from && d <= to).Sum(Owed);
                         decimal balance = charges.Sum(Owed), over90 = Aged(91, int.MaxValue), charged = charges.Sum(c => Amount(c, "Total"));
                         decimal daily = Math.Round(charges.Where(c => Within(c, "ChargeDate", today.AddDays(-90), today)).Sum(c => Amount(c, "Total")) / 90, 2);
@@ -624,7 +699,7 @@ namespace ApiServer
                         .Where(c => c.Carrier != null).GroupBy(c => (string)c.Carrier["Company"])
                         .Select(g => new JObject { ["Carrier"] = g.Key, ["Amount"] = g.Sum(c => Owed(c.Charge)) }).OrderByDescending(r => (decimal)r["Amount"]).Take(top));
                 case "Patient":
-                    var paying = new HashSet<string>(Collection("payments").Where(p => Within(p, "PaymentDate", today.AddDays(-30), today)).Select(p => Get(p, "PatientID")?.ToString()));
+                    var paying = new HashSet<string>(Ours("payments", "DbName").Where(p => Within(p, "PaymentDate", today.AddDays(-30), today)).Select(p => Get(p, "PatientID")?.ToString()));
                     return new JArray(owing.GroupBy(c => PatientOf(c)?.ToString()).Where(g => g.Key != null && !paying.Contains(g.Key)
                         && !Flag(Collection("patients").FirstOrDefault(p => Same(Get(p, "ID"), g.Key)) ?? new JObject(), "Collections")).Select(g =>
                     {
@@ -634,9 +709,9 @@ namespace ApiServer
                 case "Statements":
                     return owing.Where(c => Same(Get(c, "StatusID"), 3) && Owed(c) > 0).Select(c => PatientOf(c)?.ToString()).Distinct().Count();
                 default:
-                    var charged = new HashSet<string>(Collection("charges").Select(c => PatientOf(c) + "|" + AsDate(Get(c, "ChargeDate"))?.Date.ToString("d")));
-                    int overdue = Collection("visits").Count(v => !Flag(v, "NoVisit") && !charged.Contains(Get(v, "PatientID") + "|" + AsDate(Get(v, "VisitDate"))?.Date.ToString("d")));
-                    var all = StatPack(DateTime.MinValue, today);
+                    var charged = new HashSet<string>(Ours("charges", "DbName").Select(c => PatientOf(c) + "|" + AsDate(Get(c, "ChargeDate"))?.Date.ToString("d")));
+                    int overdue = Ours("visits", "FacilityID").Count(v => IsVisit(v) && !charged.Contains(Get(v, "PatientID") + "|" + AsDate(Get(v, "VisitDate"))?.Date.ToString("d")));
+                    var all = StatPack(DateTime.MinValue, today, here?["ID"]);
                     return new JObject { ["Value"] = overdue, ["AVI"] = all["AVI"], ["Total"] = overdue * (decimal)all["AVI"] };
             }
         }
@@ -654,7 +729,10 @@ namespace ApiServer
         private JArray CptAnalysis(Route route, JObject posted)
         {
             var range = Range(posted);
-            var location = (posted["IDs"] as JArray)?.FirstOrDefault() as JObject ?? new JObject();
+            // The charges of the locations posted (IDs, by DbName), each under its location's region and state.
+            var places = Places(posted["IDs"], null);
+            var codes = (posted["IDs"] as JArray)?.OfType<JObject>().ToList() ?? new List<JObject>();
+            JObject LocationOf(JObject charge) => codes.FirstOrDefault(c => places.Any(f => Same(f["ID"], c["ID"]) && At(charge, "DbName", f))) ?? new JObject();
             var terms = ((string)posted["Criteria"] ?? "").Split(new[] { ',', ' ' }, StringSplitOptions.RemoveEmptyEntries);
             bool Wanted(string code) => terms.Length == 0 || terms.Any(t => t.EndsWith("*") || t.EndsWith("%")
                 ? code.StartsWith(t.TrimEnd('*', '%'), StringComparison.OrdinalIgnoreCase) : code.Equals(t, StringComparison.OrdinalIgnoreCase));
@@ -662,11 +740,12 @@ namespace ApiServer
                 .Where(p => Same(Get(p, "ChargeID"), Get(c, "ID")) && Same(Get(p, "SourceID"), 1) && Same(Get(p, "TypeID"), 1)).Sum(p => Amount(p, "Amount"));
             string Text(string flag, JToken value) => (bool?)posted[flag] == true ? (string)value ?? "" : "";
             var rows = Collection("charges")
-                .Where(c => Within(c, "ChargeDate", range[0], range[1]) && Wanted((string)Get(c, route.Field) ?? "")
+                .Where(c => Within(c, "ChargeDate", range[0], range[1]) && places.Any(f => At(c, "DbName", f)) && Wanted((string)Get(c, route.Field) ?? "")
                     && (posted["NonZeroUnitPrice"]?.Value<bool>() != true || Amount(c, "UnitPrice") != 0)
                     && (posted["NonZeroPriPayment"]?.Value<bool>() != true || Primary(c) != 0))
-                .Select(c => new { Charge = c, Carrier = CarrierOf(c) })
-                .GroupBy(c => Tuple.Create((string)Get(c.Charge, route.Field) ?? "", (string)c.Carrier?["Company"] ?? "", Text("IncludePayerID", c.Carrier?["PayerID"])))
+                .Select(c => new { Charge = c, Carrier = CarrierOf(c), Location = LocationOf(c) })
+                .GroupBy(c => Tuple.Create((string)Get(c.Charge, route.Field) ?? "", (string)c.Carrier?["Company"] ?? "", Text("IncludePayerID", c.Carrier?["PayerID"]),
+                    Text("IncludeRegion", c.Location["Region"]), Text("IncludeState", c.Location["State"])))
                 .Where(g => g.Count() >= ((int?)posted["Threshold"] ?? 0))
                 .OrderBy(g => g.Key.Item1).ThenBy(g => g.Key.Item2)
                 .Select(g =>
@@ -675,8 +754,8 @@ namespace ApiServer
                     var carrier = g.First().Carrier;
                     return new JObject
                     {
-                        ["Region"] = Text("IncludeRegion", location["Region"]),
-                        ["State"] = Text("IncludeState", location["State"]),
+                        ["Region"] = g.Key.Item4,
+                        ["State"] = g.Key.Item5,
                         ["PayerID"] = g.Key.Item3,
                         ["MasterCarrier"] = (string)carrier?["Group"] ?? g.Key.Item2,
                         ["Carrier"] = g.Key.Item2,
@@ -695,22 +774,27 @@ namespace ApiServer
         private JArray ReferralSummary(JObject posted)
         {
             var range = Range(posted);
-            var location = (posted["FacilityCodes"] as JArray)?.FirstOrDefault() as JObject ?? new JObject();
-            var charges = Collection("charges").Where(c => Within(c, "ChargeDate", range[0], range[1])).ToList();
+            // The records of the locations posted (FacilityCodes): their new patients and those seen there, a patient's row under its location's code.
+            var places = Places(posted["FacilityCodes"], null);
+            var codes = (posted["FacilityCodes"] as JArray)?.OfType<JObject>().ToList() ?? new List<JObject>();
+            bool Ours(JObject r, string field) => places.Any(f => At(r, field, f));
+            JObject LocationOf(JObject patient) => codes.FirstOrDefault(c => places.Any(f => Same(f["ID"], c["ID"]) && At(patient, "DbName", f))) ?? codes.FirstOrDefault() ?? new JObject();
+            var charges = Collection("charges").Where(c => Within(c, "ChargeDate", range[0], range[1]) && Ours(c, "DbName")).ToList();
             var seen = new HashSet<string>(charges.Select(c => PatientOf(c)?.ToString())
-                .Concat(Collection("visits").Where(v => Within(v, "VisitDate", range[0], range[1]) && !Flag(v, "NoVisit")).Select(v => Get(v, "PatientID")?.ToString())));
+                .Concat(Collection("visits").Where(v => Within(v, "VisitDate", range[0], range[1]) && IsVisit(v) && Ours(v, "FacilityID")).Select(v => Get(v, "PatientID")?.ToString())));
             bool faOnly = (bool?)posted["FaOnly"] ?? false;
             string Text(string flag, JToken value) => (bool?)posted[flag] == true ? (string)value ?? "" : "";
             var rows = Collection("patients")
-                .Where(p => Within(p, "FirstVisitDate", range[0], range[1]) || !faOnly && seen.Contains(Get(p, "ID")?.ToString()))
+                .Where(p => Ours(p, "DbName") && Within(p, "FirstVisitDate", range[0], range[1]) || !faOnly && seen.Contains(Get(p, "ID")?.ToString()))
                 .Select(p =>
                 {
                     var source = Collection("referralsources").FirstOrDefault(s => Same(Get(s, "ID"), Get(p, "RefSourceID")));
                     var group = source == null ? null : Collection("referralsourcegroups").FirstOrDefault(g => Same(Get(g, "ID"), Get(source, "RefSourceGroupID")));
-                    return new { Patient = p, Source = source, Group = (string)group?["Description"] ?? "" };
+                    return new { Patient = p, Source = source, Group = (string)group?["Description"] ?? "", Location = LocationOf(p) };
                 })
                 .Where(p => p.Source != null && (string.IsNullOrEmpty((string)posted["Group"]) || p.Group.Equals((string)posted["Group"], StringComparison.OrdinalIgnoreCase)))
-                .GroupBy(p => Tuple.Create(Text("IncludeGroup", p.Group), Text("IncludeSource", p.Source["Code"]), Text("IncludeSource", p.Source["Description"])))
+                .GroupBy(p => Tuple.Create(Text("IncludeGroup", p.Group), Text("IncludeSource", p.Source["Code"]), Text("IncludeSource", p.Source["Description"]),
+                    Text("IncludeLocation", p.Location["Location"]), Text("IncludeRegion", p.Location["Region"]), Text("IncludeState", p.Location["State"])))
                 .Where(g => g.Count() >= ((int?)posted["Threshold"] ?? 0))
                 .OrderBy(g => g.Key.Item1).ThenBy(g => g.Key.Item2)
                 .Select(g =>
@@ -718,15 +802,15 @@ namespace ApiServer
                     var ids = new HashSet<string>(g.Select(p => Get(p.Patient, "ID").ToString()));
                     return new JObject
                     {
-                        ["Location"] = Text("IncludeLocation", location["Location"]),
-                        ["Region"] = Text("IncludeRegion", location["Region"]),
-                        ["State"] = Text("IncludeState", location["State"]),
+                        ["Location"] = g.Key.Item4,
+                        ["Region"] = g.Key.Item5,
+                        ["State"] = g.Key.Item6,
                         ["RefSourceGroup"] = g.Key.Item1,
                         ["Code"] = g.Key.Item2,
                         ["RefSource"] = g.Key.Item3,
                         ["Count"] = g.Count(),
                         ["Charges"] = charges.Where(c => ids.Contains(PatientOf(c)?.ToString())).Sum(c => Amount(c, "Total")),
-                        ["Payments"] = Collection("payments").Where(p => ids.Contains(Get(p, "PatientID")?.ToString()) && Same(Get(p, "TypeID"), 1)
+                        ["Payments"] = Collection("payments").Where(p => ids.Contains(Get(p, "PatientID")?.ToString()) && Same(Get(p, "TypeID"), 1) && Ours(p, "DbName")
                             && Within(p, "PaymentDate", range[0], range[1])).Sum(p => Amount(p, "Amount")),
                     };
                 });
@@ -759,7 +843,7 @@ namespace ApiServer
             return rows;
         }
 
-        private JObject ProductSales(string period, JObject posted)
+        private JObject ProductSales(string period, JObject posted, string db)
         {
             var month = new DateTime((int?)posted["Year"] ?? DateTime.Today.Year, Math.Max(1, (int?)posted["Month"] ?? 1), 1);
             var from = period == "Quarter" ? month.AddMonths(-(month.Month - 1) % 3) : period == "Year" ? new DateTime(month.Year, 1, 1) : month;
@@ -771,7 +855,8 @@ namespace ApiServer
                 ["ThisPeriodLastYear"] = new[] { from.AddYears(-1), to.AddYears(-1) },
             };
             var products = new HashSet<string>(Collection("items").Where(i => Same(Get(i, "ItemType"), "Product")).Select(i => (string)Get(i, "Code")), StringComparer.OrdinalIgnoreCase);
-            var sold = Collection("charges").Where(c => products.Contains((string)Get(c, "Item") ?? "")).ToList();
+            var places = Places(posted["Locations"], db, posted["AllianceID"]);
+            var sold = Collection("charges").Where(c => products.Contains((string)Get(c, "Item") ?? "") && places.Any(f => At(c, "DbName", f))).ToList();
             JObject Figures(Func<JObject, bool> kept)
             {
                 var row = new JObject();
@@ -794,25 +879,27 @@ namespace ApiServer
                     }
                 return row;
             }
-            var facility = Collection("facilities").FirstOrDefault(f => Same(Get(f, "AllianceID"), posted["AllianceID"])) ?? new JObject();
-            JObject Place(JObject row, string item)
+            JObject Place(JObject row, string item, JObject at)
             {
-                row["RDFBC"] = (string)facility["Consultant"] ?? "";
-                row["Location"] = (string)facility["Location"] ?? "";
-                row["Doctor"] = (string)facility["Owner"] ?? "";
-                row["State"] = (string)facility["State"] ?? "";
+                row["RDFBC"] = (string)at["Consultant"] ?? "";
+                row["Location"] = (string)at["Location"] ?? "";
+                row["Doctor"] = (string)at["Owner"] ?? "";
+                row["State"] = (string)at["State"] ?? "";
                 if (item != null) row["Item"] = item;
                 return row;
             }
             var all = Figures(c => true);
-            var rd = (JObject)all.DeepClone();
-            rd["RDFBC"] = (string)facility["Consultant"] ?? "";
             return new JObject
             {
-                ["Fbc"] = new JArray(rd),
-                ["Location"] = new JArray(Place((JObject)all.DeepClone(), null)),
-                ["Detail"] = new JArray(sold.Select(c => (string)Get(c, "Item")).Distinct(StringComparer.OrdinalIgnoreCase).OrderBy(i => i)
-                    .Select(item => Place(Figures(c => string.Equals((string)Get(c, "Item"), item, StringComparison.OrdinalIgnoreCase)), item))),
+                ["Fbc"] = new JArray(places.GroupBy(f => (string)f["Consultant"] ?? "").Select(g =>
+                {
+                    var rd = Figures(c => g.Any(f => At(c, "DbName", f)));
+                    rd["RDFBC"] = g.Key;
+                    return rd;
+                })),
+                ["Location"] = new JArray(places.Select(f => Place(Figures(c => At(c, "DbName", f)), null, f))),
+                ["Detail"] = new JArray(places.SelectMany(f => sold.Where(c => At(c, "DbName", f)).Select(c => (string)Get(c, "Item")).Distinct(StringComparer.OrdinalIgnoreCase).OrderBy(i => i)
+                    .Select(item => Place(Figures(c => At(c, "DbName", f) && string.Equals((string)Get(c, "Item"), item, StringComparison.OrdinalIgnoreCase)), item, f)))),
                 ["Summary"] = all,
             };
         }
@@ -822,10 +909,10 @@ namespace ApiServer
             var month = new DateTime((int?)posted["Year"] ?? DateTime.Today.Year, Math.Max(1, (int?)posted["Month"] ?? 1), 1);
             var consultants = ((string)posted["Consultants"] ?? "").Split(',').Select(c => c.Trim().Trim('\'')).Where(c => c.Length > 0).ToList();
             var patients = Collection("patients");
-            HashSet<string> Seen(DateTime from, DateTime to)
+            HashSet<string> Seen(DateTime from, DateTime to, JObject at)
             {
-                var seen = new HashSet<string>(Collection("visits").Where(v => Within(v, "VisitDate", from, to) && !Flag(v, "NoVisit")).Select(v => Get(v, "PatientID")?.ToString()));
-                seen.UnionWith(Collection("charges").Where(c => Within(c, "ChargeDate", from, to)).Select(c => PatientOf(c)?.ToString()).Where(id => id != null));
+                var seen = new HashSet<string>(Collection("visits").Where(v => Within(v, "VisitDate", from, to) && IsVisit(v) && At(v, "FacilityID", at)).Select(v => Get(v, "PatientID")?.ToString()));
+                seen.UnionWith(Collection("charges").Where(c => Within(c, "ChargeDate", from, to) && At(c, "DbName", at)).Select(c => PatientOf(c)?.ToString()).Where(id => id != null));
                 return seen;
             }
             JObject Calc(string calc, string display, decimal value, int? num = null, int? den = null) =>
@@ -838,22 +925,25 @@ namespace ApiServer
             {
                 var from = month.AddMonths(-midx);
                 var to = from.AddMonths(1).AddDays(-1);
-                var active = Seen(from, to);
-                var before = Seen(from.AddMonths(-1), from.AddDays(-1));
-                var fresh = patients.Where(p => Within(p, "FirstVisitDate", from, to)).ToList();
-                var lastFresh = patients.Where(p => Within(p, "FirstVisitDate", from.AddMonths(-1), from.AddDays(-1))).ToList();
-                var prospects = patients.Where(p => Within(p, "EntryDate", from.AddMonths(-2), to)).ToList();
-                var appts = Collection("appts").Where(a => Within(a, "ApptDate", from, to)).ToList();
-                var figures = new[]
+                // Each location of its own records (visits by FacilityID; charges, patients and appointments by DbName), then the whole.
+                foreach (var place in places.Select(f => (JObject)f.DeepClone()).Concat(new[] { new JObject() }))
                 {
-                    Perc("Last3MoNPConvPerc", "Conv %", prospects.Count(p => AsDate(Get(p, "FirstVisitDate")) != null), prospects.Count),
-                    Perc("PE1", "PE1 %", fresh.Count(p => Seen(AsDate(Get(p, "FirstVisitDate")).Value.Date.AddDays(1), DateTime.MaxValue.Date).Contains(Get(p, "ID").ToString())), fresh.Count),
-                    Perc("PE2", "PE2 %", lastFresh.Count(p => active.Contains(Get(p, "ID").ToString())), lastFresh.Count),
-                    Calc("ActivePatients", "Active", active.Count),
-                    Calc("FallOff", "Fall Off #", before.Count(id => !active.Contains(id))),
-                    Perc("NoShowCancel", "NS/Cancel %", appts.Count(a => Same(Get(a, "Status"), "NS") || Same(Get(a, "Status"), "CW")), appts.Count),
-                };
-                foreach (var place in places.Take(1).Select(f => (JObject)f.DeepClone()).Concat(new[] { new JObject() }))
+                    var at = place["ID"] == null ? null : place;
+                    var active = Seen(from, to, at);
+                    var before = Seen(from.AddMonths(-1), from.AddDays(-1), at);
+                    var fresh = patients.Where(p => At(p, "DbName", at) && Within(p, "FirstVisitDate", from, to)).ToList();
+                    var lastFresh = patients.Where(p => At(p, "DbName", at) && Within(p, "FirstVisitDate", from.AddMonths(-1), from.AddDays(-1))).ToList();
+                    var prospects = patients.Where(p => At(p, "DbName", at) && Within(p, "EntryDate", from.AddMonths(-2), to)).ToList();
+                    var appts = Collection("appts").Where(a => Within(a, "ApptDate", from, to) && At(a, "DbName", at)).ToList();
+                    var figures = new[]
+                    {
+                        Perc("Last3MoNPConvPerc", "Conv %", prospects.Count(p => AsDate(Get(p, "FirstVisitDate")) != null), prospects.Count),
+                        Perc("PE1", "PE1 %", fresh.Count(p => Seen(AsDate(Get(p, "FirstVisitDate")).Value.Date.AddDays(1), DateTime.MaxValue.Date, at).Contains(Get(p, "ID").ToString())), fresh.Count),
+                        Perc("PE2", "PE2 %", lastFresh.Count(p => active.Contains(Get(p, "ID").ToString())), lastFresh.Count),
+                        Calc("ActivePatients", "Active", active.Count),
+                        Calc("FallOff", "Fall Off #", before.Count(id => !active.Contains(id))),
+                        Perc("NoShowCancel", "NS/Cancel %", appts.Count(a => Same(Get(a, "Status"), "NS") || Same(Get(a, "Status"), "CW")), appts.Count),
+                    };
                     foreach (var figure in figures)
                     {
                         var row = (JObject)figure.DeepClone();
@@ -868,14 +958,16 @@ namespace ApiServer
                         row["Month"] = from.Month;
                         rows.Add(row);
                     }
+                }
             }
             return rows;
         }
 
-        private JArray CaseTypeFinCats(JObject posted)
+        private JArray CaseTypeFinCats(JObject posted, string db)
         {
             var range = Range(posted);
-            return new JArray(Collection("charges").Where(c => Within(c, "ChargeDate", range[0], range[1]))
+            var here = db == null ? null : Find("facilities", db, "DbName");
+            return new JArray(Collection("charges").Where(c => Within(c, "ChargeDate", range[0], range[1]) && At(c, "DbName", here))
                 .Select(c => Collection("patientcases").FirstOrDefault(k => Same(Get(k, "ID"), Get(c, "PatientCaseID"))))
                 .Where(k => k != null)
                 .GroupBy(k => Get(k, "CaseTypeID") + "|" + Get(k, "FinCatID"))
