@@ -12,6 +12,7 @@
 //    which the log's view reckons its running clock in.
 //  - "insertwith": an insert (with its "fill") of the posted object named by "field" together with the body's own
 //    fields, which win (e.g. a charge added to a visit's charge group, whose own ChargeGroupID is 0).
+//  - "daylist": the therapy log's list of a day: the day's patients, each with its log where one exists (see DayList).
 //  - "listunless": a list of the matched records but those whose field named by "field" is true
 //    (e.g. open visits, less those excluded from the overdue list).
 //  - "exclude": the visits of each posted patient and date (the list named by "field": ID, Date)
@@ -82,7 +83,7 @@ namespace ApiServer
                     empty["VisitDate"] = posted?["VisitDate"]?.DeepClone();
                     return Reply(route, empty);
                 case "inserttimes":
-                    var made = Insert(route, records, new JObject(posted.Properties().Where(p => p.Name != "StartTime" && p.Name != "EndTime")), values, null);
+                    var made = Insert(route, records, new JObject(posted.Properties().Where(p => p.Name != "StartTime" && p.Name != "EndTime")), values, db);
                     if (!IsDefault(posted["StartTime"])) LogTimes(made, posted);
                     return Reply(route, made);
                 case "copyvisittp":
@@ -97,6 +98,8 @@ namespace ApiServer
                     if (AsDate(Get(tp, "ExpDate")) is DateTime exp && from != null && AsDate(Get(into, "VisitDate")) is DateTime start) copy["ExpDate"] = start + (exp - from.Value);
                     copy["Complete"] = false;
                     return Json(copy["ID"]);
+                case "daylist":
+                    return Reply(route, DayList(route, db, posted, matches));
                 case "listunless":
                     return Reply(route, new JArray(matches.Where(r => (bool?)Get(r, route.Field) != true).Select(r => Answered(route, r))));
                 case "exclude":
@@ -126,6 +129,66 @@ namespace ApiServer
                     return Reply(route, Fill(route, Insert(route, records, merged, values, null)));
             }
             return null;
+        }
+
+        /// <summary>
+        /// The therapy log's list of a day at the path's location: each case of the day's patients,
+        /// from the day's visits (not deleted, not a non-visit), appointments and the matched logs,
+        /// with its log where one exists (else TherapyLogID 0), its visit, its appointment's time,
+        /// status, sign-in time and room, and its provider and visit type. A cancelled or rescheduled
+        /// appointment, and its visit, is none of the day's, as on the Doctor Dashboard; a case hidden
+        /// from the day's log is left out. With CheckedInOnly, a case without a log is listed only
+        /// once its appointment is signed in.
+        /// </summary>
+        private JArray DayList(Route route, string db, JObject posted, List<JObject> logs)
+        {
+            var day = AsDate(posted?["VisitDate"])?.Date ?? DateTime.Today;
+            var here = db == null ? null : Find("facilities", db, "DbName")?["ID"];
+            bool Off(JObject appt) => appt != null && new[] { "CW", "RS" }.Any(code => Same(Get(appt, "Status"), code));
+            JObject ApptOf(JObject record) => IsDefault(Get(record, "AppointID")) ? null : Find("appts", Get(record, "AppointID"));
+            var appts = Collection("appts").Where(a => AsDate(Get(a, "ApptDate"))?.Date == day && (db == null || Same(Get(a, "DbName"), db)) && !Off(a)).ToList();
+            var visits = Collection("visits").Where(v => AsDate(Get(v, "VisitDate"))?.Date == day && (bool?)Get(v, "Deleted") != true && (bool?)Get(v, "NoVisit") != true
+                && (here == null || IsDefault(Get(v, "FacilityID")) || Same(Get(v, "FacilityID"), here)) && !Off(ApptOf(v))).ToList();
+            // Each case once: its log, its visit and its appointment (the one its log or visit names, else one of the day that has the case first).
+            var cases = logs.Select(l => Get(l, "PatientCaseID")).Concat(visits.Select(v => Get(v, "PatientCaseID")))
+                .Concat(appts.Select(a => (JToken)ApptCase(a))).Where(c => !IsDefault(c)).Select(c => (int)c).Distinct().ToList();
+            var rows = new List<JObject>();
+            foreach (int caseId in cases)
+            {
+                bool hidden = Collection("therapyloghiddens").Any(h => Same(Get(h, "PatientCaseID"), caseId) && (AsDate(Get(h, "VisitDate")) == null || AsDate(Get(h, "VisitDate"))?.Date == day))
+                    || Collection("therapylogs").Any(l => Same(Get(l, "PatientCaseID"), caseId) && AsDate(Get(l, "VisitDate"))?.Date == day && (bool?)Get(l, "Hidden") == true);
+                var log = logs.FirstOrDefault(l => Same(Get(l, "PatientCaseID"), caseId));
+                var visit = visits.FirstOrDefault(v => Same(Get(v, "PatientCaseID"), caseId));
+                var appt = (log == null ? null : ApptOf(log)) ?? (visit == null ? null : ApptOf(visit)) ?? appts.FirstOrDefault(a => ApptCase(a) == caseId);
+                bool signedIn = appt != null && Same(Get(appt, "Status"), "SI");
+                if (hidden || Off(appt) || (log == null && !signedIn && (bool?)posted?["CheckedInOnly"] == true)) continue;
+                var row = (JObject)Answered(route, log ?? new JObject { ["TherapyLogID"] = 0, ["PatientCaseID"] = caseId, ["VisitDate"] = day });
+                var code = Find("visitcodes", Get(appt ?? visit ?? new JObject(), "VisitCodeID"));
+                var doctor = Find("doctors", Get(visit ?? appt ?? new JObject(), "DoctorID"));
+                row["VisitDate"] = day;
+                row["VisitID"] = visit?["ID"] ?? 0;
+                row["TpID"] = IsDefault(Get(row, "TpID")) ? Get(visit ?? new JObject(), "TpID") ?? 0 : row["TpID"];
+                row["AppointID"] = appt?["ID"] ?? 0;
+                row["ApptTime"] = appt?["StartDateTime"];
+                row["SignedIn"] = appt?["CheckinTime"];
+                row["Status"] = Get(appt ?? new JObject(), "Status") ?? "";
+                row["Room"] = Get(appt ?? new JObject(), "Room") ?? "";
+                row["ProviderID"] = doctor?["ID"] ?? 0;
+                row["Provider"] = doctor?["Name"] ?? "";
+                row["VisitCode"] = code?["Code"] ?? "";
+                row["VisitType"] = code?["VisitType"] ?? "";
+                row["Case"] = Get(Find("patientcases", caseId) ?? new JObject(), "Description") ?? "";
+                rows.Add(row);
+            }
+            return new JArray(rows.OrderBy(r => AsDate(r["ApptTime"]) ?? DateTime.MaxValue).ThenBy(r => (string)r["Display"] ?? ""));
+        }
+
+        /// <summary>An appointment's case: its first (PatientCaseIDs), else its patient's default case; 0 for none.</summary>
+        private int ApptCase(JObject appt)
+        {
+            var first = ((string)Get(appt, "PatientCaseIDs") ?? "").Split(',').Select(c => c.Trim()).FirstOrDefault(c => c.Length > 0 && c != "0");
+            return first != null ? int.Parse(first) : (int?)Collection("patientcases")
+                .FirstOrDefault(c => Same(Get(c, "PatientID"), Get(appt, "PatientID")) && (bool?)Get(c, "IsDefault") == true)?["ID"] ?? 0;
         }
 
         private static JObject Stamped(JObject posted)

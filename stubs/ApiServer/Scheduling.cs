@@ -1,6 +1,6 @@
 // Part of the stand-in for the clinic's web API (see Server.cs). The scheduling answers a route
 // table can't give by itself: the columns an appointment answers beside what was posted (times,
-// codes, status, location, subject) and a log line for each booking or change, the open-slot
+// codes, status, location, subject), the visit of one signed in, a log line for each booking or change, the open-slot
 // search of the multi-scheduler, several appointments booked at once, a check-in, the daily
 // schedule and appointment list reports, counts of related records (a patient's active cases),
 // and the message center's lists and sends (a sent text or portal message is kept as an outgoing
@@ -53,8 +53,8 @@ namespace ApiServer
         }
 
         /// <summary>
-        /// After a shaping route ran: each appointment it added or changed gets its derived columns,
-        /// and the booking or the change is logged with the posting user.
+        /// After a shaping route ran: each appointment it added or changed gets its derived columns
+        /// (and, signed in, its visit), and the booking or the change is logged with the posting user.
         /// </summary>
         private void Written(Route route, string db, Dictionary<int, JObject> before, JObject posted)
         {
@@ -67,6 +67,7 @@ namespace ApiServer
                 before.TryGetValue(id, out JObject old);
                 if (old != null && JToken.DeepEquals(old, appt)) continue;
                 DeriveAppt(appt, db);
+                if (Same(appt["Status"], "SI")) ApptVisit(appt, db);
                 string desc = old == null ? Booked(appt) : Changes(DeriveAppt(old, db), appt);
                 if (desc.Length == 0) continue;
                 history.Add(new JObject
@@ -75,6 +76,37 @@ namespace ApiServer
                     ["AppointID"] = id, ["EntryDate"] = Now(), ["User"] = user, ["LogDesc"] = desc
                 });
             }
+        }
+
+        /// <summary>
+        /// A signed-in appointment's visit, made once, as the API makes it (the seed's appointment 2
+        /// has visit 2): its patient, its first case (else the patient's default case), its date,
+        /// provider, location and AppointID, through New Visit's own insert (visit/insertvisit), which
+        /// also sets the patient's FirstVisitDate where it is empty. Where the appointment has a visit
+        /// already (deleted too), or its case has one that day, none is made; that one takes the
+        /// appointment where it names none.
+        /// </summary>
+        private void ApptVisit(JObject appt, string db)
+        {
+            var visits = Collection("visits");
+            if (visits.Any(v => Same(Get(v, "AppointID"), appt["ID"]))) return;
+            int caseId = ApptCase(appt);
+            if (caseId == 0) return;
+            DateTime day = AsDate(appt["ApptDate"])?.Date ?? DateTime.Today;
+            var same = visits.FirstOrDefault(v => (bool?)Get(v, "Deleted") != true && Same(Get(v, "PatientCaseID"), caseId) && AsDate(Get(v, "VisitDate"))?.Date == day);
+            if (same != null)
+            {
+                if (IsDefault(Get(same, "AppointID"))) same["AppointID"] = appt["ID"];
+                return;
+            }
+            // Exam and Treating as New Visit takes them, from the visit type of the appointment's code.
+            var type = Find("visittypes", Find("visitcodes", appt["VisitCodeID"])?["VisitType"], "Code");
+            Run(_routes["visit/insertvisit"], db ?? (string)appt["DbName"], new List<JToken>(), new JObject
+            {
+                ["PatientCaseID"] = caseId, ["VisitDate"] = day, ["TreatProvID"] = appt["DoctorID"], ["AppointID"] = appt["ID"],
+                ["VisitCodeID"] = appt["VisitCodeID"], ["StartDateTime"] = appt["StartDateTime"], ["Hidden"] = false, ["NoVisit"] = false,
+                ["Exam"] = type?["Exam"] ?? false, ["Treating"] = type?["Treating"] ?? false
+            });
         }
 
         /// <summary>Answered records get their derived columns and counts (on a copy; the stored records stay).</summary>

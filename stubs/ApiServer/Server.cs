@@ -613,7 +613,7 @@ namespace ApiServer
         /// A criterion's field may carry an operator: "&gt;=ApptDate" or "&lt;=ApptDate" for a range,
         /// "~ChargeDate" for the same day at any time, "?DbName" for the value or none (a record
         /// without the field is every location's, e.g. a doctor or report view of no one location),
-        /// "!Deleted" for any other value (none too), "*TypeIDs" for a list holding the value (any
+        /// "!Deleted" for any other value (none too; of a list, none of its values), "*TypeIDs" for a list holding the value (any
         /// record where none is asked, e.g. a file of a document type).
         /// </summary>
         private static bool Test(JObject record, string field, JToken value)
@@ -622,7 +622,7 @@ namespace ApiServer
             {
                 return Get(record, field.Substring(1)) is JToken own ? Same(own, value) : true;
             }
-            if (field.StartsWith("!")) return !Same(Get(record, field.Substring(1)), value);
+            if (field.StartsWith("!")) return value is JArray none ? !none.Any(v => Same(Get(record, field.Substring(1)), v)) : !Same(Get(record, field.Substring(1)), value);
             if (field.StartsWith("*"))
             {
                 var list = Get(record, field.Substring(1));

@@ -38,6 +38,37 @@ namespace Enterprise.Tests
             }
         }
 
+        /// <summary>
+        /// Okafor walked in from the patient pop-up (Walk In, Check-in ticked, OK): the Doctor Dashboard
+        /// lists his visit of the day, and the Therapy Log, Checked In Only ticked, lists him.
+        /// </summary>
+        [Fact]
+        public void PatientWalkedInWithCheckInFromThePopupIsOnTheDoctorsVisitListAndTheTherapyLogOfTheDay()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            LedgerEditChargeTests.InMainWindow(server, user =>
+            {
+                user.MainPresenter.PfWalkIn(3, "", "");
+                var walkin = Application.OpenForms.Cast<Form>().SelectMany(ViewParts.Descendants).OfType<NorroTra.Modules.Appointment.WalkinView>().Distinct().Single();
+                ViewParts.Part<CheckBox>(walkin, "CheckInEditor").Checked = true;
+                ViewParts.Part<Button>(walkin, "OkButton").PerformClick();
+
+                // The left toolbar's Doctor, then Therapy, as the main presenter opens them.
+                var on = BindingFlags.Instance | BindingFlags.NonPublic;
+                user.MainPresenter.GetType().GetMethod("LoadEhr", on).Invoke(user.MainPresenter, null);
+                var visits = ViewParts.Part<UltraGrid>(user.MainPresenter.GetControls<NorroTra.Modules.DoctorHome.StackView>().Single(), "VisitGrid");
+                Func<UltraGrid, int[]> patients = grid => grid.Rows.Cast<UltraGridRow>().Select(r => Convert.ToInt32(r.Cells["PatientID"].Value)).ToArray();
+                ViewParts.PumpUntil(() => patients(visits).Contains(3), 10);
+                Assert.Contains(3, patients(visits));
+
+                user.MainPresenter.GetType().GetMethod("LoadTherapyLog", on, null, Type.EmptyTypes, null).Invoke(user.MainPresenter, null);
+                var log = user.MainPresenter.GetControls<NorroTra.Modules.Therapy.TherapyLogView>().Single();
+                log.TherapyLog_FormClosing(null, null);
+                Assert.True(ViewParts.Part<UltraCheckEditor>(log, "CheckedInOnlyEditor").Checked);
+                Assert.Equal(new[] { 3 }, patients(ViewParts.Part<UltraGrid>(log, "ListGrid")));
+            });
+        }
+
         [Fact]
         public void OverdueVisitExcludedLeavesTheOverdueListAndCountUntilItIsPutBack()
         {
