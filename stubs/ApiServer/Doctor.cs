@@ -35,7 +35,7 @@
 //    start, end and TotalTime are worked out from them; the route's "set" and "assign" fields are
 //    then written as an update writes them (a log's times set and signed at once).
 //  - "header": a "one" whose answer with no match is the route's "default" for the posted case and
-//    date (a visit's therapy log not yet begun).
+//    date (a visit's therapy log not yet begun), joined as a match is (its patient and case).
 //  - "inserttimes": an insert of a log whose posted StartTime and EndTime are its one run, as "logtimes" keeps it.
 //  - "copyvisittp": the treatment plan of the posted PrevVisitID's visit copied, with the records of the
 //    "children" collections that point to it, as a plan of the posted VisitID's visit's case that
@@ -81,7 +81,7 @@ namespace ApiServer
                     var empty = (JObject)route.Default?.DeepClone() ?? new JObject();
                     empty["PatientCaseID"] = posted?["PatientCaseID"]?.DeepClone();
                     empty["VisitDate"] = posted?["VisitDate"]?.DeepClone();
-                    return Reply(route, empty);
+                    return Reply(route, Answered(route, empty));
                 case "inserttimes":
                     var made = Insert(route, records, new JObject(posted.Properties().Where(p => p.Name != "StartTime" && p.Name != "EndTime")), values, db);
                     if (!IsDefault(posted["StartTime"])) LogTimes(made, posted);
