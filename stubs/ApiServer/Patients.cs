@@ -165,7 +165,8 @@ namespace ApiServer
                     var open = (bool?)posted?["IncludeResolved"] == true ? matches : matches.Where(r => (bool?)r["Resolved"] != true);
                     return Reply(route, new JArray(open.Select(r => Answered(route, r))));
                 case "newpatient":
-                    // A patient made in the program (New Patient, a guest) keeps the Name its readers take, "Last, First" as the seed's, and its location (the path's database).
+                    // A patient made in the program (New Patient, a guest) keeps the Name its readers take, "Last, First" as the seed's, and its location (the path's database);
+                    // stamped (EntryDate, the route's "stamp") where the entry it is made from holds none, its default case entered with it.
                     var newPatient = Fill(route, Insert(route, records, posted, values, db));
                     newPatient["Name"] = $"{newPatient["LastName"]}, {newPatient["FirstName"]}";
                     return Reply(route, newPatient);

@@ -39,6 +39,9 @@ namespace Enterprise.Tests
                 Assert.Equal("1005", (string)patient["AcctNo"]);
                 Assert.Equal("TX", (string)patient["State"]);
                 Assert.Equal(1, (int)patient["CaseTypeID"]);
+                // Link Patient Record's case picker: her case is Entered today (PatientLinkView reads the case list's EntryDate).
+                using (var bp = new PatientBp(user.ConnectionString))
+                    Assert.Equal(DateTime.Today, Assert.Single(bp.GetPatientCaseList(created)).EntryDate?.Date);
                 // The account counter moves on, and the saved entry is marked with the new patient.
                 Assert.Equal("1006", (string)server.Records("sysparms").Single(p => (string)p["Code"] == "NextAcctNo")["Value"]);
                 var entry = Assert.Single(server.Records("newpatienttemps"));
