@@ -472,12 +472,14 @@ namespace ApiServer
                     if (!matches.Any())
                     {
                         if (route.Action == "update") return Reply(route, false);
-                        var added = Insert(route, records, posted, values, db);
+                        var added = Fill(route, Insert(route, records, posted, values, db)); // filled and stamped as an insert is (a new template's EntryDate)
                         return route.Answer == null ? Json(true) : Reply(route, added);
                     }
                     foreach (var record in matches)
                     {
+                        var stamped = route.Stamp.Where(f => !IsDefault(record[f])).ToDictionary(f => f, f => record[f]); // kept where the post leaves them empty
                         Merge(route, record, posted);
+                        foreach (var kept in stamped) if (IsDefault(record[kept.Key])) record[kept.Key] = kept.Value;
                         Assign(route, record);
                         foreach (var clear in route.Clear) record.Remove(clear);
                     }

@@ -179,7 +179,8 @@ namespace Enterprise.Tests
 
         /// <summary>
         /// Treatment Plan Setup's Templates tab: a new template described and saved with its toolbar is
-        /// listed; opened again from the list, renamed and saved, it is the same template renamed.
+        /// listed, entered today; opened again from the list, renamed and saved, it is the same template
+        /// renamed, entered when it was made.
         /// </summary>
         [Fact]
         public void TreatmentPlanTemplateSavedIsListedAndSavedAgainInPlace()
@@ -202,12 +203,15 @@ namespace Enterprise.Tests
                 var row = grid.Rows.Cast<UltraGridRow>().Single();
                 Assert.Equal("Acute low back", row.Cells["Description"].Value);
                 int id = Convert.ToInt32(row.Cells["ID"].Value);
+                Func<DateTime> entered = () => { using (var bp = new TpBp(Constants.TheUser.ConnectionString)) return bp.GetTpTemplate(id).EntryDate; };
+                Assert.Equal(DateTime.Today, entered().Date);
 
                 typeof(TpTemplateSetupView).GetMethod("TemplateGrid_DoubleClickRow", on).Invoke(setup, new object[] { grid, new DoubleClickRowEventArgs(row, RowArea.Cells) });
                 ViewParts.Part<UltraTextEditor>(editor, "DescriptionEditor").Text = "Acute low back, 4 weeks";
                 save();
                 row = grid.Rows.Cast<UltraGridRow>().Single();
                 Assert.Equal((id, "Acute low back, 4 weeks"), (Convert.ToInt32(row.Cells["ID"].Value), (string)row.Cells["Description"].Value));
+                Assert.Equal(DateTime.Today, entered().Date);
             }
         }
         [Fact]
