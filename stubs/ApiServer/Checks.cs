@@ -350,6 +350,7 @@ namespace ApiServer
         /// The charges billed to the carrier (to its group when no carrier is named): StatusID 1
         /// billed to the case's carrier, 2 to its secondary; with a balance unless All, which takes
         /// too the charges of any other status whose case has the carrier (primary, else secondary).
+        /// Each keeps its own Bill To beside its status (Select Charges shows both).
         /// </summary>
         private IEnumerable<JObject> CarrierCharges(JObject q)
         {
@@ -370,7 +371,7 @@ namespace ApiServer
                 yield return new JObject
                 {
                     ["CarrierID"] = pcase["CarrierID"] ?? 0, ["SecCarrierID"] = pcase["SecCarrierID"] ?? 0, ["CarrierGroupID"] = One("carriers", payer)["CarrierGroupID"] ?? 0,
-                    ["StatusID"] = status, ["BillToID"] = status, ["PatientID"] = pcase["PatientID"], ["AcctNo"] = patient["AcctNo"],
+                    ["StatusID"] = status, ["BillToID"] = BillTo(charge), ["PatientID"] = pcase["PatientID"], ["AcctNo"] = patient["AcctNo"],
                     ["LastName"] = patient["LastName"], ["FirstName"] = patient["FirstName"], ["CaseTypeID"] = pcase["CaseTypeID"],
                     ["ChargeID"] = charge["ID"], ["InvoiceID"] = charge["InvoiceID"], ["EntryDate"] = charge["ChargeDate"], ["ChargeDate"] = charge["ChargeDate"],
                     ["Item"] = charge["Item"], ["CPTCode"] = charge["CPTCode"], ["Mod1"] = S(charge, "Mod1"), ["Mod2"] = S(charge, "Mod2"), ["Mod3"] = S(charge, "Mod3"), ["Mod4"] = S(charge, "Mod4"),

@@ -118,6 +118,22 @@ namespace Enterprise.Tests
             });
         }
 
+        /// <summary>
+        /// Check register → Select Charges for a Medicare check, "regardless of status" ticked: Schmidt's
+        /// pre-bill charges show in Bill To whom they bill (it was their status, which no bill-to names).
+        /// </summary>
+        [Fact]
+        public void SelectChargesShowsWhomEachChargeBills()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            using (var bp = new ChargeBp(TestLogin.LogIn(server).ConnectionString))
+            {
+                // CarrierVisitView.RunQuery's charge rows; the Bill To column names BillToID from Constants.BillToList.
+                var rows = bp.GetCarrierCharges(2, 0, null, null, true).Select(c => new CheckDetailMore(c, c.CarrierID));
+                Assert.Equal(new[] { "Primary", "Primary" }, rows.Where(r => r.StatusID == 5).Select(r => NorroTra.Constants.GetBillTo(r.BillToID)));
+            }
+        }
+
         private static bool Yes(Button yes)
         {
             yes.PerformClick();
