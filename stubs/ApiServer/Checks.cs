@@ -350,7 +350,8 @@ namespace ApiServer
         /// The charges billed to the carrier (to its group when no carrier is named): StatusID 1
         /// billed to the case's carrier, 2 to its secondary; with a balance unless All, which takes
         /// too the charges of any other status whose case has the carrier (primary, else secondary).
-        /// Each keeps its own Bill To beside its status (Select Charges shows both).
+        /// Each keeps its own Bill To beside its status (Select Charges shows both); one without its own is
+        /// billed to whom its status names (primary, secondary, patient), else to whom its case bills.
         /// </summary>
         private IEnumerable<JObject> CarrierCharges(JObject q)
         {
@@ -371,7 +372,7 @@ namespace ApiServer
                 yield return new JObject
                 {
                     ["CarrierID"] = pcase["CarrierID"] ?? 0, ["SecCarrierID"] = pcase["SecCarrierID"] ?? 0, ["CarrierGroupID"] = One("carriers", payer)["CarrierGroupID"] ?? 0,
-                    ["StatusID"] = status, ["BillToID"] = BillTo(charge), ["PatientID"] = pcase["PatientID"], ["AcctNo"] = patient["AcctNo"],
+                    ["StatusID"] = status, ["BillToID"] = (int?)charge["BillToID"] ?? (status >= 1 && status <= 3 ? status : BillTo(charge)), ["PatientID"] = pcase["PatientID"], ["AcctNo"] = patient["AcctNo"],
                     ["LastName"] = patient["LastName"], ["FirstName"] = patient["FirstName"], ["CaseTypeID"] = pcase["CaseTypeID"],
                     ["ChargeID"] = charge["ID"], ["InvoiceID"] = charge["InvoiceID"], ["EntryDate"] = charge["ChargeDate"], ["ChargeDate"] = charge["ChargeDate"],
                     ["Item"] = charge["Item"], ["CPTCode"] = charge["CPTCode"], ["Mod1"] = S(charge, "Mod1"), ["Mod2"] = S(charge, "Mod2"), ["Mod3"] = S(charge, "Mod3"), ["Mod4"] = S(charge, "Mod4"),
