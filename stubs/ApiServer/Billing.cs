@@ -32,7 +32,7 @@ namespace ApiServer
                         .GroupBy(x => x.Code).Select(g => g.OrderBy(x => (DateTime?)x.Line["ChargeDate"]).Last())
                         .Select(x => new JObject { ["CPTCode"] = x.Code, ["Allowed"] = M(x.Line, "Allowed"), ["Amount"] = M(x.Line, "Amount"), ["Adjust"] = M(x.Line, "Adjust") })));
                 case "statementdata":
-                    return Json(StatementData(posted));
+                    return Json(StatementData(posted, db));
                 case "pairs":
                     // {ID, Value, Description} of each record whose owner (the map's field) is in
                     // the posted list: ID the "field", Value the "valueField", Description the

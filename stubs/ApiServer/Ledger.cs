@@ -112,7 +112,7 @@ namespace ApiServer
                             ["Applied"] = g.Sum(p => Dec(p["Applied"])), ["Credit"] = g.Sum(p => Dec(p["Credit"])), ["Refunded"] = g.Sum(p => Dec(p["Refunded"]))
                         }));
                 case "aging":
-                    return Aging(Date(posted["UDate"]) ?? DateTime.Today, Int(posted["PatientID"]), Int(posted["PatientCaseID"]), Int(posted["FinCatID"]));
+                    return Aging(Date(posted["UDate"]) ?? DateTime.Today, Int(posted["PatientID"]), Int(posted["PatientCaseID"]), Int(posted["FinCatID"]), db);
                 case "patientstats":
                     return PatientStats(Int(posted["PatientID"] ?? (values.Count > 0 ? values[0] : null)));
                 case "visitreceipt":
@@ -610,13 +610,15 @@ namespace ApiServer
 
         /// <summary>
         /// Open balances aged from the charge date to the reference date: tier 1 is 0-30 days,
-        /// 2 is 31-60, 3 is 61-90 and 4 over 90. Zero for patient, case or class means all.
+        /// 2 is 31-60, 3 is 61-90 and 4 over 90. Zero for patient, case or class means all; with
+        /// neither a patient nor a case, the location's (the charges of the path's database).
         /// </summary>
-        private JToken Aging(DateTime uDate, int patientId, int patientCaseId, int finCatId)
+        private JToken Aging(DateTime uDate, int patientId, int patientCaseId, int finCatId, string db)
         {
             var charges = Collection("charges").Where(c => Dec(c["Balance"]) != 0
                 && (patientId == 0 || ChargePatientID(c) == patientId)
                 && (patientCaseId == 0 || Int(c["PatientCaseID"]) == patientCaseId)
+                && (patientId != 0 || patientCaseId != 0 || Same(c["DbName"], db))
                 && (finCatId == 0 || Int(Record("patientcases", "ID", Int(c["PatientCaseID"]))?["FinCatID"]) == finCatId));
             return new JArray(charges.GroupBy(c =>
                 {

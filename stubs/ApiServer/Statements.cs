@@ -15,7 +15,11 @@ namespace ApiServer
 {
     public partial class Server
     {
-        private JObject StatementData(JObject q)
+        /// <summary>
+        /// The statement run: for one patient, that patient's charges; for all patients (PatientID 0), the charges of the
+        /// location whose database the path names, so that a location's statements go to its own patients only.
+        /// </summary>
+        private JObject StatementData(JObject q, string db)
         {
             var stmtDate = AsDate(q["StmtDate"]) ?? DateTime.Today;
             var from = AsDate(q["DateFrom"]) ?? DateTime.MinValue;
@@ -37,6 +41,7 @@ namespace ApiServer
                 if (nameTo.Length > 0 && string.Compare(last, nameTo, StringComparison.OrdinalIgnoreCase) > 0 && !last.StartsWith(nameTo, StringComparison.OrdinalIgnoreCase)) continue;
                 var cases = Collection("patientcases").Where(c => Same(c["PatientID"], patient["ID"]) && (caseTypes.Count == 0 || caseTypes.Contains((int?)c["CaseTypeID"] ?? 0))).ToList();
                 var charges = Collection("charges").Where(c => cases.Any(k => Same(k["ID"], c["PatientCaseID"])) && AsDate(c["ChargeDate"]) is DateTime d && d.Date >= from.Date && d.Date <= to.Date)
+                    .Where(c => patientId != 0 || Same(c["DbName"], db))
                     .Where(c => ((bool?)c["Hold"] != true || Stated(c)) && (all || ((zero || M(c, "Balance") > 0) && (PatientBilled(c) || pendIns))))
                     .OrderBy(c => (DateTime)AsDate(c["ChargeDate"])).ToList();
                 if (charges.Count == 0) continue;

@@ -21,8 +21,8 @@ namespace Enterprise.Tests
     public class ChargesReportTests
     {
         /// <summary>
-        /// The Item filter with 97110 and 98940 ticked lists the charges of both: 97110's charge 5
-        /// and 98940's charges 1, 2, 4 and 6 (the program sends "@ItemID = 4,1").
+        /// The Item filter with 97110 and 98940 ticked lists MAIN's charges of both: 97110's charge 5
+        /// and 98940's charges 1, 2 and 4, not NORTH's 6 (the program sends "@ItemID = 4,1").
         /// </summary>
         [Fact]
         public void TheItemFilterWithTwoItemsTickedListsTheChargesOfBoth()
@@ -45,7 +45,7 @@ namespace Enterprise.Tests
                         Thread.Sleep(10);
                     }
                     var rows = ((DataSet)repDs.GetValue(report)).Tables[0].Rows.Cast<DataRow>();
-                    Assert.Equal(new[] { 1, 2, 4, 5, 6 }, rows.Select(r => Convert.ToInt32(r["ChargeID"])).OrderBy(id => id));
+                    Assert.Equal(new[] { 1, 2, 4, 5 }, rows.Select(r => Convert.ToInt32(r["ChargeID"])).OrderBy(id => id));
                 });
         }
     }

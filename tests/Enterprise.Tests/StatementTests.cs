@@ -7,7 +7,9 @@ using System.Windows.Forms;
 using CydeVo;
 using CydeVo.Model;
 using Infragistics.Win.UltraWinGrid;
+using NorroTra.Modules.Appointment;
 using NorroTra.Modules.Billing;
+using NorroTra.Modules.ChargeEntry;
 using Xunit;
 
 namespace Enterprise.Tests
@@ -107,6 +109,44 @@ namespace Enterprise.Tests
                 using (var cb = new ChargeBp(user.ConnectionString)) cb.UpdateChargeListHold(new List<int> { 4 }, true, "frontdesk", "Placed on hold in Statement Summary");
                 Assert.Empty(Run());
             }
+        }
+
+        /// <summary>
+        /// At NORTH, Reyes walks in (Check-in ticked) and Charge Entry charges her 98940 ($45) and takes $20 for it.
+        /// NORTH's statement run over all patients (StatementData, as the Statements screen runs it, pending insurance
+        /// included) has her with the $20 she paid; MAIN's run of the same days leaves her out.
+        /// </summary>
+        [Fact]
+        public void AChargeAndPaymentMadeAtNorthAreOnNorthsStatementsNotOnMains()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            LedgerEditChargeTests.InMainWindow(server, user =>
+            {
+                user.MainPresenter.PfWalkIn(4350, "", "");
+                var walkin = Application.OpenForms.Cast<Form>().SelectMany(ViewParts.Descendants).OfType<WalkinView>().Distinct().Single();
+                ViewParts.Part<CheckBox>(walkin, "CheckInEditor").Checked = true;
+                ViewParts.Part<Button>(walkin, "OkButton").PerformClick();
+                user.MainPresenter.LoadChargeEntry();
+                var view = user.MainPresenter.GetControls<ChargeEntryView>().Single();
+                var patient = ViewParts.Part<PatientChargeEntryPresenter>(view.Presenter, "patientcharge_presenter");
+                ViewParts.PumpUntil(() => patient.PatientID == 4350);
+                ((ChargeEntryPresenter)view.Presenter).SetItem(-1, 0, 1);
+                ViewParts.Descendants(view).OfType<ChargeEntryPaymentView>().Single().Amount = 20;
+                Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => ViewParts.Descendants(view).OfType<Button>().Single(b => b.Text == "Process").PerformClick()));
+                List<StatementSummaryPatient> Run()
+                {
+                    using (var run = new NorroTra.Modules.Reports.StatementData())
+                    {
+                        run.Initialize(0, DateTime.Today, DateTime.Today.AddDays(-30), DateTime.Today, new List<CaseTypeFinCat>(), -1, "", "", false, false, false, true);
+                        run.Run();
+                        Assert.True(run.Result.Value, run.Result.Reason);
+                        return run.GetSummary();
+                    }
+                }
+                Assert.Equal(20m, Run().Single(p => p.PatientID == 4350).PatPaid);
+                TestLogin.LogIn(server);
+                Assert.DoesNotContain(Run(), p => p.PatientID == 4350);
+            }, "northdesk", "North#2024");
         }
     }
 }
