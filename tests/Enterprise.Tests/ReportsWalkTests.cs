@@ -7,7 +7,9 @@ using System.Windows.Forms;
 using CydeVo;
 using Infragistics.Win.UltraWinGrid;
 using NorroTra;
+using NorroTra.Modules.Ledger;
 using NorroTra.Modules.Reports;
+using ZendeTor;
 using Xunit;
 
 namespace Enterprise.Tests
@@ -72,6 +74,25 @@ namespace Enterprise.Tests
                 });
                 var file = grid.Rows.Single(r => r.GId() == id);
                 Assert.Equal(("Statement for March", "Statement, Photo"), ((string)file.Cells["Description"].Value, (string)file.Cells["Types"].Value));
+            }
+        }
+
+        /// <summary>
+        /// Billing → Location Ledger → Totals at MAIN: the balances it ages are MAIN's charges' (80, 69 and 15),
+        /// not NORTH's 80 of 10/20 (the seed's charges 6 and 7).
+        /// </summary>
+        [Fact]
+        public void MainsLocationTotalsAgeMainsBalancesOnly()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                TestLogin.LogIn(server);
+                var view = new LedgerView();
+                view.Initialize(false, new LedgerOptions());
+                var data = new LedgerData(view, new LedgerPresenter(view)) { TabKey = LedgerTab.Totals };
+                data.Start();
+                var ar = data.TotalsAR;
+                Assert.Equal(164m, ar.Due0to30 + ar.Due31to60 + ar.Due61to90 + ar.Over90);
             }
         }
     }
