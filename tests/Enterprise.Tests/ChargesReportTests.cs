@@ -21,8 +21,8 @@ namespace Enterprise.Tests
     public class ChargesReportTests
     {
         /// <summary>
-        /// The Item filter with 97110 and 98940 ticked lists the charges of both: 97110's charge 5
-        /// and MAIN's 98940 charges 1, 2 and 4 (6 is NORTH's; the program sends "@ItemID = 4,1").
+        /// The Item filter with 97110 and 98940 ticked lists MAIN's charges of both: 97110's charge 5
+        /// and 98940's charges 1, 2 and 4, not NORTH's 6 (the program sends "@ItemID = 4,1").
         /// </summary>
         [Fact]
         public void TheItemFilterWithTwoItemsTickedListsTheChargesOfBoth()
