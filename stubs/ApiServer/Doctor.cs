@@ -15,6 +15,8 @@
 //  - "daylist": the therapy log's list of a day: the day's patients, each with its log where one exists (see DayList).
 //  - "listunless": a list of the matched records but those whose field named by "field" is true
 //    (e.g. open visits, less those excluded from the overdue list).
+//  - "signedinonly": a list of the matched visits; where the post sets the field named by "field"
+//    (the Doctor Dashboard's Show All with Signed-In Only), only those signed in (see SignedIn).
 //  - "exclude": the visits of each posted patient and date (the list named by "field": ID, Date)
 //    take the route's "default" as Excluded (taken out of the overdue list, or put back).
 //  - "overduecount": the open visits before today that are not excluded (of the collection named
@@ -102,6 +104,8 @@ namespace ApiServer
                     return Reply(route, DayList(route, db, posted, matches));
                 case "listunless":
                     return Reply(route, new JArray(matches.Where(r => (bool?)Get(r, route.Field) != true).Select(r => Answered(route, r))));
+                case "signedinonly":
+                    return Reply(route, new JArray(matches.Where(v => (bool?)posted?[route.Field] != true || SignedIn(v)).Select(r => Answered(route, r))));
                 case "exclude":
                     // Each posted patient and date (ID, Date) names the visits it takes out of (or puts back on) the overdue list.
                     foreach (var item in (posted?[route.Field] as JArray ?? new JArray()).OfType<JObject>())

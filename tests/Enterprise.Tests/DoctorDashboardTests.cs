@@ -69,6 +69,34 @@ namespace Enterprise.Tests
             });
         }
 
+        /// <summary>
+        /// Show All with Signed-In Only lists Okafor, walked in with Check-in, and not Garcia, whose
+        /// appointment of the day (seed visit 2) is not signed in.
+        /// </summary>
+        [Fact]
+        public void ShowAllWithSignedInOnlyListsOnlyTheVisitsWhoseAppointmentIsSignedIn()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            LedgerEditChargeTests.InMainWindow(server, user =>
+            {
+                user.MainPresenter.PfWalkIn(3, "", "");
+                var walkin = Application.OpenForms.Cast<Form>().SelectMany(ViewParts.Descendants).OfType<NorroTra.Modules.Appointment.WalkinView>().Distinct().Single();
+                ViewParts.Part<CheckBox>(walkin, "CheckInEditor").Checked = true;
+                ViewParts.Part<Button>(walkin, "OkButton").PerformClick();
+
+                user.MainPresenter.GetType().GetMethod("LoadEhr", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(user.MainPresenter, null);
+                var stack = user.MainPresenter.GetControls<NorroTra.Modules.DoctorHome.StackView>().Single();
+                var visits = ViewParts.Part<UltraGrid>(stack, "VisitGrid");
+                Func<int[]> patients = () => visits.Rows.Cast<UltraGridRow>().Select(r => Convert.ToInt32(r.Cells["PatientID"].Value)).ToArray();
+                ViewParts.PumpUntil(() => patients().Contains(1), 10);
+                ViewParts.Part<UltraCheckEditor>(stack, "VisitAllEditor").Checked = true;
+                Assert.True(ViewParts.Part<UltraCheckEditor>(stack, "SignedInOnlyEditor").Checked);
+                ViewParts.PumpUntil(() => !patients().Contains(1), 10);
+                Assert.Contains(3, patients());
+                Assert.DoesNotContain(1, patients());
+            });
+        }
+
         [Fact]
         public void OverdueVisitExcludedLeavesTheOverdueListAndCountUntilItIsPutBack()
         {
