@@ -40,7 +40,7 @@ namespace Enterprise.Tests
 
         /// <summary>
         /// Okafor walked in from the patient pop-up (Walk In, Check-in ticked, OK): the Doctor Dashboard
-        /// lists his visit of the day, and the Therapy Log, Checked In Only ticked, lists him.
+        /// lists his visit of the day with its case, and the Therapy Log, Checked In Only ticked, lists him.
         /// </summary>
         [Fact]
         public void PatientWalkedInWithCheckInFromThePopupIsOnTheDoctorsVisitListAndTheTherapyLogOfTheDay()
@@ -60,6 +60,7 @@ namespace Enterprise.Tests
                 Func<UltraGrid, int[]> patients = grid => grid.Rows.Cast<UltraGridRow>().Select(r => Convert.ToInt32(r.Cells["PatientID"].Value)).ToArray();
                 ViewParts.PumpUntil(() => patients(visits).Contains(3), 10);
                 Assert.Contains(3, patients(visits));
+                Assert.Equal("General care", visits.Rows.Cast<UltraGridRow>().Single(r => Convert.ToInt32(r.Cells["PatientID"].Value) == 3).Cells["Case"].Value);
 
                 user.MainPresenter.GetType().GetMethod("LoadTherapyLog", on, null, Type.EmptyTypes, null).Invoke(user.MainPresenter, null);
                 var log = user.MainPresenter.GetControls<NorroTra.Modules.Therapy.TherapyLogView>().Single();
