@@ -42,12 +42,15 @@ namespace ApiServer
                     return Json(new JArray(Collection(route.Collection).Where(r => wanted.Any(w => Same(r[owners.Value], w)))
                         .Select(r => new JObject { ["ID"] = r[route.Field], ["Value"] = r[route.ValueField], ["Description"] = r[route.TextField] })));
                 case "insertvalues":
-                    // One record for each of the posted Values, with the post's other fields.
+                    // One record for each of the posted Values, with the post's other fields where the value holds them empty
+                    // (a statement's batch and user), then its joined record's (its batch's dates and location).
                     var target = Collection(route.Collection);
                     foreach (JObject value in (posted?["Values"] as JArray ?? new JArray()).OfType<JObject>())
                     {
                         var record = (JObject)value.DeepClone();
-                        foreach (var p in posted.Properties().Where(p => p.Name != "Values" && record[p.Name] == null)) record[p.Name] = p.Value.DeepClone();
+                        foreach (var p in posted.Properties().Where(p => p.Name != "Values" && IsDefault(record[p.Name]))) record[p.Name] = p.Value.DeepClone();
+                        var joined = route.Join == null ? null : Collection(route.Join.Collection).FirstOrDefault(j => Same(Get(j, route.Join.To), Get(record, route.Join.Key)));
+                        foreach (var p in joined?.Properties().Where(p => p.Name != "ID" && IsDefault(record[p.Name])).ToList() ?? new List<JProperty>()) record[p.Name] = p.Value.DeepClone();
                         record["ID"] = NextId(target, "ID");
                         target.Add(record);
                     }
