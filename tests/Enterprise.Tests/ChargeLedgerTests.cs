@@ -188,6 +188,37 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// At NORTH a statement run is saved as Billing → Statements saves it once printed (the batch,
+        /// then its patients' statements): NORTH's Location Ledger Statements tab lists it under the
+        /// batch's date; MAIN's does not.
+        /// </summary>
+        [Fact]
+        public void AStatementPrintedAtNorthIsOnNorthsLocationLedgerNotOnMains()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var north = TestLogin.NewAppStart(server, "northdesk", "North#2024");
+                north.GetUserName();
+                Assert.True(north.CompleteLogin());
+                var today = DateTime.Today;
+                using (var rbp = new ReportBp(north.TheUser.ConnectionString))
+                {
+                    int batchId = rbp.InsertStatementBatch("northdesk", today, today.AddMonths(-1), today, today.AddMonths(1), "", "");
+                    rbp.InsertStatementBatchReports(batchId, "northdesk", today.AddMonths(1), new List<StatementBatchReport> { new StatementBatchReport { PatientID = 4350, TotalDue = 12m } });
+                }
+                List<DateTime> Statements()
+                {
+                    var view = new LedgerView();
+                    view.Initialize(false, new LedgerOptions());
+                    return Tab(view, 0, LedgerTab.Statements).StatementBatches.Select(b => b.StatementDate).ToList();
+                }
+                Assert.Equal(new List<DateTime> { today }, Statements());
+                TestLogin.LogIn(server);
+                Assert.Empty(Statements());
+            }
+        }
+
+        /// <summary>
         /// A tab's "less than" date asks for what came before the day shown: the seed invoice of
         /// 2/17/2025 shows before 2/18/2025 and not before 2/17/2025.
         /// </summary>
