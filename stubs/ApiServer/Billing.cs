@@ -43,7 +43,7 @@ namespace ApiServer
                         .Select(r => new JObject { ["ID"] = r[route.Field], ["Value"] = r[route.ValueField], ["Description"] = r[route.TextField] })));
                 case "insertvalues":
                     // One record for each of the posted Values, with the post's other fields where the value holds them empty
-                    // (a statement's batch and user), then its joined record's (its batch's dates and location).
+                    // (a statement's batch and user), then its joined record's (its batch's dates and location), then its fills' (its patient's AcctNo and Name).
                     var target = Collection(route.Collection);
                     foreach (JObject value in (posted?["Values"] as JArray ?? new JArray()).OfType<JObject>())
                     {
@@ -52,7 +52,7 @@ namespace ApiServer
                         var joined = route.Join == null ? null : Collection(route.Join.Collection).FirstOrDefault(j => Same(Get(j, route.Join.To), Get(record, route.Join.Key)));
                         foreach (var p in joined?.Properties().Where(p => p.Name != "ID" && IsDefault(record[p.Name])).ToList() ?? new List<JProperty>()) record[p.Name] = p.Value.DeepClone();
                         record["ID"] = NextId(target, "ID");
-                        target.Add(record);
+                        target.Add(Fill(route, record));
                     }
                     return Json(true);
                 case "checkcharge":

@@ -190,7 +190,7 @@ namespace Enterprise.Tests
         /// <summary>
         /// At NORTH a statement run is saved as Billing → Statements saves it once printed (the batch,
         /// then its patients' statements): NORTH's Location Ledger Statements tab lists it under the
-        /// batch's date; MAIN's does not.
+        /// batch's date with the patient's account number and name; MAIN's does not.
         /// </summary>
         [Fact]
         public void AStatementPrintedAtNorthIsOnNorthsLocationLedgerNotOnMains()
@@ -206,13 +206,13 @@ namespace Enterprise.Tests
                     int batchId = rbp.InsertStatementBatch("northdesk", today, today.AddMonths(-1), today, today.AddMonths(1), "", "");
                     rbp.InsertStatementBatchReports(batchId, "northdesk", today.AddMonths(1), new List<StatementBatchReport> { new StatementBatchReport { PatientID = 4350, TotalDue = 12m } });
                 }
-                List<DateTime> Statements()
+                List<string> Statements()
                 {
                     var view = new LedgerView();
                     view.Initialize(false, new LedgerOptions());
-                    return Tab(view, 0, LedgerTab.Statements).StatementBatches.Select(b => b.StatementDate).ToList();
+                    return Tab(view, 0, LedgerTab.Statements).StatementBatches.Select(b => $"{b.StatementDate:d} {b.AcctNo} {b.Name}").ToList();
                 }
-                Assert.Equal(new List<DateTime> { today }, Statements());
+                Assert.Equal(new List<string> { $"{today:d} 4350 Reyes, Daniel" }, Statements());
                 TestLogin.LogIn(server);
                 Assert.Empty(Statements());
             }

@@ -61,6 +61,7 @@ namespace Enterprise.Tests
                 ViewParts.PumpUntil(() => patients(visits).Contains(3), 10);
                 Assert.Contains(3, patients(visits));
                 Assert.Equal("General care", visits.Rows.Cast<UltraGridRow>().Single(r => Convert.ToInt32(r.Cells["PatientID"].Value) == 3).Cells["Case"].Value);
+                Assert.Equal(true, visits.Rows.Cast<UltraGridRow>().Single(r => Convert.ToInt32(r.Cells["PatientID"].Value) == 3).Cells["SignedIn"].Value);
 
                 user.MainPresenter.GetType().GetMethod("LoadTherapyLog", on, null, Type.EmptyTypes, null).Invoke(user.MainPresenter, null);
                 var log = user.MainPresenter.GetControls<NorroTra.Modules.Therapy.TherapyLogView>().Single();
