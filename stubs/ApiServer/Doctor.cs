@@ -151,8 +151,8 @@ namespace ApiServer
             bool Off(JObject appt) => appt != null && new[] { "CW", "RS" }.Any(code => Same(Get(appt, "Status"), code));
             JObject ApptOf(JObject record) => IsDefault(Get(record, "AppointID")) ? null : Find("appts", Get(record, "AppointID"));
             var appts = Collection("appts").Where(a => AsDate(Get(a, "ApptDate"))?.Date == day && (db == null || Same(Get(a, "DbName"), db)) && !Off(a)).ToList();
-            var visits = Collection("visits").Where(v => AsDate(Get(v, "VisitDate"))?.Date == day && (bool?)Get(v, "Deleted") != true && (bool?)Get(v, "NoVisit") != true
-                && (here == null || IsDefault(Get(v, "FacilityID")) || Same(Get(v, "FacilityID"), here)) && !Off(ApptOf(v))).ToList();
+            var visits = Collection("visits").Where(v => AsDate(Get(v, "VisitDate"))?.Date == day && IsVisit(v)
+                && (here == null || IsDefault(Get(v, "FacilityID")) || Same(Get(v, "FacilityID"), here))).ToList();
             // Each case once: its log, its visit and its appointment (the one its log or visit names, else one of the day that has the case first).
             var cases = logs.Select(l => Get(l, "PatientCaseID")).Concat(visits.Select(v => Get(v, "PatientCaseID")))
                 .Concat(appts.Select(a => (JToken)ApptCase(a))).Where(c => !IsDefault(c)).Select(c => (int)c).Distinct().ToList();

@@ -191,12 +191,9 @@ namespace ApiServer
         private decimal Figure(Route source, DateTime from, DateTime to, JToken doctorId = null, JToken facilityId = null)
         {
             var facility = facilityId == null ? null : Find("facilities", facilityId);
-            var first = facility == null ? null : Collection("facilities").First(f => Same(Get(f, "AllianceID"), Get(facility, "AllianceID")))["ID"];
-            // A location kept by its database name (a patient's DbName) is that facility's.
-            JToken Held(JObject r) => source.DbField == "DbName" ? Find("facilities", Get(r, "DbName"), "DbName")?["ID"] : Get(r, source.DbField);
             var kept = Collection(source.Collection).Select(r => Join(source.Join, r)).Where(r => Within(r, source.Field, from, to) && source.Where.All(w => Test(r, w.Key, w.Value)) && (source.Collection != "visits" || IsVisit(r))
                 && (source.DoctorField == null || IsDefault(doctorId) || Same(Get(r, source.DoctorField), doctorId))
-                && (source.DbField == null || facilityId == null || Same(IsDefault(Held(r)) ? first : Held(r), facilityId))).ToList();
+                && (source.DbField == null || facilityId == null || facility != null && At(r, source.DbField, facility))).ToList();
             return source.Sum.Count == 0 ? kept.Count : kept.Sum(r => source.Sum.Sum(f => Amount(r, f)));
         }
 
