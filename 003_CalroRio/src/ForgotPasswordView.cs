@@ -179,6 +179,7 @@ namespace CalroRio
             // The Next and Previous buttons are hidden in this step, so the automatic submit in
             // Num_ValueChanged is the only way forward.
             NumPanel.Visible = true;
+            Num1.Focus();
 
             ErrorVisible = false;
         }
