@@ -271,11 +271,9 @@ namespace CalroRio
             try
             {
                 IPatientView pform = GetPatientInfo(PatientID);
-                // No open patient window means there is nothing to refresh. The ledger tab is
-                // refreshed only if it was already loaded.
-                if (pform == null)
-                    return;
-                if (pform.LedgerLoaded)
+                // The patient window's ledger tab is refreshed only if the window is open and the
+                // tab was already loaded.
+                if (pform != null && pform.LedgerLoaded)
                     pform.RefreshLedger();
 
                 ILedgerView lv = GetLedgerView(PatientID);
