@@ -500,9 +500,9 @@ namespace CalroRio
                 return;
             }
 
+            int pid = 0;
             try
             {
-                int pid;
                 using (var pb = new PaymentBp(TheUser.ConnectionString))
                 {
                     pid = pb.InsertPayment(TheUser.UserLogin, p.PatientID, p.PaymentDate, p.PmtMethodID, p.Amount, p.GetTransactionID(), p.Note, 0, p.PosID);
@@ -546,7 +546,21 @@ namespace CalroRio
                     }
                 }
             }
-            catch (Exception ex) { DisplayEx("ChargeEntry.Swipe.InsertPayment", ex); }
+            catch (Exception ex)
+            {
+                DisplayEx("ChargeEntry.Swipe.InsertPayment", ex);
+                // No payment row exists, so the approved charge is voided.
+                if (pid <= 0)
+                {
+                    p.Success = false;
+                    p.Void(p.TransactionID);
+                    if (!p.Success)
+                    {
+                        if (p.ResponseDescription.Length > 0) Methods.DisplayMsg(p.ResponseDescription, "Credit Card Transaction Issue", true);
+                        else Methods.DisplayMsg("The transaction failed to be voided", "Credit Card Transaction Issue", true);
+                    }
+                }
+            }
             // Reached after a recorded payment or a caught exception; detaching before disposing
             // keeps the presenter from holding the finished transaction.
             p.OnTranComplete -= ProcessTransaction_OnTranComplete;
