@@ -244,6 +244,7 @@ namespace CalroRio
 
                                 LoadEhr();
                                 var vd = new NorroTra.Modules.EhrVisit.VisitData(GetEhrDataAccess(), vid);
+                                vd.LoadData();
 
                                 EhrPresenter.StartVisit(vd.TreatProvID,
                                     $"{GetPatientName(e.PatientID)} {portal.VisitDate.Value.NiceDate()}", vd);
