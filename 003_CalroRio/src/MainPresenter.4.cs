@@ -265,13 +265,13 @@ namespace CalroRio
                             appt_id = appt.ID;
                             patient_id = appt.PatientID;
                             MySched.ApptAdded(appt);
-                            // A full appointment from JSON is added directly and returns, skipping
-                            // the shared scheduler refresh; only the id-only path sets
-                            // patient_changed.
-                            return;
+                            // A full appointment from JSON is added directly, skipping the id-only
+                            // path, and still triggers the shared scheduler refresh.
+                            patient_changed = true;
                         }
                     }
-                    if (e.ID > 0 && e.PatientID > 0)
+                    if (patient_changed) { }
+                    else if (e.ID > 0 && e.PatientID > 0)
                     {
                         appt_id = e.ID;
                         patient_id = e.PatientID;
@@ -281,7 +281,7 @@ namespace CalroRio
                         appt_id = e.ID;
                     }
                     // With no usable id nothing is added and the shared refresh is not triggered.
-                    if (appt_id > 0)
+                    if (appt_id > 0 && !patient_changed)
                     {
                         patient_changed = true;
                         List<int> list = new List<int>() { appt_id };
@@ -1046,6 +1046,7 @@ namespace CalroRio
                 MessageEventArgs e = new MessageEventArgs(null, locationId, message_type)
                 {
                     MessageSource = MessageSource.PushNotification,
+                    PatientID = GetPushInt("PatientId", push_data),
                     PatientCaseID = GetPushInt("PatientCaseId", push_data),
                     Date = GetPushDate("VisitDate", push_data),
                     ID = GetPushInt("ID", push_data),
