@@ -551,7 +551,11 @@ namespace CalroRio
                         using (MemoryStream ms = new MemoryStream(bytes, 0, bytes.Length))
                         {
                             ms.Write(bytes, 0, bytes.Length);
-                            ReceiptSig = Image.FromStream(ms, true);
+                            ms.Position = 0;
+                            using (Image img = Image.FromStream(ms, true))
+                            {
+                                ReceiptSig = new Bitmap(img);
+                            }
                         }
                     }
                     catch (Exception)
