@@ -170,9 +170,12 @@ namespace CalroRio
             Application.Idle += Application_Idle;
             // The interval here is whatever SetAppTimeout last stored, for example 900000 ms for
             // the default.
-            Program.IdleTimer.Interval = MinuteMicroseconds;
             Program.IdleTimer.Tick += TimeDone;
-            Program.IdleTimer.Start();
+            if (MinuteMicroseconds > 0)
+            {
+                Program.IdleTimer.Interval = MinuteMicroseconds;
+                Program.IdleTimer.Start();
+            }
             // The one-second clock also drives the periodic startup queries.
             StartTimer();
             OnInitializationStatusChanged("Launching Application");
@@ -971,7 +974,7 @@ namespace CalroRio
         /// </summary>
         private void Application_Idle(object sender, EventArgs e)
         {
-            if (Program.IdleTimer.Enabled == false)
+            if (Program.IdleTimer.Enabled == false && MinuteMicroseconds > 0)
             {
                 Program.IdleTimer.Start();
             }
@@ -1005,7 +1008,10 @@ namespace CalroRio
 
         public void ExitingSleepMode()
         {
-            Program.IdleTimer.Start();
+            if (MinuteMicroseconds > 0)
+            {
+                Program.IdleTimer.Start();
+            }
             tmr.Enabled = true;
             presenter.ResumeNotifications();
         }
@@ -1090,7 +1096,7 @@ namespace CalroRio
                                 {
                                     if (cf.MyControl is T)
                                     {
-                                        ret_forms.Add((T)Convert.ChangeType(cf.MyControl, typeof(T)));
+                                        ret_forms.Add((T)(object)cf.MyControl);
                                     }
                                 }
                             }
