@@ -568,7 +568,7 @@ namespace CalroRio
 
                             // For a merchant card payment, Void appears only on the day it was
                             // entered and only for non-debit cards.
-                            if (!pos.IsDebit()
+                            if (pos != null && !pos.IsDebit()
                                 && ep.EntryDate.Date == DateTime.Now.Date)
                             {
                                 // The key is passed here as the enum's integer text. The string
@@ -618,8 +618,8 @@ namespace CalroRio
                         List<CheckCarrierRefundResult> res = CheckCarrierRefund(menu.ID);
 
                         // Carrier Refund is offered when no refund records exist, or when the
-                        // summed Amount exceeds the Total of the first record. Example: Total 50
-                        // with amounts 30 and 30 gives 60 > 50, so the button is shown.
+                        // summed Amount is below the Total of the first record. Example: Total 100
+                        // with one 40 refund gives 40 < 100, so the button is shown.
                         bool flag = false;
                         if (res.Count == 0)
                         {
@@ -633,7 +633,7 @@ namespace CalroRio
                             {
                                 amt += crr.Amount;
                             }
-                            if (amt > tot)
+                            if (amt < tot)
                             {
                                 flag = true;
                             }
@@ -1418,9 +1418,8 @@ namespace CalroRio
                 int InvoiceID = Convert.ToInt32(myFunc.GetValue("InvoiceID"));
                 int StatusID = Convert.ToInt32(myFunc.GetValue("StatusID"));
                 DateTime? ChargeDate = (DateTime)myFunc.GetValue("ChargeDate");
-                // Carrier navigation in this handler uses the primary carrier field, not the
-                // CarrierID chosen in LoadChargeFunc.
-                int CarrierID = Convert.ToInt32(myFunc.GetValue("PriCarrID"));
+                // Carrier navigation in this handler uses the CarrierID chosen in LoadChargeFunc.
+                int CarrierID = Convert.ToInt32(myFunc.GetValue("CarrierID"));
                 int FacilityID = Convert.ToInt32(myFunc.GetValue("FacilityID"));
                 int ClaimID = Convert.ToInt32(myFunc.GetValue("ClmID"));
 
