@@ -88,7 +88,10 @@ namespace CalroRio.Model
                     return false;
             } //using bp
             m.Description = GetNoteModuleDescription(noteModuleId);
-            NoteModuleRefs.Add(m);
+            if (NoteModuleRefs == null)
+                LoadNoteModuleRefs();
+            else
+                NoteModuleRefs.Add(m);
             return true;
         } //InsertNoteModuleRef
 
@@ -106,6 +109,7 @@ namespace CalroRio.Model
 
             // Removes every cached link with this parent and child pair, so duplicate cached
             // entries for the same pair are all cleared in one pass.
+            if (NoteModuleRefs != null)
             for (var i = NoteModuleRefs.Count - 1; i >= 0; i--)
             {
                 if (NoteModuleRefs[i].ParentID == parentId && NoteModuleRefs[i].NoteModuleID == noteModuleId)
