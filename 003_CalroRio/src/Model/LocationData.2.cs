@@ -273,7 +273,7 @@ namespace CalroRio.Model
                     settingsBp.DeleteEntity(ID);
                 }
             }
-            foreach (Entity r in Entities)
+            foreach (Entity r in Entities ?? new List<Entity>())
             {
                 if (r.ID == ID)
                 {
@@ -343,7 +343,10 @@ namespace CalroRio.Model
             {
                 LoadFacilities();
             }
-            Facilities.Add(r);
+            else
+            {
+                Facilities.Add(r);
+            }
             return r.ID;
         }
 
@@ -620,7 +623,7 @@ namespace CalroRio.Model
 
         private void RemoveClaimAdjReasonCode(int ID)
         {
-            foreach (ClaimAdjReasonCode r in ClaimAdjReasonCodes)
+            foreach (ClaimAdjReasonCode r in ClaimAdjReasonCodes ?? new List<ClaimAdjReasonCode>())
             {
                 if (r.ID == ID)
                 {
@@ -891,6 +894,10 @@ namespace CalroRio.Model
             // The cached value is compared and overwritten before the database call. An unchanged
             // value skips the database write unless nocheck is set. A code that is not yet cached
             // is still written to the database, but it is not added to the cache here.
+            if (FacilitySettings == null)
+            {
+                LoadFacilitySettings();
+            }
             var l = FacilitySettings.Where(x => x.Code.IsEqual(Code));
             if (l.Any())
             {
