@@ -679,8 +679,8 @@ namespace CalroRio.Model
             using (NoteBp nb = new NoteBp(this.ConnectionString))
             {
                 // The cached entry is swapped for the passed object rather than edited in place,
-                // so callers holding the old instance keep stale values. The method returns true
-                // even when the database update fails.
+                // so callers holding the old instance keep stale values. The method returns false
+                // when the database update fails.
                 if (nb.UpdatePlaceholder(ph))
                 {
                     if (this.PlaceholderList != null)
@@ -696,6 +696,10 @@ namespace CalroRio.Model
                         this.PlaceholderList.Add(ph);
                     }
 
+                }
+                else
+                {
+                    return false;
                 }
             }
 
