@@ -1189,9 +1189,9 @@ namespace CalroRio.Model
             try
             {
                 // Returns false without writing when the value's text is unchanged. An unknown
-                // code makes GetFieldValue return null, and ToString then throws; that is caught
-                // and shown as an error.
-                if (this.GetFieldValue(code).ToString() == value.ToString()) { return false; }
+                // code or a null stored value makes GetFieldValue return null, which never matches
+                // the new text, so the write goes ahead.
+                if (this.GetFieldValue(code)?.ToString() == value.ToString()) { return false; }
 
                 using (PatientBp p = new PatientBp(this.TheUser.ConnectionString))
                 {
@@ -1892,7 +1892,7 @@ namespace CalroRio.Model
                         c.Onset, c.Initial, c.ManifestDate, c.LastXrayDate, c.LastExamDate, c.PrevOnset, c.Active, c.IsDefault, c.NoReExamRequired, c.IsPregnant, c.Description);
                 }
                 c.PatientFinCat = this.GetFinCat(c.PatientFinCatID);
-                this.PatientCases.Add(c);
+                if (this.PatientCases != null) { this.PatientCases.Add(c); }
                 return c.ID;
             }
             catch (Exception ex)
