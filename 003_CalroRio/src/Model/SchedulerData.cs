@@ -488,13 +488,13 @@ namespace CalroRio.Model
             }
             else
             {
-                // On later calls a date before the current start becomes the new start. Any other
-                // date becomes the new end, whether or not it lies beyond the old end.
+                // On later calls a date before the current start becomes the new start. A date
+                // beyond the old end becomes the new end; a date inside the range leaves it as is.
                 if (DateFrom < ApptForSchedDateRange.Item1)
                 {
                     ApptForSchedDateRange = new Tuple<DateTime, DateTime>(DateFrom, ApptForSchedDateRange.Item2);
                 }
-                else
+                else if (DateFrom > ApptForSchedDateRange.Item2)
                 {
                     ApptForSchedDateRange = new Tuple<DateTime, DateTime>(ApptForSchedDateRange.Item1, DateFrom);
                 }
