@@ -1549,6 +1549,7 @@ public class UserInfo : IDisposable, IUserInfo
     /// </summary>
     public void UpdateVisitTypes(List<VisitType> list)
     {
+        var items = list.ToList();
         using (var bp = new VisitBp(ConnectionString))
         {
             foreach (var v in list)
@@ -1564,7 +1565,7 @@ public class UserInfo : IDisposable, IUserInfo
         {
             VisitTypes.Clear();
         }
-        VisitTypes.AddRange(list);
+        VisitTypes.AddRange(items);
     }
 
     private void LoadConsultants()
@@ -1630,7 +1631,11 @@ public class UserInfo : IDisposable, IUserInfo
             {
                 using (var bp = new CommonBp(ConnectionString))
                 {
-                    FileVaultServers.Add(bp.GetFileVaultServer(ID));
+                    var server = bp.GetFileVaultServer(ID);
+                    if (server != null)
+                    {
+                        FileVaultServers.Add(server);
+                    }
                 }
             }
             catch (Exception ex)
@@ -1712,6 +1717,10 @@ public class UserInfo : IDisposable, IUserInfo
     /// </summary>
     private string MergeEmailScript(string html, bool attachment, string preHeader)
     {
+        if (html == null)
+        {
+            return null;
+        }
         var loc = Location.GetLocationInfoFromStatementSettings();
         var fixedFooter = $"{loc.CompanyName}, {loc.Address}{((loc.Address2.Length > 0) ? ", " + loc.Address2 : "")}, {loc.Cityline}, {loc.Phone}";
         html = html.Replace("[Preheader]", (preHeader.Length > 0) ? preHeader : ((attachment) ? "Your file is attached" : ""));
@@ -2192,7 +2201,9 @@ public class UserInfo : IDisposable, IUserInfo
         {
             if (body.Length == 0)
             {
-                return SendEmailToPatient(patientId, email, subj, html, "", "", "View your statement in the Patient Portal");
+                var sent = SendEmailToPatient(patientId, email, subj, html, "", "", "View your statement in the Patient Portal");
+                sent.ID = taskId;
+                return sent;
             }
         }
         catch (Exception ex)
