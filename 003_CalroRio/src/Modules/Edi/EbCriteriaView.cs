@@ -2,6 +2,7 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
 using System;
 using System.ComponentModel;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace CalroRio.Modules.Edi
@@ -71,10 +72,10 @@ namespace CalroRio.Modules.Edi
                 }
                 
             }
-            // Accepts either yyyyMMdd or a string that already contains "/". Convert.ToDateTime
-            // parses with the current culture, so the MM/dd/yyyy order produced by FormatDate is
-            // read according to that culture.
-            set => InsDobEditor.DateTime = Convert.ToDateTime(FormatDate(value));
+            // Accepts either yyyyMMdd or a string that already contains "/". A string with "/" is
+            // parsed with the current culture, while the MM/dd/yyyy order produced by FormatDate
+            // is read with the invariant culture. An empty string clears the date.
+            set => SetDate(InsDobEditor, value);
         }
         public string InsuredGender {
             get => InsGenderEditor.Text;
@@ -99,7 +100,7 @@ namespace CalroRio.Modules.Edi
                 }
                 
             }
-            set => DepDobEditor.DateTime = Convert.ToDateTime(FormatDate(value));
+            set => SetDate(DepDobEditor, value);
         }
         public string DependentGender {
             get => DepGenderEditor.Text;
@@ -124,6 +125,16 @@ namespace CalroRio.Modules.Edi
                 // Input without a "/" must be at least 8 characters, or Substring throws. Null
                 // input throws on Contains.
                 return $"{input.Substring(4, 2)}/{input.Substring(6, 2)}/{input.Substring(0, 4)}";
+            }
+        }
+
+        private void SetDate(UltraDateTimeEditor editor, string input) {
+            if (input == "") {
+                editor.Value = null;
+            } else if (input.Contains("/")) {
+                editor.DateTime = Convert.ToDateTime(input);
+            } else {
+                editor.DateTime = Convert.ToDateTime(FormatDate(input), CultureInfo.InvariantCulture);
             }
         }
 
