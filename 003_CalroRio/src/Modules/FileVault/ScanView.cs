@@ -468,9 +468,9 @@ namespace CalroRio.Modules.FileVault
             catch (Exception ex)
             {
                 Methods.DisplayMsg(ex.Message, "Save Scanned Documents Problem", false);
+                return;
             }
-            // Settings are saved and OnSave is raised even when saving failed. In that case
-            // FileBytes keeps its earlier value, or stays null if nothing was saved before.
+            // Settings are saved and OnSave is raised only when saving succeeded.
             SaveSettings();
             OnSave?.Invoke(this, EventArgs.Empty);
         }
