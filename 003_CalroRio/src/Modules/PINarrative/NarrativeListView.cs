@@ -205,7 +205,7 @@ namespace CalroRio.Modules.PINarrative
             // A null viewer means there is nothing to show, and the current view stays on screen.
             if (ReportView == null) return;
             ReportView.OnDisplayReport += ReportViewer_OnDisplayReport;
-            ReportView.OnSign += ReportViewer_OnSave;
+            ReportView.OnSave += ReportViewer_OnSave;
             ReportView.OnComplete += ReportViewer_OnComplete;
             DisplayControl(ReportView);
         }
