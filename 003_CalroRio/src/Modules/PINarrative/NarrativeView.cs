@@ -308,9 +308,9 @@ namespace CalroRio.Modules.PINarrative
                         LoadControl(attach);
                         return;
                     }
-                    // This view is initialized but not added to the page here.
                     attach = new AttachView();
                     attach.Initialize(Db.DbConnStr, NarVal);
+                    LoadControl(attach);
                     break;
             }
         }
