@@ -650,7 +650,7 @@ namespace CalroRio.Modules.PINarrative {
                         }
                     }
                     if (line.StartsWith("Prognosis")) {
-                        Prognosis = line.Split('=')[1];
+                        Prognosis = line.Split(new[] { '=' }, 2)[1];
                         // GetSettings writes "Prognosis=" even when the box is checked with no
                         // text. Such a line reloads with the box unchecked and the button
                         // disabled.
