@@ -25,8 +25,8 @@ public partial class TreatmentView : UserControl
         PatientID = nar.PatientID;
         ReportDate = nar.ReportDate;
         string settings = Helpers.GetValue(values, "TreatmentSettings");
-        // An empty value means the settings were never saved, so both options start checked.
-        if (settings.Length > 0)
+        // No saved value means the settings were never saved, so both options start checked.
+        if (values.Any(o => o.Code.ToLower() == "treatmentsettings"))
         {
             foreach (string st in settings.RemovePipes())
             {
