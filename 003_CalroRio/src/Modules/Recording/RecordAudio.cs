@@ -19,22 +19,24 @@ namespace CalroRio.Modules.Recording
             // A new device is made on every start; if a recording is already running, its fields
             // are overwritten without being stopped.
             WaveIn = new WaveInEvent();
+            var waveIn = WaveIn;
+            WaveFileWriter writer = null;
             WaveIn.WaveFormat = new WaveFormat(44100, 1); // 44.1 kHz, mono
 
             WaveIn.DataAvailable += (s, a) =>
             {
-                Writer?.Write(a.Buffer, 0, a.BytesRecorded);
+                writer?.Write(a.Buffer, 0, a.BytesRecorded);
             };
 
             // Disposing on RecordingStopped rather than in StopRecording lets data still arriving
             // after the stop request be written before the file is closed.
             WaveIn.RecordingStopped += (s, a) =>
             {
-                Writer?.Dispose();
-                WaveIn.Dispose();
+                writer?.Dispose();
+                waveIn.Dispose();
             };
 
-            Writer = new WaveFileWriter(OutputFilePath, WaveIn.WaveFormat);
+            Writer = writer = new WaveFileWriter(OutputFilePath, WaveIn.WaveFormat);
 
             WaveIn.StartRecording();
         }
