@@ -36,7 +36,6 @@ namespace CalroRio.Modules.Web
             // Subscribed only after the await, because CoreWebView2 is null until initialization
             // completes.
             MyWebView.CoreWebView2.WindowCloseRequested += CoreWebView2_WindowCloseRequested;
-            MyWebView.Source = new Uri("about:blank");               //Clear the browser
         }
 
         //Navigate to the given url
@@ -65,6 +64,8 @@ namespace CalroRio.Modules.Web
         //raise the OnInitialized event
         private void WebView_CoreWebView2InitializationCompleted(object sender, CoreWebView2InitializationCompletedEventArgs e)
         {
+            if (MyWebView.CoreWebView2 != null)
+                MyWebView.Source = new Uri("about:blank");               //Clear the browser
             OnInitialized?.Invoke(this, EventArgs.Empty);
         }
 
