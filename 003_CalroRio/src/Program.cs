@@ -305,7 +305,7 @@ namespace CalroRio
 
                                 Process runMe = new Process { StartInfo = { FileName = filePath } };
                                 runMe.Start();
-                                Application.Exit();
+                                Environment.Exit(0);
                                 return "";
                             }
                             else
