@@ -202,7 +202,11 @@ namespace CalroRio
                     using (var ms = new MemoryStream())
                     {
                         await blockBlob.DownloadToAsync(ms);
-                        img = new System.Drawing.Bitmap(ms);
+                        ms.Position = 0;
+                        using (var loaded = new System.Drawing.Bitmap(ms))
+                        {
+                            img = new System.Drawing.Bitmap(loaded);
+                        }
                     }
                 }
             }
