@@ -138,9 +138,9 @@ namespace CydeVo
         {
             T result;
 
-            // FileMode.Open throws if the file does not exist; the file is opened for read and
-            // write, so a read-only file fails too.
-            using (FileStream stream = new FileStream(fileName, FileMode.Open))
+            // FileMode.Open throws if the file does not exist; the file is opened for reading
+            // only.
+            using (FileStream stream = new FileStream(fileName, FileMode.Open, FileAccess.Read))
             {
                 result = CreateFromJsonStream<T>(stream);
             }
