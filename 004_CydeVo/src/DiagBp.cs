@@ -95,7 +95,7 @@ namespace CydeVo
 
         /// <summary>
         /// Syncs a case's active diagnoses with a visit's list. Every active case diagnosis whose
-        /// code also appears in the visit list is first deactivated and logged, then each visit
+        /// code does not appear in the visit list is first deactivated and logged, then each visit
         /// entry is inserted when it is new or updated when it already exists. The result is always
         /// true, and any failure surfaces as an exception.
         /// </summary>
@@ -104,7 +104,7 @@ namespace CydeVo
             var pcdList = GetPatientCaseDiagList(PatientCaseID, true);
 
             foreach (var x in pcdList) {
-                if (VisitDiagExists(DiagList, x.Code)) {
+                if (!VisitDiagExists(DiagList, x.Code)) {
                     // Each deactivation is a separate service call with no shared transaction, so
                     // a failure partway through leaves earlier deactivations in place.
                     DeactivatePatientCaseDiag(x.ID);
@@ -116,17 +116,20 @@ namespace CydeVo
 
             var diagsToReturn = new List<Diag>();
             foreach (var vd in DiagList) {
-                // A fresh PatientCaseDiag is built from the visit entry, so on the update path its
-                // ID comes only from that constructor and not from the matched pcdList row.
+                // A fresh PatientCaseDiag is built from the visit entry; on the update path its
+                // ID is taken from the matched pcdList row.
                 var pcd = new PatientCaseDiag(PatientCaseID, vd);
 
                 // The match uses pcdList, which still holds the rows deactivated above (their
                 // Active flag was only set in memory), so a code that is already on the case takes
                 // the update path rather than creating a duplicate row.
-                if (PatientCaseDiagExists(pcdList, vd.Code) == 0)
+                int existingID = PatientCaseDiagExists(pcdList, vd.Code);
+                if (existingID == 0)
                     pcd.ID = InsertPatientCaseDiag(pcd).ID;
-                else
+                else {
+                    pcd.ID = existingID;
                     UpdatePatientCaseDiag(pcd);
+                }
 
                 diagsToReturn.Add(new Diag(pcd));
             }
