@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Security.Cryptography;
+using System.Globalization;
 using CydeVo.Model;
 using System.Reflection;
 using System.Net.Mail;
@@ -563,9 +564,8 @@ namespace CydeVo
         {
             if (value == null)
                 return "\"\"";
-            // Only already-paired quotes are doubled. A single '"' inside the value passes through
-            // unchanged.
-            return string.Format("\"{0}\"", value.Replace("\"\"", "\"\"\"\""));
+            // Every '"' inside the value is doubled.
+            return string.Format("\"{0}\"", value.Replace("\"", "\"\""));
         }
 
         public static string StripStr(this string input)
@@ -596,8 +596,10 @@ namespace CydeVo
             if (!input.StripStr().IsNumeric())
                 return input;
 
-            // The digits are formatted as an integer with two decimals. A source "12.50" is
-            // stripped to 1250 and shows as "1,250.00".
+            // Digits and the decimal point are kept, so a source "12.50" shows as "12.50".
+            var dec_str = new string(input.Where(c => char.IsDigit(c) || c == '.').ToArray());
+            if (decimal.TryParse(dec_str, NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out var dec_value))
+                return string.Format("{0:n}", dec_value);
             return string.Format("{0:n}", Convert.ToInt32(input.StripStr()));
         }
 
@@ -629,14 +631,14 @@ namespace CydeVo
             {
 
                 // An entry with both Code and Value gives "Code (Value unit)". Unit is skipped
-                // when Value already ends with it, ignoring case. A Value-only entry is appended
-                // with no separator before it.
+                // when Value already ends with it, ignoring case. A Value-only entry gets the same
+                // separator as the others.
                 if (cav.Code.Trim().Length > 0 && cav.Value.Trim().Length > 0)
                     return_blob = return_blob + (return_blob.Length > 0 ? ", " : "") + cav.Code + " (" + cav.Value + ((unit.Length > 0 && !cav.Value.ToLower().EndsWith(unit.ToLower())) ? " " + unit : "") + ")";
                 else if (cav.Code.Trim().Length > 0)
                     return_blob = return_blob + (return_blob.Length > 0 ? ", " : "") + cav.Code;
                 else if (cav.Value.Trim().Length > 0)
-                    return_blob = return_blob + cav.Value + ((unit.Length > 0 && !cav.Value.ToLower().EndsWith(unit.ToLower())) ? " " + unit : "");
+                    return_blob = return_blob + (return_blob.Length > 0 ? ", " : "") + cav.Value + ((unit.Length > 0 && !cav.Value.ToLower().EndsWith(unit.ToLower())) ? " " + unit : "");
             }
             return return_blob;
         }
@@ -784,8 +786,8 @@ namespace CydeVo
             var return_list = new List<int>();
             foreach (var ele in input)
             {
-                if (ele.IsNumeric())
-                    return_list.Add(Convert.ToInt32(ele));
+                if (ele.IsNumeric() && int.TryParse(ele, out var ele_int))
+                    return_list.Add(ele_int);
             }
             return return_list;
         }
@@ -1383,8 +1385,10 @@ namespace CydeVo
                 return Convert.ToDecimal(input);
 
             // A string with no '.' is taken as cents, like the int overload. Example: "1234" gives
-            // 12.34. A single character other than "0" reaches Substring with length -1 and
-            // throws.
+            // 12.34 and "7" gives .07.
+            if (input.Length == 1)
+                return Convert.ToDecimal(".0" + input);
+
             if (input.ToString().Length == 2)
                 return Convert.ToDecimal("." + input);
 
@@ -1681,8 +1685,8 @@ namespace CydeVo
                 if (input.Split(':')[1].Length > 0)
                     sec = Convert.ToInt32(input.Split(':')[1]);
             }
-            else if (input.IsNumeric())
-                min = Convert.ToInt32(input);
+            else if (input.IsNumeric() && int.TryParse(input, out var min_value))
+                min = min_value;
 
 
 
