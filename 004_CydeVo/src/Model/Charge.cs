@@ -690,9 +690,10 @@ namespace CydeVo.Model
         /// <summary>
         /// Builds a claim line by reflection: every property whose name starts with "Diag", except
         /// DiagPointer, is filled from diag_list, and every other property is copied from a
-        /// same-named property of chg. Properties with no same-named source, such as CptCode (chg
-        /// has CPTCode; the match is case-sensitive) and Count, keep their type default and are not
-        /// set to "" here, because this constructor does not call the parameterless one.
+        /// same-named property of chg. CptCode is copied from chg.CPTCode directly because the name
+        /// match is case-sensitive. Properties with no same-named source, such as Count, keep their
+        /// type default and are not set to "" here, because this constructor does not call the
+        /// parameterless one.
         /// </summary>
         public ChgClm(ChargeViewFull chg, List<ChargeDiag> diag_list)
         {
@@ -700,6 +701,7 @@ namespace CydeVo.Model
             // here changes what gets copied. A new name starting with "Diag" must end in a number,
             // or Convert.ToInt32 below throws FormatException.
             PropertyInfo[] props = this.GetType().GetProperties();
+            CptCode = chg.CPTCode;
             foreach (PropertyInfo prop in props)
             {
                 // DiagPointer is excluded by name because it also starts with "Diag", and
@@ -745,8 +747,8 @@ namespace CydeVo.Model
         public int ClmID { get; set; }
         public int FacilityID { get; set; }
         /// <summary>
-        /// The name differs in case from ChargeViewFull.CPTCode, so the reflection constructor does
-        /// not fill it.
+        /// The name differs in case from ChargeViewFull.CPTCode, so the reflection constructor sets
+        /// it explicitly.
         /// </summary>
         public string CptCode { get; set; }
         public bool Ins { get; set; }
