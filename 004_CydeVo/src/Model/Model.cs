@@ -302,6 +302,7 @@ namespace CydeVo.Model
             Active = true;
             None = false;
             Description = r.Description;
+            DiagDate = r.DiagDate;
             SNOMED_CID = r.SnomedCode;
             SNOMED_FSN = r.SnomedDescription;
             SNOMED = string.Format("{0}{1}", r.SnomedCode, r.SnomedDescription.Length > 0 ? " - " + r.SnomedDescription : "");
