@@ -72,10 +72,10 @@ namespace CydeVo.Model
         public DateTime? LastProgressReport { get; set; }
         public string PIN { get; set; }
         /// <summary>
-        /// Throws if NickName is null; no constructor sets a default. The format matches
+        /// A null NickName is treated as empty; no constructor sets a default. The format matches
         /// Patient.NameWithNN.
         /// </summary>
-        public string NameWithNN { get { return string.Format("{0}{1} {2}", FirstName, NickName.Length > 0 ? " (" + NickName + ")" : "", LastName); } }
+        public string NameWithNN { get { return string.Format("{0}{1} {2}", FirstName, !string.IsNullOrEmpty(NickName) ? " (" + NickName + ")" : "", LastName); } }
 
         public int PriPatientInsID { get; set; }
         public bool HasCarrier { get; set; }
