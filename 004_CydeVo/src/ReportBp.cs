@@ -48,7 +48,9 @@ namespace CydeVo
         }
         public DailyScheduleReportModel GetDailyScheduleReportModel(DateTime appointmentDate)
         {
-            return GetDailyScheduleReportModel(appointmentDate);
+            // The service has no call for this model: callers build it from GetDailySchedule and
+            // GetDailyScheduleNotes, as MainPresenter.DailyScheduleReport does.
+            throw new NotSupportedException("GetDailyScheduleReportModel");
         }
         public HsCollData GetHsCollData(int FacilityID, int Month, int Year, string RdFbc, string Code, string Location, string Doctor, int OfficeSqFt, int NumEmployee)
         {
