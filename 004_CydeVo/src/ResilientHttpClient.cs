@@ -59,21 +59,21 @@ namespace CydeVo
             // the policies defined in the wrapper
             return _retryPolicy.ExecuteAsync(() => action());
         }
-        public Task<HttpResponseMessage> PostAsync(Uri uri, HttpContent content)
+        public async Task<HttpResponseMessage> PostAsync(Uri uri, HttpContent content)
         {
             Stopwatch sw = Stopwatch.StartNew();
 
             try
             {
-                // A null body returns a null Task rather than a faulted one, so a caller that
-                // awaits the result gets a NullReferenceException.
+                // A null body yields a null response rather than a faulted task, so a caller that
+                // uses the result gets a NullReferenceException.
                 if (content == null)
                 {
                     return null;
                 }
 
                 // The same HttpContent object is posted again on each retry attempt.
-                return HttpInvoker(async () => await _client.PostAsync(uri, content));
+                return await HttpInvoker(async () => await _client.PostAsync(uri, content));
             }
             catch (Exception e) when (e is TaskCanceledException || e is TimeoutException)
             {
@@ -93,7 +93,7 @@ namespace CydeVo
             }
         }
 
-        public Task<HttpResponseMessage> GetAsync(Uri uri)
+        public async Task<HttpResponseMessage> GetAsync(Uri uri)
         {
             Stopwatch sw = Stopwatch.StartNew();
 
@@ -101,7 +101,7 @@ namespace CydeVo
             {
                 // Only an HttpRequestException is retried. A timeout surfaces as
                 // TaskCanceledException and is not retried by this policy.
-                return HttpInvoker(async () => await _client.GetAsync(uri));
+                return await HttpInvoker(async () => await _client.GetAsync(uri));
             }
             catch (Exception e) when (e is TaskCanceledException || e is TimeoutException)
             {
