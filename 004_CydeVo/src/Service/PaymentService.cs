@@ -3,6 +3,7 @@ using CydeVo.Model;
 using CydeVo.QueryObj;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Net.Http;
 using System.Text;
 using System.Threading.Tasks;
@@ -35,11 +36,9 @@ namespace CydeVo.Service
         /// </summary>
         public async Task<int> InsertPayment(string User, int PatientID, DateTime PaymentDate, int PmtMethodID, decimal Amount, string RefNo, string Notes, int PmtReasonID, int PosID)
         {
-            // PaymentDate is sent as a string from ToShortDateString, which follows the current
-            // thread culture. The same date may be written month-first on one machine and
-            // day-first on another, so the server must accept the format this client's culture
-            // produces.
-            var query = new InsertPaymentQueryObj() { User = User, PatientID = PatientID, PaymentDate = PaymentDate.ToShortDateString(), PmtMethodID = PmtMethodID, Amount = Amount, RefNo = RefNo, Notes = Notes, PmtReasonID = PmtReasonID, PosID = PosID };
+            // PaymentDate is sent month-first (M/d/yyyy) with the invariant culture, so the same
+            // date is written the same way on every machine, whatever its culture.
+            var query = new InsertPaymentQueryObj() { User = User, PatientID = PatientID, PaymentDate = PaymentDate.ToString("M/d/yyyy", CultureInfo.InvariantCulture), PmtMethodID = PmtMethodID, Amount = Amount, RefNo = RefNo, Notes = Notes, PmtReasonID = PmtReasonID, PosID = PosID };
             {
                 var uri = new Uri(ApiUrl + "insertpayment");
                 try
@@ -65,7 +64,7 @@ namespace CydeVo.Service
         }
         public async Task<bool> UpdatePayment(int ID, DateTime PaymentDate, int PmtMethodID, decimal Amount, string RefNo, string Notes, int PmtReasonID)
         {
-            // Like InsertPayment, the date is converted with the current culture's short date
+            // Unlike InsertPayment, the date is converted with the current culture's short date
             // format. Amount and the IDs are passed as they are.
             var query = new UpdatePaymentQueryObj() { ID = ID, PaymentDate = PaymentDate.ToShortDateString(), PmtMethodID = PmtMethodID, Amount = Amount, RefNo = RefNo, Notes = Notes, PmtReasonID = PmtReasonID };
             {
