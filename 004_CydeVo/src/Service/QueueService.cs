@@ -35,13 +35,12 @@ namespace CydeVo.Service
             var qo = new FacilityPatient { FacilityID = FacilityID, PatientID = PatientID };
 
             Uri requestUri = new Uri(ApiUrl + "patientstats");
-            // The response is neither checked nor disposed, so a failed status from the server
-            // does not surface here.
-            await Client.PostAsync(requestUri, new StringContent(JsonHelpers.ToJson(qo), Encoding.UTF8, "application/json"));
-
-            // True only means the request completed without a transport exception; it says nothing
-            // about the server's answer.
-            return true;
+            // The response status is checked and the response is disposed once read.
+            using (var response = await Client.PostAsync(requestUri, new StringContent(JsonHelpers.ToJson(qo), Encoding.UTF8, "application/json")))
+            {
+                // True only when the server answered with a success status code.
+                return response.IsSuccessStatusCode;
+            }
         }
 
         #region IDisposable Support
