@@ -438,7 +438,7 @@ namespace CydeVo
 
         public bool UpdateXraySeriesViewTaken(int ID, string Taken)
         {
-            return Task.Run(() => svc.UpdateXraySeriesViewImageUrl(ID, Taken)).Result;
+            return Task.Run(() => svc.UpdateXraySeriesViewTaken(ID, Taken)).Result;
         }
 
         public bool UpdateXraySeriesViewImageUrl(int ID, string ImageUrl)
