@@ -568,7 +568,7 @@ namespace ZendeTor {
                     this.GetType().GetProperty(prop.Name).SetValue(this, prop.GetValue(obj));
                 }
                 else if (prop.Name == "ChargeDesc") {
-                    this.Description = prop.GetValue(obj).ToString();
+                    this.Description = Convert.ToString(prop.GetValue(obj));
                 }
             }
             UpdateMods();
