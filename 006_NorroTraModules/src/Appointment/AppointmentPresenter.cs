@@ -97,7 +97,7 @@ namespace NorroTra.Modules.Appointment
           if (this.View.VisitCodeID != 0)
           {
             if (this.appt == null)
-              this.appt = new CydeVo.Model.Appointment();
+              this.appt = new CydeVo.Model.Appointment() { PatientID = this.PatientID };
             // Both flags and the removed-case list compare the stored appointment against the
             // view, so they must be worked out before the fields below are overwritten.
             var flag1 = this.appt.ID > 0 && this.appt.VisitCodeID != this.View.VisitCodeID;
