@@ -312,7 +312,7 @@ public class GuestView : UserControl
 		layout.RemoveActiveAndSelectedAppearances();
 		// These cells hold display text only; their IDs live in the hidden RefSourceID and
 		// ReferringPatID columns and are set through the search buttons.
-		ultraGridBand.SetCellActivation(Activation.Disabled, "ReferralSource", "ReferringPatient");
+		ultraGridBand.SetCellActivation(Activation.NoEdit, "ReferralSource", "ReferringPatient");
 	}
 
 	private void GuestGrid_InitializeRow(object sender, InitializeRowEventArgs e)
