@@ -672,6 +672,7 @@ namespace NorroTra.Modules.Billing
             {
                 if (DefCount == TotalCount)
                 {
+                    RunClaimsAfterDef = false;
                     return;
                 }
                 if (DefCount < TotalCount)
