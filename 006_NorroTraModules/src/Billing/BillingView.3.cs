@@ -619,6 +619,9 @@ namespace NorroTra.Modules.Billing
             {
                 DisplayEx("CreateClaim", CreateClaimError);
                 State = BillState.Idle;
+                BillMasterID = 0;
+                StatusBar1.Visible = false;
+                EnableMyControls();
                 return;
             }
 
