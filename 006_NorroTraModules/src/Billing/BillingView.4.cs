@@ -121,6 +121,7 @@ namespace NorroTra.Modules.Billing
                 // Failures are logged rather than shown, apart from the HcfaError message raised
                 // during Start.
                 LogError(nameof(LoadHcfaReport), ex);
+                HcfaError = ex.Message;
             }
         }
 
@@ -600,9 +601,9 @@ namespace NorroTra.Modules.Billing
                         // Held child rows are deleted first. Then any visit left with no children
                         // is removed, so the grid matches the database without a reload. Every
                         // top-level row here must have a child band.
-                        foreach (UltraGridRow r1 in ChargeGrid.Rows)
+                        foreach (UltraGridRow r1 in ChargeGrid.Rows.Cast<UltraGridRow>().ToList())
                         {
-                            foreach (UltraGridRow r2 in r1.ChildBands[0].Rows)
+                            foreach (UltraGridRow r2 in r1.ChildBands[0].Rows.Cast<UltraGridRow>().ToList())
                             {
                                 if (chgIDs.Contains(r2.GChargeID()))
                                 {
