@@ -77,7 +77,9 @@ namespace NorroTra.Modules.Billing {
                     break;
                 case FledgerClaim.SaveEdiFile:
 
-                    this.SaveEdiFile(HistoryListGrid.ActiveRow.GBillMasterID());
+                    if (HistoryListGrid.ActiveRow != null) {
+                        this.SaveEdiFile(HistoryListGrid.ActiveRow.GBillMasterID());
+                    }
                     break;
                 case FledgerClaim.RollbackBatch:
 
