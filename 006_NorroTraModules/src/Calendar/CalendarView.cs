@@ -42,11 +42,13 @@ namespace NorroTra.Modules.Calendar
         }
 
         /// <summary>
-        /// Closing is cancelled and the form only hidden, so this view and its loaded events are
+        /// Closing by the user is cancelled and the form only hidden, so this view and its loaded events are
         /// reused the next time the form is shown.
         /// </summary>
         private void Parent_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (e.CloseReason != CloseReason.UserClosing && e.CloseReason != CloseReason.None)
+                return;
             e.Cancel = true;
             ParentForm.Hide();
         }
