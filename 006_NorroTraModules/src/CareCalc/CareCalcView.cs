@@ -1163,7 +1163,7 @@ namespace NorroTra.Modules.CareCalc
                                 break;
                         }
                     }
-                    foreach (UltraGridRow grow in DmpoGrid.Rows)
+                    foreach (UltraGridRow grow in CtrlCareCalcIns.InsGrid.Rows)
                     {
 
                         switch (Extensions.GCptCode(grow))
