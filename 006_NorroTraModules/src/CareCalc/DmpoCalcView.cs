@@ -137,7 +137,8 @@ namespace NorroTra.Modules.CareCalc
             // carriers use the grid's total visits and all other carriers use its DMPO visits.
             if (!this.VisitOverride)
             {
-                if (this.MyLoc.GetCarrierTypeID(this.GridView.CarrierID) == (int) INSURANCE_TYPE.MEDICARE)
+                if (this.GridView != null &&
+                    this.MyLoc.GetCarrierTypeID(this.GridView.CarrierID) == (int) INSURANCE_TYPE.MEDICARE)
                     this.TotalVisitsEditor.Value = this.TotalVisits;
                 else
                     this.TotalVisitsEditor.Value = this.DmpoVisits;
