@@ -638,6 +638,24 @@ namespace NorroTra.Modules.CareCalc
                 e.Cell.Row.Cells["CHUSAexc"].Value = !e.Cell.Row.GBool("CHUSAexc");
                 DmpoCareCostGrid.UpdateData();
 
+                UltraGridRow movedRow = e.Cell.Row;
+                ExDataSource.Rows.Add(new object[]
+                {
+                    movedRow.Cells["ID"].Value
+                    ,movedRow.Cells["FeeSchedItemID"].Value
+                    ,movedRow.Cells["ChusaFeeSchedItemID"].Value
+                    ,movedRow.Cells["Quantity"].Value
+                    ,movedRow.Cells["Display"].Value
+                    ,movedRow.Cells["Item"].Value
+                    ,movedRow.Cells["CPTCode"].Value
+                    ,movedRow.Cells["Description"].Value
+                    ,movedRow.Cells["Amount"].Value
+                    ,movedRow.Cells["ChusaExc"].Value
+                    ,movedRow.Cells["Total"].Value
+                    ,movedRow.Cells["Ordinal"].Value
+                });
+                movedRow.Delete(false);
+
                 foreach (UltraGridRow dRow in DmpoExcGrid.Rows)
                 {
                     if (dRow.GId() == selectedId)
