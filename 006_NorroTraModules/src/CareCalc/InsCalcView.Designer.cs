@@ -58,17 +58,17 @@ namespace NorroTra.Modules.CareCalc
 
         public int DCCopayCount
         {
-            get { return numPatDCCopayCount.Value != null ? (int)numPatDCCopayCount.Value : 0; }
+            get { return numPatDCCopayCount.Value != null && numPatDCCopayCount.Value != DBNull.Value ? (int)numPatDCCopayCount.Value : 0; }
         }
 
         public int PTCopayCount
         {
-            get { return numPatPTCopayCount.Value != null ? (int)numPatPTCopayCount.Value : 0; }
+            get { return numPatPTCopayCount.Value != null && numPatPTCopayCount.Value != DBNull.Value ? (int)numPatPTCopayCount.Value : 0; }
         }
 
         public int ExamCopayCount
         {
-            get { return numPatExamCopayCount.Value != null ? (int)numPatExamCopayCount.Value : 0; }
+            get { return numPatExamCopayCount.Value != null && numPatExamCopayCount.Value != DBNull.Value ? (int)numPatExamCopayCount.Value : 0; }
         }
 
         public decimal DCDeductible
@@ -224,14 +224,14 @@ namespace NorroTra.Modules.CareCalc
         {
             MyPatCarePlan.DCDed = numPatDCDed.Value;
             MyPatCarePlan.PTDed = numPatPTDed.Value;
-            MyPatCarePlan.DCCoins = (int)numPatDCCoins.Value;
-            MyPatCarePlan.PTCoins = (int)numPatPTCoins.Value;
+            MyPatCarePlan.DCCoins = DCCoins;
+            MyPatCarePlan.PTCoins = PTCoins;
             MyPatCarePlan.DCCopay = numPatDCCopay.Value;
-            MyPatCarePlan.NumDCCopay = (int)numPatDCCopayCount.Value;
+            MyPatCarePlan.NumDCCopay = DCCopayCount;
             MyPatCarePlan.PTCopay = numPatPTCopay.Value;
-            MyPatCarePlan.NumPTCopay = (int)numPatPTCopayCount.Value;
+            MyPatCarePlan.NumPTCopay = PTCopayCount;
             MyPatCarePlan.ExamCopay = numPatExamCopay.Value;
-            MyPatCarePlan.NumExamCopay = (int)numPatExamCopayCount.Value;
+            MyPatCarePlan.NumExamCopay = ExamCopayCount;
             if (RequestCalculate != null)
                 RequestCalculate(this, new EventArgs());
         }
