@@ -37,6 +37,7 @@ namespace NorroTra.Modules.CareCalc
 
         #region Controls and External Forms
         PopupMenu GridPopupMenu;
+        UltraGridRow GridPopupRow;
         ZendeTor.ICareCalcView MyCareCalc;
         #endregion
 
@@ -822,9 +823,10 @@ namespace NorroTra.Modules.CareCalc
                 #endregion
                 GridPopupMenu = new PopupMenu();
                 GridPopupMenu.Initialize("Options", this.Font);
-                // Stores the row ID for the delete action. Rows that were never saved share ID 0,
-                // so the delete finds the first such row.
+                // Stores the row ID and the row itself for the delete action. Rows that were never
+                // saved share ID 0, so the row is matched directly.
                 GridPopupMenu.ID = dRow.GId();
+                GridPopupRow = dRow;
 
                 GridPopupMenu.AddButton("delete", "Delete", Methods.GetAppImage(ZendeTor.Images.Fa.Eraser));
                 
@@ -972,6 +974,10 @@ namespace NorroTra.Modules.CareCalc
             {
                 return;
             }
+            if (MyGrid.ActiveCell == null)
+            {
+                return;
+            }
 
             // Enter moves from Qty or Item to Allowed on the same row, then from Allowed to Qty on
             // the next row. On the last row, Enter in Allowed stays put.
@@ -1103,8 +1109,8 @@ namespace NorroTra.Modules.CareCalc
                 }
                 foreach (var dRow in MyGrid.Rows)
                 {
-                    // Deletes only the first row whose ID matches, without a confirmation prompt.
-                    if (dRow.GId() == GridPopupMenu.ID)
+                    // Deletes only the row the menu was opened on, without a confirmation prompt.
+                    if (dRow == GridPopupRow)
                     {
                         dRow.Delete(false);
                         break;
