@@ -355,12 +355,12 @@ namespace NorroTra.Modules.CareCalc
 
         private void TabMain_SelectedTabChanged(object sender, SelectedTabChangedEventArgs e)
         {
-            if (e.Tab == null)
+            if (e.Tab == null || e.Tab.Key == "+")
             {
                 return;
             }
             // Tab keys are Idx numbers, so Convert.ToInt32 would throw if the "+" tab ever reached
-            // here. The Changing handler cancels that selection, so it never does.
+            // here. It can arrive while a tab is being deleted, so it is skipped above.
             var view = Views.Where(x => x.Idx == Convert.ToInt32(e.Tab.Key));
             if (view.Any())
             {
