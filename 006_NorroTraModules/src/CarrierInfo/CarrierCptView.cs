@@ -547,6 +547,10 @@ namespace NorroTra.Modules.CarrierInfo
 				row.SetGridRowValue("Amount", CalcPaid(num));
 				row.SetGridRowValue("Adjust", CalcAdj(num));
 				row.SetGridRowValue("PmtPerc", Perc);
+				if (row.GId() > 0)
+				{
+					SaveRec(row);
+				}
 			}
 			Saving = false;
 			FormatDataGrid();
