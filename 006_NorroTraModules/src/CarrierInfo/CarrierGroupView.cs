@@ -27,6 +27,7 @@ namespace NorroTra.Modules.CarrierInfo
         private bool Initialized { get; set; }
         private int LastGroupCheckID { get; set; }
         private bool AttachmentsLoaded { get; set; }
+        private bool ReloadPending { get; set; }
 
         private string Code
         {
@@ -86,6 +87,12 @@ namespace NorroTra.Modules.CarrierInfo
             if (ChecksGrid.DataSource != null && ChecksGrid.ActiveRow != null)
             {
                 LastGroupCheckID = ChecksGrid.ActiveRow.GGroupCheckID();
+            }
+
+            if (Bgw.IsBusy)
+            {
+                ReloadPending = true;
+                return;
             }
 
             Bgw.RunWorkerAsync();
@@ -233,7 +240,7 @@ namespace NorroTra.Modules.CarrierInfo
         {
             // Any pending edit to the current group is saved first. If that save is refused, no
             // new group is added.
-            if (!SaveRec())
+            if (ListGrid.ActiveRow != null && !SaveRec())
                 return;
             try
             {
@@ -917,8 +924,7 @@ namespace NorroTra.Modules.CarrierInfo
 
         /// <summary>
         /// This runs on a worker thread. It reads ID and the date range from controls and must not
-        /// touch the grid. On failure the error is only written and CheckDs keeps its previous
-        /// value.
+        /// touch the grid. On failure the error is only written and CheckDs is cleared.
         /// </summary>
         private void Bgw_DoWork(object sender, DoWorkEventArgs e)
         {
@@ -943,12 +949,20 @@ namespace NorroTra.Modules.CarrierInfo
             }
             catch (Exception ex)
             {
+                CheckDs = null;
                 Methods.WriteEx("CarrierGroupView.Bgw_DoWork", ex.Message);
             }
         }
 
         private void Bgw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (ReloadPending)
+            {
+                ReloadPending = false;
+                LoadChecks();
+                return;
+            }
+
             if (CheckDs == null)
             {
                 Enabled = true;
