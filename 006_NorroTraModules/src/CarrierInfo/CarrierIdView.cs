@@ -277,7 +277,7 @@ namespace NorroTra.Modules.CarrierInfo
                 // A last value of 0 means nothing was stored, either because the Tag was empty or
                 // because the blank row was chosen.
                 if (LastIdTypeID > 0) { DeleteCarrierIdType(bp, IDposID, LastIdTypeID); }
-                InsertCarrierIdType(IDposID, 1, NewIdTypeID);
+                if (NewIdTypeID > 0) { InsertCarrierIdType(IDposID, 1, NewIdTypeID); }
             }
         }
 
@@ -328,7 +328,7 @@ namespace NorroTra.Modules.CarrierInfo
             // The Tag holds the value saved last, not the value shown before this change, so it is
             // the record that has to be deleted.
             if (cboRefPri.Tag != null) { last = (int)cboRefPri.Tag; }
-            UpdateCarrierIdType(GetIDposID("refPRI"), last, (int)cboRefPri.Value);
+            UpdateCarrierIdType(GetIDposID("refPRI"), last, cboRefPri.Value == null ? 0 : (int)cboRefPri.Value);
             // Updated only after the save, so the next change deletes what was just written.
             cboRefPri.Tag = cboRefPri.Value;
             this.ShowDefaultCursor();
