@@ -383,6 +383,7 @@ namespace NorroTra.Modules.CarrierInfo
 
         private void LoadTab(CarrierTab key)
         {
+            TbmMain.Tools["apply"].SharedProps.Visible = key == CarrierTab.IdNo;
             switch (key)
             {
                 case CarrierTab.Info:
