@@ -303,6 +303,10 @@ namespace NorroTra.Modules.ChargeEntry
                 // is called with throwOnError false in that case.
                 Control c = f.GetChildAtPoint(p);
                 int index = f.Controls.GetChildIndex(c, false);
+                if (index < 0)
+                {
+                    index = DiagCount - 1;
+                }
                 f.Controls.SetChildIndex(d, index);
                 f.Invalidate();
 
