@@ -330,16 +330,17 @@ namespace NorroTra.Modules.ChargeEntry
                             foreach (var appt in ApptList)
                             {
                                 // Cancels every visit on the day that is not already CW or RS.
-                                // Each in-memory copy is updated before the stored status is set,
+                                // Each stored status is set before its in-memory copy is updated,
                                 // so the calendar matches without a refetch.
                                 if (appt.ApptDate == MenuDate && appt.ApptStatus != "CW" && appt.ApptStatus != "RS")
                                 {
+                                    var statusId = TheUser.Location.SchedulerData.GetApptStatusID("CW");
+                                    apptBp.SetApptStatusWithReason(appt.ID, statusId, reason, 0, TheUser.UserLogin);
                                     appt.ApptStatus = "CW";
-                                    appt.ApptStatusID = TheUser.Location.SchedulerData.GetApptStatusID(appt.ApptStatus);
+                                    appt.ApptStatusID = statusId;
                                     appt.Reason = reason;
                                     appt.ReasonDate = DateTime.Now;
                                     appt.ReasonUser = TheUser.UserLogin;
-                                    apptBp.SetApptStatusWithReason(appt.ID, appt.ApptStatusID, appt.Reason, 0, appt.ReasonUser);
                                 }
                             }
                         }
