@@ -87,9 +87,9 @@ namespace NorroTra.Modules.ChargeEntry
 
         public void LoadData(int month, int year, List<Appointment> appts, List<TpWeek> weeks, List<DateAlert> dates)
         {
-            // Built from a month/day/year string, so parsing depends on the current culture's date
-            // order.
-            CurrentDate = Convert.ToDateTime($"{month}/1/{year}");
+            // Built from the year and month directly, so the current culture's date order does
+            // not matter.
+            CurrentDate = new DateTime(year, month, 1);
             this.appt_list = appts;
             this.week_list = weeks;
             this.DateAlertList = dates;
@@ -107,6 +107,12 @@ namespace NorroTra.Modules.ChargeEntry
         {
             try
             {
+                if (InvokeRequired)
+                {
+                    BeginInvoke((MethodInvoker)LoadCalendar);
+                    return;
+                }
+
                 if (grid_data == null) grid_data = new BindingList<GridWeek>();
                 grid_data.Clear();
 
