@@ -60,10 +60,14 @@ namespace NorroTra.Modules.ChargeEntry
             {
                 try
                 {
-                    // Color.FromName takes a known colour name. Any failure is swallowed, so a bad
+                    // Color.FromName takes a known colour name. An unknown name is skipped, so a bad
                     // colour value leaves the default colours in place.
-                    e.Row.Cells[0].ActiveAppearance.ForeColor = Color.FromName(e.Row.GString("Color"));
-                    e.Row.CellAppearance.ForeColor = Color.FromName(e.Row.GString("Color"));
+                    var color = Color.FromName(e.Row.GString("Color"));
+                    if (color.IsKnownColor)
+                    {
+                        e.Row.Cells[0].ActiveAppearance.ForeColor = color;
+                        e.Row.CellAppearance.ForeColor = color;
+                    }
                 }
                 catch { }
             }
