@@ -497,7 +497,7 @@ namespace NorroTra.Modules.ChargeEntry
                 inv_tran_list = new List<TranViewModel>();
                 foreach (TranViewModel tran in tran_list)
                 {
-                    if (tran.ClmID == inv.ClmID && tran.PatientCaseID == inv.PatientCaseID && tran.PatientFinCatID == inv.PatientFinCatID)
+                    if (tran.InvoiceID == 0 && tran.ClmID == inv.ClmID && tran.PatientCaseID == inv.PatientCaseID && tran.PatientFinCatID == inv.PatientFinCatID)
                     {
                         inv_tran_list.Add(tran);
                     }
@@ -514,11 +514,19 @@ namespace NorroTra.Modules.ChargeEntry
                         {
                             inv.InvoiceID = cb_list.First().InvoiceID;
                             this.CreateCharges(inv.InvoiceID, this.data.UserLogin, VisitDate, DiagList, ref inv_tran_list, tran_taxl_list);
+                            if (inv_tran_list.Any(x => x.ChargeID <= 0))
+                            {
+                                return false;
+                            }
                         }
                     }
                     if (inv.InvoiceID == 0)
                     {
                         inv.InvoiceID = this.CreateInvoice(this.data.UserLogin, inv.PatientCaseID, inv.PatientFinCatID, VisitDate, DiagList, ref inv_tran_list, tran_taxl_list);
+                        if (inv.InvoiceID == 0)
+                        {
+                            return false;
+                        }
                     }
                     // TranList is assigned only to invoices that have rows. The payment loops
                     // below and in PaymentCreated iterate over it.
