@@ -216,8 +216,8 @@ namespace NorroTra.Modules.ChargeEntry
                 disposedValue = true;
             }
 
-            // Raised on every call, including repeated ones, and throws if no handler is attached.
-            Disposed(this, EventArgs.Empty);
+            // Raised on every call, including repeated ones, and skipped if no handler is attached.
+            Disposed?.Invoke(this, EventArgs.Empty);
         }
 
         public void Dispose()
