@@ -59,8 +59,7 @@ namespace NorroTra.Modules.ChargeEntry
         public int ChargeGroupID
         {
             get { return this.View.CurrentChargeGroupID; }
-            // Any assigned value clears the selection to 0; the value given is ignored.
-            set { this.View.CurrentChargeGroupID = 0; }
+            set { this.View.CurrentChargeGroupID = value; }
         }
 
         private IUserInfo TheUser => Constants.TheUser;
