@@ -74,8 +74,10 @@ namespace NorroTra.Modules.ChargeEntry
             }
             catch (Exception ex)
             {
-                // If an error occurs here, Weeks and ApptList may keep their earlier values or
-                // stay null.
+                // If an error occurs here, Weeks and ApptList are emptied, so handlers never
+                // show an earlier patient's data.
+                Weeks = new List<TpWeek>();
+                ApptList = new List<Appointment>();
                 Methods.LogError("GetCalendarData.Start", ex);
             }
 
