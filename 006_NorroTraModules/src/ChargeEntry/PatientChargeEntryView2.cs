@@ -522,6 +522,7 @@ namespace NorroTra.Modules.ChargeEntry
         {
             if (e.KeyCode == Keys.Return)
             {
+                if (DataGrid.ActiveCell == null) return;
                 var key = DataGrid.ActiveCell.Column.Key;
 
                 if (key == "Item")
