@@ -35,9 +35,9 @@ namespace NorroTra.Modules.ChargeEntry
         public string Method
         {
             // The method list is drop-down only and limited to the list, so Value holds a code
-            // added by LoadMethodList. With nothing picked, Value may be null and ToString would
-            // throw.
-            get { return MethodEditor.Value.ToString(); }
+            // added by LoadMethodList. With nothing picked, Value may be null and is read as an
+            // empty string.
+            get { return MethodEditor.Value == null ? string.Empty : MethodEditor.Value.ToString(); }
             set { MethodEditor.Value = value; }
         }
 
