@@ -212,6 +212,7 @@ namespace NorroTra.Modules.Charges
                 //last billed
                 if (c.LastBilledDateRangeValue > -2)
                 {
+                    LastBilledDateRangeCheckBox.Checked = true;
                     LastBilledDateRange.DateRangeValue = (DateRangeValue)c.LastBilledDateRangeValue;
                     LastBilledDateRange.SetDateRange();
                 }
@@ -219,6 +220,7 @@ namespace NorroTra.Modules.Charges
                 {
                     if (c.LastBilledFrom != null || c.LastBilledTo != null)
                     {
+                        LastBilledDateRangeCheckBox.Checked = true;
                         LastBilledDateRange.DateRangeValue = DateRangeValue.Custom; //choose custom
                     }
                     if (c.LastBilledFrom != null) LastBilledDateRange.DateFrom = c.LastBilledFrom;
@@ -345,6 +347,11 @@ namespace NorroTra.Modules.Charges
             BillTo = billTo;
             Status = status;
             CaseTypeID = caseTypeId;
+            Initialize();
+            ChargeDateRange.DateRangeValue = chargeDate;
+            // LoadInitialValues reads MyPatientID, BillTo, Status and CaseTypeID, which is why
+            // those are assigned at the top of this method.
+            LoadInitialValues();
             if (hold == 1)
             {
                 HoldOnCheckBox.Checked = true;
@@ -357,13 +364,8 @@ namespace NorroTra.Modules.Charges
             }
             else
             {
-                HoldOnCheckBox.Checked = HoldOffCheckBox.Checked = hold == 2;
+                HoldOnCheckBox.Checked = HoldOffCheckBox.Checked = false;
             }
-            Initialize();
-            ChargeDateRange.DateRangeValue = chargeDate;
-            // LoadInitialValues reads MyPatientID, BillTo, Status and CaseTypeID, which is why
-            // those are assigned at the top of this method.
-            LoadInitialValues();
         }
 
         /// <summary>
@@ -392,6 +394,7 @@ namespace NorroTra.Modules.Charges
             BalanceLessCheckEditor.Checked = false;
             BalanceEqualsCheckEditor.Checked = false;
             ctrlPriCarr.Clear();
+            ctrlSecCarr.Clear();
             ctrlTreat.Clear();
             ctrlRend.Clear();
             ctrlRefer.Clear();
