@@ -982,9 +982,8 @@ namespace NorroTra.Modules.Charges
                     {
                         if (z.IsDbNull(FieldName))
                             return true;
-                        // This compares boxed objects with !=, which tests reference identity
-                        // rather than value.
-                        if (TheRow.Cells[FieldName].Value != z[FieldName])
+                        // The boxed values are compared by value with Equals.
+                        if (!Equals(TheRow.Cells[FieldName].Value, z[FieldName]))
                             return true;
                     }
                 }
@@ -1395,6 +1394,12 @@ namespace NorroTra.Modules.Charges
             }
         }
 
+        // Before the form shows there is no handle to invoke on, and the grid is not yet shown.
+        private void OnUi(MethodInvoker m)
+        {
+            if (InvokeRequired) Invoke(m); else m();
+        }
+
         private delegate void SetStatusBarStatusDelegate(string status);
 
         private delegate void SetStatusBarProgDelegate(int value);
@@ -1697,6 +1702,8 @@ namespace NorroTra.Modules.Charges
                 dt.Columns["WOMethod"].SetOrdinal(2);
                 dt.Columns.Add("WOAmount", typeof (decimal));
                 dt.Columns["WOAmount"].SetOrdinal(3);
+                OnUi(delegate
+                {
                 Ultra.SetGridDt(ChgGrid, dt.AddFuncCol("func"));
                 var band = ChgGrid.DisplayLayout.Bands[0];
                 // The default sort is charge date, last name, first name, then CPT code, all
@@ -1708,6 +1715,7 @@ namespace NorroTra.Modules.Charges
                 // The column positions are recorded right after binding, so leaving write-off mode
                 // can put the moved money columns back.
                 GetColPos();
+                });
 
                 var dt1 = new DataTable();
                 dt1.Columns.Add("Count", typeof (int));
@@ -1732,7 +1740,7 @@ namespace NorroTra.Modules.Charges
                     dr1["Balance"] = (decimal) dr1["Balance"] + x.Balance;
                     dr1["PriPmt"] = (decimal) dr1["PriPmt"] + x.PriPmt;
                 }
-                Ultra.SetGridDt(TotalsGrid, dt1);
+                OnUi(delegate { Ultra.SetGridDt(TotalsGrid, dt1); });
             }
             catch (Exception ex)
             {
@@ -1785,7 +1793,7 @@ namespace NorroTra.Modules.Charges
                 }
                 // The progress maximum becomes the number of charges to write off, so the count
                 // passed to SetStatusBarProg tracks charges, not payments.
-                StatusBar1.Panels["prog"].ProgressBarInfo.Maximum = total2Apply;
+                OnUi(delegate { StatusBar1.Panels["prog"].ProgressBarInfo.Maximum = total2Apply; });
                 using (var pbp = new PaymentBp(TheUser.ConnectionString))
                 {
                     foreach (PatWO pwo in patWO)
@@ -1813,8 +1821,11 @@ namespace NorroTra.Modules.Charges
                         if (dRow.GDec("WOAmount") > 0)
                         {
                             count++;
-                            Ultra.ActivateRow(dRow);
-                            dRow.SetRowColor(Color.Green);
+                            OnUi(delegate
+                            {
+                                Ultra.ActivateRow(dRow);
+                                dRow.SetRowColor(Color.Green);
+                            });
                             SetStatusBarStatus("Applying write-off for Charge #" +
                                                dRow.GChargeID()
                                                + " - " + count + "/" + total2Apply);
@@ -1840,7 +1851,7 @@ namespace NorroTra.Modules.Charges
                                     }
                                 }
                             }
-                            dRow.SetRowColor(Color.White);
+                            OnUi(delegate { dRow.SetRowColor(Color.White); });
                         }
                     }
                 }
@@ -1879,8 +1890,8 @@ namespace NorroTra.Modules.Charges
                     Methods.DisplayEx("ChargeReviewView." + ErrW, ErrM, false);
                 else if (ErrM.Length > 0)
                     Methods.DisplayMsg(ErrM, "Charge Review");
-                IgnoreErrors = false;
             }
+            IgnoreErrors = false;
             // After a successful save or write-off, the same charges are re-read by id so the grid
             // shows the stored values and the originals in ChargeDt match them again.
             if (ErrW.Length == 0 && (MyState == ChargeReviewState.Update || MyState == ChargeReviewState.WriteOff))
@@ -2112,7 +2123,9 @@ namespace NorroTra.Modules.Charges
                             // chain stops at the first field that differs.
                             if (CheckChg(dRow, "Diag1") || CheckChg(dRow, "Diag2") || CheckChg(dRow, "Diag3") ||
                                 CheckChg(dRow, "Diag4") || CheckChg(dRow, "Diag5") || CheckChg(dRow, "Diag6") ||
-                                CheckChg(dRow, "Diag7") || CheckChg(dRow, "Diag8") || CheckChg(dRow, "DiagPointer"))
+                                CheckChg(dRow, "Diag7") || CheckChg(dRow, "Diag8") || CheckChg(dRow, "Diag9") ||
+                                CheckChg(dRow, "Diag10") || CheckChg(dRow, "Diag11") || CheckChg(dRow, "Diag12") ||
+                                CheckChg(dRow, "DiagPointer"))
                             {
                                 // All twelve diagnosis slots are rebuilt and sent together with
                                 // the pointer string, so the stored diagnosis set for the charge
