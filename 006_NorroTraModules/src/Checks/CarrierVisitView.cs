@@ -165,7 +165,7 @@ namespace NorroTra.Modules.Checks
 				cols.Add("Mod3");
 				cols.Add("Mod4");
 				cols.Add("Units", typeof(int));
-				cols.Add("UnitPrice", typeof(int));
+				cols.Add("UnitPrice", typeof(decimal));
 				cols.Add("Total", typeof(decimal));
 				cols.Add("Allowed", typeof(decimal));
 				cols.Add("Amount", typeof(decimal));
@@ -521,7 +521,7 @@ namespace NorroTra.Modules.Checks
 			// repeat the same value on every row.
 			if (IsGroupCheck)
 			    Ultra.ShowGridCols(bandChg, new[] { "CarrierID" });
-            Ultra.ShowGridCols(bandPmt, new[] { "PmtID", "CheckID", "PaymentDate", "PmtCode", "Amount", "Notes", "DateApplied" });
+            Ultra.ShowGridCols(bandPmt, new[] { "PaymentID", "CheckID", "PaymentDate", "PmtCode", "Amount", "Notes", "DateApplied" });
 
 			Ultra.FormatDateColumn(bandVis.Columns["ChargeDate"], "Date", ColumnStyle.Date, false, true, "");
 			bandVis.SetColHeader("LastName", "Last Name");
@@ -688,7 +688,7 @@ namespace NorroTra.Modules.Checks
             d.Summary.Add(sumQ.First());
 
             // Add visit charges
-            d.CheckDetails.AddRange(CD.CheckDetails.Where(x => x.PatientID == cell.Row.GPatientID() && x.ChargeDate == cell.Row.GChargeDate()));
+            d.CheckDetails.AddRange(CD.CheckDetails.Where(x => !ExcCharges.Contains(x.ChargeID) && x.PatientID == cell.Row.GPatientID() && x.ChargeDate == cell.Row.GChargeDate()));
             if (d.CheckDetails.Count == 0)
                 return;
 
