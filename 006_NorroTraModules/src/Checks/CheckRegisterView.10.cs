@@ -181,6 +181,7 @@ namespace NorroTra.Modules.Checks
             catch (Exception x)
             {
                 Methods.LogError("CheckRegisterView.SaveAdjReasons", x);
+                throw;
             }
         }
 
@@ -426,7 +427,7 @@ namespace NorroTra.Modules.Checks
                 case "Deductible":
                     // A positive deductible switches the adjustment reason to the deductible
                     // reason unless it already is one, keeping the existing notes.
-                    if ((decimal)e.Cell.Value > decimal.Zero && GetReason(e.Cell.Row.GInt("AdjReasonID")) != DeductibleAmount)
+                    if (!e.Cell.IsCellDbNull() && (decimal)e.Cell.Value > decimal.Zero && GetReason(e.Cell.Row.GInt("AdjReasonID")) != DeductibleAmount)
                     {
                         SetChgAdjNote(e.Cell.Row, GetDeductibleReasonID(), e.Cell.Row.GString("AdjNotes"));
                     }
