@@ -415,7 +415,10 @@ namespace NorroTra.Modules.Checks
 
       foreach (var p in chk.ChargePayments.OrderByDescending(x => x.PaymentDate).ThenBy(x => x.SourceID))
       {
-        AddPmtRow(p);
+        if (GetPmtRow(p.ChargeID, p.PmtID) == null)
+        {
+          AddPmtRow(p);
+        }
       }
 
       RefreshGridAndTotals();
