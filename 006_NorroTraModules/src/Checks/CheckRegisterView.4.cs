@@ -245,20 +245,14 @@ namespace NorroTra.Modules.Checks
 							amount += r.GAmount();
 							allowed += r.GAllowed();
 						}
-						// In view-only mode only cells with no existing record (ID 0) are locked.
-						// Cells with an existing payment, adjustment or write-off keep the
-						// column's AllowEdit.
+						// In view-only mode the payment method, adjustment and write-off cells are
+						// locked, whether or not a record already exists for them.
 						if (ViewOnly)
 						{
-							if (r.GPmtID() == 0)
-								CellNoEdit(r.Cells["PmtMethodID"]);
-							if (r.GAdjID() == 0)
-							{
-								CellNoEdit(r.Cells[Adjust]);
-								CellNoEdit(r.Cells["AdjMethodID"]);
-							}
-							if (r.GWriteOffID() == 0)
-								CellNoEdit(r.Cells[WriteOff]);
+							CellNoEdit(r.Cells["PmtMethodID"]);
+							CellNoEdit(r.Cells[Adjust]);
+							CellNoEdit(r.Cells["AdjMethodID"]);
+							CellNoEdit(r.Cells[WriteOff]);
 						}
 
 						// Bill-to is always read-only per row, even though the column allows edit
