@@ -175,7 +175,8 @@ namespace NorroTra.Modules.Checks
                 else
                 {
                     if (CheckDate == Check.Check.CheckDate && CheckNo == Check.Check.CheckNo && Notes == Check.Check.Notes && PmtMethodID == Check.Check.PmtMethodID
-                            && AdjMethodID == Check.Check.AdjMethodID && CheckAmount == Check.Check.Amount)
+                            && AdjMethodID == Check.Check.AdjMethodID && CheckAmount == Check.Check.Amount
+                            && CarrierID == Check.Check.CarrierID)
                     {
                         return;
                     }
