@@ -92,9 +92,9 @@ namespace NorroTra.Modules.Checks
                         }
 
                         // The CheckID is taken from the first band-2 row under the first charge
-                        // seen for a carrier. It is only reassigned when that charge has child
+                        // seen for a carrier. It is 0 when that charge has no child
                         // rows.
-                        if (GetChildren(cRow).Count > 0) chkId = GetChildren(cRow)[0].GCheckID();
+                        chkId = GetChildren(cRow).Count > 0 ? GetChildren(cRow)[0].GCheckID() : 0;
                         checkCreated.Add(new CheckCreated
                         {
                             CheckID = chkId, CarrierID = cRow.GCarrierID(), Carrier = MyLoc.GetCarrierDisplay(cRow.GCarrierID()), Total = cRow.GTotal(), Paid = cRow.GAmount()
