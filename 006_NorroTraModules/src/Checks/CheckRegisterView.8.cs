@@ -254,6 +254,7 @@ namespace NorroTra.Modules.Checks
             // Takes the first non-zero reason and the first non-empty note among the visit's
             // charges, which may come from different charges. AdjNoteRow ends on the last charge,
             // and AdjNoteSaved climbs to its parent.
+            AdjNoteRow = null;
             foreach (var cRow in GetChildren(row))
             {
                 AdjNoteRow = cRow;
