@@ -72,9 +72,9 @@ namespace NorroTra.Modules.Common
     private void SaveButton_Click(object sender, EventArgs e)
     {
       this.ShowWaitCursor();
-      // Model is read from the selected row, so an unmatched value typed into the combo leaves no
-      // selected row.
-      this.Model = ModelEditor.SelectedRow.GCode();
+      // Model is read from the selected row; an unmatched value typed into the combo leaves no
+      // selected row, so the typed text is used instead.
+      this.Model = ModelEditor.SelectedRow?.GCode() ?? ModelEditor.Text;
       this.Prompt = PromptEditor.Text;
       this.Saved = true;
       this.ParentForm.Close();
