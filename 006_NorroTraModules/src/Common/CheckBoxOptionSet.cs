@@ -231,6 +231,9 @@ namespace NorroTra.Modules.Common
                 }
             }
 
+            ultraCheckEditor1.CheckedChanged -= new EventHandler(CheckBox_CheckedChanged);
+            ultraCheckEditor1.Checked = false;
+
             // Lets the next AddOption fill the designer box again.
             Initialized = false;
         }
