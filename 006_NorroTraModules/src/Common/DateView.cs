@@ -123,6 +123,7 @@ namespace NorroTra.Modules.Common
             // Setting DateFrom raises DateChanged, which sets ActiveDay again; this relies on
             // setting the same day not raising AfterActiveDayChanged again, or the two handlers
             // would keep feeding each other.
+            if (e.Day == null) return;
             this.DateSelect.DateFrom = e.Day.Date;
         }
 
