@@ -127,6 +127,7 @@ namespace NorroTra.Modules.Common
 			{
 				case "delete":
 					e.Cell.Row.Delete(false);
+					ReRankDiags();
 
 					break;
 
