@@ -68,6 +68,12 @@ namespace NorroTra.Modules.Common
                 return;
             }
 
+            if (MaxLen > 0 && Pwd1Editor.Text.Length > MaxLen)
+            {
+                Methods.DisplayMsg($"Password must be no more than {MaxLen} characters long.", "");
+                return;
+            }
+
             if(Numeric)
             {
                 bool HasNumber = false;
