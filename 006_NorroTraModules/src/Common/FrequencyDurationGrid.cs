@@ -179,9 +179,9 @@ public class FrequencyDurationGrid : UserControl
         else
             dRow.SetGridRowValue("Description", dRow.GFreqNum().TpFreqDesc(dRow.GFreqTimeSpan(), dRow.GInterval(), dRow.GDurNum(), dRow.GDurTimeSpan()));
 
-        // This is raised without a null check, so an edit made after loading requires a subscriber
-        // to OnDescriptionUpdated.
-        OnDescriptionUpdated(this, new IntEventArgs(e.Cell.Row.GId()));
+        // This is raised only when OnDescriptionUpdated has a subscriber, so an edit made after
+        // loading works with or without one.
+        OnDescriptionUpdated?.Invoke(this, new IntEventArgs(e.Cell.Row.GId()));
     }
     private void DataGrid_InitializeLayout(object sender, InitializeLayoutEventArgs e)
     {
