@@ -22,8 +22,8 @@ namespace NorroTra.Modules.Common
             // Keys.Return and Keys.Enter are the same key code.
             if (e.KeyCode == Keys.Return)
             {
-                // Invoked directly, so a handler must be attached before the user presses Enter.
-                EnterKeyDown.Invoke(sender, e);
+                // Raised only when a handler is attached.
+                EnterKeyDown?.Invoke(sender, e);
             }
         }
 
