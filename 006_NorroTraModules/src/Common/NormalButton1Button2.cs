@@ -81,7 +81,7 @@ namespace NorroTra.Modules.Common
             }
 
             // An empty value leaves all three buttons unhighlighted.
-            if (_Value.Length <= 0) return;
+            if (string.IsNullOrEmpty(_Value)) return;
 
             foreach (UltraButton btn in btns)
             {
