@@ -137,9 +137,9 @@ namespace NorroTra.Modules.Common
                     CloseMe();
                     return;
                 }
-                // Keys are dispatched by caption, so changing a button's Text changes what it
-                // does.
-                switch (btn.Text)
+                // Keys are dispatched by caption, except the image-only backspace button, so
+                // changing another button's Text changes what it does.
+                switch (btn == Button2 ? "←" : btn.Text)
                 {
                     case "Clear":
                         ValueEditor.Text = "";
