@@ -33,7 +33,7 @@ namespace NorroTra.Modules.Common
             get
             {
                 // A typed-in text that is not an item ID is reported as 0, not as an error.
-                return this.Value != null && this.Value.ToString().IsNumeric() ? (int)this.Value : 0;
+                return this.Value is int && this.Value.ToString().IsNumeric() ? (int)this.Value : 0;
             }
 
             set 
