@@ -85,8 +85,8 @@ namespace NorroTra.Modules.Common
             if (e.Button == MouseButtons.Left)
             {
                 // The caption sits above both 60-px halves, so caption clicks are routed here. The
-                // split is at 70, not 60, so X = 65 still counts as a left click.
-                if (e.Location.X <= 70)
+                // split is at 60, where the two halves meet.
+                if (e.Location.X <= 60)
                 {
                     if (OnLeftClick != null)
                     {
