@@ -256,11 +256,11 @@ namespace NorroTra.Modules.Common {
         private void DateFromEditor_BeforeDropDown(object sender, CancelEventArgs e) {
             // The date is kept before the calendar opens or typing starts, so DateChange can
             // compare against it afterwards.
-            DateFromBeforeEdit = DateFromEditor.DateTime;
+            DateFromBeforeEdit = DateFromEditor.Value != null ? DateFromEditor.DateTime : (DateTime?)null;
         }
 
         private void DateFromEditor_BeforeEnterEditMode(object sender, CancelEventArgs e) {
-            DateFromBeforeEdit = DateFromEditor.DateTime;
+            DateFromBeforeEdit = DateFromEditor.Value != null ? DateFromEditor.DateTime : (DateTime?)null;
         }
 
         private void DateFromEditor_AfterCloseUp(object sender, EventArgs e) {
