@@ -304,7 +304,8 @@ namespace NorroTra.Modules.Contracts
         }
         private void PrintContract()
         {
-            // Unlike LoadContract, this does not check ActiveRow for null before reading it.
+            // Like LoadContract, this does nothing when no contract row is active.
+            if (ContractGrid.ActiveRow == null) return;
             BalanceContract contract = PatientData.GetBalanceContract(ContractGrid.ActiveRow.GId());
             if (contract == null) return;
 
