@@ -982,10 +982,13 @@ namespace NorroTra.Modules.Diagnosis
             {
                 if (disposing)
                 {
-                    if (View != null && !View.IsDisposed)
+                    if (View != null)
                     {
                         RemoveHandlers();
-                        View.Dispose();
+                        if (!View.IsDisposed)
+                        {
+                            View.Dispose();
+                        }
                     }
                     if (AddView != null && !AddView.IsDisposed)
                     {
