@@ -960,11 +960,10 @@ namespace NorroTra.Modules.Diagnosis
             string groupName = GetGroupDescription();
             if (groupName.Length > 0)
             {
-                // The position is taken before the Add, so the new group is stored with
-                // GroupList.Count as it was. For example, with 2 existing groups the third is
-                // stored as 2.
-                InsertGroup(groupName, GroupList.Count);
+                // The position is taken after the Add, so the new group is stored with its
+                // 1-based position. For example, with 2 existing groups the third is stored as 3.
                 GroupList.Add(groupName);
+                InsertGroup(groupName, GroupList.Count);
                 ((SearchPresenter)sender).FunctionValue = groupName;
                 ((SearchPresenter)sender).Close();
             }
@@ -1077,14 +1076,15 @@ namespace NorroTra.Modules.Diagnosis
         }
         /// <summary>
         /// Starts a move drag of the selected rows. The cursor is a picture of the active row's
-        /// Code cell, drawn with an alpha of 200 and then reset so the cell looks normal again.
+        /// Code cell (Display cell for a group row), drawn with an alpha of 200 and then reset so
+        /// the cell looks normal again.
         /// GiveFeedback is attached only for the length of the drag. The cursor is disposed in
         /// finally, even when the drop throws.
         /// </summary>
         private void DataGrid_SelectionDrag(object sender, CancelEventArgs e)
         {
             if (((UltraGrid)sender).ActiveRow == null) return;
-            UltraGridCell cell = ((UltraGrid)sender).ActiveRow.Cells["Code"];
+            UltraGridCell cell = ((UltraGrid)sender).ActiveRow.Cells[((UltraGrid)sender).ActiveRow.Band.Index == 0 ? "Display" : "Code"];
             cell.Appearance.AlphaLevel = 200;
             cell.Appearance.BackColorAlpha = Alpha.UseAlphaLevel;
             Cursor.Current = MyDragCursor = CursorUtil.CreateCursor(cell.GetUIElement().DrawToBitmap(false, AlphaBlendMode.Optimized));
@@ -1104,7 +1104,6 @@ namespace NorroTra.Modules.Diagnosis
                     MyDragCursor = null;
                 }
             }
-            DataGrid.DoDragDrop(((UltraGrid)sender).Selected.Rows, DragDropEffects.Move);
         }
         private void DataGrid_GiveFeedback(object sender, GiveFeedbackEventArgs e)
         {
