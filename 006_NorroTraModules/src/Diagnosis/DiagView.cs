@@ -92,6 +92,7 @@ namespace NorroTra.Modules.Diagnosis
             {
             if (mouse_down)
                 {
+                mouse_down = false;
                 MyDragCursor = CursorUtil.CreateCustomCursor(this, e);
 
                 // DoDragDrop blocks until the drop finishes and hands over the whole control as
