@@ -78,7 +78,7 @@ namespace NorroTra.Modules.Diagnosis
 			Ordinal = d.Ordinal;
 			Group = d.Group;
 
-			AliasPanel.Visible = IsFavorite;
+			AliasPanel.Visible = AliasLabel.Visible = AliasEditor.Visible = IsFavorite;
 			DeleteButton.Visible = DeleteVisible;
 
 			ActiveEditor.Visible = ActiveLabel.Visible = IsCase;
