@@ -138,7 +138,8 @@ namespace NorroTra.Modules.Diagnosis
                 dM = DiagMaps.Where(x => x.ID == CurrentParentID);
                 // Reached when a level has no children, so CurrentParentID names the leaf itself.
                 // If no map has that ID (for example a region with no maps, where CurrentParentID
-                // is still 0), First() throws InvalidOperationException.
+                // is still 0), an empty level is returned and no diagnosis is selected.
+                if (!dM.Any()) return values;
                 SelectedDiag = new DiagCode(dM.First().Code, dM.First().Description, dM.First().AddInfo);
                 OnDiagSelected?.Invoke(this, EventArgs.Empty); //trigger the event
                 return values;
