@@ -394,6 +394,12 @@ namespace NorroTra.Modules.DoctorHome
 								ReloadCalendar = true;
 							}
 						}
+						// An empty cache has no step to scan, so the appointment is appended here.
+						if (ApptsForList.Count == 0 && changedAppt.ApptDate == CurrentDate)
+						{
+							ApptsForList.Add(changedAppt);
+							ReloadCalendar = true;
+						}
 					}
 					return;
 				}
