@@ -418,9 +418,9 @@ namespace NorroTra.Modules.Edi
                             foreach (Lookup t in b.ServiceTypes)
                             {
                                 // Out-of-pocket lines with period "23", or any period other than
-                                // "24", set Amount; "24" sets Used. Remaining is never set for
-                                // "G", so the remaining figure later always comes from Amount
-                                // minus Used. Unlike the other types, remarks are added even when
+                                // "24" and "29", set Amount; "24" sets Used and "29" sets
+                                // Remaining. Without Remaining, the remaining figure later comes
+                                // from Amount minus Used. Unlike the other types, remarks are added even when
                                 // fn is empty, and the loops then do nothing.
                                 var fn = GetFinancial(fn5, b, t);
 
@@ -441,6 +441,16 @@ namespace NorroTra.Modules.Edi
                                         foreach (Financial x in fn)
                                         {
                                             x.Used = b.Amount;
+                                        }
+                                    }
+                                }
+                                else if (fn.Count > 0 && b.TimePeriod != null && b.TimePeriod.Code == "29")
+                                {
+                                    if (b.Amount != null)
+                                    {
+                                        foreach (Financial x in fn)
+                                        {
+                                            x.Remaining = b.Amount;
                                         }
                                     }
                                 }
@@ -1015,14 +1025,17 @@ namespace NorroTra.Modules.Edi
                         {
                             if (f.InNet && f.Ind)
                             {
-                                // Amount.Value is read without a check. A "G" row that only ever
-                                // got Used ("24") and no Amount would throw here.
-                                Eb.OopInIndYear = f.Amount.Value.ToString("c") + " per Service Year";
+                                // Amount.Value is read only when a total was received. A "G" row
+                                // that only got Used ("24") leaves the yearly text unset.
+                                if (f.Amount != null)
+                                {
+                                    Eb.OopInIndYear = f.Amount.Value.ToString("c") + " per Service Year";
+                                }
                                 if (f.Remaining != null)
                                 {
                                     Eb.OopInIndRemain = f.Remaining.Value.ToString("c") + " Remaining";
                                 }
-                                else if (f.Used != null)
+                                else if (f.Amount != null && f.Used != null)
                                 {
                                     // The remaining amount is worked out from the total. For
                                     // example, a $3,000.00 limit with $1,250.00 used prints
@@ -1041,12 +1054,15 @@ namespace NorroTra.Modules.Edi
                             }
                             else if (f.InNet && f.Fam)
                             {
-                                Eb.OopInFamYear = f.Amount.Value.ToString("c") + " per Service Year";
+                                if (f.Amount != null)
+                                {
+                                    Eb.OopInFamYear = f.Amount.Value.ToString("c") + " per Service Year";
+                                }
                                 if (f.Remaining != null)
                                 {
                                     Eb.OopInFamRemain = f.Remaining.Value.ToString("c") + " Remaining";
                                 }
-                                else if (f.Used != null)
+                                else if (f.Amount != null && f.Used != null)
                                 {
                                     Eb.OopInFamRemain = (f.Amount.Value - f.Used.Value).ToString("c") + " Remaining";
                                 }
@@ -1058,12 +1074,15 @@ namespace NorroTra.Modules.Edi
                             }
                             else if (f.OutNet && f.Ind)
                             {
-                                Eb.OopOutIndYear = f.Amount.Value.ToString("c") + " per Service Year";
+                                if (f.Amount != null)
+                                {
+                                    Eb.OopOutIndYear = f.Amount.Value.ToString("c") + " per Service Year";
+                                }
                                 if (f.Remaining != null)
                                 {
                                     Eb.OopOutIndRemain = f.Remaining.Value.ToString("c") + " Remaining";
                                 }
-                                else if (f.Used != null)
+                                else if (f.Amount != null && f.Used != null)
                                 {
                                     Eb.OopOutIndRemain = (f.Amount.Value - f.Used.Value).ToString("c") + " Remaining";
                                 }
@@ -1075,12 +1094,15 @@ namespace NorroTra.Modules.Edi
                             }
                             else if (f.OutNet && f.Fam)
                             {
-                                Eb.OopOutFamYear = f.Amount.Value.ToString("c") + " per Service Year";
+                                if (f.Amount != null)
+                                {
+                                    Eb.OopOutFamYear = f.Amount.Value.ToString("c") + " per Service Year";
+                                }
                                 if (f.Remaining != null)
                                 {
                                     Eb.OopOutFamRemain = f.Remaining.Value.ToString("c") + " Remaining";
                                 }
-                                else if (f.Used != null)
+                                else if (f.Amount != null && f.Used != null)
                                 {
                                     Eb.OopOutFamRemain = (f.Amount.Value - f.Used.Value).ToString("c") + " Remaining";
                                 }
