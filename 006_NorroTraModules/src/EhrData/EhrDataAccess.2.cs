@@ -1062,7 +1062,7 @@ namespace NorroTra.Modules.EhrData
         /// </summary>
         public void UpdateAppointment(Appt a, Appt appt)
         {
-            a.SubjectWithNN = a.SubjectWithNN;
+            a.SubjectWithNN = appt.SubjectWithNN;
             a.ID = appt.ID;
             a.AppointID = appt.ID;
             a.PatientID = appt.PatientID;
