@@ -959,12 +959,14 @@ namespace NorroTra.Modules.EhrData
 		}
 		public void SetVisitDiags(int VisitID, List<VisitDiag> diags)
 		{
+			List<VisitDiag> prior = null;
 			try
 			{
 				using (var dbp = new DiagBp(DbConnStr))
 				{
 					// The visit's diagnoses are replaced, not merged. If an insert fails partway,
-					// the rows inserted so far remain and the error is only logged.
+					// the earlier rows are put back and the error is logged and rethrown.
+					prior = dbp.GetVisitDiagList(VisitID);
 					dbp.DeleteVisitDiag(VisitID);
 					foreach (var d in diags)
 					{
@@ -976,6 +978,26 @@ namespace NorroTra.Modules.EhrData
 			catch(Exception e)
 			{
 				Methods.LogError("SetVisitDiags", e.Message);
+				if (prior != null)
+				{
+					try
+					{
+						using (var dbp = new DiagBp(DbConnStr))
+						{
+							dbp.DeleteVisitDiag(VisitID);
+							foreach (var d in prior)
+							{
+								dbp.InsertVisitDiag(VisitID, d.Rank, d.DiagDate, d.Code, d.Description, d.SNOMED_CID,
+									d.SNOMED_FSN, d.DiagFlagID);
+							}
+						}
+					}
+					catch (Exception re)
+					{
+						Methods.LogError("SetVisitDiags", re.Message);
+					}
+				}
+				throw;
 			}
 		}
 		#endregion
