@@ -77,6 +77,7 @@ namespace NorroTra.Modules.EhrData
 			int index = -1;
 			if (vitals.Count > 0)
 			{
+				index = 0;
 				GetVitalsFromRow(vitals[0], ref Weight, ref Height_ft, ref Height_in);
 			}
 
@@ -118,13 +119,15 @@ namespace NorroTra.Modules.EhrData
 					{
 						index++;
 						// The first entry dated on or before RefDate is taken, so the log is read
-						// as newest first. If no entry qualifies, the loop ends with index on the
-						// last entry, and that entry is still used.
+						// as newest first. If no entry qualifies, index is reset to -1 and no
+						// entry is used.
 						if (vital.MeasureDate <= RefDate.Value)
 						{
 							break;
 						}
 					}
+					if (vitals[index].MeasureDate > RefDate.Value)
+						index = -1;
 					if (index > -1)
 					{
 						GetVitalsFromRow(vitals[index], ref MeasureDate, ref Weight, ref Height_ft, ref Height_in,
@@ -133,8 +136,9 @@ namespace NorroTra.Modules.EhrData
 				}
 				else
 				{
-					// With RefDate null, index stays -1. The outputs are filled from the first
-					// entry, but the method returns null.
+					// With RefDate null, the first entry is chosen and the outputs are filled from
+					// it.
+					index = 0;
 					GetVitalsFromRow(vitals[0], ref MeasureDate, ref Weight, ref Height_ft, ref Height_in,
 						ref BMI, ref BMIFollowUp, ref BP, ref Pulse, ref Temperature, ref CorF, ref Respirations);
 				}
@@ -193,9 +197,8 @@ namespace NorroTra.Modules.EhrData
 			vital = GetLastVital(PatientID, RefDate, ref MeasureDate, ref Weight, ref Height_ft, ref Height_in,
 				ref BMI, ref BMIFollowUp, ref BP, ref Pulse, ref Temperature, ref CorF, ref Respirations,
 				ref lastHeight_ft, ref lastHeight_in);
-			// A null here also happens when RefDate is null, because of how the overload above
-			// sets index. The text is then built from the entry on RefDate, or on today if RefDate
-			// is null.
+			// A null here means no entry was chosen. The text is then built from the entry on
+			// RefDate, or on today if RefDate is null.
 			if (vital == null)
 			{
 				if (RefDate == null)
