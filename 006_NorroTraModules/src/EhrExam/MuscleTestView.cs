@@ -85,9 +85,11 @@ namespace NorroTra.Modules.EhrExam
                 exam = VisitHelpers.GetMuscleTestFromList(tests, dRow.GName());
                 if (exam != null)
                 {
+                    Updating = true;
                     dRow.SetGridRowValue("ID", exam.ID);
                     dRow.SetGridRowValue("Value", exam.Value);
                     dRow.SetGridRowValue("Notes", exam.Notes);
+                    Updating = false;
                 }
             }
 
@@ -118,6 +120,10 @@ namespace NorroTra.Modules.EhrExam
                     if (r.Count > 1) { txtSetting.Text = r[1]; }
                 }
             }
+            else
+            {
+                txtValue1.Text = txtValue2.Text = txtValue3.Text = txtSerialNo.Text = txtSetting.Text = "";
+            }
             ColorAll();
 
             foreach (UltraTextEditor ut in new UltraTextEditor[] { txtValue1, txtValue2, txtValue3, txtSerialNo, txtSetting })
@@ -132,9 +138,11 @@ namespace NorroTra.Modules.EhrExam
         {
             foreach (UltraGridRow dRow in ListGrid.Rows)
             {
+                Updating = true;
                 dRow.SetGridRowValue("ID", 0);
                 dRow.SetGridRowValue("Value", "");
                 dRow.SetGridRowValue("Notes", "");
+                Updating = false;
             }
 
             OnClear?.Invoke(this, new EventArgs());
@@ -199,7 +207,11 @@ namespace NorroTra.Modules.EhrExam
             {
                 parms = txtSerialNo.Text + "|" + txtSetting.Text;
             }
-            ExamMuscleTestEventArgs tArgs = new ExamMuscleTestEventArgs(new ExamMuscleTest(Convert.ToInt32(lblDyn.Tag), lblDyn.Text, value, parms, ""));
+            ExamMuscleTestEventArgs tArgs = new ExamMuscleTestEventArgs(new ExamMuscleTest(Convert.ToInt32(lblDyn.Tag), lblDyn.Text, value, parms, "")
+            {
+                RegionID = RegionID,
+                LeftRight = LeftRight,
+            });
             OnSave?.Invoke(this, tArgs);
 
             // Keeps the returned ID so the next Leave sends it instead of 0.
