@@ -147,7 +147,9 @@ namespace NorroTra.Modules.EhrExam
                 o.Notes = "";
             }
 
+            Updating = true;
             SetGridData();
+            Updating = false;
 
             OnClear?.Invoke(this, EventArgs.Empty);
         }
@@ -402,6 +404,34 @@ namespace NorroTra.Modules.EhrExam
             Updating = true;
             dRow.SetGridRowValue("ID", args.Value.ID);
             Updating = false;
+            StoreRowInList(dRow, args.Value);
+        }
+
+        private void StoreRowInList(UltraGridRow dRow, ExamOrtho saved)
+        {
+            // Test rows are added to the data table in TestList order, so the row index finds the entry.
+            DataRowView drv = dRow.ListObject as DataRowView;
+            if (drv == null)
+            {
+                return;
+            }
+            int index = drv.Row.Table.Rows.IndexOf(drv.Row);
+            if (index < 0 || index >= TestList.Count)
+            {
+                return;
+            }
+            ExamOrtho o = TestList[index];
+            o.ID = saved.ID;
+            o.WNL = saved.WNL;
+            if (LeftRight)
+            {
+                o.Right = saved.Right;
+            }
+            else
+            {
+                o.Left = saved.Left;
+            }
+            o.Notes = saved.Notes;
         }
 
         private void Test_LinkClicked(object sender, LinkClickedEventArgs e)
