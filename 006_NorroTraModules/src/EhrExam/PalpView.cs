@@ -141,14 +141,14 @@ namespace NorroTra.Modules.EhrExam
             {
                 // The rows are added to the existing tables, which stay bound to the grids, so
                 // SetGridDt is not called again. Only a display refresh follows.
-                PalpDt.Rows.Add(pl.Name, pl.Tenderness, pl.TriggerPoints, pl.Notes);
+                PalpDt.Rows.Add(pl.Name, pl.Tenderness.ToRenvatec().GetRenvatecLabel(), pl.TriggerPoints.ToRenvatec().GetRenvatecLabel(), pl.Notes);
             }
 
             this.OtherDt.Rows.Clear();
 
             foreach (VisitOtherPalp pl in palps.OtherPalps)
             {
-                this.OtherDt.Rows.Add(pl.ID, pl.Name, pl.Tenderness, pl.Notes, !PalpNameExists(pl.Name));
+                this.OtherDt.Rows.Add(pl.ID, pl.Name, pl.Tenderness.ToRenvatec().GetRenvatecLabel(), pl.Notes, !PalpNameExists(pl.Name));
             }
 
             this.PalpGrid.Rows.Refresh(RefreshRow.RefreshDisplay);
