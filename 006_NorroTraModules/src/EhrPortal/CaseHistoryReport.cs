@@ -1032,19 +1032,19 @@ namespace NorroTra.Modules.EhrPortal
                 switch (comp.Social.ToLower())
                 {
                     case "some":
-                        list.Add("This complaint has reduced " + db.Hisher(patientId) + " ability to engage in social activities");
+                        item = "This complaint has reduced " + db.Hisher(patientId) + " ability to engage in social activities";
                         break;
                     case "moderately":
-                        list.Add("This complaint has a pronounced affect on " + db.Hisher(patientId) + " ability to participate in social activities");
+                        item = "This complaint has a pronounced affect on " + db.Hisher(patientId) + " ability to participate in social activities";
                         break;
                     case "frequently":
-                        list.Add("This complaint frequently limits " + db.Hisher(patientId) + " ability to enjoy and participate in social activities");
+                        item = "This complaint frequently limits " + db.Hisher(patientId) + " ability to enjoy and participate in social activities";
                         break;
                     case "extremely":
-                        list.Add("This complaint has effectively eliminated " + db.Hisher(patientId) + " ability to enjoy and participate in social activities");
+                        item = "This complaint has effectively eliminated " + db.Hisher(patientId) + " ability to enjoy and participate in social activities";
                         break;
                     default:
-                        list.Add("Effect on social activities: " + Encode(comp.Social.ToLower()));
+                        item = "Effect on social activities: " + Encode(comp.Social.ToLower());
                         break;
                 }
                 if (Good(comp.SocialDetail))
