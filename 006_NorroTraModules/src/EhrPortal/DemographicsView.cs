@@ -198,21 +198,21 @@ namespace NorroTra.Modules.EhrPortal
         private void DeclineEthnicityEditor_CheckedChanged(object sender, EventArgs e)
         {
             if (Loading) return;
-            // Only checking the decline box clears the grid. Unchecking it saves nothing and
+            // Only checking the decline box clears the grid. Unchecking it saves the flag and
             // leaves the selections alone.
-            if (!DeclineEthnicityEditor.Checked) return;
+            if (!DeclineEthnicityEditor.Checked) { Save(); return; }
             UnselectAll(EthGrid);
         }
         private void DeclineRaceEditor_CheckedChanged(object sender, EventArgs e)
         {
             if (Loading) return;
-            if (!DeclineRaceEditor.Checked) return;
+            if (!DeclineRaceEditor.Checked) { Save(); return; }
             UnselectAll(RaceGrid);
         }
         private void DeclineLanguagesEditor_CheckedChanged(object sender, EventArgs e)
         {
             if (Loading) return;
-            if (!DeclineLanguagesEditor.Checked) return;
+            if (!DeclineLanguagesEditor.Checked) { Save(); return; }
             UnselectAll(LangGrid);
         }
 
@@ -271,6 +271,7 @@ namespace NorroTra.Modules.EhrPortal
             {
                 sp.Start(string.Empty);
                 if (sp.SelectedRow == null) return;
+                DeclineRaceEditor.Checked = false;
 
                 // If the picked code is already listed, that row is checked instead of adding a
                 // second row.
@@ -299,6 +300,7 @@ namespace NorroTra.Modules.EhrPortal
             {
                 sp.Start(string.Empty);
                 if (sp.SelectedRow == null) return;
+                DeclineLanguagesEditor.Checked = false;
 
                 foreach (UltraGridRow r in LangGrid.Rows)
                     if (r.GCode() == sp.SelectedRow.RCode())
