@@ -169,7 +169,7 @@ namespace NorroTra.Modules.EhrPortal
                 // Adding a real condition replaces any "unknown" or "No significant family
                 // history" entry, so the history never mixes a blanket statement with specific
                 // conditions. Each such row is removed from the store first, then from the grid.
-                if (Row.GUnknown() || Row.GDescription() == "No significant family history")
+                if ((Row.GUnknown() && Row.GRelation() == "All") || Row.GDescription() == "No significant family history")
                 {
                     if (PortalID > 0) Db.DeletePortalFamilyHealthHistory(Row.GId());
                     else Db.DeleteFamilyHealthHistory(Row.GId());
