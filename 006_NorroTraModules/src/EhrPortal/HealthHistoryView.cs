@@ -170,7 +170,7 @@ namespace NorroTra.Modules.EhrPortal
                 if (answerList[0].ToLower() == gridRow.GString("No").ToLower())
                 {
                   Ultra.SetRenvatecCellImage(Image_List, gridRow.Cells["No"], "Yellow", Color.Yellow);
-                  gridRow.SetCellValue("IsYes", 0);
+                  gridRow.SetCellValue("IsYes", gridRow.GString("Yes") == "Yes" ? 0 : 1);
                 }
                 else
                 {
@@ -261,9 +261,13 @@ namespace NorroTra.Modules.EhrPortal
               if (answerList[0].ToLower() == gridRow.GString("No").ToLower())
               {
                 Ultra.SetRenvatecCellImage(Image_List, gridRow.Cells["No"], "Yellow", Color.Yellow);
+                gridRow.SetCellValue("IsYes", gridRow.GString("Yes") == "Yes" ? 0 : 1);
               }
               else
+              {
+                gridRow.SetCellValue("IsYes", -1);
                 gridRow.Cells["Value"].Value = answerList[0];
+              }
             }
           }
           if (answerList.Count > 1)
