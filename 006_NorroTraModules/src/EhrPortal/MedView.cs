@@ -94,6 +94,7 @@ namespace NorroTra.Modules.EhrPortal
                 CVXEditor.DisplayText = Med.CVXcode;
                 NameEditor.Text = Med.Name;
                 DosageEditor.Text = Med.Dosage;
+                FrequencyEditor.Text = Med.Frequency;
                 FormEditor.Text = Med.Form;
                 RouteEditor.Text = Med.Route;
                 InstructionsEditor.Text = Med.Instructions;
