@@ -85,13 +85,13 @@ namespace NorroTra.Modules.EhrPortal
                             SetValue(optMarital, row.Answer);
                             break;
                         case "NumberOfChildren":
-                            // Only the first character is read, so a stored "3 kids" loads as 3.
+                            // Only the leading digits are read, so a stored "3 kids" loads as 3.
                             // An empty or non-digit answer leaves the editor unchanged.
                             if (row.Answer.Length > 0 && row.Answer.Substring(0, 1).IsNumeric())
                             {
                                 // Setting Value raises NumChildren_ValueChanged, which writes the
                                 // answer back through UpdatePortalQuestion.
-                                numChildren.Value = Convert.ToInt32(row.Answer.Substring(0, 1));
+                                numChildren.Value = Convert.ToInt32(new string(row.Answer.TakeWhile(c => c >= '0' && c <= '9').ToArray()));
                             }
                             break;
                         case "ExerciseFrequency":
