@@ -433,7 +433,7 @@ namespace NorroTra.Modules.EhrPortal
                 true,
                 false,
                 false);
-
+            HtmlViewer.DocumentID = DocumentID;
             ShowControl(HtmlViewer, "Case History Report");
             HtmlViewer.OnSign += HtmlViewer_Sign;
             HtmlViewer.OnComplete += HtmlViewer_Complete;
