@@ -114,8 +114,8 @@ namespace NorroTra.Modules.EhrPortal
                             if (dRow.GKey() == ros.Idx)
                             {
                                 SetYesNo(dRow, true, false);
-                                // Passing false keeps any detail the clinician already entered,
-                                // while the row is still marked Yes.
+                                // Passing false keeps any Yes/No choice and detail the clinician
+                                // already entered.
                                 SetDetail(dRow, detail, false);     // don't over-ride existing values
                             }
                         }
@@ -175,8 +175,8 @@ namespace NorroTra.Modules.EhrPortal
         private void SetYesNo(UltraGridRow dRow, bool yes, bool over_ride = true)
         {
             // -1 = No Selection
-            if (dRow.GInt("IsYes") > -1 & over_ride)
-                dRow.Cells["IsYes"].Value = yes ? 1 : 0;
+            if (dRow.GInt("IsYes") > -1 & !over_ride)
+                return;
             else
                 dRow.Cells["IsYes"].Value = yes ? 1 : 0;
         }
@@ -295,7 +295,7 @@ namespace NorroTra.Modules.EhrPortal
                 PatientCaseID = e.Value;
             }
 
-            if (RosID == 0)
+            if (RosID <= 0)
             {
                 RosID = Db.InsertRos(PatientCaseID, VisitDate);
                 // If the ROS record could not be created, nothing is saved for this row.
