@@ -46,6 +46,7 @@ namespace NorroTra.Modules.EhrPortal
             DoctorID = doctorId;
             PatientID = patientId;
             ReportDate = report_date;
+            TbmMain.Tools["add"].SharedProps.Visible = !read_only;
             if (!read_only)
                 TbmMain.Tools["add"].SharedProps.AppearancesSmall.Appearance.Image = Methods.GetAppImage(Images.Fa.PlusSquare);
             TbmMain.Tools["inactive"].SharedProps.AppearancesSmall.Appearance.Image = Methods.GetAppImage(Images.Fa.ToggleOn);
