@@ -349,6 +349,7 @@ namespace NorroTra.Modules.EhrStack
             // more than once.
             if (!disposedValue)
             {
+                disposedValue = true;
                 if (disposing)
                 {
                     if (Visit_View != null && !((UserControl)Visit_View).IsDisposed)
