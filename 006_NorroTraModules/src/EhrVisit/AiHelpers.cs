@@ -53,6 +53,9 @@ namespace NorroTra.Modules.EhrVisit
         catch(Exception e)
         {
           errors.Add("Transcribe failed: " + e.Message);
+          Methods.LogError("GenerateAiText", e.Message);
+          editor.SetAiStatus("Transcribe failed: " + e.Message);
+          return 0;
         }
       }
 
