@@ -187,15 +187,16 @@ namespace NorroTra.Modules.EhrVisit
 
     private void LoadTp()
     {
-      if(TpSummary == null)
+      var isNew = TpSummary == null;
+      if(isNew)
       {
         TpSummary = new TpSummaryView();
         TabControlPage.AddControlToPanel(TpSummary);
       }
       // The button to create a care plan is offered only when care plans are enabled and none is
-      // linked yet. Handlers are added on every call, so calling this again on an existing
-      // TpSummary subscribes them a second time.
+      // linked yet. Handlers are added only when TpSummary is first created.
       TpSummary.Initialize("", Vd, true, true, CanShowPcp && !HasPcp, CanShowPcp);
+      if(!isNew) return;
       TpSummary.OnComplete += Tp_Complete;
       TpSummary.OnUpdate += Tp_Updated;
       TpSummary.OnObvetroUpdated += Tp_ObvetroUpdated;
@@ -432,11 +433,12 @@ namespace NorroTra.Modules.EhrVisit
         }
         catch(Exception ex)
         {
-          // On a lookup error the message is shown, and any care plan found so far (possibly null)
-          // is still loaded below.
+          // On a lookup error the message is shown, and any care plan found so far is still
+          // loaded below.
           Methods.DisplayEx("GetPcpForCase", ex.Message);
         }
-        // This overload dereferences pcp, so a null pcp here fails.
+        // This overload dereferences pcp, so nothing is shown without a care plan.
+        if(pcp == null) return;
         LoadPcp(pcp);
       }
 
