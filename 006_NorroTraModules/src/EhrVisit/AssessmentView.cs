@@ -655,6 +655,11 @@ namespace NorroTra.Modules.EhrVisit
                             return;
                         }
                     }
+                    else
+                    {
+                        this.ShowDefaultCursor();
+                        return;
+                    }
                     try
                     {
                         e.Cell.Row.SetGridRowValue("CurrentDisplay", result.Value);
