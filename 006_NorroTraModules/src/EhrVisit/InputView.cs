@@ -49,6 +49,8 @@ namespace NorroTra.Modules.EhrVisit
             // Response stays empty until Accept passes validation, so a cancelled or closed panel
             // reports no answer.
             Response = "";
+            Saved = false;
+            Cancelled = false;
         }
 
         public void Complete()
