@@ -305,6 +305,7 @@ namespace NorroTra.Modules.EhrVisit {
                 case "ReflexLeft":
                 case "ReflexRight":
                 case "ReflexNotes":
+                case "ReflexWnl":
                     OnReflexValueChanged?.Invoke(this, new ReflexEventArgs(
                         dRow.GName(), dRow.GString("ReflexName"), dRow.GInt("ReflexWnl"),
                         dRow.GInt("ReflexLeft"), dRow.GInt("ReflexRight"), dRow.GString("ReflexNotes")));
