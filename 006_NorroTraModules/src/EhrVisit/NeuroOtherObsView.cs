@@ -82,6 +82,11 @@ namespace NorroTra.Modules.EhrVisit
                 {
                     Methods.SetBackColor(btnLung, Methods.WnlColor(WnlType.Normal));
                 }
+                else if (saved[0] == "Abnormal")
+                {
+                    Methods.SetBackColor(btnLung, Methods.WnlColor(WnlType.Abnormal));
+                    btnLung.Text = "Abnormal";
+                }
                 if (saved.Count > 1)
                 {
                     txtLung.Text = saved[1];
@@ -93,6 +98,11 @@ namespace NorroTra.Modules.EhrVisit
                 if (VisitHelpers.Normal(saved[0]))
                 {
                     Methods.SetBackColor(btnHeart, Methods.WnlColor(WnlType.Normal));
+                }
+                else if (saved[0] == "Abnormal")
+                {
+                    Methods.SetBackColor(btnHeart, Methods.WnlColor(WnlType.Abnormal));
+                    btnHeart.Text = "Abnormal";
                 }
                 if (saved.Count > 1)
                 {
