@@ -60,9 +60,8 @@ namespace NorroTra.Modules.EhrVisit {
 
         /// <summary>
         /// Sets up the editor for a patient and case with no visit. Vd stays null, so snippet
-        /// inserts format against the patient record. Data is not created on this path, so the
-        /// snippet update and delete handlers need one of the other Initialize overloads to have
-        /// run.
+        /// inserts format against the patient record. Data is created here as well, so the
+        /// snippet update and delete handlers work on this path.
         /// </summary>
         public void Initialize(string type, int patientId, int patientCaseId, bool showFinished) {
             UpperPanel.Visible = false;
@@ -70,6 +69,7 @@ namespace NorroTra.Modules.EhrVisit {
             MicroNoteRegion = "";
             PatientID = patientId;
             PatientCaseID = patientCaseId;
+            Data = new UserData(TheUser.ConnectionString);
 
             HtmlEditor = new HtmlView();
             ControlPanel.ClientArea.Controls.Add(HtmlEditor);
