@@ -484,7 +484,7 @@ namespace NorroTra.Modules.EhrVisit
                 if (DoNotBill(vm.CptCode) && ChargeExists(vm.CptCode) > 0 && !ChargeGroupComplete)
                     // remove any charge but if complete, historical record
                 {
-                    Db.DeleteCharge(ChargeExists(vm.CptCode));
+                    RemoveFromCharges(ChargeExists(vm.CptCode));
                 }
                 else if (!DoNotBill(vm.CptCode))
                 {
@@ -529,7 +529,7 @@ namespace NorroTra.Modules.EhrVisit
                             if (!oth_moda_confirmed && !vm.CptCode.IsEqual(ExerciseCode))
                             {
                                 // remove charge
-                                RemoveFromCharges(ChargeExists(vm.CptCode));
+                                RemoveFromCharges(vm.CptCode, "", "");
                             }
                         }
                     }
@@ -648,7 +648,7 @@ namespace NorroTra.Modules.EhrVisit
                                 int adjRegions = CervAdj + ThoracicAdj + LumbarAdj + PelvicAdj + SacAdj;
                                 if (adjRegions > 0)
                                     if (new List<string> { "", "98940", "98941", "98942" }.Contains(code))
-                                        code = adjRegions <= 2 ? "98940" : "98941";
+                                        code = adjRegions <= 2 ? "98940" : adjRegions <= 4 ? "98941" : "98942";
 
                                 if (code.Length > 0)
                                     AddChargeFromPopulateBill(Silent, code, locations, "");
