@@ -61,8 +61,8 @@ namespace NorroTra.Modules.EhrVisit
         public List<ItemTax> TaxList { get; private set; }
 
         /// <summary>
-        /// Zero selects the service items themselves, but unlike the constructor this rebuild
-        /// leaves DefUnits and UnitPrice unset. Any other ID replaces the list with that schedule's
+        /// Zero selects the service items themselves, with DefUnits and UnitPrice set as in the
+        /// constructor. Any other ID replaces the list with that schedule's
         /// items.
         /// </summary>
         public void LoadFeeSchedList(int feeSchedId)
@@ -78,7 +78,9 @@ namespace NorroTra.Modules.EhrVisit
                         ItemID = item.ID,
                         Code = item.Code,
                         CptCode = item.CptCode,
-                        Description = item.Description
+                        Description = item.Description,
+                        DefUnits = item.Units,
+                        UnitPrice = item.UnitPrice
                     });
                 }
             }
