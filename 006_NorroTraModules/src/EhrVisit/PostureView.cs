@@ -759,7 +759,7 @@ namespace NorroTra.Modules.EhrVisit
                 return;
             }
             // Value is sent as text and turned back into a number in UpdateShiValue.
-            UpdateShiValue(new CodeAndValue("PostureC", PostureC.Value.ToString()));
+            UpdateShiValue(new CodeAndValue("PostureC", Convert.ToString(PostureC.Value)));
         }
 
         private void PostureL_ValueChanged(object sender, EventArgs e)
@@ -768,12 +768,12 @@ namespace NorroTra.Modules.EhrVisit
             {
                 return;
             }
-            UpdateShiValue(new CodeAndValue("PostureL", PostureL.Value.ToString()));
+            UpdateShiValue(new CodeAndValue("PostureL", Convert.ToString(PostureL.Value)));
         }
 
         private void UpdateShiValue( CodeAndValue r )
         {
-            if (!Shi)
+            if (!Shi || string.IsNullOrEmpty(r.Value))
             {
                 return;
             }
