@@ -203,6 +203,7 @@ namespace NorroTra.Modules.EhrVisit
             try
             {
                 int id;
+                Dictionary<Tuple<int, int>, int> createdOats = new Dictionary<Tuple<int, int>, int>();
 
                 using (OatBp bp = new OatBp(TheUser.ConnectionString))
                 {
@@ -217,9 +218,10 @@ namespace NorroTra.Modules.EhrVisit
                         {
                             id = po.First().ID;
                         }
-                        else
+                        else if (!createdOats.TryGetValue(Tuple.Create(dRow.GProblemID(), dRow.GOatID()), out id))
                         {
                             id = bp.InsertProblemOat(dRow.GProblemID(), Vd.VisitDate, dRow.GOatID(), true);
+                            createdOats.Add(Tuple.Create(dRow.GProblemID(), dRow.GOatID()), id);
                         }
 
                         // Every grid row is written, including ones whose answer is still blank.
@@ -313,9 +315,11 @@ namespace NorroTra.Modules.EhrVisit
         {
             UltraGridLayout layout = QuestionGrid.DisplayLayout;
 
-            // Throws if no value list exists for this question's ID, which happens when a question
-            // has no answers loaded.
-            e.Row.Cells["Answer"].ValueList = layout.ValueLists["a" + e.Row.GOatQuestionID().ToString()];
+            // A question with no answers loaded has no value list, so its Answer cell gets none.
+            if (layout.ValueLists.Exists("a" + e.Row.GOatQuestionID().ToString()))
+            {
+                e.Row.Cells["Answer"].ValueList = layout.ValueLists["a" + e.Row.GOatQuestionID().ToString()];
+            }
         }
 
         private void CancelButton_Click(object sender, EventArgs e)
