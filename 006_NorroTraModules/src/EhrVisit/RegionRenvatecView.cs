@@ -29,11 +29,11 @@ namespace NorroTra.Modules.EhrVisit
             Locations = locations.RemoveCommas();
             Renvatec = renvatec.RemoveCommas();
 
-            // Pads the levels to one per location, then fills each blank with the nearest
+            // With two or more levels, pads the levels to one per location, then fills each blank with the nearest
             // non-blank level before it, so Locations and Renvatec stay index-aligned. Example: three
             // locations with levels "Severe" become "Severe", "Severe", "Severe". Blanks before
             // the first non-blank level stay "".
-            if (Renvatec.Count < Locations.Count)
+            if (Renvatec.Count > 1 && Renvatec.Count < Locations.Count)
             {
                 // Adds only the missing entries; existing levels keep their positions.
                 for (int i = Renvatec.Count; i <= Locations.Count - 1; i++)
