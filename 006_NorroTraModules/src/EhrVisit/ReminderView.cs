@@ -104,6 +104,11 @@ namespace NorroTra.Modules.EhrVisit
             }
             else
             {
+                if (chkSent.Checked && txtMethod.Text.Length == 0)
+                {
+                    Methods.DisplayMsg("Please specify the method the reminder was sent to the patient.", "", false);
+                    return false;
+                }
                 if (ID > 0)
                 {
                     Db.UpdateReminder(ID, txtDescription.Text, date);
@@ -112,16 +117,11 @@ namespace NorroTra.Modules.EhrVisit
                 {
                     ID = Db.InsertReminder(PatientID, txtDescription.Text, date);
                 }
-                // The reminder is already written at this point. A missing method returns false
-                // after the insert has stored the new ID, so saving again updates that row rather
-                // than inserting a second one.
+                // The reminder is already written at this point. A missing method was caught
+                // before anything was written, and saving again after an insert updates the stored
+                // ID rather than inserting a second one.
                 if (chkSent.Checked)
                 {
-                    if (txtMethod.Text.Length == 0)
-                    {
-                        Methods.DisplayMsg("Please specify the method the reminder was sent to the patient.", "", false);
-                        return false;
-                    }
                     DateTime? datesent = null;
                     if (datSent.Value != null)
                     {
