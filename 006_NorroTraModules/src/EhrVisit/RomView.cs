@@ -723,7 +723,7 @@ namespace NorroTra.Modules.EhrVisit
             }
             else
             {
-                var key = GetRotation(e.Cell.Column.Key);
+                var key = e.Cell.Column.Key.IsEqual("Weakness") ? "Resisted" : GetRotation(e.Cell.Column.Key);
 
                 if (e.Cell.Column.Key.EndsWith("LOM"))
                 {
