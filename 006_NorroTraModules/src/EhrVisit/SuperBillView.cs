@@ -1358,7 +1358,7 @@ namespace NorroTra.Modules.EhrVisit
         private void NextChargeButton_Click(object sender, EventArgs e)
         {
             // Stepping past the last row wraps back to the first.
-            if (this.ChargeGrid.Rows.Count - 1 > this.ChargeGrid.ActiveRow.Index) { this.ChargeGrid.Rows[this.ChargeGrid.ActiveRow.Index + 1].Activate(); }
+            if (this.ChargeGrid.ActiveRow != null && this.ChargeGrid.Rows.Count - 1 > this.ChargeGrid.ActiveRow.Index) { this.ChargeGrid.Rows[this.ChargeGrid.ActiveRow.Index + 1].Activate(); }
             else { this.ChargeGrid.Rows[0].Activate(); }
         }
 
