@@ -836,8 +836,8 @@ namespace NorroTra.Modules.EhrVisit
 			for (int i = ObvetroList.Count - 1; i >= 0; i += -1)
 			{
 				VisitObvetro rec = ObvetroList[i];
-				// Uses an exact name match, while the upsert above ignores case.
-				if (!list.Where(x => x.Name == rec.Name).Any())
+				// Ignores case in the name match, as the upsert above does.
+				if (!list.Where(x => x.Name.ToLower() == rec.Name.ToLower()).Any())
 					DeleteObvetro(rec.Name);
 			}
 		}
