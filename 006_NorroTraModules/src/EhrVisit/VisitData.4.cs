@@ -398,14 +398,15 @@ namespace NorroTra.Modules.EhrVisit
                     SubluxList.Add(v);
                 }
             }
-            // Database errors here are swallowed, which lets the in-memory list move ahead of what
-            // is stored.
+            // Database errors here are shown to the user. By then the in-memory list has already
+            // been changed.
             try
             {
                 Db.UpdateVisitSublux(VisitID, value);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Methods.DisplayEx(ex, "VisitData.UpdateSublux");
             }
         }
         /// <summary>
@@ -422,7 +423,7 @@ namespace NorroTra.Modules.EhrVisit
                 }
                 // The database call comes before the cache update, so if the save throws, the
                 // cache is left unchanged.
-                var rec = SubluxList.Where(x => x.Name.IsEqual(vert));
+                var rec = (SubluxList ?? new List<ExamSublux>()).Where(x => x.Name.IsEqual(vert));
                 if (rec.Any())
                 {
                     var pi = rec.First().GetType().GetProperties().Where(x => x.Name.IsEqual(field));
@@ -432,8 +433,9 @@ namespace NorroTra.Modules.EhrVisit
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Methods.DisplayEx(ex, "VisitData.UpdateSublux");
             }
         }
         #endregion
