@@ -223,7 +223,7 @@ namespace NorroTra.Modules.EhrVisit {
 
             if (phType == PhType.CC1Severity) {
                 if (PrimaryComplaint != null && PrimaryComplaint.CurrentSeverity > -1) {
-                    return CheckValue(m, currentValue, string.Format("{0}/10 (10/10 being the most severe)", 0), 200);
+                    return CheckValue(m, currentValue, string.Format("{0}/10 (10/10 being the most severe)", PrimaryComplaint.CurrentSeverity), 200);
                 }
 
                 return "";
@@ -500,7 +500,7 @@ namespace NorroTra.Modules.EhrVisit {
 
                 } else if (phType == PhType.CC1Severity) {
                     if (PrimaryComplaint != null && PrimaryComplaint.CurrentSeverity > -1) {
-                        input = input.Replace(sb.Text, string.Format("{0}/10 (10/10 being the most severe)", 0));
+                        input = input.Replace(sb.Text, string.Format("{0}/10 (10/10 being the most severe)", PrimaryComplaint.CurrentSeverity));
                     } else if (!returnHtml) {
                         input = input.Replace(sb.Text, "UNKNOWN");
                     }
