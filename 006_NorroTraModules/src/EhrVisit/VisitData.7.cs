@@ -415,10 +415,9 @@ namespace NorroTra.Modules.EhrVisit
 					{
 						OnHighlightElement?.Invoke(this, new TextEventArgs(identifier));
 
-						// The stored choices are shown sorted by Ordinal. This relies on
-						// treatments having been set by a formatted-text link, because a
-						// negative-id link leaves it null or cleared.
-						var select = Methods.ObjListToDt(treatments.OrderBy(x => x.Ordinal).ToList(), "", true);
+						// The stored choices are shown sorted by Ordinal. When no formatted-text
+						// link has set treatments yet, an empty list of choices is used.
+						var select = Methods.ObjListToDt((treatments ?? new List<CustomTextPlaceholderValue>()).OrderBy(x => x.Ordinal).ToList(), "", true);
 						var headers = new List<string> { };
 						headers.Add("Ordinal");
 
