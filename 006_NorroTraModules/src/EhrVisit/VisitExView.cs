@@ -262,7 +262,7 @@ namespace NorroTra.Modules.EhrVisit
             // The region name is the button text with the side word removed. For example, "Left
             // Hand/Wrist" with Key "Left" gives "Hand/Wrist".
             ctrl.SetID("RegionID", Db.GetRegionID(ctrl.ButtonText.Replace(ctrl.Key, "").Trim()));
-            ctrl.SetID("JointID", VisitHelpers.GetJointID(Db, ctrl.GetID(), ctrl.Key == "Right"));
+            ctrl.SetID("JointID", VisitHelpers.GetJointID(Db, ctrl.GetID("RegionID"), ctrl.Key == "Right"));
             // The side is stored as the string "True" or "False". GetLeftRight converts it back;
             // "Right" maps to true.
             ctrl.SetValue("LeftRight", Convert.ToString(ctrl.Key == "Right"));
@@ -358,19 +358,22 @@ namespace NorroTra.Modules.EhrVisit
         }
 
         /// <summary>
-        /// The editor is created once and reused for every note section, with its handlers attached
-        /// only on creation.
+        /// The editor is created once and reused for every note section, with the note handlers
+        /// attached once each time it is loaded.
         /// </summary>
         private void LoadNoteModule(VisitNoteModule nm, int viewIdx)
         {
             if (_HtmlEditor is null)
-            {
                 _HtmlEditor = new NoteModuleHtmlView();
-                _HtmlEditor.OnRefresh += HtmlEditor_OnRefresh;
-                _HtmlEditor.OnHtmlChanged += HtmlEditor_OnHtmlChanged;
-                _HtmlEditor.OnPlaceholderClicked += HtmlEditor_OnPlaceholderClicked;
-                _HtmlEditor.OnStart += HtmlEditor_OnStart;
-            }
+            _HtmlEditor.OnHtmlChanged -= Findings_OnHtmlChanged;
+            _HtmlEditor.OnRefresh -= HtmlEditor_OnRefresh;
+            _HtmlEditor.OnHtmlChanged -= HtmlEditor_OnHtmlChanged;
+            _HtmlEditor.OnPlaceholderClicked -= HtmlEditor_OnPlaceholderClicked;
+            _HtmlEditor.OnStart -= HtmlEditor_OnStart;
+            _HtmlEditor.OnRefresh += HtmlEditor_OnRefresh;
+            _HtmlEditor.OnHtmlChanged += HtmlEditor_OnHtmlChanged;
+            _HtmlEditor.OnPlaceholderClicked += HtmlEditor_OnPlaceholderClicked;
+            _HtmlEditor.OnStart += HtmlEditor_OnStart;
 
             _HtmlEditor.Initialize(Vd, nm.NoteModuleID, viewIdx, nm.Description, Vd.FormatHtmlForSummary(nm.Html).Data, "", true);
             _HtmlEditor.LoadList();
