@@ -99,7 +99,7 @@ public partial class VisitModalityEditorView : UserControl, IVisitModalityEditor
 
     public VisitModality GetVisitModality()
     {
-        return new VisitModality(ID, ModalityID, Name, Units, UnitType, Value, Locations, CptCode, Goals, Notes, DoNotBill) { Performed = Performed };
+        return new VisitModality(ID, ModalityID, ModalityName, Units, UnitType, Value, Locations, CptCode, Goals, Notes, DoNotBill) { Performed = Performed };
     }
 
     #region " Methods, Functions "
@@ -275,6 +275,7 @@ public partial class VisitModalityEditorView : UserControl, IVisitModalityEditor
 
     private void Reset()
     {
+        ValueEditor.UndoVisible = true;
         ValueEditor.TextValues = "";
         CustomEditor.TextValues = "";
         MinutesEditor.Text = "";
