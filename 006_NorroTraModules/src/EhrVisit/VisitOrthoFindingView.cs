@@ -230,11 +230,15 @@ namespace NorroTra.Modules.EhrVisit
 
 		private void FindingGrid_InitializeRow(object sender, InitializeRowEventArgs e)
 		{
-			// Only the checked image is set here. Unchecked cells keep the blank image set in
-			// InitializeLayout.
+			// The select image follows the Selected value. Unchecked pos cells keep the blank
+			// image set in InitializeLayout.
 			if (e.Row.GSelected())
 			{
 				e.Row.Cells["select"].ButtonAppearance.Image = Methods.GetAppImage(Img.Selected);
+			}
+			else
+			{
+				e.Row.Cells["select"].ButtonAppearance.Image = Methods.GetAppImage(Img.BlankCheck);
 			}
 
 			if (e.Row.GBool("Positive"))
