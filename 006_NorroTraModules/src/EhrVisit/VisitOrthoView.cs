@@ -730,9 +730,14 @@ namespace NorroTra.Modules.EhrVisit
 
         private void OrthoGrid_AfterCellUpdate(object sender, CellEventArgs e)
         {
-            // Only region and notes edits are saved from here. Result and side changes are saved
-            // by ShowFindings.
-            if (e.Cell.Column.Key == RegionID || e.Cell.Column.Key == "Notes") Update(GetOrtho(e.Cell.Row));
+            // Only region, position and notes edits are saved from here. Result and side changes
+            // are saved by ShowFindings.
+            if (e.Cell.Column.Key == RegionID || e.Cell.Column.Key == PositionID || e.Cell.Column.Key == "Notes")
+            {
+                ExamOrtho o3 = GetOrtho(e.Cell.Row);
+                Update(o3);
+                SetID(e.Cell.Row, o3.ID);
+            }
         }
 
         private void ImportButton_Click(object sender, EventArgs e)
