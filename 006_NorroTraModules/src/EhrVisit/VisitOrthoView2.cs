@@ -312,7 +312,7 @@ namespace NorroTra.Modules.EhrVisit
 
                 if (t.ID == 0) 
                 { 
-                    if (!t.IsBlank()) { t.ID = Vd.InsertVisitOrtho(t); }
+                    if (!t.IsBlank()) { t.ID = Vd.InsertVisitOrtho(t); SetID(dRow, t.ID); }
                 }
                 else if (t.IsBlank())
                 {
@@ -330,7 +330,7 @@ namespace NorroTra.Modules.EhrVisit
 
                 if (t.ID == 0) 
                 { 
-                    if (!t.IsBlank()) { t.ID = Vd.InsertVisitOrtho(t); }
+                    if (!t.IsBlank()) { t.ID = Vd.InsertVisitOrtho(t); SetID(dRow, t.ID); }
                 }
                 else if (t.IsBlank())
                 {
