@@ -106,14 +106,15 @@ namespace NorroTra.Modules.EhrVisit
                 problem.Ordinal = ordinal;
             }
 
-            // Finding an existing presenter only shows its view; a new presenter is still built
-            // and added below, so Presenters can hold more than one entry per ID.
+            // Finding an existing presenter only shows its view; a new presenter is built and
+            // added below only when none exists for this ID.
             var presenters = this.Presenters.Where(x => x.ID == problem.ID);
             if (presenters.Any())
             {
                 var presenter = presenters.First().ProblemPresenter;
                 var p_view = presenter.View;
                 this.DisplayProblem(problem.ID, p_view, ID == 0 ? "New Complaint" : problem.Location.TitleCase());
+                return;
             }
             // This passes the visit's Complete value to the presenter.
             ProblemPresenter p = new ProblemPresenter(new ProblemView(), this.Vd, problem, this.Vd.Complete);
@@ -268,6 +269,11 @@ namespace NorroTra.Modules.EhrVisit
                         break;
                     }
                 }
+                var entry = this.Presenters.FirstOrDefault(x => x.ID == 0);
+                if (entry != null)
+                {
+                    entry.ID = e.Complaint.ID;
+                }
             }
         }
 
@@ -388,7 +394,7 @@ namespace NorroTra.Modules.EhrVisit
         }
 
         /// <summary>
-        /// Pairs a complaint ID with its presenter; the ID stays 0 for a complaint created as new.
+        /// Pairs a complaint ID with its presenter; the ID is 0 for a new complaint until it is saved.
         /// </summary>
         private class Presenter
         {
