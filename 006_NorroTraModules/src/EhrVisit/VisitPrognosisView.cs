@@ -167,6 +167,11 @@ namespace NorroTra.Modules.EhrVisit
                         Values.Add(new TpValue("Prognosis", "Progn", Prognosis));
                 }
             }
+            else if (Values != null)
+            {
+                foreach (TpValue value in Values)
+                    if (value.Code == "Progn") value.Value = "";
+            }
 
             foreach (UltraButton btn in RationPanel.ClientArea.Controls)
                 btn.SetBackColor(Color.Gainsboro);
@@ -192,6 +197,11 @@ namespace NorroTra.Modules.EhrVisit
                     if (!found)
                         Values.Add(new TpValue("Prognosis", "ProgRational", Rationale));
                 }
+            }
+            else if (Values != null)
+            {
+                foreach (TpValue value in Values)
+                    if (value.Code == "ProgRational") value.Value = "";
             }
 
             // MMI and Noncompliant stand alone and take no reason sentence; any reason picked is
