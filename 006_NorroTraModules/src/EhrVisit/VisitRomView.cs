@@ -258,6 +258,8 @@ namespace NorroTra.Modules.EhrVisit
                         // regions from Vd.GetRomByJoint.
                         Vd.LoadRom();
                         LoadData();
+                        OnUpdate?.Invoke(this, EventArgs.Empty);
+                        UpdateShin();
                     }
                 }
             }
