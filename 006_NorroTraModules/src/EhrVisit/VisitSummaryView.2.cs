@@ -602,11 +602,13 @@ namespace NorroTra.Modules.EhrVisit
             }
             else
             {
-                // For non-new-patient visits the row is hidden on every call with no X-ray. A
-                // second call while already hidden would recompute the height from the moved
-                // layout and shift the controls again.
+                // For non-new-patient visits with no X-ray the row is hidden, but only when it is
+                // not already hidden, so the saved height and positions stay intact.
                 if (!Vd.IsNP)
-                    HideXraySummary();
+                {
+                    if (!XrayHidden)
+                        HideXraySummary();
+                }
                 else ButtonPanel.HideImage(VisitSummaryType.Xray);
             }
             XrayEditor.TextValue = summary;
