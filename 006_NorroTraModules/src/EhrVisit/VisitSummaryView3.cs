@@ -147,8 +147,9 @@ namespace NorroTra.Modules.EhrVisit
             {
                 this.CheckNotes();
 
-                // The subscription is added on every call to Initialize, so calling it more than
-                // once adds the handler more than once.
+                // Any earlier subscription is removed first, so calling Initialize more than once
+                // keeps a single handler.
+                TheUser.MessagingCenter.OnHasMessage -= MessagingCenter_HasMessage;
                 TheUser.MessagingCenter.OnHasMessage += MessagingCenter_HasMessage;
 
                 this.LoadData();
@@ -284,6 +285,9 @@ namespace NorroTra.Modules.EhrVisit
             // The last argument is true here, while LoadDiagList passes false when refreshing
             // after edits.
             this.DiagPresenter.LoadDiags(VisitID, PatientID, PatientCaseID, this.Vd.DiagList, true);
+
+            this.StoryEditor.Html = this.Vd.GetText("Story");
+            this.StoryEditor.AllowAiGenerate(StoryEditor.Html.Length > 0 || StoryEditor.HasAiFile(), false);
 
             this.PlanEditor.Html = this.Vd.GetText("Plan");
             this.PlanEditor.AllowAiGenerate(PlanEditor.Html.Length > 0 || PlanEditor.HasAiFile(), false);
@@ -601,10 +605,12 @@ namespace NorroTra.Modules.EhrVisit
                     if (response == null)
                     {
                         alerts.Add("AI Text Generation failed: No response");
+                        editor.SetAiStatus("AI Text Generation failed: No response");
                     }
                     else if (response.Response.Length == 0)
                     {
                         alerts.Add("AI Text Generation failed: No text generated");
+                        editor.SetAiStatus("AI Text Generation failed: No text generated");
                     }
                     else
                     {
@@ -622,6 +628,7 @@ namespace NorroTra.Modules.EhrVisit
             catch (Exception ex)
             {
                 alerts.Add("AI Text Generation failed: " + ex.Message);
+                editor.SetAiStatus("AI Text Generation failed: " + ex.Message);
             }
         }
 
@@ -823,6 +830,7 @@ namespace NorroTra.Modules.EhrVisit
         {
             if (disposing && (this.components != null))
             {
+                TheUser.MessagingCenter.OnHasMessage -= MessagingCenter_HasMessage;
                 this.components.Dispose();
                 this.PlanEditor.Dispose();
                 this.DiagEditor.Dispose();
