@@ -2903,7 +2903,6 @@ namespace NorroTra.Modules.EhrVisit
                 // FillPanel, so this closes whatever form hosts it.
                 ctrl.ParentForm.Close();
                 SaveReport();
-                OnComplete?.Invoke(this, EventArgs.Empty);
             }
             catch (Exception ex)
             {
@@ -3549,6 +3548,14 @@ namespace NorroTra.Modules.EhrVisit
         /// </summary>
         private void BgwLoadData_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                Methods.LogError("VisitView.BgwLoadData", e.Error);
+                DisplayStatus("Unable to load the visit.");
+                this.ShowDefaultCursor();
+                return;
+            }
+
             StatusLabel.Visible = false;
             DataLoaded();
             Enable(true);
