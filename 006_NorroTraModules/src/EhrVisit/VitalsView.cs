@@ -288,7 +288,7 @@ namespace NorroTra.Modules.EhrVisit
                 if (labId > 0)
                 {
                     Db.InsertPatientLabResult(PatientID, labId, MeasureDate, "8308-9", "Body height-standing", Methods.ConvertToCm(Height_ft, Height_in).ToString(), "cm", "", "", "", "", true, true);
-                    Db.InsertPatientLabResult(PatientID, labId, MeasureDate, "29463-7", "Body weight", Weight.ToString(), "kg", "", "", "", "", true, true);
+                    Db.InsertPatientLabResult(PatientID, labId, MeasureDate, "29463-7", "Body weight", Math.Round(Weight * 0.45359237, 1).ToString(), "kg", "", "", "", "", true, true);
                     Db.InsertPatientLabResult(PatientID, labId, MeasureDate, "39156-5", "Body mass index (BMI)", bmi, "kg/m2", lowHigh, lowVal, highVal, "", true, true);
                 }
             }
