@@ -196,9 +196,9 @@ namespace NorroTra.Modules.EhrXray
                     continue;
                 }
 
-                // Soft tissue is stored with the code "WNL" and Value "True" or "", so the row's
-                // presence, not its value, lights the button here.
-                if (txt.Category == SoftTissue && txt.Code == "WNL")
+                // Soft tissue is stored with the code "WNL" and Value "True" or "", so only the
+                // value "True" lights the button here.
+                if (txt.Category == SoftTissue && txt.Code == "WNL" && txt.Value.ToLower() == "true")
                 {
                     NorroTra.Methods.SetBackColor(SoftTissueWnlButton, Color.LightGreen);
                     continue;
