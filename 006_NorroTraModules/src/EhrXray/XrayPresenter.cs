@@ -370,9 +370,10 @@ namespace NorroTra.Modules.EhrXray
             }
             catch (Exception ex)
             {
-                // Any failure is only logged, so neither OnSave nor OnComplete is raised and the
-                // user gets no message.
+                // Any failure is logged and shown to the user, and neither OnSave nor OnComplete
+                // is raised.
                 Methods.LogError("XrayPresenter.ReportForm_Sign", ex.Message);
+                Methods.DisplayMsg("The X-ray report could not be signed and saved.  Please try again.");
             }
         }
 
