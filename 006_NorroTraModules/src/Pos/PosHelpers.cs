@@ -644,6 +644,7 @@ namespace NorroTra.Modules.Pos
 						byte[] buffer = Convert.FromBase64String(Sig);
 						MemoryStream memoryStream = new MemoryStream(buffer, 0, buffer.Length);
 						memoryStream.Write(buffer, 0, buffer.Length);
+						memoryStream.Position = 0;
 						image = Image.FromStream(memoryStream, useEmbeddedColorManagement: true);
 					}
 					catch (Exception ex)
