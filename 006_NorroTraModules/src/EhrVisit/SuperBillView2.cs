@@ -1274,13 +1274,14 @@ namespace NorroTra.Modules.EhrVisit
 				return;
 			}
 
+			int NewID = 0;
 			try
 			{
 				using (PaymentBp ubp = new PaymentBp(TheUser.ConnectionString))
 				{
 					// The card transaction reference is saved as the payment's RefNo, and the POS
 					// id links the two.
-					int NewID = ubp.InsertPayment(TheUser.UserLogin, p.PatientID, p.PaymentDate, p.PmtMethodID,
+					NewID = ubp.InsertPayment(TheUser.UserLogin, p.PatientID, p.PaymentDate, p.PmtMethodID,
 						p.Amount, p.GetTransactionID(), p.Note, 0, p.PosID);
 
 					if (NewID > 0)
@@ -1338,6 +1339,16 @@ namespace NorroTra.Modules.EhrVisit
 			catch (Exception ex)
 			{
 				Methods.DisplayEx("SuperBill.Swipe.InsertPayment", ex.Message);
+				// No payment row exists, so the approved charge is voided.
+				if (NewID <= 0)
+				{
+					p.Success = false;
+					p.Void(p.TransactionID);
+					if (p.Success == false)
+					{
+						Methods.DisplayMsg(p.ResponseDescription.Length > 0 ? p.ResponseDescription : "The transaction failed to be voided", "Credit Card Transaction Issue", true);
+					}
+				}
 			}
 
 			p.OnTranComplete -= ProcessTransaction_OnTranComplete;
