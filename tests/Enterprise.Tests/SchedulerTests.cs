@@ -54,6 +54,21 @@ namespace Enterprise.Tests
             }
         }
 
+        /// <summary>Going back to a day inside the loaded range keeps the later appointments on the calendar.</summary>
+        [Fact]
+        public void ADayInsideTheLoadedRangeKeepsLaterAppts()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var sched = LoginScheduler(server);
+                int id = sched.InsertAppt(1, Day.AddDays(14), 600, 15, 1, 1, 1, "follow-up", "2");
+                sched.LoadApptsForSched(Day);
+                sched.LoadApptsForSched(Day.AddDays(-7));
+
+                Assert.Contains(sched.ApptsForSched, a => a.ID == id);
+            }
+        }
+
         /// <summary>
         /// An appointment booked in NORTH's scheduler is among the appointments NORTH's scheduler loads
         /// for its calendar (SchedulerData.LoadApptsForSched) and not among MAIN's, and MAIN's
