@@ -70,7 +70,7 @@ namespace NorroTra.Modules.Checks
             dataColumnCollection2.Add("Mod3");
             dataColumnCollection2.Add("Mod4");
             dataColumnCollection2.Add("Units", typeof(int));
-            dataColumnCollection2.Add("UnitPrice", typeof(int));
+            dataColumnCollection2.Add("UnitPrice", typeof(decimal));
             dataColumnCollection2.Add("Total", typeof(decimal));
             dataColumnCollection2.Add("Allowed", typeof(decimal));
             dataColumnCollection2.Add("Amount", typeof(decimal));
