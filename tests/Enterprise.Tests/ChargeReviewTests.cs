@@ -37,6 +37,34 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void ChargeReviewOpenedWithAHoldOrASavedLastBilledRangeQueriesWithIt()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var app = TestLogin.NewAppStart(server);
+                app.GetUserName();
+                Assert.True(app.CompleteLogin());
+                using (var form = new Form())
+                {
+                    form.Show();
+                    ChargeReviewCriteria Open(Action<ChargeReviewView> init)
+                    {
+                        var review = new ChargeReviewView { Dock = DockStyle.Fill };
+                        form.Controls.Add(review);
+                        init(review);
+                        return ViewParts.Part<ChargeReviewCriteriaView>(review, "ChargeReviewCriteriaView1").GetQuerySQL();
+                    }
+                    // Bulk Billing's review of a patient's charges not on hold; the plain review takes both.
+                    Assert.Equal(0, Open(r => r.Initialize((DateRangeValue)0, "12", "", 0, 2, 0, false)).Hold);
+                    Assert.Equal(-1, Open(r => r.Initialize((DateRangeValue)0, "123", "1235", 2, 2, 0, false)).Hold);
+                    // Saved criteria with a last-billed range run with that range.
+                    var saved = new ChargeReviewCriteria { PatientID = 2, LastBilledFrom = new DateTime(2026, 11, 1), LastBilledTo = new DateTime(2026, 11, 30) };
+                    Assert.Equal(saved.LastBilledFrom, Open(r => r.Initialize(saved)).LastBilledFrom);
+                }
+            }
+        }
+
+        [Fact]
         public void ChargeHeldInChargeReviewKeepsItsOtherFieldsLeavesBulkBillingAndIsListedByChargesOnHold()
         {
             using (var server = new ApiServer.Server().Start(0))
