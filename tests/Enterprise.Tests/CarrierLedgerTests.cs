@@ -83,6 +83,25 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// Check register → BCBS check #1 → Edit Carrier, MCARE chosen: the check is kept under MCARE.
+        /// </summary>
+        [Fact]
+        public void CarrierEditedOnACheckIsSaved()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            LedgerEditChargeTests.InMainWindow(server, user =>
+            {
+                var save = typeof(CheckRegisterView).GetMethod("SaveCheck", BindingFlags.Instance | BindingFlags.NonPublic);
+                user.MainPresenter.LoadChkRegForm(0, 1, 0, 1);
+                var register = user.MainPresenter.GetControls<CheckRegisterView>().Single();
+                // What Edit Carrier does once the carrier search answers MCARE.
+                typeof(CheckRegisterView).GetProperty("CarrierID").SetValue(register, 2);
+                Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => save.Invoke(register, null), ViewParts.PressYes));
+                Assert.Equal(2, (int)server.Records("checks").Single(c => (int)c["ID"] == 1)["CarrierID"]);
+            });
+        }
+
+        /// <summary>
         /// Carrier ledger → Checks → the seed's Medicare check MC77812 (it paid 36.00 of Schmidt's 11/10
         /// manipulation) → Void Check, answered Yes and given a reason: its payment comes off the charge,
         /// the check goes, and its void is kept with the reason.
