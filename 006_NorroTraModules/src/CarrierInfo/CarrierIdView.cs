@@ -340,7 +340,7 @@ namespace NorroTra.Modules.CarrierInfo
             this.ShowWaitCursor();
             int last = 0;
             if (cboRendPri.Tag != null) { last = (int)cboRendPri.Tag; }
-            UpdateCarrierIdType(GetIDposID("rendPRI"), last, (int)cboRendPri.Value);
+            UpdateCarrierIdType(GetIDposID("rendPRI"), last, cboRendPri.Value == null ? 0 : (int)cboRendPri.Value);
             cboRendPri.Tag = cboRendPri.Value;
             this.ShowDefaultCursor();
         }
@@ -351,7 +351,7 @@ namespace NorroTra.Modules.CarrierInfo
             this.ShowWaitCursor();
             int last = 0;
             if (cboRendLeg.Tag != null) { last = (int)cboRendLeg.Tag; }
-            UpdateCarrierIdType(GetIDposID("rendLEG"), last, (int)cboRendLeg.Value);
+            UpdateCarrierIdType(GetIDposID("rendLEG"), last, cboRendLeg.Value == null ? 0 : (int)cboRendLeg.Value);
             cboRendLeg.Tag = cboRendLeg.Value;
             this.ShowDefaultCursor();
         }
@@ -361,7 +361,7 @@ namespace NorroTra.Modules.CarrierInfo
             this.ShowWaitCursor();
             int last = 0;
             if (cboRef17a.Tag != null) { last = (int)cboRef17a.Tag; }
-            UpdateCarrierIdType(GetIDposID("ref17a"), last, (int)cboRef17a.Value);
+            UpdateCarrierIdType(GetIDposID("ref17a"), last, cboRef17a.Value == null ? 0 : (int)cboRef17a.Value);
             cboRef17a.Tag = cboRef17a.Value;
             this.ShowDefaultCursor();
         }
@@ -372,7 +372,7 @@ namespace NorroTra.Modules.CarrierInfo
             this.ShowWaitCursor();
             int last = 0;
             if (cboEnt33a.Tag != null) { last = (int)cboEnt33a.Tag; }
-            UpdateCarrierIdType(GetIDposID("Ent33a"), last, (int)cboEnt33a.Value);
+            UpdateCarrierIdType(GetIDposID("Ent33a"), last, cboEnt33a.Value == null ? 0 : (int)cboEnt33a.Value);
             cboEnt33a.Tag = cboEnt33a.Value;
             this.ShowDefaultCursor();
         }
@@ -383,7 +383,7 @@ namespace NorroTra.Modules.CarrierInfo
             this.ShowWaitCursor();
             int last = 0;
             if (cboEnt33b.Tag != null) { last = (int)cboEnt33b.Tag; }
-            UpdateCarrierIdType(GetIDposID("Ent33b"), last, (int)cboEnt33b.Value);
+            UpdateCarrierIdType(GetIDposID("Ent33b"), last, cboEnt33b.Value == null ? 0 : (int)cboEnt33b.Value);
             cboEnt33b.Tag = cboEnt33b.Value;
             this.ShowDefaultCursor();
         }
