@@ -97,7 +97,7 @@ namespace NorroTra.Modules.ChargeEntry
 
         public void ReloadData(List<Appointment> appts, List<TpWeek> weeks, List<DateAlert> dates)
         {
-            if (!CurrentDate.HasValue) CurrentDate = Convert.ToDateTime($"{DateTime.Now.Month}/1/{DateTime.Now.Year}");
+            if (!CurrentDate.HasValue) CurrentDate = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1);
             this.appt_list = appts;
             this.week_list = weeks;
             this.DateAlertList = dates;
@@ -119,7 +119,7 @@ namespace NorroTra.Modules.ChargeEntry
                 if (grid_dates == null) grid_dates = new List<GridDates>();
                 grid_dates.Clear();
 
-                if (!CurrentDate.HasValue) CurrentDate = Convert.ToDateTime($"{DateTime.Now.Month}/1/{DateTime.Now.Year}");
+                if (!CurrentDate.HasValue) CurrentDate = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1);
 
                 this.TitleLabel.Text = Constants.GetMonthName(CurrentDate.Value.Month) + " " + CurrentDate.Value.Year.ToString();
                 // Starts one week before the week holding the 1st, so the seven rows cover the
