@@ -335,5 +335,30 @@ namespace Enterprise.Tests
                 }
             }
         }
+
+        /// <summary>
+        /// Carrier 1 → EOB Settings: 50 in the percentage, Apply. Its saved 98940 row (allowed
+        /// 38.50) is paid 19.25 when read back.
+        /// </summary>
+        [Fact]
+        public void EobSettingsPercentageAppliedToSavedRowsIsKept()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var user = TestLogin.LogIn(server);
+                using (var form = new Form())
+                {
+                    var view = new NorroTra.Modules.CarrierInfo.CarrierEobSettingsView { Dock = DockStyle.Fill };
+                    form.Controls.Add(view);
+                    form.Show();
+                    view.Initialize(1);
+                    var cpt = ViewParts.Descendants(view).OfType<NorroTra.Modules.CarrierInfo.CarrierCptView>().Single();
+                    ViewParts.Part<Infragistics.Win.UltraWinEditors.UltraNumericEditor>(cpt, "PercEditor").Value = 50d;
+                    typeof(NorroTra.Modules.CarrierInfo.CarrierCptView).GetMethod("ApplyButton_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(cpt, new object[] { cpt, System.EventArgs.Empty });
+                }
+                using (var cbp = new CarrierBp(user.ConnectionString))
+                    Assert.Equal(19.25m, cbp.GetCarrierCptCodeList(1).Single(c => c.CPTCode == "98940").Amount);
+            }
+        }
     }
 }
