@@ -230,5 +230,25 @@ namespace Enterprise.Tests
                     Assert.True(ViewParts.Part<Infragistics.Win.UltraWinToolbars.ButtonTool>(calc, "ResetAllButton").SharedProps.Visible);
                 });
         }
+        /// <summary>
+        /// Care Calc for Nguyen: 97110 and 98940 added (neither saved yet), the second row's menu
+        /// (98940) → Delete: 97110 stays.
+        /// </summary>
+        [Fact]
+        public void CareCalcDeletesTheUnsavedItemChosen()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+                LedgerEditChargeTests.InMainWindow(server, user =>
+                {
+                    user.MainPresenter.PfPatCareCalc(2);
+                    var ins = ViewParts.Part<InsGridView>(user.MainPresenter.GetControls<CareCalcView>().Single(), "CtrlCareCalcIns");
+                    ins.AddItems(user.Location.GetInsItemListForCarePlan(1, 1, new List<int>()).Where(i => i.CptCode == "98940" || i.CptCode == "97110").ToList());
+                    var on = BindingFlags.Instance | BindingFlags.NonPublic;
+                    typeof(InsGridView).GetMethod("LoadRowFunc", on).Invoke(ins, new object[] { ins.InsGrid.Rows.Cast<UltraGridRow>().Single(r => (string)r.Cells["CPTCode"].Value == "98940") });
+                    var menu = typeof(InsGridView).GetField("GridPopupMenu", on).GetValue(ins);
+                    typeof(InsGridView).GetMethod("GridPopupMenu_ToolClick", on).Invoke(ins, new object[] { menu, new Infragistics.Win.UltraWinToolbars.ToolClickEventArgs(((Infragistics.Win.UltraWinToolbars.UltraToolbarsManager)menu).Tools["delete"]) });
+                    Assert.Equal(new[] { "97110" }, ins.InsGrid.Rows.Cast<UltraGridRow>().Select(r => (string)r.Cells["CPTCode"].Value));
+                });
+        }
     }
 }
