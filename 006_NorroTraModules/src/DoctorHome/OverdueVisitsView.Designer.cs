@@ -221,7 +221,7 @@ namespace NorroTra.Modules.DoctorHome
             List<CydeVo.IdAndDate> list = new List<CydeVo.IdAndDate>();
             foreach (UltraGridRow dRow in DataGrid.Rows)
             {
-                if (dRow.GSelected())
+                if (!dRow.Hidden && !dRow.IsFilteredOut && dRow.GSelected())
                 {
                     list.Add(new CydeVo.IdAndDate(dRow.GPatientID(), dRow.GDateTime("VisitDate")));
                 }
