@@ -92,5 +92,18 @@ namespace Enterprise.Tests
                 Assert.Contains("124/80", last);
             }
         }
+
+        [Fact]
+        public void TheLogOfAVisitBeforeThePatientsFirstVitalsShowsNoVitals()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var db = ClinicalTests.SignIn(server);
+                // Garcia's only vitals are of 2/3/2025; the Vitals tooltip of a visit on 1/15/2025.
+                bool hasVitals = true;
+                Assert.Equal("No measurements found", db.GetLastVitalStr(1, new DateTime(2025, 1, 15), ref hasVitals));
+                Assert.False(hasVitals);
+            }
+        }
     }
 }
