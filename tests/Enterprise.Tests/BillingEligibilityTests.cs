@@ -125,5 +125,34 @@ namespace Enterprise.Tests
                 Thread.CurrentThread.CurrentCulture = culture;
             }
         }
+
+        [Fact]
+        public void A271sOutOfPocketLinesGiveTheYearlyLimitAndWhatRemains()
+        {
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+            try
+            {
+                // A payer's out-of-pocket lines: the individual's limit (23), used (24) and remaining (29)
+                // amounts, and the family's used amount alone.
+                string x12 = "ISA*00*          *00*          *ZZ*BS001          *ZZ*1234567893     *261219*1200*^*00501*000000001*0*P*:~"
+                    + "GS*HB*BS001*1234567893*20261219*1200*1*X*005010X279A1~ST*271*0001*005010X279A1~BHT*0022*11*1*20261219*1200~"
+                    + "HL*1**20*1~NM1*PR*2*Blue Shield*****PI*BS001~HL*2*1*21*1~NM1*1P*1*Lopez*Ana****XX*1234567893~HL*3*2*22*0~"
+                    + "NM1*IL*1*Nguyen*Thanh****MI*BS123456~EB*1*IND*30^33**Blue Shield~"
+                    + "EB*G*IND*33***23*3000*****Y~EB*G*IND*33***24*1250*****Y~EB*G*IND*33***29*1750*****Y~EB*G*FAM*33***24*2000*****Y~"
+                    + "SE*14*0001~GE*1*1~IEA*1*000000001~";
+                using (var edi = new Edi271())
+                {
+                    edi.Start(x12, "33");
+                    Assert.Equal("BS123456", edi.Eb.SubscriberMemberID);
+                    Assert.Equal("$3,000.00 per Service Year", edi.Eb.OopInIndYear);
+                    Assert.Equal("$1,750.00 Remaining", edi.Eb.OopInIndRemain);
+                }
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
     }
 }
