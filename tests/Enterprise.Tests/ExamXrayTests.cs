@@ -4,6 +4,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using NorroTra;
+using NorroTra.Modules.EhrExam;
 using NorroTra.Modules.EhrPortal;
 using CydeVo;
 using CydeVo.Model;
@@ -52,6 +53,38 @@ namespace Enterprise.Tests
                 cleared.LoadData();
                 Assert.Equal("", VisitHelpers.GetPalpSummary(cleared.GetExPalp(shoulder, false)));
                 Assert.Empty(cleared.GetMuscleTestByRegion(shoulder, false));
+            }
+        }
+
+        /// <summary>
+        /// The Left Shoulder exam's Neuro tab (opened as VisitExView.LoadEx opens it) cleared, then a
+        /// grade entered again: that grade is the exam's one muscle test on reopening.
+        /// </summary>
+        [Fact]
+        public void AGradeEnteredAfterClearingTheNeuroTabIsKept()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var db = ClinicalTests.SignIn(server);
+                int shoulder = db.GetRegionID("Shoulder");
+                var visit = new VisitData(db, 2);
+                visit.LoadData();
+                int exId = visit.InsertVisitEx(shoulder, false, "Left Shoulder");
+                visit.InsertVisitMuscleTest("Deltoid (C5)", "4/5", "", "", shoulder, false);
+
+                using (var exam = new ExamView())
+                {
+                    exam.Initialize("Left Shoulder Exam", "Neuro", visit, visit.GetEx(exId), visit.GetObsByRegion(shoulder, false),
+                        db.GetVisitExPalps(2, shoulder, false), visit.GetRomByRegion(shoulder, false),
+                        visit.GetOrthoByRegion(shoulder, false), visit.GetMuscleTestByRegion(shoulder, false));
+                    var neuro = ViewParts.Part<MuscleTestView>(exam, "MuscleTestView");
+                    exam.GetType().GetMethod("ClearAllButton_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(exam, new object[] { exam, EventArgs.Empty });
+                    ViewParts.Part<UltraGrid>(neuro, "ListGrid").Rows.Single(r => r.GName() == "Deltoid (C5)").Cells["Value"].Value = "5/5";
+                }
+
+                var reopened = new VisitData(db, 2);
+                reopened.LoadData();
+                Assert.Equal("5/5", reopened.GetMuscleTestByRegion(shoulder, false).Single().Value);
             }
         }
 
