@@ -89,6 +89,39 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// A note entered on an ortho test of the Left Shoulder exam, then All Normal pressed: the
+        /// test is kept once, with its note, on reopening.
+        /// </summary>
+        [Fact]
+        public void AnOrthoNoteStaysWhenAllNormalIsPressed()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var db = ClinicalTests.SignIn(server);
+                int shoulder = db.GetRegionID("Shoulder");
+                var visit = new VisitData(db, 2);
+                visit.LoadData();
+                int exId = visit.InsertVisitEx(shoulder, false, "Left Shoulder");
+                string name;
+                using (var exam = new ExamView())
+                {
+                    exam.Initialize("Left Shoulder Exam", "Ortho", visit, visit.GetEx(exId), visit.GetObsByRegion(shoulder, false),
+                        db.GetVisitExPalps(2, shoulder, false), visit.GetRomByRegion(shoulder, false),
+                        visit.GetOrthoByRegion(shoulder, false), visit.GetMuscleTestByRegion(shoulder, false));
+                    var ortho = ViewParts.Part<OrthoView>(exam, "OrthoView");
+                    var row = ViewParts.Part<UltraGrid>(ortho, "OrthoGrid").Rows.GetAllNonGroupByRows().First();
+                    name = row.GName();
+                    row.Cells["Notes"].Value = "pain at 90 degrees";
+                    ortho.GetType().GetMethod("AllWnlButton_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ortho, new object[] { ortho, EventArgs.Empty });
+                }
+
+                var reopened = new VisitData(db, 2);
+                reopened.LoadData();
+                Assert.Equal("pain at 90 degrees", reopened.GetOrthoByRegion(shoulder, false).Single(o => o.Name == name).Notes);
+            }
+        }
+
+        /// <summary>
         /// An x-ray ordered for the visit's day (XrayView's first save) is the visit's x-ray; signed
         /// complete with its report document it stays so, and once deleted the case has none.
         /// </summary>
