@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using NorroTra.Modules.EhrVisit;
 using Xunit;
@@ -80,6 +81,30 @@ namespace Enterprise.Tests
                 {
                     bill.CalculateCharges(true, true);
                     Assert.Contains("98940", bill.ChargeList.Select(c => c.CptCode));
+                }
+            }
+        }
+
+        /// <summary>
+        /// An adjustment of all five spinal regions (cervical, thoracic, lumbar, sacral, pelvic) is
+        /// billed by the super bill's charges as 98942, the clinic's item for it, not as the 3-4
+        /// region 98941.
+        /// </summary>
+        [Fact]
+        public void TechniqueOfFiveRegionsIsBilledAs98942()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var db = ClinicalTests.SignIn(server);
+                var visit = new VisitData(db, 2);
+                visit.LoadData();
+                Assert.True(db.InventoryData.InsertItem(new CydeVo.Model.Item("98942", "Chiropractic manipulation, 5 regions") { CategoryID = 1, ItemTypeID = 2, DefUnitPrice = 75m }, new List<int>()).Value);
+                visit.UpdateObvetro(new CydeVo.Model.VisitObvetro("Activator") { CptCode = "98940", Locations = "C5,T4,L5,S1,L PI" });
+
+                using (var bill = new PatientVisitBilling(visit, false))
+                {
+                    bill.CalculateCharges(true, true);
+                    Assert.Contains("98942", bill.ChargeList.Select(c => c.CptCode));
                 }
             }
         }
