@@ -110,6 +110,27 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// A visit's technique list saved again with the technique's name in other letter case keeps
+        /// the technique, as the upsert matches it.
+        /// </summary>
+        [Fact]
+        public void TechniqueSavedAgainInOtherCaseIsKept()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var db = ClinicalTests.SignIn(server);
+                var visit = new VisitData(db, 2);
+                visit.LoadData();
+                visit.UpdateObvetro(new CydeVo.Model.VisitObvetro("Activator") { CptCode = "98940", Locations = "L5" });
+                visit.UpdateObvetro(new List<CydeVo.Model.VisitObvetro> { new CydeVo.Model.VisitObvetro("activator") { CptCode = "98940", Locations = "L5,L PI" } });
+
+                var reopened = new VisitData(db, 2);
+                reopened.LoadData();
+                Assert.Equal("L5,L PI", reopened.GetObvetroList().Single().Locations);
+            }
+        }
+
+        /// <summary>
         /// A non-visit encounter made as the dashboard's Non-Visit Encounter makes it (StackView.StartNonVisit:
         /// a no-visit record of today, its encounter type kept as a visit value) lists on the dashboard with
         /// the time it was entered and its encounter type as its Type, and no visit code (so it opens as a
