@@ -275,7 +275,7 @@ namespace NorroTra.Modules.EhrVisit
                 if (lblid > 0)
                 {
                     Db.InsertPatientLabResult(PatientID, lblid, VitalCtrl.MeasureDate, "8308-9", "Body height-standing", Methods.ConvertToCm(VitalCtrl.Height_ft, VitalCtrl.Height_in).ToString(), "cm", string.Empty, string.Empty, string.Empty, string.Empty, true);
-                    Db.InsertPatientLabResult(PatientID, lblid, VitalCtrl.MeasureDate, "29463-7", "Body weight", VitalCtrl.Weight.ToString(), "kg", string.Empty, string.Empty, string.Empty, string.Empty, true);
+                    Db.InsertPatientLabResult(PatientID, lblid, VitalCtrl.MeasureDate, "29463-7", "Body weight", Math.Round(VitalCtrl.Weight * 0.45359237, 1).ToString(), "kg", string.Empty, string.Empty, string.Empty, string.Empty, true);
                     Db.InsertPatientLabResult(PatientID, lblid, VitalCtrl.MeasureDate, "39156-5", "Body mass index (BMI)", bmi, "kg/m2", bmiFlag, bmiLower, bmiUpper, string.Empty, true);
                 }
             }
