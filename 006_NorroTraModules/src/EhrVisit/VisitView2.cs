@@ -2656,7 +2656,6 @@ namespace NorroTra.Modules.EhrVisit
 				Document.Value = HtmlHelpers.ReplaceHtml(Document.Value, procedure, "procedureStart", "procedureEnd");
 				view.ParentForm.Close();
 				SaveReport();
-				OnComplete?.Invoke(this, new EventArgs());
 			}
 			catch (Exception ex)
 			{
@@ -3250,6 +3249,14 @@ namespace NorroTra.Modules.EhrVisit
 
 		private void BgwLoadData_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
+			if (e.Error != null)
+			{
+				Methods.LogError("VisitView.BgwLoadData", e.Error);
+				DisplayStatus("Unable to load the visit.");
+				this.ShowDefaultCursor();
+				return;
+			}
+
 			// Runs on the UI thread once loading has finished.
 			StatusLabel.Visible = false;
 			DataLoaded();
