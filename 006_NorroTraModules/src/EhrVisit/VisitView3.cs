@@ -1622,6 +1622,14 @@ namespace NorroTra.Modules.EhrVisit
 		/// </summary>
 		private void BgwLoadData_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
+			if (e.Error != null)
+			{
+				Methods.LogError("VisitView.BgwLoadData", e.Error);
+				DisplayStatus("Unable to load the visit.");
+				this.ShowDefaultCursor();
+				return;
+			}
+
 			StatusLabel.Visible = false;
 			DataLoaded();
 
