@@ -39,5 +39,22 @@ namespace Enterprise.Tests
                 Assert.Contains("<li>moderate pain</li><li>sits 30 minutes</li>", note);
             }
         }
+
+        /// <summary>
+        /// The severity placeholder in a note of the visit of 2/3/2025 (seed visit 3), whose low back
+        /// complaint has a current severity of 5, reads 5/10; it read 0/10 whatever the severity.
+        /// </summary>
+        [Fact]
+        public void TheSeverityPlaceholderOfANoteReadsTheComplaintsCurrentSeverity()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var db = ClinicalTests.SignIn(server);
+                var visit = new VisitData(db, 3);
+                visit.LoadData();
+                var text = visit.FormatHtml($"Pain is <a id=\"-{(int)ZendeTor.PhType.CC1Severity}\">Severity</a>.", false, false);
+                Assert.Equal("Pain is 5/10 (10/10 being the most severe).", text);
+            }
+        }
     }
 }
