@@ -105,5 +105,36 @@ namespace Enterprise.Tests
                 Assert.False(hasVitals);
             }
         }
+
+        /// <summary>
+        /// Vitals saved on the entry tab of the vitals list (5 ft 5 in, 145 lbs) file the BMI lab's body
+        /// weight as 65.8 kg, and so it stays when the list is closed; the pound figure was filed as kg.
+        /// </summary>
+        [Fact]
+        public void VitalsFileTheBmiLabsBodyWeightInKilograms()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var db = ClinicalTests.SignIn(server);
+                var today = DateTime.Today;
+                Func<string> weight = () =>
+                {
+                    using (var bp = new CydeVo.EhrBp(db.DbConnStr))
+                        return bp.QueryPatientLabResult(bp.QueryPatientLab(1, today, "", "60621009"), today, "29463-7", "Body weight").Single().Value;
+                };
+                using (var list = new VitalsListView())
+                {
+                    list.Initialize(db, 1, today);
+                    var vitals = ViewParts.Part<VitalsView>(list, "VitalCtrl");
+                    ViewParts.Part<UltraComboEditor>(vitals, "cboFt").Value = 5;
+                    ViewParts.Part<UltraComboEditor>(vitals, "cboIn").Value = 5;
+                    ViewParts.Part<UltraNumericEditor>(vitals, "numWeight").Value = 145;
+                    Call(vitals, "SaveButton_Click", vitals, EventArgs.Empty);
+                    Assert.Equal("65.8", weight());
+                    list.CloseControl();
+                    Assert.Equal("65.8", weight());
+                }
+            }
+        }
     }
 }
