@@ -173,5 +173,28 @@ namespace Enterprise.Tests
                 Assert.Single(source.GetRomList(false));
             }
         }
+
+        /// <summary>
+        /// All Normal pressed twice after Clear All on the one ortho test of Garcia's visit of today
+        /// (seed visit 2) keeps one stored record for it; each press inserted the test again.
+        /// </summary>
+        [Fact]
+        public void OrthoTestMarkedAllNormalTwiceAfterClearAllIsStoredOnce()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var db = ClinicalTests.SignIn(server);
+                var visit = new VisitData(db, 2);
+                visit.LoadData();
+                visit.InsertVisitOrtho(new ExamOrtho { Name = "Kemp's", IsBilateral = true, WNL = 1, Bilateral = "Negative", PositiveBilateral = 0 });
+                using (var ortho = new VisitOrthoView2())
+                {
+                    ortho.Initialize(visit);
+                    foreach (var button in new[] { "ClearAllButton_Click", "AllWnlButton_Click", "AllWnlButton_Click" })
+                        typeof(VisitOrthoView2).GetMethod(button, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(ortho, new object[] { ortho, System.EventArgs.Empty });
+                }
+                Assert.Single(db.GetVisitOrthoList(2));
+            }
+        }
     }
 }
