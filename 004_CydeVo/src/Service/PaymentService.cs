@@ -64,9 +64,9 @@ namespace CydeVo.Service
         }
         public async Task<bool> UpdatePayment(int ID, DateTime PaymentDate, int PmtMethodID, decimal Amount, string RefNo, string Notes, int PmtReasonID)
         {
-            // Unlike InsertPayment, the date is converted with the current culture's short date
-            // format. Amount and the IDs are passed as they are.
-            var query = new UpdatePaymentQueryObj() { ID = ID, PaymentDate = PaymentDate.ToShortDateString(), PmtMethodID = PmtMethodID, Amount = Amount, RefNo = RefNo, Notes = Notes, PmtReasonID = PmtReasonID };
+            // Like InsertPayment, the date is sent month-first with the invariant culture. Amount
+            // and the IDs are passed as they are.
+            var query = new UpdatePaymentQueryObj() { ID = ID, PaymentDate = PaymentDate.ToString("M/d/yyyy", CultureInfo.InvariantCulture), PmtMethodID = PmtMethodID, Amount = Amount, RefNo = RefNo, Notes = Notes, PmtReasonID = PmtReasonID };
             {
                 var uri = new Uri(ApiUrl + "updatepayment");
                 try
