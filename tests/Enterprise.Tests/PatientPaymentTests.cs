@@ -84,5 +84,26 @@ namespace Enterprise.Tests
                     Assert.Equal((20m, 10m), (bp.GetPayment(2).Applied, bp.GetPayment(2).Credit));
             }
         }
+
+        /// <summary>
+        /// On a day-first (en-GB) machine a $10 cash payment for Schmidt dated 5 Dec 2026 is
+        /// stored under 5 Dec, not 12 May.
+        /// </summary>
+        [Fact]
+        public void PaymentFromADayFirstMachineKeepsItsDate()
+        {
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            using (var server = new ApiServer.Server().Start(0))
+            try
+            {
+                var user = TestLogin.LogIn(server);
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-GB");
+                int id;
+                using (var bp = new PaymentBp(user.ConnectionString))
+                    id = bp.InsertPayment("frontdesk", 4, new DateTime(2026, 12, 5), 1, 10m, "", "");
+                Assert.Equal(new DateTime(2026, 12, 5), (DateTime)server.Records("payments").Single(p => (int)p["PmtID"] == id)["PaymentDate"]);
+            }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+        }
     }
 }
