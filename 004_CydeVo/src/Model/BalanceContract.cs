@@ -33,7 +33,7 @@ namespace CydeVo.Model
         public string MI { get; set; } = "";
         public string LastName { get; set; } = "";
         public string NickName { get; set; } = "";
-        public string NameWithNN { get { return string.Format("{0}{1} {2}", FirstName, NickName.Length > 0 ? " (" + NickName + ")" : "", LastName); } }
+        public string NameWithNN { get { return string.Format("{0}{1} {2}", FirstName, !string.IsNullOrEmpty(NickName) ? " (" + NickName + ")" : "", LastName); } }
         public string HoldUser { get; set; } = "";
         public string VoidUser { get; set; } = "";
         public string VoidReason { get; set; } = "";

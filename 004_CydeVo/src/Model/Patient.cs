@@ -108,10 +108,10 @@ namespace CydeVo.Model
         /// </summary>
         public string Name { get { return string.Format("{0} {1}", FirstName, LastName); } }
         /// <summary>
-        /// Throws if NickName is null; it is not defaulted here. With "Robert", "Bob" and "Smith"
+        /// A null NickName is treated as empty; it is not defaulted here. With "Robert", "Bob" and "Smith"
         /// this gives "Robert (Bob) Smith"; an empty NickName gives "Robert Smith".
         /// </summary>
-        public string NameWithNN { get { return string.Format("{0}{1} {2}", FirstName, NickName.Length > 0 ? " (" + NickName + ")" : "", LastName); } }
+        public string NameWithNN { get { return string.Format("{0}{1} {2}", FirstName, !string.IsNullOrEmpty(NickName) ? " (" + NickName + ")" : "", LastName); } }
 
         public string Address { get; set; }
         public string Address2 { get; set; }
