@@ -526,7 +526,7 @@ namespace CalroRio.Model
             // already-substituted HTML.
             input = this.FormatText(input);
             SoftCircuits.HtmlMonkey.HtmlDocument doc = SoftCircuits.HtmlMonkey.HtmlDocument.FromHtml(input);
-            List<CustomTextPlaceholderValue> ph_values = null;
+            List<CustomTextPlaceholderValue> ph_values = new List<CustomTextPlaceholderValue>();
             Complaint comp = null;
             List<PatientCaseDiag> diagList = new List<PatientCaseDiag>();
             List<CodeAndValue> replacements = new List<CodeAndValue>();
@@ -894,9 +894,8 @@ namespace CalroRio.Model
                                                                             this.OnHighlightElement?.Invoke(this, new TextEventArgs(link));
                                                                             // ph_values is ordered by Ordinal and shown in a
                                                                             // search dialog; multi-select is enabled only for
-                                                                            // MultiSelect. ph_values is null only if no prior
-                                                                            // placeholder set it, and in that case this line
-                                                                            // throws.
+                                                                            // MultiSelect. ph_values is empty if no prior
+                                                                            // placeholder set it.
                                                                             using (var search = new SearchPresenter(mf.Description, ph_values.OrderBy(x => x.Ordinal).ToList().ObjListToDt<CustomTextPlaceholderValue>(), mf.Prompt, new List<string>() { "Ordinal" },
                                                                                 null, false, false, false, pType == PhType.MultiSelect, false, false, 0, elm.InnerHtml, null, true))
                                                                             {
