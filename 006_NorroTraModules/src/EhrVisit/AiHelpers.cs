@@ -94,9 +94,15 @@ namespace NorroTra.Modules.EhrVisit
         {
           var response = bp.Generate(editor.GetAiModel(), prompt, MyLoc.ID, vd.VisitID, TheUser.DesktopUserID);
           if(response == null)
+          {
             errors.Add("AI Text Generation failed: No response");
+            editor.SetAiStatus("AI Text Generation failed: No response");
+          }
           else if(response.Response.Length == 0)
+          {
             errors.Add("AI Text Generation failed: No text generated");
+            editor.SetAiStatus("AI Text Generation failed: No text generated");
+          }
           else
           {
             editor.SetAiStatus("AI Text Generation complete");
@@ -113,6 +119,7 @@ namespace NorroTra.Modules.EhrVisit
       catch(Exception e)
       {
         errors.Add("AI Text Generation failed: " + e.Message);
+        editor.SetAiStatus("AI Text Generation failed: " + e.Message);
         return 0;
       }
     }

@@ -579,6 +579,8 @@ namespace NorroTra.Modules.EhrVisit
                 catch (Exception ex)
                 {
                     alerts.Add("Transcribe failed: " + ex.Message);
+                    editor.SetAiStatus("Transcribe failed: " + ex.Message);
+                    return;
                 }
             }
 
