@@ -129,8 +129,9 @@ namespace ApiServer
                     }).Where(l => l != null)));
                 case "checkcarrierrefund":
                     // A payment's carrier refunds: for a refund's own payment, its refund check; for
-                    // a check's payment, each charge it paid (Amount) beside what refund checks made
-                    // from that check took back from them (Total); none when nothing was refunded.
+                    // a check's payment, each amount that refund checks made from that check took
+                    // back from its charges (Amount) beside what the payment paid on them (Total);
+                    // none when nothing was refunded.
                     var paid = Record("payments", "PmtID", (int?)values.FirstOrDefault() ?? 0);
                     var paidBy = One("checks", paid?["CheckID"]);
                     var postings = Collection("checkdetails").Where(d => paidBy["ID"] != null && Same(d["CheckID"], paidBy["ID"]) && Same(d["PmtID"], paid["PmtID"])).ToList();
@@ -141,8 +142,8 @@ namespace ApiServer
                     var taken = Collection("checkdetails").Where(d => refunds.Any(r => Same(r["ID"], d["CheckID"])) && postings.Any(p => Same(p["ChargeID"], d["ChargeID"]))).ToList();
                     if (taken.Count == 0) return Json(new JArray());
                     var last = refunds.Last(r => taken.Any(d => Same(d["CheckID"], r["ID"])));
-                    return Json(new JArray(postings.Select(d => new JObject { ["CheckID"] = last["ID"], ["CheckDate"] = last["CheckDate"], ["CarrierID"] = last["CarrierID"],
-                        ["ChargeID"] = d["ChargeID"], ["Amount"] = M(d, "Amount"), ["Total"] = -taken.Sum(t => M(t, "Amount")) })));
+                    return Json(new JArray(taken.Select(d => new JObject { ["CheckID"] = last["ID"], ["CheckDate"] = last["CheckDate"], ["CarrierID"] = last["CarrierID"],
+                        ["ChargeID"] = d["ChargeID"], ["Amount"] = -M(d, "Amount"), ["Total"] = postings.Sum(p => M(p, "Amount")) })));
                 case "carrierrefundpmts":
                     // The payments a refund check made, one a charge, under the check's ID; none for no checks.
                     var ids = (posted?["CheckIDs"] as JArray)?.Select(i => (int)i).ToList() ?? new List<int>();
