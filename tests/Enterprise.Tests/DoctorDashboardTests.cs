@@ -45,7 +45,7 @@ namespace Enterprise.Tests
         [Fact]
         public void PatientWalkedInWithCheckInFromThePopupIsOnTheDoctorsVisitListAndTheTherapyLogOfTheDay()
         {
-            using (var server = new ApiServer.Server().Start(0))
+            using (var server = OnTheMachinesClock(new ApiServer.Server().Start(0)))
             LedgerEditChargeTests.InMainWindow(server, user =>
             {
                 user.MainPresenter.PfWalkIn(3, "", "");
@@ -69,6 +69,17 @@ namespace Enterprise.Tests
                 Assert.True(ViewParts.Part<UltraCheckEditor>(log, "CheckedInOnlyEditor").Checked);
                 Assert.Equal(new[] { 3 }, patients(ViewParts.Part<UltraGrid>(log, "ListGrid")));
             });
+        }
+
+        /// <summary>
+        /// A walk-in is booked on the machine's date and the Therapy Log opens on the location's (UTC
+        /// plus its UtcOffset): the locations keep the machine's clock, so that both are one day.
+        /// </summary>
+        private static ApiServer.Server OnTheMachinesClock(ApiServer.Server server)
+        {
+            foreach (var facility in server.Records("facilities"))
+                facility["UtcOffset"] = (int)TimeZoneInfo.Local.GetUtcOffset(DateTime.Now).TotalHours;
+            return server;
         }
 
         /// <summary>
