@@ -270,22 +270,24 @@ namespace CalroRio
                             patient_changed = true;
                         }
                     }
-                    if (patient_changed) { }
-                    else if (e.ID > 0 && e.PatientID > 0)
+                    if (!patient_changed)
                     {
-                        appt_id = e.ID;
-                        patient_id = e.PatientID;
-                    }
-                    else if (e.ID > 0)
-                    {
-                        appt_id = e.ID;
-                    }
-                    // With no usable id nothing is added and the shared refresh is not triggered.
-                    if (appt_id > 0 && !patient_changed)
-                    {
-                        patient_changed = true;
-                        List<int> list = new List<int>() { appt_id };
-                        MySched.ApptsAdded(list);
+                        if (e.ID > 0 && e.PatientID > 0)
+                        {
+                            appt_id = e.ID;
+                            patient_id = e.PatientID;
+                        }
+                        else if (e.ID > 0)
+                        {
+                            appt_id = e.ID;
+                        }
+                        // With no usable id nothing is added and the shared refresh is not triggered.
+                        if (appt_id > 0)
+                        {
+                            patient_changed = true;
+                            List<int> list = new List<int>() { appt_id };
+                            MySched.ApptsAdded(list);
+                        }
                     }
                 }
             }

@@ -177,8 +177,7 @@ namespace NorroTra.Modules.EhrPortal
             // -1 = No Selection
             if (dRow.GInt("IsYes") > -1 & !over_ride)
                 return;
-            else
-                dRow.Cells["IsYes"].Value = yes ? 1 : 0;
+            dRow.Cells["IsYes"].Value = yes ? 1 : 0;
         }
 
         private void SetDetail(UltraGridRow dRow, string detail, bool over_ride = true)

@@ -18,25 +18,22 @@ namespace CalroRio.Modules.Recording
 
             // A new device is made on every start; if a recording is already running, its fields
             // are overwritten without being stopped.
-            WaveIn = new WaveInEvent();
-            var waveIn = WaveIn;
-            WaveFileWriter writer = null;
+            var waveIn = WaveIn = new WaveInEvent();
             WaveIn.WaveFormat = new WaveFormat(44100, 1); // 44.1 kHz, mono
+            var writer = Writer = new WaveFileWriter(OutputFilePath, WaveIn.WaveFormat);
 
             WaveIn.DataAvailable += (s, a) =>
             {
-                writer?.Write(a.Buffer, 0, a.BytesRecorded);
+                writer.Write(a.Buffer, 0, a.BytesRecorded);
             };
 
             // Disposing on RecordingStopped rather than in StopRecording lets data still arriving
             // after the stop request be written before the file is closed.
             WaveIn.RecordingStopped += (s, a) =>
             {
-                writer?.Dispose();
+                writer.Dispose();
                 waveIn.Dispose();
             };
-
-            Writer = writer = new WaveFileWriter(OutputFilePath, WaveIn.WaveFormat);
 
             WaveIn.StartRecording();
         }
