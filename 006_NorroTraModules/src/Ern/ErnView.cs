@@ -94,6 +94,7 @@ namespace NorroTra.Modules.Ern
 		private List<CodeAndDescription> Remarks { get; set; }
 		private bool CloseRequest { get; set; }
 		private bool WorkerStopped { get; set; }
+		private bool Bgw2Restart { get; set; }
 
 		#region Form Handlers
 
@@ -313,7 +314,10 @@ namespace NorroTra.Modules.Ern
 			this.ShowDefaultCursor();
 			// The second worker is started only after the data is bound, because it walks
 			// ListGrid.Rows.
-			Bgw2.RunWorkerAsync();
+			if (Bgw2.IsBusy)
+				Bgw2Restart = true;
+			else
+				Bgw2.RunWorkerAsync();
 		}
 
 		#endregion
@@ -856,8 +860,7 @@ namespace NorroTra.Modules.Ern
 		/// <summary>
 		/// Band 0 is Check, 1 is CheckAdj, 2 is Claim, 3 is Tran and 4 is Adj. Claim rows are child
 		/// band 1 of a check. Tran rows are child band 0 of a claim, and Adj rows are child band 0
-		/// of a tran. Band 4 rows get null here, and callers such as GetCheck dereference the
-		/// result.
+		/// of a tran. Band 4 rows resolve through their tran and claim rows to the check row.
 		/// </summary>
 		private UltraGridRow GetCheckRow()
 		{
@@ -870,13 +873,15 @@ namespace NorroTra.Modules.Ern
 					return ListGrid.ActiveRow.ParentRow;
 				case 3:
 					return ListGrid.ActiveRow.ParentRow.ParentRow;
+				case 4:
+					return ListGrid.ActiveRow.ParentRow.ParentRow.ParentRow;
 				default:
 					return null;
 			}
 		}
 
 		/// <summary>
-		/// This mirrors GetCheckRow but returns 0 instead of null for band 4.
+		/// This mirrors GetCheckRow but returns the check's ID, or 0.
 		/// </summary>
 		private int GetCheckID(UltraGridRow dRow)
 		{
@@ -886,6 +891,8 @@ namespace NorroTra.Modules.Ern
 				return dRow.ParentRow.GId();
 			else if (dRow.Band.Index == 3)
 				return dRow.ParentRow.ParentRow.GId();
+			else if (dRow.Band.Index == 4)
+				return dRow.ParentRow.ParentRow.ParentRow.GId();
 			else
 				return 0;
 		}
@@ -978,6 +985,7 @@ namespace NorroTra.Modules.Ern
 				HideErrorLabel();
 				ClearCarrierSearch();
 				int carrier_group_id = check.CarrierGroupID;
+				bool carrier_errors = false;
 				if (carrier_group_id == 0)
 				{
 					using (var bp = new ClaimBp(TheUser.ConnectionString))
@@ -1004,10 +1012,11 @@ namespace NorroTra.Modules.Ern
 							errors += "\r\nAll carriers referenced in an ERN Check must belong to the same Master Carrier.";
 							Methods.DisplayMsg(errors, "Unprocessed ERNs");
 							ProcessButton.SetButtonEnabled(false);
+							carrier_errors = true;
 						}
 					}
 				}
-				if (carrier_group_id > 0)
+				if (carrier_group_id > 0 && !carrier_errors)
 				{
 					CarrierSearch.SetText(MyLoc.GetCarrierGroupName(carrier_group_id), carrier_group_id);
 					GetCheckRow().SetGridRowValue("CarrierGroupID", carrier_group_id);
@@ -1042,7 +1051,7 @@ namespace NorroTra.Modules.Ern
 				mskPhone.SetMaskedValue(check.PayerPhone);
 
 				IgnoreButton.SetButtonEnabled(!check.Processed && !check.Ignored);
-				ProcessButton.SetButtonEnabled(!check.Processed && !check.Ignored);
+				ProcessButton.SetButtonEnabled(!check.Processed && !check.Ignored && !carrier_errors);
 				// Processing needs a Master Carrier and a transfer date that is not in the future.
 				// With no transfer date the editor shows today, which passes the date check.
 				if (carrier_group_id == 0)
@@ -1506,16 +1515,16 @@ namespace NorroTra.Modules.Ern
 									// code has no match stay at charge 0, and they make the claim
 									// show as pink in ValidateCharges.
 									bp.UpdateErnClaimClaimID(r.RId(), sel_row.RInt("ClaimID"));
-									bp.UpdateErnTranChargeID(r.RId(), 0);
 									foreach (DataRow r2 in ((DataSet)ListGrid.DataSource).Tables[3].Rows)
 									{
 										if (r2.RInt("ERNClaimID") == r.RId())
 										{
+											bp.UpdateErnTranChargeID(r2.RId(), 0);
 											foreach (DataRow r3 in ClmSearchDs.Tables[1].Rows)
 											{
 												if (r3.RInt("ClaimID") == sel_row.RInt("ClaimID") && r3.RString("CPTCode") == r2.RString("CPTCode"))
 												{
-													bp.UpdateErnTranChargeID(r.RId(), r3.RInt("ChargeID"));
+													bp.UpdateErnTranChargeID(r2.RId(), r3.RInt("ChargeID"));
 												}
 											}
 										}
@@ -1795,9 +1804,10 @@ namespace NorroTra.Modules.Ern
 		{
 			try
 			{
-				// This runs on a worker thread but walks ListGrid rows directly. Only
-				// FormatClaimStatusCell marshals to the UI thread. Every nested loop re-checks
-				// CloseRequest so a pending close is not held up by a large month.
+				// This runs on a worker thread and marshals its walk of the ListGrid rows to the
+				// UI thread. Every nested loop re-checks CloseRequest.
+				ListGrid.Invoke(new MethodInvoker(() =>
+				{
 				foreach (var chk_row in ListGrid.Rows)
 				{
 					if (CloseRequest)
@@ -1834,6 +1844,7 @@ namespace NorroTra.Modules.Ern
 					}
 				}
 				ValidateCharges();
+				}));
 
 			}
 			catch (Exception)
@@ -1885,6 +1896,11 @@ namespace NorroTra.Modules.Ern
 			// This is the second half of the deferred close started in ErnView_FormClosing.
 			if (CloseRequest)
 				this.ParentForm.Close();
+			else if (Bgw2Restart)
+			{
+				Bgw2Restart = false;
+				Bgw2.RunWorkerAsync();
+			}
 		}
 
 		/// <summary>
