@@ -437,6 +437,10 @@ namespace NorroTra.Modules.FileVault
                         // NewUser returns null on cancel, which leaves the while condition reading
                         // Count of the previous list, so the picker opens again with it.
                         user = NewUser(Email);
+                        if (user != null && user.ID > 0)
+                        {
+                            break;
+                        }
                     }
                     else
                     {
