@@ -175,6 +175,7 @@ namespace NorroTra.Modules.FileVault
             // prompt
             string newType = Methods.GetValue("Add Document Type", "Please enter the new document type", "", 50);
             if (newType.Trim().Length == 0) return;
+            if (this.FileTypes.Any(x => string.Equals(x.Description, newType, StringComparison.OrdinalIgnoreCase))) return;
 
             try
             {
