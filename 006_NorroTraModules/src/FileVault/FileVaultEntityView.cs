@@ -141,8 +141,20 @@ namespace NorroTra.Modules.FileVault
         void DeleteEntity(int id)
         {
             // FileCount comes from the file view of the active row. That view is built on row
-            // activation, which always happens before the popup menu can offer a delete.
-            if (this.FileView.FileCount > 0)
+            // activation, so the row being deleted is activated first if it is not active.
+            if (this.EntityID != id)
+            {
+                foreach (UltraGridRow dRow in this.ListGrid.Rows)
+                {
+                    if (dRow.GId() == id)
+                    {
+                        dRow.Activate();
+                        break;
+                    }
+                }
+            }
+
+            if ((this.FileView != null) && (this.FileView.FileCount > 0))
             {
                 string sMessage;
                 if (this.FileView.FileCount == 1)
