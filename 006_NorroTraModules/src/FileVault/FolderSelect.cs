@@ -33,6 +33,12 @@ namespace NorroTra.Modules.FileVault
             this.Folders = folders;
             this.Exclude = exclude;
 
+            this.DefaultEntityTreeID = 0;
+            this.EntityTreeID = 0;
+            this.CategoryID = 0;
+            this.DocPath = null;
+            this.SaveButton.Enabled = false;
+
             this.Tree1.Nodes.Clear();
 
             if (entityBased)
@@ -83,7 +89,7 @@ namespace NorroTra.Modules.FileVault
                 // Only the folder whose ID equals expand is opened.
                 node.Nodes[index].Expanded = folder.ID == expand;
 
-                this.AddEntityNode(node.Nodes[index], folder.DefaultEntityTreeID, folder.ID, expand, exclude);
+                this.AddEntityNode(node.Nodes[index], folder.DefaultEntityTreeID == 0 ? -1 : folder.DefaultEntityTreeID, folder.ID, expand, exclude);
             }
         }
 
