@@ -30,9 +30,9 @@ namespace NorroTra.Modules.FileVault
 
         /// <summary>
         /// Read after the parent form closes. Only the two buttons set it, so closing the form any
-        /// other way leaves it false.
+        /// other way leaves it true.
         /// </summary>
-        public bool Cancelled { get; private set; }
+        public bool Cancelled { get; private set; } = true;
 
 		private void CreateButton_Click(object sender, EventArgs e)
 		{
