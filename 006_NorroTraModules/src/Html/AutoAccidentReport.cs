@@ -956,12 +956,12 @@ namespace NorroTra.Modules.Html
                 List<string> subList = new List<string>();
                 temp = "";
                 // Answer is true for any value other than an exact "no", including an empty one,
-                // so each item appears unless the answer was "no".
-                if (Answer(accDate, ref temp))
+                // so an empty answer is skipped before Answer is called.
+                if (accDate.Length > 0 && Answer(accDate, ref temp))
                 {
                     subList.Add("X-rays");
                 }
-                if (Answer(accTime, ref temp))
+                if (accTime.Length > 0 && Answer(accTime, ref temp))
                 {
                     subList.Add("an MRI");
                 }
@@ -976,15 +976,15 @@ namespace NorroTra.Modules.Html
                 string accType = GetValue(HospitalMedicalEquipment);
                 subList = new List<string>();
                 temp = "";
-                if (Answer(accDate, ref temp))
+                if (accDate.Length > 0 && Answer(accDate, ref temp))
                 {
                     subList.Add("stitches");
                 }
-                if (Answer(accTime, ref temp))
+                if (accTime.Length > 0 && Answer(accTime, ref temp))
                 {
                     subList.Add("pain medication");
                 }
-                if (Answer(accLoc, ref temp))
+                if (accLoc.Length > 0 && Answer(accLoc, ref temp))
                 {
                     subList.Add("muscle relaxers");
                 }
