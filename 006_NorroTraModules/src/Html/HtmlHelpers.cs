@@ -447,7 +447,7 @@ namespace NorroTra.Modules.Html
             var trs = doc.Find("tr");
             foreach(HtmlElementNode tr in trs) {
                 if(tr.Attributes.Contains("id") && tr.Attributes["id"].Value == id) {
-                    doc.RootNodes.Remove(tr);
+                    (tr.ParentNode?.Children ?? doc.RootNodes).Remove(tr);
                     break;
                 }
             }
@@ -694,7 +694,7 @@ namespace NorroTra.Modules.Html
             var doc = HtmlDocument.FromHtml(html);
             var links = doc.Find("a");
             foreach(HtmlElementNode link in links) {
-                if(link.Attributes["id"].Value == currentValue)
+                if(link.Attributes.Contains("id") && link.Attributes["id"].Value == currentValue)
                     link.Attributes["id"].Value = newValue;
             }
             return doc.ToHtml();
