@@ -46,9 +46,10 @@ namespace NorroTra.Modules.Insurance
             if (value.Length > 0) dataValue = value;
 
             // Yes when the chosen text is "1", or when a stored value parses as a boolean true; a
-            // non-boolean stored value other than "1" makes Convert.ToBoolean throw.
+            // stored "0" reads as no, and any other non-boolean stored value besides "1" makes
+            // Convert.ToBoolean throw.
             this.optYesNo.Value = dataValue == "1" || 
-                (value.Length > 0 && Convert.ToBoolean(value));
+                (value.Length > 0 && value != "0" && Convert.ToBoolean(value));
         }
 
         public event EventHandler<IdAndDescEventArgs> OnValueChanged;
