@@ -34,7 +34,8 @@ namespace NorroTra.Modules.Insurance {
             if (value.Length > 0) val = value;
             // A default means yes only when it is exactly "1"; a saved value may be "1" or a
             // Boolean string such as "True".
-            optYesNo.Value = (val == "1" || (value.Length > 0 && Convert.ToBoolean(value)));
+            bool parsed;
+            optYesNo.Value = (val == "1" || (value.Length > 0 && bool.TryParse(value, out parsed) && parsed));
         }
 
         public string DataType { get; set; }
