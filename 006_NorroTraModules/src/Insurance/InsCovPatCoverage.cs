@@ -171,7 +171,7 @@ namespace NorroTra.Modules.Insurance
             other.AddStringColumn("Value");
 
             other.Rows.Add(0, false, "opt", "CalYear", "Deductible Per Calendar or Plan Year?");
-            other.Rows.Add(0, false, "bool", "PlanYearStart", "Date Plan Year starts");
+            other.Rows.Add(0, false, "date", "PlanYearStart", "Date Plan Year starts");
             other.Rows.Add(0, true, "bool", "3MoCarry", "Does 3 Month Carry Over Apply?");
             other.Rows.Add(0, true, "bool", "AdditionalVisitRequest", "Can Additional Visits be Requested?");
             other.Rows.Add(0, false, "bool", "OverMaxDollPatResp", "Over Max/Modality Patient Resp.?");
@@ -188,8 +188,8 @@ namespace NorroTra.Modules.Insurance
             oop.AddStringColumn("Met");
             oop.AddStringColumn("Padding");
 
-            oop.Rows.Add(0, "money", "FamilyPocket", "Family Out of Pocket Amount", "", "Met", "");
-            oop.Rows.Add(0, "money", "OutOfPocket", "Individual Out of Pocket Amount", "", "Met", "");
+            oop.Rows.Add(0, false, "money", "FamilyPocket", "Family Out of Pocket Amount", "", "Met", "");
+            oop.Rows.Add(0, false, "money", "OutOfPocket", "Individual Out of Pocket Amount", "", "Met", "");
             LoadValues(oop, coverage);
 
 
@@ -311,6 +311,9 @@ namespace NorroTra.Modules.Insurance
         {
             // Each row is matched to the first coverage entry with the same Code. Later duplicates
             // are ignored. A row with no match keeps ID 0 and the Value it was built with.
+            // Tables without a Value column take the stored "DC|PT" value in their DC and PT
+            // columns, as Grid_AfterCellUpdate reports them.
+            string valueCol = dt.Columns.Contains("Value") ? "Value" : "DC";
             foreach (DataRow r in dt.Rows)
             {
                 var cov = coverage.Where(x => x.Code.IsEqual(r.RCode()));
@@ -321,11 +324,17 @@ namespace NorroTra.Modules.Insurance
                     // DefaultValue instead.
                     if (cov.First().Value.Length > 0)
                     {
-                        r["Value"] = cov.First().Value;
+                        r[valueCol] = cov.First().Value;
                     }
                     else
                     {
-                        r["Value"] = cov.First().DefaultValue;
+                        r[valueCol] = cov.First().DefaultValue;
+                    }
+                    if (valueCol == "DC")
+                    {
+                        var amounts = r["DC"].ToString().Split('|');
+                        r["DC"] = amounts[0];
+                        r["PT"] = amounts.Length > 1 ? amounts[1] : "";
                     }
                 }
             }
