@@ -335,9 +335,8 @@ namespace NorroTra.Modules.Inventory
 
             if (key == "copy")
             {
-                // Only empty schedules (Items == 0) can be copy targets. The extra row with ID 0
-                // stands for "create new", but choosing it returns at the SelectedID == 0 check
-                // instead of creating a schedule.
+                // Only empty schedules (Items == 0) can be copy targets. The extra row with ID -1
+                // stands for "create new"; choosing it opens the new fee schedule dialog.
                 var feeSchedList = InvData.GetFeeSchedList().Where(x => x.Items == 0).ToList();
                 int feeSchedID;
                 if (feeSchedList.Count > 0)
@@ -349,7 +348,7 @@ namespace NorroTra.Modules.Inventory
 
                     foreach (var feeSched in feeSchedList.OrderBy(x => x.Description))
                         dt.Rows.Add(feeSched.ID, feeSched.Code, feeSched.Description);
-                    dt.Rows.Add(0, "", "New Fee Schedule");
+                    dt.Rows.Add(-1, "", "New Fee Schedule");
                     using (var presenter = new SearchPresenter("Copy Fee Schedule", dt, "Select an existing empty fee schedule or choose New Fee Schedule", new List<string>
                            {
                                "ID"
@@ -367,6 +366,7 @@ namespace NorroTra.Modules.Inventory
                     feeSchedID = AddFeeSched();
                 }
 
+                if (feeSchedID < 0) feeSchedID = AddFeeSched();
                 if (feeSchedID == 0) return;
                 InvData.CopyFeeSched(PopupMenu.ID, feeSchedID);
                 LoadData(feeSchedID);
