@@ -75,14 +75,16 @@ namespace NorroTra.Modules.Inventory
                             // again.
                             Updating = true;
                             gridRow.SetGridRowValue("UnitPrice", e.Value);
-                            // An exception skips this line, leaving Updating set to true, and
-                            // later user edits in AfterCellUpdate are then skipped until something
-                            // clears it.
-                            Updating = false;
                         }
                         catch
                         {
                             // do nothing
+                        }
+                        finally
+                        {
+                            // Cleared here so that an exception cannot leave later user edits in
+                            // AfterCellUpdate skipped.
+                            Updating = false;
                         }
                     }
                 }
@@ -103,11 +105,14 @@ namespace NorroTra.Modules.Inventory
                     {
                         Updating = true;
                         gridRow.SetGridRowValue("DmpoFee", e.Value);
-                        Updating = false;
                     }
                     catch
                     {
                         // do nothing
+                    }
+                    finally
+                    {
+                        Updating = false;
                     }
                 }
             }
@@ -458,7 +463,7 @@ namespace NorroTra.Modules.Inventory
                     }
                     else if (e.Cell.Column.Key.StartsWith("Modifier"))
                     {
-                        if (e.Cell.Value.IsDbNull()) e.Cell.Value = "";
+                        if (e.Cell.Value.IsDbNull()) e.Cell.Value = 0;
                         // Substring(8, 1) takes the digit after "Modifier", so "Modifier3ID" gives
                         // slot 3. This only works for one-digit slots from 1 to 4.
                         InvData.UpdateFeeSchedItemModifier(e.Cell.Row.GId(), (int)e.Cell.Value, Convert.ToInt32(e.Cell.Column.Key.Substring(8, 1)));
