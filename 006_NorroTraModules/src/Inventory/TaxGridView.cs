@@ -413,7 +413,7 @@ namespace NorroTra.Modules.Inventory
 
                 case "report":
                     {
-                        OnShowChargesReport?.Invoke(this, new IdEventArgs(popupMenu.ID));
+                        OnShowChargesReport?.Invoke(this, new IdEventArgs((int)popupMenu.GetValue("ItemID")));
                     }
                     break;
             }
