@@ -194,9 +194,8 @@ namespace NorroTra.Modules.Ledger
         {
             if (e.Cell.Column.Key == "PatLabel")
             {
-                // Raises the patient menu for PatientID, not for the clicked row's patient, so in
-                // the multi-patient view the id passed is 0.
-                OnShowPatientPopupMenu?.Invoke(this, new IdEventArgs(PatientID));
+                // Raises the patient menu for the clicked row's own patient id.
+                OnShowPatientPopupMenu?.Invoke(this, new IdEventArgs(e.Cell.Row.GPatientID()));
                 return;
             }
 
