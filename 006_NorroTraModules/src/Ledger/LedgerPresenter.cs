@@ -258,6 +258,8 @@ namespace NorroTra.Modules.Ledger
                     View.RemoveLoaded(LedgerTab.Payments);
                 else if (Options.RefundID > 0)
                     View.RemoveLoaded(LedgerTab.Refunds);
+                else if (Options.CheckID > 0 && Options.IsVoid)
+                    View.RemoveLoaded(LedgerTab.ChkVoid);
                 else if (Options.CheckID > 0)
                     View.RemoveLoaded(LedgerTab.Checks);
                 else if (Options.ChargeID > 0 && Options.IsVoid)
@@ -750,9 +752,9 @@ namespace NorroTra.Modules.Ledger
             switch (key)
             {
                 case FledgerChg.AddNotes:
-                    // Only top-level rows are searched. The first row matching the menu's ChargeID
+                    // Only charge-band rows are searched. The first row matching the menu's ChargeID
                     // is opened. If none matches, nothing happens.
-                    foreach(UltraGridRow r in View.GetChgGrid().Grid.Rows)
+                    foreach(UltraGridRow r in View.GetChgGrid().Grid.Rows.GetRowEnumerator(GridRowType.DataRow, View.GetChgGrid().Grid.DisplayLayout.Bands[LocationLedger ? 1 : 0], null))
                     {
                         if (r.GChargeID() == Convert.ToInt32(menu.GetValue("ChargeID")))
                         {
@@ -763,7 +765,7 @@ namespace NorroTra.Modules.Ledger
                     break;
 
                 case FledgerChg.AddTooth:
-                    foreach (UltraGridRow r in View.GetChgGrid().Grid.Rows)
+                    foreach (UltraGridRow r in View.GetChgGrid().Grid.Rows.GetRowEnumerator(GridRowType.DataRow, View.GetChgGrid().Grid.DisplayLayout.Bands[LocationLedger ? 1 : 0], null))
                     {
                         if (r.GChargeID() == Convert.ToInt32(menu.GetValue("ChargeID")))
                         {
