@@ -289,8 +289,11 @@ namespace NorroTra.Modules.Ledger
             {
                 dLayout.Override.RowSelectors = DefaultableBoolean.False;
 
-                dLayout.Appearances["Selected"].ResetBackColorDisabled();
-                dLayout.Appearances["Selected"].ResetForeColorDisabled();
+                if (dLayout.Appearances.Exists("Selected"))
+                {
+                    dLayout.Appearances["Selected"].ResetBackColorDisabled();
+                    dLayout.Appearances["Selected"].ResetForeColorDisabled();
+                }
                 dLayout.Override.ResetActiveRowAppearance();
             }
 
@@ -755,6 +758,10 @@ namespace NorroTra.Modules.Ledger
             if (TheUser.GetFeaturePermission(Constants.EnterWriteOffs))
             {
                 Ultra.ShowGridCols(ChgBand, "W-Off");
+            }
+            else
+            {
+                ChgBand.Columns["W-Off"].Hidden = true;
             }
 
             Ultra.HideGridCols(PmtBand);        //hide all grid columns on this band
