@@ -196,10 +196,11 @@ namespace NorroTra.Modules.Ledger
                 }
             }
 
-            // LoadTotals is skipped on an empty result, so the totals grid keeps the figures from
-            // the previous load.
+            // On an empty result the totals are reloaded, so they show zeros, and the row colouring
+            // is skipped.
             if (MyGrid.Rows.Count == 0)
             {
+                LoadTotals();
                 return;
             }
             
