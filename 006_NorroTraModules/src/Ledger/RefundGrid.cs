@@ -276,9 +276,11 @@ namespace NorroTra.Modules.Ledger {
 				if (e.Row.GVoid()) {
 					e.Row.CellAppearance.BackColor = Color.LightGray;
 					e.Row.SetCellStrikeout("Amount", DefaultableBoolean.True);
-					// InitializeRow can fire again for the same row, and each pass writes the cell
-					// back with another prefix added to the current notes.
-					e.Row.SetGridRowValue("Notes", "VOIDED " + e.Row.GNotes());
+					// InitializeRow can fire again for the same row, so the prefix is added only
+					// when the current notes do not already carry it.
+					string notes = e.Row.GNotes();
+					if (notes == null || !notes.StartsWith("VOIDED ", StringComparison.Ordinal))
+						e.Row.SetGridRowValue("Notes", "VOIDED " + notes);
 				}
 			}
 		}
