@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
+using System.Runtime.InteropServices;
 
 namespace NorroTra
 {
@@ -47,9 +48,12 @@ namespace NorroTra
                 tmp.xHotspot = xHotSpot;
                 tmp.yHotspot = yHotSpot;
                 tmp.fIcon = false;
-                NativeMethods.CreateIconIndirect(ref tmp);
+                IntPtr cur = NativeMethods.CreateIconIndirect(ref tmp);
+                DestroyIcon(ptr);
+                DeleteObject(tmp.hbmMask);
+                DeleteObject(tmp.hbmColor);
 
-                return new Cursor(bmp.GetHicon());
+                return new Cursor(cur);
             }
             catch
             {
@@ -57,6 +61,12 @@ namespace NorroTra
                 return null;
             }
         }
+
+        [DllImport("user32.dll")]
+        private static extern bool DestroyIcon(IntPtr hIcon);
+
+        [DllImport("gdi32.dll")]
+        private static extern bool DeleteObject(IntPtr hObject);
 
         /// <summary>
         /// The hotspot is left to the default of the created icon.
