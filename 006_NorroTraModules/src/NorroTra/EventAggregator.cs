@@ -34,7 +34,12 @@ namespace NorroTra
                 // Iterates a snapshot, so a handler may subscribe or unsubscribe during publish
                 // without breaking the loop. An exception from one handler stops the handlers
                 // after it.
-                foreach (var value in values.ToArray())
+                object[] snapshot;
+                lock (values)
+                {
+                    snapshot = values.ToArray();
+                }
+                foreach (var value in snapshot)
                 {
                     ((Action<T>)value).Invoke(message);
                 }
