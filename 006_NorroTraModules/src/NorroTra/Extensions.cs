@@ -1149,7 +1149,7 @@ namespace NorroTra
         public static string Hisher(this Patient p)
         {
             if (p.IsNonBinary())
-                return "they";
+                return "their";
 
             return p.IsFemale() == false ? "his" : "her";
         }
@@ -1157,7 +1157,7 @@ namespace NorroTra
         public static string Himher(this Patient p)
         {
             if (p.IsNonBinary())
-                return "they";
+                return "them";
 
             return p.IsFemale() == false ? "him" : "her";
         }
