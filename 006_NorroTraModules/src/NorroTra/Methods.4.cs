@@ -448,6 +448,8 @@ namespace NorroTra
                 foreach (var id in view.PatientIds)
                 {
                     PatientCommsAuth auth = oSet.GetCommsAuth(id);
+                    if (auth == null)
+                        continue;
                     // Texting is allowed when the patient has a mobile number and accepts either
                     // appointment reminder texts or two-way texting.
                     if (auth.MobilePhone.Length > 0 && (auth.ApptRemSMS || auth.TwoWaySms == 1))
