@@ -427,6 +427,7 @@ namespace NorroTra
 					DisplayEx("GetPatientList", e.Message);
 				}
 			}
+			if (MyLoc.PatientList == null) return new DataTable();
 			if (IncludeNone)
 			{
 				var dt = MyLoc.PatientList.ObjListToDt();
