@@ -8,23 +8,23 @@ using System.Reflection;
 namespace NorroTra.Model
 {
     /// <summary>
-    /// View model over one patient treatment case; it needs the second constructor before members
-    /// that read the case are used.
+    /// View model over one patient treatment case.
     /// </summary>
     public class PatientCaseViewModel : IPatientCaseViewModel
     {
         #region Constructors
 
         /// <summary>
-        /// As in the financial category view model, getter-only string properties make SetValue
-        /// throw, so this loop is only fit for instances that are never read.
+        /// The parameterless constructor wraps a new empty case, and only settable string properties
+        /// are set.
         /// </summary>
         public PatientCaseViewModel()
         {
             // in case of directly list binding
+            PatientCase = new CydeVo.Model.PatientCase();
             foreach (PropertyInfo p in this.GetType().GetProperties())
             {
-                if (p.PropertyType.Name == "String")
+                if (p.PropertyType.Name == "String" && p.CanWrite)
                 {
                     p.SetValue(this, "");
                 }
