@@ -8,26 +8,25 @@ namespace NorroTra.Model
 {
     /// <summary>
     /// View model over one patient financial category record; almost every property reads or writes
-    /// the wrapped record, so it must be set (through the second constructor) before any member is
-    /// used.
+    /// the wrapped record.
     /// </summary>
     public class PatientFinCatViewModel : IPatientFinCatViewModel
     {
         #region Constructors
 
         /// <summary>
-        /// The parameterless constructor leaves the wrapped record unset, so reading any forwarded
-        /// property on such an instance throws.
+        /// The parameterless constructor wraps a new empty record, so forwarded properties read its
+        /// default values.
         /// </summary>
         public PatientFinCatViewModel()
         {
             // in case of directly list binding
+            PatientFinCat = new CydeVo.Model.PatientFinCat();
             foreach (PropertyInfo p in this.GetType().GetProperties())
             {
                 // Only properties whose type is named String are touched; most string properties
-                // here have no setter, and SetValue throws on those, so this loop is only fit for
-                // instances that are never read.
-                if (p.PropertyType.Name == "String")
+                // here have no setter, so only those that can be written are set.
+                if (p.PropertyType.Name == "String" && p.CanWrite)
                 {
                     p.SetValue(this, "");
                 }
