@@ -11,16 +11,16 @@ namespace NorroTra.Model
     public class PatientInsViewModel : IPatientInsViewModel
     {
         /// <summary>
-        /// Sets every public string property to an empty string, reflecting over this type's own
-        /// properties. PatientIns stays null here, so any property backed by PatientIns throws
-        /// TargetInvocationException when its setter runs; in practice this constructor works only
-        /// if no such string property has a setter.
+        /// Sets every settable public string property to an empty string, reflecting over this
+        /// type's own properties. PatientIns starts as a new empty object, so the setters write
+        /// into it; read-only string properties are skipped.
         /// </summary>
         public PatientInsViewModel()
         {
+            PatientIns = new PatientIns();
             foreach (var p in GetType().GetProperties())
             {
-                if (p.PropertyType.Name == "String")
+                if (p.PropertyType.Name == "String" && p.CanWrite)
                 {
                     p.SetValue(this, "");
                 }
