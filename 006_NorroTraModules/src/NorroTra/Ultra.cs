@@ -347,6 +347,7 @@ namespace NorroTra
 		public static void FilterGrid(this UltraGrid grid, UltraGridBand band, string filterText, FilterComparisionOperator filterComp = FilterComparisionOperator.Contains, bool includeHidden = false)
 		{
 			ClearGridFilters(grid);
+			band.ColumnFilters.ClearAllFilters();
 			if (filterText.Trim().Length == 0) return;
 
 			band.ColumnFilters.LogicalOperator = FilterLogicalOperator.Or;
@@ -2843,7 +2844,7 @@ namespace NorroTra
             {
                 // Values are placed by column position in the order that
                 // CreateAppointmentsDataTable defines.
-                appt_dt.Rows.Add((-item.CalendarID).ToString(), item.Subject, item.StartDateTime, item.EndDateTime, item.Description, null, item.AllDayEvent);
+                appt_dt.Rows.Add((-item.CalendarID).ToString(), item.Subject, item.StartDateTime, item.EndDateTime, item.Description, null, null, item.AllDayEvent);
             }
             else
             {
