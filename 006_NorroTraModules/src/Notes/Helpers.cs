@@ -204,9 +204,8 @@ namespace NorroTra.Modules.Notes
                 // and 2.
                 foreach (var m in nmp.OrderBy(x => x.ID))
                 {
-                    // Reads the id attribute of every anchor, so every anchor in the module HTML
-                    // is expected to carry one.
-                    if (links.Where(x => x.Attributes["id"].Value == m.ID.ToString()).Any() == false)
+                    // Reads the id attribute of every anchor; anchors without one are not matched.
+                    if (links.Where(x => x.Attributes["id"] != null && x.Attributes["id"].Value == m.ID.ToString()).Any() == false)
                     {
                         m.ID = 0;
                         continue;
