@@ -223,7 +223,7 @@ namespace NorroTra.Modules.Notes
         void HandleToolbarButtonClick(string key) {
 			switch (key) {
 				case "close":
-					if (Save()) { ParentForm.Close(); }
+					ParentForm.Close();
 					break;
 				case "save":
 					Save();
