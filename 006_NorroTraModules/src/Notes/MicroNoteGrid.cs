@@ -220,8 +220,8 @@ namespace NorroTra.Modules.Notes
 				case "moveup":
 					if (ListGrid.ActiveRow == null) { break; }
 					// Moving the first row up or the last row down is prevented only by
-					// AfterRowActivate disabling the button; this call does not check the bounds
-					// itself.
+					// AfterRowActivate disabling the button, which is also re-run after each move;
+					// this call does not check the bounds itself.
 					this.ListGrid.Rows.Move(ListGrid.ActiveRow, (ListGrid.ActiveRow.Index - 1));
 					// Scrolls one extra line so the row is still fully visible after it reaches
 					// the top or bottom edge.
@@ -230,6 +230,7 @@ namespace NorroTra.Modules.Notes
 						this.ListGrid.ActiveRowScrollRegion.Scroll(RowScrollAction.LineUp);
 					}
 					OrdinalChanged = true;
+					ListGrid_AfterRowActivate(ListGrid, EventArgs.Empty);
 					break;
 				case "movedown":
 					if (ListGrid.ActiveRow == null) { break; }
@@ -239,6 +240,7 @@ namespace NorroTra.Modules.Notes
 						this.ListGrid.ActiveRowScrollRegion.Scroll(RowScrollAction.LineDown);
 					}
 					OrdinalChanged = true;
+					ListGrid_AfterRowActivate(ListGrid, EventArgs.Empty);
 					break;
 				case "edit":
 					// Commits any pending cell edit first, so AfterCellUpdate records its ID
