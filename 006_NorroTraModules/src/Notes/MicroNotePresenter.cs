@@ -51,7 +51,7 @@ namespace NorroTra.Modules.Notes
 		}
 		/// <summary>
 		/// With no argument and a stored parm, this starts a blank snippet carrying the parm's Type
-		/// and Region.
+		/// and Region; with neither there is nothing to edit.
 		/// </summary>
 		public void EditMicroNote(MicroNote value = null)
 		{
@@ -63,6 +63,7 @@ namespace NorroTra.Modules.Notes
 					Region = parm.Region
 				};
 			}
+			if (value == null) return;
 			// The view kind, HTML or plain, is chosen only when the edit presenter is first built.
 			// Later calls reuse it whatever IsHtml says.
 			if (edit_presenter == null)
