@@ -370,8 +370,10 @@ namespace NorroTra.Modules.Notes
 					OnAddMicroNote?.Invoke(this, EventArgs.Empty);
 					return;
 				case "moveup":
-					// The move buttons are only visible in edit mode, and AfterRowActivate
-					// disables them at the ends, which keeps the target index within 0..Count-1.
+					// The move buttons are only visible in edit mode, and the checks below skip a
+					// move with no active row or at the ends, keeping the target index within 0..Count-1.
+					if (ListGrid.ActiveRow == null || ListGrid.ActiveRow.Index <= 0)
+						break;
 					ListGrid.Rows.Move(ListGrid.ActiveRow, ListGrid.ActiveRow.Index - 1);
 					if (ListGrid.ActiveRow.Index == 0)
 						ListGrid.ActiveRowScrollRegion.Scroll(RowScrollAction.First);
@@ -379,6 +381,8 @@ namespace NorroTra.Modules.Notes
 					OrdinalChanged = true;
 					break;
 				case "movedown":
+					if (ListGrid.ActiveRow == null || ListGrid.ActiveRow.Index >= ListGrid.Rows.Count - 1)
+						break;
 					ListGrid.Rows.Move(ListGrid.ActiveRow, ListGrid.ActiveRow.Index + 1);
 					if (ListGrid.ActiveRow.Index == ListGrid.Rows.Count - 1)
 						ListGrid.ActiveRowScrollRegion.Scroll(RowScrollAction.Last);
@@ -432,7 +436,10 @@ namespace NorroTra.Modules.Notes
 								// the duplicates can be corrected. Any other answer abandons and
 								// reloads the list from the host.
 								if (ret == 1)
+								{
+									ListEditMode = true;
 									return;
+								}
 
 								// Abandoning skips both the ordinal update and the per-row
 								// updates, then raises OnReloadMicroNotes below to discard the
