@@ -209,6 +209,12 @@ namespace NorroTra.Modules.Notes
                 return false;
             }
 
+            if (!(TypeEditor.Value is int))
+            {
+                Methods.DisplayMsg("Please select a note type.", "", false);
+                return false;
+            }
+
             // first, get values from UI
             Value.User = TheUser.UserLogin;
             // The editor holds formatted markup. StripPara removes paragraph wrapping before
