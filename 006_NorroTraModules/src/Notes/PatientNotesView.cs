@@ -614,7 +614,8 @@ namespace NorroTra.Modules.Notes
         {
             try
             {
-                // Make sure NoteType checkbox is checked.
+                // Make sure NoteType checkbox is checked, unless All is already selected.
+                if (!NoteTypes.Contains("0"))
                 foreach (UltraGridRow dr in NoteTypeEditor.Rows)
                 {
                     if (dr.GId() == e.Value.NoteTypeID)
@@ -641,12 +642,13 @@ namespace NorroTra.Modules.Notes
         private void Note_Updated(object sender, PatientNoteEventArgs e)
         {
             // Updates rows by ID, looking at top-level notes and then each note's replies.
+            var found = false;
             foreach (var dRow in NotesGrid.Rows)
             {
                 if (dRow.GId() == e.ID)
                 {
                     UpdateNoteRow(dRow, e.Value);
-                    return;
+                    break;
                 }
 
                 foreach (var dChild in dRow.ChildBands[0].Rows)
@@ -654,15 +656,17 @@ namespace NorroTra.Modules.Notes
                     if (dChild.GId() == e.ID)
                     {
                         UpdateNoteRow(dChild, e.Value);
-                        return;
+                        found = true;
+                        break;
                     }
                 }
+                if (found) break;
             }
 
             NoteOp();
 
             var view = (PatientNoteView)sender; // This was raised by view.Save.
-            view.OnSaved -= Note_Created;
+            view.OnSaved -= Note_Updated;
             view.OnCancelled -= Note_Cancelled;
         }
         
