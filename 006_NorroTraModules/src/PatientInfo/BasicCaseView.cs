@@ -83,9 +83,8 @@ namespace NorroTra.Modules.PatientInfo
       foreach (var ctrl in new[] {RendEditor})
         SetDoctorDisplay(ctrl);
       
-      // Opening a case always leaves it active and the default, so just viewing an inactive case
-      // reactivates it and raises OnActiveChanged.
-      if (!vw.Active) Activate();
+      // Opening a case makes it the default; an inactive case keeps its state. This view has no
+      // Active control, so its editors stay enabled.
       if(!vw.IsDefault) PatientData.UpdateDefaultCase(PatientCaseID);
 
       Loading = false;
