@@ -490,6 +490,8 @@ namespace NorroTra.Modules.PatientInfo
 
         private void MovePatientButton_Click(object sender, EventArgs e)
         {
+            if (ListGrid.ActiveRow == null) return;
+
             this.ShowWaitCursor();
 
             if (SearchPatient())
