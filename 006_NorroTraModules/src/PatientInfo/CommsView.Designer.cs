@@ -243,7 +243,7 @@ public class CommsView : UserControl
     {
         try
         {
-            if ((CommsAuth.TwoWaySms == 1 && !apptSMS.Checked) || (CommsAuth.ApptRemOpt != 2 && apptPhoneMobile.Checked) || (CommsAuth.ApptRemOpt == 2 && !apptPhoneMobile.Checked) || (CommsAuth.ApptRemOpt != 3 && apptPhoneHome.Checked) || (CommsAuth.ApptRemOpt == 3 && !apptPhoneHome.Checked) || ((CommsAuth.ApptRemOpt == 4 || CommsAuth.ApptRemCC) && !apptSendEmail.Checked) || (!CommsAuth.ApptRemEmail && apptSendEmail.Checked) || (CommsAuth.OtherEmail == 1 && !apptSendEmail.Checked))
+            if (((CommsAuth.TwoWaySms == 1 || CommsAuth.ApptRemSMS) && !apptSMS.Checked) || (CommsAuth.ApptRemOpt != 2 && apptPhoneMobile.Checked) || (CommsAuth.ApptRemOpt == 2 && !apptPhoneMobile.Checked) || (CommsAuth.ApptRemOpt != 3 && apptPhoneHome.Checked) || (CommsAuth.ApptRemOpt == 3 && !apptPhoneHome.Checked) || ((CommsAuth.ApptRemOpt == 4 || CommsAuth.ApptRemCC) && !apptSendEmail.Checked) || (!CommsAuth.ApptRemEmail && apptSendEmail.Checked) || (CommsAuth.OtherEmail == 1 && !apptSendEmail.Checked))
             {
                 int SmsAppOpt = -1;
                 if (!apptSMS.Checked && CommsAuth.ApptRemSMS)
@@ -307,7 +307,7 @@ public class CommsView : UserControl
     }
     private void ApptSMS_BeforeCheckStateChanged(object sender, CancelEventArgs e)
     {
-        if (!Loading && !apptSMS.Checked && CommsAuth.TwoWaySms != 1 && !CommsAuth.ApptRemSMS)
+        if (!Loading && !apptSMS.Checked && (CommsAuth == null || (CommsAuth.TwoWaySms != 1 && !CommsAuth.ApptRemSMS)))
         {
             e.Cancel = true;
             Methods.DisplayMsg("Text Message Communication must be authorized by the patient.  Please have them select the option under Communication Preferences at check-in.", "Communication Options", false);
