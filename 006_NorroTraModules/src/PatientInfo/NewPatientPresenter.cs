@@ -614,7 +614,7 @@ namespace NorroTra.Modules.PatientInfo
                 {
                     MessageEventArgs args = new MessageEventArgs(MyLoc.AppIdentity, MyLoc.ID, MessageType.AppointmentAdd, MessageSource.Obranex)
                     {
-                        PatientID = NewPatient.PatientID,
+                        PatientID = patientId,
                         ID = apptId,
                         Payload = bl.GetAppt(apptId).ToJson()
                     };
