@@ -746,6 +746,7 @@ namespace NorroTra.Modules.PatientInfo
 
             var refSource = new RefSource(0,RefSourceGroupID, code, description );
             int id = MyLoc.InsertReferralSource(refSource);
+            ReferralSourceEditor.ID = id;
             UpdateField("RefSourceID", id);
             SetReferralSource(description);
         }
@@ -800,6 +801,7 @@ namespace NorroTra.Modules.PatientInfo
             }
             if (refSource != null)
             {
+                ReferralSourceEditor.ID = refSource.ID;
                 UpdateField("RefSourceID", refSource.ID);
                 SetReferralSource(refSource.Description);
             }
@@ -972,6 +974,7 @@ namespace NorroTra.Modules.PatientInfo
             var view = (ReferralSourceWizardView)sender;
             if (view.RefSource != null)
             {
+                ReferralSourceEditor.ID = view.RefSource.ID;
                 UpdateField("RefSourceID", view.RefSource.ID);
                 SetReferralSource(view.RefSource.Description);
             }
@@ -988,6 +991,7 @@ namespace NorroTra.Modules.PatientInfo
         }
         private void ReferralSourceEditor_OnClear(object sender, EventArgs e)
         {
+            ReferralSourceEditor.ID = 0;
             UpdateField("RefSourceID", 0);
         }
         private void ReferringPatientEditor_OnSearch(object sender, TextEventArgs e)
@@ -1039,16 +1043,18 @@ namespace NorroTra.Modules.PatientInfo
                     insView.Initialize(ins, Presenter.NewPatient);
 
                     UltraTab tab;
-                    // The tab key is the next index in InsViews. A hidden tab with that key is
-                    // reused instead of added, since Add would fail on an existing key.
-                    if (TabMain.Tabs.Exists("ins" + InsViews.Count))
+                    // The tab key is the lowest index not used by an open tab. A hidden tab with
+                    // that key is reused instead of added, since Add would fail on an existing key.
+                    int keyIndex = 0;
+                    while (TabMain.Tabs.Exists("ins" + keyIndex) && TabMain.Tabs["ins" + keyIndex].Visible) keyIndex++;
+                    if (TabMain.Tabs.Exists("ins" + keyIndex))
                     {
-                        tab = TabMain.Tabs["ins" + InsViews.Count];
+                        tab = TabMain.Tabs["ins" + keyIndex];
                         tab.Visible = true;
                     }
                     else
                     {
-                        tab = TabMain.Tabs.Add("ins" + InsViews.Count, "Insurance Info");
+                        tab = TabMain.Tabs.Add("ins" + keyIndex, "Insurance Info");
                     }
                     tab.CloseButtonVisibility = TabCloseButtonVisibility.Always;
                     tab.TabPage.Controls.Add(insView);
