@@ -324,9 +324,9 @@ namespace NorroTra.Modules.PatientInfo
         /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (this.components != null))
+            if (disposing)
             {
-                this.components.Dispose();
+                this.components?.Dispose();
                 // Cached views are not children of this control once detached from the panel, so
                 // they are disposed here.
                 foreach (IPatientCaseWithFinCatView item in this.Views)
