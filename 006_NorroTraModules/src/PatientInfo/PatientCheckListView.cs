@@ -243,6 +243,7 @@ namespace NorroTra.Modules.PatientInfo
                                 // item stays incomplete; it is not marked done here.
                                 var newChecklistItemData = new CheckListItemDataTask()
                                 {
+                                    IsTask = true,
                                     TaskDescription = checkListItemData.TaskDescription,
                                     TmiTaskID = taskID
                                 };
