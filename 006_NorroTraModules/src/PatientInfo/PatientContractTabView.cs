@@ -246,6 +246,10 @@ namespace NorroTra.Modules.PatientInfo
                 WellnessListView.OnEdit += WellnessListView_OnEdit;
                 WellnessListView.OnHide += WellnessListView_OnHide;
             }
+            else if (WellnessState == TabState.None)
+            {
+                WellnessListView.Initialize(PatientID);
+            }
             LoadControl(WellnessListView, TabType.Wellness);
             // A positive id reloads the list and points it at that contract, for example the one
             // just saved; 0 leaves the list as built.
