@@ -215,10 +215,14 @@ namespace NorroTra.Modules.PatientInfo
 			OverrideEditor.Checked = fc.OverrideCarrierBillType;
 			AutoForwardEditor.Checked = fc.AutoForward;
 			GuarEditor.ID = fc.GuarantorID;
-			// With an ID of 0, the display text is left as it is.
+			// With an ID of 0, the display text is cleared.
 			if (fc.GuarantorID > 0)
 			{
 				GuarEditor.Display = GuarEditor.DisplayText = TheUser.Location.GetContactDesc(fc.GuarantorID);
+			}
+			else
+			{
+				GuarEditor.Display = GuarEditor.DisplayText = "";
 			}
 		}
 
