@@ -247,11 +247,11 @@ namespace NorroTra.Modules.PatientInfo
         private void TabMain_TabClosing(object sender, Infragistics.Win.UltraWinTabControl.TabClosingEventArgs e)
         {
             if (!e.Tab.Key.StartsWith("t")) return;
-            var view = e.Tab.TabPage.Controls[0] as PatientInsTempView;
-            if (view == null) return;
+            int id = Convert.ToInt32(e.Tab.Key.Substring(1));
+            var view = TempViews.Find(v => v.ID == id);
             // The confirmation is asked only for an entry with a positive ID; otherwise the delete
             // call runs without asking.
-            if (view.ID > 0)
+            if (id > 0)
             {
                 if (!Methods.GetYesNo("Are you sure you want to delete this insurance information?", "Delete Insurance Information", false))
                 { e.Cancel = true; return; }
@@ -260,7 +260,7 @@ namespace NorroTra.Modules.PatientInfo
             {
                 using (InsuranceBp bp = new InsuranceBp(TheUser.ConnectionString))
                 {
-                    bp.DeletePatientInsTemp(view.ID);
+                    bp.DeletePatientInsTemp(id);
                 }
             }
             catch (Exception ex)
@@ -270,8 +270,11 @@ namespace NorroTra.Modules.PatientInfo
                 return;
             }
             // Dropped only after the delete succeeds, so a cancelled close keeps the view usable.
-            TempViews.Remove(view);
-            view.Dispose();
+            if (view != null)
+            {
+                TempViews.Remove(view);
+                view.Dispose();
+            }
         }
         /// <summary>
         /// Removes the policy from patient data and its tab before telling the surrounding screen.
