@@ -213,8 +213,13 @@ namespace NorroTra.Modules.PatientInfo
             if ((int)RelationEditor.Value == 1)
             {
                 // is self so compare firstname and lastname if the same
-                string empfname = Ins.FirstName.Trim();
-                string emplname = Ins.LastName.Trim();
+                if (PatientID == 0 && NewPatient == null)
+                {
+                    return;
+                }
+
+                string empfname = (PatientID > 0 ? PatientData.FirstName : NewPatient.FirstName).Trim();
+                string emplname = (PatientID > 0 ? PatientData.LastName : NewPatient.LastName).Trim();
 
                 if ((FirstName.Length > 0 && FirstName.ToLower() != empfname.ToLower()) ||
                     (LastName.Length > 0 && LastName.ToLower() != emplname.ToLower()))
