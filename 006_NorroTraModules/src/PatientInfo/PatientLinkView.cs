@@ -391,18 +391,26 @@ namespace NorroTra.Modules.PatientInfo
                 // saved value is always the new state.
                 row.SetGridRowValue("AllowSync", !row.GBool("AllowSync"));
                
-                using (var data = new CydeVo.PatientLinkBp(TheUser.ConnectionString))
+                try
                 {
-                    // A top-level row is a patient link and a child row is a case link. Each has
-                    // its own sync flag and its own update call.
-                    if (e.Cell.Column.Band.Index == 0)
+                    using (var data = new CydeVo.PatientLinkBp(TheUser.ConnectionString))
                     {
-                        data.UpdatePatientLinkAllowSync(MyLoc.Key, new CydeVo.IdAndBool(row.GId(), row.GBool("AllowSync")));
+                        // A top-level row is a patient link and a child row is a case link. Each has
+                        // its own sync flag and its own update call.
+                        if (e.Cell.Column.Band.Index == 0)
+                        {
+                            data.UpdatePatientLinkAllowSync(MyLoc.Key, new CydeVo.IdAndBool(row.GId(), row.GBool("AllowSync")));
+                        }
+                        else
+                        {
+                            data.UpdatePatientLinkRecordAllowSync(MyLoc.Key, new CydeVo.IdAndBool(row.GId(), row.GBool("AllowSync")));
+                        }
                     }
-                    else
-                    {
-                        data.UpdatePatientLinkRecordAllowSync(MyLoc.Key, new CydeVo.IdAndBool(row.GId(), row.GBool("AllowSync")));
-                    }
+                }
+                catch (Exception ex)
+                {
+                    row.SetGridRowValue("AllowSync", !row.GBool("AllowSync"));
+                    Methods.DisplayEx("PatientLinkView.UpdateAllowSync", ex.Message);
                 }
             }
             else if (e.Cell.Column.Key == "add")
