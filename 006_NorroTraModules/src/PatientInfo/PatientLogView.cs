@@ -288,7 +288,7 @@ namespace NorroTra.Modules.PatientInfo
                             // Only one undeleted case history per visit date is allowed in a case.
                             // Each clash must be confirmed and deleted, and declining any of them
                             // cancels the whole change.
-                            if (portal.VisitDate.HasValue && portal.VisitDate.Value == result.Date.Value && !portal.Deleted)
+                            if (portal.VisitDate.HasValue && portal.VisitDate.Value == result.Date.Value && !portal.Deleted && portal.ID != activeRow.GInt("RecordID"))
                             {
                                 if (!Methods.GetYesNo(
                                     $"A case history already exists on {result.Date.Value.NiceDate()}.  Do you want to delete it and proceed?",
@@ -657,7 +657,7 @@ namespace NorroTra.Modules.PatientInfo
             {
                 // Select All and Select None skip rows whose PatientCaseID is not above zero. The
                 // count passed to HandleSelected covers only the rows marked here.
-                if (!row.IsGroupByRow && row.GPatientCaseID() > 0)
+                if (!row.IsGroupByRow && !row.Hidden && row.GPatientCaseID() > 0)
                 {
                     num++;
                     row.SetGridRowValue("Selected", true);
