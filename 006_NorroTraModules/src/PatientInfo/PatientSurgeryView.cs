@@ -49,6 +49,7 @@ namespace NorroTra.Modules.PatientInfo
             PopupMenu = new PopupMenu();
             PopupMenu.Initialize("", Font);
             PopupMenu.AddButton("delete", "Delete", Methods.GetAppImage("delete"));
+            PopupMenu.ToolClick += PopupMenu_ToolClick;
 
             //grid
             LoadData();
