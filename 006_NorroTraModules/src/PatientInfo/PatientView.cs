@@ -258,21 +258,32 @@ namespace NorroTra.Modules.PatientInfo
 
         private void CheckPatientPortal()
         {
-            using (var bp = new CommonBp(TheUser.ConnectionString))
+            try
             {
-                var o = bp.PatientPortalLookup(TheUser.LocationID, PatientID);
-                if (o.ID > 0 || o.Tasks.Count > 0)
+                using (var bp = new CommonBp(TheUser.ConnectionString))
                 {
-                    // A positive ID is the portal user. -1 means no portal account exists but
-                    // tasks are pending. Either nonzero value makes the "nph" tool open the portal
-                    // view instead of sending a link.
-                    PatientPortalUserID = o.ID > 0 ? o.ID : -1;
+                    var o = bp.PatientPortalLookup(TheUser.LocationID, PatientID);
+                    if (o.ID > 0 || o.Tasks.Count > 0)
+                    {
+                        // A positive ID is the portal user. -1 means no portal account exists but
+                        // tasks are pending. Either nonzero value makes the "nph" tool open the portal
+                        // view instead of sending a link.
+                        var id = o.ID > 0 ? o.ID : -1;
 
-                    var s = o.ID > 0 ? "Patient Portal: " + o.Email : "Patient Portal";
-                    Ultra.SetToolCaptionAndImage(TbmMain.Tools["nph"] as ButtonTool, s, Properties.Resources.user);
-                    TbmMain.Tools["nph"].SharedProps.Caption = s;
-                    TbmMain.Tools["nph"].SharedProps.AppearancesSmall.Appearance.Image = Properties.Resources.user;
+                        var s = o.ID > 0 ? "Patient Portal: " + o.Email : "Patient Portal";
+                        BeginInvoke((MethodInvoker)delegate
+                        {
+                            PatientPortalUserID = id;
+                            Ultra.SetToolCaptionAndImage(TbmMain.Tools["nph"] as ButtonTool, s, Properties.Resources.user);
+                            TbmMain.Tools["nph"].SharedProps.Caption = s;
+                            TbmMain.Tools["nph"].SharedProps.AppearancesSmall.Appearance.Image = Properties.Resources.user;
+                        });
+                    }
                 }
+            }
+            catch (Exception ex)
+            {
+                Methods.LogError("PatientView.CheckPatientPortal", ex);
             }
         }
 
