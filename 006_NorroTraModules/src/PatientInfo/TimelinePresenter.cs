@@ -330,6 +330,7 @@ namespace NorroTra.Modules.PatientInfo
         private void Visit_LoadVisit(object sender, IdEventArgs e)
         {
             VisitData d = new VisitData(Db, e.ID);
+            d.LoadData();
             StartVisit(e.DoctorID, e.Description, d);
         }
 
