@@ -1086,7 +1086,7 @@ namespace NorroTra.Modules.Payments
                     case CydeVo.PmtType.Adjustment:
                         if (Balance >= (Methods.ChgRowCurrentBal(dRow) - (dRow.GApply() + dRow.GAdjust()) + dRow.GWO()))
                         {
-                            dRow.SetGridRowValue("Adjust", Methods.ChgRowCurrentBal(dRow) - dRow.GApply() + dRow.GAdjust() + dRow.GWO());
+                            dRow.SetGridRowValue("Adjust", Methods.ChgRowCurrentBal(dRow) - (dRow.GApply() + dRow.GAdjust()) + dRow.GWO());
                         }
                         else
                         {
@@ -1740,13 +1740,17 @@ namespace NorroTra.Modules.Payments
         }
         private void FortisSwipe(bool OnFile = false)
         {
+            ProcessTransaction? P = null;
             try
             {
-                var P = new ProcessTransaction(this.PatientID, this.Amount);
+                P = new ProcessTransaction(this.PatientID, this.Amount);
                 var Result = P.Initialize();
                 if (Result.Value == false)
                 {
                     Methods.DisplayMsg(Result.Reason);
+                    P.Dispose();
+                    Methods.EnableControls(this);
+                    this.ShowDefaultCursor();
                     return;
                 }
 
@@ -1757,6 +1761,13 @@ namespace NorroTra.Modules.Payments
             catch (Exception ex)
             {
                 Methods.DisplayEx("PmtRegView.FortisSwipe", ex.Message);
+                if (P != null)
+                {
+                    P.OnTranComplete -= this.ProcessTransaction_OnTranComplete;
+                    P.Dispose();
+                }
+                Methods.EnableControls(this);
+                this.ShowDefaultCursor();
             }
         }
         private void ProcessTransaction_OnTranComplete(object sender, ZendeTor.LongEventArgs e)
