@@ -400,7 +400,7 @@ namespace NorroTra.Modules.Payments
 
         private void CopayEditor_Click(object sender, EventArgs e)
         {
-            Methods.CopayNote(NotesEditor, Pmt.PaymentDate.Value);
+            Methods.CopayNote(NotesEditor, Pmt.PaymentDate ?? PaymentDateEditor.DateTime.Date);
         }
 
         /// <summary>
