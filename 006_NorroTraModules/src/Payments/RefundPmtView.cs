@@ -333,6 +333,7 @@ namespace NorroTra.Modules.Payments
                 case "Return":
                     {
                         e.Cell.Row.Cells["DoReturn"].Value = !e.Cell.Row.GBool("DoReturn");
+                        dgAppliedChg.UpdateData();
                         // Return and Write-Off are kept mutually exclusive. This path does not
                         // prompt for a write-off reason.
                         e.Cell.Row.Cells["DoWriteOff"].Value = !e.Cell.Row.GBool("DoReturn");
