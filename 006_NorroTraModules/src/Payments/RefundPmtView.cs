@@ -81,7 +81,7 @@ namespace NorroTra.Modules.Payments
                 // A voidable transaction is offered a void instead of a refund. If the user
                 // declines, the refundable check below is skipped, so a voidable payment always
                 // reaches the grid.
-                if (t.is_voidable && Methods.GetYesNo("It appears this payment can be voided. Would you like to void it now?", "Void Payment"))
+                if (t != null && t.is_voidable && Methods.GetYesNo("It appears this payment can be voided. Would you like to void it now?", "Void Payment"))
                 {
                     try
                     {
@@ -111,9 +111,9 @@ namespace NorroTra.Modules.Payments
                     // void does not fall back to a refund.
                     return false;
                 }
-                else if (!t.is_refundable)
+                else if (t == null || !t.is_refundable)
                 {
-                    Methods.DisplayMsg(string.Format("Payment #{0} cannot be refunded.  The current status of the transaction is {1}.", Pmt.PmtID, t.verbiage), "Refund Payment");
+                    Methods.DisplayMsg(string.Format("Payment #{0} cannot be refunded.  The current status of the transaction is {1}.", Pmt.PmtID, t?.verbiage), "Refund Payment");
                     return false;
                 }
             }

@@ -515,7 +515,7 @@ namespace NorroTra.Modules.Pos
             {
                 RestResponse response = client.Execute(request);
                 var res = JsonHelpers.CreateFromJsonString<TransactionConfig>(response.Content);
-                return res.transaction;
+                return (res?.transaction == null || res.transaction.id.IsNullOrEmpty()) ? null : res.transaction;
             }
             catch (Exception ex)
             {
@@ -933,7 +933,7 @@ namespace NorroTra.Modules.Pos
             // exists, it is linked to this local user and given a new key pair instead of being
             // created again.
             var list = GetUserList();
-            foreach (var row in list.users)
+            foreach (var row in list?.users ?? new List<User>())
                 if (row.username.ToLower() == email.ToLower())
                 {
                     using (CommonBp data = new CommonBp(TheUser.ConnectionString))
@@ -1062,7 +1062,7 @@ namespace NorroTra.Modules.Pos
             try
             {
                 RestResponse response = client.Execute(request);
-                result = JsonHelpers.CreateFromJsonString<UserConfig>(response.Content);
+                result = response.IsSuccessful ? JsonHelpers.CreateFromJsonString<UserConfig>(response.Content) : null;
             }
             catch (Exception ex)
             {
@@ -1070,7 +1070,7 @@ namespace NorroTra.Modules.Pos
                 Methods.DisplayMsg("There was an error attempting to update the user hash.", "Fortis User Hash", false);
                 return false;
             }
-            // Any parsed response counts as success. The hash is stored locally only after the
+            // Only a successful, parsed response counts as success. The hash is stored locally only after the
             // processor has accepted it, so the local and remote copies stay the same.
             if (result == null)
             {
@@ -1121,7 +1121,8 @@ namespace NorroTra.Modules.Pos
             try
             {
                 RestResponse response = client.Execute(request);
-                return JsonHelpers.CreateFromJsonString<UserConfig>(response.Content).user;
+                var user = JsonHelpers.CreateFromJsonString<UserConfig>(response.Content)?.user;
+                return (user == null || user.id.IsNullOrEmpty()) ? null : user;
             }
             catch (Exception ex)
             {
