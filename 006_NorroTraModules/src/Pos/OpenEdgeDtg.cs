@@ -5,7 +5,9 @@ using RestSharp;
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.IO;
+using System.Security;
 using System.Linq;
 using System.Net.Http;
 using System.Net;
@@ -112,7 +114,7 @@ namespace NorroTra.Modules.Pos
 
         /// <summary>
         /// Wraps the fields in a GatewayRequest root with the spec version element first. Values
-        /// are inserted exactly as passed, in list order.
+        /// are XML-escaped and inserted in list order.
         /// </summary>
         private string GetRequestXml(List<CodeAndValue> parms)
         {
@@ -120,7 +122,7 @@ namespace NorroTra.Modules.Pos
             xml_out += @"<GatewayRequest>";
             xml_out += @"<SpecVersion>XWeb3.7</SpecVersion>";
             foreach (CodeAndValue lstParm in parms)
-            { xml_out += $"<{lstParm.Code}>{lstParm.Value}</{lstParm.Code}>"; }
+            { xml_out += $"<{lstParm.Code}>{SecurityElement.Escape(lstParm.Value)}</{lstParm.Code}>"; }
 
             xml_out += @"</GatewayRequest>";
             return xml_out;
@@ -250,7 +252,7 @@ namespace NorroTra.Modules.Pos
         {
             // Amount uses two decimals with no thousands separator, e.g. 1234.5 -> "1234.50". A
             // value below 1 has no leading zero (0.5 -> ".50"), and 0 gives ".00".
-            List<CodeAndValue> lstParms = GetParms(XWebID, AuthKey, Industry, TerminalID, "", @"CreditSaleTransaction", "CHECKING_OFF", CreateAlias.ToString().ToUpper(), CustomerPresent.ToString().ToUpper(), CardPresent.ToString().ToUpper(), string.Format("{0:#.00}", Amount).Replace(",", ""), AcctNum, ExpDate, CardCode, "", "", "");
+            List<CodeAndValue> lstParms = GetParms(XWebID, AuthKey, Industry, TerminalID, "", @"CreditSaleTransaction", "CHECKING_OFF", CreateAlias.ToString().ToUpper(), CustomerPresent.ToString().ToUpper(), CardPresent.ToString().ToUpper(), string.Format(CultureInfo.InvariantCulture, "{0:#.00}", Amount).Replace(",", ""), AcctNum, ExpDate, CardCode, "", "", "");
 
             lstParms.Add(new CodeAndValue(@"ReceiptFormat", "TEXT"));
 
@@ -280,7 +282,7 @@ namespace NorroTra.Modules.Pos
         /// </summary>
         public async Task<GatewayResponse> CreditSaleTransactionWithAlias(string XWebID, string TerminalID, string AuthKey, string UserLogin, decimal Amount, string Alias, string ReceiptMerchantName, string ReceiptAddress, string ReceiptPhone, string Industry = "RETAIL")
         {
-            List<CodeAndValue> lstParms = GetParms(XWebID, AuthKey, Industry, TerminalID, "", @"CreditSaleTransaction", "CHECKING_OFF", "", "FALSE", "FALSE", string.Format("{0:#.00}", Amount).Replace(",", ""), "", "", "", "", "", "");
+            List<CodeAndValue> lstParms = GetParms(XWebID, AuthKey, Industry, TerminalID, "", @"CreditSaleTransaction", "CHECKING_OFF", "", "FALSE", "FALSE", string.Format(CultureInfo.InvariantCulture, "{0:#.00}", Amount).Replace(",", ""), "", "", "", "", "", "");
 
             lstParms.Add(new CodeAndValue(@"Alias", Alias));
 
@@ -308,7 +310,7 @@ namespace NorroTra.Modules.Pos
         /// </summary>
         public async Task<GatewayResponse> CreditVoidTransaction(string XWebID, string TerminalID, string AuthKey, string UserLogin, string TransactionID, decimal Amount, string Industry = "RETAIL")
         {
-            List<CodeAndValue> lstParms = GetParms(XWebID, AuthKey, Industry, TerminalID, "", @"CreditVoidTransaction", "", "", "", "", string.Format("{0:#.00}", Amount).Replace(",", ""), "", "", "", "", "", "");
+            List<CodeAndValue> lstParms = GetParms(XWebID, AuthKey, Industry, TerminalID, "", @"CreditVoidTransaction", "", "", "", "", string.Format(CultureInfo.InvariantCulture, "{0:#.00}", Amount).Replace(",", ""), "", "", "", "", "", "");
 
             lstParms.Add(new CodeAndValue(@"TransactionID", TransactionID));
 
@@ -325,7 +327,7 @@ namespace NorroTra.Modules.Pos
         /// </summary>
         public async Task<GatewayResponse> CreditReturnTransaction(string XWebID, string TerminalID, string AuthKey, string UserLogin, string TransactionID, decimal Amount, string ReceiptMerchantName, string ReceiptAddress, string ReceiptPhone, string Industry = "RETAIL", bool AllowDuplicate = false)
         {
-            List<CodeAndValue> lstParms = GetParms(XWebID, AuthKey, Industry, TerminalID, "", @"CreditReturnTransaction", AllowDuplicate ? "CHECKING_OFF" : "CHECKING_ON", "", "FALSE", "FALSE", string.Format("{0:#.00}", Amount).Replace(",", ""), "", "", "", "", "", "");
+            List<CodeAndValue> lstParms = GetParms(XWebID, AuthKey, Industry, TerminalID, "", @"CreditReturnTransaction", AllowDuplicate ? "CHECKING_OFF" : "CHECKING_ON", "", "FALSE", "FALSE", string.Format(CultureInfo.InvariantCulture, "{0:#.00}", Amount).Replace(",", ""), "", "", "", "", "", "");
 
             lstParms.Add(new CodeAndValue(@"TransactionID", TransactionID));
             lstParms.Add(new CodeAndValue(@"ReceiptFormat", "TEXT"));
@@ -352,7 +354,7 @@ namespace NorroTra.Modules.Pos
         /// </summary>
         public async Task<GatewayResponse> CreditReturnTransaction(string XWebID, string TerminalID, string AuthKey, string UserLogin, string AcctNum, string ExpDate, decimal Amount, string ReceiptMerchantName, string ReceiptAddress, string ReceiptPhone, string Industry = "RETAIL", bool AllowDuplicate = false)
         {
-            List<CodeAndValue> lstParms = GetParms(XWebID, AuthKey, Industry, TerminalID, "", @"CreditReturnTransaction", AllowDuplicate ? "CHECKING_OFF" : "CHECKING_ON", "", "FALSE", "FALSE", string.Format("{0:#.00}", Amount).Replace(",", ""), AcctNum, ExpDate, "", "", "", "");
+            List<CodeAndValue> lstParms = GetParms(XWebID, AuthKey, Industry, TerminalID, "", @"CreditReturnTransaction", AllowDuplicate ? "CHECKING_OFF" : "CHECKING_ON", "", "FALSE", "FALSE", string.Format(CultureInfo.InvariantCulture, "{0:#.00}", Amount).Replace(",", ""), AcctNum, ExpDate, "", "", "", "");
 
             lstParms.Add(new CodeAndValue(@"ReceiptFormat", "TEXT"));
 
