@@ -385,7 +385,7 @@ namespace NorroTra.Modules.Pos
                         Success = true;
                         TransactionID = view.TransactionID;
                         ReceiptText = view.ReceiptText;
-                        bp.UpdatePosTransactionSuccess(PosID, transactionId, view.CardBrand, view.CardNo, view.ExpDate, "",
+                        bp.UpdatePosTransactionSuccess(PosID, TransactionID, view.CardBrand, view.CardNo, view.ExpDate, "",
                             view.ApprovalCode, view.Alias, view.Result.ToString(), view.ResultMsg, view.ReceiptText, "", "");
                     }
                     else
