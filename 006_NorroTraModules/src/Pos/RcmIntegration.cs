@@ -122,7 +122,7 @@ namespace NorroTra.Modules.Pos
                         "  <XWEBID>" + credentials.WebID + "</XWEBID>" +
                         ((countryId == 2) ? "  <SERIALNUMBER>" + credentials.SerialNo + "</SERIALNUMBER>" : "") +
                         "  <ALLOWDUPLICATES>T</ALLOWDUPLICATES>" +
-                        "  <AMOUNT>" + amount.ToString() + "</AMOUNT>" +
+                        "  <AMOUNT>" + amount.ToString(System.Globalization.CultureInfo.InvariantCulture) + "</AMOUNT>" +
                         "  <CLERK>" + clerk + "</CLERK>" +
                         "  <PROMPTSIGNATURE>True</PROMPTSIGNATURE>" +
                         "   <SIGNATUREFILEFORMAT>PNG</SIGNATUREFILEFORMAT>" +
