@@ -103,7 +103,7 @@ namespace NorroTra.Modules.Problem
                // the raw text is still saved below.
                if (prop.PropertyType.Name == "Int32")
                {
-                  if (e.Value.ToString().IsNumeric())
+                  if (e.Value != null && e.Value.ToString().IsNumeric())
                      prop.SetValue(Complaint, Convert.ToInt32(e.Value), null);
                }
                else
@@ -116,18 +116,18 @@ namespace NorroTra.Modules.Problem
             // The problem record is touched only when a ProblemID is linked.
             using (ProblemBp db = new ProblemBp(TheUser.ConnectionString))
             {
-               db.UpdatePortalProblemField(ID, e.Name.Length > 0 ? e.Name : e.Code, e.Value.ToString());
+               db.UpdatePortalProblemField(ID, e.Name.Length > 0 ? e.Name : e.Code, e.Value?.ToString());
                if (ProblemID > 0)
                {
-                  db.UpdateProblemField(ProblemID, e.Name.Length > 0 ? e.Name : e.Code, e.Value.ToString());
+                  db.UpdateProblemField(ProblemID, e.Name.Length > 0 ? e.Name : e.Code, e.Value?.ToString());
                }
             }
 
-            // Only the primary complaint (Ordinal 1) pushes its onset upward. A null value raises
-            // the event with an empty date so listeners can clear theirs.
+            // Only the primary complaint (Ordinal 1) pushes its onset upward. A null or empty value
+            // (a cleared onset) raises the event with an empty date so listeners can clear theirs.
             if (e.Code == "Onset" && Complaint.Ordinal == 1)
             {
-               if (e.Value != null)
+               if (e.Value != null && e.Value.ToString().Length > 0)
                   OnsetDateUpdated?.Invoke(this, new DateEventArgs(Convert.ToDateTime(e.Value)));
                else
                   OnsetDateUpdated?.Invoke(this, new DateEventArgs());
