@@ -309,7 +309,7 @@ namespace NorroTra.Modules.Problem
 				result.Score = Convert.ToInt32(Answer);
 				// The goal aims one point lower than the current reading, for example 6 gives
 				// current 6 and future 5. A non-numeric answer throws here.
-				result.Goal = CandF(answerlist[0].Goal, result.Score.ToString(), (result.Score - 1).ToString());
+				result.Goal = result.Score > 0 ? CandF(answerlist[0].Goal, result.Score.ToString(), (result.Score - 1).ToString()) : "";
 				result.Review = answerlist[0].Review.Replace("[VAS]", Answer);
 			}
 			else if (answerlist.Count == 1 && answerlist[0].Description == "DIFFICULTY")
