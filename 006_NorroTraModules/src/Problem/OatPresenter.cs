@@ -193,7 +193,7 @@ namespace NorroTra.Modules.Problem
                 else
                 {
                     DB.DeleteProblemOat(TheUser.UserLogin, ProblemID, VisitDate, e.ID);
-                    DB.UpdateProblemOatID(ID, 0);
+                    DB.UpdateProblemOatID(ProblemID, 0);
                 }
             }
 
@@ -224,7 +224,7 @@ namespace NorroTra.Modules.Problem
                         // Deletes the current questionnaire's answers for this visit date using
                         // the old OatID, so this must run before OatID is reassigned.
                         DB.DeleteProblemOat(TheUser.UserLogin, ProblemID, VisitDate, OatID);
-                        DB.InsertProblemOat(ProblemID, OatID, false);
+                        DB.InsertProblemOat(ProblemID, e.Value, false);
                         // OatID changes only after the old entries are removed; the view is then
                         // rebuilt for the new questionnaire.
                         OatID = e.Value;
