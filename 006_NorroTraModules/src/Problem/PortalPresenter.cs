@@ -544,9 +544,10 @@ namespace NorroTra.Modules.Problem {
         /// </summary>
         private void ConfirmedNoMedications() {
             Db.InsertNoActiveMeds(PatientID, VisitDate);
+            MedList = null;
 
             foreach (var x in GetMedList()) {
-                if (x.Active) {
+                if (x.Active && !x.None) {
                     Db.DeactivatePatientMed(x.ID);
                     x.Active = false;
                 }
