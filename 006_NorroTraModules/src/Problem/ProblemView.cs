@@ -407,6 +407,7 @@ namespace NorroTra.Modules.Problem
             // CheckField does not check Loading.
             if (MyComplaint.Frequency.Length >= 7)
             {
+                PainFrequencyEditor.Text = MyComplaint.Frequency;
                 foreach (string s in Constants.PainFrequencyList2)
                 {
                     if (MyComplaint.Frequency.Left(7).ToLower() == s.Left(7).ToLower())
@@ -1163,11 +1164,12 @@ namespace NorroTra.Modules.Problem
                 d = Convert.ToDateTime(OnsetEditor.Text);
             }
             // An onset after the visit date is rejected and the previous text is restored.
-            // Execution then continues, so the restored text is what gets stored and sent.
+            // Nothing is then stored or sent.
             if (d.HasValue && d.Value > VisitDate)
             {
                 Methods.DisplayMsg("Onset Date cannot occur after the Visit Date.", "", false);
                 OnsetEditor.Text = MyComplaint.Onset;
+                return;
             }
 
             MyComplaint.Onset = OnsetEditor.Text;
