@@ -19,6 +19,7 @@ namespace NorroTra.Modules.Problem
       InitializeComponent();
       SymptomsGrid.StyleSetName = "CardViewGrid";
       Value = "";
+      Image_List = new List<RenvatecImage>();
       }
 
     public void Initialize(string values,string region)
