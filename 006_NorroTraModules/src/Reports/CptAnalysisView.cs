@@ -248,14 +248,15 @@ namespace NorroTra.Modules.Reports
         }
 
         /// <summary>
-        /// RegionID 0 means no region filter. Otherwise a location matches on its time-zone name or
-        /// its consultant, depending on RegionIsTimeZone.
+        /// An empty region selection means no region filter. Otherwise a location matches on its
+        /// time-zone name or its consultant, depending on RegionIsTimeZone.
         /// </summary>
         private bool IsInRegion(string consultant, string timeZoneName)
         {
-            if (RegionID == 0) 
+            if (RegionDescription.Length == 0) 
                 return true;
-            return RegionIsTimeZone ? timeZoneName == RegionDescription : consultant == RegionDescription;
+            List<string> regions = RegionDescription.RemoveCommas(false);
+            return regions.Contains(RegionIsTimeZone ? timeZoneName : consultant);
         }
 
         private void HandleToolClick(string key)
@@ -380,8 +381,9 @@ namespace NorroTra.Modules.Reports
             }
             catch (Exception ex)
             {
-                // On failure the error is only logged, and the grid keeps the previous results.
+                // On failure the error is logged and shown, and the grid keeps the previous results.
                 Methods.LogError("CptAnalysisView.GetData", ex);
+                Methods.DisplayEx("CptAnalysisView.GetData", ex.Message, false);
                 return;
             }
 
@@ -665,8 +667,8 @@ namespace NorroTra.Modules.Reports
             
 
             band.SetColHidden(!ShowRegionEditor.Checked, "Region");
-            // The State column is shown only when a state filter is active.
-            band.SetColHidden(StateEditor.Display.Length == 0, "State");
+            // The State column is shown when a state filter is active or state grouping is ticked.
+            band.SetColHidden(!ShowStateEditor.Checked && StateEditor.Display.Length == 0, "State");
 
             if (PayerIdEditor.Checked)
             {
