@@ -176,7 +176,7 @@ namespace NorroTra.Modules.Reports
         {
             UltraGridBand band = e.Layout.Bands[0];
             Ultra.HideGridCols(band);
-            Ultra.ShowGridCols(band, new[] { "PatientID", "CaseType", "Charges", "DateDeleted", "DeletedUser", "ChargeDate", "OnsetDate", "TreatProvID" });
+            Ultra.ShowGridCols(band, new[] { "PatientID", "CaseType", "Charges", "EntryDate", "DateProcessed", "ChargeDate", "OnsetDate", "TreatProvID" });
             Ultra.FormatPatientColumn(band, "PatientID", "Patient");
             Ultra.ShowPatFuncButton(band, "PatientID");
             Ultra.FormatDoctorColumn(band, "TreatProvID", "Treating");
