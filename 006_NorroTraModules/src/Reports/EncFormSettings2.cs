@@ -188,7 +188,7 @@ namespace NorroTra.Modules.Reports
             TreatmentPlanCheckBox.Checked = Settings.TreatmentPlan;
             // Mirrors the rule in TherapyCheckBox_CheckedChanged, which cannot run its enabling
             // logic while Loading is true.
-            ProductsCheckBox.Enabled = TreatmentPlanCheckBox.Enabled = !TherapyCheckBox.Checked;
+            ProductsCheckBox.Enabled = TreatmentPlanCheckBox.Enabled = ClinicalNotesCheckBox.Enabled = !TherapyCheckBox.Checked;
 
             CptListCheckBox.Checked = Settings.ShowCPT;
             Diag2CheckBox.Checked = Settings.ShowDiag2;
