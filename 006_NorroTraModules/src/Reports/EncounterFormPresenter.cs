@@ -182,7 +182,7 @@ namespace NorroTra.Modules.Reports
                 LoadDiags();
             }
 
-            if (Settings.ViewMemo)
+            if (Settings.ViewMemo || Settings.ClinicalNotes)
             {
                 DisplayStatus("Gathering notes ...");
                 LoadNotes(Settings.ClinicalNotes);
