@@ -106,9 +106,9 @@ namespace NorroTra.Modules.Reports
         #region Event Handling
 
         /// <summary>
-        /// Clears nothing first. It rebinds the case list and preselects the first row flagged
-        /// isDefault. Setting Value raises ValueChanged, which enables ViewPatientButton. If no row
-        /// is the default, the button stays as it was.
+        /// Rebinds the case list, clears the selected case and disables ViewPatientButton, then
+        /// preselects the first row flagged isDefault. Setting Value raises ValueChanged, which
+        /// enables ViewPatientButton. If no row is the default, the button stays disabled.
         /// </summary>
         public void LoadPatient(int PatientID, string Description, List<PatientCase> CaseList)
         {
@@ -117,6 +117,8 @@ namespace NorroTra.Modules.Reports
 
             CaseEditor.DataSource = CaseList;
             CaseEditor.Enabled = true;
+            CaseEditor.Value = null;
+            ViewPatientButton.Enabled = false;
             foreach (UltraGridRow row in CaseEditor.Rows)
             {
                 if (row.GBool("isDefault"))
@@ -319,7 +321,11 @@ namespace NorroTra.Modules.Reports
             try
             {
 
-                if (Presenter.HasData)
+                if (e.Error != null)
+                {
+                    e.Error.DisplayEx("EncounterFormView.bgw_DoWork");
+                }
+                else if (Presenter.HasData)
                 {
                     Presenter.CreateReport();
                 }
