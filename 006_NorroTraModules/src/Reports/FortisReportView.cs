@@ -125,8 +125,8 @@ namespace NorroTra.Modules.Reports
         /// <summary>
         /// Maps the editor's range choice to a named range string sent to the gateway. Any choice
         /// without a matching gateway name becomes "custom", so the explicit From and To dates
-        /// passed with it decide the rows. DayOfWeek is sent as "last week" and Previous4Weeks as
-        /// "last month", not as exact dates.
+        /// passed with it decide the rows. DayOfWeek and Previous4Weeks are sent as "custom", so
+        /// the editor dates decide the rows.
         /// </summary>
         private string FortisDateRange
         {
@@ -165,10 +165,10 @@ namespace NorroTra.Modules.Reports
                         return "custom";
 
                     case DateRangeValue.DayOfWeek:
-                        return "last week";
+                        return "custom";
 
                     case DateRangeValue.Previous4Weeks:
-                        return "last month";
+                        return "custom";
 
                     case DateRangeValue.SpecificMonth:
                         return "custom";
@@ -618,9 +618,13 @@ namespace NorroTra.Modules.Reports
                                     GoToPmtInLedger(pmt.PatientID, pmt.PaymentDate, pmt.PmtID);
                             }
                         }
-                        else if (IsSaleSuccess(e.Cell.Row) || IsRefundSuccess(e.Cell.Row))
+                        else if (IsSaleSuccess(e.Cell.Row))
                         {
                             MatchPayment(e.Cell.Row);
+                        }
+                        else if (IsRefundSuccess(e.Cell.Row) && e.Cell.Row.GRefundID() == 0)
+                        {
+                            MatchRefund(e.Cell.Row);
                         }
                     }
                     break;
@@ -1059,7 +1063,7 @@ namespace NorroTra.Modules.Reports
 
             try
             {
-                DateTime dtTemp = Convert.ToDateTime(dRow.GString("Date"));
+                DateTime dtTemp = Convert.ToDateTime(dRow.GString("Time")).Date;
                 decimal amountTemp = Convert.ToDecimal(dRow.GString("Amount"));
                 string tranIdTemp = dRow.GString(FortisTranID);
                 string acctNoTemp = dRow.GString("AccountNumber");
@@ -1337,7 +1341,10 @@ namespace NorroTra.Modules.Reports
                 // The last folder used is kept as a user setting and offered next time.
                 Export_Path = Methods.GetFilePath("Save File As", TheUser.GetUniversalUserSetting("BatchReportPath"), "BatchReport " + DateTextForFile + ".xlsx", Constants.ExcelFileFilter);
                 if (Export_Path.Length == 0)
+                {
+                    ResetGrid();
                     return;
+                }
 
                 TheUser.UpdateUniversalUserSetting("BatchReportPath", Path.GetDirectoryName(Export_Path));
 
