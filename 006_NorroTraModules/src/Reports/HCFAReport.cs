@@ -22,6 +22,7 @@ namespace NorroTra.Modules.Reports
         private List<int> ClaimIDs { get; set; }
         private ZalmeTec.HcfaForm Rpt;
         private IReportView View;
+        private bool PrePrintApplied;
 
         public void Initialize(string title, int claimId)
         {
@@ -95,6 +96,7 @@ namespace NorroTra.Modules.Reports
             OnHasStatus?.Invoke(this, new TextEventArgs($"Querying HCFA{(ClaimIDs.Count == 1 ? "" : "s")}"));
 
             Rpt = new ZalmeTec.HcfaForm { DataSource = allHcfas };
+            PrePrintApplied = false;
             View = TheUser.GetReportView();
 
             var form = new ControlForm();
@@ -111,10 +113,14 @@ namespace NorroTra.Modules.Reports
 
         private void ReportViewer_OnPrintDirect(object sender, EventArgs e)
         {
-            // Hiding and moving change the report's controls in place, so every direct print after
-            // the first keeps the earlier changes and adds the offsets again.
-            HideLines();
-            MoveFields();
+            // Hiding and moving change the report's controls in place, so they are applied only on
+            // the first direct print for this report.
+            if (!PrePrintApplied)
+            {
+                HideLines();
+                MoveFields();
+                PrePrintApplied = true;
+            }
             // The document is rebuilt so the hidden controls and moved fields reach the printed
             // pages.
             Rpt.CreateDocument();
