@@ -485,6 +485,10 @@ namespace NorroTra.Modules.Reports
         /// </summary>
         void GetData() {
             using(StatBp bp = new StatBp(TheUser.ConnectionString)) {
+                this.Months = null;
+                this.Quarters = null;
+                this.Years = null;
+
                 try {
                     this.Months = bp.GetKbrMonthly(Year, Month, AllianceID, Consultants);
                     this.Quarters = bp.GetKbrQuarterly(Year, Month, AllianceID, Consultants);
@@ -496,9 +500,10 @@ namespace NorroTra.Modules.Reports
         }
 
         void DisplayReport() {
-            // The three results stay null until a query succeeds. In that case the tool panel is
-            // re-enabled and the grid is left as it was.
+            // The three results stay null unless all queries succeed. In that case the user is told,
+            // the tool panel is re-enabled and the grid is left as it was.
             if(Months == null || Quarters == null || Years == null) {
+                Methods.DisplayMsg("The report failed to load", "", true);
                 ToolPanel.Enabled = true;
                 this.ShowDefaultCursor();
                 return;
