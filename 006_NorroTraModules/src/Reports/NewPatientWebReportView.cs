@@ -124,8 +124,8 @@ namespace NorroTra.Modules.Reports
         }
 
         /// <summary>
-        /// Runs on the UI thread once the worker has finished. If GetData threw, QueryRes can be
-        /// empty or partly filled, and the report is built from whatever it holds.
+        /// Runs on the UI thread once the worker has finished. It is called only when GetData
+        /// completed without an error.
         /// </summary>
         private void DisplayReport()
         {
@@ -218,6 +218,13 @@ namespace NorroTra.Modules.Reports
 
         private void Bgw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                e.Error.DisplayEx("NewPatientWebReportView.GetData");
+                ToolPanel.Enabled = true;
+                this.ShowDefaultCursor();
+                return;
+            }
             DisplayReport();
         }
 
