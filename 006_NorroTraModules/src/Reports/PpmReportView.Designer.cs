@@ -289,6 +289,10 @@ namespace NorroTra.Modules.Reports
             {
                 grd = BalanceGrid; des = "Balance Contracts";
             }
+            else if (TabMain.SelectedTab.Key == "mem")
+            {
+                grd = MemGrid; des = "Memberships";
+            }
             else
             {
                 grd = WellGrid; des = "Wellness Contracts";
