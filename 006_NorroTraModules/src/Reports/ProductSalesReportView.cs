@@ -282,7 +282,8 @@ namespace NorroTra.Modules.Reports
         /// <summary>
         /// Writes whichever grid is visible to an .xlsx file and then applies number formats by
         /// fixed column index. The indexes assume the four leading text columns of GridDt (0-3),
-        /// followed by Sales at 4-21, Patients at 22-39 and AvgAge at 40-47. Returns false after
+        /// followed by Sales at 4-21, Patients at 22-39 and AvgAge at 40-47. The detail table has
+        /// an extra Item column, so its indexes are shifted by one. Returns false after
         /// showing the exception if anything throws.
         /// </summary>
         public bool Export(string fileName)
@@ -311,24 +312,25 @@ namespace NorroTra.Modules.Reports
                     }
                 }
 
-                foreach (var col in GetCols(4))
+                var offset = DetailMode ? 1 : 0;
+                foreach (var col in GetCols(4 + offset))
                 {
                     worksheet.Columns[col].CellFormat.FormatString = Constants.XlcurFormat;
                 }
 
-                foreach (var col in GetCols(22))
+                foreach (var col in GetCols(22 + offset))
                 {
                     worksheet.Columns[col].CellFormat.FormatString = Constants.XlintFormat;
                 }
 
                 // AvgAge has only 8 columns (3 monthly, 3 quarterly, 2 YTD) and none is a
                 // percentage, so the whole range 40-47 gets the integer format.
-                for (int i = 40; i <= 47; i++)
+                for (int i = 40 + offset; i <= 47 + offset; i++)
                 {
                     worksheet.Columns[i].CellFormat.FormatString = Constants.XlintFormat;
                 }
 
-                foreach (var col in GetPercCols(3))
+                foreach (var col in GetPercCols(3 + offset))
                 {
                     worksheet.Columns[col].CellFormat.FormatString = Constants.XlpercFormat;
                     // Only rows that have a Location value and a non-empty cell are rewritten.
@@ -1184,11 +1186,18 @@ namespace NorroTra.Modules.Reports
         }
 
         /// <summary>
-        /// This handler does not check the worker result, so DisplayReport expects GetData to have
-        /// set all three datasets.
+        /// DisplayReport runs only when GetData completed without an error, so all three datasets
+        /// are set.
         /// </summary>
         private void Bgw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                Methods.DisplayEx(e.Error, "ProductSalesReportView.GetData");
+                ToolPanel.Enabled = true;
+                this.ShowDefaultCursor();
+                return;
+            }
             DisplayReport();
             this.ShowDefaultCursor();
         }
