@@ -67,6 +67,7 @@ namespace NorroTra.Modules.Reports
             }
             else
             {
+                this.Enterprise = true;
                 this.LocationEditor.ShowSearchButton();
                 this.LocationEditor.ID = this.TheUser.LocationID;
                 this.SetLocName();
@@ -203,7 +204,8 @@ namespace NorroTra.Modules.Reports
                     // user it stays pinned to the one location.
                     if (Enterprise)
                     {
-                        this.LocationEditor.Clear();
+                        this.LocationEditor.ClearAll();
+                        this.SetLocName();
                     }
                     this.ReferralGroupEditor.Value = "All";
                     // This restores the starting grouping, where only the group column is checked.
