@@ -1152,8 +1152,7 @@ namespace NorroTra.Modules.Reports
                         if (CloseRequest)
                             break;
 
-                        // Re-checks the bound on every pass because this runs on the highlight
-                        // worker while the grid can change its rows; a row removed mid-loop is
+                        // Re-checks the bound on every pass; a row removed mid-loop is
                         // skipped instead of indexed past the end.
                         if (i <= aGridRows.Count - 1)
                         {
@@ -1393,6 +1392,12 @@ namespace NorroTra.Modules.Reports
         /// </summary>
         private void Bgw_hl_DoWork(object sender, DoWorkEventArgs e)
         {
+            if (ReportGrid.InvokeRequired)
+            {
+                ReportGrid.Invoke(new MethodInvoker(() => Bgw_hl_DoWork(sender, e)));
+                return;
+            }
+
             if (ReportGrid.CheckCol("HighlightColor"))
             {
                 foreach (var dRow in ReportGrid.Rows)
