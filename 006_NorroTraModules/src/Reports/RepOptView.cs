@@ -2459,6 +2459,7 @@ namespace NorroTra.Modules.Reports
                 {
                     if (ParentForm != null)
                         Methods.DisplayMsg("The report failed to load", ParentForm.Text);
+                    EnableControls();
                     this.ShowDefaultCursor();
                     return;
                 }
