@@ -140,7 +140,7 @@ namespace NorroTra.Modules.Reports
                 AndLabel.Visible = TextEditor2.Visible = true;
                 // Clearing and re-adding the controls in display order puts the second editor
                 // after the "and" label, so the row reads caption, operator, value, and, value.
-                // The designer added the operator editor last.
+                // The designer adds the controls in the same order.
                 Controls.Clear();
                 Controls.Add(CaptionLabel);
                 Controls.Add(TextCompEditor);
@@ -227,6 +227,7 @@ namespace NorroTra.Modules.Reports
             // 
             // FlowLayout
             // 
+            this.FlowLayout.ContainerControl = this;
             this.FlowLayout.HorizontalAlignment = Infragistics.Win.Layout.DefaultableFlowLayoutAlignment.Near;
             this.FlowLayout.VerticalAlignment = Infragistics.Win.Layout.DefaultableFlowLayoutAlignment.Center;
             this.FlowLayout.VerticalGap = 0;
@@ -248,10 +249,10 @@ namespace NorroTra.Modules.Reports
             this.AutoSize = true;
             this.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.Controls.Add(this.CaptionLabel);
+            this.Controls.Add(this.TextCompEditor);
             this.Controls.Add(this.TextEditor1);
             this.Controls.Add(this.AndLabel);
             this.Controls.Add(this.TextEditor2);
-            this.Controls.Add(this.TextCompEditor);
             this.Name = "RepTextView";
             this.Size = new System.Drawing.Size(397, 26);
             ((System.ComponentModel.ISupportInitialize)(this.TextEditor1)).EndInit();
