@@ -489,10 +489,11 @@ namespace NorroTra.Modules.Reports
                             // hidden for this operator, so its current value is what gets used.
                             return string.Format("@{0}From = {1}, @{2}To = {3}",
                                 this.FieldName, this.DecEditor1.Value + .01M, this.FieldName, this.DecEditor2.Value - .01M);
-                        // "Equals" and any unrecognised operator send only a From bound at the
-                        // amount itself, with no To bound.
+                        // "Equals" and any unrecognised operator send both a From and a To bound
+                        // at the amount itself.
                         default:
-                            return string.Format("@{0}From = {1}", this.FieldName, this.DecEditor1.Value);
+                            return string.Format("@{0}From = {1}, @{2}To = {3}",
+                                this.FieldName, this.DecEditor1.Value, this.FieldName, this.DecEditor1.Value);
                     }
                 }
                 else
