@@ -125,7 +125,14 @@ namespace NorroTra.Modules.Reports {
                     return;
                 }
 
-                System.Threading.Thread.Sleep(1000);
+                // Messages keep flowing during the wait, so the worker's Invoke calls and the
+                // completion handler can run.
+                var until = DateTime.Now.AddSeconds(1);
+                while (BgwRunning && DateTime.Now < until) {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(10);
+                }
+
                 i++;
             } while (i < 10);
 
