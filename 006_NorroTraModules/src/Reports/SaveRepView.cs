@@ -240,7 +240,7 @@ namespace NorroTra.Modules.Reports
                         { repeng.UpdateUserView(reps[0].ID, reps[0].User, reps[0].ViewID, (int)CategoryEditor.Value, reps[0].Description,
                             UserView.OrderBy, UserView.Criteria, NoteEditor.Text, UserView.IsJson); }
                         else
-                        { repeng.InsertUserView(TheUser.UserLogin, TheUser.UserLogin, UserView.ViewID, (int)CategoryEditor.Value, DescriptionEditor.Text,
+                        { repeng.InsertUserView("", TheUser.UserLogin, UserView.ViewID, (int)CategoryEditor.Value, DescriptionEditor.Text,
                             UserView.OrderBy, UserView.Criteria, NoteEditor.Text, UserView.IsJson); }
                     }
                 }
