@@ -67,10 +67,10 @@ namespace NorroTra.Modules.Reports
                 FontSettings = MyLoc.GetStatementSettingMsgFont();
                 if (FontSettings.Name == "") FontSettings.Name = "Times New Roman";
                 if (FontSettings.Size == "") FontSettings.Size = "10";
-                // Non-numeric text is tested first so the short-circuit stops Convert.ToInt32 from
+                // Non-numeric text is tested first so the short-circuit stops Convert.ToDecimal from
                 // throwing. A size outside 6 to 24 falls back to 10 and is written back at once,
                 // so the stored value is corrected even if the user cancels.
-                if (!FontSettings.Size.IsNumeric() || Convert.ToInt32(FontSettings.Size) < 6 || Convert.ToInt32(FontSettings.Size) > 24) { FontSettings.Size = "10"; UpdateStmtSetting(FontSettings.Size, "MsgFontSize"); }
+                if (!FontSettings.Size.IsNumeric() || Convert.ToDecimal(FontSettings.Size) < 6 || Convert.ToDecimal(FontSettings.Size) > 24) { FontSettings.Size = "10"; UpdateStmtSetting(FontSettings.Size, "MsgFontSize"); }
                 // Colour is stored as the decimal string of a 32-bit ARGB value. The dialog parses
                 // it back with Color.FromArgb, so any other format throws there.
                 if (FontSettings.Color == "") FontSettings.Color = Convert.ToString(Color.Black.ToArgb());
@@ -359,7 +359,7 @@ namespace NorroTra.Modules.Reports
             // The chosen values are copied into the existing FontSettings object. Nothing is
             // written to storage until Save.
             var r = FontSizeAndColorDialog(FontSettings);
-            if (r.Changed)
+            if (r != null && r.Changed)
             {
                 FontSettings.Name = r.Name;
                 FontSettings.Size = r.Size;
