@@ -193,6 +193,7 @@ namespace NorroTra.Modules.Reports
             catch (Exception ex)
             {
                 RunEx = ex;
+                return;
             }
             if (!StmtData.Result.Value)
             {
@@ -1176,11 +1177,6 @@ namespace NorroTra.Modules.Reports
                             row.StmtMsg += Formatting.Lf + row.StmtNotes;
                         }
                     }
-                    var sRpt = CreateStmtRpt(sDS, GetStatementSettings());
-                    if (sRpt == null)
-                    {
-                        return;
-                    }
                     int contractId = 0;
                     // Automatic payment is set up only for autopay patients who owe more than zero
                     // and have a default payment profile that is not deleted. If any step fails,
@@ -1225,6 +1221,11 @@ namespace NorroTra.Modules.Reports
                         {
                             Methods.LogError("StatementsPresenter.AutoPay", ex);
                         }
+                    }
+                    var sRpt = CreateStmtRpt(sDS, GetStatementSettings());
+                    if (sRpt == null)
+                    {
+                        return;
                     }
                     // The statement is stored in FileVault before the email is sent, because the
                     // email payload carries that fileId.
