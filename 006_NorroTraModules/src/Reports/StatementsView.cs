@@ -831,13 +831,18 @@ namespace NorroTra.Modules.Reports
 
             Enable();
 
-            // A message box appears only when no summary is shown and a description came back. An
-            // empty description ends the run silently.
-            if (ShowSummary)
+            // A message box appears when the run failed, or when no summary is shown and a
+            // description came back. An empty description ends the run silently.
+            if (e.Error != null)
+            {
+                Methods.LogError("StatementsView.Bgw_RunWorkerCompleted", e.Error);
+                DisplayMsg(e.Error.Message, "Patient Statements");
+            }
+            else if (ShowSummary)
             {
                 OnLoadSummary?.Invoke(this, EventArgs.Empty);
             }
-            else if(GetDataProblem.Length > 0)
+            else if(!string.IsNullOrEmpty(GetDataProblem))
             {
                 DisplayMsg(GetDataProblem, "Patient Statements");
             }
