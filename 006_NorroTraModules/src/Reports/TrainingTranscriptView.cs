@@ -23,6 +23,7 @@ namespace NorroTra.Modules.Reports {
     /// </summary>
     public class TrainingTranscriptView : UserControl {
         DataSet GridData;
+        bool ReloadPending;
 
         public TrainingTranscriptView() {
             InitializeComponent();
@@ -147,6 +148,10 @@ namespace NorroTra.Modules.Reports {
         }
 
         void LoadUsers() {
+            if (Bgw.IsBusy) {
+                ReloadPending = true;
+                return;
+            }
             ClearData();
             using (CommonBp cbp = new CommonBp(TheUser.ConnectionString)) {
                 foreach (User drUser in cbp.GetFacilityUserList(LocationID).OrderBy(x => x.FirstName).ThenBy(x => x.LastName))
@@ -175,6 +180,7 @@ namespace NorroTra.Modules.Reports {
                     Methods.DisplayEx("TrainingTranscriptView.LoadData", ex.Message, false);
                 }
 
+                Invoke((MethodInvoker) delegate {
                 if (transcript != null && transcript.Courses != null) {
                     int lessons = 0;
                     int lessonsWatched = 0;
@@ -216,7 +222,7 @@ namespace NorroTra.Modules.Reports {
                         if (course.CourseStatus != "completed" && courseLessons > 0)
                             drCourse["Perc"] = Convert.ToInt32((100.0 * ((double) courseLessonsWatched / (double) courseLessons)));
                         else if (course.CourseStatus == "completed" && courseLessons > 0)
-                            courseLessonsWatched++;
+                            courseLessonsWatched = courseLessons;
                         // The user percentage is taken over all lessons of all courses, not
                         // averaged per course. For example, 2 of 4 in one course and 6 of 6 in
                         // another gives 8 of 10, so 80.
@@ -231,14 +237,17 @@ namespace NorroTra.Modules.Reports {
                         drUser["Status"] = String.Format("{0} Courses", transcript.Courses.Count);
                     }
                 }
+                });
             }
             // Bands 1 to 3 are sized only after their rows exist; band 0 was sized when the users
             // were added.
+            Invoke((MethodInvoker) delegate {
             TranscriptGrid.DisplayLayout.Bands[1].Columns["Name"].PerformAutoResize(PerformAutoSizeType.VisibleRows);
             TranscriptGrid.DisplayLayout.Bands[2].Columns["Name"].PerformAutoResize(PerformAutoSizeType.VisibleRows);
             TranscriptGrid.DisplayLayout.Bands[3].Columns["Name"].PerformAutoResize(PerformAutoSizeType.VisibleRows);
 
             this.ShowDefaultCursor();
+            });
         }
 
         private void LocationEditor_OnSearch(Object sender, TextEventArgs e) {
@@ -281,7 +290,8 @@ namespace NorroTra.Modules.Reports {
             this.ShowWaitCursor();
             // LoadUsers clears the data again and starts the background load, so the default
             // cursor here comes back before the transcripts have loaded.
-            ClearData();
+            if (!Bgw.IsBusy)
+                ClearData();
             LoadUsers();
             this.ShowDefaultCursor();
         }
@@ -297,6 +307,10 @@ namespace NorroTra.Modules.Reports {
             if (OnHasStatus != null)
                 OnHasStatus(this, new TextEventArgs(""));
             this.ShowDefaultCursor();
+            if (ReloadPending) {
+                ReloadPending = false;
+                LoadUsers();
+            }
         }
         #endregion
 
