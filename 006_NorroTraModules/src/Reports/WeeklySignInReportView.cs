@@ -318,10 +318,13 @@ namespace NorroTra.Modules.Reports
                         // The range runs from the row after ttrow to the row before r, in
                         // one-based numbers. For ttrow = 3 and r = 7 it becomes SUM(E5:E7), which
                         // covers zero-based rows 4 to 6.
-                        sheet.Rows[ttrow].Cells[4].ApplyFormula("=SUM(E" + (ttrow + 2) + ":E" + (r) + ")");
-                        sheet.Rows[ttrow].Cells[5].ApplyFormula("=SUM(F" + (ttrow + 2) + ":F" + (r) + ")");
-                        sheet.Rows[ttrow].Cells[7].ApplyFormula("=SUM(H" + (ttrow + 2) + ":H" + (r) + ")");
-                        sheet.Rows[ttrow].Cells[8].ApplyFormula("=SUM(I" + (ttrow + 2) + ":I" + (r) + ")");
+                        if (r > ttrow + 1) // only when rows lie between the two totals rows
+                        {
+                            sheet.Rows[ttrow].Cells[4].ApplyFormula("=SUM(E" + (ttrow + 2) + ":E" + (r) + ")");
+                            sheet.Rows[ttrow].Cells[5].ApplyFormula("=SUM(F" + (ttrow + 2) + ":F" + (r) + ")");
+                            sheet.Rows[ttrow].Cells[7].ApplyFormula("=SUM(H" + (ttrow + 2) + ":H" + (r) + ")");
+                            sheet.Rows[ttrow].Cells[8].ApplyFormula("=SUM(I" + (ttrow + 2) + ":I" + (r) + ")");
+                        }
 
                         if (sheet.Rows[r].Cells[1].Value.ToString().Length > 0) ttrow = r; // mark next consultant row
                     }
@@ -383,7 +386,15 @@ namespace NorroTra.Modules.Reports
             // An empty path means the user cancelled the dialog, so nothing is written.
             if (filePath.Length > 0)
             {
-                filePath = Export(filePath);
+                try
+                {
+                    filePath = Export(filePath);
+                }
+                catch (IOException ex)
+                {
+                    HasError("Export", ex.Message);
+                    filePath = "";
+                }
                 if (filePath.Length > 0)
                 {
                     // The folder is saved so that the next save dialog opens there.
