@@ -55,7 +55,9 @@ namespace NorroTra.Modules.Scheduler {
             // Only doctors with a positive ID get a column, ordered by first name. GetDoctorID
             // depends on column names matching Doctor.Name exactly.
             foreach(Doctor Doctor in Doctors.Where(x => x.ID > 0).OrderBy(o => o.FirstName)) {
-                dt.Columns.Add(Doctor.Name, typeof(int));
+                if (!dt.Columns.Contains(Doctor.Name) && !string.Equals(Doctor.Name, "Total", StringComparison.OrdinalIgnoreCase)) {
+                    dt.Columns.Add(Doctor.Name, typeof(int));
+                }
             }
             dt.Columns.Add("Total", typeof(int));
 
@@ -97,7 +99,7 @@ namespace NorroTra.Modules.Scheduler {
         }
 
         private int GetDoctorID(string name) {
-            var col = Doctors.Where(x => x.Name == name);
+            var col = Doctors.Where(x => x.Name == name && IsDoctorColumn(name));
             if (col.Any()) {
                 return col.First().ID;
             }
@@ -166,8 +168,9 @@ namespace NorroTra.Modules.Scheduler {
                         if (id > 0) {
                             // Uses the cell's display text, not its value, because during
                             // CellChange the value may not be committed yet. StripStr keeps
-                            // Convert.ToInt32 from failing on formatted text.
-                            int current = Convert.ToInt32(r.Cells[column.Key].Text.StripStr());
+                            // the parse from failing on formatted text; empty text counts as 0.
+                            int current;
+                            int.TryParse(r.Cells[column.Key].Text.StripStr(), out current);
                             Total += current;
 
                             list.Add(new ClusterBookSetting() { DoctorID = id, DOW = r.GInt("DowId"), Time = r.GString("Time"), MaxBook = current });
