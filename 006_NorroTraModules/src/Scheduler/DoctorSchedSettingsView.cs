@@ -116,6 +116,8 @@ namespace NorroTra.Modules.Scheduler
 
         if (ListGrid.Rows.Count > 0)
         {
+          ListGrid.Enabled = true;
+          TimeBlockView.Enabled = true;
           if (DoctorID == 0)
           {
             ListGrid.Rows[0].Activate();
@@ -140,7 +142,7 @@ namespace NorroTra.Modules.Scheduler
         }
         else
         {
-          ListPanel.Enabled = false;
+          ListGrid.Enabled = false;
           TimeBlockView.Enabled = false;
         }
       }
