@@ -328,6 +328,7 @@ namespace NorroTra.Modules.Scheduler
                 if (!ohs.Any()) return;
                 if (!Methods.GetYesNo("Are you certain you want to remove the hours for " + dowId.GetDayOfWeek() + " from " + TimeStr(ohs.First().StartTime) + " to " + TimeStr(ohs.First().EndTime) + "?", "Delete Online Hours", false)) return;
 
+                UpdateOh();
                 Oh.OfficeHours.Remove(ohs.First());
                 // Renumbers the remaining ranges of the day so Index stays 1..n for UpdateOh.
                 int idx = 0;
@@ -416,7 +417,9 @@ namespace NorroTra.Modules.Scheduler
                 if (e.Cell.Row.GString("Date").Length == 0)
                 {
                     if (e.Cell.Row.Index == 0) return;
-                    dateVal = SpecialGrid.Rows[e.Cell.Row.Index - 1].GDate();
+                    int r = e.Cell.Row.Index - 1;
+                    while (r > 0 && SpecialGrid.Rows[r].GString("Date").Length == 0) r--;
+                    dateVal = SpecialGrid.Rows[r].GDate();
                 }
                 else
                 {
@@ -484,11 +487,11 @@ namespace NorroTra.Modules.Scheduler
         #region Bgw
         private void Bgw_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
-            LoadData();
         }
 
         private void Bgw_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
+            LoadData();
             // Change tracking starts only now; the whole view and the update button are available
             // only above the reporting role or to system users.
             Loading = false;
