@@ -157,8 +157,9 @@ namespace NorroTra.Modules.Scheduler
             Resched = resched;
             if (reAppointments != null)
             {
-                // Appends instead of replacing, so calling Initialize twice on the same control
-                // accumulates the appointments to reschedule.
+                // Replaces any earlier list, so calling Initialize twice on the same control
+                // keeps only the appointments passed in this call.
+                ReAppointments.Clear();
                 ReAppointments.AddRange(reAppointments);
             }
 
