@@ -629,6 +629,7 @@ namespace NorroTra.Modules.Scheduler
                         owner.Visible = CheckSched(owner.Key);
                         continue;
                     }
+                    owner.Visible = true;
                 }
                 else
                 {
@@ -994,8 +995,8 @@ namespace NorroTra.Modules.Scheduler
                 }
 
                 // A new ID is taken for the first pick (-1). Later clicks on the same day and
-                // visit code replace the pick at the current ID; any other click moves the counter
-                // down to the next unused negative ID.
+                // visit code replace that day's pick, keeping the ID only when it is the current
+                // one; otherwise the counter moves down to the next unused negative ID.
                 if (CurrentId == 0)
                 {
                     CurrentId = -1;
@@ -1013,14 +1014,19 @@ namespace NorroTra.Modules.Scheduler
                             return;
                         }
 
-                        ApptList.Remove(appts.First());
+                        Appt replaced = appts.First();
+                        ApptList.Remove(replaced);
                         foreach (Infragistics.Win.UltraWinSchedule.Appointment sa in CalInfo.Appointments)
                         {
-                            if ((int)sa.DataKey == CurrentId)
+                            if ((int)sa.DataKey == replaced.ID)
                             {
                                 CalInfo.Appointments.Remove(sa);
                                 break;
                             }
+                        }
+                        if (replaced.ID != CurrentId)
+                        {
+                            CurrentId--;
                         }
                     }
                     else
@@ -1153,7 +1159,7 @@ namespace NorroTra.Modules.Scheduler
         {
             if (PatientID == 0)
             {
-                Scheduled = ApptList.Count;
+                Scheduled = ApptList.Where(x => x.ID < 0).Count();
                 this.ParentForm.Close();
                 return;
             }
@@ -1417,8 +1423,8 @@ namespace NorroTra.Modules.Scheduler
 
         /// <summary>
         /// Deletes a pick from both the calendar and the list. If the pick was tied to a moved
-        /// appointment, that appointment is opened again as the next one to place. CurrentId is
-        /// moved back up one step, so the next pick reuses the freed ID.
+        /// appointment, that appointment is opened again as the next one to place. If it was the
+        /// newest pick, CurrentId is moved back up one step, so the next pick reuses the freed ID.
         /// </summary>
         private void PopupMenu_ToolClick(object sender, ToolClickEventArgs e)
         {
@@ -1453,7 +1459,10 @@ namespace NorroTra.Modules.Scheduler
                     {
                         Rescheds[i].ReAppointID = 0;
                         ReschedIdx = i;
-                        CurrentId++;
+                        if (PopupMenu.ID == CurrentId)
+                        {
+                            CurrentId++;
+                        }
 
                         SetVisitCode(Rescheds[ReschedIdx].VisitCodeID);
 
