@@ -765,6 +765,7 @@ namespace NorroTra.Modules.Scheduler
             catch (Exception ex)
             {
                 Methods.WriteEx(ex, "SchedulerView.NewAppointment");
+                return;
             }
             // The insert is in its own try, so a failure is logged under a separate key from the
             // failures in the lookups above.
