@@ -169,7 +169,7 @@ namespace NorroTra.Modules.Scheduler
 			PopupMenu.Tools["intake"].SharedProps.Visible = IntakeForm;
 			PopupMenu.Tools["daily_note"].SharedProps.Visible = SignedIn;
 			PopupMenu.Tools["pp"].SharedProps.Visible = PopupToolID > 0;
-			PopupMenu.Tools["ra"].SharedProps.Visible = PopupToolID > 0 && sa.VisitType == "RA";
+			PopupMenu.Tools["ra"].SharedProps.Visible = PopupToolID > 0 && sa != null && sa.VisitType == "RA";
 			PopupMenu.Tools["info"].SharedProps.Visible = PopupToolID > 0;
 			PopupMenu.Tools["enc"].SharedProps.Visible = PopupToolID > 0 && !Shiitake;
 
