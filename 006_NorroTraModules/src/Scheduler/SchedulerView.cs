@@ -535,7 +535,7 @@ namespace NorroTra.Modules.Scheduler
 
             string s = TheUser.GetUserSetting(SchedulerListWidthParm, "");
 
-            if (s.Length > 32)
+            if (int.TryParse(s, out int savedWidth) && savedWidth > 32)
             {
                 ListPanel.Width = Convert.ToInt32(s);
             }
