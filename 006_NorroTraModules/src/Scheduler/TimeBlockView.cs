@@ -218,6 +218,7 @@ namespace NorroTra.Modules.Scheduler
                 }
 
             MySched.InsertSchedSetupDayTimes(VisitCodeID, DoctorID, DayID, tbs);
+            if (tbs.Count > 0 && !DayList.Contains(DayID)) DayList.Add(DayID);
             if (VisitCodeID == 0) MySched.CheckDoctorTimeBlocks(DoctorID, DayID, tbs);
             TimeGrid.Invalidate();
         }
