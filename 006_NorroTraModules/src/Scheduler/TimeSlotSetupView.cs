@@ -42,13 +42,20 @@ namespace NorroTra.Modules.Scheduler
             }
             set
             {
-                // Checks only the item whose key matches; the others keep their state, and a value
+                // Checks the item whose key matches and unchecks the others; a value
                 // matching no key changes nothing.
                 Updating = true;
                 foreach(var item in IntervalList.Items)
                 {
                     if (item.Key == value.ToString())
                     {
+                        foreach (var other in IntervalList.Items)
+                        {
+                            if (other != item)
+                            {
+                                other.CheckState = System.Windows.Forms.CheckState.Unchecked;
+                            }
+                        }
                         item.CheckState = System.Windows.Forms.CheckState.Checked;
                     }
                 }
@@ -80,6 +87,13 @@ namespace NorroTra.Modules.Scheduler
                 {
                     if (item.Key == value.ToString())
                     {
+                        foreach (var other in DescriptionList.Items)
+                        {
+                            if (other != item)
+                            {
+                                other.CheckState = System.Windows.Forms.CheckState.Unchecked;
+                            }
+                        }
                         item.CheckState = System.Windows.Forms.CheckState.Checked;
                     }
                 }
