@@ -666,14 +666,16 @@ namespace NorroTra.Modules.Scheduler
 
         /// <summary>
         /// UpdateData commits the rows, and each commit goes through DoctorGrid_AfterRowUpdate,
-        /// which saves or deletes one provider link per row. Rows keep their current MaxBook, so a
-        /// row newly allowed here can be saved with 0.
+        /// which saves or deletes one provider link per row. Rows whose MaxBook is null or 0 are
+        /// set to 1, as with a single tick, so no allowed row is saved with 0.
         /// </summary>
         private void AllowAllProvButton_Click(object sender, EventArgs e)
         {
             foreach (UltraGridRow row in DoctorGrid.Rows)
             {
                 row.SetGridRowValue("Allow", true);
+                if (row.Cells["MaxBook"].IsCellDbNull() || row.GInt("MaxBook") == 0)
+                    row.SetGridRowValue("MaxBook", 1);
             }
             DoctorGrid.UpdateData();
         }
