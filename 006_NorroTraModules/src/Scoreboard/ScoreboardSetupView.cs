@@ -231,6 +231,7 @@ namespace NorroTra.Modules.Scoreboard
             var element = GroupGrid.DisplayLayout.UIElement.ElementFromPoint(e.Location);
             // A right-click that misses every row does nothing.
             if (element.GetContext(typeof(UltraGridRow)) is not UltraGridRow t) return;
+            t.Activate();
             ShowGroupMenu(t);
         }
 
@@ -269,7 +270,7 @@ namespace NorroTra.Modules.Scoreboard
         private void PopupToolbarManager_ToolClick(object sender, ToolClickEventArgs e)
         {
             // Menu actions work on the grid's active row. The menu opens from a right-click on a
-            // row, so that row is assumed to be the active one.
+            // row, and that row is made the active one first.
             if (e.Tool.Key == "delete")
             {
                 OnDeleteGroup?.Invoke(this, new(GroupGrid.ActiveRow.GId()));
