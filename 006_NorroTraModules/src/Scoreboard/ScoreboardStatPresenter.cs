@@ -113,7 +113,7 @@ namespace NorroTra.Modules.Scoreboard
             }
 
             // Raises Disposed on every call, including repeat calls.
-            Disposed(this, new EventArgs());
+            Disposed?.Invoke(this, new EventArgs());
         }
         public void Dispose()
         {
