@@ -91,7 +91,14 @@ namespace NorroTra.Modules.Search
 
         private void Grid_ClickCellButton(object sender, CellEventArgs e)
         {
-            e.Cell.Row.SetGridRowValue("Selected", !e.Cell.Row.GSelected());
+            var selected = !e.Cell.Row.GSelected();
+            e.Cell.Row.SetGridRowValue("Selected", selected);
+            // Unticking any row clears All, as the per-list "deselect all" tools do.
+            if (!selected && All)
+            {
+                SetChecked(AllButton, false);
+                All = false;
+            }
             // InitializeRow is fired again so Grid_InitializeRow swaps the button image to match
             // the toggled value.
             e.Cell.Row.Refresh(RefreshRow.FireInitializeRow);
@@ -230,10 +237,10 @@ namespace NorroTra.Modules.Search
             {
                 var locs = new List<Database>();
                 // Each chosen ID is looked up in locData.Locations; an ID with no match yields
-                // null here, and the row building below reads its fields.
+                // null here, and the row building below skips it.
                 foreach (var locId in selectedLocations)
                     locs.Add(locData.Locations.Where(x => x.ID == locId).FirstOrDefault());
-                foreach (var loc in locs.OrderBy(x => x.Location))
+                foreach (var loc in locs.Where(x => x != null).OrderBy(x => x.Location))
                     locData2.Rows.Add(new object[] { true, "", loc.ID, loc.Location, loc.Consultant, loc.Owner, loc.State });
             }
             // Locations already added as chosen are skipped by ID, so each location appears once.
