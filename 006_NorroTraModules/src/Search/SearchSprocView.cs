@@ -138,7 +138,7 @@ namespace NorroTra.Modules.Search
 
             // The delete column is added only when it is absent, so a result that already carries
             // one keeps it.
-            if (m_showDelete && !dt.CheckCol("delete"))
+            if (m_showDelete && dt != null && !dt.CheckCol("delete"))
             {
                 dt.AddFuncCol("delete", false);
             }
