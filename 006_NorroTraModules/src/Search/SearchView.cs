@@ -454,7 +454,7 @@ namespace NorroTra.Modules.Search
         public void DeleteRow(DataRow row, params string[] keys)
         {
             var match = false;
-            foreach (UltraGridRow dRow in DataGrid.Rows)
+            foreach (UltraGridRow dRow in DataGrid.Rows.ToList())
             {
                 match = (keys.Length > 0);
                 foreach (string key in keys)
