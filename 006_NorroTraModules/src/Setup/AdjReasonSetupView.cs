@@ -153,8 +153,8 @@ namespace NorroTra.Modules.Setup
       this.GridDataSource.Rows.Clear();
       List<CydeVo.Model.ClaimAdjReasonCode> claimAdjReasonCodes = this.MyLoc.GetClaimAdjReasonCodes();
       // Numeric codes come first, sorted by their integer value so "2" precedes "10";
-      // Convert.ToInt32 can throw if IsNumeric accepts text that does not fit in an int.
-      foreach (CydeVo.Model.ClaimAdjReasonCode adjReasonCode in ((IEnumerable<CydeVo.Model.ClaimAdjReasonCode>) claimAdjReasonCodes).Where<CydeVo.Model.ClaimAdjReasonCode>((Func<CydeVo.Model.ClaimAdjReasonCode, bool>) (x => CydeVo.Extensions.IsNumeric(x.Code))).OrderBy<CydeVo.Model.ClaimAdjReasonCode, int>((Func<CydeVo.Model.ClaimAdjReasonCode, int>) (x => Convert.ToInt32(x.Code))))
+      // Convert.ToInt64 is used because a 10-character code may not fit in an int.
+      foreach (CydeVo.Model.ClaimAdjReasonCode adjReasonCode in ((IEnumerable<CydeVo.Model.ClaimAdjReasonCode>) claimAdjReasonCodes).Where<CydeVo.Model.ClaimAdjReasonCode>((Func<CydeVo.Model.ClaimAdjReasonCode, bool>) (x => CydeVo.Extensions.IsNumeric(x.Code))).OrderBy<CydeVo.Model.ClaimAdjReasonCode, long>((Func<CydeVo.Model.ClaimAdjReasonCode, long>) (x => Convert.ToInt64(x.Code))))
         this.GridDataSource.Rows.Add((object) adjReasonCode.ID, (object) adjReasonCode.Code, (object) adjReasonCode.Description);
       // Non-numeric codes follow, in ordinal string order, after every numeric one.
       foreach (CydeVo.Model.ClaimAdjReasonCode adjReasonCode in ((IEnumerable<CydeVo.Model.ClaimAdjReasonCode>) claimAdjReasonCodes).Where<CydeVo.Model.ClaimAdjReasonCode>((Func<CydeVo.Model.ClaimAdjReasonCode, bool>) (x => !CydeVo.Extensions.IsNumeric(x.Code))).OrderBy<CydeVo.Model.ClaimAdjReasonCode, string>((Func<CydeVo.Model.ClaimAdjReasonCode, string>) (x => x.Code)).ToList<CydeVo.Model.ClaimAdjReasonCode>())
@@ -219,15 +219,16 @@ namespace NorroTra.Modules.Setup
     {
       // An empty code or the "<New>" placeholder means the user has not typed a code yet; this
       // fails quietly so leaving other fields does not nag.
-      if (ListGrid.ActiveRow == null || Code == "" || Code == "<New>")
+      string code = this.CodeEditor.Text;
+      if (ListGrid.ActiveRow == null || code == "" || code == "<New>")
       {
         return false;
       }
       // Duplicates are matched case-insensitively against every stored code, so a code differing
       // only in case is rejected.
-      if (MyLoc.GetClaimAdjReasonCodes().Where(x => x.Code.ToLower() == Code.ToLower()).Any())
+      if (MyLoc.GetClaimAdjReasonCodes().Where(x => x.Code.ToLower() == code.ToLower()).Any())
       {
-        Methods.DisplayMsg(string.Format("'{0}' already exists as a claim adjustment reason code.", (object) this.Code), "Add Adjustment Reason Code", false);
+        Methods.DisplayMsg(string.Format("'{0}' already exists as a claim adjustment reason code.", (object) code), "Add Adjustment Reason Code", false);
         return false;
       }
       return true;
@@ -298,7 +299,10 @@ namespace NorroTra.Modules.Setup
           try
           {
             this.MyLoc.DeleteClaimAdjReasonCode(rec.ID);
+            this.LastID = 0;
             this.LoadData();
+            if (this.ListGrid.Rows.Count > 0)
+              this.ListGrid.Rows[0].Activate();
           }
           catch (Exception ex)
           {
