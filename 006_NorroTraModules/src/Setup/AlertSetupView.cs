@@ -74,7 +74,7 @@ namespace NorroTra.Modules.Setup
         {
             this.TheUser.Location.DeleteAutoPayEmailAlert(value);
 
-            foreach (UltraGridRow row in this.PpmGrid.Rows)
+            foreach (UltraGridRow row in this.PpmGrid.Rows.Cast<UltraGridRow>().ToList())
             {
                 // Matching ignores case, and every row with that address is removed, not just the
                 // first.
@@ -99,7 +99,7 @@ namespace NorroTra.Modules.Setup
         {
             this.TheUser.Location.DeleteWebSchedEmailAlert(value);
 
-            foreach (UltraGridRow row in this.WebSchedGrid.Rows)
+            foreach (UltraGridRow row in this.WebSchedGrid.Rows.Cast<UltraGridRow>().ToList())
             {
                 if (row.GString("Email").ToLower() == value.ToLower())
                 {
