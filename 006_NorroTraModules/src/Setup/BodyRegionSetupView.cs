@@ -251,7 +251,7 @@ namespace NorroTra.Modules.Setup
             data.MoveBodyRegion(dRow.GInt("RegionTypeID"), dRow.GInt("RegionAreaID"), dRow.GDescription(), RegionTypeID, regionAreaId);
             // This match on Description is case-sensitive, unlike the checks in InsertRegionList
             // and UpdateOrdinals.
-            var items = BodyRegionList.Where(x => x.RegionTypeID == dRow.GInt("RegionTypeID") && x.RegionAreaID == dRow.GInt("RegionAreaID") && x.Description == dRow.GDescription());
+            var items = BodyRegionList.Where(x => x.RegionTypeID == dRow.GInt("RegionTypeID") && x.RegionAreaID == dRow.GInt("RegionAreaID") && x.Description == dRow.GDescription()).ToList();
             if (items.Any())
             {
               items.First().RegionTypeID = RegionTypeID;
@@ -562,9 +562,9 @@ namespace NorroTra.Modules.Setup
         using (var data = new EhrBp(TheUser.ConnectionString))
         {
           var id = data.CopyRegionType(RegionTypeID, value);
+          LoadBodyRegionList();
           // Selects the newly created type by the id that CopyRegionType returns.
           LoadRegionTypes(id);
-          LoadBodyRegionList();
         }
       }
       catch (Exception ex)
