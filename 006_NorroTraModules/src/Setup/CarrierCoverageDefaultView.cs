@@ -481,8 +481,26 @@ namespace NorroTra.Modules.Setup
             // dragging.
             if (ListGrid.ActiveRow.Band.Index == 0) return;
             if (ListGrid.ActiveRow.Band.Index != destRow.Band.Index) return;
-            ListGrid.Rows.Move(ListGrid.ActiveRow, destRow.Index);
+            if (ListGrid.ActiveRow.ParentRow != destRow.ParentRow) return;
+            var rows = ListGrid.ActiveRow.ParentCollection;
+            rows.Move(ListGrid.ActiveRow, destRow.Index);
             this.ShowWaitCursor();
+            try
+            {
+                var ordinal = 0;
+                foreach (UltraGridRow r in rows)
+                {
+                    ordinal++;
+                    if (r.GId() <= 0) continue;
+                    var rec = TheUser.Location.GetCarrierCoverageDefaultCptList().FirstOrDefault(x => x.CarrierCoverageDefaultID == r.GId());
+                    if (rec != null) rec.Ordinal = ordinal;
+                    TheUser.Location.UpdateCarrierCoverageDefaultField(r.GId(), "Ordinal", ordinal);
+                }
+            }
+            catch (Exception ex)
+            {
+                Methods.DisplayEx(ex, Name + ".ListGrid_DragDrop");
+            }
             this.ShowDefaultCursor();
         }
 
