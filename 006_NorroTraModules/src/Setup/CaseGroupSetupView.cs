@@ -235,6 +235,8 @@ namespace NorroTra.Modules.Setup
                     return;
                 }
                 TheUser.Location.UpdateCaseGroup(ID, DescriptionEditor.Text.Trim(), EhrEditor.Checked, StatSetID);
+                Description = DescriptionEditor.Text.Trim();
+                ListGrid.UpdateData();
             }
             catch (Exception ex)
             {
