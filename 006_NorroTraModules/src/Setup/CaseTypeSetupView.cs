@@ -224,9 +224,9 @@ namespace NorroTra.Modules.Setup
 			if (ListGrid.ActiveRow == null) return false;
 			if (CodeEditor.Text == "" || CodeEditor.Text == "<New>") return false;
 			if (DescriptionEditor.Text == "" || DescriptionEditor.Text == "<New Case Type>") return false;
-			if (TheUser.Location.GetCaseTypes(false).Where(x => x.Code.ToLower() == Code.ToLower()).Any())
+			if (TheUser.Location.GetCaseTypes(false).Where(x => x.Code.ToLower() == CodeEditor.Text.ToLower()).Any())
 			{
-				Methods.DisplayMsg(string.Format("'{0}' already exists as a case type code.", Code), "Add Case Type");
+				Methods.DisplayMsg(string.Format("'{0}' already exists as a case type code.", CodeEditor.Text), "Add Case Type");
 				return false;
 			}
 			return true;
