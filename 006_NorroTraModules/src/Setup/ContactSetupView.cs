@@ -315,10 +315,10 @@ namespace NorroTra.Modules.Setup
             }
 
             // The editor is reinitialised and then reloaded so it picks up the renamed type.
-            if (ContactEditor != null)
+            if (ContactEditor != null && Band == 1 && this.ID > 0)
             {
                 ContactEditor.Initialize();
-                ContactEditor.LoadData(ID);
+                ContactEditor.LoadData(this.ID);
             }
         }
 
