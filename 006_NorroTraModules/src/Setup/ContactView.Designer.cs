@@ -448,7 +448,7 @@ partial class ContactView
         // LastNameEditor
         // 
         LastNameEditor.Location = new System.Drawing.Point(147, 197);
-        LastNameEditor.MaxLength = 3276725;
+        LastNameEditor.MaxLength = 25;
         LastNameEditor.Name = "LastNameEditor";
         LastNameEditor.Size = new System.Drawing.Size(269, 26);
         LastNameEditor.TabIndex = 62;
