@@ -344,7 +344,7 @@ public partial class ContactView : UserControl
             }
             else
             {
-                PrefixEditor.Text = "Mr.";
+                PrefixEditor.Value = "Mr.";
             }
         }
     }
