@@ -88,7 +88,7 @@ public partial class DoctorSetupView : UserControl, ISetupView {
 
 	private string Code {
 		get {
-			if (this.ListGrid.ActiveRow != null)
+			if (this.ListGrid.Enabled && this.ListGrid.ActiveRow != null)
 				return this.ListGrid.ActiveRow.GCode();
 			return this.CodeEditor.Text;
 		}
@@ -353,7 +353,7 @@ public partial class DoctorSetupView : UserControl, ISetupView {
 		this.NewRec.CellPhone = this.MobilePhoneEditor.GetValue();
 		this.NewRec.Fax = this.FaxEditor.GetValue();
 		this.NewRec.Email = this.EmailEditor.Text;
-		this.NewRec.NPI = this.NpiEditor.Text;
+		this.NewRec.NPI = this.CountryID == 2 ? this.ProvNoEditor.Text : this.NpiEditor.Text;
 		this.NewRec.TaxonomyCode = this.TaxonomyEditor.Text;
 		this.NewRec.TaxID = this.TaxIdEditor.Text;
 		this.NewRec.IsRendering = this.RenderingEditor.Checked;
