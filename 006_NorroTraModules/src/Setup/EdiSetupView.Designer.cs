@@ -671,7 +671,7 @@ namespace NorroTra.Modules.Setup
             // 
             this.ControlNumberEditor.Location = new System.Drawing.Point(383, 485);
             this.ControlNumberEditor.MaskInput = "nnnnnnnnn";
-            this.ControlNumberEditor.MaxValue = 999;
+            this.ControlNumberEditor.MaxValue = 999999999;
             this.ControlNumberEditor.MinValue = 0;
             this.ControlNumberEditor.Name = "ControlNumberEditor";
             this.ControlNumberEditor.PromptChar = ' ';
