@@ -232,8 +232,8 @@ namespace NorroTra.Modules.Setup
         }
 
         /// <summary>
-        /// The duplicate check compares against the grid cell text, without regard to case.
-        /// NameEditor_Leave copies the editor text into that cell first.
+        /// The duplicate check compares against the description editor text, without regard to case.
+        /// NameEditor_Leave copies the editor text into the grid cell.
         /// </summary>
         private bool Verify()
         {
@@ -245,9 +245,9 @@ namespace NorroTra.Modules.Setup
             if (this.DescriptionEditor.Text == "" || this.DescriptionEditor.Text == "<New EDI Setup>")
                 return false;
 
-            if (this.TheUser.Location.GetEdiSetups().Where(x => x.Description.ToLower() == this.Description.ToLower()).Any())
+            if (this.TheUser.Location.GetEdiSetups().Where(x => x.Description.ToLower() == this.DescriptionEditor.Text.ToLower()).Any())
             {
-                Methods.DisplayMsg(string.Format("'{0}' already exists as an EDI Setup.", this.Description), "Add EDI Setup");
+                Methods.DisplayMsg(string.Format("'{0}' already exists as an EDI Setup.", this.DescriptionEditor.Text), "Add EDI Setup");
                 return false;
             }
 
@@ -312,7 +312,11 @@ namespace NorroTra.Modules.Setup
             try
             {
                 this.TheUser.Location.DeleteEdiSetup(this.ID);
+                this.LastID = 0;
                 this.LoadData();
+
+                if (this.ListGrid.Rows.Count > 0)
+                    this.ListGrid.Rows[0].Activate();
             }
             catch (Exception e) { Methods.DisplayMsg("There was an issue deleting this record:\r\n\r\n" + e.Message, "Delete EDI Setup"); }
         }
@@ -445,8 +449,9 @@ namespace NorroTra.Modules.Setup
                 return;
 
             this.ShowWaitCursor();
-            // ERN is written through UpdateField, and the record is read again afterwards so the
-            // button label shows the stored value.
+            // ERN is written through UpdateField, which also sets it on the listed record that rec
+            // is, so the facility setting takes rec.ERN as it now stands. The record is read again
+            // afterwards so the button label shows the stored value.
             this.UpdateField("ERN", !rec.ERN);
             this.TheUser.Location.UpdateFacilitySetting("ERN", rec.ERN.ToString(), false);
 
