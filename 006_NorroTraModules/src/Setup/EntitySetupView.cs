@@ -262,9 +262,9 @@ namespace NorroTra.Modules.Setup
             }
             // The check is case-insensitive against every entity, inactive ones included, so a
             // code differing only in case from an existing one is refused.
-            if (MyLoc.GetEntities().Where(x => x.Code.ToLower() == Code.ToLower()).Any())
+            if (MyLoc.GetEntities().Where(x => x.Code.ToLower() == CodeEditor.Text.ToLower()).Any())
             {
-                Methods.DisplayMsg(string.Format("'{0}' already exists as an entity code.", Code), "Add Entity", false);
+                Methods.DisplayMsg(string.Format("'{0}' already exists as an entity code.", CodeEditor.Text), "Add Entity", false);
                 return false;
             }
             return true;
