@@ -719,6 +719,7 @@ namespace NorroTra.Modules.Setup
         /// </summary>
         private void UpdateExerciseDetail()
         {
+            if (!DetailPanel.Enabled) return;
             if (ProtocolID == 0)
             {
                 UpdateExercise();
@@ -1249,13 +1250,13 @@ namespace NorroTra.Modules.Setup
         #endregion
 
         /// <summary>
-        /// Runs on the BackgroundWorker thread, so LoadExercise touches controls and grids off the
-        /// UI thread; the repeated ExerciseID checks inside it return early if the active exercise
-        /// row is cleared mid-load.
+        /// Runs on the BackgroundWorker thread and marshals LoadExercise onto the UI thread, since it
+        /// touches controls and grids; the repeated ExerciseID checks inside it return early if the
+        /// active exercise row is cleared mid-load.
         /// </summary>
         private void Bgw_DoWork(object sender, DoWorkEventArgs e)
         {
-            LoadExercise();
+            Invoke((MethodInvoker)(() => LoadExercise()));
         }
 
         private void Bgw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
