@@ -314,9 +314,9 @@ namespace NorroTra.Modules.Setup
             }
             // The comparison ignores case, and it is only reached for a new row, since Verify is
             // only called on the insert path.
-            if (TheUser.Location.GetFacilities().Where(x => x.Code.ToLower() == Code.ToLower()).Any())
+            if (TheUser.Location.GetFacilities().Where(x => x.Code.ToLower() == CodeEditor.Text.ToLower()).Any())
             {
-                Methods.DisplayMsg($"'{Code}' already exists as a facility code.", "Add Facility", false);
+                Methods.DisplayMsg($"'{CodeEditor.Text}' already exists as a facility code.", "Add Facility", false);
                 return false;
             }
             return true;
