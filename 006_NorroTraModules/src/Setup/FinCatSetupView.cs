@@ -178,6 +178,14 @@ namespace NorroTra.Modules.Setup
                     {
                         UpdateField(control.Tag.ToString(), ((UltraMaskedEdit)control).Text);
                     }
+                    else if (control.GetType() == typeof(UltraCombo))
+                    {
+                        UpdateField(control.Tag.ToString(), ((UltraCombo)control).Value);
+                    }
+                    else if (control.GetType() == typeof(UltraNumericEditor))
+                    {
+                        UpdateField("HoldDays", (int)((UltraNumericEditor)control).Value);
+                    }
                 }
             }
         }
@@ -266,11 +274,11 @@ namespace NorroTra.Modules.Setup
             if (DescriptionEditor.Text == "" || DescriptionEditor.Text == "<New Financial Class>") { return false; }
 
             // Codes must be unique regardless of case, and inactive classes count too. For
-            // example, "abc" is rejected when "ABC" exists. Code is read from the grid row, which
-            // CodeEditor_Leave keeps in step with the editor.
-            if (TheUser.Location.GetFinCats(false).Where(x => x.Code.ToLower() == Code.ToLower()).Any())
+            // example, "abc" is rejected when "ABC" exists. Code is read from the editor, because
+            // the grid row may not be updated yet when this runs.
+            if (TheUser.Location.GetFinCats(false).Where(x => x.Code.ToLower() == CodeEditor.Text.ToLower()).Any())
             {
-                Methods.DisplayMsg(string.Format("'{0}' already exists as a financial class code.", Code), "Add Financial Class", false);
+                Methods.DisplayMsg(string.Format("'{0}' already exists as a financial class code.", CodeEditor.Text), "Add Financial Class", false);
                 return false;
             }
 
@@ -435,14 +443,14 @@ namespace NorroTra.Modules.Setup
                     {
                         Code = "<New>",
                         Description = "<New Financial Class>",
-                        FacilityID =(int)FacilityEditor.Value,
-                        FeeSchedID = (int)FeeSchedEditor.Value,
-                        BillTypeID = (int)BillTypeEditor.Value,
-                        SigSourceID = (int)SigSourceEditor.Value,
-                        AccTypeID = (int)AccTypeEditor.Value,
+                        FacilityID = (FacilityEditor.Value as int?).GetValueOrDefault(),
+                        FeeSchedID = (FeeSchedEditor.Value as int?).GetValueOrDefault(),
+                        BillTypeID = (BillTypeEditor.Value as int?).GetValueOrDefault(),
+                        SigSourceID = (SigSourceEditor.Value as int?).GetValueOrDefault(),
+                        AccTypeID = (AccTypeEditor.Value as int?).GetValueOrDefault(),
                         EmployRelated = EmployRelatedEditor.Checked,
                         LegalRep = LegalRepEditor.Checked,
-                        HoldDays = (int)HoldDaysEditor.Value,
+                        HoldDays = (HoldDaysEditor.Value as int?).GetValueOrDefault(),
                         Active = true
                     };
                     AddRow(NewRec);
