@@ -239,7 +239,7 @@ namespace NorroTra.Modules.Setup {
                     // location. Saving a field on it first creates the facility form, so every
                     // edit is stored against the location and never against the shared template.
                     if (facilityFormID == 0) {
-                        facilityFormID = formBp.InsertFacilityForm(MyLoc.ID, FormTemplateID, Description, false, KioskOnly);
+                        facilityFormID = formBp.InsertFacilityForm(MyLoc.ID, FormTemplateID, Description, ListGrid.ActiveRow.GIntake(), KioskOnly);
                         // Each change to a facility form reloads the location's cached forms, so
                         // the next LoadData lists current data.
                         MyLoc.LoadFacilityForms();
