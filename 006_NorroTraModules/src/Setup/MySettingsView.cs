@@ -270,11 +270,12 @@ namespace NorroTra.Modules.Setup
 
             if (((Control)sender).Tag.ToString() == "EdePwd")
             { 
-                // Writes the password only when it differs from the value shown at load; the text
-                // is trimmed first.
+                // Writes the password only when it differs from the last value loaded or saved; the
+                // text is trimmed first.
                 if (CurrentPwd != ((Control) sender).Text.Trim())
                 {
                     TheUser.Pwd = ((Control)sender).Text.Trim();
+                    CurrentPwd = ((Control)sender).Text.Trim();
                 }                
             }
             else if (((Control)sender).Tag.ToString() == "FirstName")
