@@ -87,10 +87,10 @@ namespace NorroTra.Modules.Setup
             AddNpApptsToSchedEditor.Checked = MyLoc.CheckFacilitySetting("OnlineAddNpApptsToSched");
 
             NpStaffEditor.Checked = MyLoc.CheckFacilitySetting("OnlineNpStaff");
-            // The provider picker is off whenever the STAFF provider is used, and this overrides
-            // the Enabled value set above. CheckEditor_CheckedChanged keeps the same rule when the
+            // The provider picker is also off whenever the STAFF provider is used, on top of the
+            // Enabled value set above. CheckEditor_CheckedChanged keeps the same rule when the
             // box is toggled.
-            NpProvidersEditor.Enabled = !NpStaffEditor.Checked;
+            NpProvidersEditor.Enabled = NpStaffEditor.Enabled && !NpStaffEditor.Checked;
 
             text = MyLoc.GetFacilitySetting("OnlineNpProviders");
             // Settings hold the "[ANY]" token rather than a provider list; only the shown text is
