@@ -234,6 +234,12 @@ namespace NorroTra.Modules.Setup
                     {
                         // The list is reloaded whole after a save. Creds must be non-null here, so
                         // Initialize has to run before the Add button is used.
+                        // Rows are read back first so edits made through the link column are kept.
+                        var rowCreds = new List<OpenEdgeCredentials>();
+                        foreach (UltraGridRow dRow in StationGrid.Rows)
+                            rowCreds.Add(GetCredsFromRow(dRow));
+                        Creds.Clear();
+                        Creds.AddRange(rowCreds);
                         Creds.Add(view.Creds);
                         LoadStationGrid();
                     }
