@@ -75,6 +75,7 @@ namespace NorroTra.Modules.Setup {
 
                 if (parts.Count == 3) {
                     WebIdEditor.Text = parts[0];
+                    AuthKeyEditor.ReadOnly = false;
                     AuthKeyEditor.Text = parts[1];
                     TerminalIdEditor.Text = parts[2];
                     WebIdEditor.Multiline = false;
