@@ -100,7 +100,7 @@ namespace NorroTra.Modules.Setup
                     Name = TestName,
                     OrthoRegionID = OrthoRegionID,
                     Display = true,
-                    Category = OrthoGrid.ActiveRow.GCategory(),
+                    Category = OrthoGrid.ActiveRow != null ? OrthoGrid.ActiveRow.GCategory() : "",
                     Ordinal = OrthoGrid.Rows.Count + 1,
 
                 };
@@ -294,7 +294,7 @@ namespace NorroTra.Modules.Setup
                 foreach (var category in categories)
                 {
                     var cRow = CategoryDataSource.Rows.Add(new object[] { category });
-                    foreach (var ortho in OrthoList.Where(x => x.Category.ToLower() == category.ToLower()))
+                    foreach (var ortho in OrthoList.Where(x => x.Category.ToLower() == category.ToLower()).OrderBy(x => x.Ordinal))
                     {
                         // The column order must match the band built in InitializeComponent:
                         // Category, Name, Test, Display, Findings, OrthoPositionID, Ordinal, ID.
@@ -1042,7 +1042,7 @@ namespace NorroTra.Modules.Setup
             var selectedRows = (Infragistics.Win.UltraWinGrid.SelectedRowsCollection)e.Data.GetData(typeof(Infragistics.Win.UltraWinGrid.SelectedRowsCollection));
             if (selectedRows.Count > 0)
             {
-                foreach (var sRow in selectedRows)
+                foreach (var sRow in selectedRows.Cast<UltraGridRow>().ToList())
                 {
                     if (OrthoGrid.DisplayLayout.Bands.Count == 1)
                     {
@@ -1064,6 +1064,7 @@ namespace NorroTra.Modules.Setup
                                 Category = targetCategory,
 
                             };
+                            foreach (var item in OrthoList.Where(x => x.ID == ortho.ID)) { item.Category = targetCategory; }
                             // The row is deleted without a prompt (false) before it is re-added
                             // under the target category. It keeps the same ID, so the later
                             // SaveRow updates the existing record rather than inserting a new one.
@@ -1129,6 +1130,7 @@ namespace NorroTra.Modules.Setup
                                 Category = targetCategory,
 
                             };
+                            foreach (var item in OrthoList.Where(x => x.ID == ortho.ID)) { item.Category = targetCategory; }
                             sRow.Delete(false);
 
                             foreach (var dRow in OrthoGrid.Rows)
