@@ -87,6 +87,7 @@ namespace NorroTra.Modules.Setup
         {
             get
             {
+                if (this.TabControlPage.Controls.Count == 0) return null;
                 return this.TabControlPage.Controls[0] as OrthoListView;
             }
         }
@@ -141,7 +142,7 @@ namespace NorroTra.Modules.Setup
 
             if (e.Tool.Key == "add")
             {
-                CurrentControl.Add();
+                if (CurrentControl != null) CurrentControl.Add();
                 
             }
 
