@@ -227,7 +227,7 @@ namespace NorroTra.Modules.Setup
 
         /// <summary>
         /// A blank name is never saved. Nothing is written when neither the name nor the bilateral
-        /// flag differs from the loaded Test.
+        /// flag differs from the last saved values held in Test.
         /// </summary>
         private void UpdateTest()
         {
@@ -237,6 +237,8 @@ namespace NorroTra.Modules.Setup
             {
                 using (var bp = new OrthoBp(TheUser.ConnectionString))
                     bp.UpdateOrthoTest(OrthoID, NameEditor.Text.Trim(), BilateralEditor.Value);
+                Test.Name = NameEditor.Text.Trim();
+                Test.IsBilateral = BilateralEditor.Value;
                 OnNameChanged?.Invoke(this, new TextEventArgs(NameEditor.Text.Trim(), OrthoID));
             }
             catch (Exception ex)
