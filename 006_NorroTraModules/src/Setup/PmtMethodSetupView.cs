@@ -246,7 +246,8 @@ namespace NorroTra.Modules.Setup
             SwipeEditor.Visible = rec.Swipe || (SourceID == 3 && TypeID == 1);
             
             // Locked records hide both the Activate button and Delete. The unlocked branch below
-            // then overrides this, and AddMode runs after both, so its toolbar visibility wins.
+            // then overrides this, and AddMode runs after both; Delete is then hidden again for
+            // locked records.
             ActiveButton.Visible = !rec.Locked;
             del_button.SharedProps.Visible = !rec.Locked;
 
@@ -263,6 +264,7 @@ namespace NorroTra.Modules.Setup
             {
                 LastID = ID;
                 AddMode(false);
+                del_button.SharedProps.Visible = !rec.Locked;
             }
             else
             {
@@ -281,17 +283,17 @@ namespace NorroTra.Modules.Setup
                 row.Hidden = false;
             }
 
-            // While the method is in use, the row matching its current Source and Type is hidden
-            // in each dropdown.
+            // While the method is in use, only the row matching its current Source and Type stays
+            // visible in each dropdown.
             if (InUse)
             {
                 foreach (UltraGridRow row in SourceEditor.Rows)
                 {
-                    row.Hidden = row.GId() == SourceID;
+                    row.Hidden = row.GId() != SourceID;
                 }
                 foreach (UltraGridRow row in TypeEditor.Rows)
                 {
-                    row.Hidden = row.GId() == TypeID;
+                    row.Hidden = row.GId() != TypeID;
                 }
             }
 
