@@ -1045,6 +1045,7 @@ namespace NorroTra.Modules.Setup
 
         private void ProtocolEditor_OnCancel(object sender, EventArgs e)
         {
+            CopyProtocol = 0;
             HideProtocolPanel();
         }
 
