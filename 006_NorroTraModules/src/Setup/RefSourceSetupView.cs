@@ -722,7 +722,7 @@ namespace NorroTra.Modules.Setup
         {
             NewRec.Code = CodeEditor.Text;
             NewRec.Description = DescriptionEditor.Text;
-            NewRec.RefSourceGroupID = (int)GroupEditor.Value;
+            NewRec.RefSourceGroupID = Convert.ToInt32(GroupEditor.Value);
 
             if (Verify())
             {
@@ -759,8 +759,9 @@ namespace NorroTra.Modules.Setup
                     {
                         if (row.GId() == ID)
                         {
-                            // Returns early when the stored cell value is the same as the new one,
-                            // which avoids a database write.
+                            // The cell is compared by reference, not by value: a text field's own
+                            // Leave handler (CodeEditor_Leave, NameEditor_Leave) has already put the
+                            // typed text in the cell when this runs, and must not skip its save.
                             if (row.Cells[Field].Value == Value)
                             {
                                 return;
@@ -1059,6 +1060,14 @@ namespace NorroTra.Modules.Setup
 					break;
 
 				case "active":
+					if (GridPopupMenu.Code != "Group")
+					{
+						TheUser.Location.UpdateReferralSourceField(GridPopupMenu.ID, "Active", true);
+						this.LastID = GridPopupMenu.ID;
+						this.LoadData();
+						break;
+					}
+
 					TheUser.Location.UpdateReferralSourceGroupActive(GridPopupMenu.ID, true);
 
 					this.LastGroupID = GridPopupMenu.ID;
@@ -1072,6 +1081,14 @@ namespace NorroTra.Modules.Setup
                             $"Are you certain you want to deactivate '{GridPopupMenu.Description}'?", 
                             "Deactivate Referral Source Group"))
                     {
+						if (GridPopupMenu.Code != "Group")
+						{
+							TheUser.Location.UpdateReferralSourceField(GridPopupMenu.ID, "Active", false);
+							this.LastID = GridPopupMenu.ID;
+							this.LoadData();
+							break;
+						}
+
 						TheUser.Location.UpdateReferralSourceGroupActive(GridPopupMenu.ID, false);
 
 						this.LastGroupID = GridPopupMenu.ID;
@@ -1151,6 +1168,7 @@ namespace NorroTra.Modules.Setup
             {
                 State = CurrentState.Group;
                 ControlPanel.Visible = false;
+                LoadState();
             }
         }
 
