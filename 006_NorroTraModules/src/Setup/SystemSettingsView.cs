@@ -198,6 +198,7 @@ namespace NorroTra.Modules.Setup
                 // The grid's rows are cleared before the reload so that a refresh after an add or
                 // delete does not duplicate rows.
                 this.ReviewGridDataSource.Rows.Clear();
+                this.DeleteButton.SharedProps.Enabled = false;
                 using (var b = new CommonBp(this.TheUser.ConnectionString))
                 {
                     foreach (var url in b.GetReviewRequestUrls(this.TheUser.Location.FacilityID))
