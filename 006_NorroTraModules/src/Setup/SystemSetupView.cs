@@ -742,7 +742,7 @@ namespace NorroTra.Modules.Setup
 
         /// <summary>
         /// An empty value restores every top and second level row and collapses sections. A row
-        /// hidden by HideRow is shown again on this reset, because the Hidden cell is not consulted
+        /// hidden by HideRow stays hidden on this reset, because the Hidden cell is consulted
         /// here.
         /// </summary>
         private void FilterGrid(string value)
@@ -751,12 +751,12 @@ namespace NorroTra.Modules.Setup
             {
                 foreach (UltraGridRow dRow in MenuGrid.Rows)
                 {
-                    dRow.Hidden = false;
+                    dRow.Hidden = dRow.GBool("Hidden");
                     dRow.CollapseAll();
 
                     foreach (UltraGridRow cRow in dRow.ChildBands[0].Rows)
                     {
-                        cRow.Hidden = false;
+                        cRow.Hidden = cRow.GBool("Hidden");
                     }
                 }
 
