@@ -118,10 +118,11 @@ namespace NorroTra.Modules.Setup
                 ValueList.AddRange(pb.GetTpFreqSetupValue());
 
 
+                SetupDataSource.Rows.Clear();
                 foreach (TpFreqSetup tpFreqSetup in pb.GetTpFreqSetupList())
                 {
-                    // Rows are appended to SetupDataSource without clearing it first, so each call
-                    // to LoadData adds another copy of every plan length.
+                    // SetupDataSource is cleared first, so each call to LoadData shows every plan
+                    // length once.
                     SetupDataSource.Rows.Add(new object[]
                     {
                          tpFreqSetup.ID,
@@ -205,7 +206,7 @@ namespace NorroTra.Modules.Setup
             }
             ValueGrid.AddRow(newSetupValue.ID, newSetupValue.Ordinal, newSetupValue.FreqNum, newSetupValue.FreqTimeSpan,
                 newSetupValue.Interval, newSetupValue.FreqTimeSpan, newSetupValue.DurNum, newSetupValue.DurTimeSpan,
-                newSetupValue.Description);
+                CydeVo.Extensions.TpFreqDesc(newSetupValue.FreqNum, newSetupValue.FreqTimeSpan, newSetupValue.Interval, newSetupValue.DurNum, newSetupValue.DurTimeSpan));
 
             ValueList.Add(newSetupValue);
 
@@ -383,17 +384,21 @@ namespace NorroTra.Modules.Setup
                 {
                     myBase.DeleteTpFreqSetupValue(e.Value);
                 }
-                // With an active plan length only that one is refreshed. Otherwise every row is
-                // recalculated, all from the same ValueGrid contents.
+                // With an active plan length only that one is refreshed. Otherwise only the plan
+                // length that owned the deleted step is recalculated from ValueGrid.
                 if (ListGrid.ActiveRow != null)
                 {
                     UpdateTpFreq(ID);
                 }
                 else
                 {
+                    TpFreqSetupValue deletedValue = ValueList.FirstOrDefault(x => x.ID == e.Value);
                     foreach (UltraGridRow dRow in ListGrid.Rows)
                     {
-                        UpdateTpFreq(dRow.GId());
+                        if (deletedValue != null && dRow.GId() == deletedValue.TpFreqSetupID)
+                        {
+                            UpdateTpFreq(dRow.GId());
+                        }
                     }
                 }
             }
