@@ -103,7 +103,11 @@ namespace NorroTra.Modules.Setup
         {
             try
             {
-                return MyLoc.InsertMicroNote(new MicroNote { Type = textType, Region = "", Description = Description, IsHtml = isHtml, Value = Value });
+                var mn = new MicroNote { Type = textType, Region = "", Description = Description, IsHtml = isHtml, Value = Value };
+                mn.ID = MyLoc.InsertMicroNote(mn);
+                if (mn.ID > 0)
+                    MicroNotes.Add(mn);
+                return mn.ID;
             }
             catch (Exception ex)
             {
@@ -129,8 +133,8 @@ namespace NorroTra.Modules.Setup
 
 		/// <summary>
 		/// For each stage, the note is updated if it was loaded, otherwise inserted. IDs come from
-		/// the last Initialize, so a note inserted here is still absent from MicroNotes, and saving
-		/// again without reloading inserts it again.
+		/// the last Initialize, and a note inserted here is added to MicroNotes, so saving again
+		/// without reloading updates it.
 		/// </summary>
 		private bool Save()
 		{
