@@ -65,6 +65,8 @@ namespace NorroTra.Modules.Setup
 
 		private int LastID { get; set; }
 
+		private int EditID;
+
 		private bool InactiveVisible => InactiveTool.Checked;
 
 		private int ID
@@ -150,6 +152,7 @@ namespace NorroTra.Modules.Setup
 			}
 			// An id of 0 opens the editor for a new user, which is how Add works. The false value
 			// is passed for editing, whereas activation passes true.
+			EditID = id;
 			UserView.Initialize(id, false);
 			((Control)UserView).Visible = true;
 			// While the editor is shown, Add and Show Inactive are hidden and Return is shown. The
@@ -244,10 +247,10 @@ namespace NorroTra.Modules.Setup
             {
 				using (CommonBp bp = new CommonBp(TheUser.ConnectionString))
 				{
-					// Only databases the selected user is not yet linked to are offered. When
+					// Only databases the edited user is not yet linked to are offered. When
 					// nothing is left, or the lookup fails, the method returns before showing the
 					// picker.
-					var list = bp.GetUserFacilityList(this.ID);
+					var list = bp.GetUserFacilityList(EditID);
 					foreach (var database in TheUser.Databases.OrderBy(x => x.Location))
 					{
 						if (!list.Where(x => x.ID == database.ID).Any())
@@ -275,7 +278,7 @@ namespace NorroTra.Modules.Setup
 			{
 				using (CommonBp bp = new CommonBp(TheUser.ConnectionString))
 				{
-					bp.InsertUserFacilityAccess(TheUser.DesktopUserID, this.ID, selectedId);
+					bp.InsertUserFacilityAccess(TheUser.DesktopUserID, EditID, selectedId);
 				}
 				// The location is inserted first, and the open editor then reloads its facility
 				// list to show the new location with it selected.
@@ -502,6 +505,7 @@ namespace NorroTra.Modules.Setup
 
         private void UserView_OnNewUser(object sender, IntEventArgs e)
         {
+			EditID = e.Value;
 			LoadData(e.Value);
         }
 
