@@ -686,8 +686,8 @@ namespace NorroTra.Modules.Setup
         }
 
         /// <summary>
-        /// Deletes the denial on the server only. The local list still holds the record until
-        /// LoadReports runs again.
+        /// Deletes the denial on the server only. The caller removes the record from the local
+        /// list.
         /// </summary>
         private bool DeleteReportViewDenied(int ID)
         {
@@ -1387,7 +1387,9 @@ namespace NorroTra.Modules.Setup
 
                 if (ds.Any())
                 {
-                    DeleteReportViewDenied(ds.First().ID);
+                    UserFacilityReportViewDenied d = ds.First();
+
+                    if (DeleteReportViewDenied(d.ID)) ReportViewsDenied.Remove(d);
                 }
             }
             else
