@@ -345,6 +345,36 @@ namespace NorroTra.Modules.Setup
             LoadNoteModules();
         }
 
+        /// <summary>
+        /// Stores the current grid order of the selected sections as their ordinals.
+        /// </summary>
+        private void SaveModuleOrder()
+        {
+            using (NoteBp bp = new NoteBp(TheUser.ConnectionString))
+            {
+                foreach (UltraGridRow dRow in ModuleGrid.Rows)
+                {
+                    var module = VisitCodeNoteModules.Where(x => x.NoteModuleID == dRow.GId()).FirstOrDefault();
+                    if (module == null)
+                        continue;
+
+                    bp.UpdateVisitCodeNoteModule(new UpdateVisitCodeNoteModuleQueryObj()
+                    {
+                        VisitCodeID = VisitCodeID,
+                        DoctorID = DoctorID,
+                        NoteModuleID = module.NoteModuleID,
+                        Ordinal = dRow.Index + 1,
+                        SOAP = module.SOAP,
+                        InitialVisit = module.InitialVisit,
+                        Coding = module.Coding,
+                        CopyData = module.CopyData,
+                    });
+                }
+            }
+
+            LoadNoteModules();
+        }
+
         #endregion
 
         #region Custom Modules
@@ -598,6 +628,8 @@ namespace NorroTra.Modules.Setup
                 {
                     ModuleGrid.Rows.Move(ModuleGrid.ActiveRow, rowIndex);
                 }
+
+                SaveModuleOrder();
             }
             else
             {
@@ -614,6 +646,7 @@ namespace NorroTra.Modules.Setup
                 {
                     //move the dragged row to the DragDrop location
                     ModuleGrid.Rows.Move(dragRow, rowIndex);
+                    SaveModuleOrder();
                 }
             }
         }
