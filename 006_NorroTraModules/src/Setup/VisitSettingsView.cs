@@ -294,9 +294,9 @@ namespace NorroTra.Modules.Setup
             // and skip a doctor.
             for (int i = doctors.Count - 1; i >= 0; i--)
             {
-                // Providers that already have a setting for this copy type are left out. They
-                // already have a column.
-                if (doctorSettings.Where(x => x.DoctorID == doctors[i].ID).Any()) doctors.RemoveAt(i);
+                // Providers that already have a setting for this copy type, or a column in the
+                // grid, are left out.
+                if (doctorSettings.Where(x => x.DoctorID == doctors[i].ID).Any() || ((DataTable)OvCopyGrid.DataSource).Columns.Contains(doctors[i].ID.ToString())) doctors.RemoveAt(i);
             }
             // With every eligible provider already present, the dialog is not shown at all.
             if (doctors.Count == 0)
@@ -379,7 +379,7 @@ namespace NorroTra.Modules.Setup
             var dt = (DataTable)grid.DataSource;
             // This column is added to the bound table, and the grid band picks it up. The loop
             // below then finds it by key to set the caption and the values.
-            dt.Columns.Add(id.ToString());
+            dt.Columns.Add(id.ToString(), dt.Columns["0"].DataType);
             foreach (var col in grid.DisplayLayout.Bands[0].Columns)
             {
                 if (col.Key == id.ToString())
@@ -390,10 +390,13 @@ namespace NorroTra.Modules.Setup
                         // A new provider column starts as a copy of the DEFAULT column's choices.
                         row.Cells[id.ToString()].Value = row.Cells["0"].Value;
                     }
-                    // The column gets the grid's "copy" value list, so it shows the same dropdown
-                    // as the columns set up in InitializeLayout.
-                    col.ValueList = grid.DisplayLayout.ValueLists["copy"];
-                    col.Style = Infragistics.Win.UltraWinGrid.ColumnStyle.DropDownList;
+                    // A string column gets the grid's "copy" value list, so it shows the same
+                    // dropdown as the columns set up in InitializeLayout.
+                    if (dt.Columns["0"].DataType != typeof(bool))
+                    {
+                        col.ValueList = grid.DisplayLayout.ValueLists["copy"];
+                        col.Style = Infragistics.Win.UltraWinGrid.ColumnStyle.DropDownList;
+                    }
                     break;
                 }
             }
