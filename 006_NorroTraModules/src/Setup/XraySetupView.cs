@@ -223,6 +223,10 @@ namespace NorroTra.Modules.Setup
 				Loading = true;
 				ListGrid.Rows[ListGrid.Rows.Count - 1].Activate();
 				Loading = false;
+				foreach (var item in CtrlList.Where(x => x.ID == 0))
+				{
+					item.ID = e.Value.ID;
+				}
 			}
 			else
 			{
