@@ -60,7 +60,7 @@ namespace NorroTra.Modules.Shi
 
             foreach (Control c in pnl.Controls)
             {
-                if (c.GetType().Name == "UltraChart")
+                if (c.GetType().Name == "UltraChart" && shi_list.Count > 0)
                 {
                     c.DoubleClick += new EventHandler(Chart_DoubleClick);
                 }
