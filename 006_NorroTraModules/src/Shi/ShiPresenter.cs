@@ -475,17 +475,18 @@ namespace NorroTra.Modules.Shi
     private void Save()
     {
       // The view's copy replaces the loaded record, so edits made on the form are what get stored.
+      var loadedId = ShinID;
       MyShi = ShiView.GetShi();
 
       int MyShinId;
       // A new record gets its row inserted first; every later update is keyed on the ID returned.
-      if (ShinID == 0)
+      if (ShinID == 0 && loadedId == 0)
       {
         MyShinId = Db.InsertShin(PatientCaseID, MyShi.VisitDate, TreatProvID);
       }
       else
       {
-        MyShinId = ShinID;
+        MyShinId = ShinID != 0 ? ShinID : loadedId;
       }
 
       // may have to update
