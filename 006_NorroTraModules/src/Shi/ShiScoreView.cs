@@ -64,7 +64,7 @@ namespace NorroTra.Modules.Shi
                 ctrl.SetValue(-1);
             }
 
-            if (ShinID > 0 || MyShi != null)
+            if (MyShi != null)
             {
                 ExamTypeEditor.Value = MyShi.ExamType;
                 XrayEditor.Checked = MyShi.Xray;
@@ -257,9 +257,9 @@ namespace NorroTra.Modules.Shi
             {
                 if (ctrl.GetType().Name == "ShiScore")
                 {
+                    ctrl.Enabled = false;
                     ((ShiScore)ctrl).SetValue(-1);
                     ((ShiScore)ctrl).Score = -1;
-                    ctrl.Enabled = false;
                 }
             }
         }
