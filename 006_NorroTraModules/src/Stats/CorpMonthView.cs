@@ -9,6 +9,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Diagnostics;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Windows.Forms;
 namespace NorroTra.Modules.Stats
@@ -301,13 +302,13 @@ namespace NorroTra.Modules.Stats
                                     UltraGridColumn column = enumerator2.Current;
                                     // Numbers are written as TEXT or DOLLAR formulas, so the cells
                                     // hold formatted text rather than raw numbers. The value is
-                                    // inserted with ToString, so the output depends on the current
-                                    // culture's number format.
-                                    switch (column.DataType.ToString())
+                                    // inserted with the invariant number format; empty values are
+                                    // copied as plain values.
+                                    switch ((row.Cells[column.Index].Value == null || row.Cells[column.Index].Value is DBNull) ? "" : column.DataType.ToString())
                                     {
                                         case "System.Int32":
                                             worksheet.Rows[index].Cells[column.Index]
-                                                .ApplyFormula("=TEXT(" + row.Cells[column.Index].Value.ToString() +
+                                                .ApplyFormula("=TEXT(" + Convert.ToString(row.Cells[column.Index].Value, CultureInfo.InvariantCulture) +
                                                               ", \"#,##0\")");
                                             worksheet.Rows[index].Cells[column.Index].CellFormat.Alignment =
                                                 Infragistics.Documents.Excel.HorizontalCellAlignment.Right;
@@ -320,13 +321,13 @@ namespace NorroTra.Modules.Stats
                                                 (column.Header.Caption == "AVS"))
                                             {
                                                 worksheet.Rows[index].Cells[column.Index]
-                                                    .ApplyFormula("=DOLLAR(" + row.Cells[column.Index].Value.ToString() +
+                                                    .ApplyFormula("=DOLLAR(" + Convert.ToString(row.Cells[column.Index].Value, CultureInfo.InvariantCulture) +
                                                                   ")");
                                             }
                                             else
                                             {
                                                 worksheet.Rows[index].Cells[column.Index]
-                                                    .ApplyFormula("=TEXT(" + row.Cells[column.Index].Value.ToString() +
+                                                    .ApplyFormula("=TEXT(" + Convert.ToString(row.Cells[column.Index].Value, CultureInfo.InvariantCulture) +
                                                                   ", \"#,##0.00\")");
                                             }
                                             worksheet.Rows[index].Cells[column.Index].CellFormat.Alignment =
@@ -336,7 +337,7 @@ namespace NorroTra.Modules.Stats
                                         // Non-numeric columns, such as the row label, are copied
                                         // as plain values.
                                         default:
-                                            worksheet.Rows[index].Cells[column.Index].Value = row.Cells[column.Index].Value;
+                                            worksheet.Rows[index].Cells[column.Index].Value = (row.Cells[column.Index].Value is DBNull) ? null : row.Cells[column.Index].Value;
                                             break;
                                     }
                                 }
