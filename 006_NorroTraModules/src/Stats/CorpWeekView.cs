@@ -171,8 +171,8 @@ namespace NorroTra.Modules.Stats
                 ws.Rows[cnt + 2].Cells[5].Value = "Total A/R";
                 ws.Rows[cnt + 2].Cells[5].CellFormat.Font.Bold = ExcelDefaultableBoolean.True;
                 // Reads ArGrid row 0, which exists only when the stats returned an ArStat; with no
-                // A/R row this throws and the export reports failure.
-                ws.Rows[cnt + 2].Cells[6].ApplyFormula($"=DOLLAR({ArGrid.Rows[0].Cells["Total A/R"].Value})");
+                // A/R row the total is written as zero.
+                ws.Rows[cnt + 2].Cells[6].ApplyFormula($"=DOLLAR({(ArGrid.Rows.Count > 0 ? ArGrid.Rows[0].Cells["Total A/R"].Value : 0)})");
                 ws.Rows[cnt + 2].Cells[6].CellFormat.Alignment = HorizontalCellAlignment.Right;
                 f = new System.IO.FileInfo(filePath);
             } catch (Exception x) {
