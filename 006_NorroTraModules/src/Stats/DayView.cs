@@ -551,6 +551,11 @@ namespace NorroTra.Modules.Stats
 
         void LocationEditor_OnSearch(object sender, TextEventArgs e)
         {
+            if (Bgw.IsBusy)
+            {
+                return;
+            }
+
             this.ShowWaitCursor();
 
             if (Reports.Helpers.LocationSearch(LocationEditor, ToolTipManager, LocData, SelectedConsultants, SelectedDatabases, true))
