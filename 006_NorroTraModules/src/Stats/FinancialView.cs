@@ -59,7 +59,7 @@ namespace NorroTra.Modules.Stats
             if (!Bgw.IsBusy) 
                 { 
                 CurrentStatType = StatType.All; 
-                this.ShowWaitCursor(); Bgw.RunWorkerAsync(); 
+                this.ShowWaitCursor(); DisableMe(); Bgw.RunWorkerAsync(); 
                 }
             }
         #endregion
@@ -72,13 +72,15 @@ namespace NorroTra.Modules.Stats
             if (Bgw.IsBusy) { e.Cancel = true; CloseRequest = true; }
             }
         /// <summary>
-        /// This only disables UltraButtons that sit directly inside the top-level panels. Editors
-        /// such as TierEditor stay enabled.
+        /// This disables UltraButtons that sit directly inside the top-level panels, and the
+        /// IncludePI check box. Other editors such as TierEditor stay enabled.
         /// </summary>
         private void DisableMe() { foreach (Control pnl in this.Controls) { foreach (Control ct in pnl.Controls)
-                { if (ct.GetType().Name == "UltraButton") { ct.Enabled = false; } } } }
+                { if (ct.GetType().Name == "UltraButton") { ct.Enabled = false; } } }
+            IncludePIEditor.Enabled = false; }
         private void EnableMe() { foreach (Control pnl in this.Controls) { foreach (Control ct in pnl.Controls)
-                { if (ct.GetType().Name == "UltraButton") { ct.Enabled = true; } } } }
+                { if (ct.GetType().Name == "UltraButton") { ct.Enabled = true; } } }
+            IncludePIEditor.Enabled = true; }
         private void LoadCharges()
             {
             OnDisplayMsg?.Invoke(this, new TextEventArgs("Financial: Loading Charges Not Entered"));
