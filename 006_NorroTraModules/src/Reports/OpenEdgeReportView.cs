@@ -942,11 +942,11 @@ namespace NorroTra.Modules.Reports
             {
                 // The grid shows the plain "R" column while exporting so the sheet marks
                 // reconciled rows. ResetGrid runs after the try block, so the layout is restored
-                // even when the export fails or the save dialog is cancelled.
+                // even when the export fails; a cancelled save dialog restores it before returning.
                 PrepGrid();
                 export_path = Methods.GetFilePath("Save File As", TheUser.GetUniversalUserSetting("BatchReportPath"),
                                                   string.Format("BatchReport {0} to {1}.xlsx", DateFromBox.DateTime.FileDate(), DateToBox.DateTime.FileDate()), Constants.ExcelFileFilter);
-                if(export_path.Length == 0) { return; }
+                if(export_path.Length == 0) { ResetGrid(); return; }
                 TheUser.UpdateUniversalUserSetting("BatchReportPath", Path.GetDirectoryName(export_path));
                 // Any existing file is deleted before saving to the chosen path.
                 if(File.Exists(export_path)) { File.Delete(export_path); }
