@@ -376,9 +376,7 @@ namespace NorroTra.Modules.Reports
                 try
                 {
                     var label = (XRLabel)sRpt.FindControl("StmtMsgLabel", true);
-                    // The size is converted to a whole number of points. A fractional string makes
-                    // Convert.ToInt32 throw, which falls through to the catch so the label keeps
-                    // its designed font.
+                    // The size is read as points and may be fractional, as the font dialog allows.
                     if (msgFont.Name.Length > 0 && msgFont.Size.IsNumeric())
                     {
                         if (msgFont.Bold || msgFont.Italic || msgFont.Underline)
@@ -408,11 +406,11 @@ namespace NorroTra.Modules.Reports
                             {
                                 fontStyle = FontStyle.Underline;
                             }
-                            label.Font = new Font(msgFont.Name, Convert.ToInt32(msgFont.Size), fontStyle);
+                            label.Font = new Font(msgFont.Name, Convert.ToSingle(msgFont.Size), fontStyle);
                         }
                         else
                         {
-                            label.Font = new Font(msgFont.Name, Convert.ToInt32(msgFont.Size));
+                            label.Font = new Font(msgFont.Name, Convert.ToSingle(msgFont.Size));
                         }
                     }
                     if (msgFont.Color.IsNumeric())
