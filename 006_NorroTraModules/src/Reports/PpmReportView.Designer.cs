@@ -300,7 +300,15 @@ namespace NorroTra.Modules.Reports
             string path = Methods.GetFilePath("Export Path",TheUser.GetLastStatSaveLocation(),des,Constants.ExcelFileFilter);
             if (path.Length == 0) return;
             var workbook = ExcelExporter.Export(grd, Infragistics.Documents.Excel.WorkbookFormat.Excel2007);
-            workbook.Save(path);
+            try
+            {
+                workbook.Save(path);
+            }
+            catch (System.IO.IOException ex)
+            {
+                Methods.DisplayEx("PpmReportView.Export", ex.Message);
+                return;
+            }
             if (Methods.GetYesNo("Would you like to open the file?","File Exported"))
             {
                 System.Diagnostics.Process.Start(path);

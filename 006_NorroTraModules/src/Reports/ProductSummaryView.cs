@@ -88,7 +88,15 @@ namespace NorroTra.Modules.Reports
             ws.DisplayOptions.PanesAreFrozen = true;
             ws.DisplayOptions.FrozenPaneSettings.FrozenRows = 1;
 
-            wb.Save(fi.FullName);
+            try
+            {
+                wb.Save(fi.FullName);
+            }
+            catch (IOException ex)
+            {
+                Methods.DisplayEx("ProductSummaryView.Export", ex.Message, false);
+                return false;
+            }
 
             return true;
         }
