@@ -148,5 +148,28 @@ namespace Enterprise.Tests
                 Assert.DoesNotContain(Run(), p => p.PatientID == 4350);
             }, "northdesk", "North#2024");
         }
+
+        /// <summary>
+        /// Statements → Settings where the message font size was saved as 10.5 (the font dialog takes a
+        /// typed size): the screen opens without an error and its Save keeps Main's stored choices
+        /// (cards, stub and charge detail on) and the size.
+        /// </summary>
+        [Fact]
+        public void SettingsWithAFractionalFontSizeOpenAndSaveTheStoredChoices()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                TestLogin.LogIn(server).Location.UpdateStatementSetting("MsgFontSize", "10.5");
+                using (var form = new Form())
+                using (var view = new NorroTra.Modules.Reports.StatementSettingsView())
+                {
+                    form.Controls.Add(view);
+                    Assert.Empty(LedgerEditChargeTests.ClosingDialogs(view.Initialize));
+                    Assert.True((bool)view.GetType().GetMethod("SaveSettings", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, null));
+                }
+                var stored = TestLogin.LogIn(server).Location;
+                Assert.Equal(new[] { "1", "1", "1", "10.5" }, new[] { "CC", "Stub", "ChgDetail", "MsgFontSize" }.Select(c => stored.GetStatementSetting(c)));
+            }
+        }
     }
 }
