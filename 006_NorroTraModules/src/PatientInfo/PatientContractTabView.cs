@@ -310,6 +310,10 @@ namespace NorroTra.Modules.PatientInfo
                 BalanceListView.OnViewPayment += BalanceListView_OnViewPayment;
                 BalanceListView.OnHide += BalanceListView_OnHide;
             }
+            else if (BalanceState == TabState.None)
+            {
+                BalanceListView.Initialize(PatientID);
+            }
             LoadControl(BalanceListView, TabType.Balance);
             if (id > 0)
             {
