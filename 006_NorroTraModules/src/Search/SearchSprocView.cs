@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using CydeVo;
@@ -170,7 +171,7 @@ namespace NorroTra.Modules.Search
             {
                 try
                 {
-                    foreach (UltraGridRow row in this.ListGrid.Rows)
+                    foreach (UltraGridRow row in this.ListGrid.Rows.ToList())
                     {
                         // The static Equals compares boxed values, so Value must have the same
                         // type as the cell value. A boxed int 1 does not equal a boxed long 1.
