@@ -276,5 +276,31 @@ namespace Enterprise.Tests
                     Assert.Equal("Medicare Part B", Shown().Controls.Find("CompanyLabel", true).Single().Text);
                 });
         }
+
+        /// <summary>
+        /// Patient Info → Insurance with two pending entries for Nguyen: the close button of the one not
+        /// shown, answered Yes, deletes that entry and keeps the shown one.
+        /// </summary>
+        [Fact]
+        public void ClosingAPendingTabNotShownDeletesItsOwnEntry()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+                LedgerEditChargeTests.InMainWindow(server, user =>
+                {
+                    int first, second;
+                    using (var bp = new InsuranceBp(user.ConnectionString))
+                    {
+                        first = bp.PatientInsTemp(new PatientInsTemp { PatientID = 2, CarrierID = 1, RelID = 1, IDNum = "P100" }).ID;
+                        second = bp.PatientInsTemp(new PatientInsTemp { PatientID = 2, CarrierID = 2, RelID = 1, IDNum = "P200" }).ID;
+                    }
+                    user.MainPresenter.LoadPatientForm(2);
+                    var view = user.MainPresenter.GetControls<PatientView>().Single();
+                    view.ShowTab("ins");
+                    var tabs = ViewParts.Part<Infragistics.Win.UltraWinTabControl.UltraTabStripControl>(ViewParts.Descendants(view).OfType<PatientInsTabView>().Single(), "TabMain");
+                    tabs.SelectedTab = tabs.Tabs["t" + first];
+                    Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => tabs.CloseTab(tabs.Tabs["t" + second]), ViewParts.PressYes));
+                    Assert.Equal(new[] { first }, server.Records("patientinstemps").Select(r => (int)r["ID"]));
+                });
+        }
     }
 }
