@@ -437,7 +437,7 @@ namespace NorroTra.Modules.Inventory
 
             if (key == "report")
             {
-                OnShowChargesReport?.Invoke(this, new IdEventArgs(PopupMenu.ID));
+                OnShowChargesReport?.Invoke(this, new IdEventArgs((int)PopupMenu.GetValue("ItemID")));
                 return;
             }
 
