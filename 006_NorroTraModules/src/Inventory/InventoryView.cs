@@ -233,6 +233,7 @@ namespace NorroTra.Modules.Inventory
         {
           this.TaxGrid = new TaxGridView();
           this.TaxGrid.Initialize(this.ShowInactive, this.IsReadOnly);
+          this.TaxGrid.OnShowChargesReport += new EventHandler<IdEventArgs>(ItemGrid_OnShowChargesReport);
         }
 
         this.AddControl(this.TaxGrid);
