@@ -1171,10 +1171,10 @@ namespace CydeVo
         public static string TranMoney(this decimal input)
         {
 
-            // Uses the current culture's ToString. Two zero decimals are dropped and others are
-            // cut to two digits without rounding. Example: 12.00 gives "12" and 12.5 gives "12.5".
-            // A culture with ',' as its decimal mark never splits on '.'.
-            var bleep = input.ToString().Split('.');
+            // Written with the invariant culture's '.' whatever the user's culture. Two zero decimals
+            // are dropped and others are cut to two digits without rounding. Example: 12.00 gives
+            // "12" and 12.5 gives "12.5".
+            var bleep = input.ToString(CultureInfo.InvariantCulture).Split('.');
             if (bleep.Length == 1)
                 return bleep[0];
             return bleep[0] + (bleep[1].Left(2) == "00" ? "" : "." + bleep[1].Left(2));

@@ -667,7 +667,7 @@ namespace NorroTra.Modules.Pos
                 {
                     payment_method = "cc",
                     action = "sale",
-                    transaction_amount = Amount.ToString(),
+                    transaction_amount = Amount.ToString(System.Globalization.CultureInfo.InvariantCulture),
                     location_id = FortisLocationId,
                     contact_id = PatientID == 0 ? "" : FortisHelpers.GetContactId(PatientID, SaveCardAlias),
                     parent_close = true,
@@ -717,7 +717,7 @@ namespace NorroTra.Modules.Pos
                 {
                     payment_method = "cc",
                     action = "sale",
-                    transaction_amount = Amount.ToString(),
+                    transaction_amount = Amount.ToString(System.Globalization.CultureInfo.InvariantCulture),
                     location_id = FortisLocationId,
                     contact_id = PatientID == 0 ? "" : FortisHelpers.GetContactId(PatientID, SaveCardAlias),
                     parent_close = true,
