@@ -117,6 +117,28 @@ namespace Enterprise.Tests
             }
         }
 
+        /// <summary>
+        /// A new SHI record for Garcia's case saved twice from its form (Save, then Save again): the
+        /// second save updates the record the first one stored instead of inserting another.
+        /// </summary>
+        [Fact]
+        public void NewShiRecordSavedTwiceFromItsFormIsStoredOnce()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var db = SignIn(server);
+                using (var form = new ZendeTor.ControlForm())
+                using (var shi = new NorroTra.Modules.Shi.ShiPresenter(db, 1, DateTime.Today, 1, null, form))
+                {
+                    shi.Start();
+                    var view = (NorroTra.Modules.Shi.ShiView)shi.View;
+                    view.CloseControl();
+                    view.CloseControl();
+                }
+                Assert.Single(server.Records("shins"), r => (int)r["PatientCaseID"] == 1);
+            }
+        }
+
         [Fact]
         public void APostureSideSetIsTheSideTheEditorReadsBack()
         {
