@@ -139,6 +139,30 @@ namespace Enterprise.Tests
             }
         }
 
+        /// <summary>
+        /// Schmidt's SHI record of both regions opened, its exam type set to Cervical and saved: the
+        /// lumbar findings it held are kept, not overwritten with -1.
+        /// </summary>
+        [Fact]
+        public void ShiRecordSwitchedToCervicalKeepsItsLumbarFindings()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var db = SignIn(server);
+                using (var form = new ZendeTor.ControlForm())
+                using (var shi = new NorroTra.Modules.Shi.ShiPresenter(db, 2, new DateTime(2025, 3, 10), 1, null, form))
+                {
+                    shi.Start(1);
+                    var view = (NorroTra.Modules.Shi.ShiView)shi.View;
+                    var scores = ViewParts.Part<NorroTra.Modules.Shi.ShiScoreView>(view, "MyShiScoreView");
+                    ViewParts.Part<Infragistics.Win.UltraWinEditors.UltraComboEditor>(scores, "ExamTypeEditor").Value = 1;
+                    view.CloseControl();
+                }
+                var shin = server.Records("shins").Single(r => (int)r["ID"] == 1);
+                Assert.Equal((1, 2, 4), ((int)shin["RomL"], (int)shin["PostureL"], (int)shin["VasL"]));
+            }
+        }
+
         [Fact]
         public void APostureSideSetIsTheSideTheEditorReadsBack()
         {
