@@ -1096,14 +1096,19 @@ namespace NorroTra.Modules.Scheduler
                 appts = ApptList.Where(x => x.PatientID == PatientID && x.VisitCodeID == VisitCodeID && x.ApptDate == time.Date);
                 if (appts.Any())
                 {
-                    ApptList.Remove(appts.First());
+                    Appt replaced = appts.First();
+                    ApptList.Remove(replaced);
                     foreach (Infragistics.Win.UltraWinSchedule.Appointment appt in CalInfo.Appointments)
                     {
-                        if ((int)appt.DataKey == CurrentId)
+                        if ((int)appt.DataKey == replaced.ID)
                         {
                             CalInfo.Appointments.Remove(appt);
                             break;
                         }
+                    }
+                    if (replaced.ID != CurrentId)
+                    {
+                        CurrentId--;
                     }
                 }
                 else
