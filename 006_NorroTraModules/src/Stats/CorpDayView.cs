@@ -8,6 +8,7 @@ using ZendeTor;
 using NorroTra.Properties;
 using System;
 using System.Data;
+using System.Globalization;
 using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
@@ -117,7 +118,7 @@ namespace NorroTra.Modules.Stats
                             case "System.Int32":
                                 // The cell value is written as literal text into the formula. TEXT
                                 // makes the result a formatted string, not a number.
-                                vSheet.Rows[vRow].Cells[vColumn.Index].ApplyFormula("=TEXT(" + vGridRow.Cells[vColumn.Index].Value + ", \"#,##0\")");
+                                vSheet.Rows[vRow].Cells[vColumn.Index].ApplyFormula("=TEXT(" + Convert.ToString(vGridRow.Cells[vColumn.Index].Value, CultureInfo.InvariantCulture) + ", \"#,##0\")");
                                 vSheet.Rows[vRow].Cells[vColumn.Index].CellFormat.Alignment = HorizontalCellAlignment.Right;
                                 break;
                             case "System.Decimal":
@@ -125,11 +126,11 @@ namespace NorroTra.Modules.Stats
                                 // other decimal columns are treated as currency.
                                 if (vColumn.Header.Caption == "Prospects Avg")
                                 {
-                                    vSheet.Rows[vRow].Cells[vColumn.Index].ApplyFormula("=TEXT(" + vGridRow.Cells[vColumn.Index].Value + ", \"#,##0.00\")");
+                                    vSheet.Rows[vRow].Cells[vColumn.Index].ApplyFormula("=TEXT(" + Convert.ToString(vGridRow.Cells[vColumn.Index].Value, CultureInfo.InvariantCulture) + ", \"#,##0.00\")");
                                 }
                                 else if (vGridRow.Cells[vColumn.Index].Value.ToString().IsNumeric())
                                 {
-                                    vSheet.Rows[vRow].Cells[vColumn.Index].ApplyFormula("=DOLLAR(" + vGridRow.Cells[vColumn.Index].Value + ")");
+                                    vSheet.Rows[vRow].Cells[vColumn.Index].ApplyFormula("=DOLLAR(" + Convert.ToString(vGridRow.Cells[vColumn.Index].Value, CultureInfo.InvariantCulture) + ")");
                                 }
                                 else
                                 {

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
@@ -139,7 +140,7 @@ namespace NorroTra.Modules.Stats
                                 // The grid value is written into a TEXT formula, so the cell holds
                                 // text, not a number. For example, 1234 becomes =TEXT(1234,
                                 // "#,##0"), shown as "1,234".
-                                ws.Rows[cnt].Cells[col.Index].ApplyFormula("=TEXT(" + row.Cells[col.Index].Value.ToString()
+                                ws.Rows[cnt].Cells[col.Index].ApplyFormula("=TEXT(" + Convert.ToString(row.Cells[col.Index].Value, CultureInfo.InvariantCulture)
                                     + ", \"#,##0\")");
                                 ws.Rows[cnt].Cells[col.Index].CellFormat.Alignment = HorizontalCellAlignment.Right;
                                 break;
@@ -147,13 +148,13 @@ namespace NorroTra.Modules.Stats
                                 // Matches the caption set in MyGrid_InitializeLayout, so renaming
                                 // "Prospects Avg" there sends this column down the DOLLAR branch.
                                 if (col.Header.Caption == "Prospects Avg") {
-                                    ws.Rows[cnt].Cells[col.Index].ApplyFormula("=TEXT(" + row.Cells[col.Index].Value.ToString()
+                                    ws.Rows[cnt].Cells[col.Index].ApplyFormula("=TEXT(" + Convert.ToString(row.Cells[col.Index].Value, CultureInfo.InvariantCulture)
                                         + ", \"#,##0.00\")");
                                 } else if (row.Cells[col.Index].Value.ToString().IsNumeric()) {
                                     // Values that pass IsNumeric are wrapped in DOLLAR; anything
                                     // else, such as an empty cell, is written as DOLLAR(0) so the
                                     // formula always parses.
-                                    ws.Rows[cnt].Cells[col.Index].ApplyFormula("=DOLLAR(" + row.Cells[col.Index].Value.ToString()
+                                    ws.Rows[cnt].Cells[col.Index].ApplyFormula("=DOLLAR(" + Convert.ToString(row.Cells[col.Index].Value, CultureInfo.InvariantCulture)
                                         + ")");
                                 } else {
                                     ws.Rows[cnt].Cells[col.Index].ApplyFormula("=DOLLAR(0)");
@@ -172,7 +173,7 @@ namespace NorroTra.Modules.Stats
                 ws.Rows[cnt + 2].Cells[5].CellFormat.Font.Bold = ExcelDefaultableBoolean.True;
                 // Reads ArGrid row 0, which exists only when the stats returned an ArStat; with no
                 // A/R row the total is written as zero.
-                ws.Rows[cnt + 2].Cells[6].ApplyFormula($"=DOLLAR({(ArGrid.Rows.Count > 0 ? ArGrid.Rows[0].Cells["Total A/R"].Value : 0)})");
+                ws.Rows[cnt + 2].Cells[6].ApplyFormula("=DOLLAR(" + Convert.ToString(ArGrid.Rows.Count > 0 ? ArGrid.Rows[0].Cells["Total A/R"].Value : 0, CultureInfo.InvariantCulture) + ")");
                 ws.Rows[cnt + 2].Cells[6].CellFormat.Alignment = HorizontalCellAlignment.Right;
                 f = new System.IO.FileInfo(filePath);
             } catch (Exception x) {

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 
@@ -128,11 +129,11 @@ namespace NorroTra.Modules.Stats
                                 // Int32 and Decimal values are written as TEXT formulas so Excel
                                 // shows thousands separators, e.g. 12345 becomes "12,345". The
                                 // resulting cell holds text, not a number.
-                                sheet.Rows[row].Cells[col].ApplyFormula("=TEXT(" + r.Cells[c.Index].Value + ", \"#,##0\")");
+                                sheet.Rows[row].Cells[col].ApplyFormula("=TEXT(" + Convert.ToString(r.Cells[c.Index].Value, CultureInfo.InvariantCulture) + ", \"#,##0\")");
                                 sheet.Rows[row].Cells[col].CellFormat.Alignment = Infragistics.Documents.Excel.HorizontalCellAlignment.Right;
                                 break;
                             case "System.Decimal":
-                                sheet.Rows[row].Cells[col].ApplyFormula("=TEXT(" + r.Cells[c.Index].Value + ", \"#,##0.00\")");
+                                sheet.Rows[row].Cells[col].ApplyFormula("=TEXT(" + Convert.ToString(r.Cells[c.Index].Value, CultureInfo.InvariantCulture) + ", \"#,##0.00\")");
                                 sheet.Rows[row].Cells[col].CellFormat.Alignment = Infragistics.Documents.Excel.HorizontalCellAlignment.Right;
                                 break;
                             default:
@@ -140,7 +141,7 @@ namespace NorroTra.Modules.Stats
                                 // type is neither Int32 nor Decimal.
                                 if (c.Header.Caption == "PT Unit Average")
                                 {
-                                    sheet.Rows[row].Cells[col].ApplyFormula("=TEXT(" + r.Cells[c.Index].Value + ", \"#,##0.00\")");
+                                    sheet.Rows[row].Cells[col].ApplyFormula("=TEXT(" + Convert.ToString(r.Cells[c.Index].Value, CultureInfo.InvariantCulture) + ", \"#,##0.00\")");
                                     sheet.Rows[row].Cells[col].CellFormat.Alignment = Infragistics.Documents.Excel.HorizontalCellAlignment.Right;
                                 }
                                 else
