@@ -367,6 +367,11 @@ namespace NorroTra.Modules.Stats
         }
         private void LocationEditor_OnSearch(object sender, TextEventArgs e)
         {
+            if (Bgw.IsBusy)
+            {
+                return;
+            }
+
             this.ShowWaitCursor();
             // A run starts only when the search reports a changed selection. Otherwise the wait
             // cursor is reset here, because Run would not reset it.

@@ -418,6 +418,11 @@ namespace NorroTra.Modules.Stats
 
         private void LocationEditor_OnSearch(object sender, TextEventArgs e)
         {
+            if (Bgw.IsBusy)
+            {
+                return;
+            }
+
             this.ShowWaitCursor();
             // Runs straight away when the search changes the selection. Otherwise the wait cursor
             // is reset here, because Run would never reach the completion handler that resets it.
