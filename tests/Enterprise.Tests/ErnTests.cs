@@ -153,6 +153,52 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// Schmidt's Medicare charges billed, then Unprocessed ERNs → her ERN claim's patient search
+        /// picks her, and the billed claim is chosen: each ERN line keeps the charge of its own CPT code.
+        /// </summary>
+        [Fact]
+        public void RelinkedErnClaimGivesEachLineTheChargeOfItsCode()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                TestLogin.LogIn(server);
+                LedgerEditChargeTests.CreateClaims(server, "Electronic");
+                var context = SynchronizationContext.Current;
+                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                try
+                {
+                    using (var form = new Form())
+                    {
+                        var view = new ErnView { Dock = DockStyle.Fill };
+                        form.Controls.Add(view);
+                        form.Show();
+                        view.Initialize(12, 2026);
+                        var grid = ViewParts.Part<UltraGrid>(view, "ListGrid");
+                        ViewParts.PumpUntil(() => grid.Rows.Any(r => r.GId() == 1), 30);
+                        grid.ActiveRow = grid.Rows.First(r => r.GId() == 1);
+                        bool Select(Form dialog)
+                        {
+                            var select = ViewParts.Descendants(dialog).OfType<Button>().FirstOrDefault(b => b.Text == "Select");
+                            if (dialog.Text != "Select a Claim" || select == null || !select.Enabled) return false;
+                            select.PerformClick();
+                            return true;
+                        }
+                        LedgerEditChargeTests.ClosingDialogs(() => typeof(ErnView).GetMethod("PatSearch_RecSelected", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { 1, 4 }), Select);
+                    }
+                }
+                finally
+                {
+                    SynchronizationContext.SetSynchronizationContext(context);
+                }
+                int claimId = (int)server.Records("ernclaims").Single(c => (int)c["ID"] == 1)["ClaimID"];
+                var lines = server.Records("claimtrans").Where(l => (int)l["ClaimID"] == claimId).ToList();
+                var trans = server.Records("erntrans").Where(t => (int)t["ERNClaimID"] == 1).OrderBy(t => (int)t["ID"]).ToList();
+                Assert.Equal(new[] { "98940", "97140" }, trans.Select(t => (string)t["CPTCode"]));
+                Assert.Equal(trans.Select(t => (int)lines.Single(l => (string)l["CPTCode"] == (string)t["CPTCode"])["ChargeID"]), trans.Select(t => (int)t["ChargeID"]));
+            }
+        }
+
+        /// <summary>
         /// Unprocessed ERNs for 12/2026 → the ERN file's row → Reprocess ERN File, each Yes clicked; every
         /// other dialog goes to <paramref name="answer"/> first and is closed unless it takes it.
         /// </summary>

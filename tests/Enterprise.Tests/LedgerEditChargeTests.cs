@@ -396,7 +396,7 @@ namespace Enterprise.Tests
         }
 
         /// <summary>Bulk Billing → a billing type's charges → Create Claims, until its claims are made.</summary>
-        private static void CreateClaims(ApiServer.Server server, string billingType)
+        internal static void CreateClaims(ApiServer.Server server, string billingType)
         {
             var context = SynchronizationContext.Current;
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
