@@ -98,5 +98,37 @@ namespace Enterprise.Tests
                 Assert.Equal(new[] { 1 }, Today(Scheduler("frontdesk", "Desk#2024"), a => a.PatientID));
             }
         }
+
+        /// <summary>
+        /// Scheduler Settings → a provider's hours: Saturday (no stored hours) filled from 8:00 to 8:10,
+        /// then its 8:00 slot clicked off: the slot leaves the stored hours too, the others stay.
+        /// </summary>
+        [Fact]
+        public void ASlotClickedOffADayJustFilledLeavesTheStoredHours()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var user = TestLogin.LogIn(server);
+                user.MessagingCenter = new MessagingCenter(null);
+                var sched = user.Location.SchedulerData;
+                using (var form = new System.Windows.Forms.Form())
+                {
+                    var view = new NorroTra.Modules.Scheduler.TimeBlockView { Dock = System.Windows.Forms.DockStyle.Fill };
+                    form.Controls.Add(view);
+                    form.Show();
+                    view.Initialize(0, 1, sched.GetSchedSetup(0, 1).SchedSetupDayTimes, System.Drawing.Color.Black, 5);
+                    foreach (var day in new[] { "Su", "Mo", "Tu", "We", "Th", "Fr", "Sa" })
+                        ViewParts.Part<System.Windows.Forms.CheckBox>(view, day + "Editor").Checked = day == "Sa";
+                    ViewParts.Part<Infragistics.Win.UltraWinEditors.UltraDateTimeEditor>(view, "TimeFrom").Value = DateTime.Today.AddHours(8);
+                    ViewParts.Part<Infragistics.Win.UltraWinEditors.UltraDateTimeEditor>(view, "TimeTo").Value = DateTime.Today.AddHours(8).AddMinutes(10);
+                    ViewParts.Part<System.Windows.Forms.Button>(view, "FillButton").PerformClick();
+                    var cell = ViewParts.Part<Infragistics.Win.UltraWinGrid.UltraGrid>(view, "TimeGrid").Rows.Single(r => (int)r.Cells["block"].Value == 480).Cells["Sa"];
+                    typeof(NorroTra.Modules.Scheduler.TimeBlockView).GetMethod("TimeGrid_ClickCellButton", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(view, new object[] { null, new Infragistics.Win.UltraWinGrid.CellEventArgs(cell) });
+                }
+                Assert.Equal(new[] { 485, 490 }, server.Records("schedsetupdaytimes").Where(t => (int)t["VisitCodeID"] == 0 && (int)t["DoctorID"] == 1 && (int)t["DayID"] == 7)
+                    .Select(t => (int)t["TimeBlock"]).OrderBy(b => b));
+            }
+        }
     }
 }
