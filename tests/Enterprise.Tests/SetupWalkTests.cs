@@ -44,5 +44,36 @@ namespace Enterprise.Tests
                 }
             }
         }
+
+        /// <summary>
+        /// System Setup → Providers with Dr. Lopez shown: Add Provider, a new code, an entity type
+        /// and a name typed, then Save: no message, and the new provider is stored.
+        /// </summary>
+        [Fact]
+        public void ProviderAddedWhileAnotherIsShownIsSaved()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                TestLogin.LogIn(server);
+                using (var form = new System.Windows.Forms.Form())
+                {
+                    var view = new NorroTra.Modules.Setup.DoctorSetupView { Dock = System.Windows.Forms.DockStyle.Fill };
+                    form.Controls.Add(view);
+                    view.Initialize("doctor", form);
+                    var grid = ViewParts.Part<Infragistics.Win.UltraWinGrid.UltraGrid>(view, "ListGrid");
+                    grid.ActiveRow = grid.Rows.Single(r => (string)r.Cells["Code"].Value == "ALOPEZ");
+                    var on = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                    Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() =>
+                    {
+                        view.GetType().GetMethod("HandleToolClick", on).Invoke(view, new object[] { "add" });
+                        ViewParts.Part<System.Windows.Forms.Control>(view, "CodeEditor").Text = "JPARK";
+                        ViewParts.Part<Infragistics.Win.UltraWinGrid.UltraCombo>(view, "EntityTypeEditor").Value = 1;
+                        ViewParts.Part<System.Windows.Forms.Control>(view, "LastNameEditor").Text = "Park";
+                        view.GetType().GetMethod("SaveButton_Click", on).Invoke(view, new object[] { view, System.EventArgs.Empty });
+                    }));
+                    Assert.Single(server.Records("doctors"), d => (string)d["Code"] == "JPARK" && (string)d["LastName"] == "Park");
+                }
+            }
+        }
     }
 }
