@@ -75,5 +75,31 @@ namespace Enterprise.Tests
                 }
             }
         }
+
+        /// <summary>
+        /// System Setup → EDI Settings: Disable ERN Download on the clearinghouse setup, answered Yes:
+        /// the location's ERN setting agrees with the setup's stored ERN.
+        /// </summary>
+        [Fact]
+        public void ErnDownloadTurnedOffTurnsOffTheLocationsErnSetting()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var user = TestLogin.LogIn(server);
+                using (var form = new System.Windows.Forms.Form())
+                {
+                    var view = new NorroTra.Modules.Setup.EdiSetupView { Dock = System.Windows.Forms.DockStyle.Fill };
+                    form.Controls.Add(view);
+                    form.Show();
+                    view.Initialize("edi", form);
+                    var grid = ViewParts.Part<Infragistics.Win.UltraWinGrid.UltraGrid>(view, "ListGrid");
+                    grid.ActiveRow = grid.Rows.Single();
+                    var on = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                    Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => view.GetType().GetMethod("ErnButton_Click", on).Invoke(view, new object[] { view, System.EventArgs.Empty }), ViewParts.PressYes));
+                }
+                Assert.False((bool)server.Records("edisetups").Single()["ERN"]);
+                Assert.Equal("False", (string)server.Records("facilitysettings").Single(s => (int)s["FacilityID"] == user.LocationID && (string)s["Code"] == "ERN")["Value"]);
+            }
+        }
     }
 }
