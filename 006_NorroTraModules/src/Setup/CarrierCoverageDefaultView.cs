@@ -118,6 +118,8 @@ namespace NorroTra.Modules.Setup
                         UpdateField(item.Tag.ToString(), item.Text);
                     else if (item.GetType() == typeof(UltraComboEditor))
                         UpdateField(item.Tag.ToString(), item.Text);
+                    else if (item.GetType() == typeof(UltraCombo))
+                        UpdateField(item.Tag.ToString(), ((UltraCombo)item).Value);
                 }
         }
 

@@ -137,6 +137,8 @@ namespace NorroTra.Modules.Setup
 						UpdateField(c.Tag.ToString(), c.Text);
 					else if (c.GetType() == typeof(UltraComboEditor))
 						UpdateField(c.Tag.ToString(), c.Text);
+					else if (c.GetType() == typeof(UltraCombo))
+						UpdateField(c.Tag.ToString(), ((UltraCombo)c).Value);
 				}
 			}
 		}

@@ -123,6 +123,10 @@ public partial class ContactView : UserControl
                 {
                     UpdateField(ctrl.Tag.ToString(), ((Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit)ctrl).Text);
                 }
+                else if (ctrl.GetType() == typeof(Infragistics.Win.UltraWinGrid.UltraCombo))
+                {
+                    UpdateField(ctrl.Tag.ToString(), ((Infragistics.Win.UltraWinGrid.UltraCombo)ctrl).Value);
+                }
             }
         }
     }

@@ -167,6 +167,8 @@ public partial class DoctorSetupView : UserControl, ISetupView {
 				this.UpdateField(c.Tag.ToString(), ((Common.PhoneEditor) c).GetValue());
 			else if (c.GetType() == typeof(UltraMaskedEdit))
 				this.UpdateField(c.Tag.ToString(), ((UltraMaskedEdit) c).Text);
+			else if (c.GetType() == typeof(UltraCombo))
+				this.UpdateField(c.Tag.ToString(), ((UltraCombo) c).Value);
 		}
 	}
 

@@ -121,6 +121,8 @@ namespace NorroTra.Modules.Setup
                         this.UpdateField(c.Tag.ToString(), c.Text);
                     else if (c.GetType() == typeof(Infragistics.Win.UltraWinEditors.UltraComboEditor))
                         this.UpdateField(c.Tag.ToString(), c.Text);
+                    else if (c.GetType() == typeof(Infragistics.Win.UltraWinGrid.UltraCombo))
+                        this.UpdateField(c.Tag.ToString(), ((Infragistics.Win.UltraWinGrid.UltraCombo)c).Value);
                 }
             }
         }

@@ -119,6 +119,8 @@ namespace NorroTra.Modules.Setup
                         UpdateField(ctrl.Tag.ToString(), ((PhoneEditor)ctrl).GetValue());
                     else if (ctrl.GetType() == typeof(UltraMaskedEdit))
                         UpdateField(ctrl.Tag.ToString(), ((UltraMaskedEdit)ctrl).Text);
+                    else if (ctrl.GetType() == typeof(UltraCombo))
+                        UpdateField(ctrl.Tag.ToString(), ((UltraCombo)ctrl).Value);
                 }
             }
         }

@@ -190,6 +190,10 @@ namespace NorroTra.Modules.Setup
                     {
                         UpdateField(c.Tag.ToString(), ((PhoneEditor)c).GetValue());
                     }
+                    else if (c.GetType() == typeof(UltraCombo))
+                    {
+                        UpdateField(c.Tag.ToString(), ((UltraCombo)c).Value);
+                    }
                 }
             }
         }
