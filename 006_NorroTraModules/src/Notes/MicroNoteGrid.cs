@@ -301,9 +301,9 @@ namespace NorroTra.Modules.Notes
 
 							if (lFlagged.Count > 0)
 							{
-								// Choosing "Make Changes" returns here while edit mode is still
-								// on, so the user can fix the duplicates and press Finished again.
-								if (Methods.GetYesNo("The following descriptions are duplicated and must be corrected before continuing:" + Environment.NewLine + lFlagged.AddLineFeed() + Formatting.Lf + "Do you want to make the changes or abandon this operation?", "Duplicate Description", "Make Changes", "Abandon", false, true, false, 0) == 1) { return; }
+								// Choosing "Make Changes" turns edit mode back on and returns, so the
+								// user can fix the duplicates and press Finished again.
+								if (Methods.GetYesNo("The following descriptions are duplicated and must be corrected before continuing:" + Environment.NewLine + lFlagged.AddLineFeed() + Formatting.Lf + "Do you want to make the changes or abandon this operation?", "Duplicate Description", "Make Changes", "Abandon", false, true, false, 0) == 1) { ListEditMode = true; return; }
 								// Choosing "Abandon" skips all save events, leaves edit mode and
 								// asks the host to reload, which discards the grid's unsaved
 								// edits.
