@@ -782,6 +782,7 @@ namespace NorroTra.Modules.Problem
             {
                 Methods.DisplayMsg("Onset Date cannot occur after the Visit Date.");
                 OnsetEditor.Text = MyComplaint.Onset;
+                return;
             }
             this.ShowWaitCursor();
             MyComplaint.Onset = OnsetEditor.Text;
