@@ -74,6 +74,37 @@ namespace Enterprise.Tests
             }
         }
 
+        /// <summary>
+        /// A complaint's questionnaire changed to another in the complaint editor (OatPresenter's new
+        /// questionnaire): the complaint is linked to the one chosen, not to the one it had.
+        /// </summary>
+        [Fact]
+        public void AComplaintsQuestionnaireChangedIsLinkedToTheNewOne()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            using (var form = new Form())
+            {
+                var db = ClinicalTests.SignIn(server);
+                db.InsertVisitProblemsFromCase(2, 2, false, true, true);
+                var visit = new VisitData(db, 2);
+                visit.LoadData();
+                form.Show();
+
+                var neck = visit.GetProblemList(false).Single(c => c.ProblemID == 2);
+                var presenter = new ProblemPresenter(new ProblemView(), visit, neck, false);
+                presenter.Initialize();
+                var view = (Control)presenter.View;
+                form.Controls.Add(view);
+                ((Button)view.Controls.Find("OatButton", true)[0]).PerformClick();
+                var questionnaire = ViewParts.Descendants(view).OfType<OatQuestionView>().Single();
+                ((UltraComboEditor)questionnaire.Controls.Find("OatCombo", true)[0]).Value = 1;
+                using (var bp = new OatBp(Constants.TheUser.ConnectionString))
+                {
+                    Assert.Single(bp.GetProblemOatList(2, 1));
+                }
+            }
+        }
+
         /// <summary>A complaint saved on the visit, its questionnaire opened from the complaint editor, the given answers picked and saved.</summary>
         private static int Answer(VisitData visit, Form form, string location, int rank, int oatId, params int[] picks)
         {
