@@ -325,7 +325,7 @@ namespace NorroTra.Modules.Setup
             var doctors = TheUser.Location.GetDoctorList().Where(x => x.SendToEhr).ToList();
             for (int i = doctors.Count - 1; i >= 0; i--)
             {
-                if (doctorSettings.Where(x => x.DoctorID == doctors[i].ID).Any()) doctors.RemoveAt(i);
+                if (doctorSettings.Where(x => x.DoctorID == doctors[i].ID).Any() || ((DataTable)ExCopyGrid.DataSource).Columns.Contains(doctors[i].ID.ToString())) doctors.RemoveAt(i);
             }
             if (doctors.Count == 0)
             {
@@ -353,7 +353,7 @@ namespace NorroTra.Modules.Setup
             var doctors = TheUser.Location.GetDoctorList().Where(x => x.SendToEhr).ToList();
             for (int i = doctors.Count - 1; i >= 0; i--)
             {
-                if (doctorSettings.Where(x => x.DoctorID == doctors[i].ID).Any()) doctors.RemoveAt(i);
+                if (doctorSettings.Where(x => x.DoctorID == doctors[i].ID).Any() || ((DataTable)RaCopyGrid.DataSource).Columns.Contains(doctors[i].ID.ToString())) doctors.RemoveAt(i);
             }
             if (doctors.Count == 0)
             {
