@@ -59,6 +59,28 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void OrthoTestRenamedThenNamedBackKeepsItsFirstName()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var user = TestLogin.LogIn(server);
+                // The Empty Can test's name typed over and the field left, then typed back and left again.
+                using (var view = new NorroTra.Modules.Setup.OrthoTestView2())
+                {
+                    view.Initialize(4);
+                    var name = ViewParts.Part<System.Windows.Forms.Control>(view, "NameEditor");
+                    foreach (var text in new[] { "Empty Can Test", "Empty Can" })
+                    {
+                        name.Text = text;
+                        Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => Call(view, "NameEditor_Leave", view, System.EventArgs.Empty)));
+                    }
+                }
+                using (var bp = new OrthoBp(user.ConnectionString))
+                    Assert.Equal("Empty Can", bp.GetOrthoTest(4).Name);
+            }
+        }
+
+        [Fact]
         public void OutcomeAssessmentChosenForRegionIsReadBackUntilCleared()
         {
             using (var server = new ApiServer.Server().Start(0))
