@@ -231,5 +231,47 @@ namespace Enterprise.Tests
                 }
             }
         }
+
+        /// <summary>
+        /// User Manager: a user opened by the popup menu's Edit while another user's row is active, then Add Location with
+        /// Riverside North picked, gets that location; the active row's user does not.
+        /// </summary>
+        [Fact]
+        public void LocationAddedInUserManagerGoesToTheUserBeingEdited()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var client = new ResilientHttpClient(new System.Net.Http.HttpClient(), NLog.LogManager.GetCurrentClassLogger());
+                using (var login = new NorroTra.Modules.Login.LoginHandler(client))
+                {
+                    Assert.True(login.ValidateLogin(server.BaseUrl, "sysadmin", "Admin#2024", "RIVER-MAIN"));
+                    var user = new CalroRio.Model.UserInfo(client);
+                    string error = "";
+                    user.Initialize(server.BaseUrl, login.LoginResult, Guid.NewGuid(), ref error);
+                    Constants.TheUser = user;
+                }
+                using (var form = new Form())
+                {
+                    var manager = new UserManagerView { Dock = DockStyle.Fill };
+                    form.Controls.Add(manager);
+                    manager.Initialize("um", form);
+                    form.Show();
+                    ViewParts.Part<UltraGrid>(manager, "ListGrid").Rows.Cast<UltraGridRow>().Single(r => (string)r.Cells["Username"].Value == "frontdesk").Activate();
+                    manager.GetType().GetMethod("Edit", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(manager, new object[] { 3 });
+                    LedgerEditChargeTests.ClosingDialogs(() => manager.GetType().GetMethod("HandleToolClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(manager, new object[] { "loc" }),
+                        dialog => dialog.Text == "Select Location" && PressSelect(dialog));
+                }
+                Assert.Contains(server.Records("useraccess"), a => (int)a["UserID"] == 3 && (int)a["FacilityID"] == 2);
+                Assert.DoesNotContain(server.Records("useraccess"), a => (int)a["UserID"] == 2 && (int)a["FacilityID"] == 2);
+            }
+        }
+
+        private static bool PressSelect(Form dialog)
+        {
+            var select = ViewParts.Descendants(dialog).OfType<Button>().Single(b => b.Text == "Select");
+            if (!select.Enabled) return false;
+            select.PerformClick();
+            return true;
+        }
     }
 }
