@@ -264,6 +264,10 @@ namespace CalroRio.Model
             {
                 bp.UpdateRefSourceField(ID, Field, Value);
             }
+            if (ReferralSources == null)
+            {
+                LoadReferralSources();
+            }
             // Field is matched case-insensitively against the property names of the cached object,
             // and only the first cached source with this ID is updated.
             foreach (var x in ReferralSources.Where(x => x.ID == ID))
