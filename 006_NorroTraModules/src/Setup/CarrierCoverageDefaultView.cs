@@ -494,8 +494,7 @@ namespace NorroTra.Modules.Setup
                 {
                     ordinal++;
                     if (r.GId() <= 0) continue;
-                    var rec = TheUser.Location.GetCarrierCoverageDefaultCptList().FirstOrDefault(x => x.CarrierCoverageDefaultID == r.GId());
-                    if (rec != null) rec.Ordinal = ordinal;
+                    // The update also sets the cached record's Ordinal.
                     TheUser.Location.UpdateCarrierCoverageDefaultField(r.GId(), "Ordinal", ordinal);
                 }
             }
