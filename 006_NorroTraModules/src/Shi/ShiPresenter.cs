@@ -478,15 +478,12 @@ namespace NorroTra.Modules.Shi
       var loadedId = ShinID;
       MyShi = ShiView.GetShi();
 
-      int MyShinId;
-      // A new record gets its row inserted first; every later update is keyed on the ID returned.
-      if (ShinID == 0 && loadedId == 0)
+      // The view's copy may not carry the loaded record's ID, so that ID is kept. A new record
+      // gets its row inserted first; every later update is keyed on the ID returned.
+      int MyShinId = ShinID != 0 ? ShinID : loadedId;
+      if (MyShinId == 0)
       {
         MyShinId = Db.InsertShin(PatientCaseID, MyShi.VisitDate, TreatProvID);
-      }
-      else
-      {
-        MyShinId = ShinID != 0 ? ShinID : loadedId;
       }
 
       // may have to update
