@@ -401,13 +401,12 @@ namespace NorroTra
         /// One shared Random is built once, seeded from the current tick count reduced below
         /// int.MaxValue so that it fits Convert.ToInt32.
         /// </summary>
-        private static readonly Random _rando = new Random(Convert.ToInt32(DateTime.Now.Ticks % 2147483647));
-        private static Random Rando => _rando;
+        private static readonly Random Rando = new Random(Convert.ToInt32(DateTime.Now.Ticks % 2147483647));
         public static int GetRandomNumber(int Low=1,int High=100)
         {
             // Random.Next excludes its upper bound, so the + 1 makes High inclusive. With the
             // defaults the result is 1 to 100. Next throws if Low is greater than High + 1.
-            lock (_rando)
+            lock (Rando)
             {
                 return Rando.Next(Low, High + 1);
             }
