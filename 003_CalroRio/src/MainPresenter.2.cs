@@ -500,6 +500,19 @@ namespace CalroRio
                 return;
             }
 
+            // Reset before voiding so the success flag read next reflects only the void attempt,
+            // not the earlier approved sale.
+            void VoidSale()
+            {
+                p.Success = false;
+                p.Void(p.TransactionID);
+                if (!p.Success)
+                {
+                    if (p.ResponseDescription.Length > 0) Methods.DisplayMsg(p.ResponseDescription, "Credit Card Transaction Issue", true);
+                    else Methods.DisplayMsg("The transaction failed to be voided", "Credit Card Transaction Issue", true);
+                }
+            }
+
             int pid = 0;
             try
             {
@@ -531,15 +544,7 @@ namespace CalroRio
                     }
                     else
                     {
-                        // Reset before voiding so the success flag read next reflects only the
-                        // void attempt, not the earlier approved sale.
-                        p.Success = false;
-                        p.Void(p.TransactionID);
-                        if (!p.Success)
-                        {
-                            if (p.ResponseDescription.Length > 0) Methods.DisplayMsg(p.ResponseDescription, "Credit Card Transaction Issue", true);
-                            else Methods.DisplayMsg("The transaction failed to be voided", "Credit Card Transaction Issue", true);
-                        }
+                        VoidSale();
                         // Returns without unhooking or disposing the transaction, unlike the
                         // success and exception paths below.
                         return;
@@ -550,16 +555,7 @@ namespace CalroRio
             {
                 DisplayEx("ChargeEntry.Swipe.InsertPayment", ex);
                 // No payment row exists, so the approved charge is voided.
-                if (pid <= 0)
-                {
-                    p.Success = false;
-                    p.Void(p.TransactionID);
-                    if (!p.Success)
-                    {
-                        if (p.ResponseDescription.Length > 0) Methods.DisplayMsg(p.ResponseDescription, "Credit Card Transaction Issue", true);
-                        else Methods.DisplayMsg("The transaction failed to be voided", "Credit Card Transaction Issue", true);
-                    }
-                }
+                if (pid <= 0) VoidSale();
             }
             // Reached after a recorded payment or a caught exception; detaching before disposing
             // keeps the presenter from holding the finished transaction.

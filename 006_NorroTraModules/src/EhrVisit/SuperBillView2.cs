@@ -1274,6 +1274,26 @@ namespace NorroTra.Modules.EhrVisit
 				return;
 			}
 
+			// Failure is set before the void so that, after Void, a value that is still false means
+			// the void did not succeed either.
+			void VoidSale()
+			{
+				p.Success = false;
+				p.Void(p.TransactionID);
+
+				if (p.Success == false)
+				{
+					if (p.ResponseDescription.Length > 0)
+					{
+						Methods.DisplayMsg(p.ResponseDescription, "Credit Card Transaction Issue", true);
+					}
+					else
+					{
+						Methods.DisplayMsg("The transaction failed to be voided", "Credit Card Transaction Issue", true);
+					}
+				}
+			}
+
 			int NewID = 0;
 			try
 			{
@@ -1314,22 +1334,7 @@ namespace NorroTra.Modules.EhrVisit
 					}
 					else
 					{
-						// Failure is set before the void so that, after Void, a value that is
-						// still false means the void did not succeed either.
-						p.Success = false;
-						p.Void(p.TransactionID);
-
-						if (p.Success == false)
-						{
-							if (p.ResponseDescription.Length > 0)
-							{
-								Methods.DisplayMsg(p.ResponseDescription, "Credit Card Transaction Issue", true);
-							}
-							else
-							{
-								Methods.DisplayMsg("The transaction failed to be voided", "Credit Card Transaction Issue", true);
-							}
-						}
+						VoidSale();
 
 						return;
 					}
@@ -1340,15 +1345,7 @@ namespace NorroTra.Modules.EhrVisit
 			{
 				Methods.DisplayEx("SuperBill.Swipe.InsertPayment", ex.Message);
 				// No payment row exists, so the approved charge is voided.
-				if (NewID <= 0)
-				{
-					p.Success = false;
-					p.Void(p.TransactionID);
-					if (p.Success == false)
-					{
-						Methods.DisplayMsg(p.ResponseDescription.Length > 0 ? p.ResponseDescription : "The transaction failed to be voided", "Credit Card Transaction Issue", true);
-					}
-				}
+				if (NewID <= 0) VoidSale();
 			}
 
 			p.OnTranComplete -= ProcessTransaction_OnTranComplete;
