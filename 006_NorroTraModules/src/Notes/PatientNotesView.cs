@@ -615,10 +615,9 @@ namespace NorroTra.Modules.Notes
             try
             {
                 // Make sure NoteType checkbox is checked, unless All is already selected.
-                if (!NoteTypes.Contains("0"))
                 foreach (UltraGridRow dr in NoteTypeEditor.Rows)
                 {
-                    if (dr.GId() == e.Value.NoteTypeID)
+                    if (!NoteTypes.Contains("0") && dr.GId() == e.Value.NoteTypeID)
                     {
                         dr.SetCellValue("Selected", true);
                         break;
@@ -642,25 +641,14 @@ namespace NorroTra.Modules.Notes
         private void Note_Updated(object sender, PatientNoteEventArgs e)
         {
             // Updates rows by ID, looking at top-level notes and then each note's replies.
-            var found = false;
             foreach (var dRow in NotesGrid.Rows)
             {
-                if (dRow.GId() == e.ID)
+                var match = dRow.GId() == e.ID ? dRow : dRow.ChildBands[0].Rows.FirstOrDefault(x => x.GId() == e.ID);
+                if (match != null)
                 {
-                    UpdateNoteRow(dRow, e.Value);
+                    UpdateNoteRow(match, e.Value);
                     break;
                 }
-
-                foreach (var dChild in dRow.ChildBands[0].Rows)
-                {
-                    if (dChild.GId() == e.ID)
-                    {
-                        UpdateNoteRow(dChild, e.Value);
-                        found = true;
-                        break;
-                    }
-                }
-                if (found) break;
             }
 
             NoteOp();
