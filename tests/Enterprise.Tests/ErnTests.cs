@@ -176,14 +176,8 @@ namespace Enterprise.Tests
                         var grid = ViewParts.Part<UltraGrid>(view, "ListGrid");
                         ViewParts.PumpUntil(() => grid.Rows.Any(r => r.GId() == 1), 30);
                         grid.ActiveRow = grid.Rows.First(r => r.GId() == 1);
-                        bool Select(Form dialog)
-                        {
-                            var select = ViewParts.Descendants(dialog).OfType<Button>().FirstOrDefault(b => b.Text == "Select");
-                            if (dialog.Text != "Select a Claim" || select == null || !select.Enabled) return false;
-                            select.PerformClick();
-                            return true;
-                        }
-                        LedgerEditChargeTests.ClosingDialogs(() => typeof(ErnView).GetMethod("PatSearch_RecSelected", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { 1, 4 }), Select);
+                        LedgerEditChargeTests.ClosingDialogs(() => typeof(ErnView).GetMethod("PatSearch_RecSelected", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { 1, 4 }),
+                            dialog => dialog.Text == "Select a Claim" && SchedReportFixTests.PressSelect(dialog));
                     }
                 }
                 finally

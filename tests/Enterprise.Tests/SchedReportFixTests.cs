@@ -266,7 +266,7 @@ namespace Enterprise.Tests
             }
         }
 
-        private static bool PressSelect(Form dialog)
+        internal static bool PressSelect(Form dialog)
         {
             var select = ViewParts.Descendants(dialog).OfType<Button>().Single(b => b.Text == "Select");
             if (!select.Enabled) return false;
