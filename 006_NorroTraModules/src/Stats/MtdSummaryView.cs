@@ -280,21 +280,24 @@ namespace NorroTra.Modules.Stats
                 }
             }
 
-            // This line and the grid calls below run inside DoWork, which runs on the
-            // BackgroundWorker thread and not on the UI thread.
-            MtdGrid.DataSource = DataDt;
-            FileText = Title + " MTD Summary as of " + statDate.NiceDate();
-            DisplayMsg("");
-
-            // The Category column stays visible if any row has a category; it is hidden only when
-            // every category is empty. If there are no rows at all, it is hidden too.
-            foreach (UltraGridRow row in MtdGrid.Rows)
+            // This method runs inside DoWork on the BackgroundWorker thread, so the grid calls
+            // below are passed to the UI thread.
+            Invoke((MethodInvoker)delegate
             {
-                if (row.GString("Category").Length > 0)
-                    return;
-            }
+                MtdGrid.DataSource = DataDt;
+                FileText = Title + " MTD Summary as of " + statDate.NiceDate();
+                DisplayMsg("");
 
-            MtdGrid.DisplayLayout.Bands[0].Columns["Category"].Hidden = true;
+                // The Category column stays visible if any row has a category; it is hidden only when
+                // every category is empty. If there are no rows at all, it is hidden too.
+                foreach (UltraGridRow row in MtdGrid.Rows)
+                {
+                    if (row.GString("Category").Length > 0)
+                        return;
+                }
+
+                MtdGrid.DisplayLayout.Bands[0].Columns["Category"].Hidden = true;
+            });
         }
 
         private void Disable()
@@ -408,6 +411,11 @@ namespace NorroTra.Modules.Stats
         {
             Enable();
             this.ShowDefaultCursor();
+            if (e.Error != null)
+            {
+                DisplayMsg("");
+                Methods.DisplayEx(e.Error, "MtdSummaryView.RunSummary");
+            }
         }
 
         private void MtdGrid_InitializeLayout(object sender, InitializeLayoutEventArgs e)
