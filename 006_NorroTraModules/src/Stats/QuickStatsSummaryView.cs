@@ -275,6 +275,7 @@ namespace NorroTra.Modules.Stats
             catch (Exception ex)
             {
                 Methods.LogError("QuickStatsSummaryView.RunSummary", ex);
+                throw;
             }
         }
 
@@ -412,11 +413,15 @@ namespace NorroTra.Modules.Stats
         {
             // This runs on the UI thread after the worker ends, so binding and re-enabling
             // controls happen here. The export button shows only when a table is bound.
-            SumGrid.DataSource = DataDt;
+            SumGrid.DataSource = e.Error == null ? DataDt : null;
             DisplayMsg("");
             Enable();
             XlsButton.Visible = (SumGrid.DataSource != null);
             this.ShowDefaultCursor();
+            if (e.Error != null)
+            {
+                Methods.DisplayEx(e.Error, "QuickStatsSummaryView.RunSummary");
+            }
         }
 
         #endregion
