@@ -257,7 +257,7 @@ namespace NorroTra.Modules.Stats
                     this.BuildMonthlyTrendsDs(stats);
                 }
             }
-            catch (Exception ex) { Methods.LogError("ReferralSourceView.RunReport", ex); }
+            catch (Exception ex) { Methods.LogError("ReferralSourceView.RunReport", ex); DataDs = null; }
         }
 
         /// <summary>
@@ -813,12 +813,13 @@ namespace NorroTra.Modules.Stats
             }
             else if (col.Key == "LastPeriod")
             {
-                // A monthly or quarterly "last period" in January wraps to December of the year
-                // before. For example, month 1 of year Y gives December Y-1.
+                // A monthly "last period" in January wraps to December of the year before, and a
+                // quarterly one in the first quarter wraps to Q4 of the year before. For example,
+                // month 1 of year Y gives December Y-1.
                 if (this.Period == 1)
                     col.SetCaption(string.Format("{0} {1}", Constants.GetMonthName(this.Month == 1 ? 12 : this.Month - 1, true), this.Month == 1 ? this.Year - 1 : this.Year));
                 else if (this.Period == 2)
-                    col.SetCaption(string.Format("Q{0} {1}", Methods.GetQuarter(this.Month == 1 ? 12 : this.Month - 1), this.Month == 1 ? this.Year - 1 : this.Year));
+                    col.SetCaption(string.Format("Q{0} {1}", Methods.GetQuarter(this.Month <= 3 ? this.Month + 9 : this.Month - 3), this.Month <= 3 ? this.Year - 1 : this.Year));
                 else if (this.Period == 3)
                     col.SetCaption(string.Format("{0}", this.Year - 1));
                 Ultra.FormatIntColumn(col, "", ColumnStyle.Integer);
@@ -875,7 +876,7 @@ namespace NorroTra.Modules.Stats
         
         private void Bgw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            if (this.View == StatView.Totals)
+            if (this.DataDs != null && this.View == StatView.Totals)
             {
                 if (this.FacilityID > 0 || this.AllLocations)
                 {
@@ -890,7 +891,7 @@ namespace NorroTra.Modules.Stats
                     this.StatGrid.SetDataBinding(DataDs, "Consultant");
                 }
             }
-            else if (this.View == StatView.GeneralTrends || this.View == StatView.MonthlyTrend)
+            else if (this.DataDs != null && (this.View == StatView.GeneralTrends || this.View == StatView.MonthlyTrend))
             {
                 if (this.FacilityID > 0)
                 {
