@@ -185,6 +185,7 @@ namespace NorroTra.Modules.Stats
         {
             RunButton.Text = @"Halt";
             DateRangeEditor.Enabled = false;
+            LocationEditor.Enabled = false;
             if (DataGrid != null)
             {
                 DataGrid.Enabled = false;
@@ -199,6 +200,7 @@ namespace NorroTra.Modules.Stats
         {
             RunButton.Text = @"Run";
             DateRangeEditor.Enabled = true;
+            LocationEditor.Enabled = true;
             if (DataGrid != null)
             {
                 DataGrid.Enabled = true;
