@@ -67,6 +67,7 @@ namespace NorroTra.Modules.Stats
       catch (Exception ex)
       {
         Methods.LogError("RunWsiStats", ex);
+        return;
       }
 
       DisplayData(GatherData());
