@@ -449,6 +449,8 @@ namespace NorroTra.Modules.Stats
 
         private void RunButton_Click(object sender, EventArgs e)
         {
+            // A run already in progress cannot be restarted until it completes.
+            if (Bgw.IsBusy) return;
             this.ShowWaitCursor();
             // The wait cursor is reset in Bgw_RunWorkerCompleted, not here, because Run returns
             // before the work finishes.
@@ -475,6 +477,7 @@ namespace NorroTra.Modules.Stats
             // Export is offered only when the run returned at least one row.
             XlsButton.Visible = DataGrid.Rows.Count > 0;
             this.ShowDefaultCursor();
+            if (e.Error != null) Methods.DisplayEx(e.Error, "WsiView.Run");
         }
 
         private void FormatColumn(UltraGridColumn c)
