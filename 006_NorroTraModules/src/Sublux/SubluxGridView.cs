@@ -491,11 +491,11 @@ namespace NorroTra.Modules.Sublux
       public List<String> GetSpinalFixationList()
       {
          List<String> values = new List<String>();
-         foreach (UltraGridRow dRow in DataGrid.Rows)
+         foreach (GridData gridData in GridDataList)
          {
-            if (dRow.GString("sfLeft").Length > 0 || dRow.GString("sfRight").Length > 0)
+            if (gridData.State[0].GetString().Length > 0 || gridData.State[1].GetString().Length > 0)
             {
-               values.Add(dRow.GVert());
+               values.Add(gridData.Vert);
             }
          }
          return values;
