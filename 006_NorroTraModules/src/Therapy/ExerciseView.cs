@@ -302,7 +302,7 @@ namespace NorroTra.Modules.Therapy
                 return;
             }
 
-            AtHomeButton.Appearance.Image = HomeExercisePresenter.HomeExerciseDetails.Count > 0 ? Properties.Resources.home_green : Properties.Resources.home;
+            AtHomeButton.Appearance.Image = HomeExercisePresenter != null && HomeExercisePresenter.HomeExerciseDetails.Count > 0 ? Properties.Resources.home_green : Properties.Resources.home;
         }
 
         private void SetExTime(int value)
