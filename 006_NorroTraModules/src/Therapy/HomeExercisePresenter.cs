@@ -320,11 +320,11 @@ namespace NorroTra.Modules.Therapy
     }
 
     /// <summary>
-    /// One more than the current count. This assumes the ordinals run from 1 without gaps.
+    /// One more than the highest current ordinal, or 1 when the list is empty.
     /// </summary>
     private int NextExerciseOrdinal()
     {
-      return HomeExerciseDetails.Count + 1;
+      return HomeExerciseDetails.Count == 0 ? 1 : HomeExerciseDetails.Max(x => (int)x.Ordinal) + 1;
     }
     /// <summary>
     /// Creates the prescription header the first time something needs its ID, taking the date from
@@ -416,7 +416,7 @@ namespace NorroTra.Modules.Therapy
       {
         foreach (ProtocolExercise value in values)
         {
-          // NextExerciseOrdinal reads the live count, so each successful insert must be added to
+          // NextExerciseOrdinal reads the live list, so each successful insert must be added to
           // HomeExerciseDetails before the next iteration. For example, with 3 existing rows,
           // three protocol exercises get ordinals 4, 5 and 6. If an insert returns 0, the next
           // exercise reuses that ordinal.
