@@ -609,7 +609,7 @@ namespace NorroTra.Modules.Therapy
                 if (!(hui is null))
                 {
                     var columnHeader = hui.Header.Column;
-                    if (!(columnHeader is null) && columnHeader.Key == "PerformedDisplay")
+                    if (!(columnHeader is null) && columnHeader.Key == "PerformedDisplay" && !ReadOnly && LogIsEnabled)
                     {
                         this.ShowWaitCursor();
                         int performed = 0;
