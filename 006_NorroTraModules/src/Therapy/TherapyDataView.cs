@@ -56,9 +56,8 @@ namespace NorroTra.Modules.Therapy
         public bool AtHome { get; private set; } = false;
 
         /// <summary>
-        /// Null whenever the presenter exposes no home-exercise presenter. AddHomeExercise and
-        /// AddHomeExercises check for this case, but the editor handlers and LoadHomeExerciseEditor
-        /// do not.
+        /// Null whenever the presenter exposes no home-exercise presenter. AddHomeExercise,
+        /// AddHomeExercises, the editor handlers and LoadHomeExerciseEditor check for this case.
         /// </summary>
         private HomeExercisePresenter HomeExercisePresenter => Presenter.HomeExercisePresenter;
 
@@ -275,6 +274,8 @@ namespace NorroTra.Modules.Therapy
         /// </summary>
         private void LoadHomeExerciseEditor()
         {
+            if (HomeExercisePresenter == null) { return; }
+
             HomeExerciseEditor = new HomeExerciseView();
             HomeExercisePresenter.LoadView(HomeExerciseEditor);
             
@@ -296,6 +297,8 @@ namespace NorroTra.Modules.Therapy
             {
                 LoadHomeExerciseEditor();
             }
+
+            if (HomeExerciseEditor == null) { return; }
 
             ExerciseEditor.Visible = false;
             HomeExerciseEditor.Visible = true;
@@ -355,6 +358,11 @@ namespace NorroTra.Modules.Therapy
         /// </summary>
         private void ExerciseEditor_OnAddToHomeExercises(object sender, IdAndDescEventArgs e) 
         {
+            if (HomeExercisePresenter == null)
+            {
+                OnAddToHomeExercises?.Invoke(this, new ZendeTor.IntEventArgs(e.ID));
+                return;
+            }
             if(HomeExerciseEditor == null) 
             {
                 LoadHomeExerciseEditor();
