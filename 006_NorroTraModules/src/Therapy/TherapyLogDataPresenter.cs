@@ -344,6 +344,7 @@ namespace NorroTra.Modules.Therapy
                         // changes the displayed room.
                         if (room.ID == TherapyLogData.AppointID)
                         {
+                            TherapyLogData.Room = room.Description;
                             View.RoomChanged(room.Description);
                         }
                     }
@@ -511,8 +512,8 @@ namespace NorroTra.Modules.Therapy
             {
                 if (e.MessageType == MessageType.ExerciseCleared)
                 {
-                    // Removes every local exercise, Performed ones included. The local
-                    // View_OnClearAllExercises handler keeps the Performed ones.
+                    // Removes every local exercise that is not Performed, as the local
+                    // View_OnClearAllExercises handler does.
                     ExerciseCleared();
                     return;
                 }
@@ -2120,8 +2121,8 @@ namespace NorroTra.Modules.Therapy
                     break;
                 }
             }
-            // Only Sets triggers a time recalculation. Other fields that may affect time do not.
-            if (e.Field == "Sets")
+            // Sets, MinSet and Side trigger a time recalculation.
+            if (e.Field == "Sets" || e.Field == "MinSet" || e.Field == "Side")
             {
                 UpdateExerciseTime();
             }
@@ -2178,11 +2179,17 @@ namespace NorroTra.Modules.Therapy
         }
 
         /// <summary>
-        /// Clears all exercises in the local list after they were cleared elsewhere.
+        /// Clears all exercises not yet performed in the local list after they were cleared elsewhere.
         /// </summary>
         private void ExerciseCleared()
         {
-            ExerciseList.Clear();
+            for (int i = ExerciseList.Count - 1; i >= 0; i--)
+            {
+                if (!ExerciseList[i].Performed)
+                {
+                    ExerciseList.RemoveAt(i);
+                }
+            }
             View.ReloadExercise();
             OnExerciseCleared?.Invoke(this, new BoolEventArgs(false));
         }
@@ -2641,6 +2648,8 @@ namespace NorroTra.Modules.Therapy
         {
             if (!disposedValue)
             {
+                TheUser.MessagingCenter.OnHasMessage -= MessagingCenter_OnHasMessage;
+
                 if (disposing)
                 {
                     if (imageView != null)
