@@ -64,6 +64,7 @@ namespace NorroTra.Modules.Therapy
 
         private DataTable PatientDt { get; set; }
         private String GoalsPopup { get; set; }
+        private Thread GoalsThread { get; set; }
 
         public bool Initialized { get; private set; }
         private TherapyLogDataPresenter Presenter { get; set; }
@@ -123,6 +124,7 @@ namespace NorroTra.Modules.Therapy
             // two database reads; until it finishes the Goals cell stays empty and the tooltip is
             // cleared, so no stale goals from a previous patient show.
             Thread thread = new Thread(LoadGoalsPopup);
+            GoalsThread = thread;
             thread.Start();
 
             RoomPanel.Visible = Presenter.ShowRooms;
@@ -160,6 +162,7 @@ namespace NorroTra.Modules.Therapy
             PatientGrid.SetGridDt(PatientDt);
 
             Thread thread = new Thread(LoadGoalsPopup);
+            GoalsThread = thread;
             thread.Start();
         }
 
@@ -361,12 +364,16 @@ namespace NorroTra.Modules.Therapy
         }
 
         /// <summary>
-        /// Runs off the UI thread. It writes to PatientGrid and ToolTipMgr directly, with no
-        /// Invoke, and reads Data and VisitDate while the UI thread may still be loading. A visit
+        /// Runs off the UI thread. Its writes to PatientGrid and ToolTipMgr are passed back to the
+        /// UI thread, and it reads Data and VisitDate while the UI thread may still be loading. A visit
         /// ID above zero selects visit history; zero or less falls back to the case history.
         /// </summary>
         private void LoadGoalsPopup()
         {
+            Thread self = Thread.CurrentThread;
+            // A view closed, or not yet shown, before the goals come back takes no post; BeginInvoke
+            // would throw here, off the UI thread, and end the program.
+            void Post(MethodInvoker update) { try { BeginInvoke(update); } catch (InvalidOperationException) { } }
             AssessmentGoalHistory history;
             using (var bp = new VisitBp(Constants.TheUser.ConnectionString))
             {
@@ -390,20 +397,35 @@ namespace NorroTra.Modules.Therapy
             // tooltip set empty in LoadData is left as is.
             if (goals.Count == 0)
             {
-                PatientGrid.Rows[0].SetGridRowValue("Goals", "0 goals created");
+                Post(delegate
+                {
+                    if (GoalsThread != self)
+                    {
+                        return;
+                    }
+                    PatientGrid.Rows[0].SetGridRowValue("Goals", "0 goals created");
+                });
                 return;
             }
 
             // The popup is a heading followed by one Br-separated line per goal, each built from
             // the history as of VisitDate, so a case with 3 goals gives a heading and 3 lines.
-            GoalsPopup = "Goals".Undl(); 
+            string popup = "Goals".Undl(); 
             foreach (var goal in goals)
             {
-                GoalsPopup += Formatting.Br + history.Current(goal.GoalType, goal.Description, VisitDate, goal.GoalValue, goal.CurrentValue);  
+                popup += Formatting.Br + history.Current(goal.GoalType, goal.Description, VisitDate, goal.GoalValue, goal.CurrentValue);  
             }
 
-            PatientGrid.Rows[0].SetGridRowValue("Goals", goals.Count.Pluralize("goal") + " created");
-            ToolTipMgr.SetTooltip(PatientGrid, GoalsPopup, "");
+            Post(delegate
+            {
+                if (GoalsThread != self)
+                {
+                    return;
+                }
+                GoalsPopup = popup;
+                PatientGrid.Rows[0].SetGridRowValue("Goals", goals.Count.Pluralize("goal") + " created");
+                ToolTipMgr.SetTooltip(PatientGrid, GoalsPopup, "");
+            });
         }
 
         private void RoomEditor_InitializeLayout(object sender, InitializeLayoutEventArgs e)
