@@ -111,8 +111,8 @@ namespace NorroTra.Modules.Therapy
             // The row's ID and current times are stored on the menu because the grid row is found
             // again by ID once the time editor closes.
             PopupMenu.ID = dRow.GId();
-            PopupMenu.SetValue("StartTime", dRow.GDateTime("StartTime"));
-            PopupMenu.SetValue("StopTime", dRow.GDateTime("StopTime"));
+            PopupMenu.SetValue("StartTime", dRow.GDateTimeNull("StartTime"));
+            PopupMenu.SetValue("StopTime", dRow.GDateTimeNull("StopTime"));
             PopupMenu.AddButton("start", "Edit Start Time", Methods.GetAppImage("edit"));
             PopupMenu.AddButton("stop", "Edit Stop Time", Methods.GetAppImage("edit"));
             PopupMenu.ShowMenu(TimeGrid);
@@ -202,14 +202,14 @@ namespace NorroTra.Modules.Therapy
             if (e.Tool.Key == "start")
             {
                 caption = "Edit Start Time";
-                // This cast fails if the row's StartTime was empty when the menu was opened. The
+                // An empty StartTime when the menu was opened falls back to the visit date. The
                 // same holds for StopTime below.
-                time = (DateTime)PopupMenu.GetValue("StartTime");
+                time = PopupMenu.GetValue("StartTime") as DateTime? ?? VisitDate;
             }
             else if (e.Tool.Key == "stop")
             {
                 caption = "Edit Stop Time";
-                time = (DateTime)PopupMenu.GetValue("StopTime");
+                time = PopupMenu.GetValue("StopTime") as DateTime? ?? VisitDate;
             }
             else
             {
