@@ -1438,6 +1438,9 @@ namespace NorroTra.Modules.Therapy
                 case "popupdisplay":
                     TheUser.MainPresenter.PfNote(dRow.GPatientID());
                     break;
+                case "delete":
+                    TherapyLogDataPresenter.NoTherapyProvided(Db);
+                    break;
             }
 
             dRow.SetCellActivation(Activation.AllowEdit, key);
@@ -1669,6 +1672,11 @@ namespace NorroTra.Modules.Therapy
             {
                 if (IsDisposed)
                     return;
+                if (ListGrid.InvokeRequired)
+                {
+                    ListGrid.BeginInvoke(new EventHandler<TextEventArgs>(Th_TimeHack), sender, e);
+                    return;
+                }
                 // Elapsed times only advance for today's list, and past dates show static totals.
                 if (IsToday == false)
                     return;
@@ -2357,8 +2365,8 @@ namespace NorroTra.Modules.Therapy
         }
 
         /// <summary>
-        /// Right-clicking finds the row under the cursor without activating it. The menu then acts
-        /// on the active row, except for Note, which uses the clicked row's patient.
+        /// Right-clicking activates the row under the cursor, so the menu acts on the clicked
+        /// row.
         /// </summary>
         private void ListGrid_MouseUp(object sender, MouseEventArgs e)
         {
@@ -2367,7 +2375,10 @@ namespace NorroTra.Modules.Therapy
                 var element = ListGrid.DisplayLayout.UIElement.ElementFromPoint(e.Location);
                 var row = (UltraGridRow)element.GetContext(typeof(UltraGridRow));
                 if (row != null)
+                {
+                    row.Activate();
                     ShowListMenu(row);
+                }
             }
         }
 
@@ -3177,10 +3188,10 @@ namespace NorroTra.Modules.Therapy
             {
                 // The loop exits within about one second of StopThread, because Aborting is only
                 // read between sleeps.
-                while (!Aborting)
+                while (!Aborting && t == Thread.CurrentThread)
                 {
                     Thread.Sleep(1000);
-                    if (Running)
+                    if (Running && t == Thread.CurrentThread)
                         TimeHack?.Invoke(this, new TextEventArgs(CurrentTime.NiceDateTime()));
                 }
             }
