@@ -721,9 +721,9 @@ namespace NorroTra.Modules.Therapy
                 }
                 break;
             }
-            // Only a change to "Sets" triggers a total-time recompute. Other fields that feed the
-            // time leave ExTime as it was.
-            if (e.Field == "Sets")
+            // A change to any field that feeds the exercise time triggers a total-time recompute.
+            // Other fields leave ExTime as it was.
+            if (e.Field == "Sets" || e.Field == "MinSet" || e.Field == "Side" || e.Field == "Laterality")
             {
                 UpdateExerciseTime();
             }
