@@ -142,8 +142,16 @@ namespace NorroTra.Modules.TpPcp
                         // IdxView. Idx only ever grows, so keys stay unique even after tabs are
                         // deleted.
                         this.TabMain.Tabs.Add(this.Idx.ToString(), (order == 1 ? "Secondary" : "Tertiary"));
-                        // Moves "+" back to the end after each new tab is appended.
-                        this.TabMain.Tabs["+"].Reposition(null, RelativePosition.AfterTab);
+                        // Moves "+" back to the end after each new tab is appended, or hides it
+                        // once three plans are loaded.
+                        if (this.Views.Count < 3)
+                        {
+                            this.TabMain.Tabs["+"].Reposition(null, RelativePosition.AfterTab);
+                        }
+                        else
+                        {
+                            this.TabMain.Tabs["+"].Visible = false;
+                        }
                     }
                     this.Idx++;
                     order++;
