@@ -31,6 +31,8 @@ namespace NorroTra.Modules.TpPcp
         private UltraGrid SummaryGrid;
         private UltraGrid DetailGrid;
         private PopupMenu PopupMenu;
+        private PopupMenu DetailPopup;
+        private PopupMenu SummaryPopup;
 
         public PcpTemplateView()
         {
@@ -234,6 +236,7 @@ namespace NorroTra.Modules.TpPcp
         private List<CatGroup> CatItems { get; set; }
         private List<GroupGrid> Grids { get; set; }
         private List<PcpTemplateVisit> Visits { get; set; }
+        private List<(int VisitNo, int Ordinal, int ItemID, int Units)> SavedDetail { get; } = new List<(int VisitNo, int Ordinal, int ItemID, int Units)>();
         private BindingList<PcpSummary> Summaries { get; set; }
         private DataTable DetailDt { get; set; }
         private DataRow TotalRow => TotalDt.Rows[0];
@@ -271,6 +274,7 @@ namespace NorroTra.Modules.TpPcp
                 // template its ID. That is why Delete can be shown after saving.
                 PcpTemplate = db.InsertUpdatePcpTemplate(PcpTemplate);
                 DeleteButton.Visible = true;
+                SnapshotDetail();
             }
             catch (Exception ex)
             {
@@ -350,7 +354,7 @@ namespace NorroTra.Modules.TpPcp
             // different count, or any visit with no match on visit number, ordinal, item and
             // units, counts as a change. Changes to the description or frequencies are not
             // checked.
-            if (PcpTemplate.Detail.Count != Visits.Count)
+            if (SavedDetail.Count != Visits.Count)
             {
                 return true;
             }
@@ -358,7 +362,7 @@ namespace NorroTra.Modules.TpPcp
             {
                 foreach(var v in Visits)
                 {
-                    if(!PcpTemplate.Detail.Any(x => x.VisitNo == v.VisitNo && x.Ordinal == v.Ordinal && 
+                    if(!SavedDetail.Any(x => x.VisitNo == v.VisitNo && x.Ordinal == v.Ordinal && 
                         x.ItemID == v.ItemID && x.Units == v.Units))
                     {
                         return true;
@@ -399,6 +403,7 @@ namespace NorroTra.Modules.TpPcp
             }
             Visits.AddRange(PcpTemplate.Detail);
             OrderVisits();
+            SnapshotDetail();
             LoadVisits();
         }
 
@@ -409,6 +414,13 @@ namespace NorroTra.Modules.TpPcp
             Visits.Clear();
             foreach (var l in list)
                 Visits.Add(l);
+        }
+
+        private void SnapshotDetail()
+        {
+            SavedDetail.Clear();
+            foreach (var v in Visits)
+                SavedDetail.Add((v.VisitNo, v.Ordinal, v.ItemID, v.Units));
         }
 
         /// <summary>
@@ -1067,8 +1079,10 @@ namespace NorroTra.Modules.TpPcp
             IEnumerable<PcpTemplateVisit> lvi;
             if (change_total > 0)
             {
+                int pass_start;
                 do
                 {
+                    pass_start = change_total;
                     for (int visitNo = TotalVisits; visitNo >= 1; visitNo--)
                     {
                         lvi = Visits.Where(x => x.VisitNo == visitNo && x.VisitNo != current_visitNo
@@ -1084,7 +1098,7 @@ namespace NorroTra.Modules.TpPcp
                             }
                         }
                     }
-                } while (change_total > 0 && change_total != (selected_total - current_sum_total));
+                } while (change_total > 0 && change_total != pass_start);
                 // If no other visit could give up a unit, the edit is dropped and the row keeps
                 // its old value.
                 if (change_total == (selected_total - current_sum_total))
@@ -1101,6 +1115,7 @@ namespace NorroTra.Modules.TpPcp
                 int visitNo = current_visitNo == TotalVisits ? 1 : current_visitNo + 1;
                 while (true)
                 {
+                    int pass_first = visitNo;
                     for (; visitNo <= TotalVisits; visitNo++)
                     {                        
                         lvi = Visits.Where(x => x.VisitNo == visitNo && x.VisitNo != current_visitNo
@@ -1116,11 +1131,11 @@ namespace NorroTra.Modules.TpPcp
                             }
                         }
                     }
-                    if (change_total <= 0)
+                    if (change_total >= 0)
                     {
                         break;
                     }
-                    else if (change_total == (selected_total - current_sum_total))
+                    else if (change_total == (selected_total - current_sum_total) && pass_first == 1)
                     {
                         return;
                     }
@@ -1166,18 +1181,20 @@ namespace NorroTra.Modules.TpPcp
 
         private void ShowDetailMenu(UltraGridRow dRow)
         {
-            // Whichever grid opens the menu first decides its buttons. If the summary grid goes
-            // first, the detail menu never offers Move.
-            if (PopupMenu == null)
+            // Each grid builds its own menu, so the detail menu always offers Move and the
+            // summary menu never does.
+            if (DetailPopup == null)
             {
                 PopupMenu = new PopupMenu();
                 PopupMenu.Initialize("", Font);
                 PopupMenu.ToolClick += new ToolClickEventHandler(PopupMenu_ToolClick);
                 PopupMenu.AddButton("move", "Move", Resources.truck_moving);
                 PopupMenu.AddButton("delete", "Delete", Resources.trash_alt);
+                DetailPopup = PopupMenu;
             }
+            PopupMenu = DetailPopup;
             PopupMenu.Description = "Detail";
-            // One PopupMenu is shared by both grids. Description tells them apart. For detail
+            // PopupMenu holds the menu last shown by either grid. Description tells them apart. For detail
             // rows, Key holds the item ID and ID holds the visit number. For summary rows, ID
             // holds the item ID.
             PopupMenu.Key = dRow.GItemID().ToString();
@@ -1206,13 +1223,15 @@ namespace NorroTra.Modules.TpPcp
 
         private void ShowSummaryMenu(UltraGridRow dRow)
         {
-            if (PopupMenu == null)
+            if (SummaryPopup == null)
             {
                 PopupMenu = new PopupMenu();
                 PopupMenu.Initialize("", Font);
                 PopupMenu.ToolClick += new ToolClickEventHandler(PopupMenu_ToolClick);
                 PopupMenu.AddButton("delete", "Delete", Resources.trash_alt);
+                SummaryPopup = PopupMenu;
             }
+            PopupMenu = SummaryPopup;
             PopupMenu.Description = "Summary";
             PopupMenu.ID = dRow.GItemID();
             PopupMenu.Code = dRow.GString("Service");
@@ -1350,12 +1369,12 @@ namespace NorroTra.Modules.TpPcp
                 return;
             }
             this.ShowWaitCursor();
-            // The data is cleared and PcpTemplate set to null before Delete runs. ID therefore
-            // returns 0 when Delete reads it.
+            // The data is cleared before Delete runs, and PcpTemplate is set to null after it, so
+            // Delete reads the template's own ID.
             ClearData();
-            PcpTemplate = null;
             Initialized = false;
             Delete();
+            PcpTemplate = null;
             this.ShowDefaultCursor();
         }
         private void PopupMenu_ToolClick(object sender, ToolClickEventArgs e)
