@@ -1205,6 +1205,7 @@ namespace NorroTra.Modules.TpPcp
                             v.CPTCode = cptCode;
                             v.Description = item.Description;
                             v.Units = units;
+                            existing = true;
                             break;
                         }
                         else
@@ -1708,12 +1709,12 @@ namespace NorroTra.Modules.TpPcp
                                 break;
                         }
                     }
-                    if (diff <= 0)
+                    if (diff >= 0)
                         break;
 
                     // No other visit holds this item with the same Ins flag, so there is nowhere
                     // to put the units. The method returns and the row keeps its old count.
-                    if (diff == (newUnits - cell_qty))
+                    if (diff == (newUnits - cell_qty) && start == 1)
                         return;
 
                     // Later passes start again from visit 1 so that the visits before this row can
