@@ -652,7 +652,14 @@ namespace NorroTra.Modules.TreatmentPlan
                 var find = LoadedGoals.Where(x => x.ID == dRow.GId());
                 if (find.Any())
                 {
-                    return find.First();
+                    var loaded = find.First();
+                    if (dRow.CheckCol("GoalValue"))
+                    {
+                        loaded.GoalValue = dRow.GString("GoalValue");
+                    }
+                    loaded.DurNum = dRow.GInt("DurNum");
+                    loaded.DurTimeSpan = dRow.GString("DurTimeSpan");
+                    return loaded;
                 }
             }
 
@@ -771,9 +778,9 @@ namespace NorroTra.Modules.TreatmentPlan
                     else
                     {
                         OnDeleteGoal?.Invoke(this, new IntEventArgs(row.GId()));
+                        row.Delete(false);
                     }
                     
-                    row.Delete(false);
                     break;
                 }
             }
@@ -1017,6 +1024,9 @@ namespace NorroTra.Modules.TreatmentPlan
                     if (ids == null) bp.ResolvePatientCaseGoals(PatientCaseID, DateTime.Now.Date);
                     else bp.ResolvePatientCaseGoals(PatientCaseID, DateTime.Now.Date, ids);
                 }
+                // Resolved goals leave the loaded list, as the host's do, so ticking their finding
+                // again makes a new goal instead of reusing the resolved one.
+                LoadedGoals.RemoveAll(x => ids == null || ids.Contains(x.ID));
                 TheUser.HasPatientCaseMessage(MessageType.PatientCaseGoals, PatientCaseID);
             }
             catch (Exception ex)
@@ -1101,6 +1111,7 @@ namespace NorroTra.Modules.TreatmentPlan
                             if (childRow.GId() == id)
                             {
                                 childRow.SetGridRowValue("Selected", false);
+                                childRow.SetGridRowValue("ID", 0);
                             }
                             if (childRow.ChildBands.Count > 0)
                             {
@@ -1109,6 +1120,7 @@ namespace NorroTra.Modules.TreatmentPlan
                                     if (childRow2.GId() == id)
                                     {
                                         childRow2.SetGridRowValue("Selected", false);
+                                        childRow2.SetGridRowValue("ID", 0);
                                     }
                                 }
                             }
