@@ -267,7 +267,9 @@ namespace NorroTra.Modules.TreatmentPlan
                         text = text + "This stage, without complicating factors, should last about " + result_time.GetWeeks() + " and be comprised of " + visits.GetVisits() + ".  ";
 
                         if (freq.Length > 0)
-                            text = text + "The frequency of " + vd.GetPatient().TitleLast + "'s visits should be " + freq + ".  " + text_prog_exam;
+                            text = text + "The frequency of " + vd.GetPatient().TitleLast + "'s visits should be " + freq + ".  ";
+
+                        text += text_prog_exam;
                     }
                     else if (result_time > 0)
                     {
