@@ -130,7 +130,7 @@ namespace NorroTra.Modules.TreatmentPlan
             CurrentRow.SetCellValue("Selected", true);
             // A row without a stored ID is inserted only here, after the blank is filled, so the
             // stored text already holds the number.
-            if (CurrentRow.GId() == 0) {
+            if ((CurrentRow.GId() == 0) && (Vd != null) && (TpID > 0)) {
                 CurrentRow.SetCellValue("ID", Vd.Db.InsertTpValue(TpID, TpCategory, CurrentRow.GCode(), CurrentRow.GText()));
             }
             ItemsUpdated();
@@ -291,7 +291,7 @@ namespace NorroTra.Modules.TreatmentPlan
                 }
             }
             this.DataGrid.Rows.Refresh(RefreshRow.FireInitializeRow);
-            this.DataGrid.Rows[this.DataGrid.Rows.Count - 1].Activate();
+            if (this.DataGrid.Rows.Count > 0) { this.DataGrid.Rows[this.DataGrid.Rows.Count - 1].Activate(); }
             ItemsUpdated();
         }
 
@@ -312,7 +312,7 @@ namespace NorroTra.Modules.TreatmentPlan
                         if (dRow.GValue() != svm.Value)
                         {
                             dRow.SetCellValue("Value", svm.Value);
-                            dRow.SetCellValue("Text", SetText(dRow));
+                            dRow.SetCellValue("Text", svm.Value);
                         }
                     }
                 }
