@@ -91,8 +91,10 @@ namespace NorroTra.Modules.TreatmentPlan
         {
             DataSource.Rows.Clear();
 
+            SettingOnly = false;
             var band = DataGrid.DisplayLayout.Bands[0];
             band.Columns["Name"].Hidden = false;
+            band.Columns["check"].Hidden = false;
 
             if (CompareName("Cervical Remodeling Collar"))
             {
@@ -120,8 +122,8 @@ namespace NorroTra.Modules.TreatmentPlan
             }
             else if (CompareName("Cervical Traction") || CompareName("Lumbar Distraction"))
             {
-                // SettingOnly is set to true here and never reset, so calling Initialize again
-                // with another name keeps setting-only mode.
+                // SettingOnly is set to true here and reset at the start of each load, so calling
+                // Initialize again with another name leaves setting-only mode.
                 SettingOnly = true;
                 band.HideGridCol("check", "Name");
                 // The single row is preselected so its setting cell is editable at once.
