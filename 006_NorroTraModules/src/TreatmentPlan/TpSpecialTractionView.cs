@@ -97,7 +97,8 @@ namespace NorroTra.Modules.TreatmentPlan
 
         private void WriteValues()
         {
-            string bob = Values.ToJson();
+            // An empty list is reported as no text, as ClearAll does, not as "[]".
+            string bob = Values.Count > 0 ? Values.ToJson() : "";
             OnValueChanged?.Invoke(this, new TextEventArgs(bob));
         }
 
@@ -121,9 +122,9 @@ namespace NorroTra.Modules.TreatmentPlan
             var results = new List<CodeAndValue>();
             foreach (var item in Values)
             {
-                // This match is case-sensitive, unlike the removals, so a stored name that differs
-                // only in case loads no settings.
-                if (item.Name == name)
+                // This match ignores case, like the removals, so a stored name that differs only in
+                // case still loads its settings.
+                if (item.Name.ToLower() == name.ToLower())
                     results.AddRange(item.Settings);
             }
             SpecialTraction.Initialize(name, results);
@@ -156,16 +157,15 @@ namespace NorroTra.Modules.TreatmentPlan
             if (e.Cell.Row.GSelected())
             {
                 e.Cell.Row.SetCellValue("Selected", false);
-                // Only the first match is removed here, and the host is not notified until the
-                // panel raises a change.
+                // Every match is removed here, and the host is notified of the removal.
                 for (int i = Values.Count - 1; i >= 0; i--)
                 {
                     if (Values[i].Name.ToLower() == e.Cell.Value.ToString().ToLower())
                     {
                         Values.RemoveAt(i);
-                        break;
                     }
                 }
+                WriteValues();
             }
             else e.Cell.Row.SetCellValue("Selected", true);
             DataGrid.UpdateData();
