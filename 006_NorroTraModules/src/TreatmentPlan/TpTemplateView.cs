@@ -264,7 +264,7 @@ namespace NorroTra.Modules.TreatmentPlan
                     // Without a loaded care plan view, the change is written straight to the
                     // stored template, and only when one exists; otherwise the view is reloaded
                     // and saving waits for Save.
-                    if (PcpView == null)
+                    if (PcpView == null || !PcpView.Initialized)
                     {
                         if (PcpTemplateID > 0)
                         {
@@ -361,9 +361,8 @@ namespace NorroTra.Modules.TreatmentPlan
                 {
                     var result = bp.InsertUpdateTpTemplate(dt);
 
-                    // A failure that carries no reason is treated as success and still raises
-                    // OnSaved.
-                    if (!result.Value && result.Reason.Length > 0)
+                    // A failure shows its reason and does not raise OnSaved.
+                    if (!result.Value)
                         Methods.DisplayMsg(result.Reason, "Failed to Save Template", false);
                     else
                     {
