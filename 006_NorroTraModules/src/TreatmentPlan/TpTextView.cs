@@ -277,12 +277,16 @@ namespace NorroTra.Modules.TreatmentPlan {
         private void ValueGrid_DragDrop(object sender, DragEventArgs e) {
             UltraGridRow RowAtPoint = this.ValueGrid.DisplayLayout.UIElement.ElementFromPoint(this.ValueGrid.PointToClient(new Point(e.X, e.Y))).GetContext(typeof(UltraGridRow), true) as UltraGridRow;
             if (RowAtPoint != null) {
-                // The target index is read once, before any row moves, so every dragged row is
-                // moved to that same index.
+                // The target index is read once, before any row moves. Rows moved upward advance
+                // the index so the dragged block keeps its order.
                 int RowIndex = RowAtPoint.Index;
                 foreach (UltraGridRow Row in (SelectedRowsCollection)e.Data.GetData(typeof(SelectedRowsCollection))) {
+                    bool MovingUp = Row.Index >= RowIndex;
                     // The move method takes in a Row or an index
                     this.ValueGrid.Rows.Move(Row, RowIndex);
+                    if (MovingUp) {
+                        RowIndex++;
+                    }
                 }
             }
             // After a drop, ordinals follow the grid position across all categories, 1-based. They
