@@ -103,6 +103,7 @@ namespace NorroTra.Modules.Utilities
             {
                 FirstNameEditor.Text = Attendee.FirstName;
                 LastNameEditor.Text = Attendee.LastName;
+                DescriptionEditor.Text = Attendee.Description;
                 EmailEditor.Text = Attendee.Email;
                 MobilePhoneEditor.SetValue(Attendee.MobilePhone);
                 ShirtSizeEditor.Text = Attendee.ShirtSize;
