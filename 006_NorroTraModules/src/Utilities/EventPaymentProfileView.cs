@@ -275,6 +275,7 @@ namespace NorroTra.Modules.Utilities
                     }
 
                     LoadData(rec.ID);
+                    Tbm.SetToolVisible("add", true);
                     Saved = true;
                 }
             }
@@ -375,6 +376,7 @@ namespace NorroTra.Modules.Utilities
                 MethodEditor.Value = MethodEditor.Rows[0].GId();
 
                 Tbm.SetToolVisible("add", true);
+                MethodEditor.Enabled = true;
                 Loading = false;
                 LoadRec();
             }
