@@ -196,7 +196,7 @@ namespace NorroTra.Modules.Utilities
 		}
 		private string GetSelectedColor()
 		{
-			foreach (var item in Rads)
+			foreach (var item in new List<RadioButton>(Rads) { radOther })
 			{
 				if (item.Checked)
 				{
