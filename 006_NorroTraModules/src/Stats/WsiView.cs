@@ -442,6 +442,7 @@ namespace NorroTra.Modules.Stats
 
         private void LocationEditor_OnSearch(object sender, TextEventArgs e)
         {
+            if (Bgw.IsBusy) return;
             this.ShowWaitCursor();
             LocationSearch();
             this.ShowDefaultCursor();
