@@ -35,5 +35,38 @@ namespace Enterprise.Tests
                 }
             }
         }
+
+        /// <summary>Analytics' Referral Source tab at All Locations (sysadmin at Main) Run after the API restarted (the session's token is gone, so the data call fails): the run ends, its error logged, and the screen takes a new run.</summary>
+        [Fact]
+        public void ReferralSourceRunWhoseDataCallFailsEndsAndLeavesTheScreenUsable()
+        {
+            using (var form = new Form())
+            {
+                var view = new NorroTra.Modules.Stats.ReferralSourceView { Dock = DockStyle.Fill };
+                int port;
+                using (var server = new ApiServer.Server().Start(0))
+                {
+                    var client = new CydeVo.ResilientHttpClient(new System.Net.Http.HttpClient(), NLog.LogManager.GetCurrentClassLogger());
+                    using (var login = new NorroTra.Modules.Login.LoginHandler(client))
+                    {
+                        Assert.True(login.ValidateLogin(server.BaseUrl, "sysadmin", "Admin#2024", "RIVER-MAIN"));
+                        var user = new CalroRio.Model.UserInfo(client);
+                        string error = "";
+                        user.Initialize(server.BaseUrl, login.LoginResult, System.Guid.NewGuid(), ref error);
+                        NorroTra.Constants.TheUser = user;
+                    }
+                    form.Controls.Add(view);
+                    view.Initialize(form);
+                    form.Show();
+                    port = server.Port;
+                }
+                using (new ApiServer.Server().Start(port))
+                {
+                    var run = ViewParts.Part<UltraButton>(view, "RunButton");
+                    Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => { run.PerformClick(); ViewParts.PumpUntil(() => run.Text == "Run"); }));
+                    Assert.True(ViewParts.Part<Control>(view, "ToolPanel").Enabled);
+                }
+            }
+        }
     }
 }
