@@ -60,6 +60,28 @@ namespace Enterprise.Tests
             }
         }
 
+        /// <summary>Analytics' Weekly Sign-In tab: its Run button (labelled Halt) clicked while the opening run is busy is ignored, and the run ends with its weeks.</summary>
+        [Fact]
+        public void WsiRunClickedWhileItsRunIsBusyIsIgnored()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            using (var form = new Form())
+            {
+                TestLogin.LogIn(server);
+                var view = new NorroTra.Modules.Stats.WsiView { Presenter = new NorroTra.Modules.Stats.WsiPresenter(), Dock = DockStyle.Fill };
+                form.Controls.Add(view);
+                form.Show();
+                view.DateFrom = new DateTime(2026, 11, 1);
+                view.DateTo = new DateTime(2026, 11, 30);
+                view.Initialize(new Infragistics.Win.UltraWinToolTip.UltraToolTipManager());
+                var run = ViewParts.Part<Infragistics.Win.Misc.UltraButton>(view, "RunButton");
+                Assert.Equal("Halt", run.Text);
+                run.PerformClick();
+                ViewParts.PumpUntil(() => run.Text == "Run");
+                Assert.NotEmpty(ViewParts.Part<UltraGrid>(view, "DataGrid").Rows);
+            }
+        }
+
         /// <summary>Analytics' Retention Stats tab: the month picked and Run; the totals grid and the location's row.</summary>
         [Fact]
         public void RetentionStatsCountTheMonthsActivePatientsAndThoseWhoFellOff()
