@@ -95,5 +95,22 @@ namespace Enterprise.Tests
                 Assert.Equal(164m, ar.Due0to30 + ar.Due31to60 + ar.Due61to90 + ar.Over90);
             }
         }
+
+        /// <summary>A report row's highlight in a colour the palette no longer holds (the Other row), OK pressed: that colour is handed on, not none.</summary>
+        [Fact]
+        public void HighlightOkKeepsTheRowsOtherColour()
+        {
+            using (var form = new Form())
+            {
+                var view = new NorroTra.Modules.Utilities.HighlightView();
+                form.Controls.Add(view);
+                form.Show();
+                view.Initialize("Patient", "7", "Report", "", "Salmon", "frontdesk", "Call back", true);
+                string color = null;
+                view.OnOk += (s, e) => color = e.HiColor;
+                ViewParts.Part<Infragistics.Win.Misc.UltraButton>(view, "OkButton").PerformClick();
+                Assert.Equal("Salmon", color);
+            }
+        }
     }
 }
