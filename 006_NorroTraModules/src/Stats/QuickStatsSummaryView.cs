@@ -257,9 +257,9 @@ namespace NorroTra.Modules.Stats
                                 case "Count":
                                     if (value.Length > 0)
                                     {
-                                        // Count values must fit an int. A value with a fraction
-                                        // would throw.
-                                        row[s] = Convert.ToInt32(value).ToString().FormatIntStr();
+                                        // Count values are shown whole; a fraction, such as a
+                                        // month's average, is rounded as QuickStats rounds it.
+                                        row[s] = Convert.ToInt32(Convert.ToDecimal(value)).ToString().FormatIntStr();
                                     }
 
                                     break;
