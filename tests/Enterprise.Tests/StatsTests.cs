@@ -72,6 +72,36 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// Summary All of yesterday for all locations shows each calc; run again with the end date
+        /// cleared, it says why and shows no table, not the last run's.
+        /// </summary>
+        [Fact]
+        public void SummaryAllShowsItsFiguresAndARunWithNoEndDateSaysWhyAndShowsNoTable()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                TestLogin.LogIn(server);
+                using (var form = new Form())
+                using (var tips = new UltraToolTipManager())
+                {
+                    var view = new QuickStatsSummaryView { Dock = DockStyle.Fill };
+                    form.Controls.Add(view);
+                    view.Initialize("QuickStats", tips);
+                    form.Show();
+                    var grid = ViewParts.Part<UltraGrid>(view, "SumGrid");
+                    var button = ViewParts.Part<Button>(view, "RunButton");
+                    List<string> Run() => LedgerEditChargeTests.ClosingDialogs(() => { button.PerformClick(); ViewParts.PumpUntil(() => button.Text == "Run"); });
+
+                    Assert.Empty(Run());
+                    Assert.Contains(((DataTable)grid.DataSource).Select(), r => (string)r["Calculation"] == "Charges");
+                    ViewParts.Part<NorroTra.Modules.Common.DateSingle>(view, "DateEditor").DateFrom = null;
+                    Assert.Contains("QuickStatsSummaryView.RunSummary", Assert.Single(Run()));
+                    Assert.Null(grid.DataSource);
+                }
+            }
+        }
+
+        /// <summary>
         /// At NORTH, Reyes walks in (Walk-In, Check-in ticked) and Charge Entry, from her visit in its
         /// pending list, charges her 98940 ($45) and takes $20 for it. NORTH's QuickStats of today, run as the screen runs
         /// it, and its Daily Stats count it (the day's visits alike on both); MAIN's, in the same screens, do not.
