@@ -126,5 +126,50 @@ namespace Enterprise.Tests
                 Assert.Equal(new[] { "97110", "99203" }, view.GetTemplate().Detail.Select(v => v.CPTCode));
             }
         }
+
+        /// <summary>A care plan row's Units button (PcpView or PcpTemplateView): the number pad answered with the units, a prompt with Yes.</summary>
+        internal static void SetUnits(Control view, int visitNo, int units)
+        {
+            var grid = ViewParts.Part<UltraGrid>(view, "DetailGrid");
+            var cell = grid.Rows.Cast<UltraGridRow>().Single(r => r.GInt("VisitNo") == visitNo).Cells["Units"];
+            LedgerEditChargeTests.ClosingDialogs(() => view.GetType().GetMethod("DetailGrid_ClickCellButton", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { grid, new CellEventArgs(cell) }), f =>
+            {
+                var pad = ViewParts.Descendants(f).OfType<NorroTra.Modules.Common.NumPadView>().SingleOrDefault();
+                if (pad == null) return ViewParts.PressYes(f);
+                if (!pad.Saved) { pad.Value = units.ToString(); pad.Saved = true; f.Close(); }
+                return true;
+            });
+        }
+
+        /// <summary>
+        /// A saved care plan template of 3 visits, 97110 on visits 1 and 2: visit 2 lowered from 3 units to 1 gives
+        /// its units to visit 1, the edit is reported unsaved, and the template's Delete takes the stored template away.
+        /// </summary>
+        [Fact]
+        public void CarePlanTemplateRowLoweredIsUnsavedUntilItsTemplateIsDeleted()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            using (var form = new Form())
+            {
+                var db = ClinicalTests.SignIn(server);
+                PcpTemplate saved;
+                using (var bp = new TpBp(db.DbConnStr))
+                    saved = bp.GetPcpTemplate(bp.InsertUpdatePcpTemplate(new PcpTemplate
+                    {
+                        Description = "Three visits", Visits = 3,
+                        Detail = new List<PcpTemplateVisit> { new PcpTemplateVisit { VisitNo = 1, Ordinal = 1, ItemID = 4, Units = 1 }, new PcpTemplateVisit { VisitNo = 2, Ordinal = 1, ItemID = 4, Units = 3 } }
+                    }).ID);
+                var view = new NorroTra.Modules.TpPcp.PcpTemplateView { Dock = DockStyle.Fill };
+                form.Controls.Add(view);
+                view.Initialize(saved);
+                form.Show();
+                SetUnits(view, 2, 1);
+                Assert.Equal(new[] { 3, 1 }, view.GetTemplate().Detail.Select(v => v.Units));
+                Assert.True(view.CheckSave());
+
+                Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => typeof(NorroTra.Modules.TpPcp.PcpTemplateView).GetMethod("DeleteButton_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { null, EventArgs.Empty }), ViewParts.PressYes));
+                Assert.DoesNotContain(server.Records("pcptemplates"), t => (int)t["ID"] == saved.ID);
+            }
+        }
     }
 }
