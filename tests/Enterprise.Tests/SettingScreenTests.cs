@@ -178,6 +178,47 @@ namespace Enterprise.Tests
             }
         }
 
+        /// <summary>
+        /// A care plan of 3 visits in the care plan editor (PcpView), 98940 on visits 1 and 2, an empty line on 3:
+        /// visit 2 lowered from 3 units to 1 gives its units to visit 1, and visit 2's line moved to visit 3 fills
+        /// the empty line once.
+        /// </summary>
+        [Fact]
+        public void ACarePlanRowLoweredOrMovedKeepsItsUnits()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            using (var form = new System.Windows.Forms.Form())
+            {
+                var user = LogInNorth(server);
+                Pcp pcp;
+                using (var bp = new TpBp(user.ConnectionString))
+                    pcp = bp.InsertUpdatePcp(new Pcp(2, "Neck care", 3, 3)
+                    {
+                        Freqs = new System.Collections.Generic.List<Freq> { new Freq { Ordinal = 1, FreqNum = 3, FreqTimeSpan = "week", Interval = "every", DurNum = 1, DurTimeSpan = "week" } },
+                        Detail = new System.Collections.Generic.List<PcpVisit>
+                        {
+                            new PcpVisit { VisitNo = 1, Ordinal = 1, ItemID = 1, Units = 1, Item = "98940", CPTCode = "98940", Ins = true },
+                            new PcpVisit { VisitNo = 2, Ordinal = 1, ItemID = 1, Units = 3, Item = "98940", CPTCode = "98940", Ins = true },
+                            new PcpVisit { VisitNo = 3, Ordinal = 1, Ins = true }
+                        }
+                    });
+                var editor = new NorroTra.Modules.TpPcp.PcpView { Dock = System.Windows.Forms.DockStyle.Fill };
+                form.Controls.Add(editor);
+                form.Show();
+                editor.Initialize(2, pcp.ID);
+                CaseDiagGoalTests.SetUnits(editor, 2, 1);
+                var grid = ViewParts.Part<Infragistics.Win.UltraWinGrid.UltraGrid>(editor, "DetailGrid");
+                Call(editor, "ShowDetailMenu", grid.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>().Single(r => r.GInt("VisitNo") == 2));
+                LedgerEditChargeTests.ClosingDialogs(() => Call(editor, "HandleDetailPopupMenuToolClick", "move"), f =>
+                {
+                    var pad = ViewParts.Descendants(f).OfType<NorroTra.Modules.Common.NumPadView>().Single();
+                    if (!pad.Saved) { pad.Value = "3"; pad.Saved = true; f.Close(); }
+                    return true;
+                });
+                Assert.Equal(new[] { (1, "98940", 3), (3, "98940", 1) }, grid.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>().Select(r => (r.GInt("VisitNo"), r.GString("Item"), r.GInt("Units"))));
+            }
+        }
+
         private static void Call(object view, string name, params object[] args) =>
             view.GetType().GetMethod(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(view, args);
 
