@@ -222,6 +222,29 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// The care plan editor (PcpSummaryView) opened on three saved plans of Nguyen's case offers no "+" tab,
+        /// as three plans are the most a case takes.
+        /// </summary>
+        [Fact]
+        public void ThreeSavedCarePlansLeaveNoPlusTab()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            using (var form = new Form())
+            {
+                var app = TestLogin.NewAppStart(server, "northdesk", "North#2024");
+                app.GetUserName();
+                Assert.True(app.CompleteLogin());
+                List<Pcp> plans;
+                using (var bp = new TpBp(app.TheUser.ConnectionString))
+                    plans = Enumerable.Range(0, 3).Select(i => bp.InsertUpdatePcp(new Pcp(2, "Plan " + i, 1, 1) { Ordinal = i, Freqs = new List<Freq>(), Detail = new List<PcpVisit>() })).ToList();
+                var view = new NorroTra.Modules.TpPcp.PcpSummaryView { Dock = DockStyle.Fill };
+                form.Controls.Add(view);
+                view.Initialize(2, plans);
+                Assert.False(ViewParts.Part<UltraTabStripControl>(view, "TabMain").Tabs["+"].Visible);
+            }
+        }
+
+        /// <summary>
         /// Care Calc for Nguyen: his case's plan saved, then "+" and the Secondary plan saved: Care Calc opened anew
         /// lists both saved plans, each in its own "(Accepted)" tab before "+", the newest (the second) first.
         /// </summary>
