@@ -856,7 +856,7 @@ namespace NorroTra.Modules.Therapy
                         // Clicking the Performed header is all-or-nothing. If any row is
                         // performed, every row is cleared; if none are, every row is set. For
                         // example, 2 of 5 checked leaves 0 of 5 and a plain square header.
-                        if (col.Key == "PerformedDisplay")
+                        if (col.Key == "PerformedDisplay" && !ReadOnly && LogIsEnabled)
                         {
                             this.ShowWaitCursor();
 
