@@ -797,9 +797,9 @@ namespace NorroTra.Modules.Therapy
         /// <returns></returns>
         private int NextExerciseOrdinal()
         {
-            // The ordinal is the count plus one, so 3 exercises give ordinal 4. After a deletion
-            // or a reorder this value may repeat an ordinal that is already in use.
-            return ExerciseList.Count + 1;
+            // The ordinal is one more than the highest in use, so a deletion or a reorder never
+            // makes it repeat one; an empty list gives 1.
+            return ExerciseList.Count == 0 ? 1 : ExerciseList.Max(x => x.Ordinal) + 1;
         }
 
         #region Backend Methods
