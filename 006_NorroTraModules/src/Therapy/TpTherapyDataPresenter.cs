@@ -202,7 +202,7 @@ namespace NorroTra.Modules.Therapy
 
         private int NextExerciseOrdinal()
         {
-            return (ExerciseList.Count + 1);
+            return ExerciseList.Count == 0 ? 1 : ExerciseList.Max(x => x.Ordinal) + 1;
         }
 
         private void UpdateGroupEx()
@@ -405,8 +405,8 @@ namespace NorroTra.Modules.Therapy
             }
             using (TpBp bp = new TpBp(Data.ConnectionString))
             {
-                // The ordinal is Count + 1, taken before the new row is added. With three
-                // exercises listed, the new one is stored as ordinal 4.
+                // The ordinal is one more than the highest listed, taken before the new row is
+                // added. With ordinals 1 to 3 listed, the new one is stored as ordinal 4.
                 id = bp.InsertTpRxFromExercise(TpID, NextExerciseOrdinal(), value);
                 // The insert may return the ID of a row already in the list. The guard keeps that
                 // row from being listed twice.
