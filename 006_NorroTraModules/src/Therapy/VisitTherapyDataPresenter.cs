@@ -310,7 +310,7 @@ namespace NorroTra.Modules.Therapy
 
         private int NextExerciseOrdinal()
         {
-            return ExerciseList.Count + 1;
+            return ExerciseList.Count == 0 ? 1 : ExerciseList.Max(x => x.Ordinal) + 1;
         }
 
         /// <summary>
