@@ -307,7 +307,7 @@ namespace NorroTra.Modules.EhrVisit
 
         public void ExerciseCleared()
         {
-            Vd.VisitRxList.Clear();
+            Vd.VisitRxList.RemoveAll(x => !x.Performed);
             LoadExercises();
             if (TherapyEditor != null && !TherapyEditor.IsDisposed)
             {
