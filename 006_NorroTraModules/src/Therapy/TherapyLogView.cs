@@ -2453,13 +2453,16 @@ namespace NorroTra.Modules.Therapy
         #endregion
 
         /// <summary>
-        /// The HSMS handlers are removed before the view is disposed. The messaging subscription is
-        /// not removed here.
+        /// The HSMS handlers, the messaging subscription and the data presenter are released before
+        /// the view is disposed.
         /// </summary>
         protected override void Dispose(bool disposing)
         {
             if (disposing && components != null)
             {
+                if (Db != null)
+                    Db.UserData.MessagingCenter.OnHasMessage -= MessagingCenter_HasMessage;
+                TherapyLogDataPresenter?.Dispose();
                 components.Dispose();
                 if (HsmsView != null)
                 {
