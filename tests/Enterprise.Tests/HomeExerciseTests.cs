@@ -59,5 +59,28 @@ namespace Enterprise.Tests
                 Assert.Equal("15", details[1].Reps);
             }
         }
+
+        [Fact]
+        public void ExerciseAddedAfterDeletingOneAboveTheLastTakesAnOrdinalOfItsOwn()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            using (var view = new HomeExerciseView())
+            {
+                var db = ClinicalTests.SignIn(server);
+                var program = new HomeExercisePresenter(new NorroTra.Model.UserData(db.DbConnStr));
+                program.LoadData(1, 1, 0);
+                program.LoadView(view);
+                program.AddExercise(1, "Bridge");
+                program.AddExercise(3, "Chin Tuck");
+                // Bridge deleted from the list, then Cat-Camel Stretch added.
+                program.DeleteExercise(program.HomeExerciseDetails.Single(d => d.Description == "Bridge").ID);
+                program.AddExercise(2, "Cat-Camel Stretch");
+
+                var reopened = new HomeExercisePresenter(new NorroTra.Model.UserData(db.DbConnStr));
+                reopened.LoadData(1, 1, 0);
+                Assert.Equal(new[] { "Chin Tuck", "Cat-Camel Stretch" }, reopened.HomeExerciseDetails.OrderBy(d => d.Ordinal).Select(d => d.Description));
+                Assert.Equal(2, reopened.HomeExerciseDetails.Select(d => d.Ordinal).Distinct().Count());
+            }
+        }
     }
 }
