@@ -287,6 +287,28 @@ namespace Enterprise.Tests
             }
         }
         [Fact]
+        public void GoalValueEditedOnAFindingLoadedWithItsGoalIsSavedToThatGoal()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            using (var bp = new TpBp(ClinicalTests.SignIn(server).DbConnStr))
+            using (var form = new Form())
+            {
+                // Goals from the patient menu: case 1's VAS finding already has its goal, 6/10 down to 3.
+                ((CalroRio.Model.UserInfo)Constants.TheUser).MessagingCenter = new MessagingCenter(null);
+                int id = bp.InsertPatientCaseGoal(new PatientCaseGoal(1, "VAS", 1, "Reduce low back pain") { PatientCaseID = 1, CurrentValue = "6", GoalValue = "3" });
+                var view = new GoalImportView { PatientCaseID = 1, IsStandAlone = true, Dock = DockStyle.Fill };
+                form.Controls.Add(view);
+                form.Show();
+                Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() =>
+                {
+                    view.LoadData(new List<FindingGoal> { new FindingGoal { GoalType = "VAS", SourceID = 1, Ident = "VAS-1", Description = "low back pain", CurrentValue = "6" } }, bp.GetPatientCaseGoals(1), new List<TpText>());
+                    ViewParts.Part<UltraGrid>(view, "FindingsGrid").Rows[0].ChildBands[0].Rows[0].Cells["GoalValue"].Value = "2";
+                }));
+                Assert.Equal("2", bp.GetPatientCaseGoals(1).Single(g => g.ID == id).GoalValue);
+            }
+        }
+
+        [Fact]
         public void CarePlanTemplateMadeFromATreatmentPlanTemplateHasItsTherapiesEachVisitAndItemsAddedSpreadOverVisits()
         {
             using (var server = new ApiServer.Server().Start(0))
