@@ -309,6 +309,23 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void SpecialTractionDeviceDeselectedIsReportedWithoutIt()
+        {
+            using (var form = new Form())
+            {
+                var view = new TpSpecialTractionView { Dock = DockStyle.Fill };
+                form.Controls.Add(view);
+                view.Initialize(new List<NameAndSettings> { new NameAndSettings("DTS Lumbar", new List<CodeAndValue> { new CodeAndValue("4th lumbar disc", "60") }) }.ToJson());
+                form.Show();
+                var reported = new List<string>();
+                view.OnValueChanged += (s, e) => reported.Add(e.Value);
+                var row = ViewParts.Part<UltraGrid>(view, "DataGrid").Rows.Cast<UltraGridRow>().Single(r => (string)r.Cells["Name"].Value == "DTS Lumbar");
+                typeof(TpSpecialTractionView).GetMethod("DataGrid_ClickCellButton", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { null, new CellEventArgs(row.Cells["Name"]) });
+                Assert.Equal(new[] { "" }, reported);
+            }
+        }
+
+        [Fact]
         public void CarePlanTemplateMadeFromATreatmentPlanTemplateHasItsTherapiesEachVisitAndItemsAddedSpreadOverVisits()
         {
             using (var server = new ApiServer.Server().Start(0))
