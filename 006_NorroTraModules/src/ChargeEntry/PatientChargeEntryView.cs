@@ -566,7 +566,10 @@ namespace NorroTra.Modules.ChargeEntry
                 // renumbers ordinals. A drop outside any row does nothing.
                 foreach (UltraGridRow r in (SelectedRowsCollection)e.Data.GetData(typeof(SelectedRowsCollection)))
                 {
+                    // Rows moved upward advance the index, so the dragged block keeps its order.
+                    bool movingUp = r.Index >= index;
                     DataGrid.Rows.Move(r, index);
+                    if (movingUp) index++;
                 }
                 OnOrdinalChanged?.Invoke(this, new EventArgs());
             }
