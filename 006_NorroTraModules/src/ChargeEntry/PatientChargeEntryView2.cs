@@ -581,10 +581,13 @@ namespace NorroTra.Modules.ChargeEntry
             //Move each selected row to the new location
             var selectedRows = e.Data.GetData(typeof(SelectedRowsCollection)) as SelectedRowsCollection;
             if (selectedRows == null) return;
-            // Every source row goes to the same destination index in selection order. With two
-            // rows selected, the second move can shift the first, so the final order depends on
-            // the selection order.
-            foreach (UltraGridRow rowSource in selectedRows) DataGrid.Rows.Move(rowSource, destinationRowIndex);
+            // Rows moved upward advance the destination index, so the dragged block keeps its order.
+            foreach (UltraGridRow rowSource in selectedRows)
+            {
+                bool movingUp = rowSource.Index >= destinationRowIndex;
+                DataGrid.Rows.Move(rowSource, destinationRowIndex);
+                if (movingUp) destinationRowIndex++;
+            }
 
             // Fires once per drop, after all moves, so listeners renumber ordinals from the final
             // row order and not from an intermediate one.
