@@ -490,15 +490,15 @@ namespace NorroTra.Modules.Diagnosis
                 }
             }
 
-            // Every dragged row is moved to the same target index one after another. With several
-            // rows selected, each later move places its row at that index in front of the ones
-            // moved before it.
+            // Rows moved upward advance the target index, so the dragged block keeps its order.
             SelectedRowsCollection rows = (SelectedRowsCollection)e.Data.GetData(typeof(SelectedRowsCollection));
             if (rows.Count > 0)
             {
                 foreach (UltraGridRow r in rows)
                 {
+                    bool movingUp = r.Index >= ordinal;
                     DataGrid.Rows.Move(r, ordinal);
+                    if (movingUp) ordinal++;
                 }
 
             }
