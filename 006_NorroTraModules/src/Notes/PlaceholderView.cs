@@ -201,9 +201,12 @@ namespace NorroTra.Modules.Notes {
 
             var sel = e.Data.GetData(typeof(SelectedRowsCollection));
             if(sel is SelectedRowsCollection && ((SelectedRowsCollection)sel).Count > 0) {
-                // Each selected row is moved to the same target index in turn, so with several
-                // rows their final order depends on selection order.
-                foreach(var row in (SelectedRowsCollection)sel) ValueGrid.Rows.Move(row, index);
+                // Rows moved upward advance the target index, so the dragged block keeps its order.
+                foreach(var row in (SelectedRowsCollection)sel) {
+                    bool movingUp = row.Index >= index;
+                    ValueGrid.Rows.Move(row, index);
+                    if(movingUp) index++;
+                }
             } else {
                 if(ValueGrid.ActiveRow != null) ValueGrid.Rows.Move(ValueGrid.ActiveRow, index);
             }
