@@ -357,11 +357,15 @@ namespace NorroTra.Modules.Problem
             var row = ListGrid.DisplayLayout.UIElement.ElementFromPoint(ListGrid.PointToClient(new Point(e.X, e.Y))).GetContext(typeof(UltraGridRow), true) as UltraGridRow;
             if (row != null)
             {
-                // The target index is read once before any move. Each dragged row is then moved to
-                // that same index in the order the selection collection yields them.
+                // The target index is read once before any move. Rows moved upward advance it, so
+                // the dragged block keeps its order.
                 index = row.Index;
                 foreach (UltraGridRow mR in (SelectedRowsCollection)e.Data.GetData(typeof(SelectedRowsCollection)))
+                {
+                    bool movingUp = mR.Index >= index;
                     ListGrid.Rows.Move(mR, index);
+                    if (movingUp) index++;
+                }
                 // Ranks are written back only after a drop lands on a row. A drop outside any row
                 // changes nothing.
                 Save();
