@@ -535,11 +535,12 @@ namespace NorroTra.Modules.Reports
             SelectedRowsCollection rows = (SelectedRowsCollection)e.Data.GetData(typeof(SelectedRowsCollection));
             if (rows != null && rows.Count > 0)
             {
-                // Each selected row is moved to the same index in turn, so their final relative
-                // order depends on the selection order and how Move shifts the rows.
+                // Rows moved upward advance the drop index, so the dragged block keeps its order.
                 foreach (UltraGridRow row in rows)
                 {
+                    bool movingUp = row.Index >= dropIndex;
                     ShowGrid.Rows.Move(row, dropIndex);
+                    if (movingUp) dropIndex++;
                 }
             }
             else if (ShowGrid.ActiveRow != null)
