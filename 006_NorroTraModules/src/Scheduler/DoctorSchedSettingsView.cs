@@ -276,11 +276,12 @@ namespace NorroTra.Modules.Scheduler
       SelectedRowsCollection draggedRows = (SelectedRowsCollection)e.Data.GetData(typeof(SelectedRowsCollection));
       if (draggedRows.Count > 0)
       {
-        // Each selected row is moved to the same target index in turn, so a multi-row drag lands
-        // as a group around that index.
+        // Rows moved upward advance the target index, so the dragged block keeps its order.
         foreach (UltraGridRow dragRow in draggedRows)
         {
+          bool movingUp = dragRow.Index >= destRow;
           ListGrid.Rows.Move(dragRow, destRow);
+          if (movingUp) destRow++;
         }
       }
       else if (ListGrid.ActiveRow != null)
