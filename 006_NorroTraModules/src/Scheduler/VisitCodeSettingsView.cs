@@ -511,11 +511,12 @@ namespace NorroTra.Modules.Scheduler
             SelectedRowsCollection draggedRows = (SelectedRowsCollection)e.Data.GetData(typeof(SelectedRowsCollection));
             if (draggedRows != null && draggedRows.Count > 0)
             {
-                // Each selected row is moved to the same index in turn, so with several rows the
-                // later ones end up at dropIndex ahead of the earlier ones.
+                // Rows moved upward advance dropIndex, so the dragged block keeps its order.
                 foreach (UltraGridRow row in draggedRows)
                 {
+                    bool movingUp = row.Index >= dropIndex;
                     VisitCodeGrid.Rows.Move(row, dropIndex);
+                    if (movingUp) dropIndex++;
                 }
             }
             else if (VisitCodeGrid.ActiveRow != null)
