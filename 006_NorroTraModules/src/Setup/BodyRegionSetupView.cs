@@ -746,8 +746,10 @@ namespace NorroTra.Modules.Setup
       {
         foreach (UltraGridRow dRow in grids)
         {
-          // Each dragged row is moved to the same toIndex, in selection order.
+          // Rows moved upward advance toIndex, so the dragged block keeps its order.
+          bool movingUp = dRow.Index >= toIndex;
           DataGrid.Rows.Move(dRow, toIndex);
+          if (movingUp) toIndex++;
         }
       }
       else
