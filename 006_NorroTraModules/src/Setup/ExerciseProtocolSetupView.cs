@@ -398,11 +398,12 @@ namespace NorroTra.Modules.Setup
 
             if (rows.Count > 0)
             {
-                // Each selected row is moved to the same index one after another. With several
-                // rows selected, each later move takes that index in turn.
+                // Rows moved upward advance the index, so the dragged block keeps its order.
                 foreach (UltraGridRow r in rows)
                 {
+                    bool movingUp = r.Index >= newIndex;
                     WeightGrid.Rows.Move(r, newIndex);
+                    if (movingUp) newIndex++;
                 }
             }
             else if (this.WeightGrid.ActiveRow != null)
