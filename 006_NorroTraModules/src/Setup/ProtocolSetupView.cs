@@ -1291,12 +1291,16 @@ namespace NorroTra.Modules.Setup
             // Check if multiple rows are selected
             var selectedRows = (SelectedRowsCollection)e.Data.GetData(typeof(SelectedRowsCollection));
 
-            // A multi-row drag carries the SelectedRowsCollection; each selected row is moved to
-            // the same target index in turn.
+            // A multi-row drag carries the SelectedRowsCollection; rows moved upward advance the
+            // target index, so the dragged block keeps its order.
             if (selectedRows.Count > 0)
             {
                 foreach (var dRow in selectedRows)
+                {
+                    bool movingUp = dRow.Index >= targetRowIndex;
                     ProtocolExGrid.Rows.Move(dRow, targetRowIndex);
+                    if (movingUp) targetRowIndex++;
+                }
             }
             else if (ProtocolExGrid.ActiveRow != null)
             {
