@@ -517,9 +517,10 @@ namespace NorroTra.Modules.Setup
             {
                 foreach (UltraGridRow row1 in rows)
                 {
-                    // Each selected row is moved to the same index in turn, so the order of a
-                    // multi-row drop can come out changed.
+                    // Rows moved upward advance the index, so the dragged block keeps its order.
+                    bool movingUp = row1.Index >= index;
                     ListGrid.Rows.Move(row1, index);
+                    if (movingUp) index++;
                 }
             }
             else if (ListGrid.ActiveRow != null)
