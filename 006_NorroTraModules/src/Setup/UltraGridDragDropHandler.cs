@@ -76,7 +76,10 @@ namespace NorroTra.Modules.Setup
             int dropIndex = targetRow.Index;
             foreach (UltraGridRow row in rows.ToList())
             {
+                // Rows moved upward advance the drop index, so the dragged block keeps its order.
+                bool movingUp = row.Index >= dropIndex;
                 Grid.Rows.Move(row, dropIndex);
+                if (movingUp) dropIndex++;
             }
 
             ShowWaitCursor?.Invoke(this, EventArgs.Empty);
