@@ -615,13 +615,15 @@ namespace NorroTra.Modules.Setup
                 if(selectedRows == null)
                     return;
 
-                // Each selected row is moved to the same index in turn. If the collection is
-                // empty, the active row is moved instead.
+                // Rows moved upward advance the index, so the dragged block keeps its order. If
+                // the collection is empty, the active row is moved instead.
                 if (selectedRows.Count > 0)
                 {
                     foreach (UltraGridRow row in selectedRows)
                     {
+                        bool movingUp = row.Index >= rowIndex;
                         ModuleGrid.Rows.Move(row, rowIndex);
+                        if (movingUp) rowIndex++;
                     }
                 }
                 else if(ModuleGrid.ActiveRow != null)
