@@ -589,9 +589,10 @@ namespace NorroTra.Modules.Therapy
                 //Let us move each row in the collection
                 foreach (UltraGridRow row in SelectedRows)
                 {
-                    // Each move inserts at the same target index, so several selected rows land
-                    // together above the drop row; the loop follows the selection's own order.
+                    // Rows moved upward advance the target index, so the dragged block keeps its order.
+                    bool movingUp = row.Index >= targetRowIndex;
                     DataGrid.Rows.Move(row, targetRowIndex);
+                    if (movingUp) targetRowIndex++;
                 }
             }
             else
