@@ -2183,13 +2183,7 @@ namespace NorroTra.Modules.Therapy
         /// </summary>
         private void ExerciseCleared()
         {
-            for (int i = ExerciseList.Count - 1; i >= 0; i--)
-            {
-                if (!ExerciseList[i].Performed)
-                {
-                    ExerciseList.RemoveAt(i);
-                }
-            }
+            ExerciseList.RemoveAll(x => !x.Performed);
             View.ReloadExercise();
             OnExerciseCleared?.Invoke(this, new BoolEventArgs(false));
         }
