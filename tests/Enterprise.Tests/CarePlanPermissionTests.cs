@@ -31,15 +31,7 @@ namespace Enterprise.Tests
         {
             using (var server = new ApiServer.Server().Start(0))
             {
-                var client = new ResilientHttpClient(new System.Net.Http.HttpClient(), NLog.LogManager.GetCurrentClassLogger());
-                using (var login = new NorroTra.Modules.Login.LoginHandler(client))
-                {
-                    Assert.True(login.ValidateLogin(server.BaseUrl, "sysadmin", "Admin#2024", "RIVER-MAIN"));
-                    var user = new CalroRio.Model.UserInfo(client);
-                    string error = "";
-                    user.Initialize(server.BaseUrl, login.LoginResult, Guid.NewGuid(), ref error);
-                    Constants.TheUser = user;
-                }
+                ClinicalTests.SignIn(server, "sysadmin", "Admin#2024");
                 UltraGridRow Row(UserView view, string feature) =>
                     ViewParts.Part<UltraGrid>(view, "PermGrid").Rows.Cast<UltraGridRow>().Single(r => (string)r.Cells["Description"].Value == feature);
                 // His user opened, and Main picked in his locations, whose permissions the tab shows.

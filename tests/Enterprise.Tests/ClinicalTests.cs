@@ -23,13 +23,13 @@ namespace Enterprise.Tests
     public class ClinicalTests
     {
         /// <summary>Signs the provider in as the program does and answers the EHR's data access over the stand-in.</summary>
-        internal static EhrDataAccess SignIn(ApiServer.Server server)
+        internal static EhrDataAccess SignIn(ApiServer.Server server, string username = "drlopez", string password = "Doc#2024")
         {
             var client = new ResilientHttpClient(new HttpClient(), LogManager.GetCurrentClassLogger());
             LoginResult result;
             using (var login = new LoginHandler(client))
             {
-                Assert.True(login.ValidateLogin(server.BaseUrl, "drlopez", "Doc#2024", "RIVER-MAIN"));
+                Assert.True(login.ValidateLogin(server.BaseUrl, username, password, "RIVER-MAIN"));
                 result = login.LoginResult;
             }
             var user = new CalroRio.Model.UserInfo(client);

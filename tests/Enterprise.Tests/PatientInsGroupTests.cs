@@ -1,15 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Net.Http;
 using System.Threading;
 using System.Windows.Forms;
 using CydeVo;
 using CydeVo.Model;
 using Infragistics.Win.UltraWinGrid;
-using NLog;
 using NorroTra;
-using NorroTra.Modules.Login;
 using NorroTra.Modules.PatientInfo;
 using NorroTra.Modules.Search;
 using Xunit;
@@ -60,15 +57,7 @@ namespace Enterprise.Tests
         {
             using (var server = new ApiServer.Server().Start(0))
             {
-                var client = new ResilientHttpClient(new HttpClient(), LogManager.GetCurrentClassLogger());
-                using (var login = new LoginHandler(client))
-                {
-                    Assert.True(login.ValidateLogin(server.BaseUrl, "sysadmin", "Admin#2024", "RIVER-MAIN"));
-                    var user = new CalroRio.Model.UserInfo(client);
-                    string error = "";
-                    user.Initialize(server.BaseUrl, login.LoginResult, Guid.NewGuid(), ref error);
-                    Constants.TheUser = user;
-                }
+                ClinicalTests.SignIn(server, "sysadmin", "Admin#2024");
                 using (var search = new SearchPresenter("Patient Search", "", "reyes", true))
                 {
                     search.SelectedDatabaseID = 2;

@@ -46,15 +46,7 @@ namespace Enterprise.Tests
                 int port;
                 using (var server = new ApiServer.Server().Start(0))
                 {
-                    var client = new CydeVo.ResilientHttpClient(new System.Net.Http.HttpClient(), NLog.LogManager.GetCurrentClassLogger());
-                    using (var login = new NorroTra.Modules.Login.LoginHandler(client))
-                    {
-                        Assert.True(login.ValidateLogin(server.BaseUrl, "sysadmin", "Admin#2024", "RIVER-MAIN"));
-                        var user = new CalroRio.Model.UserInfo(client);
-                        string error = "";
-                        user.Initialize(server.BaseUrl, login.LoginResult, System.Guid.NewGuid(), ref error);
-                        NorroTra.Constants.TheUser = user;
-                    }
+                    ClinicalTests.SignIn(server, "sysadmin", "Admin#2024");
                     form.Controls.Add(view);
                     view.Initialize(form);
                     form.Show();

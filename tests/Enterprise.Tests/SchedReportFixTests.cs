@@ -183,15 +183,7 @@ namespace Enterprise.Tests
         {
             using (var server = new ApiServer.Server().Start(0))
             {
-                var client = new ResilientHttpClient(new System.Net.Http.HttpClient(), NLog.LogManager.GetCurrentClassLogger());
-                using (var login = new NorroTra.Modules.Login.LoginHandler(client))
-                {
-                    Assert.True(login.ValidateLogin(server.BaseUrl, "sysadmin", "Admin#2024", "RIVER-MAIN"));
-                    var user = new CalroRio.Model.UserInfo(client);
-                    string error = "";
-                    user.Initialize(server.BaseUrl, login.LoginResult, Guid.NewGuid(), ref error);
-                    Constants.TheUser = user;
-                }
+                ClinicalTests.SignIn(server, "sysadmin", "Admin#2024");
                 var listed = new[] { ("kmorgan", "Kim", "Morgan"), ("tnguyen", "Tam", "Nguyen") };
                 using (var form = new Form())
                 {
@@ -241,15 +233,7 @@ namespace Enterprise.Tests
         {
             using (var server = new ApiServer.Server().Start(0))
             {
-                var client = new ResilientHttpClient(new System.Net.Http.HttpClient(), NLog.LogManager.GetCurrentClassLogger());
-                using (var login = new NorroTra.Modules.Login.LoginHandler(client))
-                {
-                    Assert.True(login.ValidateLogin(server.BaseUrl, "sysadmin", "Admin#2024", "RIVER-MAIN"));
-                    var user = new CalroRio.Model.UserInfo(client);
-                    string error = "";
-                    user.Initialize(server.BaseUrl, login.LoginResult, Guid.NewGuid(), ref error);
-                    Constants.TheUser = user;
-                }
+                ClinicalTests.SignIn(server, "sysadmin", "Admin#2024");
                 using (var form = new Form())
                 {
                     var manager = new UserManagerView { Dock = DockStyle.Fill };

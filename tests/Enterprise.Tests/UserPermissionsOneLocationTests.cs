@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
-using CydeVo;
 using Infragistics.Win.UltraWinGrid;
 using NorroTra;
 using NorroTra.Modules.Setup;
@@ -23,15 +22,7 @@ namespace Enterprise.Tests
         {
             using (var server = new ApiServer.Server().Start(0))
             {
-                var client = new ResilientHttpClient(new System.Net.Http.HttpClient(), NLog.LogManager.GetCurrentClassLogger());
-                using (var login = new NorroTra.Modules.Login.LoginHandler(client))
-                {
-                    Assert.True(login.ValidateLogin(server.BaseUrl, "sysadmin", "Admin#2024", "RIVER-MAIN"));
-                    var user = new CalroRio.Model.UserInfo(client);
-                    string error = "";
-                    user.Initialize(server.BaseUrl, login.LoginResult, Guid.NewGuid(), ref error);
-                    Constants.TheUser = user;
-                }
+                ClinicalTests.SignIn(server, "sysadmin", "Admin#2024");
                 using (var form = new Form())
                 using (var view = new UserView { Dock = DockStyle.Fill })
                 {
