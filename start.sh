@@ -7,12 +7,12 @@ ROOT=$(cd "$(dirname "$0")" && pwd)
 [ -f "$ROOT/Enterprise.sln" ] || ROOT=$(dirname "$ROOT")
 cd "$ROOT"
 
-APP=003_CalroRio/bin/Debug/net48/CalroRio.exe
+APP=CalroRio/bin/Debug/net48/CalroRio.exe
 API=stubs/ApiServer/bin/Debug/net48/ApiServer.exe
 
 stale() { [ ! -f "$1" ] || [ -n "$(find "${@:2}" -newer "$1" \( -name '*.cs' -o -name '*.resx' -o -name '*.csproj' -o -name '*.json' \) -not -path '*/obj/*' -not -path '*/bin/*' -print -quit)" ]; }
-if stale "$APP" 00[3-7]_*/ stubs/Infragistics stubs/DevExpress stubs/Outside stubs/WebView2; then
-    dotnet build 003_CalroRio/CalroRio.csproj
+if stale "$APP" CalroRio CydeVo ZendeTor NorroTra ZalmeTec stubs/Infragistics stubs/DevExpress stubs/Outside stubs/WebView2; then
+    dotnet build CalroRio/CalroRio.csproj
 fi
 if stale "$API" stubs/ApiServer; then
     dotnet build stubs/ApiServer/ApiServer.csproj
