@@ -523,8 +523,7 @@ namespace NorroTra
         /// </summary>
         public static string ToggleRenvatecState(string state, bool pain = false, bool wnl = false)
         {
-            var s = state.ToRenvatec().ToggleRenvatecState(pain || wnl).GetString();
-            return s;
+            return state.ToRenvatec().ToggleRenvatecState(pain || wnl).GetString();
         }
 
         /// <summary>
