@@ -515,7 +515,7 @@ namespace NorroTra.Modules.Scheduler
 							// The subject starts with the visit code key and a colon, so only that
 							// prefix is swapped. For example "A:text" becomes "B:text" when moving
 							// from owner A to owner B.
-							bobj["SubjectWithNN"] = bobj["SubjectWithNN"].ToString().Replace((string)e.InitialOwner.Key + ":", (string)e.NewOwner.Key + ":");
+							bobj["SubjectWithNN"] = bobj["SubjectWithNN"].ToString().Replace(e.InitialOwner.Key + ":", e.NewOwner.Key + ":");
 							SetApptBarColor(a, Methods.GetArgbColor(MyLoc.GetVisitCodeColor(e.NewOwner.Key)));
 						}
 						else if (OwnerView == OwnerViewType.Room)
