@@ -401,7 +401,7 @@ namespace NorroTra
         /// One shared Random is built once, seeded from the current tick count reduced below
         /// int.MaxValue so that it fits Convert.ToInt32.
         /// </summary>
-        private static readonly Random Rando = new Random(Convert.ToInt32(DateTime.Now.Ticks % 2147483647));
+        private static readonly Random Rando = new Random(Convert.ToInt32(DateTime.Now.Ticks % int.MaxValue));
         public static int GetRandomNumber(int Low=1,int High=100)
         {
             // Random.Next excludes its upper bound, so the + 1 makes High inclusive. With the
