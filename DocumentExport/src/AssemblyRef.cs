@@ -11,7 +11,7 @@ internal class AssemblyRef
 	/// </summary>
 	public	const	string	BaseResourceName				= "Infragistics.Win.UltraWinGrid.DocumentExport.strings";
 
-	private const string AssemblyPrefix = "Fensarix";
+	private const string AssemblyPrefix = "Infragistics";
     /// <summary>
     /// Full strong name, so version, culture and token must equal the design assembly's identity
     /// exactly, or loading it fails.
@@ -20,7 +20,7 @@ internal class AssemblyRef
 
 	// define the assembly names
 	internal	const	string	AssemblyName								= AssemblyRef.AssemblyProduct + ".v25.1";
-	internal	const	string	AssemblyProduct							= "Fensarix.Win.UltraWinGrid.DocumentExport";
+	internal	const	string	AssemblyProduct							= "Infragistics.Win.UltraWinGrid.DocumentExport";
 	internal	const	string	AssemblyDescriptionBase					= "Infragistics UltraWinGrid Document Export class library";
 	internal	const	string	Configuration								= "Release";
 	internal	const	string	ProductTitleSuffix						= "";

@@ -10,7 +10,7 @@ internal class AssemblyRef
 	public const string BaseResourceName = "Infragistics.Win.UltraWinCalcManager.FormulaBuilder.strings";
 	
     /* Assembly */
-    private const string AssemblyPrefix = "Fensarix";
+    private const string AssemblyPrefix = "Infragistics";
     /// <summary>
     /// Joined at compile time from the prefix, a fixed middle part and a version segment.
     /// </summary>
