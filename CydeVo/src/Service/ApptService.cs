@@ -891,8 +891,7 @@ namespace CydeVo.Service
                 using (var response = await Client.PostAsync(requestUri, new StringContent(JsonHelpers.ToJson(Obj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var result = await response.Content.ReadAsStringAsync();
-                    return result;
+                    return await response.Content.ReadAsStringAsync();
                 }
             }
             catch (Exception ex)

@@ -1295,8 +1295,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(uri))
                 {
                     response.EnsureSuccessStatusCode();
-                    var jsonStr = await response.Content.ReadAsStringAsync();
-                    return jsonStr;
+                    return await response.Content.ReadAsStringAsync();
                 }
             }
             catch (Exception ex)

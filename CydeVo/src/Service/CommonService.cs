@@ -62,8 +62,7 @@ namespace CydeVo.Service
                     response.EnsureSuccessStatusCode();
                     // The body must be a JSON boolean. Any other body makes the JSON helper fail,
                     // and the failure surfaces through the catch below.
-                    var test = JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -92,8 +91,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -119,8 +117,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<Success>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<Success>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -148,8 +145,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -174,8 +170,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<CodeAndDesc>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<CodeAndDesc>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -195,8 +190,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<EmailParam>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<EmailParam>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -222,8 +216,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<EmailBody>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<EmailBody>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -239,8 +232,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<SupportUser>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<SupportUser>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -256,8 +248,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<IdAndDesc>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<IdAndDesc>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -277,8 +268,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(t), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<IdAndDesc>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<IdAndDesc>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -300,8 +290,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<EmailScript>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<EmailScript>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -321,8 +310,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = await response.Content.ReadAsStringAsync();
-                    return test;
+                    return await response.Content.ReadAsStringAsync();
                 }
             }
             catch (Exception Ex)
@@ -338,8 +326,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = await response.Content.ReadAsStringAsync();
-                    return test;
+                    return await response.Content.ReadAsStringAsync();
                 }
             }
             catch (Exception Ex)
@@ -355,8 +342,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<CodeAndValue>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<CodeAndValue>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -382,8 +368,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = await response.Content.ReadAsStringAsync();
-                    return test;
+                    return await response.Content.ReadAsStringAsync();
                 }
             }
             catch (Exception Ex)
@@ -406,8 +391,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -429,8 +413,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<CodeAndValue>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<CodeAndValue>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -456,8 +439,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = await response.Content.ReadAsStringAsync();
-                    return test;
+                    return await response.Content.ReadAsStringAsync();
                 }
             }
             catch (Exception Ex)
@@ -481,8 +463,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -498,8 +479,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<CodeAndValue>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<CodeAndValue>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -522,8 +502,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -543,8 +522,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = await response.Content.ReadAsStringAsync();
-                    return test;
+                    return await response.Content.ReadAsStringAsync();
                 }
             }
             catch (Exception Ex)
@@ -560,8 +538,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = await response.Content.ReadAsStringAsync();
-                    return test;
+                    return await response.Content.ReadAsStringAsync();
                 }
             }
             catch (Exception Ex)
@@ -583,8 +560,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<FeaturePermission>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<FeaturePermission>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -607,8 +583,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<FeaturePermission>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<FeaturePermission>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -635,8 +610,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -664,8 +638,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -689,8 +662,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -709,8 +681,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<Database>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<Database>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -726,8 +697,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<Database>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<Database>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -743,8 +713,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<Database>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<Database>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -760,8 +729,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<Database>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<Database>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -777,8 +745,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<Database>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<Database>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -794,8 +761,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<Database>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<Database>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -814,8 +780,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = await response.Content.ReadAsStringAsync();
-                    return test;
+                    return await response.Content.ReadAsStringAsync();
                 }
             }
             catch (Exception Ex)
@@ -831,8 +796,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = await response.Content.ReadAsStringAsync();
-                    return test;
+                    return await response.Content.ReadAsStringAsync();
                 }
             }
             catch (Exception Ex)
@@ -848,8 +812,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<Database>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<Database>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -865,8 +828,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<Database>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<Database>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -888,8 +850,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<FacilityAccess>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<FacilityAccess>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -918,8 +879,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -944,8 +904,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -961,8 +920,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<User>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<User>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -978,8 +936,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<User>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<User>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -995,8 +952,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<User>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<User>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -1012,8 +968,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<ConsultantUser>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<ConsultantUser>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -1039,8 +994,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -1061,8 +1015,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<Database>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<Database>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -1080,8 +1033,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<AutoPaySystemSetup>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<AutoPaySystemSetup>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -1107,8 +1059,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -1128,8 +1079,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -1150,8 +1100,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<User>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<User>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -1175,8 +1124,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<UserLess>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<UserLess>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -1200,8 +1148,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -1233,8 +1180,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<Success>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<Success>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -1257,8 +1203,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<Success>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<Success>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -1281,8 +1226,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<Success>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<Success>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -1309,8 +1253,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -1332,8 +1275,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -1355,8 +1297,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -1378,8 +1319,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -1406,8 +1346,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<Success>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<Success>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -1429,8 +1368,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -1448,8 +1386,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<User>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<User>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -1466,8 +1403,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<UserFacilityAccess>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<UserFacilityAccess>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -1483,8 +1419,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<CodeAndValue>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<CodeAndValue>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -1512,8 +1447,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<UserLog>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<UserLog>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -1537,8 +1471,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<ConsultantUserLog>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<ConsultantUserLog>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -1566,8 +1499,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -1590,8 +1522,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -1615,8 +1546,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -1638,8 +1568,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<User>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<User>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -1661,8 +1590,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<User>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<User>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -1678,8 +1606,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<UserLess>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<UserLess>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -1704,8 +1631,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -1727,8 +1653,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -1744,8 +1669,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<RdFbc>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<RdFbc>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -1761,8 +1685,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<RdFbcLocation>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<RdFbcLocation>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -1778,8 +1701,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<UsState>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<UsState>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -1795,8 +1717,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<CodeAndDescription>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<CodeAndDescription>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -1812,8 +1733,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<EdiHouse>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<EdiHouse>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -1829,8 +1749,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<EdiHouse>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<EdiHouse>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -1853,8 +1772,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<IdAndDesc>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<IdAndDesc>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -1870,8 +1788,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<CodeAndDescription>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<CodeAndDescription>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -1887,8 +1804,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<HealthHistoryType>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<HealthHistoryType>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -1904,8 +1820,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<CodeAndDescription>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<CodeAndDescription>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -1921,8 +1836,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<CodeAndDescription>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<CodeAndDescription>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -1938,8 +1852,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<CDAtype>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<CDAtype>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -1955,8 +1868,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<CodeAndDescription>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<CodeAndDescription>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -1972,8 +1884,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<IdAndDesc>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<IdAndDesc>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -1989,8 +1900,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<UserHcfaSetting>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<UserHcfaSetting>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -2006,8 +1916,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<IdAndDesc>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<IdAndDesc>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -2034,8 +1943,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -2059,8 +1967,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var result = await response.Content.ReadAsStringAsync();
-                    return result;
+                    return await response.Content.ReadAsStringAsync();
                 }
             }
             catch (Exception Ex)
@@ -2082,8 +1989,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var result = await response.Content.ReadAsStringAsync();
-                    return result;
+                    return await response.Content.ReadAsStringAsync();
                 }
             }
             catch (Exception Ex)
@@ -2099,8 +2005,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<OrthoTestDescribed>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<OrthoTestDescribed>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -2121,8 +2026,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<OrthoTestDescribed>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<OrthoTestDescribed>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -2142,8 +2046,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<OrthoPicture>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<OrthoPicture>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -2168,8 +2071,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<OrthoPicture>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<OrthoPicture>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -2190,8 +2092,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<IdAndDesc>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<IdAndDesc>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -2207,8 +2108,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<IdAndDesc>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<IdAndDesc>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -2224,8 +2124,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<IdAndDesc>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<IdAndDesc>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -2249,8 +2148,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<string>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<string>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -2271,8 +2169,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<CodeAndDesc>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<CodeAndDesc>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -2293,8 +2190,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<CodeAndDesc>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<CodeAndDesc>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -2315,8 +2211,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<CodeAndDesc>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<CodeAndDesc>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -2337,8 +2232,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<CodeAndDesc>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<CodeAndDesc>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -2359,8 +2253,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<MedSearchResult>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<MedSearchResult>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -2382,8 +2275,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<MedSearchResult>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<MedSearchResult>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -2399,8 +2291,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<CodeAndDesc>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<CodeAndDesc>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -2416,8 +2307,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<CodeAndDesc>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<CodeAndDesc>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -2438,8 +2328,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<CodeAndDesc>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<CodeAndDesc>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -2455,8 +2344,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<CodeAndValue>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<CodeAndValue>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -2477,8 +2365,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<SmokingOption>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<SmokingOption>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -2494,8 +2381,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<IdCodeDesc>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<IdCodeDesc>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -2511,8 +2397,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<Vaccine>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<Vaccine>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -2528,8 +2413,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = await response.Content.ReadAsStringAsync();
-                    return test;
+                    return await response.Content.ReadAsStringAsync();
                 }
             }
             catch (Exception Ex)
@@ -2545,8 +2429,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<StatSet>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<StatSet>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -2562,8 +2445,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<StatSetCategory>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<StatSetCategory>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -2579,8 +2461,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<StatCalc>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<StatCalc>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -2596,8 +2477,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<StatCalcListItem>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<StatCalcListItem>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -2613,8 +2493,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<StatSetCalc>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<StatSetCalc>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -2630,8 +2509,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<StatSetCalcListItem>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<StatSetCalcListItem>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -2647,8 +2525,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = await response.Content.ReadAsStringAsync();
-                    return test;
+                    return await response.Content.ReadAsStringAsync();
                 }
             }
             catch (Exception Ex)
@@ -2664,8 +2541,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = await response.Content.ReadAsStringAsync();
-                    return test;
+                    return await response.Content.ReadAsStringAsync();
                 }
             }
             catch (Exception Ex)
@@ -2681,8 +2557,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = await response.Content.ReadAsStringAsync();
-                    return test;
+                    return await response.Content.ReadAsStringAsync();
                 }
             }
             catch (Exception Ex)
@@ -2698,8 +2573,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = await response.Content.ReadAsStringAsync();
-                    return test;
+                    return await response.Content.ReadAsStringAsync();
                 }
             }
             catch (Exception Ex)
@@ -2715,8 +2589,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<StatSpan>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<StatSpan>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -2741,8 +2614,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<int>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<int>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -2769,8 +2641,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -2795,8 +2666,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -2815,8 +2685,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -2842,8 +2711,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<int>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<int>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -2866,8 +2734,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -2890,8 +2757,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -2907,8 +2773,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -2929,8 +2794,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -2951,8 +2815,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -2968,8 +2831,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<StatScript>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<StatScript>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -2990,8 +2852,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<StatScript>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<StatScript>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -3012,8 +2873,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = await response.Content.ReadAsStringAsync();
-                    return test;
+                    return await response.Content.ReadAsStringAsync();
                 }
             }
             catch (Exception Ex)
@@ -3035,8 +2895,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -3057,8 +2916,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -3084,8 +2942,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -3108,8 +2965,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -3125,8 +2981,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<string>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<string>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -3151,8 +3006,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -3174,8 +3028,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -3197,8 +3050,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<PortalUserPatient>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<PortalUserPatient>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -3220,8 +3072,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<Success>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<Success>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -3244,8 +3095,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<Success>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<Success>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -3268,8 +3118,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<Success>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<Success>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -3292,8 +3141,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<Success>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<Success>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -3315,8 +3163,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<IdAndDesc>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<IdAndDesc>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -3335,8 +3182,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -3358,8 +3204,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -3381,8 +3226,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<IdAndDesc>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<IdAndDesc>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -3398,8 +3242,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<IdAndDescription>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<IdAndDescription>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -3415,8 +3258,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<IdAndDescription>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<IdAndDescription>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -3438,8 +3280,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<Database>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<Database>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -3455,8 +3296,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<Consultant>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<Consultant>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -3482,8 +3322,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<int>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<int>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -3500,8 +3339,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<FileVaultServer>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<FileVaultServer>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -3521,8 +3359,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<UserLess>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<UserLess>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -3539,8 +3376,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<FileVaultShare>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<FileVaultShare>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -3576,8 +3412,7 @@ namespace CydeVo.Service
                     response.EnsureSuccessStatusCode();
                     // This reads the body with .Result instead of an await, so the thread waits
                     // for the read to finish.
-                    var test = response.Content.ReadAsStringAsync().Result;
-                    return test;
+                    return response.Content.ReadAsStringAsync().Result;
                 }
             }
             catch (Exception Ex)
@@ -3593,8 +3428,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<FileVaultShare>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<FileVaultShare>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -3611,8 +3445,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<ReviewRequestUrl>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<ReviewRequestUrl>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -3634,8 +3467,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(Qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<int>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<int>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -3658,8 +3490,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(Qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -3685,8 +3516,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(Qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<Success>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<Success>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -3704,8 +3534,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<int>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<int>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -3727,8 +3556,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -3751,8 +3579,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -3777,8 +3604,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<ReviewRequestSent>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<ReviewRequestSent>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -3795,8 +3621,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<ReviewRequest>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<ReviewRequest>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -3825,8 +3650,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(Qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<Success>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<Success>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -3842,8 +3666,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<CodeAndValue>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<CodeAndValue>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -3859,8 +3682,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<SpeedTestData>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<SpeedTestData>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -3886,8 +3708,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<int>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<int>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -3909,8 +3730,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<SpeedTestLog>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<SpeedTestLog>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -3931,8 +3751,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<CodeAndDescription>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<CodeAndDescription>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -3953,8 +3772,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<CodeAndDescription>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<CodeAndDescription>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -3979,8 +3797,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -4006,8 +3823,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<int>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<int>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -4032,8 +3848,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<int>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<int>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -4055,8 +3870,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<int>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<int>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -4083,8 +3897,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -4106,8 +3919,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -4130,8 +3942,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<IdAndValue>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<IdAndValue>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -4154,8 +3965,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<IdAndValue>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<IdAndValue>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -4180,8 +3990,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<IdAndValue>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<IdAndValue>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -4211,8 +4020,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<IdAndValue>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<IdAndValue>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -4242,8 +4050,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<IdAndValue>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<IdAndValue>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -4263,8 +4070,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -4287,8 +4093,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<UserFacilityReportViewDenied>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<UserFacilityReportViewDenied>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -4306,8 +4111,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(m), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<int>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<int>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -4328,8 +4132,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -4355,8 +4158,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(m), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -4382,8 +4184,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<ProductNewsletterQueryObj>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<ProductNewsletterQueryObj>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -4407,8 +4208,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -4425,8 +4225,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -4443,8 +4242,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<FacilityCallDay>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<FacilityCallDay>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -4461,8 +4259,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<FacilityCallDayEx>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<FacilityCallDayEx>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -4480,8 +4277,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(m), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -4498,8 +4294,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<JobSummaryEmail>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<JobSummaryEmail>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -4517,8 +4312,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(m), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<int>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<int>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -4536,8 +4330,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(m), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -4554,8 +4347,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<SociHours>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<SociHours>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -4578,8 +4370,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<Success>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<Success>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -4597,8 +4388,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(m), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = await response.Content.ReadAsStringAsync();
-                    return test;
+                    return await response.Content.ReadAsStringAsync();
                 }
             }
             catch (Exception Ex)
@@ -4618,8 +4408,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(m), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<Success>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<Success>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -4638,8 +4427,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<NoteModuleShare>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<NoteModuleShare>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -4655,8 +4443,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<NoteModuleShare>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<NoteModuleShare>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -4680,8 +4467,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = await response.Content.ReadAsStringAsync();
-                    return test;
+                    return await response.Content.ReadAsStringAsync();
                 }
             }
             catch (Exception Ex)
@@ -4705,8 +4491,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<int>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<int>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -4723,8 +4508,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<EdiTestLog>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<EdiTestLog>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -4741,8 +4525,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<PatientTransferLog>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<PatientTransferLog>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -4768,8 +4551,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<PatientTransferLog>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<PatientTransferLog>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -4794,8 +4576,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<int>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<int>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -4813,8 +4594,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<int>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<int>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -4831,8 +4611,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<EventPaymentPlanActive>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<EventPaymentPlanActive>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -4850,8 +4629,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<EventPaymentPlanActive>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<EventPaymentPlanActive>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -4868,8 +4646,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<EventAttendee>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<EventAttendee>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -4886,8 +4663,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<EventAttendeeLess>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<EventAttendeeLess>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -4905,8 +4681,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(m), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<EventAttendeeLess>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<EventAttendeeLess>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -4924,8 +4699,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(m), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<EventAttendeeLess>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<EventAttendeeLess>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -4949,8 +4723,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(m), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<Success>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<Success>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -4967,8 +4740,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<EventPaymentProfileLess>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<EventPaymentProfileLess>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -4985,8 +4757,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<EventPaymentProfile>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<EventPaymentProfile>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -5004,8 +4775,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(m), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<int>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<int>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -5023,8 +4793,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(m), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -5049,8 +4818,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(m), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<Success>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<Success>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -5074,8 +4842,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<UserDataExport>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<UserDataExport>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -5092,8 +4859,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -5110,8 +4876,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<int>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<int>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -5137,8 +4902,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<List<ProductRequest>>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<List<ProductRequest>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)
@@ -5163,8 +4927,7 @@ namespace CydeVo.Service
                     new StringContent(JsonHelpers.ToJson(qobj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var test = JsonHelpers.CreateFromJsonString<Success>(await response.Content.ReadAsStringAsync());
-                    return test;
+                    return JsonHelpers.CreateFromJsonString<Success>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception Ex)

@@ -571,8 +571,7 @@ namespace CydeVo.Service {
                 using (var response = await Client.GetAsync(url))
                 {
                     response.EnsureSuccessStatusCode();
-                    var result = await response.Content.ReadAsStringAsync();
-                    return result;
+                    return await response.Content.ReadAsStringAsync();
                 }
             }
             catch (Exception ex)

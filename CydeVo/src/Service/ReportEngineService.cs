@@ -79,8 +79,7 @@ namespace CydeVo.Service
                     var content = await response.Content.ReadAsStringAsync();
                     // If the server body is the JSON literal null, the result depends on how
                     // JsonHelpers handles it and may be null rather than an empty list.
-                    var result = JsonHelpers.CreateFromJsonString<List<IdAndDesc>>(content);
-                    return result;
+                    return JsonHelpers.CreateFromJsonString<List<IdAndDesc>>(content);
                 }
             }
             catch (Exception e)
@@ -101,8 +100,7 @@ namespace CydeVo.Service
                 {
                     response.EnsureSuccessStatusCode();
                     var content = await response.Content.ReadAsStringAsync();
-                    var result = JsonHelpers.CreateFromJsonString<List<ReportDetail>>(content);
-                    return result;
+                    return JsonHelpers.CreateFromJsonString<List<ReportDetail>>(content);
                 }
             }
             catch (Exception e)
@@ -131,8 +129,7 @@ namespace CydeVo.Service
                 {
                     response.EnsureSuccessStatusCode();
                     var content = await response.Content.ReadAsStringAsync();
-                    var result = JsonHelpers.CreateFromJsonString<List<ReportDetail>>(content);
-                    return result;
+                    return JsonHelpers.CreateFromJsonString<List<ReportDetail>>(content);
                 }
             }
             catch (Exception e)
@@ -155,8 +152,7 @@ namespace CydeVo.Service
                 {
                     response.EnsureSuccessStatusCode();
                     var content = await response.Content.ReadAsStringAsync();
-                    var result = JsonHelpers.CreateFromJsonString<List<ReportDetail>>(content);
-                    return result;
+                    return JsonHelpers.CreateFromJsonString<List<ReportDetail>>(content);
                 }
             }
             catch (Exception e)
@@ -180,8 +176,7 @@ namespace CydeVo.Service
                 {
                     response.EnsureSuccessStatusCode();
                     var content = await response.Content.ReadAsStringAsync();
-                    var result = JsonHelpers.CreateFromJsonString<Model.Report>(content);
-                    return result;
+                    return JsonHelpers.CreateFromJsonString<Model.Report>(content);
                 }
             }
             catch (Exception e)
@@ -208,8 +203,7 @@ namespace CydeVo.Service
                 {
                     response.EnsureSuccessStatusCode();
                     var content = await response.Content.ReadAsStringAsync();
-                    var result = JsonHelpers.CreateFromJsonString<List<UserReportLast>>(content);
-                    return result;
+                    return JsonHelpers.CreateFromJsonString<List<UserReportLast>>(content);
                 }
             }
             catch (Exception e)
@@ -244,8 +238,7 @@ namespace CydeVo.Service
                 {
                     response.EnsureSuccessStatusCode();
                     var content = await response.Content.ReadAsStringAsync();
-                    var result = JsonHelpers.CreateFromJsonString<List<UserReport>>(content);
-                    return result;
+                    return JsonHelpers.CreateFromJsonString<List<UserReport>>(content);
                 }
             }
             catch (Exception e)
@@ -291,8 +284,7 @@ namespace CydeVo.Service
                     // The body is expected to be a bare JSON number holding the new ID, for
                     // example 42; anything else fails to parse and is rethrown as a plain
                     // Exception.
-                    var result = JsonHelpers.CreateFromJsonString<int>(content);
-                    return result;
+                    return JsonHelpers.CreateFromJsonString<int>(content);
                 }
             }
             catch (Exception e)
@@ -337,8 +329,7 @@ namespace CydeVo.Service
                     var content = await response.Content.ReadAsStringAsync();
                     // False here comes from the server body, while transport or status failures
                     // throw instead of returning false.
-                    var result = JsonHelpers.CreateFromJsonString<bool>(content);
-                    return result;
+                    return JsonHelpers.CreateFromJsonString<bool>(content);
                 }
             }
             catch (Exception e)
@@ -375,8 +366,7 @@ namespace CydeVo.Service
                 {
                     response.EnsureSuccessStatusCode();
                     var content = await response.Content.ReadAsStringAsync();
-                    var result = JsonHelpers.CreateFromJsonString<bool>(content);
-                    return result;
+                    return JsonHelpers.CreateFromJsonString<bool>(content);
                 }
             }
             catch (Exception e)
@@ -401,8 +391,7 @@ namespace CydeVo.Service
                     var content = await response.Content.ReadAsStringAsync();
                     // The result is the server's delete status, so an unknown ID can come back as
                     // false without throwing.
-                    var result = JsonHelpers.CreateFromJsonString<bool>(content);
-                    return result;
+                    return JsonHelpers.CreateFromJsonString<bool>(content);
                 }
             }
             catch (Exception e)

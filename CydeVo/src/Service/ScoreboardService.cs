@@ -37,8 +37,7 @@ namespace CydeVo.Service
                     response.EnsureSuccessStatusCode();
                     // The whole response body is read as a string and then deserialized into the
                     // list. A JSON null body would give null here rather than an empty list.
-                    var result = JsonHelpers.CreateFromJsonString<List<ScoreboardStat>>(await response.Content.ReadAsStringAsync());
-                    return result;
+                    return JsonHelpers.CreateFromJsonString<List<ScoreboardStat>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception err)
@@ -59,8 +58,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(uri))
                 {
                     response.EnsureSuccessStatusCode();
-                    var result = JsonHelpers.CreateFromJsonString<List<ScoreboardStatGoal>>(await response.Content.ReadAsStringAsync());
-                    return result;
+                    return JsonHelpers.CreateFromJsonString<List<ScoreboardStatGoal>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception err)
@@ -86,8 +84,7 @@ namespace CydeVo.Service
                     response.EnsureSuccessStatusCode();
                     // The server replies with a bare JSON boolean, and that flag is returned
                     // unchanged. A false reply is not turned into an exception.
-                    var result = JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
-                    return result;
+                    return JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception err)
@@ -104,8 +101,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(uri))
                 {
                     response.EnsureSuccessStatusCode();
-                    var result = JsonHelpers.CreateFromJsonString<List<ScoreboardStatValue>>(await response.Content.ReadAsStringAsync());
-                    return result;
+                    return JsonHelpers.CreateFromJsonString<List<ScoreboardStatValue>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception err)
@@ -122,8 +118,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(uri))
                 {
                     response.EnsureSuccessStatusCode();
-                    var result = JsonHelpers.CreateFromJsonString<List<ScoreboardGroup>>(await response.Content.ReadAsStringAsync());
-                    return result;
+                    return JsonHelpers.CreateFromJsonString<List<ScoreboardGroup>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception err)
@@ -144,8 +139,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(uri))
                 {
                     response.EnsureSuccessStatusCode();
-                    var result = JsonHelpers.CreateFromJsonString<List<ScoreboardGroup>>(await response.Content.ReadAsStringAsync());
-                    return result;
+                    return JsonHelpers.CreateFromJsonString<List<ScoreboardGroup>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception err)
@@ -165,8 +159,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(uri))
                 {
                     response.EnsureSuccessStatusCode();
-                    var result = JsonHelpers.CreateFromJsonString<List<ScoreboardGroupStat>>(await response.Content.ReadAsStringAsync());
-                    return result;
+                    return JsonHelpers.CreateFromJsonString<List<ScoreboardGroupStat>>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception err)
@@ -188,8 +181,7 @@ namespace CydeVo.Service
                 using (var response = await Client.PostAsync(uri, new StringContent(JsonHelpers.ToJson(req), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var result = JsonHelpers.CreateFromJsonString<int>(await response.Content.ReadAsStringAsync());
-                    return result;
+                    return JsonHelpers.CreateFromJsonString<int>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception err)
@@ -211,8 +203,7 @@ namespace CydeVo.Service
                 using (var response = await Client.PostAsync(uri, new StringContent(JsonHelpers.ToJson(req), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var result = JsonHelpers.CreateFromJsonString<int>(await response.Content.ReadAsStringAsync());
-                    return result;
+                    return JsonHelpers.CreateFromJsonString<int>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception err)
@@ -230,8 +221,7 @@ namespace CydeVo.Service
                 using (var response = await Client.PostAsync(uri, new StringContent(JsonHelpers.ToJson(req), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var result = JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
-                    return result;
+                    return JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception err)
@@ -252,8 +242,7 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(uri))
                 {
                     response.EnsureSuccessStatusCode();
-                    var result = JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
-                    return result;
+                    return JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception err)
@@ -276,8 +265,7 @@ namespace CydeVo.Service
                 using (var response = await Client.PostAsync(uri, new StringContent(JsonHelpers.ToJson(req), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var result = JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
-                    return result;
+                    return JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception err)
@@ -299,8 +287,7 @@ namespace CydeVo.Service
                 using (var response = await Client.PostAsync(uri, new StringContent(JsonHelpers.ToJson(req), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var result = JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
-                    return result;
+                    return JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception err)
@@ -321,8 +308,7 @@ namespace CydeVo.Service
                 using (var response = await Client.PostAsync(uri, new StringContent(JsonHelpers.ToJson(req), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var result = JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
-                    return result;
+                    return JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception err)
@@ -344,8 +330,7 @@ namespace CydeVo.Service
                 using (var response = await Client.PostAsync(uri, new StringContent(JsonHelpers.ToJson(req), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var result = JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
-                    return result;
+                    return JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception err)
@@ -367,8 +352,7 @@ namespace CydeVo.Service
                 using (var response = await Client.PostAsync(uri, new StringContent(JsonHelpers.ToJson(req), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var result = JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
-                    return result;
+                    return JsonHelpers.CreateFromJsonString<bool>(await response.Content.ReadAsStringAsync());
                 }
             }
             catch (Exception err)

@@ -390,8 +390,7 @@ namespace CydeVo.Service
                 using (HttpResponseMessage response = await Client.PostAsync(resUri, new StringContent(json, Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var resString = await response.Content.ReadAsStringAsync();
-                    return resString;
+                    return await response.Content.ReadAsStringAsync();
                 }
             }
             catch (Exception e)
@@ -445,8 +444,7 @@ namespace CydeVo.Service
                 using (HttpResponseMessage response = await Client.PostAsync(resUri, new StringContent(json, Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var resString = await response.Content.ReadAsStringAsync();
-                    return resString;
+                    return await response.Content.ReadAsStringAsync();
                 }
             }
             catch (Exception e)
@@ -658,8 +656,7 @@ namespace CydeVo.Service
                 using (HttpResponseMessage response = await Client.PostAsync(resUri, new StringContent(json, Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var resString = await response.Content.ReadAsStringAsync();
-                    return resString;
+                    return await response.Content.ReadAsStringAsync();
                 }
             }
             catch (Exception e)

@@ -70,8 +70,7 @@ namespace CydeVo.Service
 				// turns that into a plain Exception.
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<int>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<int>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -100,8 +99,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.PostAsync(uri, content);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<int>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<int>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -119,8 +117,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.GetAsync(uri);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<int>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<int>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -145,8 +142,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.PostAsync(uri, content);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<int>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<int>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -161,8 +157,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.GetAsync(uri);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<List<Tp>>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<List<Tp>>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -187,8 +182,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.PostAsync(uri, content);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<List<Tp>>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<List<Tp>>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -207,8 +201,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.GetAsync(uri);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<Tp>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<Tp>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -227,8 +220,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.GetAsync(uri);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<Tp>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<Tp>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -248,8 +240,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.PostAsync(uri, content);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<List<CodeAndDescription>>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<List<CodeAndDescription>>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -274,8 +265,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.PostAsync(uri, content);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<int>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<int>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -301,8 +291,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.PostAsync(uri, content);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<int>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<int>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -329,8 +318,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.PostAsync(uri, content);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<int>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<int>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -356,8 +344,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.PostAsync(uri, content);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<bool>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<bool>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -382,8 +369,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.PostAsync(uri, content);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<bool>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<bool>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -404,8 +390,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.PostAsync(uri, content);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<bool>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<bool>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -426,8 +411,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.PostAsync(uri, content);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<bool>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<bool>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -458,8 +442,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.PostAsync(uri, content);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<int>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<int>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -489,8 +472,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.PostAsync(uri, content);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<bool>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<bool>(jsonString);
 			}
 			catch  (Exception ex)
 			{
@@ -516,8 +498,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.PostAsync(uri, content);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<bool>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<bool>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -542,8 +523,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.PostAsync(uri, content);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<bool>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<bool>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -564,8 +544,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.PostAsync(uri, content);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<bool>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<bool>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -586,8 +565,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.PostAsync(uri, content);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<bool>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<bool>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -608,8 +586,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.PostAsync(uri, content);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<bool>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<bool>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -635,8 +612,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.PostAsync(uri, content);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<bool>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<bool>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -657,8 +633,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.PostAsync(uri, content);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<bool>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<bool>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -680,8 +655,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.PostAsync(uri, content);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<bool>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<bool>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -705,8 +679,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.PostAsync(uri, content);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<bool>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<bool>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -724,8 +697,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.GetAsync(uri);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<bool>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<bool>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -749,8 +721,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.PostAsync(uri, content);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<bool>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<bool>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -771,8 +742,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.GetAsync(uri);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<bool>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<bool>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -793,8 +763,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.PostAsync(uri, content);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<bool>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<bool>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -824,8 +793,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.PostAsync(uri, content);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<int>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<int>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -840,8 +808,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.GetAsync(uri);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<List<TpFreq>>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<List<TpFreq>>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -862,8 +829,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.GetAsync(uri);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<bool>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<bool>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -891,8 +857,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.PostAsync(uri, content);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<VisitCountdown>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<VisitCountdown>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -910,8 +875,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.GetAsync(uri);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<List<TpWeek>>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<List<TpWeek>>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -940,8 +904,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.PostAsync(uri, content);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<int>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<int>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -965,8 +928,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.PostAsync(uri, content);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<bool>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<bool>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -992,8 +954,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.PostAsync(uri, content);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<bool>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<bool>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -1008,8 +969,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.GetAsync(uri);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<List<TpValue>>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<List<TpValue>>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -1033,8 +993,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.PostAsync(uri, content);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<bool>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<bool>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -1052,8 +1011,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.GetAsync(uri);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<bool>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<bool>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -1079,8 +1037,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.PostAsync(uri, content);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<bool>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<bool>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -1105,8 +1062,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.PostAsync(uri, content);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<bool>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<bool>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -1127,8 +1083,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.GetAsync(uri);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<List<TpText>>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<List<TpText>>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -1154,8 +1109,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.PostAsync(uri, content);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<int>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<int>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -1177,8 +1131,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.PostAsync(uri, content);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<bool>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<bool>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -1193,8 +1146,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.GetAsync(uri);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<bool>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<bool>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -1216,8 +1168,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.PostAsync(uri, content);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<int>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<int>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -1233,8 +1184,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.PostAsync(uri, content);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<bool>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<bool>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -1252,8 +1202,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.GetAsync(uri);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<bool>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<bool>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -1279,8 +1228,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.PostAsync(uri, content);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<bool>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<bool>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -1298,8 +1246,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.GetAsync(uri);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<bool>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<bool>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -1319,8 +1266,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.PostAsync(uri, content);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<bool>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<bool>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -1335,8 +1281,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.GetAsync(uri);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<bool>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<bool>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -1351,8 +1296,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.GetAsync(uri);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<bool>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<bool>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -1367,8 +1311,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.GetAsync(uri);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<bool>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<bool>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -1386,8 +1329,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.GetAsync(uri);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<bool>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<bool>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -1406,8 +1348,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.PostAsync(uri, content);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<bool>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<bool>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -1422,8 +1363,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.GetAsync(uri);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<List<PatientCaseGoal>>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<List<PatientCaseGoal>>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -1442,8 +1382,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.GetAsync(uri);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<List<PatientCaseGoal>>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<List<PatientCaseGoal>>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -1468,8 +1407,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.PostAsync(uri, content);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<List<FindingGoal>>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<List<FindingGoal>>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -1501,8 +1439,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.PostAsync(uri, content);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<int>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<int>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -1517,8 +1454,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.GetAsync(uri);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<List<VisitObvetro>>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<List<VisitObvetro>>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -1544,8 +1480,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.PostAsync(uri, content);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<bool>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<bool>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -1571,8 +1506,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.PostAsync(uri, content);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<bool>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<bool>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -1587,8 +1521,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.GetAsync(uri);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<bool>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<bool>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -1606,8 +1539,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.GetAsync(uri);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<bool>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<bool>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -1628,8 +1560,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.GetAsync(uri);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<List<IdAndInt>>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<List<IdAndInt>>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -1661,8 +1592,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.PostAsync(uri, content);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<int>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<int>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -1677,8 +1607,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.GetAsync(uri);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<List<VisitModality>>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<List<VisitModality>>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -1693,8 +1622,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.GetAsync(uri);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<VisitModality>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<VisitModality>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -1721,8 +1649,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.PostAsync(uri, content);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<bool>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<bool>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -1743,8 +1670,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.PostAsync(uri, content);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<bool>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<bool>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -1765,8 +1691,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.PostAsync(uri, content);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<bool>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<bool>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -1787,8 +1712,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.PostAsync(uri, content);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<bool>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<bool>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -1814,8 +1738,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.PostAsync(uri, content);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<bool>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<bool>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -1830,8 +1753,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.GetAsync(uri);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<bool>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<bool>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -1849,8 +1771,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.GetAsync(uri);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<bool>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<bool>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -1883,8 +1804,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.PostAsync(uri, content);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<int>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<int>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -1909,8 +1829,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.PostAsync(uri, content);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<int>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<int>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -1925,8 +1844,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.GetAsync(uri);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<List<VisitRx>>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<List<VisitRx>>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -1945,8 +1863,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.GetAsync(uri);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<VisitRx>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<VisitRx>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -1976,8 +1893,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.PostAsync(uri, content);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<bool>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<bool>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -2003,8 +1919,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.PostAsync(uri, content);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<bool>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<bool>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -2019,8 +1934,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.GetAsync(uri);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<bool>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<bool>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -2044,8 +1958,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.PostAsync(uri, content);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<bool>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<bool>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -2060,8 +1973,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.GetAsync(uri);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<bool>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<bool>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -2082,8 +1994,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.GetAsync(uri);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<List<TpFreqSetup>>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<List<TpFreqSetup>>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -2098,8 +2009,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.GetAsync(uri);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<TpFreqSetup>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<TpFreqSetup>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -2114,8 +2024,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.GetAsync(uri);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<List<TpFreqSetupValue>>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<List<TpFreqSetupValue>>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -2133,8 +2042,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.GetAsync(uri);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<List<TpFreqSetupValue>>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<List<TpFreqSetupValue>>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -2157,8 +2065,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.PostAsync(uri, content);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<int>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<int>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -2182,8 +2089,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.PostAsync(uri, content);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<bool>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<bool>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -2209,8 +2115,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.PostAsync(uri, content);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<int>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<int>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -2236,8 +2141,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.PostAsync(uri, content);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<bool>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<bool>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -2252,8 +2156,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.GetAsync(uri);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<bool>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<bool>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -2268,8 +2171,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.GetAsync(uri);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<bool>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<bool>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -2299,8 +2201,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.PostAsync(uri, content);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<Success>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<Success>(jsonString);
 			}
 			catch  (Exception ex)
 			{
@@ -2318,8 +2219,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.GetAsync(uri);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<Success>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<Success>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -2338,8 +2238,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.GetAsync(uri);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<List<TpTemplate>>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<List<TpTemplate>>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -2354,8 +2253,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.GetAsync(uri);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<TpTemplate>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<TpTemplate>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -2374,8 +2272,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.PostAsync(uri, content);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<Success>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<Success>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -2398,8 +2295,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.PostAsync(uri, content);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<Success>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<Success>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -2414,8 +2310,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.GetAsync(uri);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<bool>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<bool>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -2437,8 +2332,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.GetAsync(uri);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<PcpTemplate>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<PcpTemplate>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -2454,8 +2348,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.PostAsync(uri, content);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<PcpTemplate>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<PcpTemplate>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -2470,8 +2363,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.GetAsync(uri);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<List<PcpTemplate>>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<List<PcpTemplate>>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -2486,8 +2378,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.GetAsync(uri);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<PcpTemplate>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<PcpTemplate>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -2507,8 +2398,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.PostAsync(uri, content);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<PcpTemplate>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<PcpTemplate>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -2523,8 +2413,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.GetAsync(uri);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<bool>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<bool>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -2548,8 +2437,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.PostAsync(uri, content);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<bool>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<bool>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -2568,8 +2456,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.PostAsync(uri, content);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<bool>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<bool>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -2597,8 +2484,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.PostAsync(uri, content);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<List<PcpTemplateVisit>>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<List<PcpTemplateVisit>>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -2623,8 +2509,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.PostAsync(uri, content);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<List<PcpTemplateVisit>>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<List<PcpTemplateVisit>>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -2644,8 +2529,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.PostAsync(uri, content);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<List<PcpTemplateVisit>>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<List<PcpTemplateVisit>>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -2663,8 +2547,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.GetAsync(uri);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<List<Pcp>>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<List<Pcp>>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -2679,8 +2562,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.GetAsync(uri);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<List<Pcp>>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<List<Pcp>>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -2695,8 +2577,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.GetAsync(uri);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<Pcp>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<Pcp>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -2721,8 +2602,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.PostAsync(uri, content);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<Pcp>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<Pcp>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -2737,8 +2617,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.GetAsync(uri);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<Pcp>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<Pcp>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -2753,8 +2632,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.GetAsync(uri);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<List<CodeAndInt>>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<List<CodeAndInt>>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -2772,8 +2650,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.GetAsync(uri);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<bool>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<bool>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -2792,8 +2669,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.PostAsync(uri, content);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<Pcp>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<Pcp>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -2812,8 +2688,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.GetAsync(uri);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<Pcp>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<Pcp>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -2828,8 +2703,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.GetAsync(uri);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<Pcp>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<Pcp>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -2844,8 +2718,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.GetAsync(uri);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<bool>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<bool>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -2860,8 +2733,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.GetAsync(uri);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<List<PcpCase>>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<List<PcpCase>>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -2880,8 +2752,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.GetAsync(uri);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<bool>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<bool>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -2906,8 +2777,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.PostAsync(uri, content);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<bool>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<bool>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -2931,8 +2801,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.PostAsync(uri, content);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<bool>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<bool>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -2953,8 +2822,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.PostAsync(uri, content);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<bool>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<bool>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -2974,8 +2842,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.PostAsync(uri, content);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<Pcp>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<Pcp>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -3003,8 +2870,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.PostAsync(uri, content);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<List<PcpVisit>>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<List<PcpVisit>>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -3032,8 +2898,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.PostAsync(uri, content);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<List<PcpVisit>>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<List<PcpVisit>>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -3060,8 +2925,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.PostAsync(uri, content);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<List<PcpTemplateVisit>>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<List<PcpTemplateVisit>>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -3087,8 +2951,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.PostAsync(uri, content);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<List<PcpVisit>>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<List<PcpVisit>>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -3104,8 +2967,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.PostAsync(uri, content);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<List<PcpVisit>>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<List<PcpVisit>>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -3127,8 +2989,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.GetAsync(uri);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<List<PcpCarePlan>>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<List<PcpCarePlan>>(jsonString);
 			}
 			catch  (Exception ex)
 			{
@@ -3143,8 +3004,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.GetAsync(uri);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<PcpCarePlan>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<PcpCarePlan>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -3163,8 +3023,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.PostAsync(uri, content);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<PcpCarePlan>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<PcpCarePlan>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -3179,8 +3038,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.GetAsync(uri);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<bool>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<bool>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -3200,8 +3058,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.PostAsync(uri, content);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<PcpCarePlan>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<PcpCarePlan>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -3219,8 +3076,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.GetAsync(uri);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<List<PatientCase>>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<List<PatientCase>>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -3235,8 +3091,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.GetAsync(uri);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<CarePlanModel>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<CarePlanModel>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -3264,8 +3119,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.PostAsync(uri, content);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<CarePlanModel>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<CarePlanModel>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -3280,8 +3134,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.GetAsync(uri);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<CarePlanModel>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<CarePlanModel>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -3301,8 +3154,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.PostAsync(uri, content);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<CarePlanModel>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<CarePlanModel>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -3321,8 +3173,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.PostAsync(uri, content);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<CarePlanModel>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<CarePlanModel>(jsonString);
 			}
 			catch (Exception ex)
 			{
@@ -3340,8 +3191,7 @@ namespace CydeVo.Service
 				using HttpResponseMessage response = await Client.GetAsync(uri);
 				response.EnsureSuccessStatusCode();
 				var jsonString = await response.Content.ReadAsStringAsync();
-				var result = JsonHelpers.CreateFromJsonString<bool>(jsonString);
-				return result;
+				return JsonHelpers.CreateFromJsonString<bool>(jsonString);
 			}
 			catch (Exception ex)
 			{

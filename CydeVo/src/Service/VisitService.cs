@@ -2998,8 +2998,7 @@ namespace CydeVo.Service
                 using (HttpResponseMessage response = await Client.PostAsync(uri, content))
                 {
                     response.EnsureSuccessStatusCode();
-                    string str = await response.Content.ReadAsStringAsync();
-                    return str;
+                    return await response.Content.ReadAsStringAsync();
                 }
 
             }
