@@ -115,10 +115,10 @@ namespace CydeVo
             // read again after this call.
             using (var sr = new StreamReader(stream))
             {
-                // The double cast lets a null result come back as default(T) when T is a value
+                // The cast lets a null result come back as default(T) when T is a value
                 // type only if Deserialize returns a boxed value; JSON null for a value type
                 // throws here.
-                result = (T)(object)serializer.Deserialize(sr, typeof(T));
+                result = (T)serializer.Deserialize(sr, typeof(T));
             }
             return result;
         }

@@ -1771,13 +1771,13 @@ namespace CydeVo
         public static int GetTimeInMinutes(this int seconds)
         {
             // Math.Round uses banker's rounding, so 90 seconds gives 2 and 150 seconds gives 2.
-            return Convert.ToInt32(Math.Round(Convert.ToDouble(seconds) / Convert.ToDouble(60)));
+            return Convert.ToInt32(Math.Round(Convert.ToDouble(seconds) / 60));
         }
 
         public static int? GetTimeInMinutes(this int? seconds)
         {
             if (seconds.HasValue)
-                return Convert.ToInt32(Math.Round(Convert.ToDouble(seconds.Value) / Convert.ToDouble(60)));
+                return Convert.ToInt32(Math.Round(Convert.ToDouble(seconds.Value) / 60));
             // A null input gives 0, not null.
             return 0;
         }

@@ -608,11 +608,11 @@ namespace CydeVo
             {
                 if (shinScore.MobilityC > -1)
                 {
-                    shinScore.MobilityC *= Convert.ToDecimal(1.5);
+                    shinScore.MobilityC *= 1.5m;
                 }
                 if (shi.Xray && shinScore.AlignmentC > -1)
                 {
-                    shinScore.AlignmentC *= Convert.ToDecimal(0.5);
+                    shinScore.AlignmentC *= 0.5m;
                 }
                 else if (shinScore.AlignmentC > -1)
                 {
@@ -620,11 +620,11 @@ namespace CydeVo
                 }
                 if (shinScore.MobilityL > -1)
                 {
-                    shinScore.MobilityL *= Convert.ToDecimal(1.5);
+                    shinScore.MobilityL *= 1.5m;
                 }
                 if (shi.Xray && shinScore.AlignmentL > -1)
                 {
-                    shinScore.AlignmentL *= Convert.ToDecimal(0.5);
+                    shinScore.AlignmentL *= 0.5m;
                 }
                 else if (shinScore.AlignmentL > -1)
                 {
