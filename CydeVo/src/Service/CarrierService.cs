@@ -378,9 +378,8 @@ namespace CydeVo.Service
                 using (var response = await Client.PostAsync(uri, new StringContent(JsonHelpers.ToJson(q), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    var jsonStr = await response.Content.ReadAsStringAsync();
                     // The raw text is returned as is. It is never passed to JsonHelpers.
-                    return jsonStr;
+                    return await response.Content.ReadAsStringAsync();
                 }
             }
             catch (Exception ex)

@@ -398,10 +398,9 @@ namespace CydeVo.Service
                 using (var response = await Client.PostAsync(uri, new StringContent(JsonHelpers.ToJson(obj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    String content = await response.Content.ReadAsStringAsync();
                     // The body is returned raw, without deserializing it. If the server sends a
                     // JSON string, its quotes and escapes stay in the returned text.
-                    return content;
+                    return await response.Content.ReadAsStringAsync();
                 }
             }
             catch (Exception Ex)
@@ -425,9 +424,8 @@ namespace CydeVo.Service
                 using (var response = await Client.PostAsync(uri, new StringContent(JsonHelpers.ToJson(obj), Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    String content = await response.Content.ReadAsStringAsync();
                     // This is also returned raw, like the first-visit prognosis.
-                    return content;
+                    return await response.Content.ReadAsStringAsync();
                 }
             }
             catch (Exception Ex)

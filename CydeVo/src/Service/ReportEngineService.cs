@@ -50,10 +50,9 @@ namespace CydeVo.Service
                     // A non-success status throws here, before the body is read, and the catch
                     // below rethrows it.
                     response.EnsureSuccessStatusCode();
-                    var content = await response.Content.ReadAsStringAsync();
                     // The body is returned as raw text with no parsing, so the caller decides how
                     // to interpret the report rows.
-                    return content;
+                    return await response.Content.ReadAsStringAsync();
                 }
             }
             catch (Exception e)

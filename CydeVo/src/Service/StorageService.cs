@@ -42,10 +42,8 @@ namespace CydeVo.Service
                     // The result is whatever the JSON helper returns for the body; an empty or
                     // "null" body may produce null rather than an exception, so callers should
                     // check it.
-                    Model.SasTokenResult returnValue = JsonHelpers
+                    return JsonHelpers
                         .CreateFromJsonString<Model.SasTokenResult>(await response.Content.ReadAsStringAsync());
-
-                    return returnValue;
                 }
             }
             catch (Exception e)
@@ -68,10 +66,8 @@ namespace CydeVo.Service
                 {
                     response.EnsureSuccessStatusCode();
 
-                    Model.SasTokenResult returnValue = JsonHelpers
+                    return JsonHelpers
                         .CreateFromJsonString<Model.SasTokenResult>(await response.Content.ReadAsStringAsync());
-
-                    return returnValue;
                 }
             }
             catch (Exception e)
@@ -102,10 +98,8 @@ namespace CydeVo.Service
                 {
                     response.EnsureSuccessStatusCode();
 
-                    Model.SasTokenResult returnValue = JsonHelpers
+                    return JsonHelpers
                         .CreateFromJsonString<Model.SasTokenResult>(await response.Content.ReadAsStringAsync());
-
-                    return returnValue;
                 }
             }
             catch (Exception e)
@@ -128,10 +122,8 @@ namespace CydeVo.Service
                 {
                     response.EnsureSuccessStatusCode();
 
-                    Model.SasTokenResult returnValue = JsonHelpers
+                    return JsonHelpers
                         .CreateFromJsonString<Model.SasTokenResult>(await response.Content.ReadAsStringAsync());
-
-                    return returnValue;
                 }
             }
             catch (Exception e)
@@ -150,10 +142,8 @@ namespace CydeVo.Service
                 {
                     response.EnsureSuccessStatusCode();
 
-                    Model.SasTokenResult returnValue = JsonHelpers
+                    return JsonHelpers
                         .CreateFromJsonString<Model.SasTokenResult>(await response.Content.ReadAsStringAsync());
-
-                    return returnValue;
                 }
             }
             catch (Exception e)
@@ -184,10 +174,8 @@ namespace CydeVo.Service
                 {
                     response.EnsureSuccessStatusCode();
 
-                    Success returnValue = JsonHelpers
+                    return JsonHelpers
                         .CreateFromJsonString<Success>(await response.Content.ReadAsStringAsync());
-
-                    return returnValue;
                 }
             }
             catch (Exception e)
@@ -220,10 +208,8 @@ namespace CydeVo.Service
                 {
                     response.EnsureSuccessStatusCode();
 
-                    Success returnValue = JsonHelpers
+                    return JsonHelpers
                         .CreateFromJsonString<Success>(await response.Content.ReadAsStringAsync());
-
-                    return returnValue;
                 }
             }
             catch (Exception e)
@@ -255,10 +241,8 @@ namespace CydeVo.Service
                 {
                     response.EnsureSuccessStatusCode();
 
-                    Success returnValue = JsonHelpers
+                    return JsonHelpers
                         .CreateFromJsonString<Success>(await response.Content.ReadAsStringAsync());
-
-                    return returnValue;
                 }
             }
             catch (Exception e)
@@ -289,10 +273,8 @@ namespace CydeVo.Service
                 {
                     response.EnsureSuccessStatusCode();
 
-                    Success returnValue = JsonHelpers
+                    return JsonHelpers
                         .CreateFromJsonString<Success>(await response.Content.ReadAsStringAsync());
-
-                    return returnValue;
                 }
             }
             catch (Exception e)
@@ -319,10 +301,8 @@ namespace CydeVo.Service
                 {
                     response.EnsureSuccessStatusCode();
 
-                    Success returnValue = JsonHelpers
+                    return JsonHelpers
                         .CreateFromJsonString<Success>(await response.Content.ReadAsStringAsync());
-
-                    return returnValue;
                 }
             }
             catch (Exception e)
