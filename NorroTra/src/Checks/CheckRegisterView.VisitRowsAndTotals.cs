@@ -211,7 +211,7 @@ namespace NorroTra.Modules.Checks
             if (chargeRow != null)
             {
                 // PrevPmt is PrevPaid + PrevAdj + PrevWO. For example, 50 + 10 + 5 gives 65.
-                chargeRow.Cells["PrevPmt"].Value = (object)GPrevPmt(chargeRow);
+                chargeRow.Cells["PrevPmt"].Value = GPrevPmt(chargeRow);
                 decimal d = 0m;
                 // The visit's PrevPmt is recomputed over all of its charges, not increased by this
                 // one, so it stays correct when a charge is added twice in a session.
@@ -219,7 +219,7 @@ namespace NorroTra.Modules.Checks
                 {
                     d += GPrevPmt(item);
                 }
-                chargeRow.ParentRow.Cells["PrevPmt"].Value = (object)d;
+                chargeRow.ParentRow.Cells["PrevPmt"].Value = d;
                 EnableEditing(chargeRow, enabled: false);
             }
         }
@@ -455,11 +455,11 @@ namespace NorroTra.Modules.Checks
                     // Null bill types become 0 so later reads of these cells do not hit DBNull.
                     if (child.Cells["NewBillTypeID"].IsCellDbNull())
                     {
-                        child.SetCellValue("NewBillTypeID", (object)0);
+                        child.SetCellValue("NewBillTypeID", 0);
                     }
                     if (child.Cells["CurrentBillTypeID"].IsCellDbNull())
                     {
-                        child.SetCellValue("CurrentBillTypeID", (object)0);
+                        child.SetCellValue("CurrentBillTypeID", 0);
                     }
                     // NewBal is refreshed before it is summed, so the totals use the current
                     // values.
@@ -484,14 +484,14 @@ namespace NorroTra.Modules.Checks
                     }
                     num13 += child.GDeductible();
                 }
-                row.Cells["Posted"].Value = (object)num9;
-                row.Cells["Applied"].Value = (object)num7;
-                row.Cells["Allowed"].Value = (object)num8;
-                row.Cells["Amount"].Value = (object)num9;
-                row.Cells["Adjust"].Value = (object)num10;
-                row.Cells["WriteOff"].Value = (object)num11;
-                row.Cells["Balance"].Value = (object)num12;
-                row.Cells["Deductible"].Value = (object)num13;
+                row.Cells["Posted"].Value = num9;
+                row.Cells["Applied"].Value = num7;
+                row.Cells["Allowed"].Value = num8;
+                row.Cells["Amount"].Value = num9;
+                row.Cells["Adjust"].Value = num10;
+                row.Cells["WriteOff"].Value = num11;
+                row.Cells["Balance"].Value = num12;
+                row.Cells["Deductible"].Value = num13;
             }
             DataTable dataTable = new DataTable();
             dataTable.Columns.Add("BillLabel", typeof(string));
@@ -540,7 +540,7 @@ namespace NorroTra.Modules.Checks
             LinearGauge linearGauge = (LinearGauge)TotalProgress.Gauges[0];
             if (AmountEditor.Value > 0m)
             {
-                ((GaugeMarker)linearGauge.Scales[0].Markers[0]).Value = (object)(100m * ((num3 + num15) / AmountEditor.Value));
+                ((GaugeMarker)linearGauge.Scales[0].Markers[0]).Value = 100m * ((num3 + num15) / AmountEditor.Value);
                 SolidFillBrushElement val = (SolidFillBrushElement)((GaugeMarker)linearGauge.Scales[0].Markers[0]).BrushElement;
                 if (Convert.ToDouble(((GaugeMarker)linearGauge.Scales[0].Markers[0]).Value) == 100.0)
                 {
@@ -553,7 +553,7 @@ namespace NorroTra.Modules.Checks
             }
             else
             {
-                ((GaugeMarker)linearGauge.Scales[0].Markers[0]).Value = (object)0;
+                ((GaugeMarker)linearGauge.Scales[0].Markers[0]).Value = 0;
             }
             SetVisitColor();
         }
@@ -577,7 +577,7 @@ namespace NorroTra.Modules.Checks
                 // A visit with no charges has 0 == 0 and is marked 100 percent.
                 if (num == num2)
                 {
-                    row.SetCellValue("complete", (object)100);
+                    row.SetCellValue("complete", 100);
                 }
                 else if (num > 0)
                 {
@@ -589,14 +589,14 @@ namespace NorroTra.Modules.Checks
                     }
                     else
                     {
-                        row.SetCellValue("complete", (object)0);
+                        row.SetCellValue("complete", 0);
                     }
                 }
                 else
                 {
                     // Only visits with nothing worked get their back color reset.
                     row.Appearance.BackColor = Color.White;
-                    row.SetCellValue("complete", (object)0);
+                    row.SetCellValue("complete", 0);
                 }
             }
             // RunWorkerAsync throws while the worker is busy, so it is started only when idle.
@@ -644,30 +644,30 @@ namespace NorroTra.Modules.Checks
             // Nulls become 0 first, so the arithmetic below never reads DBNull.
             if (cRow.Cells["Adjust"].IsCellDbNull())
             {
-                cRow.SetCellValue("Adjust", (object)0);
+                cRow.SetCellValue("Adjust", 0);
             }
             if (cRow.Cells["WriteOff"].IsCellDbNull())
             {
-                cRow.SetCellValue("WriteOff", (object)0);
+                cRow.SetCellValue("WriteOff", 0);
             }
             if (cRow.Cells["PatResp"].IsCellDbNull())
             {
-                cRow.SetCellValue("PatResp", (object)0);
+                cRow.SetCellValue("PatResp", 0);
             }
             // PatResp = Total - Amount - Adjust.
-            cRow.SetCellValue("PatResp", (object)(GInsBal(cRow) - cRow.GAdjust()));
-            cRow.SetCellValue("Balance", (object)GInsBal(cRow));
-            cRow.SetCellValue("PrevPmt", (object)GPrevPmt(cRow));
+            cRow.SetCellValue("PatResp", GInsBal(cRow) - cRow.GAdjust());
+            cRow.SetCellValue("Balance", GInsBal(cRow));
+            cRow.SetCellValue("PrevPmt", GPrevPmt(cRow));
             // When a payment already exists, the new balance uses only Total - PrevPmt. Otherwise
             // this check's amount, adjustment and write-off are also taken off. For example, 200 -
             // 120 - 30 - 10 - 0 gives 40.
             if (PmtExists(cRow))
             {
-                cRow.SetCellValue("NewBal", (object)(cRow.GTotal() - cRow.GDec("PrevPmt")));
+                cRow.SetCellValue("NewBal", cRow.GTotal() - cRow.GDec("PrevPmt"));
             }
             else
             {
-                cRow.SetCellValue("NewBal", (object)(GInsBal(cRow) - cRow.GAdjust() - cRow.GDec("WriteOff") - cRow.GDec("PrevPmt")));
+                cRow.SetCellValue("NewBal", GInsBal(cRow) - cRow.GAdjust() - cRow.GDec("WriteOff") - cRow.GDec("PrevPmt"));
             }
             // Negative amounts and adjustments are highlighted. The highlight is not cleared here
             // when the value turns positive.
