@@ -113,7 +113,7 @@ namespace NorroTra.Modules.DoctorHome
       this.VisitGrid.DoubleClickRow += new DoubleClickRowEventHandler(this.VisitGrid_DoubleClickRow);
       this.VisitGrid.CellChange += new CellEventHandler(this.VisitGrid_CellChange);
       this.VisitGrid.ClickCellButton += new CellEventHandler(this.VisitGrid_ClickCellButton);
-      this.GridPanel.ClientArea.Controls.Add((Control) this.VisitGrid);
+      this.GridPanel.ClientArea.Controls.Add(this.VisitGrid);
       this.VisitGrid.Dock = DockStyle.Fill;
       this.FilterDoctorCheckBox.Checked = db.CheckUserSetting("FilterProvider", false);
       this.SetDoctor();
@@ -379,15 +379,15 @@ namespace NorroTra.Modules.DoctorHome
         if (row.GVisitDate() == VisitDate && row.GPatientCaseID() == PatientCaseID)
         {
           if (row.GVisitID() == 0)
-            row.SetGridRowValue("VisitID", (object) VisitID);
-          row.SetGridRowValue("VisitComplete", (object) true);
-          row.SetGridRowValue("DC", (object) 2);
-          row.SetGridRowValue("SendToTherapy", (object) SendToTherapy);
+            row.SetGridRowValue("VisitID", VisitID);
+          row.SetGridRowValue("VisitComplete", true);
+          row.SetGridRowValue("DC", 2);
+          row.SetGridRowValue("SendToTherapy", SendToTherapy);
           // The portal flag is set only for rows that came from a portal entry.
           if (row.GPortalID() > 0)
-            row.SetGridRowValue("PortalComplete", (object) true);
-          row.SetGridRowValue("ChargeGroupID", (object) ChargeGroupID);
-          row.SetGridRowValue("ChargeGroupComplete", (object) ChargeGroupComplete);
+            row.SetGridRowValue("PortalComplete", true);
+          row.SetGridRowValue("ChargeGroupID", ChargeGroupID);
+          row.SetGridRowValue("ChargeGroupComplete", ChargeGroupComplete);
           this.LoadCommand();
           break;
         }
@@ -404,8 +404,8 @@ namespace NorroTra.Modules.DoctorHome
       {
         if (row.GVisitID() == VisitID)
         {
-          row.SetGridRowValue("VisitID", (object) 0);
-          row.SetGridRowValue("VisitComplete", (object) false);
+          row.SetGridRowValue("VisitID", 0);
+          row.SetGridRowValue("VisitComplete", false);
           if (row.GAppointID() == 0 && row.GPortalID() == 0 && row.GKioskID() == 0)
             row.Delete(false);
           this.LoadCommand();
@@ -426,7 +426,7 @@ namespace NorroTra.Modules.DoctorHome
       this.CalendarExpanded = !this.Db.CheckUserSetting("ShowEhrCalendar", true);
       this.ToggleCalendarExpanded();
       this.ApptDt = Ultra.CreateAppointmentsDataTable();
-      this.CalInfo.DataBindingsForAppointments.BindingContextControl = (Control) this;
+      this.CalInfo.DataBindingsForAppointments.BindingContextControl = this;
       this.CalInfo.DataBindingsForAppointments.SubjectMember = "Subject";
       this.CalInfo.DataBindingsForAppointments.DescriptionMember = "Description";
       this.CalInfo.DataBindingsForAppointments.StartDateTimeMember = "StartDateTime";
@@ -443,7 +443,7 @@ namespace NorroTra.Modules.DoctorHome
       this.CalInfo.DataBindingsForAppointments.DataKeyMember = "DataKey";
       // The member names above must match the column names created by
       // Ultra.CreateAppointmentsDataTable, or the bound fields stay empty.
-      this.CalInfo.DataBindingsForAppointments.SetDataBinding((object) this.ApptDt, string.Empty);
+      this.CalInfo.DataBindingsForAppointments.SetDataBinding(this.ApptDt, string.Empty);
       this.LoadSchedule();
       this.LoadCalendarData();
       this.RefreshDoctorCalendar();
@@ -495,7 +495,7 @@ namespace NorroTra.Modules.DoctorHome
         // DayView's UI thread, so all calendar and table changes happen on that thread.
         if (this.DayView.InvokeRequired)
         {
-          this.DayView.Invoke((Delegate) new StackView.RefreshDoctorCalendarDelegate(this.RefreshDoctorCalendar));
+          this.DayView.Invoke(new StackView.RefreshDoctorCalendarDelegate(this.RefreshDoctorCalendar));
         }
         else
         {
@@ -606,9 +606,9 @@ namespace NorroTra.Modules.DoctorHome
     private Image GetApptStatusImage(string code, DateTime appt_date_time, int appointId)
     {
       decimal balance = 0M;
-      IEnumerable<Appt> appts = this.ApptsForList.Where<Appt>((Func<Appt, bool>) (x => x.ID == appointId));
+      IEnumerable<Appt> appts = this.ApptsForList.Where<Appt>(x => x.ID == appointId);
       if (!appts.Any<Appt>())
-        return (Image) null;
+        return null;
       if (Methods.PatientHasCharges(appts.First<Appt>(), ref balance, false, true))
         return Methods.GetAppImage(Images.Fa.Money);
       // This second check uses different flags, and for signed-in rows it shows the dollar icon
@@ -645,7 +645,7 @@ namespace NorroTra.Modules.DoctorHome
             return Methods.GetAppImage(Images.Fa.ClockOutline);
           break;
       }
-      return (Image) null;
+      return null;
     }
   }
 }
