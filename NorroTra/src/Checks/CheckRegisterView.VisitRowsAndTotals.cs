@@ -251,9 +251,9 @@ namespace NorroTra.Modules.Checks
             DateTime theChargeDate = vRow.GChargeDate();
             // The loop runs backwards because each removal shrinks the child collection. Each
             // RemoveChg also deletes that charge's detail from the database.
-            for (int num = GetChildren(vRow).Count - 1; num >= 0; num--)
+            for (int i = GetChildren(vRow).Count - 1; i >= 0; i--)
             {
-                RemoveChg(GetChildren(vRow)[num]);
+                RemoveChg(GetChildren(vRow)[i]);
             }
             // Grid rows are removed before the database call, so a failure below is only logged
             // and the rows stay off the screen.
@@ -281,20 +281,20 @@ namespace NorroTra.Modules.Checks
         private void RemoveChg(UltraGridRow cRow)
         {
             int theChargeId = cRow.GChargeID();
-            for (int num = GetChildren(cRow).Count - 1; num >= 0; num--)
+            for (int i = GetChildren(cRow).Count - 1; i >= 0; i--)
             {
-                GetChildren(cRow)[num].Delete(false);
+                GetChildren(cRow)[i].Delete(false);
             }
             cRow.Delete(false);
             if (VisitView != null && VisitView.ExcCharges != null)
             {
                 // The matching entry is set to 0 rather than removed, so the list keeps its length
                 // and positions. Only the first match is cleared.
-                for (int num2 = 0; num2 <= VisitView.ExcCharges.Count - 1; num2++)
+                for (int i = 0; i <= VisitView.ExcCharges.Count - 1; i++)
                 {
-                    if (VisitView.ExcCharges[num2] == theChargeId)
+                    if (VisitView.ExcCharges[i] == theChargeId)
                     {
-                        VisitView.ExcCharges[num2] = 0;
+                        VisitView.ExcCharges[i] = 0;
                         break;
                     }
                 }
@@ -313,9 +313,9 @@ namespace NorroTra.Modules.Checks
                 {
                     if (child.GChargeID() == ChargeID)
                     {
-                        for (int num = GetChildren(child).Count - 1; num >= 0; num--)
+                        for (int i = GetChildren(child).Count - 1; i >= 0; i--)
                         {
-                            GetChildren(child)[num].Delete(false);
+                            GetChildren(child)[i].Delete(false);
                         }
                         child.Delete(false);
                         break;
@@ -394,62 +394,62 @@ namespace NorroTra.Modules.Checks
 
         private void SetTotals()
         {
-            decimal num = 0m;
-            decimal num2 = 0m;
-            decimal num3 = 0m;
-            decimal num4 = 0m;
-            decimal num5 = 0m;
-            decimal num6 = 0m;
-            decimal num7 = 0m;
-            decimal num8 = 0m;
-            decimal num9 = 0m;
-            decimal num10 = 0m;
-            decimal num11 = 0m;
-            decimal num12 = 0m;
-            decimal num13 = 0m;
-            decimal num14 = 0m;
-            decimal num15 = 0m;
-            // num15 is the net check adjustment: credits add and debits subtract. For example, a
+            decimal billed = 0m;
+            decimal allowed = 0m;
+            decimal paid = 0m;
+            decimal adjusted = 0m;
+            decimal writtenOff = 0m;
+            decimal balance = 0m;
+            decimal visitApplied = 0m;
+            decimal visitAllowed = 0m;
+            decimal visitPosted = 0m;
+            decimal visitAdjust = 0m;
+            decimal visitWriteOff = 0m;
+            decimal visitBalance = 0m;
+            decimal visitDeductible = 0m;
+            decimal applied = 0m;
+            decimal checkAdj = 0m;
+            // checkAdj is the net check adjustment: credits add and debits subtract. For example, a
             // 20 credit and a 5 debit give 15.
             if (IsGroupCheck && GroupCheck != null)
             {
-                foreach (GroupCheckAdj item in GroupCheck.Adj)
+                foreach (GroupCheckAdj adj in GroupCheck.Adj)
                 {
-                    if (item.IsCredit)
+                    if (adj.IsCredit)
                     {
-                        num15 += item.Amount;
+                        checkAdj += adj.Amount;
                     }
                     else
                     {
-                        num15 -= item.Amount;
+                        checkAdj -= adj.Amount;
                     }
                 }
             }
             else if (!IsGroupCheck && Check != null)
             {
-                foreach (CheckAdj item2 in Check.Adj)
+                foreach (CheckAdj adj in Check.Adj)
                 {
-                    if (item2.IsCredit)
+                    if (adj.IsCredit)
                     {
-                        num15 += item2.Amount;
+                        checkAdj += adj.Amount;
                     }
                     else
                     {
-                        num15 -= item2.Amount;
+                        checkAdj -= adj.Amount;
                     }
                 }
             }
             foreach (UltraGridRow row in VisitGrid.Rows)
             {
-                // The per-visit sums (num7 to num13) restart for each visit. The check-wide sums
+                // The per-visit sums (visit*) restart for each visit. The check-wide sums
                 // keep running.
-                num7 = 0m;
-                num8 = 0m;
-                num9 = 0m;
-                num10 = 0m;
-                num11 = 0m;
-                num12 = 0m;
-                num13 = 0m;
+                visitApplied = 0m;
+                visitAllowed = 0m;
+                visitPosted = 0m;
+                visitAdjust = 0m;
+                visitWriteOff = 0m;
+                visitBalance = 0m;
+                visitDeductible = 0m;
                 foreach (UltraGridRow child in GetChildren(row))
                 {
                     // Null bill types become 0 so later reads of these cells do not hit DBNull.
@@ -464,34 +464,34 @@ namespace NorroTra.Modules.Checks
                     // NewBal is refreshed before it is summed, so the totals use the current
                     // values.
                     SetNewBal(child);
-                    num += child.GTotal();
-                    num2 += child.GAllowed();
-                    num8 += child.GAllowed();
-                    num9 += child.GAmount();
-                    num3 += child.GAmount();
-                    num4 += child.GAdjust();
-                    num10 += child.GAdjust();
-                    num5 += child.GDec("WriteOff");
-                    num11 += child.GDec("WriteOff");
-                    num6 += child.GDec("NewBal");
-                    num12 += child.GDec("NewBal");
+                    billed += child.GTotal();
+                    allowed += child.GAllowed();
+                    visitAllowed += child.GAllowed();
+                    visitPosted += child.GAmount();
+                    paid += child.GAmount();
+                    adjusted += child.GAdjust();
+                    visitAdjust += child.GAdjust();
+                    writtenOff += child.GDec("WriteOff");
+                    visitWriteOff += child.GDec("WriteOff");
+                    balance += child.GDec("NewBal");
+                    visitBalance += child.GDec("NewBal");
                     // Applied counts only amounts on charges that already have a saved payment
                     // (PmtID > 0). Posted counts every entered amount.
                     if (child.GPmtID() > 0)
                     {
-                        num7 += child.GAmount();
-                        num14 += child.GAmount();
+                        visitApplied += child.GAmount();
+                        applied += child.GAmount();
                     }
-                    num13 += child.GDeductible();
+                    visitDeductible += child.GDeductible();
                 }
-                row.Cells["Posted"].Value = num9;
-                row.Cells["Applied"].Value = num7;
-                row.Cells["Allowed"].Value = num8;
-                row.Cells["Amount"].Value = num9;
-                row.Cells["Adjust"].Value = num10;
-                row.Cells["WriteOff"].Value = num11;
-                row.Cells["Balance"].Value = num12;
-                row.Cells["Deductible"].Value = num13;
+                row.Cells["Posted"].Value = visitPosted;
+                row.Cells["Applied"].Value = visitApplied;
+                row.Cells["Allowed"].Value = visitAllowed;
+                row.Cells["Amount"].Value = visitPosted;
+                row.Cells["Adjust"].Value = visitAdjust;
+                row.Cells["WriteOff"].Value = visitWriteOff;
+                row.Cells["Balance"].Value = visitBalance;
+                row.Cells["Deductible"].Value = visitDeductible;
             }
             DataTable dataTable = new DataTable();
             dataTable.Columns.Add("BillLabel", typeof(string));
@@ -513,24 +513,24 @@ namespace NorroTra.Modules.Checks
             // Posted = Paid + Chk Adj. and Applied = applied payments + Chk Adj.
             dataTable.Rows.Add(new object[16]
             {
-                "Billed", num, "Paid", num3, "Adj.", num4, "Write Off", num5, "Balance", num6,
-                "Chk Adj.", num15, "Posted", num3 + num15, "Applied", num14 + num15
+                "Billed", billed, "Paid", paid, "Adj.", adjusted, "Write Off", writtenOff, "Balance", balance,
+                "Chk Adj.", checkAdj, "Posted", paid + checkAdj, "Applied", applied + checkAdj
             });
             Ultra.SetGridDt(TotalGrid, dataTable);
             // Credit is what is left of the check. For example, a check of 500 with 480 paid and
             // 15 net adjustment leaves 5.
-            CreditEditor.Value = AmountEditor.Value - (num3 + num15);
+            CreditEditor.Value = AmountEditor.Value - (paid + checkAdj);
             // For a positive check amount, Apply shows only once posted reaches the amount. A
             // group check also needs at least one visit. A zero amount only needs visits.
             if (AmountEditor.Value > 0m)
             {
                 if (IsGroupCheck)
                 {
-                    ApplyButton.SharedProps.Visible = !Complete && num3 + num15 >= AmountEditor.Value && VisitGrid.Rows.Count > 0;
+                    ApplyButton.SharedProps.Visible = !Complete && paid + checkAdj >= AmountEditor.Value && VisitGrid.Rows.Count > 0;
                 }
                 else
                 {
-                    ApplyButton.SharedProps.Visible = !Complete && num3 + num15 >= AmountEditor.Value;
+                    ApplyButton.SharedProps.Visible = !Complete && paid + checkAdj >= AmountEditor.Value;
                 }
             }
             else
@@ -540,15 +540,15 @@ namespace NorroTra.Modules.Checks
             LinearGauge linearGauge = (LinearGauge)TotalProgress.Gauges[0];
             if (AmountEditor.Value > 0m)
             {
-                ((GaugeMarker)linearGauge.Scales[0].Markers[0]).Value = 100m * ((num3 + num15) / AmountEditor.Value);
-                SolidFillBrushElement val = (SolidFillBrushElement)((GaugeMarker)linearGauge.Scales[0].Markers[0]).BrushElement;
+                ((GaugeMarker)linearGauge.Scales[0].Markers[0]).Value = 100m * ((paid + checkAdj) / AmountEditor.Value);
+                SolidFillBrushElement brush = (SolidFillBrushElement)((GaugeMarker)linearGauge.Scales[0].Markers[0]).BrushElement;
                 if (Convert.ToDouble(((GaugeMarker)linearGauge.Scales[0].Markers[0]).Value) == 100.0)
                 {
-                    val.Color = Color.LimeGreen;
+                    brush.Color = Color.LimeGreen;
                 }
                 else
                 {
-                    val.Color = Color.Red;
+                    brush.Color = Color.Red;
                 }
             }
             else
@@ -562,30 +562,30 @@ namespace NorroTra.Modules.Checks
         {
             foreach (UltraGridRow row in VisitGrid.Rows)
             {
-                int num = 0;
-                int num2 = 0;
+                int worked = 0;
+                int charges = 0;
                 foreach (UltraGridRow child in GetChildren(row))
                 {
-                    num2++;
+                    charges++;
                     // A charge counts as worked when it has a positive amount or adjustment, or
                     // any adjustment note or reason.
                     if (child.GAmount() > 0m || child.GAdjust() > 0m || child.GString("AdjNotes").Length > 0 || child.GInt("AdjReasonID") > 0)
                     {
-                        num++;
+                        worked++;
                     }
                 }
                 // A visit with no charges has 0 == 0 and is marked 100 percent.
-                if (num == num2)
+                if (worked == charges)
                 {
                     row.SetCellValue("complete", 100);
                 }
-                else if (num > 0)
+                else if (worked > 0)
                 {
-                    if (num2 > 0)
+                    if (charges > 0)
                     {
                         // This percentage is rounded. For example, 2 of 3 charges gives 66.67,
                         // shown as 67.
-                        row.SetCellValue("complete", Convert.ToInt32(100.0 * ((double)num / (double)num2)));
+                        row.SetCellValue("complete", Convert.ToInt32(100.0 * ((double)worked / (double)charges)));
                     }
                     else
                     {
