@@ -149,7 +149,7 @@ namespace NorroTra.Modules.Checks
                                 {
                                     // Rank is narrowed to byte here, so it must stay within 0 to
                                     // 255.
-                                    r.ID = BP.InsertCheckDetailAdjReason(CheckID, (int)r.ChargeID, (byte)r.Rank, (int)r.Units, r.GroupCode, r.ReasonCode, r.Adjust);
+                                    r.ID = BP.InsertCheckDetailAdjReason(CheckID, r.ChargeID, (byte)r.Rank, r.Units, r.GroupCode, r.ReasonCode, r.Adjust);
                                 }
                                 else
                                 {
@@ -167,7 +167,7 @@ namespace NorroTra.Modules.Checks
                             {
                                 if (r.ID == 0)
                                 {
-                                    r.ID = BP.InsertGroupCheckDetailAdjReason(GroupCheckID, (int)r.ChargeID, (byte)r.Rank, (int)r.Units, r.GroupCode, r.ReasonCode, r.Adjust);
+                                    r.ID = BP.InsertGroupCheckDetailAdjReason(GroupCheckID, r.ChargeID, (byte)r.Rank, r.Units, r.GroupCode, r.ReasonCode, r.Adjust);
                                 }
                                 else
                                 {
