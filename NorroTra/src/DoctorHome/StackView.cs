@@ -561,8 +561,8 @@ namespace NorroTra.Modules.DoctorHome
         // VisitDate, not on today. They set the visible logical day below. They stay unchanged
         // from the previous call when the doctor is unset or has no blocks, because the method
         // returns before this point.
-        this.FirstTime = new DateTime?(Methods.Tcd(this.VisitDate, timeBlocks.Min<TimeBlock>((Func<TimeBlock, int>) (x => x.Time)).FromSaTime()));
-        this.LastTime = new DateTime?(Methods.Tcd(this.VisitDate, timeBlocks.Max<TimeBlock>((Func<TimeBlock, int>) (x => x.Time)).FromSaTime()));
+        this.FirstTime = new DateTime?(Methods.Tcd(this.VisitDate, timeBlocks.Min<TimeBlock>(x => x.Time).FromSaTime()));
+        this.LastTime = new DateTime?(Methods.Tcd(this.VisitDate, timeBlocks.Max<TimeBlock>(x => x.Time).FromSaTime()));
         // The list is walked backwards, and each index is checked against Count before use. This
         // guards against entries being removed while the loop runs. Null entries and other
         // doctors' appointments are skipped.
