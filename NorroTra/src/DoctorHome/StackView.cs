@@ -530,7 +530,7 @@ namespace NorroTra.Modules.DoctorHome
       // Only events whose date span covers today are kept. For example, an event running from
       // yesterday to tomorrow is included. The filter uses CurrentDate, not the selected
       // VisitDate.
-      this.CalendarEvents.AddRange(this.MyLoc.GetCalendarEvents(this.TheUser.UserLogin, false).Where<CalendarEvent>((Func<CalendarEvent, bool>) (x => x.StartDateTime.Date <= this.CurrentDate && x.EndDateTime.Date >= this.CurrentDate)));
+      this.CalendarEvents.AddRange(this.MyLoc.GetCalendarEvents(this.TheUser.UserLogin, false).Where<CalendarEvent>(x => x.StartDateTime.Date <= this.CurrentDate && x.EndDateTime.Date >= this.CurrentDate));
     }
 
     public void LoadTimeSlotSettings()
