@@ -16,7 +16,7 @@ using Xunit;
 
 namespace Enterprise.Tests
 {
-    /// <summary>The screens the NORTH location's settings turn on (issue 44), as northdesk uses them.</summary>
+    /// <summary>The screens the NORTH location's settings turn on, as northdesk uses them.</summary>
     [Collection("TheUser")]
     public class SettingFeatureTests
     {

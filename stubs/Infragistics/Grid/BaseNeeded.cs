@@ -1,6 +1,5 @@
 // Stand-in for the control suite's base library (Infragistics.Win), which no registry serves:
-// base types the grid needs that the base part does not hold yet. Written here from the grid's
-// callers; the lead may move them beside the other base types.
+// base types the grid needs, written here from the grid's callers.
 namespace Infragistics.Win
 {
     /// <summary>Shift, Ctrl and Alt, as a key mapping requires or forbids them.</summary>
