@@ -1860,10 +1860,10 @@ public class UserInfo : IDisposable, IUserInfo
     {
         if (html.Length == 0)
         {
-            string html2 = GetEmailScriptTemplate(attach.Length > 0, false, preHeader);
-            if (html2 != null)
+            string template = GetEmailScriptTemplate(attach.Length > 0, false, preHeader);
+            if (template != null)
             {
-                html = html2.Replace("[Message]", body);
+                html = template.Replace("[Message]", body);
             }
         }
         html = html.Replace("[Email]", eTo);
@@ -1927,10 +1927,10 @@ public class UserInfo : IDisposable, IUserInfo
                 em.FromEmail.Name = Location.GetStatementSetting("Company", "");
                 em.FromEmail.Address = Location.GetStatementSetting("Email", "");
             }
-            string x2 = Location.GetFacilitySetting("EmailAddressID");
-            if (x2.IsNumeric())
+            string emailAddressID = Location.GetFacilitySetting("EmailAddressID");
+            if (emailAddressID.IsNumeric())
             {
-                em.EmailAddressID = Convert.ToInt32(x2);
+                em.EmailAddressID = Convert.ToInt32(emailAddressID);
             }
             return await SendEmail(em, attach);
         }

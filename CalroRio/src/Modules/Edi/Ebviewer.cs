@@ -438,7 +438,7 @@ namespace CalroRio.Modules.Edi
             if (lastName.Length == 0 || npi.Length == 0) return false;
 
             // User selection, includes editing provider
-            var list2 = new List<CydeVo.CodeAndDescription>();
+            var serviceTypes = new List<CydeVo.CodeAndDescription>();
             List<CydeVo.Data> values;
 
             using (var cf = new ZendeTor.ControlForm())
@@ -505,8 +505,8 @@ namespace CalroRio.Modules.Edi
 
                 // Each ticked box adds one service type, so ticking both sends two separate
                 // inquiries with the same values.
-                if (cv.Chiropractic) list2.Add(new CydeVo.CodeAndDescription("33", "Chiropractic"));
-                if (cv.PT) list2.Add(new CydeVo.CodeAndDescription("PT", "Physical Therapy"));
+                if (cv.Chiropractic) serviceTypes.Add(new CydeVo.CodeAndDescription("33", "Chiropractic"));
+                if (cv.PT) serviceTypes.Add(new CydeVo.CodeAndDescription("PT", "Physical Therapy"));
             }
 
             try
@@ -515,7 +515,7 @@ namespace CalroRio.Modules.Edi
                 // earlier run and no new row would be selected.
                 LastQueryID = 0;
 
-                foreach (var x in list2)
+                foreach (var x in serviceTypes)
                 {
                     // A new Edi270 is built and disposed for each service type. The handler is
                     // attached before Start so the save event of that run is caught.

@@ -132,22 +132,22 @@ namespace CalroRio.Modules.PINarrative
 					list.Add(new DivFormat("text", value));
 				}
 			}
-			string value2 = GetValue(values, "XrayText");
-			string value3 = GetValue(values, "XrayFindingsHtml");
+			string xrayText = GetValue(values, "XrayText");
+			string xrayFindingsHtml = GetValue(values, "XrayFindingsHtml");
 			// One imaging header covers both the free text and the findings HTML, shown when
 			// either is present.
-			if (value2.Length > 0 || value3.Length > 0)
+			if (xrayText.Length > 0 || xrayFindingsHtml.Length > 0)
 			{
 				list.Add(new DivFormat("header", "Diagnostic Imaging"));
-				if (value2.Length > 0)
+				if (xrayText.Length > 0)
 				{
 					// Plain-text sections go through RetBr to turn line breaks into HTML; the
 					// *Html values are already markup and are added as they are.
-					list.Add(new DivFormat("text", HtmlHelpers.Para(HtmlHelpers.RetBr(value2))));
+					list.Add(new DivFormat("text", HtmlHelpers.Para(HtmlHelpers.RetBr(xrayText))));
 				}
-				if (value3.Length > 0)
+				if (xrayFindingsHtml.Length > 0)
 				{
-					list.Add(new DivFormat("text", HtmlHelpers.Para(value3)));
+					list.Add(new DivFormat("text", HtmlHelpers.Para(xrayFindingsHtml)));
 				}
 			}
 			value = GetValue(values, "AssessmentText");

@@ -69,12 +69,12 @@ namespace CalroRio.Modules.PINarrative
 
     private void GenerateText()
     {
-      string hline1 = this.SelectEditor.Value.ToString();
-      if (!(hline1 == "first"))
+      string choice = this.SelectEditor.Value.ToString();
+      if (!(choice == "first"))
       {
         // "custom" and any other value leave the current text untouched; a zero or negative
         // PortalID also skips generation.
-        if (!(hline1 == "final") || this.PortalID <= 0)
+        if (!(choice == "final") || this.PortalID <= 0)
           return;
         Portal portal = this.Db.GetPortal(this.PortalID);
         NarrativeBp narrativeBp = new NarrativeBp(this.Db.DbConnStr);

@@ -174,9 +174,9 @@ public partial class TreatmentView : UserControl
             // qualities and radiation entries.
             if (strings.Count > 0)
             {
-                string text2 = "VAS: " + strings.AddCommas(true);
+                string vas = "VAS: " + strings.AddCommas(true);
                 strings.Clear();
-                strings.Add(text2);
+                strings.Add(vas);
             }
             if (problem.Qualities.Length > 0) 
                 strings.Add("Qualities: " + problem.Qualities.ToLower().CommaStrToAndStr());
