@@ -783,7 +783,7 @@ namespace CalroRio.Model
                                                                 // it is pluralised. For example, 1 gives "1 minute"
                                                                 // and 15 gives "15 minutes".
                                                                 int value = (int)result_num.Value;
-                                                                elm.InnerHtml = ((object)value).Pluralize("minute");
+                                                                elm.InnerHtml = value.Pluralize("minute");
                                                                 result.Value = true;
                                                                 this.OnUnhighlightElement?.Invoke(this, new TextEventArgs(link));
                                                                 continue;
@@ -799,7 +799,7 @@ namespace CalroRio.Model
                                                             if (result_num.Success)
                                                             {
                                                                 int value = (int)result_num.Value;
-                                                                elm.InnerHtml = ((object)value).Pluralize("day");
+                                                                elm.InnerHtml = value.Pluralize("day");
                                                                 result.Value = true;
                                                                 this.OnUnhighlightElement?.Invoke(this, new TextEventArgs(link));
                                                                 continue;
