@@ -36,7 +36,7 @@ namespace CalroRio
             return Convert.ToBase64String(bytes);
         }
 
-        public static MemoryStream ConvertBase64ToString(string base64String)
+        public static MemoryStream ConvertBase64ToStream(string base64String)
         {
             return new MemoryStream(Convert.FromBase64String(base64String));
         }
