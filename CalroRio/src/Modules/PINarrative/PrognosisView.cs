@@ -58,8 +58,7 @@ namespace CalroRio.Modules.PINarrative
     /// </summary>
     public bool Save(int ID)
     {
-      NarrativeBp narrativeBp = new NarrativeBp(this.Db.DbConnStr);
-      using (narrativeBp)
+      using (NarrativeBp narrativeBp = new NarrativeBp(this.Db.DbConnStr))
       {
         narrativeBp.UpdateNarrativeValue(ID, "PrognosisSettings", this.SelectEditor.Value.ToString());
         narrativeBp.UpdateNarrativeValue(ID, "PrognosisText", this.Editor.Html);
@@ -77,8 +76,7 @@ namespace CalroRio.Modules.PINarrative
         if (!(choice == "final") || this.PortalID <= 0)
           return;
         Portal portal = this.Db.GetPortal(this.PortalID);
-        NarrativeBp narrativeBp = new NarrativeBp(this.Db.DbConnStr);
-        using (narrativeBp)
+        using (NarrativeBp narrativeBp = new NarrativeBp(this.Db.DbConnStr))
         {
           // VisitDate is read with .Value, so a portal without a visit date throws here.
           this.Editor.Html = narrativeBp.GetLastVisitPrognosis(this.PatientCaseID, portal.VisitDate.Value, this.ReportDate);
@@ -89,8 +87,7 @@ namespace CalroRio.Modules.PINarrative
         if (this.PortalID <= 0)
           return;
         Portal portal = this.Db.GetPortal(this.PortalID);
-        NarrativeBp narrativeBp = new NarrativeBp(this.Db.DbConnStr);
-        using (narrativeBp)
+        using (NarrativeBp narrativeBp = new NarrativeBp(this.Db.DbConnStr))
         {
           this.Editor.Html = narrativeBp.GetFirstVisitPrognosis(this.PatientCaseID, portal.VisitDate.Value, this.ReportDate);
         }
