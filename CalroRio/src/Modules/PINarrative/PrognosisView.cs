@@ -31,7 +31,7 @@ namespace CalroRio.Modules.PINarrative
       else
         this.SelectEditor.Value = "first";
       this.Editor = new NorroTra.Modules.EhrVisit.NoteModuleHtmlView();
-      this.MainPanel.Controls.Add((System.Windows.Forms.Control) this.Editor);
+      this.MainPanel.Controls.Add(this.Editor);
       this.Editor.Dock = System.Windows.Forms.DockStyle.Fill;
       this.Editor.Initialize("Prognosis", this.PatientID, this.PatientCaseID, false);
       // A stored text wins over generation, so a saved custom prognosis survives reload; only an
