@@ -110,7 +110,7 @@ namespace Infragistics.Win.UltraWinGrid.ExcelExport
                     var cell = worksheet.Rows[r].Cells[startColumn + i];
                     object v = gc.Value;
                     bool useText = v == null || v is DBNull || (gc.ValueList ?? cols[i].ValueList) != null || v is Image || v is byte[] || !(v is ValueType || v is string);
-                    cell.Value = useText ? (object)gc.Text : v;
+                    cell.Value = useText ? gc.Text : v;
                     if (!useText && !string.IsNullOrEmpty(cols[i].Format) && !(v is string)) cell.CellFormat.FormatString = ExcelFormat(cols[i].Format, v);
                     var a = cols[i].HasCellAppearance ? cols[i].CellAppearance.TextHAlign : HAlign.Default;
                     if (a == HAlign.Right) cell.CellFormat.Alignment = HorizontalCellAlignment.Right;

@@ -676,7 +676,7 @@ namespace Infragistics.Win.UltraWinGrid
         {
             var under = System.Nullable.GetUnderlyingType(type);
             if (value == null || value is DBNull || (value is string && (string)value == "" && type != typeof(string)))
-                return dbNull ? (object)DBNull.Value : (under != null || !type.IsValueType ? null : Activator.CreateInstance(type));
+                return dbNull ? DBNull.Value : (under != null || !type.IsValueType ? null : Activator.CreateInstance(type));
             var target = under ?? type;
             if (target.IsInstanceOfType(value) || target == typeof(object)) return value;
             if (target.IsEnum) return value is string ? Enum.Parse(target, (string)value) : Enum.ToObject(target, value);
