@@ -51,7 +51,7 @@ namespace Enterprise.Tests
                     // Booked for both cases, as the scheduler books it once both are picked.
                     int id = new ApptBp(user.ConnectionString).InsertAppoint(4450, new Appointment
                     {
-                        PatientID = 4450, DoctorID = 1, VisitCodeID = 1, ApptStatusID = 5, ApptDate = new DateTime(2030, 2, 4),
+                        PatientID = 4450, DoctorID = 1, VisitCodeID = 1, ApptStatusID = CalroRio.ApptStatusCode.Confirmed, ApptDate = new DateTime(2030, 2, 4),
                         StartTime = 540, EndTime = 555, PatientCaseIDs = "4450,4451", Room = ""
                     }, user.UserLogin);
                     var view = Edit(user, id);
