@@ -98,9 +98,9 @@ namespace CalroRio.Model
 
         public string GetDoctorName(int ID)
         {
-            var obj = GetDoctor(ID);
-            if (obj == null) return "";
-            return obj.Name;
+            var doc = GetDoctor(ID);
+            if (doc == null) return "";
+            return doc.Name;
         }
 
         public string GetDoctorNiceName(int ID)
@@ -424,8 +424,8 @@ namespace CalroRio.Model
                     // two codes.
                     if (e.Code == "CarrierGroupID")
                     {
-                        var cglst = GetCarrierGroup((int)e.Value);
-                        if (cglst != null) x.Group = cglst.Code;
+                        var carrierGroup = GetCarrierGroup((int)e.Value);
+                        if (carrierGroup != null) x.Group = carrierGroup.Code;
                     }
                     else if (e.Code == "CarrierTypeID")
                     {
