@@ -966,7 +966,7 @@ namespace NorroTra.Modules.ChargeEntry
                         {
                             // The zeros for reason and the last argument mean a plain credit with
                             // no adjustment reason.
-                            int paymentID = pbp.InsertPayment(this.data.UserLogin, this.PatientID, credit.PaymentDate, (int)pm.ID, credit.Amount, credit.RefNo, credit.Notes, 0, 0);
+                            int paymentID = pbp.InsertPayment(this.data.UserLogin, this.PatientID, credit.PaymentDate, pm.ID, credit.Amount, credit.RefNo, credit.Notes, 0, 0);
                             if (paymentID > 0)
                             {
                                 this.CreditCreated(paymentID, false);
@@ -1062,7 +1062,7 @@ namespace NorroTra.Modules.ChargeEntry
                 {
                     try
                     {
-                        int PaymentID = pbp.InsertPayment(this.data.UserLogin, PatientID, this.PaymentDate, (int)pm.ID, this.PmtAmount, this.RefNo, this.Notes, 0, 0);
+                        int PaymentID = pbp.InsertPayment(this.data.UserLogin, PatientID, this.PaymentDate, pm.ID, this.PmtAmount, this.RefNo, this.Notes, 0, 0);
                         // A PaymentID of 0 or less falls through and returns false, with no
                         // message shown.
                         if (PaymentID > 0)
@@ -1117,7 +1117,7 @@ namespace NorroTra.Modules.ChargeEntry
                 }
                 else
                 {
-                    PmtMethodID = (int)pm_list[0].ID;
+                    PmtMethodID = pm_list[0].ID;
                 }
                 if (PmtMethodID > 0)
                 {

@@ -2050,7 +2050,7 @@ namespace NorroTra.Modules.Charges
                                 {
                                     try
                                     {
-                                        cbp.DeleteChargeIns(dRow.GChargeID(), (int) CarrierType.Primary);
+                                        cbp.DeleteChargeIns(dRow.GChargeID(), CarrierType.Primary);
                                     }
                                     catch (Exception ex)
                                     {
@@ -2070,7 +2070,7 @@ namespace NorroTra.Modules.Charges
                                         }
                                         if (patInsId > 0)
                                         {
-                                            cbp.UpdateChargeIns(dRow.GChargeID(), (int) CarrierType.Primary, patInsId);
+                                            cbp.UpdateChargeIns(dRow.GChargeID(), CarrierType.Primary, patInsId);
                                         }
                                     }
                                     catch (Exception ex)
@@ -2087,7 +2087,7 @@ namespace NorroTra.Modules.Charges
                                 {
                                     try
                                     {
-                                        cbp.DeleteChargeIns(dRow.GChargeID(), (int) CarrierType.Secondary);
+                                        cbp.DeleteChargeIns(dRow.GChargeID(), CarrierType.Secondary);
                                     }
                                     catch (Exception ex)
                                     {
@@ -2107,7 +2107,7 @@ namespace NorroTra.Modules.Charges
                                         }
                                         if (patInsId > 0)
                                         {
-                                            cbp.UpdateChargeIns(dRow.GChargeID(), (int) CarrierType.Secondary,
+                                            cbp.UpdateChargeIns(dRow.GChargeID(), CarrierType.Secondary,
                                                                 patInsId);
                                         }
                                     }
