@@ -66,7 +66,7 @@ namespace NorroTra.Modules.Document
 					return null;
 				}
 
-				return (DateTime)FileDateEditor.DateTime;
+				return FileDateEditor.DateTime;
 			}
 		}
 

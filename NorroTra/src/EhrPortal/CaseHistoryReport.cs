@@ -170,7 +170,7 @@ namespace NorroTra.Modules.EhrPortal
                     }
                 }
                 // ROS
-                htmlList.AddRange(RosHtml(portal.PatientCaseID, (DateTime)rosDate));
+                htmlList.AddRange(RosHtml(portal.PatientCaseID, rosDate));
                 // Personal History
                 htmlList.AddRange(PersonalHistory(PatientID, dt, conds, patGenderStr));
                 // Family History

@@ -1159,7 +1159,7 @@ namespace NorroTra.Modules.EhrVisit
 				case "visit_incomplete":
 					Db.SetVisitIncomplete(VisitID);
 					Vd.LoadVisit();
-					((VisitSummaryView3)SummaryView).LoadData();
+					SummaryView.LoadData();
 					LoadStatus(true);
 					break;
 				
@@ -1173,7 +1173,7 @@ namespace NorroTra.Modules.EhrVisit
 						Db.SetVisitIncomplete(VisitID);
 					}
 					Vd.LoadVisit();
-					((VisitSummaryView3)SummaryView).LoadData();
+					SummaryView.LoadData();
 					LoadStatus(true);
 					break;
 
@@ -1454,7 +1454,7 @@ namespace NorroTra.Modules.EhrVisit
 		{
 			Vd.LoadVisit();
 			LoadStatus(true);
-			((VisitSummaryView3)SummaryView)?.RefreshVisit();
+			SummaryView?.RefreshVisit();
 		}
 
 		private void SuperBill_Dashboard(object sender, EventArgs e)
