@@ -34,9 +34,7 @@ namespace NorroTra.Modules.CarrierInfo
             {
                 // Zero stands in for the record number, which comes back from InsertCarrier.
                 var cr = new Carrier(0, cad.Code, cad.Description, TheUser.Location.GetDefaultEdiSetupID());
-                int carrierID = TheUser.Location.InsertCarrier(cr);
-
-                return carrierID;
+                return TheUser.Location.InsertCarrier(cr);
 
             }
             catch (Exception ex)

@@ -204,8 +204,7 @@ namespace NorroTra.Modules.EhrData
 
         public List<IdAndDesc> GetVertebraeList()
         {
-            var list = Constants.GetVertebraeList();
-            return list;
+            return Constants.GetVertebraeList();
         }
 
         public List<ExamVertebrae> GetVisitVertebraeList(int VisitID)

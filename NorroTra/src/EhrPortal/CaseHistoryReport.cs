@@ -81,7 +81,6 @@ namespace NorroTra.Modules.EhrPortal
             string s;
             var portal = Db.GetPortal(PortalID);
             int PatientID = portal.PatientID;
-            var PatientCaseID = portal.PatientCaseID;
             var patGenderStr = portal.Gender;
             // The review of systems is looked up by visit date when the portal has one. Otherwise
             // it uses the entry date with the time part dropped, so a visit at any time on that
