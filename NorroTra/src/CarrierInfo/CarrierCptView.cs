@@ -101,8 +101,8 @@ namespace NorroTra.Modules.CarrierInfo
 
 		public void AutoPop()
 		{
-			bool flag2;
-			bool flag = false;
+			bool inGrid;
+			bool rowsAdded = false;
 			try
 			{
 				// Pending cell edits are committed first, so the comparison below sees what the
@@ -112,7 +112,7 @@ namespace NorroTra.Modules.CarrierInfo
 				{
 					foreach (CarrierEobValue eobValue in carrierBp.GetEobValues(CarrierID))
 					{
-						flag2 = false;
+						inGrid = false;
 						// Codes are matched with exact string equality here, unlike the IsEqual
 						// checks used by the import paths. A grid row is written only when one of
 						// its three amounts differs from the remittance value.
@@ -122,7 +122,7 @@ namespace NorroTra.Modules.CarrierInfo
 							{
 								continue;
 							}
-							flag2 = true;
+							inGrid = true;
 							// The stored values are rounded to cents, while the comparison uses
 							// the unrounded remittance amounts.
 							if (!CompareRows(row, eobValue))
@@ -133,16 +133,16 @@ namespace NorroTra.Modules.CarrierInfo
 								SaveRec(row);
 							}
 						}
-						if (!flag2)
+						if (!inGrid)
 						{
 							// An ID of -1 marks a row that is not yet in the database. SaveNew
 							// inserts such rows and writes the new ID back into the row.
 							GridDt.Rows.Add(-1, eobValue.CPTCode, eobValue.Allowed, eobValue.Amount, eobValue.Adjust, Perc);
-							flag = true;
+							rowsAdded = true;
 						}
 					}
 				}
-				if (flag)
+				if (rowsAdded)
 				{
 					SaveNew();
 				}
@@ -248,7 +248,7 @@ namespace NorroTra.Modules.CarrierInfo
 		{
 			try
 			{
-				bool flag = false;
+				bool rowsAdded = false;
 				using (SearchPresenter searchPresenter = new SearchPresenter("Add CPT Codes", Methods.ObjListToDt(TheUser.Location.InventoryData.GetCptList()), "", null, new List<Cf>
 				{
 					new Cf("CPTCode", "CPT Code"),
@@ -264,26 +264,26 @@ namespace NorroTra.Modules.CarrierInfo
 					}
 					foreach (DataRow selectedRow in searchPresenter.SelectedRows.Rows)
 					{
-						bool flag2 = false;
+						bool inGrid = false;
 						foreach (UltraGridRow row in CptGrid.Rows)
 						{
 							if (row.GCptCode().IsEqual(selectedRow.RCptCode()))
 							{
-								flag2 = true;
+								inGrid = true;
 								break;
 							}
 						}
-						if (!flag2)
+						if (!inGrid)
 						{
 							// A new code starts with its average allowed amount, split by the
 							// default percentage.
-							decimal num = selectedRow.RDec("AvgAllowed");
-							GridDt.Rows.Add(-1, selectedRow.RCptCode(), num, CalcPaid(num), CalcAdj(num), Perc);
-							flag = true;
+							decimal avgAllowed = selectedRow.RDec("AvgAllowed");
+							GridDt.Rows.Add(-1, selectedRow.RCptCode(), avgAllowed, CalcPaid(avgAllowed), CalcAdj(avgAllowed), Perc);
+							rowsAdded = true;
 						}
 					}
 				}
-				if (flag)
+				if (rowsAdded)
 				{
 					FormatDataGrid();
 					SaveNew();
@@ -314,7 +314,7 @@ namespace NorroTra.Modules.CarrierInfo
 			{
 				return;
 			}
-			bool flag = false;
+			bool rowsAdded = false;
 			List<CarrierCptCode> list = null;
 			using (CarrierBp carrierBp = new CarrierBp(TheUser.ConnectionString))
 			{
@@ -329,10 +329,10 @@ namespace NorroTra.Modules.CarrierInfo
 				if (!CptGrid.Rows.Any((UltraGridRow x) => x.GCptCode().IsEqual(item.CPTCode)))
 				{
 					GridDt.Rows.Add(-1, item.CPTCode, item.Allowed, item.Amount, item.Adjust, item.PmtPerc);
-					flag = true;
+					rowsAdded = true;
 				}
 			}
-			if (flag)
+			if (rowsAdded)
 			{
 				FormatDataGrid();
 				SaveNew();
@@ -341,7 +341,7 @@ namespace NorroTra.Modules.CarrierInfo
 
 		private void ImportFromFeeSchedule()
 		{
-			int num = 0;
+			int feeSchedId = 0;
 			using (SearchPresenter searchPresenter = new SearchPresenter("Select Fee Schedule", Methods.ObjListToDt(TheUser.Location.InventoryData.GetFeeSchedList()), "", null, new List<Cf>
 			{
 				new Cf("Code"),
@@ -349,15 +349,15 @@ namespace NorroTra.Modules.CarrierInfo
 			}))
 			{
 				searchPresenter.Start();
-				num = searchPresenter.SelectedID;
+				feeSchedId = searchPresenter.SelectedID;
 			}
 			// A SelectedID of 0 means no fee schedule was chosen.
-			if (num == 0)
+			if (feeSchedId == 0)
 			{
 				return;
 			}
-			bool flag = false;
-			foreach (FeeSchedItem item in (from x in TheUser.Location.InventoryData.GetFeeSchedItemList(num)
+			bool rowsAdded = false;
+			foreach (FeeSchedItem item in (from x in TheUser.Location.InventoryData.GetFeeSchedItemList(feeSchedId)
 										   where x.ItemTypeID == 2 && x.CptCode.Length == 5 && x.ExpPrice > 0m
 										   orderby x.CptCode
 										   select x).ToList())
@@ -366,10 +366,10 @@ namespace NorroTra.Modules.CarrierInfo
 				{
 					decimal expPrice = item.ExpPrice;
 					GridDt.Rows.Add(-1, item.CptCode, expPrice, CalcPaid(expPrice), CalcAdj(expPrice), Perc);
-					flag = true;
+					rowsAdded = true;
 				}
 			}
-			if (flag)
+			if (rowsAdded)
 			{
 				FormatDataGrid();
 				SaveNew();
@@ -442,13 +442,13 @@ namespace NorroTra.Modules.CarrierInfo
 				}
 				// The target cell's value is read before entering edit mode and written back after
 				// it, with a null value becoming 0.
-				decimal num = 0m;
+				decimal cellValue = 0m;
 				if (!CptGrid.ActiveCell.IsCellDbNull())
 				{
-					num = (decimal)CptGrid.ActiveCell.Value;
+					cellValue = (decimal)CptGrid.ActiveCell.Value;
 				}
 				CptGrid.PerformAction(UltraGridAction.EnterEditMode);
-				CptGrid.ActiveCell.Value = num;
+				CptGrid.ActiveCell.Value = cellValue;
 			}
 			else if (e.KeyCode == Keys.Down)
 			{
@@ -487,11 +487,11 @@ namespace NorroTra.Modules.CarrierInfo
 				}
 				if (e.Cell.Column.Key.IsEqual("PmtPerc"))
 				{
-					decimal num = e.Cell.Row.GAllowed();
-					decimal num2 = e.Cell.Row.GDec("PmtPerc");
+					decimal allowed = e.Cell.Row.GAllowed();
+					decimal perc = e.Cell.Row.GDec("PmtPerc");
 					Saving = true;
-					e.Cell.Row.SetGridRowValue("Amount", CalcPaid(num, num2));
-					e.Cell.Row.SetGridRowValue("Adjust", CalcAdj(num, num2));
+					e.Cell.Row.SetGridRowValue("Amount", CalcPaid(allowed, perc));
+					e.Cell.Row.SetGridRowValue("Adjust", CalcAdj(allowed, perc));
 					Saving = false;
 				}
 				SaveRec(e.Cell.Row);
@@ -543,9 +543,9 @@ namespace NorroTra.Modules.CarrierInfo
 			Saving = true;
 			foreach (UltraGridRow row in CptGrid.Rows)
 			{
-				decimal num = row.GAllowed();
-				row.SetGridRowValue("Amount", CalcPaid(num));
-				row.SetGridRowValue("Adjust", CalcAdj(num));
+				decimal allowed = row.GAllowed();
+				row.SetGridRowValue("Amount", CalcPaid(allowed));
+				row.SetGridRowValue("Adjust", CalcAdj(allowed));
 				row.SetGridRowValue("PmtPerc", Perc);
 				if (row.GId() > 0)
 				{

@@ -261,18 +261,18 @@ namespace NorroTra.Modules.CarrierInfo
                         if (view.Code.Trim().Length == 0)
                             return;
 
-                        bool flag = false;
+                        bool codeTaken = false;
                         foreach (UltraGridRow row in ListGrid.Rows)
                         {
                             if (row.GCode().ToLower() != view.Code.ToLower())
                                 continue;
                             Methods.DisplayMsg("'" + row.GCode() + "' already exists as a Master Carrier code.",
                                 "New Master Carrier");
-                            flag = true;
+                            codeTaken = true;
                             break;
                         }
 
-                        if (!flag)
+                        if (!codeTaken)
                         {
                             code = view.Code;
                             description = view.Description;
@@ -355,7 +355,7 @@ namespace NorroTra.Modules.CarrierInfo
                 else
                 {
                     string msg = "";
-                    int num = 0;
+                    int unappliedChecks = 0;
                     using (CarrierBp carrierBp = new CarrierBp(TheUser.ConnectionString))
                     {
                         List<CydeVo.Model.Carrier> carriersByCarrierGroupId =
@@ -426,14 +426,14 @@ namespace NorroTra.Modules.CarrierInfo
                         using (CheckBp checkBp = new CheckBp(TheUser.ConnectionString))
                         {
                             // Only groups with no member carriers are checked for unapplied master
-                            // checks. num stays 0 on the other path, so the unapplied refresh
+                            // checks. unappliedChecks stays 0 on the other path, so the unapplied refresh
                             // after the delete runs only here.
-                            num = checkBp.GetUnappliedGroupChecks()
+                            unappliedChecks = checkBp.GetUnappliedGroupChecks()
                                 .Where(x => x.CarrierGroupID == ListGrid.ActiveRow.GId()).Count();
-                            if (num > 0)
+                            if (unappliedChecks > 0)
                             {
-                                if (!Methods.GetYesNo("There " + (num == 1 ? "is one" : string.Format("are {0}", num)) +
-                                                      " unapplied check" + (num == 1 ? "" : "s") +
+                                if (!Methods.GetYesNo("There " + (unappliedChecks == 1 ? "is one" : string.Format("are {0}", unappliedChecks)) +
+                                                      " unapplied check" + (unappliedChecks == 1 ? "" : "s") +
                                                       " for this master carrier.  Are you certain you want to delete it?",
                                         "Delete Master Carrier"))
                                     return;
@@ -462,7 +462,7 @@ namespace NorroTra.Modules.CarrierInfo
                     {
                         // The unapplied check list is refreshed only when deleted group checks
                         // could have been on it.
-                        if (num > 0)
+                        if (unappliedChecks > 0)
                             TheUser.MainPresenter.CheckUnapplied();
                         // The location's cached groups are reloaded before the list is rebuilt,
                         // because LoadList reads from that cache.
