@@ -100,14 +100,14 @@ namespace NorroTra.Modules.Appointment
               this.appt = new CydeVo.Model.Appointment() { PatientID = this.PatientID };
             // Both flags and the removed-case list compare the stored appointment against the
             // view, so they must be worked out before the fields below are overwritten.
-            var flag1 = this.appt.ID > 0 && this.appt.VisitCodeID != this.View.VisitCodeID;
-            var flag2 = false;
+            var visitCodeChanged = this.appt.ID > 0 && this.appt.VisitCodeID != this.View.VisitCodeID;
+            var casesChanged = false;
             var intList = new List<int>();
             // Collects the cases dropped in this edit: stored cases 3, 5 and 9 with 3 and 9 left
             // in the view give [5].
             if (this.appt.PatientCaseIDs != CydeVo.Extensions.AddCommas(this.View.PatientCaseIDs))
             {
-              flag2 = true;
+              casesChanged = true;
               foreach (var s in CydeVo.Extensions.RemoveCommas(this.appt.PatientCaseIDs, false))
               {
                 if (!this.View.PatientCaseIDs.Contains(Convert.ToInt32(s)))
@@ -149,7 +149,7 @@ namespace NorroTra.Modules.Appointment
                 data.CheckIn(this.appt.ID, this.data.UserLogin);
               else if (this.appt.ApptStatusID != this.statusId || this.appt.Reason != this.View.Reason.Description)
                 data.SetApptStatusWithReason(this.appt.ID, this.appt.ApptStatusID, this.View.Reason.Description, 0, this.data.UserLogin);
-              if (flag2)
+              if (casesChanged)
                 data.UpdateAppointPatientCaseIds(this.data.UserLogin, this.appt.ID, this.PatientID, this.View.PatientCaseIDs);
               if (intList.Count > 0)
               {
@@ -233,7 +233,7 @@ namespace NorroTra.Modules.Appointment
               // After a visit code change on an existing appointment, each visit of its cases that
               // day takes exam and treating values from the first visit type matching the code's
               // VisitType. With no match, nothing changes.
-              if (flag1)
+              if (visitCodeChanged)
               {
                 var visitIds = new List<int>();
                 using (var visitData = new VisitBp(this.data.ConnectionString))

@@ -777,19 +777,19 @@ namespace NorroTra.Modules.CareCalc
         /// </summary>
         private void CheckFunc()
         {
-            bool flag = false;
+            bool anyError = false;
             foreach (var dRow in MyGrid.Rows)
             {
                 if (this.HasError(dRow))
                 {
-                    flag = true;
+                    anyError = true;
                     break;
                 }
             }
             // The func column is shown only when some row has an error. The grid is resized only
             // when visibility actually changes, so it is not resized on every check.
             UltraGridColumn func = MyGrid.DisplayLayout.Bands[0].Columns["func"];
-            if (flag)
+            if (anyError)
             {
                 if (func.Hidden)
                 {

@@ -130,17 +130,17 @@ namespace NorroTra.Modules.Diagnosis
                 DiagList.Add(new Diag(d));
             }
             int i = 0;
-            bool flag = false;
+            bool ordinalsChanged = false;
             foreach (Diag d in DiagList)
             {
                 i++;
                 if (d.Ordinal != i)
                 {
-                    flag = true;
+                    ordinalsChanged = true;
                     d.Ordinal = i;
                 }
             }
-            if (flag)
+            if (ordinalsChanged)
             {
                 using (var bp = new DiagBp(ConnectionString))
                 {
@@ -194,17 +194,17 @@ namespace NorroTra.Modules.Diagnosis
                 DiagList.AddRange(PatientData.GetCase(patientCaseID).GetDiags(true, true));
 
                 int i = 0;
-                bool flag = false;
+                bool ordinalsChanged = false;
                 foreach (Diag d in DiagList)
                 {
                     i++;
                     if (d.Ordinal != i)
                     {
-                        flag = true;
+                        ordinalsChanged = true;
                         d.Ordinal = i;
                     }
                 }
-                if (flag)
+                if (ordinalsChanged)
                 {
                     PatientData.GetCase(patientCaseID).UpdateDiagOrdinals(DiagList);
                 }
