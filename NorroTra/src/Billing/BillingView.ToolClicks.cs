@@ -468,7 +468,7 @@ namespace NorroTra.Modules.Billing
                     break;
 
                 case FledgerChg.ChargeClaim://Create Single Claim
-                    var b = false;
+                    var hasDeficiency = false;
                     // The per-charge check runs only when the charge-type row is not yet marked
                     // def_checked. Otherwise the claim is created without re-checking.
                     // ChargeTypeGrid.ActiveRow must not be null here.
@@ -490,14 +490,14 @@ namespace NorroTra.Modules.Billing
                                     {
                                         SetRowDef(r1, s);
                                     }
-                                    b = true;
+                                    hasDeficiency = true;
                                 }
                             }
                         }
                     }
                     // The status text is cleared on both the pass and fail paths.
                     SetStatusBarStatus("");
-                    if (!b)
+                    if (!hasDeficiency)
                     {
                         // State is switched to claims before RunClaims so the view reflects claim
                         // creation.
@@ -643,7 +643,7 @@ namespace NorroTra.Modules.Billing
                     break;
 
                 case FledgerChg.ChargeClaim://Create Visit Claim
-                    var b = false;
+                    var hasDeficiency = false;
                     if (!Convert.ToBoolean(ChargeTypeGrid.ActiveRow.GBool("def_checked")))
                     {
                         SetStatusBarStatus("Checking Deficiencies");
@@ -668,14 +668,14 @@ namespace NorroTra.Modules.Billing
                                         {
                                             SetRowDef(r2, s);
                                         }
-                                        b = true;
+                                        hasDeficiency = true;
                                     }
                                 }
                             }
                         }
                     }
                     SetStatusBarStatus("");
-                    if (!b)
+                    if (!hasDeficiency)
                     {
                         try
                         {

@@ -588,30 +588,30 @@ namespace NorroTra.Modules.Checks
 				return;
 			}
 
-            string patFirstName = "", val;
+            string patFirstName = "", patLastName;
 
             if ((PatFilter.DisplayText.IndexOf(' ') > 0))
             {
-                val = PatFilter.DisplayText.Substring(0, PatFilter.DisplayText.IndexOf(' '));
+                patLastName = PatFilter.DisplayText.Substring(0, PatFilter.DisplayText.IndexOf(' '));
                 patFirstName = PatFilter.DisplayText.Substring(PatFilter.DisplayText.IndexOf(' ') + 1);
             }
-            else val = PatFilter.DisplayText;
+            else patLastName = PatFilter.DisplayText;
 
             foreach (var r in VisitGrid.Rows)
             {
                 // Each row starts hidden and is shown again only if it matches.
                 r.Hidden = true;
-                if (val.Length > 0 && patFirstName.Length > 0)
+                if (patLastName.Length > 0 && patFirstName.Length > 0)
                 {
-                    if (r.GLastName().ToUpper().StartsWith(val.ToUpper()) && r.GFirstName().ToUpper().StartsWith(patFirstName.ToUpper()))
+                    if (r.GLastName().ToUpper().StartsWith(patLastName.ToUpper()) && r.GFirstName().ToUpper().StartsWith(patFirstName.ToUpper()))
                     {
                         r.Hidden = false;
                         continue;
                     }
                 }
-                else if (val.Length > 0)
+                else if (patLastName.Length > 0)
                 {
-                    if (r.GLastName().ToUpper().StartsWith(val.ToUpper()))
+                    if (r.GLastName().ToUpper().StartsWith(patLastName.ToUpper()))
                     {
                         r.Hidden = false;
                         continue;
