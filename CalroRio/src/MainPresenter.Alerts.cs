@@ -339,10 +339,10 @@ namespace CalroRio
       }
 
       var form = new ControlForm();
-      var vew = new AnalyticsView();
-      var acp = new AnalyticsPresenter(vew);
+      var view = new AnalyticsView();
+      var acp = new AnalyticsPresenter(view);
       acp.LoadData();
-      InitializeForm(form, vew, "Analytics");
+      InitializeForm(form, view, "Analytics");
       acp.OnDisplayReport += Analytics_OnDisplayReport;
       SlickLoadForm(form);
     }

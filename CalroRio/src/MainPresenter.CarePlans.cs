@@ -114,23 +114,23 @@ namespace CalroRio
             try {
                 SetStatus("Gathering future appointment data...");
 
-                List<FutureAppt> sweetie;
+                List<FutureAppt> futureAppts;
                 using (var bp = new ApptBp(TheUser.ConnectionString)) {
                     // Only appointments from today's date onward are fetched, then sorted earliest
                     // first for the report.
-                    sweetie = bp.GetFutureApptsForReport(PatientID, DateTime.Now.Date).OrderBy(o => o.ApptDateTime).ToList();
+                    futureAppts = bp.GetFutureApptsForReport(PatientID, DateTime.Now.Date).OrderBy(o => o.ApptDateTime).ToList();
                 }
 
                 // With no appointments the report is skipped and the status line cleared before
                 // returning.
-                if (sweetie.Count == 0) {
+                if (futureAppts.Count == 0) {
                     Methods.DisplayMsg("There are no future appointments for the patient.", "");
                     SetStatus("");
                     return;
                 }
 
                 SetStatus("Displaying future appointments...");
-                var drpt = new FutureApptReport {DataSource = sweetie};
+                var drpt = new FutureApptReport {DataSource = futureAppts};
                 Methods.SetRptAddressParams(drpt);
                 var name = GetPatientName(PatientID);
                 ApplyRptParam(drpt, "PatientName", name);
@@ -417,8 +417,8 @@ namespace CalroRio
                 // An active Pcp replaces the insurance Care Calculator entirely.
                 if (LoadPcpCareCalc(PatientID)) { return; }
 
-                var citer = this.GetControls<CareCalcView>();
-                foreach (var pane in citer)
+                var careCalcViews = this.GetControls<CareCalcView>();
+                foreach (var pane in careCalcViews)
                 {
                     // An open calculator is reused only when it matches both the insurance and the
                     // financial category.
@@ -429,9 +429,9 @@ namespace CalroRio
                     }
                 }
 
-                var citer2 = new CareCalcView();
-                var theForm = Methods.InitializeForm(citer2, PatientFormTitle("Care Calculator", PatientID), true, false);
-                citer2.Initialize(0, PatientID, PatientFinCatID, PatientInsID, FeeSchedID);
+                var careCalcView = new CareCalcView();
+                var theForm = Methods.InitializeForm(careCalcView, PatientFormTitle("Care Calculator", PatientID), true, false);
+                careCalcView.Initialize(0, PatientID, PatientFinCatID, PatientInsID, FeeSchedID);
                 SlickLoadForm(theForm);
             }
             catch (Exception ex) {

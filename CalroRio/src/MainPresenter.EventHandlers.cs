@@ -524,16 +524,16 @@ namespace CalroRio
                         // Runs only after the payment row exists, so the POS transaction is linked
                         // to that payment id; a zero or negative pid never reaches this link.
                         pb.UpdatePosTransactionRefID(p.PosID, pid);
-                        using (var piosp = new PosBp(TheUser.ConnectionString))
+                        using (var posBp = new PosBp(TheUser.ConnectionString))
                         {
-                            var pior = piosp.GetPosTransaction(p.PosID);
+                            var posTransaction = posBp.GetPosTransaction(p.PosID);
                             // A card profile is stored only when saving was requested and the
                             // gateway returned a non-empty alias for the stored transaction.
-                            if (p.SaveCardAlias && pior.Alias.Length > 0)
+                            if (p.SaveCardAlias && posTransaction.Alias.Length > 0)
                             {
                                 using (var ppbp = new PaymentProfileBp(TheUser.ConnectionString))
                                 {
-                                    ppbp.InsertPaymentProfile(p.PatientID, pior);
+                                    ppbp.InsertPaymentProfile(p.PatientID, posTransaction);
                                 }
                             }
                         }

@@ -748,11 +748,11 @@ namespace CalroRio
             string dos = "";
 
             // create our data for the charge memos grid
-            var boost = new DataTable();
-            boost.Columns.Add("ChargeID", typeof(int));
-            boost.Columns.Add("Entered", typeof(DateTime));
-            boost.Columns.Add("User");
-            boost.Columns.Add("Description");
+            var chargeMemos = new DataTable();
+            chargeMemos.Columns.Add("ChargeID", typeof(int));
+            chargeMemos.Columns.Add("Entered", typeof(DateTime));
+            chargeMemos.Columns.Add("User");
+            chargeMemos.Columns.Add("Description");
 
             // populate the charge memos
             try
@@ -779,18 +779,18 @@ namespace CalroRio
                 {
                     // Each charge's entries are added newest first. The grid's own sort in
                     // FormatChargeMemoGrid sets the final order shown.
-                    foreach (var lcgId in ChargeIDs.ToList())
+                    foreach (var chargeId in ChargeIDs.ToList())
                     {
-                        foreach (var item in bp.GetChargeHistory(lcgId).OrderByDescending(x => x.Entered))
+                        foreach (var item in bp.GetChargeHistory(chargeId).OrderByDescending(x => x.Entered))
                         {
-                            boost.Rows.Add(lcgId, item.Entered, item.User, item.Description);
+                            chargeMemos.Rows.Add(chargeId, item.Entered, item.User, item.Description);
                         }
 
                         // the first charge gives the date of service for the header string
                         if (dos.Length == 0)
                         {
-                            var lManager = bp.GetChargeRaw(lcgId);
-                            dos = "DOS: " + lManager.ChargeDate.NiceDate();
+                            var charge = bp.GetChargeRaw(chargeId);
+                            dos = "DOS: " + charge.ChargeDate.NiceDate();
                         }
                     }
                 }
@@ -807,7 +807,7 @@ namespace CalroRio
             {
                 // The message wording follows the list size: "this charge" for one ID, "these
                 // charges" for more than one.
-                if (boost.Rows.Count == 0)
+                if (chargeMemos.Rows.Count == 0)
                 {
                     Methods.DisplayMsg($"There is no history to view for {(ChargeIDs.Count == 1 ? "this charge" : "these charges")}.", "Charge History", false);
                     return;
@@ -845,7 +845,7 @@ namespace CalroRio
                 repGrid.AddToolbarButton("memo", "Enter &Memo", Methods.GetAppImage(Img.TextDoc));
                 repGrid.AddToolbarStateButton("hide_diag", "Hide Diagnosis Memos", Methods.GetAppImage(Fa.glasses), null);
                 repGrid.OnToolClick += ChargeHistory_OnToolClick;
-                repGrid.SetGridDt(boost);
+                repGrid.SetGridDt(chargeMemos);
                 var layout = repGrid.Grid.DisplayLayout;
                 // RowSizing is set here and set again inside FormatChargeMemoGrid. That method
                 // sets the rest of the layout.
@@ -870,28 +870,28 @@ namespace CalroRio
             string dos = "";
 
             // create our data for the charge memos grid
-            var boost = new DataTable();
-            boost.Columns.Add("ChargeID", typeof(int));
-            boost.Columns.Add("Entered", typeof(DateTime));
-            boost.Columns.Add("User");
-            boost.Columns.Add("Description");
+            var chargeMemos = new DataTable();
+            chargeMemos.Columns.Add("ChargeID", typeof(int));
+            chargeMemos.Columns.Add("Entered", typeof(DateTime));
+            chargeMemos.Columns.Add("User");
+            chargeMemos.Columns.Add("Description");
 
             // populate the charge memos
             try
             {
                 using (var bp = new ChargeBp(TheUser.ConnectionString))
                 {
-                    foreach (var lcgId in ChargeIDs.ToList())
+                    foreach (var chargeId in ChargeIDs.ToList())
                     {
-                        foreach (var item in bp.GetChargeHistory(lcgId).OrderByDescending(x => x.Entered))
+                        foreach (var item in bp.GetChargeHistory(chargeId).OrderByDescending(x => x.Entered))
                         {
-                            boost.Rows.Add(lcgId, item.Entered, item.User, item.Description);
+                            chargeMemos.Rows.Add(chargeId, item.Entered, item.User, item.Description);
                         }
 
                         if (dos.Length == 0)
                         {
-                            var lManager = bp.GetChargeRaw(lcgId);
-                            dos = "DOS: " + lManager.ChargeDate.NiceDate();
+                            var charge = bp.GetChargeRaw(chargeId);
+                            dos = "DOS: " + charge.ChargeDate.NiceDate();
                         }
                     }
                 }
@@ -902,7 +902,7 @@ namespace CalroRio
                 DisplayEx("ViewChargeHistory", ex.Message);
                 return;
             }
-            myRepGrid.SetGridDt(boost);
+            myRepGrid.SetGridDt(chargeMemos);
             FormatChargeMemoGrid(myRepGrid.Grid, ChargeIDs.Count > 1);
         }
 

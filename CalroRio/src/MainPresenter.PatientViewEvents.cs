@@ -38,13 +38,13 @@ namespace CalroRio
         /// </summary>
         private void ProcessTransaction_OnTranComplete(object sender, LongEventArgs e)
         {
-            var phost = (NorroTra.Modules.Pos.ProcessTransaction)sender;
+            var transaction = (NorroTra.Modules.Pos.ProcessTransaction)sender;
 
-            if (((UserControl)phost.Cep.View).InvokeRequired)
-                ((UserControl)phost.Cep.View).Invoke((ProcessTransactionCompleteDelegate)ProcessTransactionComplete,
-                    new object[] {phost});
+            if (((UserControl)transaction.Cep.View).InvokeRequired)
+                ((UserControl)transaction.Cep.View).Invoke((ProcessTransactionCompleteDelegate)ProcessTransactionComplete,
+                    new object[] {transaction});
             else
-                ProcessTransactionComplete(phost);
+                ProcessTransactionComplete(transaction);
         }
 
         private void ChargeEntry_ShowCcReceipt(object sender, PaymentEventArgs e)

@@ -485,10 +485,10 @@ namespace CalroRio.Model
 
             // PatientCaseList holds pairs of patient ID and case ID (ID is the patient, Value is
             // the case), so a case already resolved skips the business-layer call.
-            var patlIST = PatientCaseList.Where(x => x.Value == PatientCaseID);
-            if (patlIST.Any())
+            var patientCases = PatientCaseList.Where(x => x.Value == PatientCaseID);
+            if (patientCases.Any())
             {
-                return GetMyPatient(patlIST.First().ID);
+                return GetMyPatient(patientCases.First().ID);
             }
 
             //Load the PatientCase
