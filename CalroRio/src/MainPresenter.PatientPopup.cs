@@ -554,7 +554,7 @@ namespace CalroRio
 
         public void LoadPatientSearch(int PatientID, bool AutoPop)
         {
-            PatS.LoadPatientSearch((IPatientData)GetPatientData(PatientID), AutoPop);
+            PatS.LoadPatientSearch(GetPatientData(PatientID), AutoPop);
         }
 
         /// <summary>

@@ -311,7 +311,7 @@ namespace CalroRio
             foreach (SchedMultiView sv in this.GetControls<SchedMultiView>())
             {
                 // Disposed views are skipped so a closed scheduler window is never returned.
-                if ((object)sv != null && !sv.IsDisposed && sv.PatientID == patientId)
+                if (sv != null && !sv.IsDisposed && sv.PatientID == patientId)
                     return sv;
             }
 

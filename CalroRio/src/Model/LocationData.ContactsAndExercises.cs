@@ -63,8 +63,8 @@ namespace CalroRio.Model
             if (wellCon.Hold)
             {
                 ret.Title = wellCon.PatientID == PatientID ? "Wellness Club Member" : "Wellness Club Add-On";
-                ret.ToolTipText = string.Format("<font color={0}>Contract on HOLD since {1}<br />{2}</font>", "red".Quote(), ((DateTime)wellCon.HoldDate.Value).NiceDate(), wellCon.HoldReason);
-                ret.ToolTipTextPlain = string.Format("Contract on HOLD since {0}\r\n{1}", ((DateTime)wellCon.HoldDate.Value).NiceDate(), wellCon.HoldReason);
+                ret.ToolTipText = string.Format("<font color={0}>Contract on HOLD since {1}<br />{2}</font>", "red".Quote(), wellCon.HoldDate.Value.NiceDate(), wellCon.HoldReason);
+                ret.ToolTipTextPlain = string.Format("Contract on HOLD since {0}\r\n{1}", wellCon.HoldDate.Value.NiceDate(), wellCon.HoldReason);
                 ret.Image = Methods.GetAppImage("wellness_red");
                 return ret;
             }
