@@ -165,14 +165,12 @@ namespace CalroRio
 
         public IWebView GetWebCtrlNarrow()
         {
-            var ctrl = new WebViewNarrow();
-            return ctrl;
+            return new WebViewNarrow();
         }
 
         public IWebView GetWebCtrl()
         {
-            var ctrl = new WebView();
-            return ctrl;
+            return new WebView();
         }
 
         private WebView GetWebCtrl(string url)

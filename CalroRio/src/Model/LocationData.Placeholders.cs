@@ -786,8 +786,7 @@ namespace CalroRio.Model
             if(ddstring.Length > 0)
             {
 
-                var retVal = JsonHelpers.CreateFromJsonString<List<CustomTextPlaceholderValue>>(ddstring);
-                return retVal;
+                return JsonHelpers.CreateFromJsonString<List<CustomTextPlaceholderValue>>(ddstring);
             }
 
             return new List<CustomTextPlaceholderValue>();
