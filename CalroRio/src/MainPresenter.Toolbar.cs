@@ -144,9 +144,9 @@ namespace CalroRio
                     MessagingCenter.HasMessage(arg);
                 }
             }
-            catch (Exception exex)
+            catch (Exception ex)
             {
-                WriteEx(exex, "MainPresenter.HandleNotifyOp");
+                WriteEx(ex, "MainPresenter.HandleNotifyOp");
             }
         }
 
@@ -212,9 +212,9 @@ namespace CalroRio
                 }
 
             }
-            catch (Exception exex)
+            catch (Exception ex)
             {
-                WriteEx(exex, "MainPresenter.HandleTaskOp");
+                WriteEx(ex, "MainPresenter.HandleTaskOp");
             }
         }
 
@@ -229,9 +229,9 @@ namespace CalroRio
                     CheckChatCount();
                 }
             }
-            catch (Exception exex)
+            catch (Exception ex)
             {
-                WriteEx(exex, "MainPresenter.HandleChatOp");
+                WriteEx(ex, "MainPresenter.HandleChatOp");
             }
         }
 
