@@ -266,7 +266,7 @@ namespace NorroTra.Modules.PatientInfo
                 // DefCaseID; the diagnosis copy needs the earlier default case.
                 var oldCaseId = MyPatient.DefCaseID;
                 int finCatId = PatientFinCatEditor.SelectedRow.GInt("PatientFinCatID");
-                int finClassId = (int) PatientFinCatEditor.SelectedRow.GId();
+                int finClassId = PatientFinCatEditor.SelectedRow.GId();
 
                 // "Create New" row: make the patient financial class now; 0 back from the create
                 // aborts the save before any case exists.

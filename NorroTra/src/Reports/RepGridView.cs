@@ -795,13 +795,13 @@ namespace NorroTra.Modules.Reports
                 switch (date_func)
                 {
                     case "dd":
-                        return ((DateTime)DateTime.Now.AddDays(Convert.ToDouble(num))).GregorianDate();
+                        return DateTime.Now.AddDays(Convert.ToDouble(num)).GregorianDate();
 
                     case "mm":
-                        return ((DateTime)DateTime.Now.AddMonths(Convert.ToInt32(num))).GregorianDate();
+                        return DateTime.Now.AddMonths(Convert.ToInt32(num)).GregorianDate();
 
                     case "yyyy":
-                        return ((DateTime)DateTime.Now.AddYears(Convert.ToInt32(num))).GregorianDate();
+                        return DateTime.Now.AddYears(Convert.ToInt32(num)).GregorianDate();
                 }
             }
 

@@ -31,7 +31,7 @@ namespace NorroTra.Modules.Setup
             this.NpStaffEditor.Enabled = this.TheUser.SysUser || this.TheUser.UserRole > UserRole.User;
             // The cast throws if the facility setting is not a boxed bool, for example when it is
             // null.
-            this.NpStaffEditor.Checked = (bool)this.TheUser.Location.CheckFacilitySetting("OnlineNpStaff");
+            this.NpStaffEditor.Checked = this.TheUser.Location.CheckFacilitySetting("OnlineNpStaff");
 
             this.LoadData();
             this.Loading = false;

@@ -156,8 +156,8 @@ public partial class ContactView : UserControl
             }
         }
         TypeEditor.Value = r.ContactTypeID;
-        CompanyEditor.Text = (string)r.Company;
-        AttnEditor.Text = (string)r.Attn;
+        CompanyEditor.Text = r.Company;
+        AttnEditor.Text = r.Attn;
         // The prefix option values all end in a period, such as "Mr.", so a stored "Dr" is changed
         // to "Dr." to match an option.
         if (r.Prefix.Length > 0)
@@ -168,8 +168,8 @@ public partial class ContactView : UserControl
             }
         }
         PrefixEditor.Value = r.Prefix;
-        FirstNameEditor.Text = (string)r.FirstName;
-        LastNameEditor.Text = (string)r.LastName;
+        FirstNameEditor.Text = r.FirstName;
+        LastNameEditor.Text = r.LastName;
         CountryEditor.Value = r.CountryID;
         // Country IDs 0 and 1 both use the US state list, and 2 uses the Canadian provinces. The
         // same rule appears in PopulateFromPatient and CountryEditor_ValueChanged.
@@ -181,15 +181,15 @@ public partial class ContactView : UserControl
         {
             StateEditor.DataSource = TheUser.Location.GetCaProvinceList();
         }
-        AddressEditor.Text = (string)r.Address;
-        Address2Editor.Text = (string)r.Address2;
-        CityEditor.Text = (string)r.City;
+        AddressEditor.Text = r.Address;
+        Address2Editor.Text = r.Address2;
+        CityEditor.Text = r.City;
         StateEditor.Value = r.State;
-        ZipEditor.Text = (string)r.Zip;
-        PhoneEditor.SetValue((string)r.Phone);
-        FaxEditor.SetValue((string)r.Fax);
-        EmailEditor.Text = (string)r.Email;
-        DirectAddressEditor.Text = (string)r.DirectAddress;
+        ZipEditor.Text = r.Zip;
+        PhoneEditor.SetValue(r.Phone);
+        FaxEditor.SetValue(r.Fax);
+        EmailEditor.Text = r.Email;
+        DirectAddressEditor.Text = r.DirectAddress;
         Loading = false;
     }
     /// <summary>
@@ -240,21 +240,21 @@ public partial class ContactView : UserControl
                     var record = new Contact
                     {
                         ContactTypeID = (int)TypeEditor.Value,
-                        Company = (string)CompanyEditor.Text,
-                        Attn = (string)AttnEditor.Text,
+                        Company = CompanyEditor.Text,
+                        Attn = AttnEditor.Text,
                         Prefix = PrefixEditor.Value == null ? "" : PrefixEditor.Value.ToString(),
-                        FirstName = (string)FirstNameEditor.Text,
-                        LastName = (string)LastNameEditor.Text,
+                        FirstName = FirstNameEditor.Text,
+                        LastName = LastNameEditor.Text,
                         CountryID = (int)CountryEditor.Value,
-                        Address = (string)AddressEditor.Text,
-                        Address2 = (string)Address2Editor.Text,
-                        City = (string)CityEditor.Text,
+                        Address = AddressEditor.Text,
+                        Address2 = Address2Editor.Text,
+                        City = CityEditor.Text,
                         State = StateEditor.Value.ToString(),
-                        Zip = (string)ZipEditor.Text,
+                        Zip = ZipEditor.Text,
                         Phone = PhoneEditor.GetValue(),
                         Fax = FaxEditor.GetValue(),
-                        Email = (string)EmailEditor.Text,
-                        DirectAddress = (string)DirectAddressEditor.Text
+                        Email = EmailEditor.Text,
+                        DirectAddress = DirectAddressEditor.Text
                     };
                     ID = TheUser.Location.InsertContact(record);
                     OnSave?.Invoke(this, new IdAndDescEventArgs(ID, GetContactDesc()));
@@ -282,21 +282,21 @@ public partial class ContactView : UserControl
         var r = new Contact
         {
             ContactTypeID = (int)TypeEditor.Value,
-            Company = (string)CompanyEditor.Text,
-            Attn = (string)AttnEditor.Text,
+            Company = CompanyEditor.Text,
+            Attn = AttnEditor.Text,
             Prefix = PrefixEditor.Value == null ? "" : PrefixEditor.Value.ToString(),
-            FirstName = (string)FirstNameEditor.Text,
-            LastName = (string)LastNameEditor.Text,
+            FirstName = FirstNameEditor.Text,
+            LastName = LastNameEditor.Text,
             CountryID = CountryID,
-            Address = (string)AddressEditor.Text,
-            Address2 = (string)Address2Editor.Text,
-            City = (string)CityEditor.Text,
+            Address = AddressEditor.Text,
+            Address2 = Address2Editor.Text,
+            City = CityEditor.Text,
             State = StateEditor.Value.ToString(),
-            Zip = (string)ZipEditor.Text,
+            Zip = ZipEditor.Text,
             Phone = PhoneEditor.GetValue(),
             Fax = FaxEditor.GetValue(),
-            Email = (string)EmailEditor.Text,
-            DirectAddress = (string)DirectAddressEditor.Text
+            Email = EmailEditor.Text,
+            DirectAddress = DirectAddressEditor.Text
         };
         ID = TheUser.Location.InsertContact(r);
         return true;
@@ -323,8 +323,8 @@ public partial class ContactView : UserControl
             {
                 CompanyEditor.Text = "";
             }
-            FirstNameEditor.Text = ((string)r.FirstName).TitleCase();
-            LastNameEditor.Text = ((string)r.LastName).TitleCase();
+            FirstNameEditor.Text = r.FirstName.TitleCase();
+            LastNameEditor.Text = r.LastName.TitleCase();
             CountryEditor.Value = TheUser.Location.CountryID;
             if (TheUser.Location.CountryID < 2)
             {

@@ -324,7 +324,7 @@ namespace NorroTra.Modules.Therapy
     /// </summary>
     private int NextExerciseOrdinal()
     {
-      return HomeExerciseDetails.Count == 0 ? 1 : HomeExerciseDetails.Max(x => (int)x.Ordinal) + 1;
+      return HomeExerciseDetails.Count == 0 ? 1 : HomeExerciseDetails.Max(x => x.Ordinal) + 1;
     }
     /// <summary>
     /// Creates the prescription header the first time something needs its ID, taking the date from
