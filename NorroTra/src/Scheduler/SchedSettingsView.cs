@@ -40,8 +40,8 @@ namespace NorroTra.Modules.Scheduler
     {
       // The WEB tool is shown only to system users or roles above 1, and only while the location
       // has no WEB visit code (its ID lookup returns 0).
-      this.TbmMain.SetToolVisible("web", ((this.TheUser.SysUser || (int)this.TheUser.UserRole > 1) && this.TheUser.Location.GetVisitCodeID("WEB", false) == 0));
-      this.TbmMain.SetToolVisible("prov_type", (this.TheUser.SysUser || (int)this.TheUser.UserRole > 1));
+      this.TbmMain.SetToolVisible("web", ((this.TheUser.SysUser || this.TheUser.UserRole > UserRole.User) && this.TheUser.Location.GetVisitCodeID("WEB", false) == 0));
+      this.TbmMain.SetToolVisible("prov_type", (this.TheUser.SysUser || this.TheUser.UserRole > UserRole.User));
       this.TbmMain.SetToolImage("close", Methods.GetAppImage("exit"));
       this.TbmMain.SetToolVisible("close", showClose);
 
@@ -130,7 +130,7 @@ namespace NorroTra.Modules.Scheduler
     {
       // The WEB visit code can be removed only by system users or roles above 1. Every other code
       // can be removed by anyone.
-      this.TbmMain.SetToolEnabled("remove", (e.Description != "WEB" || (this.TheUser.SysUser || (int)this.TheUser.UserRole > 1)));
+      this.TbmMain.SetToolEnabled("remove", (e.Description != "WEB" || (this.TheUser.SysUser || this.TheUser.UserRole > UserRole.User)));
     }
 
     private void CodeAndDesc_Save(object sender, CodeAndDescriptionEventArgs e)

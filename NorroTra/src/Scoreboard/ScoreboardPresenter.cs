@@ -183,7 +183,7 @@ namespace NorroTra.Modules.Scoreboard
 
                 // Users with no assigned stats fall back to the "Default" group only when their
                 // role value is 3 or more, or they are system, corporate or consultant users.
-                if (list_gsg_stats.Count == 0 && ((int)TheUser.UserRole >= 3 || TheUser.SysUser || TheUser.IsCorporate || TheUser.IsConsultant))
+                if (list_gsg_stats.Count == 0 && (TheUser.UserRole >= UserRole.Owner || TheUser.SysUser || TheUser.IsCorporate || TheUser.IsConsultant))
                 {
                     list_gsg_stats = scoreboard_bp.GetScoreboardGroupStatList("Default");
                 }

@@ -116,7 +116,7 @@ namespace NorroTra.Modules.Scoreboard
             // consultant; otherwise it is "0". For example, a user with role value 2 and none of
             // those flags gets a=0.
             Url = $"{TheUser.Location.GetFacilitySetting("WebResponseHandler")}/Scoreboard?" +
-                  $"f={TheUser.Location.Key}&u={TheUser.DesktopUserID}&a={((int)TheUser.UserRole >= 3 || TheUser.SysUser || TheUser.IsCorporate || TheUser.IsConsultant ? "1" : "0")}";
+                  $"f={TheUser.Location.Key}&u={TheUser.DesktopUserID}&a={(TheUser.UserRole >= UserRole.Owner || TheUser.SysUser || TheUser.IsCorporate || TheUser.IsConsultant ? "1" : "0")}";
 
             // On the first load the web control is created, and it navigates in
             // WebView_OnInitialized once ready. Later loads navigate the existing control
