@@ -284,8 +284,7 @@ namespace NorroTra.Model
 
         public string GetUserSetting(string code)
         {
-            var setting = TheUser.GetUserSetting(code, "");
-            return setting;
+            return TheUser.GetUserSetting(code, "");
         }
 
         public void UpdateUserSetting(string code, string value)
