@@ -43,11 +43,11 @@ namespace NorroTra.Modules.FileVault
 
             if (entityBased)
             {
-                var alells = this.Tree1.Nodes.Add("0", rootDescription);
+                var rootNode = this.Tree1.Nodes.Add("0", rootDescription);
 
-                alells.Expanded = true;
+                rootNode.Expanded = true;
 
-                this.AddEntityNode(alells, 0, 0, expand, exclude);
+                this.AddEntityNode(rootNode, 0, 0, expand, exclude);
             }
             else
             {
@@ -58,11 +58,11 @@ namespace NorroTra.Modules.FileVault
                 if (!source.Any() || source.Count() > 1)
                     return;
 
-                var alells = this.Tree1.Nodes.Add("0", rootDescription);
+                var rootNode = this.Tree1.Nodes.Add("0", rootDescription);
 
-                alells.Expanded = true;
+                rootNode.Expanded = true;
 
-                this.AddNode(alells, source.First().ID, expand);
+                this.AddNode(rootNode, source.First().ID, expand);
             }
         }
 
