@@ -6,7 +6,7 @@ using System.Collections.Generic;
 using CydeVo;
 using ZendeTor;
 using CydeVo.Model;
-using DI = System.Windows.Forms.DockStyle;
+using DockStyle = System.Windows.Forms.DockStyle;
 
 #endregion // Using directives
 
@@ -49,12 +49,12 @@ namespace NorroTra.Modules.Notes
 			// Initialize HtmlEditor
 			HtmlEditor = new HtmlView();
 			MainPanel.Controls.Add(HtmlEditor);
-			HtmlEditor.Dock = DI.Fill;
+			HtmlEditor.Dock = DockStyle.Fill;
 
 			// Initialize PhGrid
 			PhGrid = new PlaceholderGrid();
 			SavedPhPanel.Controls.Add(PhGrid);
-			PhGrid.Dock = DI.Fill;
+			PhGrid.Dock = DockStyle.Fill;
 			PhGrid.OnInsertPlaceholder += new EventHandler<PhEventArgs>(PhGrid_OnInsertPlaceholder);
 			PhGrid.OnSearchTextChanged += new EventHandler<TextEventArgs>(PhGrid_OnSearchTextChanged);
 			PhGrid.OnSearchCleared += new EventHandler(PhGrid_OnSearchCleared);
