@@ -116,7 +116,7 @@ namespace NorroTra.Modules.Therapy
             DataGrid.Width += 36;
             DataGrid.StyleSetName = "WhiteGrid";
             var layout = DataGrid.DisplayLayout;
-            var band = layout.Bands[0];
+            var band = layout.Bands[BandModality];
             Ultra.HideGridCol(band, "Performed", "PerformedDisplay", "LocationsDisplay", "Notes", "DoNotBill");
             foreach (var t in modalities.OrderBy(x => x.Name))
             {
@@ -484,7 +484,7 @@ namespace NorroTra.Modules.Therapy
         private void DataGrid_InitializeLayout(object sender, InitializeLayoutEventArgs e)
         {
             var layout = e.Layout;
-            var band0 = layout.Bands[0];
+            var band0 = layout.Bands[BandModality];
             var band1 = layout.Bands[1];
             layout.RemoveActiveAndSelectedAppearances();
             layout.ViewStyleBand = ViewStyleBand.Vertical;
