@@ -44,12 +44,12 @@ namespace NorroTra.Modules.Scheduler
           // DayOfWeek counts Sunday as 0, while TimeBlock.DayID counts from 1, so Sunday maps to 1
           // and Saturday to 7.
           int day = Convert.ToInt32((object) doc.DayOfTheWeek) + 1;
-          if (!setup.Where<TimeBlock>((Func<TimeBlock, bool>) (x => x.DayID == day)).Any<TimeBlock>())
+          if (!setup.Where<TimeBlock>(x => x.DayID == day).Any<TimeBlock>())
             doc.IsWorkDay = DefaultableBoolean.False;
           else
           {
             doc.IsWorkDay = DefaultableBoolean.True;
-            foreach (TimeBlock timeBlock in setup.Where<TimeBlock>((Func<TimeBlock, bool>) (x => x.DayID == day)).OrderBy<TimeBlock, int>((Func<TimeBlock, int>) (x => x.Time)).ToList<TimeBlock>())
+            foreach (TimeBlock timeBlock in setup.Where<TimeBlock>(x => x.DayID == day).OrderBy<TimeBlock, int>(x => x.Time).ToList<TimeBlock>())
             {
               TimeSpan ts = Methods.GetSaTimeSpan(timeBlock.Time);
               doc.WorkingHours.Add(new TimeRange(ts, ts.Add(new TimeSpan(0, 5, 0))));
@@ -81,12 +81,12 @@ namespace NorroTra.Modules.Scheduler
       // Only the date part is kept here, but later matching compares x.Date == date exactly, so an
       // exception stored with a time of day matches no date.
       List<DateTime> dates = new List<DateTime>();
-      foreach (SchedExTimeBlock schedExTimeBlock in schedEx.OrderBy<SchedExTimeBlock, DateTime>((Func<SchedExTimeBlock, DateTime>) (x => x.Date)))
+      foreach (SchedExTimeBlock schedExTimeBlock in schedEx.OrderBy<SchedExTimeBlock, DateTime>(x => x.Date))
       {
         if (!dates.Contains(schedExTimeBlock.Date.Date))
           dates.Add(schedExTimeBlock.Date.Date);
       }
-      foreach (OwnerDateSettings ownerDateSettings1 in o.DateSettings.OrderBy<OwnerDateSettings, DateTime>((Func<OwnerDateSettings, DateTime>) (x => x.Date)))
+      foreach (OwnerDateSettings ownerDateSettings1 in o.DateSettings.OrderBy<OwnerDateSettings, DateTime>(x => x.Date))
       {
         if (!dates.Contains(ownerDateSettings1.Date.Date))
           dates.Add(ownerDateSettings1.Date.Date);
@@ -97,7 +97,7 @@ namespace NorroTra.Modules.Scheduler
         // This stays true unless a closed all-day exception applies. Then the date stays working
         // only if an explicit allow exception exists for this owner.
         bool schedExHit = true;
-        IEnumerable<OwnerDateSettings> ownerSettings = o.DateSettings.Where<OwnerDateSettings>((Func<OwnerDateSettings, bool>) (x => x.Date == date));
+        IEnumerable<OwnerDateSettings> ownerSettings = o.DateSettings.Where<OwnerDateSettings>(x => x.Date == date);
         OwnerDateSettings owd;
         if (ownerSettings.Any<OwnerDateSettings>())
           owd = ownerSettings.First<OwnerDateSettings>();
@@ -106,26 +106,26 @@ namespace NorroTra.Modules.Scheduler
         if (ownerView == OwnerViewType.Doctor)
         {
           int ownerItem = Helpers.MyLoc.GetDoctorID(o.Key);
-          if (schedEx.Any<SchedExTimeBlock>((Func<SchedExTimeBlock, bool>) (x => x.Date == date && !x.Allow && x.AllDay && (x.DoctorID == ownerItem || x.DoctorID == 0))))
+          if (schedEx.Any<SchedExTimeBlock>(x => x.Date == date && !x.Allow && x.AllDay && (x.DoctorID == ownerItem || x.DoctorID == 0)))
           {
             // A closed all-day exception drops the inherited hours first, so only the allowed
             // ranges resolved below can reopen the date.
             owd.WorkingHours.Clear();
-            schedExHit = schedEx.Any<SchedExTimeBlock>((Func<SchedExTimeBlock, bool>) (x => x.Date == date && x.Allow && x.DoctorID == ownerItem));
+            schedExHit = schedEx.Any<SchedExTimeBlock>(x => x.Date == date && x.Allow && x.DoctorID == ownerItem);
           }
           if (!schedExHit)
             owd.IsWorkDay = DefaultableBoolean.False;
           else
           {
             ranges.Clear();
-            foreach (SchedExTimeBlock schedExTimeBlock in schedEx.Where<SchedExTimeBlock>((Func<SchedExTimeBlock, bool>) (x => x.Date == date && (x.DoctorID == ownerItem || x.DoctorID == 0))))
+            foreach (SchedExTimeBlock schedExTimeBlock in schedEx.Where<SchedExTimeBlock>(x => x.Date == date && (x.DoctorID == ownerItem || x.DoctorID == 0)))
             {
               // An all-day exception spans from the first to the last weekly slot of that weekday.
               // On a weekday with no slots it spans the whole day through GetExTimeRangeAll.
               if (schedExTimeBlock.AllDay)
               {
-                if (setup.Any<TimeBlock>((Func<TimeBlock, bool>) (x => x.DayID == (int) date.DayOfWeek + 1)))
-                  ranges.Add(new ExTimeRange(setup.Where<TimeBlock>((Func<TimeBlock, bool>) (x => x.DayID == (int) date.DayOfWeek + 1)).Min<TimeBlock>((Func<TimeBlock, int>) (x => x.Time)), setup.Where<TimeBlock>((Func<TimeBlock, bool>) (x => x.DayID == (int) date.DayOfWeek + 1)).Max<TimeBlock>((Func<TimeBlock, int>) (x => x.Time)), schedExTimeBlock.Allow));
+                if (setup.Any<TimeBlock>(x => x.DayID == (int) date.DayOfWeek + 1))
+                  ranges.Add(new ExTimeRange(setup.Where<TimeBlock>(x => x.DayID == (int) date.DayOfWeek + 1).Min<TimeBlock>(x => x.Time), setup.Where<TimeBlock>(x => x.DayID == (int) date.DayOfWeek + 1).Max<TimeBlock>(x => x.Time), schedExTimeBlock.Allow));
                 else
                   ranges.Add(Helpers.GetExTimeRangeAll(schedExTimeBlock.Allow));
               }
@@ -134,7 +134,7 @@ namespace NorroTra.Modules.Scheduler
             }
             // The allow and deny ranges are resolved against this weekday's weekly slots. The
             // result is a list of slot times, and an empty list closes the date.
-            List<int> hours = Helpers.MySched.GetDoctorTimeBlocksForDate(ranges, setup.Where<TimeBlock>((Func<TimeBlock, bool>) (x => x.DayID == (int) date.DayOfWeek + 1)).ToList<TimeBlock>());
+            List<int> hours = Helpers.MySched.GetDoctorTimeBlocksForDate(ranges, setup.Where<TimeBlock>(x => x.DayID == (int) date.DayOfWeek + 1).ToList<TimeBlock>());
             if (hours.Count == 0)
               owd.IsWorkDay = DefaultableBoolean.False;
             else
@@ -143,7 +143,7 @@ namespace NorroTra.Modules.Scheduler
               // Only the doctor view clears the hours before rebuilding them. The visit-code and
               // clinic-wide views merge the new slots into any hours the date already has.
               owd.WorkingHours.Clear();
-              foreach (int ci in hours.OrderBy<int, int>((Func<int, int>) (x => x)))
+              foreach (int ci in hours.OrderBy<int, int>(x => x))
               {
                 TimeSpan ts = Methods.GetSaTimeSpan(ci);
                 // A TimeRange is built for the same 5-minute slot as the weekly setup, so a slot
@@ -159,34 +159,34 @@ namespace NorroTra.Modules.Scheduler
           int ownerItem = Helpers.MyLoc.GetVisitCodeID(o.Key, false);
           // Besides exceptions for this visit code, only clinic-wide exceptions apply here (visit
           // code 0 and doctor 0). Exceptions for a single doctor are ignored in this view.
-          if (schedEx.Any<SchedExTimeBlock>((Func<SchedExTimeBlock, bool>) (x => x.Date == date && !x.Allow && x.AllDay && (x.VisitCodeID == ownerItem || x.VisitCodeID == 0 && x.DoctorID == 0))))
+          if (schedEx.Any<SchedExTimeBlock>(x => x.Date == date && !x.Allow && x.AllDay && (x.VisitCodeID == ownerItem || x.VisitCodeID == 0 && x.DoctorID == 0)))
           {
             owd.WorkingHours.Clear();
-            schedExHit = schedEx.Any<SchedExTimeBlock>((Func<SchedExTimeBlock, bool>) (x => x.Date == date && x.Allow && x.VisitCodeID == ownerItem));
+            schedExHit = schedEx.Any<SchedExTimeBlock>(x => x.Date == date && x.Allow && x.VisitCodeID == ownerItem);
           }
           if (!schedExHit)
             owd.IsWorkDay = DefaultableBoolean.False;
           else
           {
             ranges.Clear();
-            foreach (SchedExTimeBlock schedExTimeBlock in schedEx.Where<SchedExTimeBlock>((Func<SchedExTimeBlock, bool>) (x => x.Date == date && (x.VisitCodeID == ownerItem || x.VisitCodeID == 0 && x.DoctorID == 0))))
+            foreach (SchedExTimeBlock schedExTimeBlock in schedEx.Where<SchedExTimeBlock>(x => x.Date == date && (x.VisitCodeID == ownerItem || x.VisitCodeID == 0 && x.DoctorID == 0)))
             {
               if (schedExTimeBlock.AllDay)
               {
-                if (setup.Any<TimeBlock>((Func<TimeBlock, bool>) (x => x.DayID == (int) date.DayOfWeek + 1)))
-                  ranges.Add(new ExTimeRange(setup.Where<TimeBlock>((Func<TimeBlock, bool>) (x => x.DayID == (int) date.DayOfWeek + 1)).Min<TimeBlock>((Func<TimeBlock, int>) (x => x.Time)), setup.Where<TimeBlock>((Func<TimeBlock, bool>) (x => x.DayID == (int) date.DayOfWeek + 1)).Max<TimeBlock>((Func<TimeBlock, int>) (x => x.Time)), schedExTimeBlock.Allow));
+                if (setup.Any<TimeBlock>(x => x.DayID == (int) date.DayOfWeek + 1))
+                  ranges.Add(new ExTimeRange(setup.Where<TimeBlock>(x => x.DayID == (int) date.DayOfWeek + 1).Min<TimeBlock>(x => x.Time), setup.Where<TimeBlock>(x => x.DayID == (int) date.DayOfWeek + 1).Max<TimeBlock>(x => x.Time), schedExTimeBlock.Allow));
                 else
                   ranges.Add(Helpers.GetExTimeRangeAll(schedExTimeBlock.Allow));
               }
               else
                 ranges.AddRange((IEnumerable<ExTimeRange>) schedExTimeBlock.TimeList);
             }
-            List<int> hours = Helpers.MySched.GetDoctorTimeBlocksForDate(ranges, setup.Where<TimeBlock>((Func<TimeBlock, bool>) (x => x.DayID == (int) date.DayOfWeek + 1)).ToList<TimeBlock>());
+            List<int> hours = Helpers.MySched.GetDoctorTimeBlocksForDate(ranges, setup.Where<TimeBlock>(x => x.DayID == (int) date.DayOfWeek + 1).ToList<TimeBlock>());
             if (hours.Count == 0)
               owd.IsWorkDay = DefaultableBoolean.False;
             else
             {
-              foreach (int ci in hours.OrderBy<int, int>((Func<int, int>) (x => x)))
+              foreach (int ci in hours.OrderBy<int, int>(x => x))
               {
                 TimeSpan ts = Methods.GetSaTimeSpan(ci);
                 if (!owd.WorkingHours.Contains(new TimeRange(ts, ts.Add(new TimeSpan(0, 5, 0)))))
@@ -199,34 +199,34 @@ namespace NorroTra.Modules.Scheduler
         {
           // Clinic-wide, only an exception with no doctor and no visit code can close the date,
           // but any allow exception on that date can reopen it.
-          if (schedEx.Any<SchedExTimeBlock>((Func<SchedExTimeBlock, bool>) (x => x.Date == date && !x.Allow && x.AllDay && x.VisitCodeID == 0 && x.DoctorID == 0)))
+          if (schedEx.Any<SchedExTimeBlock>(x => x.Date == date && !x.Allow && x.AllDay && x.VisitCodeID == 0 && x.DoctorID == 0))
           {
             owd.WorkingHours.Clear();
-            schedExHit = schedEx.Any<SchedExTimeBlock>((Func<SchedExTimeBlock, bool>) (x => x.Date == date && x.Allow));
+            schedExHit = schedEx.Any<SchedExTimeBlock>(x => x.Date == date && x.Allow);
           }
           if (!schedExHit)
             owd.IsWorkDay = DefaultableBoolean.False;
           else
           {
             ranges.Clear();
-            foreach (SchedExTimeBlock schedExTimeBlock in schedEx.Where<SchedExTimeBlock>((Func<SchedExTimeBlock, bool>) (x => x.Date == date)))
+            foreach (SchedExTimeBlock schedExTimeBlock in schedEx.Where<SchedExTimeBlock>(x => x.Date == date))
             {
               if (schedExTimeBlock.AllDay)
               {
-                if (setup.Any<TimeBlock>((Func<TimeBlock, bool>) (x => x.DayID == (int) date.DayOfWeek + 1)))
-                  ranges.Add(new ExTimeRange(setup.Where<TimeBlock>((Func<TimeBlock, bool>) (x => x.DayID == (int) date.DayOfWeek + 1)).Min<TimeBlock>((Func<TimeBlock, int>) (x => x.Time)), setup.Where<TimeBlock>((Func<TimeBlock, bool>) (x => x.DayID == (int) date.DayOfWeek + 1)).Max<TimeBlock>((Func<TimeBlock, int>) (x => x.Time)), schedExTimeBlock.Allow));
+                if (setup.Any<TimeBlock>(x => x.DayID == (int) date.DayOfWeek + 1))
+                  ranges.Add(new ExTimeRange(setup.Where<TimeBlock>(x => x.DayID == (int) date.DayOfWeek + 1).Min<TimeBlock>(x => x.Time), setup.Where<TimeBlock>(x => x.DayID == (int) date.DayOfWeek + 1).Max<TimeBlock>(x => x.Time), schedExTimeBlock.Allow));
                 else
                   ranges.Add(Helpers.GetExTimeRangeAll(schedExTimeBlock.Allow));
               }
               else
                 ranges.AddRange((IEnumerable<ExTimeRange>) schedExTimeBlock.TimeList);
             }
-            List<int> hours = Helpers.MySched.GetDoctorTimeBlocksForDate(ranges, setup.Where<TimeBlock>((Func<TimeBlock, bool>) (x => x.DayID == (int) date.DayOfWeek + 1)).ToList<TimeBlock>());
+            List<int> hours = Helpers.MySched.GetDoctorTimeBlocksForDate(ranges, setup.Where<TimeBlock>(x => x.DayID == (int) date.DayOfWeek + 1).ToList<TimeBlock>());
             if (hours.Count == 0)
               owd.IsWorkDay = DefaultableBoolean.False;
             else
             {
-              foreach (int ci in hours.OrderBy<int, int>((Func<int, int>) (x => x)))
+              foreach (int ci in hours.OrderBy<int, int>(x => x))
               {
                 TimeSpan ts = Methods.GetSaTimeSpan(ci);
                 if (!owd.WorkingHours.Contains(new TimeRange(ts, ts.Add(new TimeSpan(0, 5, 0)))))

@@ -308,8 +308,8 @@ namespace NorroTra.Modules.Sublux
 
         public void LoadData(List<ExamSublux> sublux_list, List<VisitPalp> palp_list, List<ExamObs> obs_list, string additionalFindings)
         {
-            List<ExamSubluxViewModel> subluxViewModelList = sublux_list.Cast<ExamSublux>().Select<ExamSublux, ExamSubluxViewModel>((Func<ExamSublux, ExamSubluxViewModel>)(r => new ExamSubluxViewModel((object)r))).ToList<ExamSubluxViewModel>();
-            List<ExamObsViewModel> obsViewModelList = obs_list.Cast<ExamObs>().Select<ExamObs, ExamObsViewModel>((Func<ExamObs, ExamObsViewModel>)(r => new ExamObsViewModel((object)r))).ToList<ExamObsViewModel>();
+            List<ExamSubluxViewModel> subluxViewModelList = sublux_list.Cast<ExamSublux>().Select<ExamSublux, ExamSubluxViewModel>(r => new ExamSubluxViewModel((object)r)).ToList<ExamSubluxViewModel>();
+            List<ExamObsViewModel> obsViewModelList = obs_list.Cast<ExamObs>().Select<ExamObs, ExamObsViewModel>(r => new ExamObsViewModel((object)r)).ToList<ExamObsViewModel>();
             // Palpation names are numbered from 1, matching PalpIdx set in the constructor.
             int num = 1;
             foreach (VisitPalp palp in palp_list)
@@ -487,7 +487,7 @@ namespace NorroTra.Modules.Sublux
                 m_syn = new List<CodeAndDesc>();
             // Synonyms found are cached for the life of the presenter; names with no synonym are
             // not cached and are looked up again each time.
-            IEnumerable<CodeAndDesc> source = m_syn.Where<CodeAndDesc>((Func<CodeAndDesc, bool>)(x => x.Code == vert));
+            IEnumerable<CodeAndDesc> source = m_syn.Where<CodeAndDesc>(x => x.Code == vert);
             if (((IEnumerable<CodeAndDesc>)source).Any<CodeAndDesc>())
                 return source.First<CodeAndDesc>().Description;
             string vertebralSynonym = Db.GetVertebralSynonym(vert);
