@@ -59,7 +59,7 @@ namespace NorroTra.Modules.Scheduler
         // schedulerEx now holds both sets. In the non-doctor view both queries use 0, so each of
         // those exceptions appears twice; the date list removes the duplicates, and so does the
         // Contains check before slots are added.
-        schedulerEx.AddRange((IEnumerable<SchedExTimeBlock>) ownerEx);
+        schedulerEx.AddRange(ownerEx);
         Helpers.ApplySchedEx(schedulerEx, o, ownerView, setup);
       }
       catch (Exception ex)
@@ -130,7 +130,7 @@ namespace NorroTra.Modules.Scheduler
                   ranges.Add(Helpers.GetExTimeRangeAll(schedExTimeBlock.Allow));
               }
               else
-                ranges.AddRange((IEnumerable<ExTimeRange>) schedExTimeBlock.TimeList);
+                ranges.AddRange(schedExTimeBlock.TimeList);
             }
             // The allow and deny ranges are resolved against this weekday's weekly slots. The
             // result is a list of slot times, and an empty list closes the date.
@@ -179,7 +179,7 @@ namespace NorroTra.Modules.Scheduler
                   ranges.Add(Helpers.GetExTimeRangeAll(schedExTimeBlock.Allow));
               }
               else
-                ranges.AddRange((IEnumerable<ExTimeRange>) schedExTimeBlock.TimeList);
+                ranges.AddRange(schedExTimeBlock.TimeList);
             }
             List<int> hours = Helpers.MySched.GetDoctorTimeBlocksForDate(ranges, setup.Where<TimeBlock>(x => x.DayID == (int) date.DayOfWeek + 1).ToList<TimeBlock>());
             if (hours.Count == 0)
@@ -219,7 +219,7 @@ namespace NorroTra.Modules.Scheduler
                   ranges.Add(Helpers.GetExTimeRangeAll(schedExTimeBlock.Allow));
               }
               else
-                ranges.AddRange((IEnumerable<ExTimeRange>) schedExTimeBlock.TimeList);
+                ranges.AddRange(schedExTimeBlock.TimeList);
             }
             List<int> hours = Helpers.MySched.GetDoctorTimeBlocksForDate(ranges, setup.Where<TimeBlock>(x => x.DayID == (int) date.DayOfWeek + 1).ToList<TimeBlock>());
             if (hours.Count == 0)

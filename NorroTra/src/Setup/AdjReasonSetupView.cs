@@ -111,7 +111,7 @@ namespace NorroTra.Modules.Setup
       dataTable.Columns.Add("Description");
       // An ID 0 row with a blank description lets a code have no linked payment reason.
       dataTable.Rows.Add((object) 0, (object) "");
-      foreach (CydeVo.Model.PmtReason pmtReason in ((IEnumerable<CydeVo.Model.PmtReason>) this.MyLoc.GetPmtReasons(CydeVo.PmtType.Adjustment, CydeVo.PmtSource.Claim)).OrderBy<CydeVo.Model.PmtReason, string>(x => x.Description).ToList<CydeVo.Model.PmtReason>())
+      foreach (CydeVo.Model.PmtReason pmtReason in this.MyLoc.GetPmtReasons(CydeVo.PmtType.Adjustment, CydeVo.PmtSource.Claim).OrderBy<CydeVo.Model.PmtReason, string>(x => x.Description).ToList<CydeVo.Model.PmtReason>())
         dataTable.Rows.Add((object) pmtReason.ID, (object) pmtReason.Description);
       this.ReasonEditor.DataSource = (object) dataTable;
       this.ReasonEditor.ValueMember = "ID";
@@ -154,10 +154,10 @@ namespace NorroTra.Modules.Setup
       List<CydeVo.Model.ClaimAdjReasonCode> claimAdjReasonCodes = this.MyLoc.GetClaimAdjReasonCodes();
       // Numeric codes come first, sorted by their integer value so "2" precedes "10";
       // Convert.ToInt64 is used because a 10-character code may not fit in an int.
-      foreach (CydeVo.Model.ClaimAdjReasonCode adjReasonCode in ((IEnumerable<CydeVo.Model.ClaimAdjReasonCode>) claimAdjReasonCodes).Where<CydeVo.Model.ClaimAdjReasonCode>(x => CydeVo.Extensions.IsNumeric(x.Code)).OrderBy<CydeVo.Model.ClaimAdjReasonCode, long>(x => Convert.ToInt64(x.Code)))
+      foreach (CydeVo.Model.ClaimAdjReasonCode adjReasonCode in claimAdjReasonCodes.Where<CydeVo.Model.ClaimAdjReasonCode>(x => CydeVo.Extensions.IsNumeric(x.Code)).OrderBy<CydeVo.Model.ClaimAdjReasonCode, long>(x => Convert.ToInt64(x.Code)))
         this.GridDataSource.Rows.Add((object) adjReasonCode.ID, (object) adjReasonCode.Code, (object) adjReasonCode.Description);
       // Non-numeric codes follow, in ordinal string order, after every numeric one.
-      foreach (CydeVo.Model.ClaimAdjReasonCode adjReasonCode in ((IEnumerable<CydeVo.Model.ClaimAdjReasonCode>) claimAdjReasonCodes).Where<CydeVo.Model.ClaimAdjReasonCode>(x => !CydeVo.Extensions.IsNumeric(x.Code)).OrderBy<CydeVo.Model.ClaimAdjReasonCode, string>(x => x.Code).ToList<CydeVo.Model.ClaimAdjReasonCode>())
+      foreach (CydeVo.Model.ClaimAdjReasonCode adjReasonCode in claimAdjReasonCodes.Where<CydeVo.Model.ClaimAdjReasonCode>(x => !CydeVo.Extensions.IsNumeric(x.Code)).OrderBy<CydeVo.Model.ClaimAdjReasonCode, string>(x => x.Code).ToList<CydeVo.Model.ClaimAdjReasonCode>())
         this.GridDataSource.Rows.Add((object) adjReasonCode.ID, (object) adjReasonCode.Code, (object) adjReasonCode.Description);
       if (id > -1)
       {
@@ -246,7 +246,7 @@ namespace NorroTra.Modules.Setup
       // has been clicked.
       if (this.ID == 0)
         return this.NewRec;
-      IEnumerable<CydeVo.Model.ClaimAdjReasonCode> source = ((IEnumerable<CydeVo.Model.ClaimAdjReasonCode>) this.MyLoc.GetClaimAdjReasonCodes()).Where<CydeVo.Model.ClaimAdjReasonCode>(x => x.ID == this.ID);
+      IEnumerable<CydeVo.Model.ClaimAdjReasonCode> source = this.MyLoc.GetClaimAdjReasonCodes().Where<CydeVo.Model.ClaimAdjReasonCode>(x => x.ID == this.ID);
       return source.Any<CydeVo.Model.ClaimAdjReasonCode>() ? source.First<CydeVo.Model.ClaimAdjReasonCode>() : (CydeVo.Model.ClaimAdjReasonCode) null;
     }
 

@@ -466,7 +466,7 @@ namespace NorroTra.Modules.Sublux
             string[] source = new string[5] { "Sacrum", "Sacroiliac", "Ilium", "Coccyx", "Pubis" };
             if (vert == "Occiput")
                 key += "C";
-            else if (((IEnumerable<string>)source).Contains<string>(vert))
+            else if (source.Contains<string>(vert))
                 key += "L";
             else
                 key += vert.Substring(0, 1);
@@ -488,7 +488,7 @@ namespace NorroTra.Modules.Sublux
             // Synonyms found are cached for the life of the presenter; names with no synonym are
             // not cached and are looked up again each time.
             IEnumerable<CodeAndDesc> source = m_syn.Where<CodeAndDesc>(x => x.Code == vert);
-            if (((IEnumerable<CodeAndDesc>)source).Any<CodeAndDesc>())
+            if (source.Any<CodeAndDesc>())
                 return source.First<CodeAndDesc>().Description;
             string vertebralSynonym = Db.GetVertebralSynonym(vert);
             if (vertebralSynonym.Length == 0)
