@@ -69,7 +69,6 @@ namespace CalroRio
                             // must be written before the status, in the same order as the other
                             // overload.
                             pBp.UpdatePatientField(MyLoc.ID, g.ID, "Active", false);
-                            //#82616 - Guests Setup with Pending Status
                             pBp.UpdatePatientField(MyLoc.ID, g.ID, "PatientStatusID", 6);
                         }
                     }
@@ -150,7 +149,6 @@ namespace CalroRio
                         using (PatientBp pBp = new PatientBp(TheUser.ConnectionString))
                         {
                             pBp.UpdatePatientField(MyLoc.ID, g.ID, "Active", false);
-                            //#82616 - Guests Setup with Pending Status
                             pBp.UpdatePatientField(MyLoc.ID, g.ID, "PatientStatusID", 6);
                         }
                     }
