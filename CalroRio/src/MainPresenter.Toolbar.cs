@@ -370,7 +370,7 @@ namespace CalroRio
                         if (CydeVo.Extensions.IsEqual(TheUser.UserLogin, "devuser"))
                         {
                             var mf = new ControlForm();
-                            var c = new UserControl1();
+                            var c = new OfficeHoursChartView();
                             InitializeForm(mf, c, "Hours");
                             c.Initialize();
                             SlickLoadForm(mf);

@@ -1,6 +1,6 @@
 namespace NorroTra.Modules.Utilities
 {
-    partial class UserControl1
+    partial class OfficeHoursChartView
     {
         /// <summary> 
         /// Required designer variable.
@@ -221,14 +221,14 @@ namespace NorroTra.Modules.Utilities
             ultraChart1.Tooltips.HighlightFillColor = System.Drawing.Color.DimGray;
             ultraChart1.Tooltips.HighlightOutlineColor = System.Drawing.Color.DarkGray;
             //
-            // UserControl1
+            // OfficeHoursChartView
             //
             AutoScaleDimensions = new System.Drawing.SizeF(8F, 17F);
             AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             Controls.Add(ultraChart1);
             Font = new System.Drawing.Font("Arial", 11.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             Margin = new System.Windows.Forms.Padding(4);
-            Name = "UserControl1";
+            Name = "OfficeHoursChartView";
             Size = new System.Drawing.Size(1067, 549);
             ((System.ComponentModel.ISupportInitialize)(this.ultraChart1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(ChartDataSource)).EndInit();

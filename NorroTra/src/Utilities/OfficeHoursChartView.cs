@@ -9,9 +9,9 @@ using ZendeTor;
 
 namespace NorroTra.Modules.Utilities
 {
-    public partial class UserControl1 : UserControl
+    public partial class OfficeHoursChartView : UserControl
     {
-        public UserControl1()
+        public OfficeHoursChartView()
         {
             InitializeComponent();
         }
