@@ -108,7 +108,7 @@ namespace CalroRio
         {
             if (loading || e.RowIndex < 0) return;
             // The presenter saves and reloads the list, which waits until the grid has ended its edit.
-            BeginInvoke((Action)(() => CellChanged(e.RowIndex, e.ColumnIndex)));
+            BeginInvoke(() => CellChanged(e.RowIndex, e.ColumnIndex));
         }
 
         private void CellChanged(int rowIndex, int columnIndex)
