@@ -236,8 +236,8 @@ namespace CydeVo
         {
             // TimeInSeconds is passed through GetTimeInMinutes before it is stored on the VisitRx.
             // Every other field is copied unchanged.
-            var obj = new VisitRx { Ordinal = Ordinal, RxProtocolID = RxProtocolID, RxID = RxID, Description = Description, Sets = Sets, Reps = Reps, Weight = Weight, Rest = Rest, MinSet = MinSet, Laterality = Laterality, Side = Side, TimeInSeconds = TimeInSeconds.GetTimeInMinutes() };
-            return InsertVisitRx(VisitID, obj);
+            var visitRx = new VisitRx { Ordinal = Ordinal, RxProtocolID = RxProtocolID, RxID = RxID, Description = Description, Sets = Sets, Reps = Reps, Weight = Weight, Rest = Rest, MinSet = MinSet, Laterality = Laterality, Side = Side, TimeInSeconds = TimeInSeconds.GetTimeInMinutes() };
+            return InsertVisitRx(VisitID, visitRx);
         }
 
         public int InsertVisitRx(int VisitID, int Ordinal, ProtocolExercise value) 
@@ -245,8 +245,8 @@ namespace CydeVo
             // Builds the visit exercise from the protocol exercise. ProtocolID becomes
             // RxProtocolID and ExerciseID becomes RxID, and the time goes through GetTimeInMinutes
             // the same way as in the overload above.
-            var obj = new VisitRx { Ordinal = Ordinal, RxProtocolID = value.ProtocolID, RxID = value.ExerciseID, Description = value.Description, Sets = value.Sets, Reps = value.Reps, Weight = value.Weight, Rest = value.Rest, MinSet = value.MinSet, Laterality = value.Laterality, Side = value.Side, TimeInSeconds = value.TimeInSeconds.GetTimeInMinutes(), Notes = value.Notes };
-            return InsertVisitRx(VisitID, obj);
+            var visitRx = new VisitRx { Ordinal = Ordinal, RxProtocolID = value.ProtocolID, RxID = value.ExerciseID, Description = value.Description, Sets = value.Sets, Reps = value.Reps, Weight = value.Weight, Rest = value.Rest, MinSet = value.MinSet, Laterality = value.Laterality, Side = value.Side, TimeInSeconds = value.TimeInSeconds.GetTimeInMinutes(), Notes = value.Notes };
+            return InsertVisitRx(VisitID, visitRx);
         }
 
         public List<VisitRx> GetVisitRxList(int VisitID) { return Task.Run(() => svc.GetVisitRxList(VisitID)).Result; }

@@ -52,8 +52,8 @@ namespace CydeVo.Service
                 using (var response = await Client.PostAsync(Uri, new StringContent(JsonHelpers.ToJson(qObj), System.Text.Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    string obj = await response.Content.ReadAsStringAsync();
-                    return JsonHelpers.CreateFromJsonString<int>(obj);
+                    string json = await response.Content.ReadAsStringAsync();
+                    return JsonHelpers.CreateFromJsonString<int>(json);
                 }
             }
             catch (Exception ex)
@@ -78,8 +78,8 @@ namespace CydeVo.Service
                 using (var response = await Client.PostAsync(Uri, new StringContent(JsonHelpers.ToJson(qObj), System.Text.Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    string obj = await response.Content.ReadAsStringAsync();
-                    return JsonHelpers.CreateFromJsonString<bool>(obj);
+                    string json = await response.Content.ReadAsStringAsync();
+                    return JsonHelpers.CreateFromJsonString<bool>(json);
                 }
             }
             catch (Exception ex)
@@ -107,8 +107,8 @@ namespace CydeVo.Service
                 using (var response = await Client.PostAsync(Uri, new StringContent(JsonHelpers.ToJson(qObj), System.Text.Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    string obj = await response.Content.ReadAsStringAsync();
-                    return JsonHelpers.CreateFromJsonString<bool>(obj);
+                    string json = await response.Content.ReadAsStringAsync();
+                    return JsonHelpers.CreateFromJsonString<bool>(json);
                 }
             }
             catch (Exception ex)
@@ -131,8 +131,8 @@ namespace CydeVo.Service
                 using (var response = await Client.PostAsync(Uri, new StringContent(JsonHelpers.ToJson(qObj), System.Text.Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    string obj = await response.Content.ReadAsStringAsync();
-                    return JsonHelpers.CreateFromJsonString<bool>(obj);
+                    string json = await response.Content.ReadAsStringAsync();
+                    return JsonHelpers.CreateFromJsonString<bool>(json);
                 }
             }
             catch (Exception ex)
@@ -152,8 +152,8 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(Uri))
                 {
                     response.EnsureSuccessStatusCode();
-                    string obj = await response.Content.ReadAsStringAsync();
-                    return JsonHelpers.CreateFromJsonString<bool>(obj);
+                    string json = await response.Content.ReadAsStringAsync();
+                    return JsonHelpers.CreateFromJsonString<bool>(json);
                 }
             }
             catch (Exception ex)
@@ -179,8 +179,8 @@ namespace CydeVo.Service
                 using (var response = await Client.PostAsync(Uri, new StringContent(JsonHelpers.ToJson(qObj), System.Text.Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    string obj = await response.Content.ReadAsStringAsync();
-                    return JsonHelpers.CreateFromJsonString<List<Shin>>(obj);
+                    string json = await response.Content.ReadAsStringAsync();
+                    return JsonHelpers.CreateFromJsonString<List<Shin>>(json);
                 }
             }
             catch (Exception ex)
@@ -253,8 +253,8 @@ namespace CydeVo.Service
                 using (var response = await Client.PostAsync(Uri, new StringContent(JsonHelpers.ToJson(qObj), System.Text.Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    string obj = await response.Content.ReadAsStringAsync();
-                    return JsonHelpers.CreateFromJsonString<bool>(obj);
+                    string json = await response.Content.ReadAsStringAsync();
+                    return JsonHelpers.CreateFromJsonString<bool>(json);
                 }
             }
             catch (Exception ex)
@@ -285,8 +285,8 @@ namespace CydeVo.Service
                 using (var response = await Client.PostAsync(Uri, new StringContent(JsonHelpers.ToJson(qObj), System.Text.Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    string obj = await response.Content.ReadAsStringAsync();
-                    return JsonHelpers.CreateFromJsonString<bool>(obj);
+                    string json = await response.Content.ReadAsStringAsync();
+                    return JsonHelpers.CreateFromJsonString<bool>(json);
                 }
             }
             catch (Exception ex)

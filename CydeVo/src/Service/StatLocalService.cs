@@ -37,8 +37,8 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(Uri))
                 {
                     response.EnsureSuccessStatusCode();
-                    string obj = await response.Content.ReadAsStringAsync();
-                    return JsonHelpers.CreateFromJsonString<ValueAndTotal>(obj);
+                    string json = await response.Content.ReadAsStringAsync();
+                    return JsonHelpers.CreateFromJsonString<ValueAndTotal>(json);
                 }
             }
             catch (Exception ex)
@@ -55,8 +55,8 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(Uri))
                 {
                     response.EnsureSuccessStatusCode();
-                    string obj = await response.Content.ReadAsStringAsync();
-                    return JsonHelpers.CreateFromJsonString<int>(obj);
+                    string json = await response.Content.ReadAsStringAsync();
+                    return JsonHelpers.CreateFromJsonString<int>(json);
                 }
             }
             catch (Exception ex)
@@ -73,8 +73,8 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(Uri))
                 {
                     response.EnsureSuccessStatusCode();
-                    string obj = await response.Content.ReadAsStringAsync();
-                    return JsonHelpers.CreateFromJsonString<int>(obj);
+                    string json = await response.Content.ReadAsStringAsync();
+                    return JsonHelpers.CreateFromJsonString<int>(json);
                 }
             }
             catch (Exception ex)
@@ -91,8 +91,8 @@ namespace CydeVo.Service
                 using (var response = await Client.GetAsync(Uri))
                 {
                     response.EnsureSuccessStatusCode();
-                    string obj = await response.Content.ReadAsStringAsync();
-                    return JsonHelpers.CreateFromJsonString<int>(obj);
+                    string json = await response.Content.ReadAsStringAsync();
+                    return JsonHelpers.CreateFromJsonString<int>(json);
                 }
             }
             catch (Exception ex)
@@ -120,8 +120,8 @@ namespace CydeVo.Service
                 using (var response = await Client.PostAsync(Uri, new StringContent(JsonHelpers.ToJson(qObj), System.Text.Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    string obj = await response.Content.ReadAsStringAsync();
-                    return JsonHelpers.CreateFromJsonString<List<ARbyFinCat>>(obj);
+                    string json = await response.Content.ReadAsStringAsync();
+                    return JsonHelpers.CreateFromJsonString<List<ARbyFinCat>>(json);
                 }
             }
             catch (Exception ex)
@@ -148,8 +148,8 @@ namespace CydeVo.Service
                 using (var response = await Client.PostAsync(Uri, new StringContent(JsonHelpers.ToJson(qObj), System.Text.Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    string obj = await response.Content.ReadAsStringAsync();
-                    return JsonHelpers.CreateFromJsonString<List<ARbyCarrier>>(obj);
+                    string json = await response.Content.ReadAsStringAsync();
+                    return JsonHelpers.CreateFromJsonString<List<ARbyCarrier>>(json);
                 }
             }
             catch (Exception ex)
@@ -175,8 +175,8 @@ namespace CydeVo.Service
                 using (var response = await Client.PostAsync(Uri, new StringContent(JsonHelpers.ToJson(qObj), System.Text.Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    string obj = await response.Content.ReadAsStringAsync();
-                    return JsonHelpers.CreateFromJsonString<List<ARbyPatient>>(obj);
+                    string json = await response.Content.ReadAsStringAsync();
+                    return JsonHelpers.CreateFromJsonString<List<ARbyPatient>>(json);
                 }
             }
             catch (Exception ex)

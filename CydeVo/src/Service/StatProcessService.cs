@@ -41,8 +41,8 @@ namespace CydeVo.Service
                 using (var response = await Client.PostAsync(Uri, new StringContent(JsonHelpers.ToJson(qObj), System.Text.Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    string obj = await response.Content.ReadAsStringAsync();
-                    return JsonHelpers.CreateFromJsonString<bool>(obj);
+                    string json = await response.Content.ReadAsStringAsync();
+                    return JsonHelpers.CreateFromJsonString<bool>(json);
                 }
             }
             catch (Exception ex)
@@ -69,8 +69,8 @@ namespace CydeVo.Service
                 using (var response = await Client.PostAsync(Uri, new StringContent(JsonHelpers.ToJson(qObj), System.Text.Encoding.UTF8, "application/json")))
                 {
                     response.EnsureSuccessStatusCode();
-                    string obj = await response.Content.ReadAsStringAsync();
-                    return JsonHelpers.CreateFromJsonString<bool>(obj);
+                    string json = await response.Content.ReadAsStringAsync();
+                    return JsonHelpers.CreateFromJsonString<bool>(json);
                 }
             }
             catch (Exception ex)
