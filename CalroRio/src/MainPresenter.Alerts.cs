@@ -40,17 +40,17 @@ namespace CalroRio
       // under 4 characters are refused and asked again.
       if (TheUser.PIN.Length == 0) // If no Lock Pin, get new pin.
       {
-        string val;
+        string pin;
         while (true)
         {
-          val = Methods.GetValue("Unlock PIN", "Please provide a PIN to unlock the application:", "", 10);
-          if (val.Length == 0)
+          pin = Methods.GetValue("Unlock PIN", "Please provide a PIN to unlock the application:", "", 10);
+          if (pin.Length == 0)
             return;
-          if (val.Length >= 4)
+          if (pin.Length >= 4)
             break;
           Methods.DisplayMsg("Please make the Unlock PIN at least 4 characters.", "Unlock PIN", false);
         }
-        TheUser.PIN = val;
+        TheUser.PIN = pin;
       }
 
       // Start the Lock Screen view

@@ -316,12 +316,12 @@ namespace CalroRio
                         return;
                     }
                 }
-                var result1 = TheUser.DownloadFileVaultFile(form.StoredFileName, localcopy.DirectoryName);
-                if (!result1.Value) {
+                var download = TheUser.DownloadFileVaultFile(form.StoredFileName, localcopy.DirectoryName);
+                if (!download.Value) {
                     // An empty Reason means the download reported failure without a message, so
                     // nothing is shown.
-                    if(result1.Reason.Length > 0) {
-                        Methods.DisplayMsg(result1.Reason, "View File");
+                    if(download.Reason.Length > 0) {
+                        Methods.DisplayMsg(download.Reason, "View File");
                     }
                     return;
                 }

@@ -263,11 +263,11 @@ namespace CalroRio
             // capture ALL controls of IRepGridView
             // and let their CheckHighlights re-check highlights for all rows
             // in their respective grids now that they have changed in the db.
-            foreach (var control1 in GetControls<RepGridView>().ToList())
+            foreach (var repGridView in GetControls<RepGridView>().ToList())
             {
                 // The highlights changed in the database, so every open RepGridView re-checks all
                 // of its rows. ToList takes a snapshot of the controls before looping.
-                control1.RepCheckHighlights();
+                repGridView.RepCheckHighlights();
             }
 
             MyMain.ClosePeekPopup();

@@ -855,13 +855,13 @@ namespace CalroRio
                 }
 
                 ControlForm form = new ControlForm();
-                StatementsView view2 = new StatementsView();
-                InitializeForm(form, view2, string.Format("Patient Statement{0}", PatientID == 0 ? "s" : " - " + TheUser.Location.GetPatLabel(PatientID)));
+                StatementsView statementsView = new StatementsView();
+                InitializeForm(form, statementsView, string.Format("Patient Statement{0}", PatientID == 0 ? "s" : " - " + TheUser.Location.GetPatLabel(PatientID)));
 
                 StatementsPresenter pres = new StatementsPresenter();
                 // The presenter is kept in the view's Tag, which ties it to the view for as long
                 // as the view exists.
-                view2.Tag = pres;
+                statementsView.Tag = pres;
 
                 SlickLoadForm(form);
 
@@ -870,7 +870,7 @@ namespace CalroRio
                 pres.OnSetStatus += StatementsPresenter_OnSetStatus;
                 pres.OnShowChargeGridPopupMenu += StatementsPresenter_OnShowChargeGridPopupMenu;
                 pres.OnChargeGridPopupMenuToolClick += StatementsPresenter_OnChargeGridPopupMenuToolClick;
-                pres.Initialize(view2, StmtBatchID, PatientID);
+                pres.Initialize(statementsView, StmtBatchID, PatientID);
             }
             catch (Exception ex)
             {
@@ -1040,15 +1040,15 @@ namespace CalroRio
                 }
 
                 ControlForm form = new ControlForm();
-                UnappliedChecksView view2 = new UnappliedChecksView();
-                view2.OnNew += CheckSearchView_OnNew;
-                view2.OnRefresh += CheckSearchView_OnRefresh;
-                view2.OnVoid += CheckSearchView_OnVoid;
-                view2.OnDelete += CheckSearchView_OnDelete;
-                view2.OnSelect += CheckSearchView_OnSelect;
-                view2.Initialize(MyLoc.GetPmtMethodList(true));
-                InitializeForm(form, view2, "Unapplied Checks");
-                view2.LoadData(CarrierID, MyLoc.UnappliedChecks);
+                UnappliedChecksView unappliedChecksView = new UnappliedChecksView();
+                unappliedChecksView.OnNew += CheckSearchView_OnNew;
+                unappliedChecksView.OnRefresh += CheckSearchView_OnRefresh;
+                unappliedChecksView.OnVoid += CheckSearchView_OnVoid;
+                unappliedChecksView.OnDelete += CheckSearchView_OnDelete;
+                unappliedChecksView.OnSelect += CheckSearchView_OnSelect;
+                unappliedChecksView.Initialize(MyLoc.GetPmtMethodList(true));
+                InitializeForm(form, unappliedChecksView, "Unapplied Checks");
+                unappliedChecksView.LoadData(CarrierID, MyLoc.UnappliedChecks);
                 SlickLoadForm(form);
             }
             catch (Exception ex)

@@ -639,7 +639,7 @@ namespace CalroRio
         {
             SetStatus("Retrieving Appointment List data...");
 
-            AppointmentListReportModel obj;
+            AppointmentListReportModel model;
 
             try
             {
@@ -648,10 +648,10 @@ namespace CalroRio
                 // text below still shows the same day because only the time part changed.
                 DateTo = DateTo.AddDays(1).AddSeconds(-1);
                 using (ReportBp reports = new ReportBp(TheUser.ConnectionString))
-                    obj = reports.GetAppointmentListReportModel(DateFrom, DateTo, PatientID, NoAppt == 1, SortBy);
+                    model = reports.GetAppointmentListReportModel(DateFrom, DateTo, PatientID, NoAppt == 1, SortBy);
                 // A null model, null list or empty list all show the no-data message and skip
                 // building the report.
-                if (obj == null || obj.Appointments == null || obj.Appointments.Count == 0)
+                if (model == null || model.Appointments == null || model.Appointments.Count == 0)
                 {
                     Methods.DisplayMsg("There was no data for the specified critera.", Title, false);
                     return;
@@ -659,7 +659,7 @@ namespace CalroRio
 
                 // Line feeds in notes are turned into line-break tags and wrapped in a span so
                 // they render as formatted text in the report.
-                foreach (AppointmentListReport o in obj.Appointments)
+                foreach (AppointmentListReport o in model.Appointments)
                     o.Note = o.Note.ReplaceLineFeedWithBr().ReplaceEdsp().Span("report");
             }
             catch (Exception e)
@@ -694,9 +694,9 @@ namespace CalroRio
                 if (ProviderDesc.Length > 0)
                     Methods.ApplyRptParam(r, "ProviderDesc", ProviderDesc);
 
-                r.DataSource = obj.Appointments;
-                ((XRSubreport)r.Bands[BandKind.ReportFooter].FindControl("subStatusSummary", true)).ReportSource.DataSource = obj.AppointmentStatus;
-                ((XRSubreport)r.Bands[BandKind.ReportFooter].FindControl("subVisitSummary", true)).ReportSource.DataSource = obj.AppointmentVisits;
+                r.DataSource = model.Appointments;
+                ((XRSubreport)r.Bands[BandKind.ReportFooter].FindControl("subStatusSummary", true)).ReportSource.DataSource = model.AppointmentStatus;
+                ((XRSubreport)r.Bands[BandKind.ReportFooter].FindControl("subVisitSummary", true)).ReportSource.DataSource = model.AppointmentVisits;
 
                 r.CreateDocument();
 
@@ -719,7 +719,7 @@ namespace CalroRio
             {
                 SetStatus("Retrieving Daily Schedule data...");
 
-                DailyScheduleReportModel obj;
+                DailyScheduleReportModel model;
                 using (ReportBp r = new ReportBp(TheUser.ConnectionString))
                 {
                     List<DailySchedule> dailySchedules = r.GetDailySchedule(DateFrom, DateTo, GroupBy);
@@ -733,7 +733,7 @@ namespace CalroRio
 
                     // The notes are fetched for whole days (time parts dropped), while the
                     // schedule uses the range as passed.
-                    obj = new DailyScheduleReportModel(Methods.ObjListToDt(dailySchedules, "", true), Methods.ObjListToDt(r.GetDailyScheduleNotes(DateFrom.Date, DateTo.Date), "", true));
+                    model = new DailyScheduleReportModel(Methods.ObjListToDt(dailySchedules, "", true), Methods.ObjListToDt(r.GetDailyScheduleNotes(DateFrom.Date, DateTo.Date), "", true));
                 }
 
                 SetStatus("Displaying Daily Schedule...");
@@ -747,10 +747,10 @@ namespace CalroRio
                 XRSubreport subNotes = (XRSubreport)rpt.Bands[BandKind.ReportFooter].FindControl("subNotes", true);
                 XRSubreport sub = (XRSubreport)rpt.Bands[BandKind.ReportFooter].FindControl("subSummary", true);
 
-                rpt.DataSource = obj.DailySchedulesData;
-                pg.DataSource = obj.DailySchedulesData;
-                subNotes.ReportSource.DataSource = obj.DailyScheduleNotesData;
-                sub.ReportSource.DataSource = obj.DailySchedulesSummaryData;
+                rpt.DataSource = model.DailySchedulesData;
+                pg.DataSource = model.DailySchedulesData;
+                subNotes.ReportSource.DataSource = model.DailyScheduleNotesData;
+                sub.ReportSource.DataSource = model.DailySchedulesSummaryData;
 
                 rpt.CreateDocument();
 
@@ -772,13 +772,13 @@ namespace CalroRio
             {
                 SetStatus("Retrieving Schedule Reconciliation data...");
 
-                SchedReconReportModel obj;
+                SchedReconReportModel model;
                 using (ReportBp r = new ReportBp(TheUser.ConnectionString))
-                    obj = r.GetSchedReconDataModel(ApptDate);
+                    model = r.GetSchedReconDataModel(ApptDate);
 
                 // Nothing is built when there are no reconciliation rows. The status text is not
                 // cleared on this early return.
-                if (obj.SchedRecons.Count == 0)
+                if (model.SchedRecons.Count == 0)
                 {
                     Methods.DisplayMsg("There was no Schedule Reconciliation data for the criteria specified.", "Schedule Reconciliation", false);
                     return;
@@ -794,9 +794,9 @@ namespace CalroRio
                 Methods.ApplyRptParam(rpt, "ViewClaims", true);
                 Methods.ApplyRptParam(rpt, "ShowFuture", true);
 
-                rpt.DataSource = obj.SchedRecons;
-                ((XRSubreport)rpt.Bands[BandKind.ReportFooter].FindControl("xrSubreport1", true)).ReportSource.DataSource = obj.SchedReconStatuses;
-                ((XRSubreport)rpt.Bands[BandKind.ReportFooter].FindControl("xrSubreport2", true)).ReportSource.DataSource = obj.SchedReconCollections;
+                rpt.DataSource = model.SchedRecons;
+                ((XRSubreport)rpt.Bands[BandKind.ReportFooter].FindControl("xrSubreport1", true)).ReportSource.DataSource = model.SchedReconStatuses;
+                ((XRSubreport)rpt.Bands[BandKind.ReportFooter].FindControl("xrSubreport2", true)).ReportSource.DataSource = model.SchedReconCollections;
 
                 rpt.CreateDocument();
 

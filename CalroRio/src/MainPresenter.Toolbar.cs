@@ -50,16 +50,16 @@ namespace CalroRio
                     {
                         //User was specific
                         Methods.PlayChime();
-                        CodeAndValue obj = null;
+                        CodeAndValue alertData = null;
                         if (!CydeVo.Extensions.IsNullOrEmpty(Payload))
                         {
                             try
                             {
-                                obj = JsonHelpers.CreateFromJsonString<CodeAndValue>(Payload);
+                                alertData = JsonHelpers.CreateFromJsonString<CodeAndValue>(Payload);
                             }
                             catch { }
                         }
-                        ShowDesktopAlert(Caption, Body, MyImg, true, obj);
+                        ShowDesktopAlert(Caption, Body, MyImg, true, alertData);
                     }
                 }
                 else if (MessageTypeId == MessageType.AnalyticsStatus || MessageTypeId == MessageType.RunStatSetComplete || MessageTypeId == MessageType.RunProvStatSetComplete)
@@ -194,18 +194,18 @@ namespace CalroRio
                         string Caption = GetPushString("caption", push_data);
                         string Body = GetPushString("msg", push_data);
                         string payload = GetPushString("payload", push_data);
-                        CodeAndValue obj = null;
+                        CodeAndValue alertData = null;
                         if (!CydeVo.Extensions.IsNullOrEmpty(payload))
                         {
                             try
                             {
-                                obj = JsonHelpers.CreateFromJsonString<CodeAndValue>(payload);
+                                alertData = JsonHelpers.CreateFromJsonString<CodeAndValue>(payload);
                             }
                             catch { }
                         }
                         if (Body.Length > 0)
                         {
-                            ShowDesktopAlert(Caption, Body, Methods.GetAppImage("tasks32"), true, obj);
+                            ShowDesktopAlert(Caption, Body, Methods.GetAppImage("tasks32"), true, alertData);
                             Methods.PlayChime();
                         }
                     }
@@ -811,8 +811,8 @@ namespace CalroRio
             bool hasSavedPassword = false;
             try
             {
-                object obj = Microsoft.Win32.Registry.GetValue(@"HKEY_CURRENT_USER\Software\" + TheUser.ApplicationTitle, "SavedPassword", null);
-                if (obj != null && obj.ToString().Length > 0) hasSavedPassword = true;
+                object savedPassword = Microsoft.Win32.Registry.GetValue(@"HKEY_CURRENT_USER\Software\" + TheUser.ApplicationTitle, "SavedPassword", null);
+                if (savedPassword != null && savedPassword.ToString().Length > 0) hasSavedPassword = true;
             }
             catch (Exception ex)
             {

@@ -620,10 +620,10 @@ namespace CalroRio
                         // Carrier Refund is offered when no refund records exist, or when the
                         // summed Amount is below the Total of the first record. Example: Total 100
                         // with one 40 refund gives 40 < 100, so the button is shown.
-                        bool flag = false;
+                        bool showCarrierRefund = false;
                         if (res.Count == 0)
                         {
-                            flag = true;
+                            showCarrierRefund = true;
                         }
                         else
                         {
@@ -635,11 +635,11 @@ namespace CalroRio
                             }
                             if (amt < tot)
                             {
-                                flag = true;
+                                showCarrierRefund = true;
                             }
                         }
 
-                        if (flag)
+                        if (showCarrierRefund)
                             menu.AddButton(FledgerPmt.carr_refund, "Carrier Refund for " + menu.GetValue("CarrierLabel"), Methods.GetAppImage(Images.Img.Back));
                     }
 
@@ -862,10 +862,10 @@ namespace CalroRio
 
                     List<CheckCarrierRefundResult> res = CheckCarrierRefund(PmtID);
 
-                    bool flag = false;
+                    bool showCarrierRefund = false;
                     if (res.Count == 0)
                     {
-                        flag = true;
+                        showCarrierRefund = true;
                     }
                     else
                     {
@@ -888,10 +888,10 @@ namespace CalroRio
                         // is shown.
                         if (amt < tot)
                         {
-                            flag = true;
+                            showCarrierRefund = true;
                         }
                     }
-                    if (flag)
+                    if (showCarrierRefund)
                         menu.AddButton(FledgerPmtChg.carr_refund, "Carrier Refund for " + menu.GetValue("CarrierLabel"), Methods.GetAppImage(Images.Img.Back));
 
                     menu.AddButton(FledgerPmtChg.check, "Go To Insurance Check", Methods.GetAppImage("carrier_check"));
@@ -1184,9 +1184,9 @@ namespace CalroRio
                     {
                         using (ClaimBp cbp = new ClaimBp(TheUser.ConnectionString))
                         {
-                            foreach (UltraGridRow row2 in row.ChildBands[0].Rows)
+                            foreach (UltraGridRow chargeRow in row.ChildBands[0].Rows)
                             {
-                                List<int> claimIds = cbp.GetChargeClaimIDs(row2.GChargeID());
+                                List<int> claimIds = cbp.GetChargeClaimIDs(chargeRow.GChargeID());
                                 if (claimIds.Count == 0)
                                 {
                                     HasChgClm = false;
@@ -2507,13 +2507,13 @@ namespace CalroRio
                     {
                         if (row.GInvoiceID() == InvoiceID)
                         {
-                            foreach (UltraGridRow row2 in row.ChildBands[0].Rows)
+                            foreach (UltraGridRow chargeRow in row.ChildBands[0].Rows)
                             {
                                 using (ClaimBp cbp = new ClaimBp(TheUser.ConnectionString))
                                 {
-                                    if (0 == cbp.GetChargeClaimIDs(row2.GChargeID()).Count)
+                                    if (0 == cbp.GetChargeClaimIDs(chargeRow.GChargeID()).Count)
                                     {
-                                        VoidCharge(Reason, row2.GChargeID(), row2.GPatientID());
+                                        VoidCharge(Reason, chargeRow.GChargeID(), chargeRow.GPatientID());
                                     }
                                     else
                                         k++;

@@ -1851,12 +1851,12 @@ namespace CalroRio.Model
                     }
                     using (PatientBp p = new PatientBp(this.TheUser.ConnectionString))
                     {
-                        int num = p.InsertPatientCase(this.PatientID, ct, Description, PatientFinCatID, RefSourceID, ReferringPatID, IsDefault);
-                        if (num == 0)
+                        int newCaseId = p.InsertPatientCase(this.PatientID, ct, Description, PatientFinCatID, RefSourceID, ReferringPatID, IsDefault);
+                        if (newCaseId == 0)
                         {
                             return null;
                         }
-                        PatientCaseViewModel pCase = new PatientCaseViewModel(p.GetPatientCase(num));
+                        PatientCaseViewModel pCase = new PatientCaseViewModel(p.GetPatientCase(newCaseId));
                         // Assumes the cases are already loaded. If PatientCases is null, this
                         // throws and the error is shown, even though the database insert has
                         // already happened.
@@ -1865,12 +1865,12 @@ namespace CalroRio.Model
                         {
                             // Only the cache is updated here; the other cases are assumed to have
                             // been cleared as default by the insert.
-                            foreach(var c in this.PatientCases.Where(x => x.ID != num))
+                            foreach(var c in this.PatientCases.Where(x => x.ID != newCaseId))
                             {
                                 c.IsDefault = false;
                             }
                         }
-                        return this.GetCase(num);
+                        return this.GetCase(newCaseId);
                     }
                 }
             }
@@ -2220,12 +2220,12 @@ namespace CalroRio.Model
                     }
                     using (PatientBp p = new PatientBp(this.TheUser.ConnectionString))
                     {
-                        int num = p.InsertPatientFinCat(this.PatientID, fc);
-                        if (num > 0)
+                        int newFinCatId = p.InsertPatientFinCat(this.PatientID, fc);
+                        if (newFinCatId > 0)
                         {
                             this.LoadFinCats();
                         }
-                        return num;
+                        return newFinCatId;
                     }
                 }
             }
