@@ -344,30 +344,30 @@ namespace NorroTra.Modules.Setup
                     return;
                 }
 
-                bool flag = false;
-                List<string> list = new List<string>();
+                bool anyProvider = false;
+                List<string> providerCodes = new List<string>();
                 foreach (DataRow selectedRow in searchPresenter.SelectedRows.Rows)
                 {
                     // Once "Any Treating Provider" is found, any other selected rows are ignored
                     // and "[ANY]" is stored.
                     if (selectedRow.RName() == "Any Treating Provider")
                     {
-                        flag = true;
+                        anyProvider = true;
                         break;
                     }
 
-                    list.Add(selectedRow.RCode());
+                    providerCodes.Add(selectedRow.RCode());
                 }
 
                 string text;
-                if (flag)
+                if (anyProvider)
                 {
                     text = "[ANY]";
                     NpProvidersEditor.DisplayText = "Any Treating Provider";
                 }
                 else
                 {
-                    text = list.AddCommas();
+                    text = providerCodes.AddCommas();
                     NpProvidersEditor.DisplayText = text;
                 }
 
@@ -422,42 +422,42 @@ namespace NorroTra.Modules.Setup
                     return;
                 }
 
-                bool flag = false;
-                bool flag2 = false;
-                List<string> list = new List<string>();
+                bool anyProvider = false;
+                bool lastProvider = false;
+                List<string> providerCodes = new List<string>();
                 // The first special row found decides the value: "Any" gives "[ANY]" and "Last"
                 // gives "[LAST]". Codes gathered before that row are discarded.
                 foreach (DataRow selectedRow in searchPresenter.SelectedRows.Rows)
                 {
                     if (selectedRow.RName() == "Any Treating Provider")
                     {
-                        flag = true;
+                        anyProvider = true;
                         break;
                     }
 
                     if (selectedRow.RName() == "Last Treating Provider")
                     {
-                        flag2 = true;
+                        lastProvider = true;
                         break;
                     }
 
-                    list.Add(selectedRow.RCode());
+                    providerCodes.Add(selectedRow.RCode());
                 }
 
                 string text;
-                if (flag)
+                if (anyProvider)
                 {
                     text = "[ANY]";
                     ((SearchBox)sender).DisplayText = "Any Treating Provider";
                 }
-                else if (flag2)
+                else if (lastProvider)
                 {
                     text = "[LAST]";
                     ((SearchBox)sender).DisplayText = "Last Treating Provider";
                 }
                 else
                 {
-                    text = list.AddCommas();
+                    text = providerCodes.AddCommas();
                     ((SearchBox)sender).DisplayText = text;
                 }
 
@@ -484,11 +484,11 @@ namespace NorroTra.Modules.Setup
             }
             else if (e.Row.GCode().Length > 0 && e.Row.GSelected())
             {
-                foreach (UltraGridRow row2 in ((SearchPresenter)sender).SearchGrid.Rows)
+                foreach (UltraGridRow row in ((SearchPresenter)sender).SearchGrid.Rows)
                 {
-                    if (row2.GCode().Length == 0)
+                    if (row.GCode().Length == 0)
                     {
-                        row2.SetGridRowValue("Selected", false);
+                        row.SetGridRowValue("Selected", false);
                     }
                 }
             }

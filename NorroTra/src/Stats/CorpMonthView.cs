@@ -95,35 +95,35 @@ namespace NorroTra.Modules.Stats
             table.Columns.Add("Conv. Tot (NP & RA)", typeof(int));
             table.Columns.Add("Visits (Avg)", typeof(decimal));
             table.Columns.Add("Visits (Tot)", typeof(int));
-            int num = 0;
-            string str = "";
-            string str2 = "";
-            int num2 = 0;
+            int quarterNum = 0;
+            string ytdStart = "";
+            string ytdEnd = "";
+            int monthRowsRead = 0;
             try
             {
                 foreach (DataRow dr in dataSet.Tables[0].Rows)
                 {
                     DataRow row;
-                    num2++;
-                    // Every "Month" value must hold a '-' or strArray[1] throws; the part after it
+                    monthRowsRead++;
+                    // Every "Month" value must hold a '-' or monthRange[1] throws; the part after it
                     // must parse as a date.
-                    string[] strArray = dr["Month"].ToString().Split(new char[] { '-' });
+                    string[] monthRange = dr["Month"].ToString().Split(new char[] { '-' });
                     // The label is "start - end"; only the last month row, when its end date falls
                     // in the current month, counts as the month in progress.
-                    bool flag = (dataSet.Tables[0].Rows.Count == num2) & (Convert.ToDateTime(strArray[1].Trim()).Month == DateTime.Now.Month);
-                    string str3 = "";
+                    bool isLastMonthInProgress = (dataSet.Tables[0].Rows.Count == monthRowsRead) & (Convert.ToDateTime(monthRange[1].Trim()).Month == DateTime.Now.Month);
+                    string label = "";
                     // For the current year the in-progress month is relabelled to end today, so
                     // the row does not show a future end date.
-                    if (flag & ((this.Year.ToString() == DateTime.Now.ToString("yyyy")) != false))
+                    if (isLastMonthInProgress & ((this.Year.ToString() == DateTime.Now.ToString("yyyy")) != false))
                     {
-                        str3 = strArray[0].Trim() + " - " + DateTime.Now.ToString("MM/dd/yyyy");
+                        label = monthRange[0].Trim() + " - " + DateTime.Now.ToString("MM/dd/yyyy");
                     }
                     else
                     {
-                        str3 = dr["Month"].ToString();
+                        label = dr["Month"].ToString();
                     }
                     row = table.NewRow();
-                    row[0] = str3;
+                    row[0] = label;
                     row[1] = dr["AVI"];
                     row[2] = dr["AVS"];
                     row[3] = dr["PVA"];
@@ -138,89 +138,89 @@ namespace NorroTra.Modules.Stats
                     table.Rows.Add(row);
                     // Quarter rows are inserted right after the month whose end matches the
                     // quarter's end, which puts each quarter under its last month.
-                    foreach (DataRow row3 in dataSet.Tables[1].Rows)
+                    foreach (DataRow quarterDr in dataSet.Tables[1].Rows)
                     {
-                        string[] strArray2 = row3["Quarter"].ToString().Split(new char[] { '-' });
-                        if (strArray[1].Trim() == strArray2[1].Trim())
+                        string[] quarterRange = quarterDr["Quarter"].ToString().Split(new char[] { '-' });
+                        if (monthRange[1].Trim() == quarterRange[1].Trim())
                         {
-                            // num counts quarter rows emitted so far and is never reset, so it
+                            // quarterNum counts quarter rows emitted so far and is never reset, so it
                             // numbers them Q1, Q2 and so on across the year.
-                            num++;
+                            quarterNum++;
                             // Only the last quarter row of the current year gets an end date of
                             // today; earlier quarters keep their stored range.
-                            if ((dataSet.Tables[1].Rows.Count == num) & ((this.Year.ToString() == DateTime.Now.ToString("yyyy")) != false))
+                            if ((dataSet.Tables[1].Rows.Count == quarterNum) & ((this.Year.ToString() == DateTime.Now.ToString("yyyy")) != false))
                             {
-                                str3 = "Q" + num.ToString() + ": " + strArray2[0].Trim() + " - " + DateTime.Now.ToString("MM/dd/yyyy");
+                                label = "Q" + quarterNum.ToString() + ": " + quarterRange[0].Trim() + " - " + DateTime.Now.ToString("MM/dd/yyyy");
                             }
                             else
                             {
-                                str3 = "Q" + num.ToString() + ": " + row3["Quarter"]?.ToString();
+                                label = "Q" + quarterNum.ToString() + ": " + quarterDr["Quarter"]?.ToString();
                             }
-                            DataRow row2 = table.NewRow();
+                            DataRow quarterRow = table.NewRow();
                             // The first quarter's start date becomes the start of the YTD label.
-                            if (num == 1)
+                            if (quarterNum == 1)
                             {
-                                str = strArray2[0].Trim();
+                                ytdStart = quarterRange[0].Trim();
                             }
-                            row2[0] = str3;
-                            row2[1] = row3["AVI"];
-                            row2[2] = row3["AVS"];
-                            row2[3] = row3["PVA"];
-                            row2[4] = row3["Prospects (Avg)"];
-                            row2[5] = row3["Prospects (Tot)"];
-                            row2[6] = row3["Converted Avg (NP)"];
-                            row2[7] = row3["Converted Tot (NP)"];
-                            row2[8] = row3["Converted Avg (NP & RA)"];
-                            row2[9] = row3["Converted Tot (NP & RA)"];
-                            row2[10] = row3["Patient Visits (Avg)"];
-                            row2[11] = row3["Patient Visits (Tot)"];
-                            table.Rows.Add(row2);
+                            quarterRow[0] = label;
+                            quarterRow[1] = quarterDr["AVI"];
+                            quarterRow[2] = quarterDr["AVS"];
+                            quarterRow[3] = quarterDr["PVA"];
+                            quarterRow[4] = quarterDr["Prospects (Avg)"];
+                            quarterRow[5] = quarterDr["Prospects (Tot)"];
+                            quarterRow[6] = quarterDr["Converted Avg (NP)"];
+                            quarterRow[7] = quarterDr["Converted Tot (NP)"];
+                            quarterRow[8] = quarterDr["Converted Avg (NP & RA)"];
+                            quarterRow[9] = quarterDr["Converted Tot (NP & RA)"];
+                            quarterRow[10] = quarterDr["Patient Visits (Avg)"];
+                            quarterRow[11] = quarterDr["Patient Visits (Tot)"];
+                            table.Rows.Add(quarterRow);
                         }
                         // This runs for every quarter row and every month, not only on a match, so
-                        // str2 ends up from the last quarter row read. Once all quarters are
+                        // ytdEnd ends up from the last quarter row read. Once all quarters are
                         // emitted in the current year, it is today's date.
-                        if ((dataSet.Tables[1].Rows.Count == num) & ((this.Year.ToString() == DateTime.Now.ToString("yyyy")) != false))
+                        if ((dataSet.Tables[1].Rows.Count == quarterNum) & ((this.Year.ToString() == DateTime.Now.ToString("yyyy")) != false))
                         {
-                            str2 = DateTime.Now.ToString("MM/dd/yyyy");
+                            ytdEnd = DateTime.Now.ToString("MM/dd/yyyy");
                         }
                         else
                         {
-                            str2 = strArray2[1].Trim();
+                            ytdEnd = quarterRange[1].Trim();
                         }
                     }
                 }
-                // Each YTD row reuses the same label built from str and str2, for example "YTD:
+                // Each YTD row reuses the same label built from ytdStart and ytdEnd, for example "YTD:
                 // 01/01/2024 - 06/15/2024".
-                foreach (DataRow row4 in dataSet.Tables[2].Rows)
+                foreach (DataRow ytdDr in dataSet.Tables[2].Rows)
                 {
-                    DataRow row5 = table.NewRow();
-                    row5[0] = "YTD: " + str + " - " + str2;
-                    row5[1] = row4["AVI"];
-                    row5[2] = row4["AVS"];
-                    row5[3] = row4["PVA"];
-                    row5[4] = row4["Prospects (Avg)"];
-                    row5[5] = row4["Prospects (Tot)"];
-                    row5[6] = row4["Converted Avg (NP)"];
-                    row5[7] = row4["Converted Tot (NP)"];
-                    row5[8] = row4["Converted Avg (NP & RA)"];
-                    row5[9] = row4["Converted Tot (NP & RA)"];
-                    row5[10] = row4["Patient Visits (Avg)"];
-                    row5[11] = row4["Patient Visits (Tot)"];
-                    table.Rows.Add(row5);
+                    DataRow ytdRow = table.NewRow();
+                    ytdRow[0] = "YTD: " + ytdStart + " - " + ytdEnd;
+                    ytdRow[1] = ytdDr["AVI"];
+                    ytdRow[2] = ytdDr["AVS"];
+                    ytdRow[3] = ytdDr["PVA"];
+                    ytdRow[4] = ytdDr["Prospects (Avg)"];
+                    ytdRow[5] = ytdDr["Prospects (Tot)"];
+                    ytdRow[6] = ytdDr["Converted Avg (NP)"];
+                    ytdRow[7] = ytdDr["Converted Tot (NP)"];
+                    ytdRow[8] = ytdDr["Converted Avg (NP & RA)"];
+                    ytdRow[9] = ytdDr["Converted Tot (NP & RA)"];
+                    ytdRow[10] = ytdDr["Patient Visits (Avg)"];
+                    ytdRow[11] = ytdDr["Patient Visits (Tot)"];
+                    table.Rows.Add(ytdRow);
                 }
                 Ultra.SetGridDt(this.MyGrid, table);
-                foreach (UltraGridRow row6 in this.MyGrid.Rows)
+                foreach (UltraGridRow gridRow in this.MyGrid.Rows)
                 {
                     // Bold is keyed on the first character of the label: "Q" marks quarter rows
                     // and "Y" marks the YTD row. Month labels must not start with either letter.
                     // An empty label would make Substring throw.
-                    if (((row6.Cells[0].Text.Substring(0, 1) == "Q") | (row6.Cells[0].Text.Substring(0, 1) == "Y")) != false)
+                    if (((gridRow.Cells[0].Text.Substring(0, 1) == "Q") | (gridRow.Cells[0].Text.Substring(0, 1) == "Y")) != false)
                     {
-                        row6.Appearance.FontData.Bold = Infragistics.Win.DefaultableBoolean.True;
+                        gridRow.Appearance.FontData.Bold = Infragistics.Win.DefaultableBoolean.True;
                     }
                     // Figures align right and the label column stays left.
-                    row6.Appearance.TextHAlign = HAlign.Right;
-                    row6.Cells[0].Appearance.TextHAlign = HAlign.Left;
+                    gridRow.Appearance.TextHAlign = HAlign.Right;
+                    gridRow.Cells[0].Appearance.TextHAlign = HAlign.Left;
                 }
                 // Export is offered only after a load that produced rows.
                 this.XlsButton.Visible = this.MyGrid.Rows.Count > 0;
@@ -264,13 +264,13 @@ namespace NorroTra.Modules.Stats
                 worksheet.Columns[4].Width = 0xf00;
                 worksheet.Columns[5].Width = 0xf00;
                 worksheet.Columns[6].Width = 0xf00;
-                    Infragistics.Win.UltraWinGrid.ColumnEnumerator enumerator2 =
+                    Infragistics.Win.UltraWinGrid.ColumnEnumerator columnEnumerator =
                         this.MyGrid.DisplayLayout.Bands[0].Columns.GetEnumerator();
                     try
                     {
-                        while (enumerator2.MoveNext())
+                        while (columnEnumerator.MoveNext())
                         {
-                            UltraGridColumn col = enumerator2.Current;
+                            UltraGridColumn col = columnEnumerator.Current;
                             // Headers are placed by the grid column index, so sheet columns follow
                             // grid column positions, hidden ones included.
                             worksheet.Rows[3].Cells[col.Index].Value = col.Header.Caption;
@@ -282,24 +282,24 @@ namespace NorroTra.Modules.Stats
                     }
                     finally
                     {
-                        if (enumerator2 is IDisposable)
+                        if (columnEnumerator is IDisposable)
                         {
-                            ((IDisposable)enumerator2).Dispose();
+                            ((IDisposable)columnEnumerator).Dispose();
                         }
                     }
                     int index = 4;
-                    Infragistics.Win.UltraWinGrid.RowEnumerator enumerator = this.MyGrid.Rows.GetEnumerator();
+                    Infragistics.Win.UltraWinGrid.RowEnumerator rowEnumerator = this.MyGrid.Rows.GetEnumerator();
                     try
                     {
-                        while (enumerator.MoveNext())
+                        while (rowEnumerator.MoveNext())
                         {
-                            UltraGridRow row = enumerator.Current;
-                            enumerator2 = this.MyGrid.DisplayLayout.Bands[0].Columns.GetEnumerator();
+                            UltraGridRow row = rowEnumerator.Current;
+                            columnEnumerator = this.MyGrid.DisplayLayout.Bands[0].Columns.GetEnumerator();
                             try
                             {
-                                while (enumerator2.MoveNext())
+                                while (columnEnumerator.MoveNext())
                                 {
-                                    UltraGridColumn column = enumerator2.Current;
+                                    UltraGridColumn column = columnEnumerator.Current;
                                     // Numbers are written as TEXT or DOLLAR formulas, so the cells
                                     // hold formatted text rather than raw numbers. The value is
                                     // inserted with the invariant number format; empty values are
@@ -344,9 +344,9 @@ namespace NorroTra.Modules.Stats
                             }
                             finally
                             {
-                                if (enumerator2 is IDisposable)
+                                if (columnEnumerator is IDisposable)
                                 {
-                                    ((IDisposable)enumerator2).Dispose();
+                                    ((IDisposable)columnEnumerator).Dispose();
                                 }
                             }
                             index++;
@@ -354,9 +354,9 @@ namespace NorroTra.Modules.Stats
                     }
                     finally
                     {
-                        if (enumerator is IDisposable)
+                        if (rowEnumerator is IDisposable)
                         {
-                            ((IDisposable)enumerator).Dispose();
+                            ((IDisposable)rowEnumerator).Dispose();
                         }
                     }
                 info = new FileInfo(filePath);
