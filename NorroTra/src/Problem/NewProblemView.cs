@@ -599,8 +599,8 @@ namespace NorroTra.Modules.Problem
                                     form.ShowDialog();
                                     if (pres.NoteSaved)
                                     {
-                                        var val = pres.GetValue();
-                                        if (CheckField("Story", val)) StoryEditor.Text = val;
+                                        var story = pres.GetValue();
+                                        if (CheckField("Story", story)) StoryEditor.Text = story;
                                     }
                                 }
                             }
@@ -622,8 +622,8 @@ namespace NorroTra.Modules.Problem
                             {
                                 // Cancelling the date dialog leaves the text alone. Choosing no
                                 // date stores "".
-                                var val = dr.Date == null ? "" : dr.Date.Value.ToShortDateString();
-                                OnsetEditor.Text = val;
+                                var onset = dr.Date == null ? "" : dr.Date.Value.ToShortDateString();
+                                OnsetEditor.Text = onset;
                                 CheckOnsetDate();
                             }
                         }
@@ -645,8 +645,8 @@ namespace NorroTra.Modules.Problem
                                     form.ShowDialog();
                                     if (pres.NoteSaved)
                                     {
-                                        var val = pres.GetValue();
-                                        if (CheckField("ModeOfOnsetDetail", val)) ModeOfOnsetDetailEditor.Text = val;
+                                        var detail = pres.GetValue();
+                                        if (CheckField("ModeOfOnsetDetail", detail)) ModeOfOnsetDetailEditor.Text = detail;
                                     }
                                 }
                             }
@@ -696,8 +696,8 @@ namespace NorroTra.Modules.Problem
                                 form.ShowDialog();
                                 if (ctrl.Saved)
                                 {
-                                    var val = Methods.SymptomConversion(ctrl.Value);
-                                    if (CheckField("Symptoms", val)) RadiatingEditor.Text = val;
+                                    var symptoms = Methods.SymptomConversion(ctrl.Value);
+                                    if (CheckField("Symptoms", symptoms)) RadiatingEditor.Text = symptoms;
                                 }
                             }
                         }

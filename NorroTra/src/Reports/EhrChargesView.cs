@@ -33,13 +33,13 @@ namespace NorroTra.Modules.Reports
         {
             try
             {
-                string val = "between:" + (int)DateRangeValue.MonthToDate;
+                string dateRange = "between:" + (int)DateRangeValue.MonthToDate;
                 SetDateCtrl(PendingDateEditor);
                 SetDateCtrl(ProcessedDateEditor);
                 SetDateCtrl(DeletedDateEditor);
                 // The editors get their values while Loading is still true, so setting them does
                 // not start one query per editor.
-                SetAllDateCtrlValues(val);
+                SetAllDateCtrlValues(dateRange);
                 // Loading is cleared before the tab is selected so tab changes are handled
                 // normally from here on.
                 Loading = false;

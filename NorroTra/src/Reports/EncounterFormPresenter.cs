@@ -1915,18 +1915,18 @@ namespace NorroTra.Modules.Reports
 
             DateTime lastDate = tp.StartDate.Value.GetLastDayOfWeek();
 
-            var num = 1;
+            var weekNum = 1;
 
-            results.Add(new TpWeek(num, tp.StartDate.Value.GetFirstDayOfWeek(), tp.StartDate.Value.GetLastDayOfWeek()));
+            results.Add(new TpWeek(weekNum, tp.StartDate.Value.GetFirstDayOfWeek(), tp.StartDate.Value.GetLastDayOfWeek()));
 
             // Weeks are added until past expiry, so the list always has at least two weeks and
             // ends with the week after the one holding ExpDate.
             do
             {
                 lastDate = lastDate.AddDays(7);
-                num++;
+                weekNum++;
 
-                results.Add(new TpWeek(num, lastDate.GetFirstDayOfWeek(), lastDate));
+                results.Add(new TpWeek(weekNum, lastDate.GetFirstDayOfWeek(), lastDate));
 
             }
             while (lastDate <= tp.ExpDate.Value);

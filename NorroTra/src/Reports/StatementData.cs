@@ -169,13 +169,13 @@ namespace NorroTra.Modules.Reports
                             var apptItem = apptData.Where(o => o.ID == data.PatientID);
                             if (apptItem.Count() > 0)
                             {
-                                int num = Convert.ToInt32(apptItem.First().Code);
+                                int apptsListed = Convert.ToInt32(apptItem.First().Code);
                                 // At most NumFutureAppts lines per patient. Appointments arrive
                                 // sorted by time, so the earliest ones are kept. If NumFutureAppts
                                 // is 3 and a patient has five appointments, only the first three
                                 // appear. Convert.ToInt32 of an empty setting throws, which lands
                                 // in the catch below.
-                                if (num < Convert.ToInt32(GetStmtSetting("NumFutureAppts", "")))
+                                if (apptsListed < Convert.ToInt32(GetStmtSetting("NumFutureAppts", "")))
                                 {
                                     apptItem.First().Description += (apptItem.First().Description.Length > 0 ? Formatting.Lf : "") + line;
                                     apptItem.First().Code = (Convert.ToInt32(apptItem.First().Code) + 1).ToString();

@@ -1144,7 +1144,7 @@ namespace NorroTra.Modules.Reports
             var chgIds = new List<int>();
             var printed = View.GetPrinted();
             var portalIds = View.GetPortalIds();
-            int num = 0;
+            int patientNum = 0;
             // A new run gets its batch row first, so the portal rows and the Stmt payload carry a
             // real StatementBatchID.
             if (StatementBatchID == 0)
@@ -1157,10 +1157,10 @@ namespace NorroTra.Modules.Reports
             // and stops the remaining patients.
             foreach (var id in portalIds)
             {
-                num++;
+                patientNum++;
                 // The progress figure counts the patient about to be processed. For example,
                 // patient 3 of 8 shows 38%.
-                View.SetStatus(string.Format("Sending statements to patient portal: {0}%", Math.Round(100 * ((decimal)num / portalIds.Count), 0)));
+                View.SetStatus(string.Format("Sending statements to patient portal: {0}%", Math.Round(100 * ((decimal)patientNum / portalIds.Count), 0)));
 
                 try
                 {

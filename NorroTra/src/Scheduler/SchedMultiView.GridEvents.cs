@@ -123,41 +123,41 @@ namespace NorroTra.Modules.Scheduler
 
     private void AvailAppt_OnGridCellButton(object sender, CellEventArgs e)
     {
-      UltraGridRow row1 = e.Cell.Row;
-      DataRow row2 = ((DataTable) SelectGrid.DataSource).NewRow();
-      row2["Type"] = VisitCodeEditor.Code;
-      row2["Prov."] = row1.GString("Doctor");
-      row2["Date"] = row1.GDateTime("ApptDate");
-      row2["Time"] = row1.GDateTime("ApptTime");
-      row2["color"] = MyLoc.GetVisitCodeColor(VisitCodeID);
-      row2["VisitCodeID"] = VisitCodeID;
-      row2["DoctorID"] = row1.GDoctorID();
-      row2["PatientCaseIDs"] = GetPatientCaseIds().AddCommas();
-      row2["Case"] = MyLoc.GetMyPatient(PatientID).GetCaseDescriptions(GetPatientCaseIds());
+      UltraGridRow offeredRow = e.Cell.Row;
+      DataRow apptRow = ((DataTable) SelectGrid.DataSource).NewRow();
+      apptRow["Type"] = VisitCodeEditor.Code;
+      apptRow["Prov."] = offeredRow.GString("Doctor");
+      apptRow["Date"] = offeredRow.GDateTime("ApptDate");
+      apptRow["Time"] = offeredRow.GDateTime("ApptTime");
+      apptRow["color"] = MyLoc.GetVisitCodeColor(VisitCodeID);
+      apptRow["VisitCodeID"] = VisitCodeID;
+      apptRow["DoctorID"] = offeredRow.GDoctorID();
+      apptRow["PatientCaseIDs"] = GetPatientCaseIds().AddCommas();
+      apptRow["Case"] = MyLoc.GetMyPatient(PatientID).GetCaseDescriptions(GetPatientCaseIds());
       // A pick that fails the conflict check is dropped before it reaches the table, so nothing is
       // added and no later step runs.
-      if (!CheckAppt(row2))
+      if (!CheckAppt(apptRow))
         return;
-      ((DataTable) SelectGrid.DataSource).Rows.Add(row2);
+      ((DataTable) SelectGrid.DataSource).Rows.Add(apptRow);
       // The linked appointment is added only when linking is on and the offered row has a linked
       // time; its date is the same as the primary's, only time, provider and visit code differ.
-      if (Linked && !row1.Cells["LinkedApptTime"].IsCellDbNull() && row1.Cells["LinkedApptTime"].Value != null)
+      if (Linked && !offeredRow.Cells["LinkedApptTime"].IsCellDbNull() && offeredRow.Cells["LinkedApptTime"].Value != null)
       {
-        DataRow row3 = ((DataTable) SelectGrid.DataSource).NewRow();
-        row3["Type"] = LinkedVisitCodeEditor.Code;
-        row3["Prov."] = row1.GString("LinkedDoctor");
-        row3["Date"] = row1.GDateTime("ApptDate");
-        row3["Time"] = row1.GDateTime("LinkedApptTime");
-        row3["color"] = MyLoc.GetVisitCodeColor(LinkedVisitCodeID);
-        row3["VisitCodeID"] = LinkedVisitCodeID;
-        row3["DoctorID"] = row1.GInt("LinkedDoctorID");
-        row3["PatientCaseIDs"] = GetLinkPatientCaseIds().AddCommas();
-        row3["Case"] = MyLoc.GetMyPatient(PatientID).GetCaseDescriptions(GetLinkPatientCaseIds());
+        DataRow linkedApptRow = ((DataTable) SelectGrid.DataSource).NewRow();
+        linkedApptRow["Type"] = LinkedVisitCodeEditor.Code;
+        linkedApptRow["Prov."] = offeredRow.GString("LinkedDoctor");
+        linkedApptRow["Date"] = offeredRow.GDateTime("ApptDate");
+        linkedApptRow["Time"] = offeredRow.GDateTime("LinkedApptTime");
+        linkedApptRow["color"] = MyLoc.GetVisitCodeColor(LinkedVisitCodeID);
+        linkedApptRow["VisitCodeID"] = LinkedVisitCodeID;
+        linkedApptRow["DoctorID"] = offeredRow.GInt("LinkedDoctorID");
+        linkedApptRow["PatientCaseIDs"] = GetLinkPatientCaseIds().AddCommas();
+        linkedApptRow["Case"] = MyLoc.GetMyPatient(PatientID).GetCaseDescriptions(GetLinkPatientCaseIds());
         // If the linked pick fails its check the primary row stays in the grid, and the grid is
         // not resized or refreshed.
-        if (!CheckAppt(row3))
+        if (!CheckAppt(linkedApptRow))
           return;
-        ((DataTable) SelectGrid.DataSource).Rows.Add(row3);
+        ((DataTable) SelectGrid.DataSource).Rows.Add(linkedApptRow);
       }
       SizeSelectGrid();
       SetSelectGrid();
@@ -169,10 +169,10 @@ namespace NorroTra.Modules.Scheduler
       {
         // Not rescheduling: hide every offered slot on or before the picked date, so later picks
         // can only fall after it; a slot sharing the picked date is hidden too.
-        foreach (UltraGridRow row3 in e.Cell.Row.Band.Layout.Grid.Rows)
+        foreach (UltraGridRow gridRow in e.Cell.Row.Band.Layout.Grid.Rows)
         {
-          if (row3.GDateTime("ApptDate") <= row1.GDateTime("ApptDate"))
-            row3.Hidden = true;
+          if (gridRow.GDateTime("ApptDate") <= offeredRow.GDateTime("ApptDate"))
+            gridRow.Hidden = true;
         }
         AvailAppt.SetCount(SelectedCount());
       }

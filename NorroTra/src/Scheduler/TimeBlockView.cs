@@ -139,9 +139,9 @@ namespace NorroTra.Modules.Scheduler
                 // A duplicate add is ignored, so each day and time is stored at most once.
                 if (!TimeBlockExists(DayID, tb))
                 {
-                    var obj = new TimeBlock(DayID, tb);
+                    var timeBlock = new TimeBlock(DayID, tb);
                     InsertTimeBlock(DayID, tb);
-                    TimeBlocks.Add(obj);
+                    TimeBlocks.Add(timeBlock);
                     TheUser.HasMessage(MessageType.OpenTimeBlocksChanged);
                 }
             }
@@ -213,8 +213,8 @@ namespace NorroTra.Modules.Scheduler
                 if (!TimeBlockExists(DayID, row))
                 {
                     tbs.Add(row);
-                    var obj = new TimeBlock(DayID, row);
-                    TimeBlocks.Add(obj);
+                    var timeBlock = new TimeBlock(DayID, row);
+                    TimeBlocks.Add(timeBlock);
                 }
 
             MySched.InsertSchedSetupDayTimes(VisitCodeID, DoctorID, DayID, tbs);

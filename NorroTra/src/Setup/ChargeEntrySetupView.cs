@@ -104,11 +104,11 @@ namespace NorroTra.Modules.Setup
 
 		private void NoteTypeEditor_ValueChanged(object sender, EventArgs e)
 		{
-			var val = (IList)NoteTypeEditor.Value;
+			var noteTypes = (IList)NoteTypeEditor.Value;
 			// An empty selection is saved as code 1 rather than an empty list.
-			if (val != null && val.Count == 0)
-				val.Add(1);
-			if (val != null) TheUser.Location.UpdateSysParm("ChargeEntryNoteSource", val.AddCommas());
+			if (noteTypes != null && noteTypes.Count == 0)
+				noteTypes.Add(1);
+			if (noteTypes != null) TheUser.Location.UpdateSysParm("ChargeEntryNoteSource", noteTypes.AddCommas());
 		}
 
 		private void CheckEditor_CheckedChanged(object sender, EventArgs e)

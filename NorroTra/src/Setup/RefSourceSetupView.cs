@@ -900,11 +900,11 @@ namespace NorroTra.Modules.Setup
             // Value 3 give 5 references in the prompt.
             using (var presenter = new SettingsBp(TheUser.ConnectionString))
             {
-                IdAndInt obj = presenter.RefSourceInUse(ID);
+                IdAndInt inUse = presenter.RefSourceInUse(ID);
 
-                if (obj != null)
+                if (inUse != null)
                 {
-                    count = obj.ID + obj.Value;
+                    count = inUse.ID + inUse.Value;
                 }
             }
 

@@ -311,11 +311,11 @@ namespace NorroTra.Modules.Sublux
             List<ExamSubluxViewModel> subluxViewModelList = sublux_list.Cast<ExamSublux>().Select<ExamSublux, ExamSubluxViewModel>(r => new ExamSubluxViewModel((object)r)).ToList<ExamSubluxViewModel>();
             List<ExamObsViewModel> obsViewModelList = obs_list.Cast<ExamObs>().Select<ExamObs, ExamObsViewModel>(r => new ExamObsViewModel((object)r)).ToList<ExamObsViewModel>();
             // Palpation names are numbered from 1, matching PalpIdx set in the constructor.
-            int num = 1;
+            int palpNum = 1;
             foreach (VisitPalp palp in palp_list)
             {
-                View.LoadPalpName(num, palp.Name);
-                ++num;
+                View.LoadPalpName(palpNum, palp.Name);
+                ++palpNum;
             }
             LoadData(subluxViewModelList, palp_list, obsViewModelList, additionalFindings);
         }

@@ -578,15 +578,15 @@ namespace NorroTra.Modules.Therapy
             }
             else
             {
-                var val = e.Cell.Value;
+                var cellValue = e.Cell.Value;
                 // A cleared note arrives as DBNull; it is sent as an empty string so listeners
                 // receive text.
-                if (e.Cell.Column.Key == "Notes" && val == DBNull.Value)
+                if (e.Cell.Column.Key == "Notes" && cellValue == DBNull.Value)
                 {
-                    val = "";
+                    cellValue = "";
                 }
 
-                OnUpdateModality?.Invoke(this, new DataValueEventArgs(e.Cell.Row.GId(), e.Cell.Column.Key, val));
+                OnUpdateModality?.Invoke(this, new DataValueEventArgs(e.Cell.Row.GId(), e.Cell.Column.Key, cellValue));
             }
         }
 

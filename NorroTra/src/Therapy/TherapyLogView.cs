@@ -1834,26 +1834,26 @@ namespace NorroTra.Modules.Therapy
                 VisitID = VisitHelpers.NewVisit(Db, PatientCaseID, VisitDate, ProviderID, true, VisitType, true,
                     MyLoc.VisitTypeExam(VisitType), MyLoc.VisitTypeTreating(VisitType));
 
-            foreach (var val in e.Values)
+            foreach (var hsms in e.Values)
             {
                 var found = false;
                 foreach (var eh in HsmsList)
-                    if (val.Test == eh.Test && val.Observation == eh.Observation)
+                    if (hsms.Test == eh.Test && hsms.Observation == eh.Observation)
                     {
                         found = true;
-                        val.Left = eh.Left;
-                        val.Right = eh.Right;
-                        val.Fail = eh.Fail;
-                        val.Passed = eh.Passed;
-                        val.Pain = eh.Pain;
-                        val.Notes = eh.Notes;
+                        hsms.Left = eh.Left;
+                        hsms.Right = eh.Right;
+                        hsms.Fail = eh.Fail;
+                        hsms.Passed = eh.Passed;
+                        hsms.Pain = eh.Pain;
+                        hsms.Notes = eh.Notes;
                         break;
                     }
 
                 if (!found)
-                    HsmsList.Add(val);
+                    HsmsList.Add(hsms);
 
-                Db.UpdateVisitHsms(VisitID, val);
+                Db.UpdateVisitHsms(VisitID, hsms);
             }
 
             LoadHsms(false);

@@ -505,7 +505,7 @@ namespace NorroTra.Modules.Therapy
                 Methods.DisplayMsg($"'{Description}' already exists.", "Exercise Protocols", false);
                 return false;
             }
-            bool flag = false;
+            bool newExerciseAdded = false;
             using (ExerciseBp bp = new ExerciseBp(Data.ConnectionString))
             {
                 // Rows with no ExerciseID but with text are matched to a library exercise by
@@ -522,7 +522,7 @@ namespace NorroTra.Modules.Therapy
                     {
                         exercise.ExerciseID = bp.InsertExercise(exercise.Description);
                         bp.UpdateExerciseDetail(exercise.ExerciseID, exercise.Laterality, exercise.Sets, exercise.Reps, exercise.Weight, exercise.Rest, exercise.MinSet, "");
-                        flag = true;
+                        newExerciseAdded = true;
                     }
                 }
                 int id = bp.InsertProtocol(RegionID, Description, Data.UserLogin);
@@ -530,7 +530,7 @@ namespace NorroTra.Modules.Therapy
             }
             // The exercise cache is reloaded only if a new exercise was created. Protocol caches
             // are always reloaded.
-            if (flag)
+            if (newExerciseAdded)
             {
                 MyLoc.LoadExerciseList();
             }

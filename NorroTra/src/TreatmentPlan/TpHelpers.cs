@@ -333,43 +333,43 @@ namespace NorroTra.Modules.TreatmentPlan
 
             // chiropractic manipulation...
             template.Clear();
-            List<string> arr = new List<string>();
-            List<string> arr2 = new List<string>();
+            List<string> techniqueNames = new List<string>();
+            List<string> details = new List<string>();
 
             // The first pass collects distinct technique names, assuming AddToList skips
             // duplicates. The inner loop then merges the details of every record sharing a name
             // under one bullet.
             foreach (VisitObvetro cur in tpRec.ObvetroList)
-                arr.AddToList(cur.Name);
+                techniqueNames.AddToList(cur.Name);
 
-            foreach (string name in arr)
+            foreach (string name in techniqueNames)
             {
-                string a = name;
-                arr2.Clear();
+                string bullet = name;
+                details.Clear();
 
                 foreach (VisitObvetro r in tpRec.ObvetroList)
                 {
                     if (r.Name == name)
                     {
                         if (r.Value.Length > 0)
-                            arr2.AddToList(r.Value, false);
+                            details.AddToList(r.Value, false);
 
                         if (r.Locations.Length > 0)
-                            arr2.AddToList(r.Locations, false);
+                            details.AddToList(r.Locations, false);
 
                         if (r.Extremity.Length > 0)
-                            arr2.AddToList(Extensions.GetObvetroExtremityList(r.Extremity), false);
+                            details.AddToList(Extensions.GetObvetroExtremityList(r.Extremity), false);
 
                         if (r.Custom.Length > 0)
-                            arr2.AddToList(r.Custom, false);
+                            details.AddToList(r.Custom, false);
                     }
                 }
 
                 // A name with no details is still listed, as a bare bullet without a sub-list.
-                if (arr2.Count > 0)
-                    HtmlHelpers.AddBulletList(ref a, arr2);
+                if (details.Count > 0)
+                    HtmlHelpers.AddBulletList(ref bullet, details);
 
-                template.AddToList(a, false);
+                template.AddToList(bullet, false);
             }
 
             if (template.Count > 0)
@@ -395,7 +395,7 @@ namespace NorroTra.Modules.TreatmentPlan
             {
                 // NMR goals use the Code rather than the Value. The heading is only emitted if at
                 // least one NMR method also exists, so goals alone produce nothing.
-                string str = Formatting.Br + "In order to improve " + template.AddCommasWithAnd() + ", the following methods of neuromuscular re-education will be used:" +
+                string heading = Formatting.Br + "In order to improve " + template.AddCommasWithAnd() + ", the following methods of neuromuscular re-education will be used:" +
                     Formatting.Br;
 
                 template.Clear();
@@ -408,7 +408,7 @@ namespace NorroTra.Modules.TreatmentPlan
 
                 if (template.Count > 0)
                 {
-                    result.Add(new DivFormat("text", str));
+                    result.Add(new DivFormat("text", heading));
                     result.Add(new DivFormat("text", HtmlHelpers.GetBulletList(template)));
                     result.Add(new DivFormat("", Formatting.Br));
                 }
@@ -574,7 +574,7 @@ namespace NorroTra.Modules.TreatmentPlan
         public static List<DivFormat> TpTherapies(IEhrDataAccess db, List<VisitModality> modality_list, List<VisitRx> exercise_list, List<TpValue> value_list)
         {
             List<DivFormat> result = new List<DivFormat>();
-            string str = "";
+            string html = "";
             string locs = "";
             List<string> items = new List<string>();
             bool exTime = db.IncludeTreatmentPlanTimes();
@@ -582,11 +582,11 @@ namespace NorroTra.Modules.TreatmentPlan
 
             if (modality_list.Count > 0)
             {
-                HtmlHelpers.Ul(ref str, false);
+                HtmlHelpers.Ul(ref html, false);
 
                 foreach (VisitModality vm in modality_list)
                 {
-                    HtmlHelpers.Li(ref str, vm.Name);
+                    HtmlHelpers.Li(ref html, vm.Name);
                     items.Clear();
 
                     // Special traction stores its locations in a braced format, so it gets its own
@@ -625,23 +625,23 @@ namespace NorroTra.Modules.TreatmentPlan
                         if (vm.Goals.Length > 0)
                             items.AddToList("Goals: " + vm.Goals.ToLower(), false);
 
-                        HtmlHelpers.AddBulletList(ref str, items);
+                        HtmlHelpers.AddBulletList(ref html, items);
                     }
                 }
 
-                HtmlHelpers.EndUl(ref str);
+                HtmlHelpers.EndUl(ref html);
             }
 
-            if (str.Length > 0)
+            if (html.Length > 0)
             {
                 result.Add(new DivFormat("text", "The following therapeutic modalities will be used:"));
-                result.Add(new DivFormat("text", str));
+                result.Add(new DivFormat("text", html));
                 result.Add(new DivFormat("", Formatting.Br));
             }
 
             string ResultExTime = "";
 
-            str = "";
+            html = "";
             items.Clear();
 
             // An exercise section can appear from a time value alone with no exercises. However,
