@@ -247,7 +247,7 @@ namespace NorroTra.Modules.Setup
       if (this.ID == 0)
         return this.NewRec;
       IEnumerable<CydeVo.Model.ClaimAdjReasonCode> source = this.MyLoc.GetClaimAdjReasonCodes().Where<CydeVo.Model.ClaimAdjReasonCode>(x => x.ID == this.ID);
-      return source.Any<CydeVo.Model.ClaimAdjReasonCode>() ? source.First<CydeVo.Model.ClaimAdjReasonCode>() : (CydeVo.Model.ClaimAdjReasonCode) null;
+      return source.Any<CydeVo.Model.ClaimAdjReasonCode>() ? source.First<CydeVo.Model.ClaimAdjReasonCode>() : null;
     }
 
     private void UpdateField(string code, object value)
@@ -436,7 +436,7 @@ namespace NorroTra.Modules.Setup
       {
         this.components.Dispose();
         // Only the handlers passed here are detached.
-        Methods.RemoveControlEvents((Control) this, new EventHandler(this.TextEditor_Leave), (EventHandler) null, (EventHandler) null, (EventHandler) null, (EventHandler) null, (EventHandler) null, new EventHandler(this.CheckEditor_CheckedChanged), (EventHandler) null);
+        Methods.RemoveControlEvents((Control) this, new EventHandler(this.TextEditor_Leave), null, null, null, null, null, new EventHandler(this.CheckEditor_CheckedChanged), null);
       }
       base.Dispose(disposing);
     }

@@ -419,7 +419,7 @@ namespace NorroTra.Modules.Sublux
         /// Clears the field when the notes presenter disposes, so the next LoadNotes or
         /// LoadObsNotes does not dispose it a second time.
         /// </summary>
-        private void Notes_Disposed(object sender, EventArgs e) => notes_presenter = (NotesPresenter)null;
+        private void Notes_Disposed(object sender, EventArgs e) => notes_presenter = null;
 
         private void Notes_Saved(object sender, ValueEventArgs e)
         {
