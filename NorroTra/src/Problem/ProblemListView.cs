@@ -119,8 +119,8 @@ namespace NorroTra.Modules.Problem
             // The refresh tool shows only when some problem on the case has an ID that no visit
             // complaint carries as its ProblemID. It is hidden first so that a reload with nothing
             // missing clears it.
-            foreach (Complaint c2 in Db.GetProblemList(Vd.PatientCaseID, false))
-                if (!list.Any(x => x.ProblemID == c2.ID))
+            foreach (Complaint problem in Db.GetProblemList(Vd.PatientCaseID, false))
+                if (!list.Any(x => x.ProblemID == problem.ID))
                 {
                     Tbm.SetToolVisible("refresh", true);
                     break;

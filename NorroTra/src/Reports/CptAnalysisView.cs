@@ -364,8 +364,8 @@ namespace NorroTra.Modules.Reports
                             PayerList = bp.GetPayerList(ids);
                     }
                     else
-                        using (var bp2 = new CarrierBp(TheUser.ConnectionString))
-                            PayerList = bp2.GetPayerList();
+                        using (var carrierBp = new CarrierBp(TheUser.ConnectionString))
+                            PayerList = carrierBp.GetPayerList();
                 }
 
                 using (var bp = new DesktopStatBp(TheUser.ConnectionString))

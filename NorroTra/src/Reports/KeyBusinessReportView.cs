@@ -44,15 +44,15 @@ namespace NorroTra.Modules.Reports
             MonthEditor.DisplayLayout.Bands[0].Columns["ID"].Hidden = true;
             MonthEditor.SizeCombo();
 
-            DataTable dt2 = new DataTable();
-            dt2.Columns.Add("ID", typeof(int));
+            DataTable yearTable = new DataTable();
+            yearTable.Columns.Add("ID", typeof(int));
 
             // The year choices are the current year and the two years before it, newest first.
             for(int n = DateTime.Now.Year; n >= DateTime.Now.Year - 2; n--) {
-                dt2.Rows.Add(n);
+                yearTable.Rows.Add(n);
             }
 
-            YearEditor.DataSource = dt2;
+            YearEditor.DataSource = yearTable;
             YearEditor.ValueMember = "ID";
             YearEditor.DisplayMember = "ID";
             YearEditor.SizeCombo();

@@ -275,12 +275,12 @@ namespace NorroTra.Modules.Scheduler
             // element.
             if (uCell.Value.ToString().Length == 0) return;
 
-            var ui2 = ui.GetAncestor(typeof(CellButtonUIElement));
-            if (ui2 != null)
+            var buttonElement = ui.GetAncestor(typeof(CellButtonUIElement));
+            if (buttonElement != null)
             {
                 // The cursor image is a picture of the dragged button. It is stored in this field
                 // and not applied here.
-                MyDragCursor = CursorUtil.CreateCursor(ui2.DrawToBitmap(false, Infragistics.Win.AlphaBlendMode.DisableAlphaBlending));
+                MyDragCursor = CursorUtil.CreateCursor(buttonElement.DrawToBitmap(false, Infragistics.Win.AlphaBlendMode.DisableAlphaBlending));
                 DoDragDrop(uCell, DragDropEffects.Move);
             }
         }

@@ -367,11 +367,11 @@ namespace NorroTra.Modules.Scheduler
                 }
                 else
                 {
-                    foreach (var x2 in o.DayOfWeekSettings)
+                    foreach (var daySetting in o.DayOfWeekSettings)
                     {
-                        if (x2.DayOfTheWeek == x.Date.DayOfWeek)
+                        if (daySetting.DayOfTheWeek == x.Date.DayOfWeek)
                         {
-                            working = x2.WorkingHours.Count > 0;
+                            working = daySetting.WorkingHours.Count > 0;
                             break;
                         }
                     }
@@ -690,9 +690,9 @@ namespace NorroTra.Modules.Scheduler
             }
 
             Scoreboard.ScoreboardSetupPresenter pres = new Scoreboard.ScoreboardSetupPresenter();
-            ControlForm form1 = Methods.InitializeForm(pres.View, "Scoreboard Setup");
+            ControlForm setupForm = Methods.InitializeForm(pres.View, "Scoreboard Setup");
             pres.LoadData();
-            TheUser.MainPresenter.SlickLoadForm(form1);
+            TheUser.MainPresenter.SlickLoadForm(setupForm);
         }
         #endregion
     }

@@ -803,14 +803,14 @@ namespace NorroTra.Modules.Scheduler
             if (doctorId == 0)
             {
                 DataTable dt = Methods.DoctorDt(MyLoc.GetSchedDoctors(true, false));
-                using (SearchPresenter ds2 = new SearchPresenter("Select Provider", dt, "", null, new List<Cf>() { new Cf("Code"), new Cf("Name") }, true, false, true, false, false, false, 0, "", null, false, false, false, false, true, 0))
+                using (SearchPresenter doctorSearch = new SearchPresenter("Select Provider", dt, "", null, new List<Cf>() { new Cf("Code"), new Cf("Name") }, true, false, true, false, false, false, 0, "", null, false, false, false, false, true, 0))
                 {
-                    ds2.Start();
-                    if (ds2.SelectedID == 0)
+                    doctorSearch.Start();
+                    if (doctorSearch.SelectedID == 0)
                     {
                         return;
                     }
-                    doctorId = ds2.SelectedID;
+                    doctorId = doctorSearch.SelectedID;
                 }
             }
             if (visitCodeId == 0)

@@ -897,9 +897,9 @@ namespace NorroTra.Modules.Setup
                         {
                             EmailParam p;
 
-                            using (CommonBp c2 = new CommonBp(TheUser.ConnectionString))
+                            using (CommonBp commonBp = new CommonBp(TheUser.ConnectionString))
                             {
-                                p = c2.GetEmailParams(Convert.ToInt32(emailProfile));
+                                p = commonBp.GetEmailParams(Convert.ToInt32(emailProfile));
                             }
 
                             if (p != null)
@@ -1516,13 +1516,13 @@ namespace NorroTra.Modules.Setup
             {
                 using (CommonBp bp = new CommonBp(TheUser.ConnectionString))
                 {
-                    Success s2 = bp.UpdateUserEmail(TheUser.DesktopUserID, UserID, email);
+                    Success updateResult = bp.UpdateUserEmail(TheUser.DesktopUserID, UserID, email);
 
-                    if (!s2.Value)
+                    if (!updateResult.Value)
                     {
                         // A failure with no reason shows nothing. The editor then keeps the old
                         // address.
-                        if (s2.Reason.Length > 0) Methods.DisplayMsg(s2.Reason, "Update Email Failed", true);
+                        if (updateResult.Reason.Length > 0) Methods.DisplayMsg(updateResult.Reason, "Update Email Failed", true);
                     }
                     else
                     {
@@ -1577,11 +1577,11 @@ namespace NorroTra.Modules.Setup
             {
                 using (CommonBp bp = new CommonBp(TheUser.ConnectionString))
                 {
-                    Success s2 = bp.UpdateUserMobilePhone(TheUser.DesktopUserID, UserID, tel);
+                    Success updateResult = bp.UpdateUserMobilePhone(TheUser.DesktopUserID, UserID, tel);
 
-                    if (!s2.Value)
+                    if (!updateResult.Value)
                     {
-                        if (s2.Reason.Length > 0) Methods.DisplayMsg(s2.Reason, "Update Mobile Phone Failed", true);
+                        if (updateResult.Reason.Length > 0) Methods.DisplayMsg(updateResult.Reason, "Update Mobile Phone Failed", true);
                     }
                     else
                     {

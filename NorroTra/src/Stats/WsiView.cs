@@ -418,16 +418,16 @@ namespace NorroTra.Modules.Stats
                 }
                 else //email
                 {
-                    var file2 = new FileInfo(Path.Combine(TheUser.SpoolPath, $"{tabName} {dates}.xlsx"));
-                    wb.Save(file2.FullName);
-                    var success = TheUser.SendEmailToUser(tabName, "Your spreadsheet is attached", file2.FullName);
+                    var mailFile = new FileInfo(Path.Combine(TheUser.SpoolPath, $"{tabName} {dates}.xlsx"));
+                    wb.Save(mailFile.FullName);
+                    var success = TheUser.SendEmailToUser(tabName, "Your spreadsheet is attached", mailFile.FullName);
                     if (success.Value)
                         Methods.DisplayMsg("Your report should arrive in your inbox shortly.");
                     else if (success.Reason.Length > 0)
                         Methods.DisplayMsg(success.Reason, "Email Spreadsheet", true);
                     // The emailed workbook is only a spool copy, so it is removed after sending,
                     // whether sending succeeded or not.
-                    file2.Delete();
+                    mailFile.Delete();
                 }
             }
             catch (Exception ex)

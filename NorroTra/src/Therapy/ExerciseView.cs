@@ -630,8 +630,8 @@ namespace NorroTra.Modules.Therapy
             sub.Columns["Rest"].Width = 100;
             Ultra.FormatNotesColumn(sub.Columns["Notes"]);
 
-            foreach (string str in new string[] { "VisitDate", "Performed", "Sets", "Reps", "Weight", "Rest", "Notes" })
-                sub.Columns[str].CellActivation = Activation.NoEdit;
+            foreach (string column in new string[] { "VisitDate", "Performed", "Sets", "Reps", "Weight", "Rest", "Notes" })
+                sub.Columns[column].CellActivation = Activation.NoEdit;
         }
 
         private void DataGrid_InitializeRow(object sender, Infragistics.Win.UltraWinGrid.InitializeRowEventArgs e)
