@@ -583,9 +583,9 @@ namespace NorroTra.Modules.Problem {
 
             var allMeds = false;
             var allAllergies = false;
-            var meds1 = MedicationCount(ref allMeds);
-            var allergies1 = MedicationAllergyCount(ref allAllergies);
-            View.EvaluateMedications(n, meds1, allMeds, allergies1, allAllergies);
+            var medCount = MedicationCount(ref allMeds);
+            var allergyCount = MedicationAllergyCount(ref allAllergies);
+            View.EvaluateMedications(n, medCount, allMeds, allergyCount, allAllergies);
             // Only a yes answer is flipped. An unanswered question (-1) stays unanswered.
             if (n == 1) {
                 // switch the answer to NO
@@ -621,9 +621,9 @@ namespace NorroTra.Modules.Problem {
 
             var allMeds = false;
             var allAllergies = false;
-            var meds1 = MedicationCount(ref allMeds);
-            var allergies1 = MedicationAllergyCount(ref allAllergies);
-            View.EvaluateMedications(n, meds1, allMeds, allergies1, allAllergies);
+            var medCount = MedicationCount(ref allMeds);
+            var allergyCount = MedicationAllergyCount(ref allAllergies);
+            View.EvaluateMedications(n, medCount, allMeds, allergyCount, allAllergies);
             if (n == -1 || n == 0) {
                 // switch the answer to YES
                 UpdateQuestion("Medications", "1");

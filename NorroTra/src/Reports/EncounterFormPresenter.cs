@@ -1535,12 +1535,12 @@ namespace NorroTra.Modules.Reports
                     // only when they differ from 1, for example "Brace, Gel (2)".
                     foreach (var ph in productHistoryList.OrderByDescending(x => x.ChargeDate))
                     {
-                        DateTime d2 = ph.ChargeDate;
+                        DateTime chargeDate = ph.ChargeDate;
 
-                        if (prevDate == null || d2 != prevDate)
+                        if (prevDate == null || chargeDate != prevDate)
                         {
-                            pl.Add(new DateAndText(d2, ph.Item + (ph.Units == 1 ? "" : string.Format(" ({0})", ph.Units))));
-                            prevDate = d2;
+                            pl.Add(new DateAndText(chargeDate, ph.Item + (ph.Units == 1 ? "" : string.Format(" ({0})", ph.Units))));
+                            prevDate = chargeDate;
                         }
                         else
                         {
@@ -1635,13 +1635,13 @@ namespace NorroTra.Modules.Reports
                                     d += Tr(Td(tp.FreqDesc, "left", true, 0, 3, 0, false, false, false, false));
                                 }
 
-                                var vl1 = new List<TpWeek>();
-                                vl1.AddRange(GetTpWeeks(tp));
+                                var tpWeeks = new List<TpWeek>();
+                                tpWeeks.AddRange(GetTpWeeks(tp));
 
                                 // Only weeks with planned visits are shown, from the week before
                                 // the appointment through two weeks after. The week starting a
                                 // week before the appointment is labelled "Last Week".
-                                foreach (var w in vl1.Where(x => x.Visits > 0
+                                foreach (var w in tpWeeks.Where(x => x.Visits > 0
                                                                     && (x.DateFrom >= r.ApptDate.Value.AddDays(-7).FirstDayOfWeek(DayOfWeek.Sunday)
                                                                         && x.DateTo <= r.ApptDate.Value.AddDays(14).LastDayOfWeek(DayOfWeek.Sunday))).OrderBy(x => x.Num))
                                 {
@@ -1771,52 +1771,52 @@ namespace NorroTra.Modules.Reports
                 int treatment = tpData.Length;
                 int clinicalnotes = clinicalNotes.Length;
 
-                var proc1 = hasEncounterNotes > 0;
-                var proc2 = diagnosis > 0;
-                var proc3 = notetype > 0;
-                var proc4 = products > 0;
-                var proc5 = treatment > 0;
-                var proc6 = therapy > 0;
-                var proc7 = clinicalnotes > 0;
+                var showPrevVisits = hasEncounterNotes > 0;
+                var showDiagnoses = diagnosis > 0;
+                var showNotes = notetype > 0;
+                var showProducts = products > 0;
+                var showTreatment = treatment > 0;
+                var showTherapy = therapy > 0;
+                var showClinicalNotes = clinicalnotes > 0;
 
                 d = "";
                 data3 = "";
 
-                if (proc1)
+                if (showPrevVisits)
                 {
                     data3 += Tr(Td(Table(prevVisits, 3, false, false, false, true, 383), "left", false, 0, 0, 0, false, false, false, false));
                 }
 
-                if (proc2)
+                if (showDiagnoses)
                 {
                     data3 += Tr(Td(Table(encounterDiags, 3, false, false, false, true, 383), "left", false, 0, 0, 0, false, false, false, false));
                 }
 
-                if (proc3)
+                if (showNotes)
                 {
                     data3 += Tr(Td(Table(encounterNotes, 3, false, false, false, false, 383), "left", false, 0, 0, 0, false, false, false, false));
                 }
 
                 data3 = Table(data3, 0, false, false, false, false, 383);
 
-                if (proc6)
+                if (showTherapy)
                 {
                     // Right-column tables get a top border only after the first, so neighbouring
                     // sections show a single divider.
                     d += Tr(Td(Table(therapyData, 3, (d.Length > 0), false, false, false, 384), "left", false, 0, 0, 0, false, false, false, false));
                 }
 
-                if (proc4)
+                if (showProducts)
                 {
                     d += Tr(Td(Table(productHistory, 3, (d.Length > 0), false, false, false, 384), "left", false, 0, 0, 0, false, false, false, false));
                 }
 
-                if (proc5)
+                if (showTreatment)
                 {
                     d += Tr(Td(Table(tpData, 3, (d.Length > 0), false, false, false, 384), "left", false, 0, 0, 0, false, false, false, false));
                 }
 
-                if (proc7)
+                if (showClinicalNotes)
                 {
                     d += Tr(Td(Table(clinicalNotes, 3, (d.Length > 0), false, false, false, 384), "left", false, 0, 0, 0, false, false, false, false));
                 }

@@ -871,8 +871,8 @@ namespace NorroTra.Modules.Reports
                                 if (field.Criteria.Length > 0)
                                 {
                                     string value = string.Empty;
-                                    var items1 = CydeVo.Extensions.RemovePipes(field.Criteria);
-                                    switch (items1[0])
+                                    var criteriaParts = CydeVo.Extensions.RemovePipes(field.Criteria);
+                                    switch (criteriaParts[0])
                                     {
                                         // DateCalc arguments take the form "func:unit=num". A
                                         // third item adds an end date, giving "op:start-end".
@@ -880,19 +880,19 @@ namespace NorroTra.Modules.Reports
 
                                             value = field.Operator + ":";
 
-                                            var items2 = items1[1].Split(':');
+                                            var funcParts = criteriaParts[1].Split(':');
 
-                                            var items3 = items2[1].Split('=');
+                                            var unitAndNum = funcParts[1].Split('=');
 
-                                            value += this.GetDateFunc(items2[0], items3[0], items3[1]);
+                                            value += this.GetDateFunc(funcParts[0], unitAndNum[0], unitAndNum[1]);
 
-                                            if (items1.Count > 2)
+                                            if (criteriaParts.Count > 2)
                                             {
-                                                items2 = items1[2].Split(':');
+                                                funcParts = criteriaParts[2].Split(':');
 
-                                                items3 = items2[1].Split('=');
+                                                unitAndNum = funcParts[1].Split('=');
 
-                                                value += "-" + this.GetDateFunc(items2[0], items3[0], items3[1]);
+                                                value += "-" + this.GetDateFunc(funcParts[0], unitAndNum[0], unitAndNum[1]);
                                             }
                                             break;
 
@@ -902,7 +902,7 @@ namespace NorroTra.Modules.Reports
 
                                             foreach (var cell in GetBand(0).Columns)
                                             {
-                                                if (cell.Key == items1[1])
+                                                if (cell.Key == criteriaParts[1])
                                                 {
                                                     value = LookupDrow.GString(cell.Key);
                                                     break;
@@ -912,7 +912,7 @@ namespace NorroTra.Modules.Reports
                                             break;
 
                                         case "Value":
-                                            value = field.Operator + "|" + items1[1];
+                                            value = field.Operator + "|" + criteriaParts[1];
                                             break;
                                     }
 

@@ -363,8 +363,8 @@ namespace NorroTra.Modules.Reports {
                 tabCtrl.Tabs[cat.Source + "_" + cat.Type].TabPage.Controls.Add(gridView);
                 gridView.Dock = DockStyle.Fill;
                 gridView.Initialize("", cat.Source + "_" + cat.Type);
-                var dt1 = Methods.ObjListToDt(data.Detail.Where(x => x.Source == cat.Source && x.Type == cat.Type).ToList(), "", true);
-                gridView.SetGridDt(dt1);
+                var detailTable = Methods.ObjListToDt(data.Detail.Where(x => x.Source == cat.Source && x.Type == cat.Type).ToList(), "", true);
+                gridView.SetGridDt(detailTable);
                 band = gridView.GetBand(0);
                 // Patient refunds carry RefundDate instead of PaymentDate, so the hidden column,
                 // the date column and the icon all swap on this one condition.
