@@ -147,29 +147,29 @@ namespace NorroTra.Modules.Scheduler
             string X = "";
             try
             {
-                DateTime dt0;
-                DateTime dt1;
+                DateTime dateFrom;
+                DateTime dateTo;
                 if (AllDayEventEditor.Checked)
                 {
-                    dt0 = DateFromEditor.DateTime;
-                    dt1 = DateToEditor.DateTime;
+                    dateFrom = DateFromEditor.DateTime;
+                    dateTo = DateToEditor.DateTime;
                 }
                 else
                 {
-                    dt0 = DateFromEditor.DateTime.Tcd(TimeFromEditor.DateTime);
+                    dateFrom = DateFromEditor.DateTime.Tcd(TimeFromEditor.DateTime);
                     // A timed exception always ends on its start date: both ends take the date
                     // from DateFromEditor, and DateToEditor is hidden in this mode.
-                    dt1 = DateFromEditor.DateTime.Tcd(TimeToEditor.DateTime);
+                    dateTo = DateFromEditor.DateTime.Tcd(TimeToEditor.DateTime);
                 }
                 // ID 0 means the record is not stored yet. After an insert, ID holds the new key,
                 // so any later save updates that row.
                 if(ID == 0)
                 {
-                    ID = MySched.InsertSchedEx((int)ProviderEditor.Value, (int)VisitCodeEditor.Value, dt0.ToString(), dt1.ToString(), NoteEditor.Text, AllowEditor.Checked, AllDayEventEditor.Checked, OnlineEditor.Checked);
+                    ID = MySched.InsertSchedEx((int)ProviderEditor.Value, (int)VisitCodeEditor.Value, dateFrom.ToString(), dateTo.ToString(), NoteEditor.Text, AllowEditor.Checked, AllDayEventEditor.Checked, OnlineEditor.Checked);
                 }
                 else
                 {
-                    MySched.UpdateSchedEx(ID, (int)ProviderEditor.Value, (int)VisitCodeEditor.Value, dt0.ToString(), dt1.ToString(), NoteEditor.Text, AllowEditor.Checked, AllDayEventEditor.Checked, OnlineEditor.Checked);
+                    MySched.UpdateSchedEx(ID, (int)ProviderEditor.Value, (int)VisitCodeEditor.Value, dateFrom.ToString(), dateTo.ToString(), NoteEditor.Text, AllowEditor.Checked, AllDayEventEditor.Checked, OnlineEditor.Checked);
                 }
             }
             catch (Exception ex)

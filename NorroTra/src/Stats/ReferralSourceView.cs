@@ -909,9 +909,9 @@ namespace NorroTra.Modules.Stats
                     
                     // Location rows sit under a consultant only within the same source group, so
                     // this relation uses both Consultant and Group.
-                    var col1 = new DataColumn[2] { DataDs.Tables["Consultant"].Columns["Consultant"], DataDs.Tables["Consultant"].Columns["Group"] };
-                    var col2 = new DataColumn[2] { DataDs.Tables["Location"].Columns["Consultant"], DataDs.Tables["Location"].Columns["Group"] };
-                    this.DataDs.Relations.Add("Consultant Location", col1, col2);
+                    var parentColumns = new DataColumn[2] { DataDs.Tables["Consultant"].Columns["Consultant"], DataDs.Tables["Consultant"].Columns["Group"] };
+                    var childColumns = new DataColumn[2] { DataDs.Tables["Location"].Columns["Consultant"], DataDs.Tables["Location"].Columns["Group"] };
+                    this.DataDs.Relations.Add("Consultant Location", parentColumns, childColumns);
 
                     this.StatGrid.SetDataBinding(DataDs, "Group");
                 }
