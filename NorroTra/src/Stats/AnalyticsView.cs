@@ -55,9 +55,9 @@ namespace NorroTra.Modules.Stats
 			TabManager.Tabs["sum"].Visible = TheUser.IsCorporate || TheUser.IsConsultant || LocData.Locations.Count > 1;
 			TabManager.Tabs["sum"].Text = string.Format("{0} Summary All", QuickStatsTitle);
 			TabManager.Tabs["retention"].Visible = TabManager.Tabs["kbr"].Visible = TabManager.Tabs["wsi"].Visible = TheUser.SysUser || (TheUser.IsZendaDex && ( TheUser.IsCorporate || TheUser.IsConsultant));
-			// UserRole is converted to an integer, so the referral tab is shown only for roles
+			// UserRole compares by its numeric value, so the referral tab is shown only for roles
 			// whose numeric value is greater than 1, or for corporate and consultant users.
-			TabManager.Tabs["referral"].Visible = TheUser.SysUser || (TheUser.IsZendaDex && (TheUser.IsCorporate || TheUser.IsConsultant || Convert.ToInt32(TheUser.UserRole) > 1));
+			TabManager.Tabs["referral"].Visible = TheUser.SysUser || (TheUser.IsZendaDex && (TheUser.IsCorporate || TheUser.IsConsultant || TheUser.UserRole > CydeVo.UserRole.User));
 			// Provider stats are hidden when the location has at most one treating doctor,
 			// including none.
 			if (TheUser.Location.GetTreatingDoctorIDs().Count <= 1)
