@@ -513,7 +513,7 @@ namespace NorroTra.Modules.Billing
                 case FledgerChg.ChargeReview://Charge Review
                     try
                     {
-                        TheUser.MainPresenter.LoadChargeReview((DateRangeValue)0, "12", "", 0, Convert.ToInt32(m.GetValue("PatientID")), Convert.ToInt32(m.GetValue("CaseTypeID")), true);
+                        TheUser.MainPresenter.LoadChargeReview(DateRangeValue.All_Dates, "12", "", 0, Convert.ToInt32(m.GetValue("PatientID")), Convert.ToInt32(m.GetValue("CaseTypeID")), true);
                     }
                     catch (Exception ex)
                     {
@@ -698,7 +698,7 @@ namespace NorroTra.Modules.Billing
                 case FledgerChg.ChargeReview://Charge Review
                     try
                     {
-                        TheUser.MainPresenter.LoadChargeReview((DateRangeValue)0, "12", "", 0, Convert.ToInt32(m.GetValue("PatientID")), Convert.ToInt32(m.GetValue("CaseTypeID")), true);
+                        TheUser.MainPresenter.LoadChargeReview(DateRangeValue.All_Dates, "12", "", 0, Convert.ToInt32(m.GetValue("PatientID")), Convert.ToInt32(m.GetValue("CaseTypeID")), true);
                     }
                     catch (Exception ex)
                     {
