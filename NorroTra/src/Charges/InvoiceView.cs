@@ -367,10 +367,10 @@ namespace NorroTra.Modules.Charges
                     if (!PriEditor.Enabled && (Status == CydeVo.BillStatus.Patient)) { StatusPanel.Enabled = false; }
                 }
 
-                var insL = ChargeInsList.Where(x => x.ChargeID == chargeId && x.BillToID == 1);
+                var insL = ChargeInsList.Where(x => x.ChargeID == chargeId && x.BillToID == (int)CydeVo.BillTo.Primary);
                 if (insL.Any()) { PriEditor.Value = insL.First().PatientInsID; }
 
-                insL = ChargeInsList.Where(x => x.ChargeID == chargeId && x.BillToID == 2);
+                insL = ChargeInsList.Where(x => x.ChargeID == chargeId && x.BillToID == (int)CydeVo.BillTo.Secondary);
                 if (insL.Any()) { SecEditor.Value = insL.First().PatientInsID; }
 
                 var lastBilled = "";
@@ -591,7 +591,7 @@ namespace NorroTra.Modules.Charges
         /// </summary>
         public bool EvaluateAutoForward(CydeVo.Model.ChargeViewFull r, List<CydeVo.Model.ChargePayment> pmts)
         {
-            if ((r.SecCarrID > 0) && r.Forwarded && (r.BillToID == 2) && r.Hold)
+            if ((r.SecCarrID > 0) && r.Forwarded && (r.BillToID == (int)CydeVo.BillTo.Secondary) && r.Hold)
             {
                 if (pmts.Where(x => x.ChargeID == r.ChargeID && x.SourceID == 2).Any()) { return false; }
 
@@ -777,13 +777,13 @@ namespace NorroTra.Modules.Charges
                                 {
                                     foreach (var i in ChargeInsList)
                                     {
-                                        if (i.ChargeID == r.GChargeID() && i.BillToID == 1)
+                                        if (i.ChargeID == r.GChargeID() && i.BillToID == (int)CydeVo.BillTo.Primary)
                                         {
                                             // Only Bill-To 1 and 2 carrier rows are written. Rows
                                             // with any other BillToID are ignored.
                                             bp.SetChargeIns(i.ChargeID, i.BillToID, i.PatientInsID);
                                         }
-                                        else if (i.ChargeID == r.GChargeID() && i.BillToID == 2)
+                                        else if (i.ChargeID == r.GChargeID() && i.BillToID == (int)CydeVo.BillTo.Secondary)
                                         {
                                             bp.SetChargeIns(i.ChargeID, i.BillToID, i.PatientInsID);
                                         }
@@ -1047,7 +1047,7 @@ namespace NorroTra.Modules.Charges
                     var exists = false;
                     foreach (var ins in ChargeInsList)
                     {
-                        if (ins.ChargeID == CurrentChargeID & ins.BillToID == 1)
+                        if (ins.ChargeID == CurrentChargeID & ins.BillToID == (int)CydeVo.BillTo.Primary)
                         {
                             exists = true;
                             ins.PatientInsID = (int)PriEditor.Value;
@@ -1059,7 +1059,7 @@ namespace NorroTra.Modules.Charges
                     {
                         var i = new CydeVo.Model.ChargeIns();
                         i.ChargeID = CurrentChargeID;
-                        i.BillToID = 1;
+                        i.BillToID = (int)CydeVo.BillTo.Primary;
                         i.PatientInsID = (int)PriEditor.Value;
                         ChargeInsList.Add(i);
                     }
@@ -1069,7 +1069,7 @@ namespace NorroTra.Modules.Charges
                         exists = false;
                         foreach (var ins in ChargeInsList)
                         {
-                            if (ins.ChargeID == CurrentChargeID & ins.BillToID == 2)
+                            if (ins.ChargeID == CurrentChargeID & ins.BillToID == (int)CydeVo.BillTo.Secondary)
                             {
                                 exists = true;
                                 ins.PatientInsID = (int)SecEditor.Value;
@@ -1081,7 +1081,7 @@ namespace NorroTra.Modules.Charges
                         {
                             var i = new CydeVo.Model.ChargeIns();
                             i.ChargeID = CurrentChargeID;
-                            i.BillToID = 2;
+                            i.BillToID = (int)CydeVo.BillTo.Secondary;
                             i.PatientInsID = (int)SecEditor.Value;
                             ChargeInsList.Add(i);
                         }
