@@ -263,7 +263,7 @@ namespace NorroTra.Modules.PatientInfo
 			foreach (var i in fc.GetPatientFinCatInsList().OrderBy(x=>x.BillToID))
 			{
 				var pat = PatientData.GetIns(i.PatientInsID);
-				InsDataSource.Rows.Add(pat.ID, i.BillToID, i.BillToID == 1, i.BillToID == 2, pat.CarrierID, $"{GetCarrier(pat.CarrierID).Code} - {GetCarrier(pat.CarrierID).Company}", pat.Active, GetCarrierDesc(pat.CarrierID));
+				InsDataSource.Rows.Add(pat.ID, i.BillToID, i.BillToID == (int)BillTo.Primary, i.BillToID == (int)BillTo.Secondary, pat.CarrierID, $"{GetCarrier(pat.CarrierID).Code} - {GetCarrier(pat.CarrierID).Company}", pat.Active, GetCarrierDesc(pat.CarrierID));
 				insLoaded.Add(i.PatientInsID);
 			}
 
@@ -461,7 +461,7 @@ namespace NorroTra.Modules.PatientInfo
 			// CellChange fires. Checking sets 1 or 2 by column; unchecking sets 0.
 			if (Convert.ToBoolean(e.Cell.Text))
 			{
-				pri = e.Cell.Column.Key == "PRI" ? 1 : 2;
+				pri = e.Cell.Column.Key == "PRI" ? (int)BillTo.Primary : (int)BillTo.Secondary;
 			}
 			else
 			{

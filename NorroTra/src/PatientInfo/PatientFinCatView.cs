@@ -256,8 +256,8 @@ namespace NorroTra.Modules.PatientInfo
                 {
                     pi.ID,
                     patIns.BillToID,
-                    patIns.BillToID == 1,
-                    patIns.BillToID == 2,
+                    patIns.BillToID == (int)BillTo.Primary,
+                    patIns.BillToID == (int)BillTo.Secondary,
                     pi.CarrierID,
                     string.Format("{0} - {1}",GetCarrier(pi.CarrierID).Code,GetCarrier(pi.CarrierID).Company),
                     pi.Active,
@@ -501,7 +501,7 @@ namespace NorroTra.Modules.PatientInfo
             // to the cell value.
             if (Convert.ToBoolean(e.Cell.Text))
             {
-                billTo = e.Cell.Column.Key == "PRI" ? 1 : 2;
+                billTo = e.Cell.Column.Key == "PRI" ? (int)BillTo.Primary : (int)BillTo.Secondary;
             }
 
             UpdatePatientFinCatIns(e.Cell.Row.GId(), billTo);

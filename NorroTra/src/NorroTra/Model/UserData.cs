@@ -461,7 +461,7 @@ namespace NorroTra.Model
                             // BillToID 1 is taken as the primary payer. Only the first such row
                             // sets PriPatientInsID. HasCarrier is changed only if that insurance
                             // record loads, and is left at its default otherwise.
-                            var list = from n in bpi.GetPatientFinCatInsList(patient_case.PatientFinCatID) where n.BillToID == 1 select n;
+                            var list = from n in bpi.GetPatientFinCatInsList(patient_case.PatientFinCatID) where n.BillToID == (int)BillTo.Primary select n;
                             if (list.Count() > 0)
                             {
                                 patient_case.PriPatientInsID = list.First().PatientInsID;
