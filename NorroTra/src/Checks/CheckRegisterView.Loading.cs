@@ -429,7 +429,7 @@ namespace NorroTra.Modules.Checks
       d.NewBillTypeID = 0;
       d.PmtMethodID = PmtMethodID;
       d.AdjMethodID = AdjMethodID;
-      d.NewBillToID = 3;
+      d.NewBillToID = (int)BillTo.Patient;
       d.NewStatusID = 1;
       d.NewHold = false;
       // pmts holds only this charge's payments, filtered by the caller.
@@ -468,7 +468,7 @@ namespace NorroTra.Modules.Checks
 
             if (!fmPri)
             {
-              d.NewBillToID = 2;
+              d.NewBillToID = (int)BillTo.Secondary;
               if (d.AutoForward)
               {
                 d.Forwarded = true;
@@ -487,7 +487,7 @@ namespace NorroTra.Modules.Checks
           SetDefSecAdjVal(d);
           if (fmPri)
           {
-            d.NewBillToID = 3;
+            d.NewBillToID = (int)BillTo.Patient;
             d.NewHold = false;
             d.NewStatusID = 2;
             d.Forwarded = false;
@@ -497,7 +497,7 @@ namespace NorroTra.Modules.Checks
       else
       {
         d.CarrierID = CarrierID;
-        d.NewBillToID = 3;
+        d.NewBillToID = (int)BillTo.Patient;
         // A single check pays the primary only when no SourceID 1 payment exists yet. Unlike the
         // group path, auto-forward here resets bill-to to 3 and status to 2 as well as holding the
         // charge.
@@ -513,10 +513,10 @@ namespace NorroTra.Modules.Checks
 
             if (!fmPri)
             {
-              d.NewBillToID = 2;
+              d.NewBillToID = (int)BillTo.Secondary;
               if (d.AutoForward)
               {
-                d.NewBillToID = 3;
+                d.NewBillToID = (int)BillTo.Patient;
                 d.NewStatusID = 2;
                 d.NewHold = true;
                 d.Forwarded = true;
@@ -533,7 +533,7 @@ namespace NorroTra.Modules.Checks
           SetDefSecAdjVal(d);
           if (fmPri)
           {
-            d.NewBillToID = 3;
+            d.NewBillToID = (int)BillTo.Patient;
             d.NewStatusID = 2;
             d.NewHold = false;
             d.Forwarded = false;
