@@ -904,7 +904,7 @@ namespace NorroTra.Modules.Reports
             {
                 // The charge ids come from the full StmtData, not the filtered sDS, so every
                 // responsible-party 3 row loaded for this run is included.
-                foreach (var row in StmtData.StmtData.StatementDataList.Where(x => x.RespParty == 3))
+                foreach (var row in StmtData.StmtData.StatementDataList.Where(x => x.RespParty == (int)BillTo.Patient))
                 {
                     chgIds.Add(row.ChargeID);
                 }
@@ -1025,7 +1025,7 @@ namespace NorroTra.Modules.Reports
                     var stmtSDS = StmtData.FilterData(id);
                     if (!sentToPortal.Contains(id)) // sent to the portal treat it as billed so no WB charges can be included
                     {
-                        foreach (var row in stmtSDS.StatementDataList.Where(x => x.RespParty == 3))
+                        foreach (var row in stmtSDS.StatementDataList.Where(x => x.RespParty == (int)BillTo.Patient))
                         {
                             cIds.Add(row.ChargeID);
                         }
@@ -1251,7 +1251,7 @@ namespace NorroTra.Modules.Reports
                     // updated in the print path, so their charges are left out here.
                     if (!printed.Contains(id))
                     {
-                        foreach (var row in sDS.StatementDataList.Where(x => x.RespParty == 3))
+                        foreach (var row in sDS.StatementDataList.Where(x => x.RespParty == (int)BillTo.Patient))
                         {
                             chgIds.Add(row.ChargeID);
                         }
