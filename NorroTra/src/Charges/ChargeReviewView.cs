@@ -86,7 +86,7 @@ namespace NorroTra.Modules.Charges
             // method. Without one, DefWoId stays 0 and write-off mode is never offered.
             foreach (PmtMethod pm in TheUser.Location.GetPmtMethodList(true))
             {
-                if (pm.SourceID != 3 || pm.TypeID != 4) continue;
+                if (pm.SourceID != (int)PmtSource.Patient || pm.TypeID != (int)PmtType.WriteOff) continue;
                 DefWoId = pm.ID;
                 break;
             }

@@ -162,7 +162,7 @@ namespace NorroTra.Modules.Payments
 
             // When the current method's TypeID is 1 the reason panel is hidden, and Save then
             // skips the reason check.
-            if(MyLoc.GetPmtMethod(PmtMethodID).TypeID == 1)
+            if(MyLoc.GetPmtMethod(PmtMethodID).TypeID == (int)PmtType.Payment)
             {
                 ReasonPanel.Visible = false;
             }

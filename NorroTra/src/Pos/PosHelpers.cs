@@ -123,7 +123,7 @@ namespace NorroTra.Modules.Pos
 		public static List<PmtMethod> GetPmtMethodListForPos()
 		{
 			return (from x in PmtMethodList
-					where x.SourceID == 3 && x.TypeID == 1
+					where x.SourceID == (int)PmtSource.Patient && x.TypeID == (int)PmtType.Payment
 					orderby x.PosOrdinal
 					select x).ToList();
 		}
@@ -252,7 +252,7 @@ namespace NorroTra.Modules.Pos
 		public static PmtMethod GetPatCcMethod()
 		{
 			IEnumerable<PmtMethod> enumerable = from x in PmtMethodList
-				where x.SourceID == 3 && x.TypeID == 1
+				where x.SourceID == (int)PmtSource.Patient && x.TypeID == (int)PmtType.Payment
 				select x;
 			foreach (PmtMethod item in enumerable)
 			{

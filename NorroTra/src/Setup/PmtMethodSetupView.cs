@@ -186,7 +186,7 @@ namespace NorroTra.Modules.Setup
             {
                 // The full list is sorted by Code and excludes type 3. The POS list keeps the
                 // order it comes back in, which is the order the drag-and-drop reorder saves.
-                foreach (var item in TheUser.Location.GetPmtMethodList(!InactiveVisible).Where(x => x.TypeID != 3).OrderBy(x => x.Code))
+                foreach (var item in TheUser.Location.GetPmtMethodList(!InactiveVisible).Where(x => x.TypeID != (int)PmtType.Refund).OrderBy(x => x.Code))
                 {
                     this.AddRow(item);
                 }
@@ -243,7 +243,7 @@ namespace NorroTra.Modules.Setup
 
             // The swipe box stays visible once Swipe is set, even if Source or Type no longer
             // match this combination.
-            SwipeEditor.Visible = rec.Swipe || (SourceID == 3 && TypeID == 1);
+            SwipeEditor.Visible = rec.Swipe || (SourceID == (int)PmtSource.Patient && TypeID == (int)PmtType.Payment);
             
             // Locked records hide both the Activate button and Delete. The unlocked branch below
             // then overrides this, and AddMode runs after both; Delete is then hidden again for
