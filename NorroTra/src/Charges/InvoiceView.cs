@@ -593,7 +593,7 @@ namespace NorroTra.Modules.Charges
         {
             if ((r.SecCarrID > 0) && r.Forwarded && (r.BillToID == (int)CydeVo.BillTo.Secondary) && r.Hold)
             {
-                if (pmts.Where(x => x.ChargeID == r.ChargeID && x.SourceID == 2).Any()) { return false; }
+                if (pmts.Where(x => x.ChargeID == r.ChargeID && x.SourceID == (int)CydeVo.PmtSource.Secondary).Any()) { return false; }
 
                 return true;
             }

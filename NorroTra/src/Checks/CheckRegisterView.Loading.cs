@@ -433,8 +433,8 @@ namespace NorroTra.Modules.Checks
       d.NewStatusID = 1;
       d.NewHold = false;
       // pmts holds only this charge's payments, filtered by the caller.
-      var fmPri = pmts.Any(x => x.SourceID == 1);
-      var fmSec = pmts.Any(x => x.SourceID == 2);
+      var fmPri = pmts.Any(x => x.SourceID == (int)PmtSource.Primary);
+      var fmSec = pmts.Any(x => x.SourceID == (int)PmtSource.Secondary);
       if (IsGroupCheck)
       {
         var layout = VisitGrid.DisplayLayout;
