@@ -555,7 +555,7 @@ namespace CalroRio
                             menu.AddButton(FledgerPmt.refundrcpt, "Print Refund Receipt", Methods.GetAppImage(Images.Img.TextDoc));
                         }
                     }
-                    if (ep.TypeID == 1 && ep.Applied > 0 && ep.Amount >= 0 && ep.Refunded == 0)
+                    if (ep.TypeID == (int)PmtType.Payment && ep.Applied > 0 && ep.Amount >= 0 && ep.Refunded == 0)
                     {
                         menu.AddButton(FledgerPmt.unapply, "Unapply " + ObjName, Methods.GetAppImage(Images.Img.UnapplyPayment));
                     }
@@ -834,14 +834,14 @@ namespace CalroRio
                     if (ep == null)
                         return;
 
-                    if (ep.TypeID == 1)
+                    if (ep.TypeID == (int)PmtType.Payment)
                     {
                         menu.AddButton(FledgerPmtChg.unapply, "Unapply " + ObjName, Methods.GetAppImage(Images.Img.UnapplyPayment));
                     }
 
                     // Transfer needs a positive unapplied credit on the payment and is never
                     // offered for autopay items.
-                    if (ep.TypeID == 1 && ep.Credit > 0 && !cp.AutoPay)
+                    if (ep.TypeID == (int)PmtType.Payment && ep.Credit > 0 && !cp.AutoPay)
                     {
                         menu.SetValue("MaxXferAmount", ep.Credit);
                         menu.AddButton(FledgerPmtChg.transferpmt, "Transfer " + ObjName, Methods.GetAppImage(Images.Img.TransferPmt));
@@ -855,7 +855,7 @@ namespace CalroRio
                         menu.AddButton(FledgerPmtChg.voidit, "Void " + ObjName, Methods.GetAppImage(Images.Img.Delete));
                     }
                 }
-                else if (cp.TypeID == 1)
+                else if (cp.TypeID == (int)PmtType.Payment)
                 {
                     // This branch covers insurance check payments (TypeID 1 with a CheckID).
                     menu.SetValue("CarrierLabel", MyLoc.GetCarrierLabel(GetCarrierIdForCheck(cp.CheckID)));
@@ -896,7 +896,7 @@ namespace CalroRio
 
                     menu.AddButton(FledgerPmtChg.check, "Go To Insurance Check", Methods.GetAppImage("carrier_check"));
                 }
-                else if (cp.TypeID == 3)
+                else if (cp.TypeID == (int)PmtType.Refund)
                 {
                     menu.SetValue("CarrierID", GetCarrierIdForCheck(cp.CheckID));
                     menu.AddButton(FledgerPmtChg.goto_refund, "Go To Carrier Refund", Methods.GetAppImage(Images.Img.RefundFunc));
