@@ -579,9 +579,9 @@ namespace NorroTra
                         {
                             // Source ID 1 goes with Primary and 2 with Secondary; type ID 1 here
                             // marks payment rows.
-                            if (ugr.GSourceID() != 1)
+                            if (ugr.GSourceID() != (int)PmtSource.Primary)
                                 continue;
-                            if (ugr.GTypeID() != 1)
+                            if (ugr.GTypeID() != (int)PmtType.Payment)
                                 continue;
                             if (ugr.GCode() != "PRI")
                                 continue;
@@ -591,9 +591,9 @@ namespace NorroTra
 
                         foreach (UltraGridRow ugr in cbo.Rows)
                         {
-                            if (ugr.GSourceID() != 1)
+                            if (ugr.GSourceID() != (int)PmtSource.Primary)
                                 continue;
-                            if (ugr.GTypeID() != 1)
+                            if (ugr.GTypeID() != (int)PmtType.Payment)
                                 continue;
                             if (!ugr.GCode().StartsWith("PRI"))
                                 continue;
@@ -603,9 +603,9 @@ namespace NorroTra
 
                         foreach (UltraGridRow ugr in cbo.Rows)
                         {
-                            if (ugr.GSourceID() != 1)
+                            if (ugr.GSourceID() != (int)PmtSource.Primary)
                                 continue;
-                            if (ugr.GTypeID() != 1)
+                            if (ugr.GTypeID() != (int)PmtType.Payment)
                                 continue;
                             cbo.Value = ugr.GId();
                             return;
@@ -618,9 +618,9 @@ namespace NorroTra
                     {
                         foreach (UltraGridRow ugr in cbo.Rows)
                         {
-                            if (ugr.GSourceID() != 2)
+                            if (ugr.GSourceID() != (int)PmtSource.Secondary)
                                 continue;
-                            if (ugr.GTypeID() != 1)
+                            if (ugr.GTypeID() != (int)PmtType.Payment)
                                 continue;
                             if (ugr.GCode() != "SEC")
                                 continue;
@@ -630,9 +630,9 @@ namespace NorroTra
 
                         foreach (UltraGridRow ugr in cbo.Rows)
                         {
-                            if (ugr.GSourceID() != 2)
+                            if (ugr.GSourceID() != (int)PmtSource.Secondary)
                                 continue;
-                            if (ugr.GTypeID() != 1)
+                            if (ugr.GTypeID() != (int)PmtType.Payment)
                                 continue;
                             if (!ugr.GCode().StartsWith("SEC"))
                                 continue;
@@ -642,9 +642,9 @@ namespace NorroTra
 
                         foreach (UltraGridRow ugr in cbo.Rows)
                         {
-                            if (ugr.GSourceID() != 2)
+                            if (ugr.GSourceID() != (int)PmtSource.Secondary)
                                 continue;
-                            if (ugr.GTypeID() != 1)
+                            if (ugr.GTypeID() != (int)PmtType.Payment)
                                 continue;
                             cbo.Value = ugr.GId();
                             return;
@@ -671,9 +671,9 @@ namespace NorroTra
                     {
                         foreach (UltraGridRow ugr in cbo.Rows)
                         {
-                            if (ugr.GSourceID() != 1)
+                            if (ugr.GSourceID() != (int)PmtSource.Primary)
                                 continue;
-                            if (ugr.GTypeID() != 2)
+                            if (ugr.GTypeID() != (int)PmtType.Adjustment)
                                 continue;
                             if (ugr.GCode() != "PRIADJ")
                                 continue;
@@ -683,9 +683,9 @@ namespace NorroTra
 
                         foreach (UltraGridRow ugr in cbo.Rows)
                         {
-                            if (ugr.GSourceID() != 1)
+                            if (ugr.GSourceID() != (int)PmtSource.Primary)
                                 continue;
-                            if (ugr.GTypeID() != 2)
+                            if (ugr.GTypeID() != (int)PmtType.Adjustment)
                                 continue;
                             if (!ugr.GCode().StartsWith("PRI"))
                                 continue;
@@ -695,9 +695,9 @@ namespace NorroTra
 
                         foreach (UltraGridRow ugr in cbo.Rows)
                         {
-                            if (ugr.GSourceID() != 1)
+                            if (ugr.GSourceID() != (int)PmtSource.Primary)
                                 continue;
-                            if (ugr.GTypeID() != 2)
+                            if (ugr.GTypeID() != (int)PmtType.Adjustment)
                                 continue;
                             cbo.Value = ugr.GId();
                             return;
@@ -710,9 +710,9 @@ namespace NorroTra
                     {
                         foreach (UltraGridRow ugr in cbo.Rows)
                         {
-                            if (ugr.GSourceID() != 2)
+                            if (ugr.GSourceID() != (int)PmtSource.Secondary)
                                 continue;
-                            if (ugr.GTypeID() != 2)
+                            if (ugr.GTypeID() != (int)PmtType.Adjustment)
                                 continue;
                             if (ugr.GCode() != "SECADJ")
                                 continue;
@@ -722,9 +722,9 @@ namespace NorroTra
 
                         foreach (UltraGridRow ugr in cbo.Rows)
                         {
-                            if (ugr.GSourceID() != 2)
+                            if (ugr.GSourceID() != (int)PmtSource.Secondary)
                                 continue;
-                            if (ugr.GTypeID() != 2)
+                            if (ugr.GTypeID() != (int)PmtType.Adjustment)
                                 continue;
                             if (!ugr.GCode().StartsWith("SEC"))
                                 continue;
@@ -734,9 +734,9 @@ namespace NorroTra
 
                         foreach (UltraGridRow ugr in cbo.Rows)
                         {
-                            if (ugr.GSourceID() != 2)
+                            if (ugr.GSourceID() != (int)PmtSource.Secondary)
                                 continue;
-                            if (ugr.GTypeID() != 2)
+                            if (ugr.GTypeID() != (int)PmtType.Adjustment)
                                 continue;
                             cbo.Value = ugr.GId();
                             return;
