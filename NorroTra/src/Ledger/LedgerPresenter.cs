@@ -647,7 +647,7 @@ namespace NorroTra.Modules.Ledger
             // A balance row is matched as a check first, then a payment, then a charge. A TypeID
             // of 3 is passed as the last flag of the check menu.
             if (e.Row.GCheckID() > 0)
-                TheUser.MainPresenter.LoadCheckFunc(e.Menu, e.Grid, View.Font, e.Row.GCheckID(), 0, e.Row.GTypeID() == 3);
+                TheUser.MainPresenter.LoadCheckFunc(e.Menu, e.Grid, View.Font, e.Row.GCheckID(), 0, e.Row.GTypeID() == (int)PmtType.Refund);
             else if(e.Row.GPmtID() > 0)
                 TheUser.MainPresenter.LoadPmtFunc(e.Menu, e.Grid, View.Font, "payment", e.Row.GPmtID());
             else if (e.Row.GChargeID() > 0)
