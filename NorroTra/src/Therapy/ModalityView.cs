@@ -536,7 +536,7 @@ namespace NorroTra.Modules.Therapy
 
         private void DataGrid_InitializeRow(object sender, InitializeRowEventArgs e)
         {
-            if (e.Row.Band.Index == 0)
+            if (e.Row.Band.Index == BandModality)
             {
                 // A green empty square marks a modality performed last visit but not yet this
                 // visit. Once it is performed, the normal check is shown.
