@@ -362,14 +362,14 @@ namespace NorroTra.Modules.Ledger
             {
                 switch (m_row.GInt("TypeID"))
                 {
-                    case 1:
+                    case (int)PmtType.Payment:
                         paid += m_row.GAmount();
                         refund += m_row.GDec("Refunded");
                         break;
-                    case 2:
+                    case (int)PmtType.Adjustment:
                         adj += m_row.GAmount();
                         break;
-                    case 4:
+                    case (int)PmtType.WriteOff:
                         woff += m_row.GAmount();
                         break;
                 }
