@@ -656,8 +656,8 @@ namespace CalroRio
 
                 if (currCase != null) {
                     // Load the care calculator.
-                    if (currCase.PatientFinCat.GetPatientInsID(1) > 0) {
-                        LoadPatientInsCareCalc(PatientID, currCase.PatientFinCat.GetPatientInsID(1), currCase.PatientFinCat.ID,
+                    if (currCase.PatientFinCat.GetPatientInsID((int)BillTo.Primary) > 0) {
+                        LoadPatientInsCareCalc(PatientID, currCase.PatientFinCat.GetPatientInsID((int)BillTo.Primary), currCase.PatientFinCat.ID,
                             currCase.PatientFinCat.FeeSchedID);
                     }
                     else {

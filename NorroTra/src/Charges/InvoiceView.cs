@@ -211,11 +211,11 @@ namespace NorroTra.Modules.Charges
                     {
                         // Prefixes the case's primary and secondary carriers with PRI or SEC so
                         // they can be told apart in the list.
-                        if (dr.RPatientInsID() == Pat.GetCase(PatientCaseID).PatientFinCat.GetPatientInsID(1))
+                        if (dr.RPatientInsID() == Pat.GetCase(PatientCaseID).PatientFinCat.GetPatientInsID((int)CydeVo.BillTo.Primary))
                         {
                             act = "PRI";
                         }
-                        else if (dr.RPatientInsID() == Pat.GetCase(PatientCaseID).PatientFinCat.GetPatientInsID(2))
+                        else if (dr.RPatientInsID() == Pat.GetCase(PatientCaseID).PatientFinCat.GetPatientInsID((int)CydeVo.BillTo.Secondary))
                         {
                             act = "SEC";
                         }

@@ -239,13 +239,13 @@ namespace NorroTra.Modules.PatientInfo
         {
             foreach (IPatientCaseViewModel r in PatientData.GetCases())
             {
-                if (r.IsDefault && r.PatientFinCat.GetPatientInsID(1) == PatientInsID)
+                if (r.IsDefault && r.PatientFinCat.GetPatientInsID((int)BillTo.Primary) == PatientInsID)
                 {
                     PriOrSecLabel.Text = "PRIMARY";
                     PriOrSecLabel.Visible = true;
                     return;
                 }
-                if (r.IsDefault & r.PatientFinCat.GetPatientInsID(2) == PatientInsID)
+                if (r.IsDefault & r.PatientFinCat.GetPatientInsID((int)BillTo.Secondary) == PatientInsID)
                 {
                     PriOrSecLabel.Text = "SECONDARY";
                     PriOrSecLabel.Visible = true;

@@ -523,7 +523,7 @@ namespace NorroTra.Model
         /// <summary>
         /// BillToID 1 is taken as the primary carrier here and in PriCarrierID.
         /// </summary>
-        public bool HasCarrier { get { return GetPatientInsID(1) > 0; } }
+        public bool HasCarrier { get { return GetPatientInsID((int)CydeVo.BillTo.Primary) > 0; } }
 
         /// <summary>
         /// Each read opens a database connection; it returns 0 when there is no primary entry or
@@ -533,7 +533,7 @@ namespace NorroTra.Model
         {
             get
             {
-                if (GetPatientInsID(1) == 0)
+                if (GetPatientInsID((int)CydeVo.BillTo.Primary) == 0)
                 {
                     return 0;
                 }
@@ -542,7 +542,7 @@ namespace NorroTra.Model
                 {
                     using (CydeVo.InsuranceBp bp = new CydeVo.InsuranceBp(TheUser.ConnectionString))
                     {
-                        return bp.GetPatientIns(GetPatientInsID(1)).CarrierID;
+                        return bp.GetPatientIns(GetPatientInsID((int)CydeVo.BillTo.Primary)).CarrierID;
                     }
                 }
                 catch (Exception ex)
