@@ -1432,7 +1432,7 @@ namespace CalroRio
                     if (Methods.AskUnapply("unapply all " + PatientDesc.ToLower() + " payments from Charge #" 
                         + ChargeID.ToString(), Title))
                     {
-                        if (Methods.UnapplyPayment(0, ChargeID, 3, 1))
+                        if (Methods.UnapplyPayment(0, ChargeID, (int)PmtSource.Patient, (int)PmtType.Payment))
                         {
                             TheUser.MainPresenter.CheckChkRegAffected(ChargeID, 0);
                             return true;
@@ -1444,7 +1444,7 @@ namespace CalroRio
                     if (Methods.AskUnapply("unapply all " + PatientDesc.ToLower() + " adjustments from Charge #"
                         + ChargeID.ToString(), Title))
                     {
-                        if (Methods.UnapplyPayment(0, ChargeID, 3, 2))
+                        if (Methods.UnapplyPayment(0, ChargeID, (int)PmtSource.Patient, (int)PmtType.Adjustment))
                         {
                             TheUser.MainPresenter.CheckChkRegAffected(ChargeID, 0);
                             return true;
@@ -1456,7 +1456,7 @@ namespace CalroRio
                     if (Methods.AskUnapply("unapply all " + PatientDesc.ToLower() + " write-offs from Charge #"
                         + ChargeID.ToString(), Title))
                     {
-                        if (Methods.UnapplyPayment(0, ChargeID, 3, 4))
+                        if (Methods.UnapplyPayment(0, ChargeID, (int)PmtSource.Patient, (int)PmtType.WriteOff))
                         {
                             TheUser.MainPresenter.CheckChkRegAffected(ChargeID, 0);
                             return true;
