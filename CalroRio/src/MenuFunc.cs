@@ -1723,7 +1723,7 @@ namespace CalroRio
                     {
                         using (ChargeBp cbp = new ChargeBp(TheUser.ConnectionString))
                         {
-                            cbp.UpdateChargeBillToID(ChargeID, 3);
+                            cbp.UpdateChargeBillToID(ChargeID, (int)BillTo.Patient);
                         }
                     }
                     catch (Exception ex)

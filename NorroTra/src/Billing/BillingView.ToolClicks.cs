@@ -455,7 +455,7 @@ namespace NorroTra.Modules.Billing
                         }
                         using (var cb = new ChargeBp(TheUser.ConnectionString))
                         {
-                            cb.UpdateChargeBillToID(Convert.ToInt32(m.GetValue("ChargeID")), 3);
+                            cb.UpdateChargeBillToID(Convert.ToInt32(m.GetValue("ChargeID")), (int)BillTo.Patient);
                         }
                         // After a bill-to change the whole list reloads instead of rows being
                         // edited in place.
@@ -630,7 +630,7 @@ namespace NorroTra.Modules.Billing
                         }
                         using (var cb = new ChargeBp(TheUser.ConnectionString))
                         {
-                            cb.UpdateChargeListBillToID(chgIDs, 3);
+                            cb.UpdateChargeListBillToID(chgIDs, (int)BillTo.Patient);
                         }
                         // A full reload follows because bill-to changes are not mirrored row by
                         // row.
