@@ -454,9 +454,9 @@ namespace NorroTra.Modules.Reports
             using(PaymentBp bp = new(TheUser.ConnectionString))
             {
                 // Patient ID 0 is passed here when any patient's payment on that date may match.
-                // The meaning of the literal arguments 3, 1, 1 is defined by PaymentBp. The final
+                // The meaning of the literal page argument 1 is defined by PaymentBp. The final
                 // count caps the list at 100.
-                List<PmtLess> payments = bp.GetPaymentList(PatientID, PaymentDate, PaymentDate, 3, 1, 1, 100, false);
+                List<PmtLess> payments = bp.GetPaymentList(PatientID, PaymentDate, PaymentDate, (int)PmtSource.Patient, (int)PmtType.Payment, 1, 100, false);
                 if(payments.Count == 0) { return null; }
                 DataTable dt = new DataTable();
                 dt.Columns.Add("PmtID", typeof(int));
@@ -481,7 +481,7 @@ namespace NorroTra.Modules.Reports
         {
             using(PaymentBp bp = new(TheUser.ConnectionString))
             {
-                List<PmtLess> payments = bp.GetPaymentList(PatientID, DateFrom, DateTo, 3, 1, 1, 100, false);
+                List<PmtLess> payments = bp.GetPaymentList(PatientID, DateFrom, DateTo, (int)PmtSource.Patient, (int)PmtType.Payment, 1, 100, false);
                 if(payments.Count == 0) { return null; }
                 DataTable dt = new DataTable();
                 dt.Columns.Add("PmtID", typeof(int));
@@ -529,7 +529,7 @@ namespace NorroTra.Modules.Reports
             {
                 // Only the first 5 payments returned are checked. A matching payment beyond that
                 // limit is not found, and 0 is returned.
-                List<PmtLess> payments = bp.GetPaymentList(PatientID, PaymentDate, PaymentDate, 3, 1, 1, 5, false);
+                List<PmtLess> payments = bp.GetPaymentList(PatientID, PaymentDate, PaymentDate, (int)PmtSource.Patient, (int)PmtType.Payment, 1, 5, false);
                 foreach(PmtLess pmt in payments)
                 {
                     if(pmt.Amount == Amount && pmt.TransactionID.Length == 0) { return pmt.PmtID; }

@@ -596,7 +596,7 @@ namespace NorroTra.Model
             {
                 // Asks for up to a year back. The result is re-sorted by PaymentDate here rather
                 // than relying on the service's order, and null means no payment was found.
-                var pmts = bp.GetPaymentList(PatientID, DateTime.Now.AddYears(-1), null, 3, 1, false);
+                var pmts = bp.GetPaymentList(PatientID, DateTime.Now.AddYears(-1), null, (int)PmtSource.Patient, (int)PmtType.Payment, false);
                 if (pmts.Count > 0)
                 {
                     return pmts.OrderByDescending(x => x.PaymentDate).First();
