@@ -86,8 +86,8 @@ namespace NorroTra.Modules.Ern
             }
             else
             {
-                priMethodId = GetPmtMethodId(1, 1, "PRI");
-                secMethodId = GetPmtMethodId(2, 1, "SEC");
+                priMethodId = GetPmtMethodId((int)PmtSource.Primary, (int)PmtType.Payment, "PRI");
+                secMethodId = GetPmtMethodId((int)PmtSource.Secondary, (int)PmtType.Payment, "SEC");
             }
 
             if (AdjMethodID > 0)
@@ -97,8 +97,8 @@ namespace NorroTra.Modules.Ern
             }
             else
             {
-                priAdjMethodId = GetPmtMethodId(1, 2, "PRIADJ");
-                secAdjMethodId = GetPmtMethodId(2, 2, "SECADJ");
+                priAdjMethodId = GetPmtMethodId((int)PmtSource.Primary, (int)PmtType.Adjustment, "PRIADJ");
+                secAdjMethodId = GetPmtMethodId((int)PmtSource.Secondary, (int)PmtType.Adjustment, "SECADJ");
             }
 
             var pdRecords = bp2.GetErnCheckTranDetail(ErnCheckID, priMethodId, priAdjMethodId, secMethodId, secAdjMethodId);
