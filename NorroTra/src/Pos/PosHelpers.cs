@@ -146,18 +146,18 @@ namespace NorroTra.Modules.Pos
 					list.Add(new CodeAndDesc(paymentProfile.ID.ToString(), string.Format("{0} {1}", paymentProfile.PaymentMethod, paymentProfile.AccountNo)));
 				}
 			}
-			int num = 0;
+			int ccMethodId = 0;
 			foreach (PmtMethod item in pmtMethodListForPos)
 			{
 				list.Add(new CodeAndDesc("MethodID=" + item.ID, item.Code));
 				if (item.Code == "CC")
 				{
-					num = item.ID;
+					ccMethodId = item.ID;
 				}
 			}
-			if (num > 0)
+			if (ccMethodId > 0)
 			{
-				list.Add(new CodeAndDesc("MethodID=" + num + "manual", "Manual CC"));
+				list.Add(new CodeAndDesc("MethodID=" + ccMethodId + "manual", "Manual CC"));
 			}
 			return list;
 		}
@@ -261,18 +261,18 @@ namespace NorroTra.Modules.Pos
 					return item;
 				}
 			}
-			foreach (PmtMethod item2 in enumerable)
+			foreach (PmtMethod item in enumerable)
 			{
-				if (item2.Active && item2.Swipe && item2.Code.EndsWith("CC"))
+				if (item.Active && item.Swipe && item.Code.EndsWith("CC"))
 				{
-					return item2;
+					return item;
 				}
 			}
-			foreach (PmtMethod item3 in enumerable)
+			foreach (PmtMethod item in enumerable)
 			{
-				if (item3.Active && item3.Swipe)
+				if (item.Active && item.Swipe)
 				{
-					return item3;
+					return item;
 				}
 			}
 			return null;
@@ -292,20 +292,20 @@ namespace NorroTra.Modules.Pos
 				}
 				// Defaults to credit. A missing POS record or a blank CreditOrDebit is voided as
 				// credit, and anything else is sent as a POS return.
-				string text = "C";
+				string creditOrDebit = "C";
 				using (PosBp posBp = new PosBp(TheUser.ConnectionString))
 				{
 					PosTransaction posTransactionByRefID = posBp.GetPosTransactionByRefID(pmt.PmtID);
 					if (posTransactionByRefID != null)
 					{
-						text = posTransactionByRefID.CreditOrDebit;
-						if (text.Length == 0)
+						creditOrDebit = posTransactionByRefID.CreditOrDebit;
+						if (creditOrDebit.Length == 0)
 						{
-							text = "C";
+							creditOrDebit = "C";
 						}
 					}
 				}
-				if (text == "C")
+				if (creditOrDebit == "C")
 				{
 					processTransaction.Void(pmt.TransactionID);
 				}
@@ -370,7 +370,7 @@ namespace NorroTra.Modules.Pos
 						Methods.DisplayMsg(success.Reason);
 						return null;
 					}
-					string text = "";
+					string creditOrDebit = "";
 					// The processor comes from the stored POS record. If there is no record, or
 					// the processor is not "OE" or "FORTIS", no gateway call is made. The
 					// transaction is then returned with whatever Success state Initialize left.
@@ -380,10 +380,10 @@ namespace NorroTra.Modules.Pos
 						PosTransaction posTransactionByRefID = posBp.GetPosTransactionByRefID(pmt.PmtID);
 						if (posTransactionByRefID != null)
 						{
-							text = posTransactionByRefID.CreditOrDebit;
-							if (text.Length == 0)
+							creditOrDebit = posTransactionByRefID.CreditOrDebit;
+							if (creditOrDebit.Length == 0)
 							{
-								text = "C";
+								creditOrDebit = "C";
 							}
 							if (posTransactionByRefID.Processor == "OE")
 							{
@@ -399,7 +399,7 @@ namespace NorroTra.Modules.Pos
 					// station. Credit refunds are keyed against the original transaction ID.
 					if (merch == Merch.OpenEdge)
 					{
-						if (text == "D")
+						if (creditOrDebit == "D")
 						{
 							if (!TheUser.Location.IsPosStation())
 							{
@@ -429,10 +429,10 @@ namespace NorroTra.Modules.Pos
 
 		public static bool CreateRefund(int PatientID, DateTime RefDate, decimal RefundAmount, string Reason, int PmtID, List<RefundChargeApp> ChargeApps, bool Manual)
 		{
-			// num stays 0 unless a charge application includes a write-off. In that case the first
+			// writeOffMethodId stays 0 unless a charge application includes a write-off. In that case the first
 			// patient write-off method is required, and the refund is refused if none is
 			// configured.
-			int num = 0;
+			int writeOffMethodId = 0;
 			if ((from x in ChargeApps
 				where x.WriteOff
 				select x).Any())
@@ -443,7 +443,7 @@ namespace NorroTra.Modules.Pos
 					Methods.DisplayMsg("Patient Write-Off method does not exist.  Please enter one in system setup.");
 					return false;
 				}
-				num = pmtMethodList[0].ID;
+				writeOffMethodId = pmtMethodList[0].ID;
 			}
 			Payment payment;
 			using (PaymentBp paymentBp = new PaymentBp(TheUser.ConnectionString))
@@ -482,10 +482,10 @@ namespace NorroTra.Modules.Pos
 			}
 			try
 			{
-				int num2;
+				int refundId;
 				using (PaymentBp paymentBp2 = new PaymentBp(TheUser.ConnectionString))
 				{
-					num2 = paymentBp2.CreateRefund(PatientID, num, PmtID, TheUser.UserLogin, RefundAmount, Reason, RefDate, ChargeApps);
+					refundId = paymentBp2.CreateRefund(PatientID, writeOffMethodId, PmtID, TheUser.UserLogin, RefundAmount, Reason, RefDate, ChargeApps);
 				}
 				// processTransaction is non-null only when a gateway refund succeeded. The POS
 				// record is then linked to the new refund ID, and the transaction values and
@@ -496,10 +496,10 @@ namespace NorroTra.Modules.Pos
 					{
 						if (processTransaction.PosID > 0)
 						{
-							paymentBp3.UpdatePosTransactionRefID(processTransaction.PosID, num2);
+							paymentBp3.UpdatePosTransactionRefID(processTransaction.PosID, refundId);
 						}
 					}
-					UpdateRefundTransactionValues(num2, processTransaction);
+					UpdateRefundTransactionValues(refundId, processTransaction);
 					// Prefers the processor's Receipt and falls back to ReceiptText. If both are
 					// empty, no receipt is shown.
 					if (processTransaction.Receipt.Length > 0)
@@ -524,14 +524,14 @@ namespace NorroTra.Modules.Pos
 		{
 			try
 			{
-				int num;
+				int refundCheckId;
 				using (CarrierBp carrierBp = new CarrierBp(TheUser.ConnectionString))
 				{
-					num = carrierBp.CreateCarrierRefund(TheUser.UserLogin, RefDate, CheckID, Amount, Reason, PmtMethodID, AdjMethodID);
+					refundCheckId = carrierBp.CreateCarrierRefund(TheUser.UserLogin, RefDate, CheckID, Amount, Reason, PmtMethodID, AdjMethodID);
 				}
 				// A zero ID from CreateCarrierRefund means nothing was created, so no detail is
 				// posted.
-				if (num == 0)
+				if (refundCheckId == 0)
 				{
 					return false;
 				}
@@ -547,7 +547,7 @@ namespace NorroTra.Modules.Pos
 							checkBp.UpdateCheckDetail(new CheckPatient(), new CheckDetail
 							{
 								User = TheUser.UserLogin,
-								CheckID = num,
+								CheckID = refundCheckId,
 								ChargeID = chargeDetail.ChargeID,
 								Amount = chargeDetail.Amount,
 								Allowed = chargeDetail.Amount,
@@ -571,10 +571,10 @@ namespace NorroTra.Modules.Pos
 								Forwarded = false,
 								Memo = ""
 							});
-							checkBp.ApplyCheck(num, TheUser.UserLogin);
+							checkBp.ApplyCheck(refundCheckId, TheUser.UserLogin);
 						}
 						// Earlier adjustments or write-offs are looked up on the original check
-						// (CheckID), not the new refund check (num), and voided individually.
+						// (CheckID), not the new refund check (refundCheckId), and voided individually.
 						if (item.VoidPrevAdj || item.VoidPrevWriteOff)
 						{
 							CheckDetail checkDetailForCharge = checkBp.GetCheckDetailForCharge(CheckID, chargeDetail.ChargeID);
@@ -622,7 +622,7 @@ namespace NorroTra.Modules.Pos
 			{
 				XtraReport xtraReport = new CcReceiptSingleField();
 				Image image = null;
-				bool flag = false;
+				bool signatureCaptured = false;
 				// Receipt text beginning with "+" is raw OpenEdge receipt data and is formatted
 				// before display.
 				if (ReceiptText.StartsWith("+"))
@@ -638,7 +638,7 @@ namespace NorroTra.Modules.Pos
 				// because Image.FromStream needs its stream kept open for the image's lifetime.
 				if (Sig.Length > 0)
 				{
-					flag = true;
+					signatureCaptured = true;
 					try
 					{
 						byte[] buffer = Convert.FromBase64String(Sig);
@@ -659,9 +659,9 @@ namespace NorroTra.Modules.Pos
 				IReportView reportView = TheUser.GetReportView();
 				// The title notes a captured signature whenever Sig is non-empty, even if decoding
 				// it failed.
-				ControlForm obj = Methods.InitializeForm(reportView, "Credit Card Receipt" + (flag ? " - SIGNATURE CAPTURED" : ""), printImmediately: true);
+				ControlForm form = Methods.InitializeForm(reportView, "Credit Card Receipt" + (signatureCaptured ? " - SIGNATURE CAPTURED" : ""), printImmediately: true);
 				reportView.Initialize(xtraReport, PatientID, EmailContent, "", receiptEmailHtml);
-				TheUser.MainPresenter.SlickLoadForm(obj);
+				TheUser.MainPresenter.SlickLoadForm(form);
 				if (image != null)
 				{
 					using (ControlForm controlForm = new ControlForm())
@@ -710,19 +710,19 @@ namespace NorroTra.Modules.Pos
 					}
 					using (PosBp posBp = new PosBp(TheUser.ConnectionString))
 					{
-						string text = "";
+						string receiptText = "";
 						string signature = "";
 						PosTransaction posTransactionByTransactionID = posBp.GetPosTransactionByTransactionID(refund.TransactionID);
 						if (posTransactionByTransactionID != null)
 						{
-							text = posTransactionByTransactionID.ReceiptText;
+							receiptText = posTransactionByTransactionID.ReceiptText;
 							signature = posBp.GetPosTransactionSignature(posTransactionByTransactionID.ID);
 						}
 						// With no stored POS receipt text, this falls back to a generic patient
 						// receipt for VisitDate.
-						if (text.Length > 0)
+						if (receiptText.Length > 0)
 						{
-							ShowOpenEdgePosReceipt(PatientID, text, signature);
+							ShowOpenEdgePosReceipt(PatientID, receiptText, signature);
 						}
 						else
 						{
@@ -759,58 +759,58 @@ namespace NorroTra.Modules.Pos
 				{
 					return;
 				}
-				string statementSetting = MyLoc.GetStatementSetting("Address").TitleCase();
-				string statementSetting2 = MyLoc.GetStatementSetting("Address2").TitleCase();
-				string statementSetting3 = MyLoc.GetStatementSetting("City").TitleCase();
-				string statementSetting4 = MyLoc.GetStatementSetting("State");
-				string statementSetting5 = MyLoc.GetStatementSetting("Zip");
-				string text;
+				string address = MyLoc.GetStatementSetting("Address").TitleCase();
+				string address2 = MyLoc.GetStatementSetting("Address2").TitleCase();
+				string city = MyLoc.GetStatementSetting("City").TitleCase();
+				string state = MyLoc.GetStatementSetting("State");
+				string zip = MyLoc.GetStatementSetting("Zip");
+				string html;
 				using (CommonBp commonBp = new CommonBp(TheUser.ConnectionString))
 				{
-					text = commonBp.GetHtmlTemplate("Payment Receipt w/ Signature");
+					html = commonBp.GetHtmlTemplate("Payment Receipt w/ Signature");
 				}
-				text = text.Replace("$COMPANY$", MyLoc.GetStatementSetting("Company"));
+				html = html.Replace("$COMPANY$", MyLoc.GetStatementSetting("Company"));
 				// The second address line is added after an HTML break only when it is present.
-				if (statementSetting2.Length > 0)
+				if (address2.Length > 0)
 				{
-					text = text.Replace("$ADDRESS$", statementSetting + "<br>" + statementSetting2);
+					html = html.Replace("$ADDRESS$", address + "<br>" + address2);
 				}
 				else
 				{
-					text = text.Replace("$ADDRESS$", statementSetting);
+					html = html.Replace("$ADDRESS$", address);
 				}
-				text = text.Replace("$CITYLINE$", statementSetting3 + ", " + statementSetting4 + " " + statementSetting5);
-				text = text.Replace("$PHONE$", MyLoc.GetStatementSetting("Phone").FormatPhone(includeParen: true));
+				html = html.Replace("$CITYLINE$", city + ", " + state + " " + zip);
+				html = html.Replace("$PHONE$", MyLoc.GetStatementSetting("Phone").FormatPhone(includeParen: true));
 				// EntryDate is shifted by the location's UTC offset in hours, so it is stored in
 				// UTC. For example, 15:00 with an offset of -5 prints as 10:00.
-				text = text.Replace("$DATE$", posTransaction.EntryDate.AddHours(MyLoc.UtcOffset).NiceDateTime());
-				text = text.Replace("$AMOUNT$", posTransaction.Amount.ToString("c"));
-				text = text.Replace("$STATUS$", posTransaction.ResultMsg);
-				text = text.Replace("$AUTHID$", posTransaction.AuthNo.ToUpper());
+				html = html.Replace("$DATE$", posTransaction.EntryDate.AddHours(MyLoc.UtcOffset).NiceDateTime());
+				html = html.Replace("$AMOUNT$", posTransaction.Amount.ToString("c"));
+				html = html.Replace("$STATUS$", posTransaction.ResultMsg);
+				html = html.Replace("$AUTHID$", posTransaction.AuthNo.ToUpper());
 				// Always uses the Fortis transaction-ID lookup, whatever the record's processor
 				// is.
-				text = text.Replace("$TRANSACTIONID$", FortisHelpers.GetTransactionID(posTransaction.ID));
-				text = text.Replace("$ACCOUNTTYPE$", posTransaction.CardType.ToUpper());
-				text = text.Replace("$CARDNO$", posTransaction.CcLast4);
-				text = text.Replace("$ACCOUNTHOLDER$", posTransaction.NameOnCard);
+				html = html.Replace("$TRANSACTIONID$", FortisHelpers.GetTransactionID(posTransaction.ID));
+				html = html.Replace("$ACCOUNTTYPE$", posTransaction.CardType.ToUpper());
+				html = html.Replace("$CARDNO$", posTransaction.CcLast4);
+				html = html.Replace("$ACCOUNTHOLDER$", posTransaction.NameOnCard);
 				if (duplicate)
 				{
-					text = text.Replace("$DUPLICATE$", "<h3>***DUPLICATE***</h3>");
+					html = html.Replace("$DUPLICATE$", "<h3>***DUPLICATE***</h3>");
 				}
 				else
 				{
-					text = text.Replace("$DUPLICATE$", "");
+					html = html.Replace("$DUPLICATE$", "");
 				}
 				string EmailContent = "";
 				string receiptEmailHtml = Modules.Html.HtmlHelpers.GetReceiptEmailHtml(posTransaction.PatientID, ref EmailContent);
 				HtmlReport htmlReport = new HtmlReport();
-				htmlReport.Parameters["Body"].Value = text;
+				htmlReport.Parameters["Body"].Value = html;
 				htmlReport.Parameters["PageNoVisible"].Value = false;
 				htmlReport.CreateDocument();
 				IReportView reportView = TheUser.GetReportView();
-				ControlForm obj = Methods.InitializeForm(reportView, "Credit Card Receipt", printImmediately: true);
+				ControlForm form = Methods.InitializeForm(reportView, "Credit Card Receipt", printImmediately: true);
 				reportView.Initialize(htmlReport, posTransaction.PatientID, EmailContent, "", receiptEmailHtml);
-				TheUser.MainPresenter.SlickLoadForm(obj);
+				TheUser.MainPresenter.SlickLoadForm(form);
 			}
 			catch (Exception ex)
 			{
