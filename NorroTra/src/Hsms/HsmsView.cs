@@ -156,10 +156,10 @@ namespace NorroTra.Modules.Hsms
 				GetNotesEditor(Test).Text = Notes;
 				return;
 			}
-			var obj = GetView(Test, Observation);
-			if (obj != null)
+			var view = GetView(Test, Observation);
+			if (view != null)
 			{
-				obj.Notes = Notes;
+				view.Notes = Notes;
 			}
 
 
@@ -557,8 +557,8 @@ namespace NorroTra.Modules.Hsms
 					v.Right = false;
 					v.Fail = false;
 				}
-				var obj = this.GetTest(Test);
-				if (obj == null)
+				var exam = this.GetTest(Test);
+				if (exam == null)
 				{
 					var o = new ExamHsms(Test, "");
 					o.Passed = true;
@@ -567,21 +567,21 @@ namespace NorroTra.Modules.Hsms
 				}
 				else
 				{
-					obj.Passed = true;
-					obj.Pain = false;
+					exam.Passed = true;
+					exam.Pain = false;
 				}
 
 			}
 			else
 			{
-				var obj = this.GetTest(Test);
-				if (obj == null)
+				var exam = this.GetTest(Test);
+				if (exam == null)
 				{
 					this.ObsList.Add(new ExamHsms(Test, ""));
 				}
 				else
 				{
-					obj.Passed = false;
+					exam.Passed = false;
 				}
 			}
 			if (RunLoadData)
@@ -606,8 +606,8 @@ namespace NorroTra.Modules.Hsms
 					v.Right = false;
 					v.Fail = false;
 				}
-				var obj = this.GetTest(Test);
-				if (obj == null)
+				var exam = this.GetTest(Test);
+				if (exam == null)
 				{
 					var o = new ExamHsms(Test, "");
 					o.Passed = true;
@@ -616,22 +616,22 @@ namespace NorroTra.Modules.Hsms
 				}
 				else
 				{
-					obj.Passed = true;
-					obj.Pain = true;
+					exam.Passed = true;
+					exam.Pain = true;
 				}
 
 			}
 			else
 			{
-				var obj = this.GetTest(Test);
-				if (obj == null)
+				var exam = this.GetTest(Test);
+				if (exam == null)
 				{
 					this.ObsList.Add(new ExamHsms(Test, ""));
 				}
 				else
 				{
-					obj.Passed = false;
-					obj.Pain = false;
+					exam.Passed = false;
+					exam.Pain = false;
 				}
 			}
 			this.ValueChanged(this.ObsList);
@@ -653,8 +653,8 @@ namespace NorroTra.Modules.Hsms
 					v.Right = false;
 					v.Fail = false;
 				}
-				var obj = this.GetTest(Test);
-				if (obj == null)
+				var exam = this.GetTest(Test);
+				if (exam == null)
 				{
 					var o = new ExamHsms(Test, "");
 					o.Passed = false;
@@ -663,22 +663,22 @@ namespace NorroTra.Modules.Hsms
 				}
 				else
 				{
-					obj.Passed = false;
-					obj.Pain = true;
+					exam.Passed = false;
+					exam.Pain = true;
 				}
 
 			}
 			else
 			{
-				var obj = this.GetTest(Test);
-				if (obj == null)
+				var exam = this.GetTest(Test);
+				if (exam == null)
 				{
 					this.ObsList.Add(new ExamHsms(Test, ""));
 				}
 				else
 				{
-					obj.Passed = false;
-					obj.Pain = false;
+					exam.Passed = false;
+					exam.Pain = false;
 				}
 			}
 			if (RunLoadData)
@@ -820,8 +820,8 @@ namespace NorroTra.Modules.Hsms
 		{
 			this.ShowWaitCursor();
 			string Test = ((Infragistics.Win.Misc.UltraButton)sender).Parent.Tag.ToString();
-			var obj = this.GetTest(Test);
-			var passed = (obj == null ? true : (!obj.Passed || obj.Pain));
+			var exam = this.GetTest(Test);
+			var passed = (exam == null ? true : (!exam.Passed || exam.Pain));
 			this.Passed(Test, passed);
 			this.ShowDefaultCursor();
 		}
@@ -832,8 +832,8 @@ namespace NorroTra.Modules.Hsms
 		{
 			this.ShowWaitCursor();
 			string Test = ((Infragistics.Win.Misc.UltraButton)sender).Parent.Tag.ToString();
-			var obj = this.GetTest(Test);
-			var pass = (obj == null ? true : (!obj.Passed || !obj.Pain));
+			var exam = this.GetTest(Test);
+			var pass = (exam == null ? true : (!exam.Passed || !exam.Pain));
 			this.PassPain(Test, pass);
 			this.ShowDefaultCursor();
 		}
@@ -846,8 +846,8 @@ namespace NorroTra.Modules.Hsms
 		{
 			this.ShowWaitCursor();
 			string Test = ((Infragistics.Win.Misc.UltraButton)sender).Parent.Tag.ToString();
-			var obj = this.GetTest(Test);
-			var pain = (obj == null ? true : (obj.Passed || !obj.Pain));
+			var exam = this.GetTest(Test);
+			var pain = (exam == null ? true : (exam.Passed || !exam.Pain));
 			this.Unable(Test, pain);
 			this.ShowDefaultCursor();
 
@@ -863,8 +863,8 @@ namespace NorroTra.Modules.Hsms
 			this.ShowWaitCursor();
 			var editor = (Infragistics.Win.UltraWinEditors.UltraTextEditor)sender;
 			string Test = editor.Parent.Tag.ToString();
-			var obj = this.GetTest(Test);
-			if ((obj == null && editor.Text.Length > 0) || (obj != null && obj.Notes != editor.Text))
+			var exam = this.GetTest(Test);
+			if ((exam == null && editor.Text.Length > 0) || (exam != null && exam.Notes != editor.Text))
 			{
 				this.OnUpdateNotes?.Invoke(this, new HsmsNoteEventArgs(Test, "", editor.Text));
 			}

@@ -45,18 +45,18 @@ namespace NorroTra.Modules.Inventory
 
             NameEditor.Value = MyLoc.DmpoLabel;
 
-            string val = MyLoc.GetFacilitySetting("DmpoDiscPerc");
+            string setting = MyLoc.GetFacilitySetting("DmpoDiscPerc");
             // A missing or non-numeric stored value leaves the editor at its default rather than
             // throwing.
-            if (val.IsNumeric())
+            if (setting.IsNumeric())
             {
-                DiscPctEditor.Value = val;
+                DiscPctEditor.Value = setting;
             }
 
-            val = MyLoc.GetFacilitySetting("DmpoCapRate");
-            if (val.IsNumeric())
+            setting = MyLoc.GetFacilitySetting("DmpoCapRate");
+            if (setting.IsNumeric())
             {
-                CapRateEditor.Value = Convert.ToDecimal(val);
+                CapRateEditor.Value = Convert.ToDecimal(setting);
             }
 
             // Handlers are attached only after the stored values are loaded, so filling the

@@ -1061,20 +1061,20 @@ namespace NorroTra
         /// </summary>
         public static string GetDiagsField(List<CodeAndDesc> diagList)
         {
-            var val = "";
+            var diags = "";
             for (var i = 1; i <= 12; i++)
             {
                 foreach (var cad in diagList)
                 {
                     if (cad.Code == "Diag" + i && cad.Description.Length > 0)
                     {
-                        val = val + (val.Length > 0 ? ", " : "") + cad.Description;
+                        diags = diags + (diags.Length > 0 ? ", " : "") + cad.Description;
                         break;
                     }
                 }
             }
 
-            return val;
+            return diags;
         }
 
         /// <summary>

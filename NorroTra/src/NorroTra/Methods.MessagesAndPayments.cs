@@ -157,7 +157,7 @@ namespace NorroTra
                     msg = FormatRequestMessage(MyLoc.GetFacilitySetting("ReviewRequestNoRatingMessage"), myPatient, url);
                 }
 
-                var obj = new InsertReviewRequestQueryObj
+                var reviewRequest = new InsertReviewRequestQueryObj
                 {
                     FacilityID = MyLoc.FacilityID,
                     PatientID = myPatient.PatientID,
@@ -178,7 +178,7 @@ namespace NorroTra
                 };
                 using (var oSet = new CommonBp(TheUser.ConnectionString))
                 {
-                    var requestId = oSet.InsertReviewRequest(obj);
+                    var requestId = oSet.InsertReviewRequest(reviewRequest);
                     // An ID of 0 means the insert produced no row, so nothing is queued or sent
                     // and no message is shown.
                     if (requestId == 0)
@@ -205,10 +205,10 @@ namespace NorroTra
                     {
                         // The message is reloaded from the stored row so the text sent is exactly
                         // what was saved.
-                        var obj2 = oSet.GetReviewRequest(requestId);
+                        var savedRequest = oSet.GetReviewRequest(requestId);
                         // This public overload repeats the cell phone and two-way opt-in checks
                         // against the communications record before sending.
-                        var succ = SendSmsMessage(patientId, 0, obj2.RequestMessage, false);
+                        var succ = SendSmsMessage(patientId, 0, savedRequest.RequestMessage, false);
                         if (!succ.Value)
                         {
                             // The failure and its reason are recorded on the request row before
@@ -871,12 +871,12 @@ namespace NorroTra
         private static CydeVo.Model.TransferPaymentResult TransferPmt(int FromPaymentID, int FromPatientID,
             decimal Amount, int ToPatientID, int FromChgID, string Reason, ref string ErrMsg)
         {
-            CydeVo.Model.TransferPaymentResult obj = null;
+            CydeVo.Model.TransferPaymentResult result = null;
             try
             {
                 using (var oSet = new PaymentBp(TheUser.ConnectionString))
                 {
-                    obj = oSet.TransferPayment(FromPaymentID, FromChgID, FromPatientID, Amount, ToPatientID,
+                    result = oSet.TransferPayment(FromPaymentID, FromChgID, FromPatientID, Amount, ToPatientID,
                         TheUser.UserLogin, Reason);
                 }
             }
@@ -886,9 +886,9 @@ namespace NorroTra
                 return null;
             }
 
-            if (obj.Status != 0)
+            if (result.Status != 0)
             {
-                ErrMsg = obj.ErrDesc;
+                ErrMsg = result.ErrDesc;
             }
 
             // Only patients currently open in the main presenter have loaded stats to reload.
@@ -902,7 +902,7 @@ namespace NorroTra
                 MyLoc.GetMyPatient(ToPatientID).LoadPatientStats(true);
             }
 
-            return obj;
+            return result;
         }
 
         public static void ShowPmtXfer(int patientId, int pmtId, int chargeId, decimal credit)

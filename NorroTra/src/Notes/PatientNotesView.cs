@@ -679,8 +679,8 @@ namespace NorroTra.Modules.Notes
 
         private void NoteTypeEditor_OnValueChanged(object sender, EventArgs e)
         { 
-            var val = NoteTypeEditor.Value as IList;
-            if (val == null) return;
+            var checkedTypes = NoteTypeEditor.Value as IList;
+            if (checkedTypes == null) return;
             // Loading also guards against re-entry: the SetCellValue calls below raise
             // ValueChanged again, and those nested calls must return without reloading.
             if (Loading) return;
@@ -688,7 +688,7 @@ namespace NorroTra.Modules.Notes
             Loading = true;
             
             // All has been selected. remove all others
-            if (val.Contains(0))
+            if (checkedTypes.Contains(0))
             {
                 if (!NoteTypes.Contains("0"))
                 {
@@ -698,18 +698,18 @@ namespace NorroTra.Modules.Notes
                     }
 
                     // Walk backwards so RemoveAt doesn't shift the indexes still to be visited.
-                    for (var i = val.Count - 1; i >= 0; i--)
+                    for (var i = checkedTypes.Count - 1; i >= 0; i--)
                     {
-                        if ((int)val[i] > 0)
+                        if ((int)checkedTypes[i] > 0)
                         {
-                            val.RemoveAt(i);
+                            checkedTypes.RemoveAt(i);
                         }
                     }
                 }
                 else
                 {
                     // All was already selected and another selection was made. Remove all.
-                    val.Remove(0);
+                    checkedTypes.Remove(0);
 
                     var dr = NoteTypeEditor.Rows.Where(x => x.GId() == 0);
                     if (dr.Any())
@@ -721,7 +721,7 @@ namespace NorroTra.Modules.Notes
             // LoadNotes and the value saved as the user setting.
             NoteTypes.Clear();
 
-            foreach (var o in val)
+            foreach (var o in checkedTypes)
                 NoteTypes.Add(o.ToString());
             
             LoadNotes(true);
@@ -891,7 +891,7 @@ namespace NorroTra.Modules.Notes
                 if (NotesCellChange) return;
 
                 var row = e.Cell.Row;
-                bool b;
+                bool active;
                 var key = e.Cell.Column.Key;
                 
                 switch (key)
@@ -899,10 +899,10 @@ namespace NorroTra.Modules.Notes
                     case "Active":
                         NotesCellChange = true;
                         this.ShowWaitCursor();
-                        b = e.Cell.Text.ToLower() == "true";
+                        active = e.Cell.Text.ToLower() == "true";
                         using (var bp = new CydeVo.NoteBp(TheUser.ConnectionString))
                         {
-                            if (b)
+                            if (active)
                             {
                                 bp.ActivatePatientNote(row.GId());
                             }

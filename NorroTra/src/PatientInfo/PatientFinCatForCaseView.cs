@@ -55,15 +55,15 @@ namespace NorroTra.Modules.PatientInfo
             CareCalcButton.Appearance.Image = Resources.calculator_alt;
             TreatPlanButton.Appearance.Image = Resources.coins;
 
-            bool b;
+            bool dmpoVisible;
             if (!MyLoc.HasDmpo)
             {
-                DmpoEditor.Visible = DmpoLabel.Visible = DmpoAutoRenewEditor.Visible = DmpoStartDateEditor.Visible = b = false;
+                DmpoEditor.Visible = DmpoLabel.Visible = DmpoAutoRenewEditor.Visible = DmpoStartDateEditor.Visible = dmpoVisible = false;
             }
             else
             {
                 DmpoEditor.Text = TheUser.Location.DmpoLabel;
-                DmpoEditor.Visible = DmpoLabel.Visible = DmpoAutoRenewEditor.Visible = DmpoStartDateEditor.Visible = b = true;
+                DmpoEditor.Visible = DmpoLabel.Visible = DmpoAutoRenewEditor.Visible = DmpoStartDateEditor.Visible = dmpoVisible = true;
             }
 
             // The lists are bound before LoadPatientFinCat runs, so the combo Values it assigns
@@ -401,21 +401,21 @@ namespace NorroTra.Modules.PatientInfo
 				new Cf(nameof(Contact.Zip))
 			};
 
-            using (var obj = new SearchPresenter("Select Guarantor", Methods.ObjListToDt(TheUser.Location.GetContacts(), "", true),
+            using (var search = new SearchPresenter("Select Guarantor", Methods.ObjListToDt(TheUser.Location.GetContacts(), "", true),
 					searchText, visibleCols: dt, funcs: new System.Collections.Generic.List<string>{"New Guarantor" }))
 				{
 
-					obj.OnShowWaitCursor += GuarSearch_OnShowWaitCursor;
-					obj.OnFunction += GuarSearch_OnFunction;
+					search.OnShowWaitCursor += GuarSearch_OnShowWaitCursor;
+					search.OnFunction += GuarSearch_OnFunction;
 
-					obj.Start("");
+					search.Start("");
 					// SelectedID is 0 or less when nothing was chosen, and in that case the
 					// guarantor is left unchanged.
-					if (obj.SelectedID > 0)
+					if (search.SelectedID > 0)
 					{
-                        GuarEditor.ID = obj.SelectedID;
-						GuarEditor.Display = GuarEditor.DisplayText = TheUser.Location.GetContactDesc(obj.SelectedID);
-                        UpdateField(nameof(IPatientFinCatViewModel.GuarantorID), obj.SelectedID);
+                        GuarEditor.ID = search.SelectedID;
+						GuarEditor.Display = GuarEditor.DisplayText = TheUser.Location.GetContactDesc(search.SelectedID);
+                        UpdateField(nameof(IPatientFinCatViewModel.GuarantorID), search.SelectedID);
 					}
 				}
 		}

@@ -181,8 +181,8 @@ namespace NorroTra.Modules.PatientInfo
             if (key != "edit") return;
             if (dRow.GBool("Deleted"))
             {
-                bool flag = Methods.GetYesNo("Are you certain you want to un-delete this item (" + dRow.GString("RecordType") + ")?", "Un-delete Record");
-                if (flag)
+                bool undelete = Methods.GetYesNo("Are you certain you want to un-delete this item (" + dRow.GString("RecordType") + ")?", "Un-delete Record");
+                if (undelete)
                 {
                     string page = string.Empty;
                     // Only these five record types can be restored. For any other type nothing is
@@ -200,46 +200,46 @@ namespace NorroTra.Modules.PatientInfo
                         }
                         case PatientLogType.Xray:
                         {
-                            using (XrayBp bp2 = new XrayBp(Db.DbConnStr))
+                            using (XrayBp bp = new XrayBp(Db.DbConnStr))
                             {
-                                bp2.Undelete(dRow.GInt("RecordID"));
+                                bp.Undelete(dRow.GInt("RecordID"));
                             }
                             page = "ehrXray";
                             break;
                         }
                         case PatientLogType.Tp:
                         {
-                            using (TpBp bp3 = new TpBp(Db.DbConnStr))
+                            using (TpBp bp = new TpBp(Db.DbConnStr))
                             {
-                                bp3.Undelete(dRow.GInt("RecordID"));
+                                bp.Undelete(dRow.GInt("RecordID"));
                             }
                             page = "ehrTp";
                             break;
                         }
                         case PatientLogType.Visit:
                         {
-                            using (VisitBp bp4 = new VisitBp(Db.DbConnStr))
+                            using (VisitBp bp = new VisitBp(Db.DbConnStr))
                             {
-                                bp4.Undelete(dRow.GInt("RecordID"));
+                                bp.Undelete(dRow.GInt("RecordID"));
                             }
                             page = "ehrVisit";
                             break;
                         }
                         case PatientLogType.Document:
                         {
-                            using (DocumentBp bp5 = new DocumentBp(Db.DbConnStr))
+                            using (DocumentBp bp = new DocumentBp(Db.DbConnStr))
                             {
-                                bp5.Undelete(dRow.GInt("RecordID"));
+                                bp.Undelete(dRow.GInt("RecordID"));
                             }
                             page = "ehrDocument";
                             break;
                         }
                     }
-                    string str3 = dRow.GString("RecordType");
+                    string logText = dRow.GString("RecordType");
                     // Adds the record's date to the log text only when the Date cell is not empty.
-                    if (cell.Row.GString("Date").Length > 0) str3 = str3 + " from " + cell.Row.GString("Date");
-                    str3 = str3 + " was un-deleted";
-                    Db.LogAction(PatientID, dRow.GPatientCaseID(), "Un-Delete", str3, page, dRow.GInt("RecordID").ToString(), 0);
+                    if (cell.Row.GString("Date").Length > 0) logText = logText + " from " + cell.Row.GString("Date");
+                    logText = logText + " was un-deleted";
+                    Db.LogAction(PatientID, dRow.GPatientCaseID(), "Un-Delete", logText, page, dRow.GInt("RecordID").ToString(), 0);
                     // Reloads and re-activates the restored row, which is visible again because it
                     // is no longer deleted.
                     LoadData(dRow.GTypeID(), dRow.GInt("RecordID"));
@@ -407,16 +407,16 @@ namespace NorroTra.Modules.PatientInfo
 
         private void MoveRecords()
         {
-            int num = 0;
+            int recordCount = 0;
             foreach (UltraGridRow row in LogGrid.Rows)
             {
-                if (!row.IsGroupByRow && row.GSelected()) num++;
+                if (!row.IsGroupByRow && row.GSelected()) recordCount++;
             }
-            if (num == 0) return;
+            if (recordCount == 0) return;
 
             if (!SearchPatientCase()) return;
 
-            string text = "";
+            string caseName = "";
             int selected_id = 0;
             // The target case must appear in the target patient's case list; otherwise nothing is
             // moved.
@@ -425,7 +425,7 @@ namespace NorroTra.Modules.PatientInfo
                 if (item.ID == SearchPatientCaseID)
                 {
                     selected_id = item.ID;
-                    text = item.Display;
+                    caseName = item.Display;
                     break;
                 }
             }
@@ -433,20 +433,20 @@ namespace NorroTra.Modules.PatientInfo
 
             // The count shown to the user leaves out rows already in the target case, because
             // those rows are also skipped when the lists are built below.
-            num = 0;
-            foreach (UltraGridRow row2 in LogGrid.Rows)
+            recordCount = 0;
+            foreach (UltraGridRow row in LogGrid.Rows)
             {
-                if (!row2.IsGroupByRow && row2.GSelected() && row2.GPatientCaseID() != selected_id) num++;
+                if (!row.IsGroupByRow && row.GSelected() && row.GPatientCaseID() != selected_id) recordCount++;
             }
             if (SearchPatientID != PatientID)
             {
-                string s = "Are you certain you would like to move " + num + " EHR record" + ((num == 1) ? "" : "s") + " to case \"" + text + "\"?";
-                if (!Methods.GetYesNo(s, "Move Records")) return;
+                string prompt = "Are you certain you would like to move " + recordCount + " EHR record" + ((recordCount == 1) ? "" : "s") + " to case \"" + caseName + "\"?";
+                if (!Methods.GetYesNo(prompt, "Move Records")) return;
             }
             else
             {
-                string text3 = "Are you certain you would like to move " + num + " EHR record" + ((num == 1) ? "" : "s") + " to case \"" + text + "\"?";
-                if (!Methods.GetYesNo(text3, "Move Records")) return;
+                string prompt = "Are you certain you would like to move " + recordCount + " EHR record" + ((recordCount == 1) ? "" : "s") + " to case \"" + caseName + "\"?";
+                if (!Methods.GetYesNo(prompt, "Move Records")) return;
             }
 
             List<int> portalItems = new List<int>();
@@ -455,18 +455,18 @@ namespace NorroTra.Modules.PatientInfo
             List<int> tpItems = new List<int>();
             List<int> visitItems = new List<int>();
 
-            foreach (UltraGridRow row3 in LogGrid.Rows)
+            foreach (UltraGridRow row in LogGrid.Rows)
             {
-                if (!row3.IsGroupByRow && row3.GSelected() && row3.GPatientCaseID() != selected_id)
+                if (!row.IsGroupByRow && row.GSelected() && row.GPatientCaseID() != selected_id)
                 {
-                    switch (((PatientLogType)row3.GTypeID()))
+                    switch (((PatientLogType)row.GTypeID()))
                     {
-                        case PatientLogType.Portal: portalItems.Add(row3.GRecordID()); break;
-                        case PatientLogType.Xray: xrayItems.Add(row3.GRecordID()); break;
-                        case PatientLogType.Tp: tpItems.Add(row3.GRecordID()); break;
-                        case PatientLogType.Visit: visitItems.Add(row3.GRecordID()); break;
+                        case PatientLogType.Portal: portalItems.Add(row.GRecordID()); break;
+                        case PatientLogType.Xray: xrayItems.Add(row.GRecordID()); break;
+                        case PatientLogType.Tp: tpItems.Add(row.GRecordID()); break;
+                        case PatientLogType.Visit: visitItems.Add(row.GRecordID()); break;
                         // Documents are passed to ChangePatientCase in its patient log list.
-                        case PatientLogType.Document: patientLogItems.Add(row3.GRecordID()); break;
+                        case PatientLogType.Document: patientLogItems.Add(row.GRecordID()); break;
                     }
                 }
             }
@@ -652,20 +652,20 @@ namespace NorroTra.Modules.PatientInfo
 
         private void SelectAllButton_Click(object sender, EventArgs e)
         {
-            int num = 0;
+            int selectedCount = 0;
             foreach (UltraGridRow row in LogGrid.Rows)
             {
                 // Select All and Select None skip rows whose PatientCaseID is not above zero. The
                 // count passed to HandleSelected covers only the rows marked here.
                 if (!row.IsGroupByRow && !row.Hidden && row.GPatientCaseID() > 0)
                 {
-                    num++;
+                    selectedCount++;
                     row.SetGridRowValue("Selected", true);
                     row.SetCellButtonImage("Select", Resources.check_square);
                 }
             }
             LogGrid.UpdateData();
-            HandleSelected(num);
+            HandleSelected(selectedCount);
         }
 
         private void SelectNoneButton_Click(object sender, EventArgs e)

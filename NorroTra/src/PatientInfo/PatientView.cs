@@ -578,8 +578,8 @@ namespace NorroTra.Modules.PatientInfo
         private void ChangeAcctNo()
         {
             // The current account number is prefilled. A blank or whitespace entry cancels.
-            var val = Methods.GetValue("Change Patient Account #", string.Format("Enter a new account #.  Current account # is {0}", PatientData.AcctNo), null, Font, 10, false, PatientData.AcctNo);
-            if (val.Trim() == "")
+            var acctNo = Methods.GetValue("Change Patient Account #", string.Format("Enter a new account #.  Current account # is {0}", PatientData.AcctNo), null, Font, 10, false, PatientData.AcctNo);
+            if (acctNo.Trim() == "")
                 return;
 
             try
@@ -588,10 +588,10 @@ namespace NorroTra.Modules.PatientInfo
                 {
                     // Account numbers are stored trimmed and upper-cased. The same normalized
                     // value is written back to the cached patient and broadcast to other views.
-                    var response = bp.ChangeAcctNo(PatientID, val.Trim().ToUpper());
+                    var response = bp.ChangeAcctNo(PatientID, acctNo.Trim().ToUpper());
                     if (response.Value)
                     {
-                        PatientData.AcctNo = val.Trim().ToUpper();
+                        PatientData.AcctNo = acctNo.Trim().ToUpper();
                         var mea = new MessageEventArgs(TheUser.AppIdentity, MyLoc.ID, MessageType.PatientAcctNoChanged, MessageSource.Patient) { PatientID = PatientID, Payload = PatientData.AcctNo };
                         TheUser.MessagingCenter.HasMessage(mea, true);
                     }

@@ -306,14 +306,14 @@ namespace NorroTra.Modules.Payments {
             // write-off, with any voided earlier amounts added back. For example, balance 0,
             // refund 50 and new adjustment 20 give 30. Voiding an earlier adjustment of 10 on top
             // of that gives 40.
-            var val = dRow.GBalance() + dRow.GDec("Refund") - (dRow.GDec("NewAdj") + dRow.GDec("NewWriteOff"));
-            if (dRow.GBool("AdjVoided")) val += dRow.GDec("CheckAdj");
-            if (dRow.GBool("WoVoided")) val += dRow.GDec("CheckWriteOff");
-            dRow.SetGridRowValue("NewBalance", val);
+            var newBalance = dRow.GBalance() + dRow.GDec("Refund") - (dRow.GDec("NewAdj") + dRow.GDec("NewWriteOff"));
+            if (dRow.GBool("AdjVoided")) newBalance += dRow.GDec("CheckAdj");
+            if (dRow.GBool("WoVoided")) newBalance += dRow.GDec("CheckWriteOff");
+            dRow.SetGridRowValue("NewBalance", newBalance);
             // The value turns red and the method returns true only when it is negative and also
             // lower than the row's existing Balance. A negative value that is no lower than
             // Balance stays black.
-            if (val < 0 && val < dRow.GDec("Balance")) {
+            if (newBalance < 0 && newBalance < dRow.GDec("Balance")) {
                 dRow.Cells["NewBalance"].Appearance.ForeColor = Color.Red;
                 return true;
             }
