@@ -41,21 +41,19 @@ namespace NorroTra.Modules.Inventory
         
         public int TypeOfServiceID
         {
-            get { return (int)(TypeOfServiceEditor.Value != null ? (int)(TypeOfServiceEditor.Value) : 0); }
+            get { return TypeOfServiceEditor.Value != null ? (int)(TypeOfServiceEditor.Value) : 0; }
             set { TypeOfServiceEditor.Value = value; }
         }
 
         public decimal UnitPrice
         {
-            // The designer sets no null-value default here, so if the editor can hold no value
-            // this cast would throw rather than return zero.
-            get { return (decimal)UnitPriceEditor.Value; }
+            get { return UnitPriceEditor.Value; }
             set { UnitPriceEditor.Value = value; }
         }
 
         public decimal ExpPrice
         {
-            get { return (decimal)ExpPriceEditor.Value; }
+            get { return ExpPriceEditor.Value; }
             set { ExpPriceEditor.Value = value; }
         }
 
@@ -67,7 +65,7 @@ namespace NorroTra.Modules.Inventory
         
         public int Mod1ID
         {
-            get { return (int)(Mod1Editor.Value != null ? (int)(Mod1Editor.Value) : 0); }
+            get { return Mod1Editor.Value != null ? (int)(Mod1Editor.Value) : 0; }
             // Setting an ID with no matching row in ModDataSource leaves no row selected, so
             // Initialize must fill the lists before LoadData.
             set { Mod1Editor.Value = value; }
@@ -75,13 +73,13 @@ namespace NorroTra.Modules.Inventory
 
         public int Mod2ID
         {
-            get { return (int)(Mod2Editor.Value != null ? (int)(Mod2Editor.Value) : 0); }
+            get { return Mod2Editor.Value != null ? (int)(Mod2Editor.Value) : 0; }
             set { Mod2Editor.Value = value; }
         }
 
         public int Mod3ID
         {
-            get { return (int)(Mod3Editor.Value != null ? (int)(Mod3Editor.Value) : 0); }
+            get { return Mod3Editor.Value != null ? (int)(Mod3Editor.Value) : 0; }
             set { Mod3Editor.Value = value; }
         }
 
@@ -89,7 +87,7 @@ namespace NorroTra.Modules.Inventory
         {
             // A null value (no row picked) reads as 0, so 0 means no modifier; the same holds for
             // the other modifier and type-of-service getters.
-            get { return (int)(Mod4Editor.Value != null ? (int)(Mod4Editor.Value) : 0); }
+            get { return Mod4Editor.Value != null ? (int)(Mod4Editor.Value) : 0; }
             set { Mod4Editor.Value = value; }
         }
         

@@ -19,7 +19,7 @@ namespace NorroTra.Modules.Messages
         public string Subject { get { return SubjectEditor.Text.Trim(); } }
         public string Body { get { return BodyEditor.Text.Trim(); } }
 
-        ZendeTor.IUserInfo TheUser { get { return Constants.TheUser as ZendeTor.IUserInfo; } }
+        ZendeTor.IUserInfo TheUser { get { return Constants.TheUser; } }
 
         public MsgView()
         {

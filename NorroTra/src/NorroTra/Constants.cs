@@ -1852,7 +1852,7 @@ namespace NorroTra
             {
                 // Zero-based: "A" gives 0 and "C" gives 2. This differs from AlphaToNum, which is
                 // one-based, and a non-letter also gives 0, the same as "A".
-                return (int)(letter - 'A');
+                return letter - 'A';
             }
         }
 

@@ -233,7 +233,7 @@ namespace NorroTra.Modules.Payments
                     PaymentBp.UpdatePayment(ID
                         , PaymentDateEditor.DateTime.Date
                         , (int)PmtMethodEditor.Value
-                        , (decimal)AmountEditor.Value
+                        , AmountEditor.Value
                         , RefNoEditor.Text
                         , NotesEditor.Text
                         , ReasonEditor.ID);
