@@ -1744,7 +1744,7 @@ namespace NorroTra
         {
             // This duplicates ReflexResultList. Both must be kept in step, because GetReflexValue
             // reads only this one.
-            List<ReflexResult> results = new List<ReflexResult>
+            return new List<ReflexResult>
             {
                 new ReflexResult("", "Not tested", -1),
                 new ReflexResult("0", "absent", 0, true),
@@ -1753,7 +1753,6 @@ namespace NorroTra
                 new ReflexResult("3", "hyperreflexia", 3, false),
                 new ReflexResult("4", "nonsustained clonus", 4, true),
             };
-            return results;
         }
 
         public static int GetReflexValue(string code)
@@ -1771,7 +1770,7 @@ namespace NorroTra
 
         public static List<CodeAndDesc> GetMyotomeResultList()
         {
-            List<CodeAndDesc> results = new List<CodeAndDesc>
+            return new List<CodeAndDesc>
             {
                 new CodeAndDesc("", "not tested"),
                 new CodeAndDesc("0", "total paralysis"),
@@ -1783,19 +1782,17 @@ namespace NorroTra
                 new CodeAndDesc("5*", "(normal) active movement, full ROM against gravity and sufficient resistance to be considered normal if identified inhibiting factors (i.e. pain, disuse) were not present"),
                 new CodeAndDesc("NT", "not testable (i.e. due to immobilization, severe pain such that the patient cannot be graded, amputation of limb, or contracture of >50% of the range of motion)"),
             };
-            return results;
         }
 
         public static List<CodeAndDesc> GetDermatomeResultList()
         {
-            List<CodeAndDesc> results = new List<CodeAndDesc>
+            return new List<CodeAndDesc>
             {
                 new CodeAndDesc("", "not tested"),
                 new CodeAndDesc("0", "no sensation noted"),
                 new CodeAndDesc("1", "altered/reduced sensation"),
                 new CodeAndDesc("2", "Normal"),
             };
-            return results;
         }
 
         public static bool IsPtCptCode(string input)

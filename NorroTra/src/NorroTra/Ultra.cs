@@ -479,15 +479,13 @@ namespace NorroTra
  
         public static LabelTool CreateToolbarLabel(string key, string caption)
         {
-            var tool = new LabelTool(key)
+            return new LabelTool(key)
             {
                 SharedProps =
                 {
                     Caption = caption
                 }
             };
-
-            return tool;
         }
 
         /// <summary>
