@@ -66,9 +66,9 @@ namespace NorroTra.Modules.Ern
                 PmtMethodList = bp.GetPmtMethodList(true);
             }
 
-            var bp2 = new CheckBp(TheUser.ConnectionString);
+            var checkBp = new CheckBp(TheUser.ConnectionString);
 
-            var ernCheck = bp2.GetErnCheckDetails(ErnCheckID);
+            var ernCheck = checkBp.GetErnCheckDetails(ErnCheckID);
             // No ERN check found: nothing is written and GroupCheckID keeps its value.
             if (ernCheck == null) return;
 
@@ -101,7 +101,7 @@ namespace NorroTra.Modules.Ern
                 secAdjMethodId = GetPmtMethodId((int)PmtSource.Secondary, (int)PmtType.Adjustment, "SECADJ");
             }
 
-            var pdRecords = bp2.GetErnCheckTranDetail(ErnCheckID, priMethodId, priAdjMethodId, secMethodId, secAdjMethodId);
+            var pdRecords = checkBp.GetErnCheckTranDetail(ErnCheckID, priMethodId, priAdjMethodId, secMethodId, secAdjMethodId);
             // With no explicit method, the group check takes the primary pair if any detail record
             // uses the primary method, else the secondary pair. This also replaces any explicit
             // AdjMethodID.
@@ -121,7 +121,7 @@ namespace NorroTra.Modules.Ern
 
             try
             {
-                GroupCheckID = bp2.InsertGroupCheck(TheUser.UserLogin, ernCheck.TransferDate, ernCheck.CheckNo, CarrierGroupID, ernCheck.Notes, PmtMethodID, AdjMethodID, ernCheck.Amount);
+                GroupCheckID = checkBp.InsertGroupCheck(TheUser.UserLogin, ernCheck.TransferDate, ernCheck.CheckNo, CarrierGroupID, ernCheck.Notes, PmtMethodID, AdjMethodID, ernCheck.Amount);
             }
             catch (Exception e)
             {
@@ -134,24 +134,24 @@ namespace NorroTra.Modules.Ern
 
             // The ERN check is linked before its records are processed, and it is marked processed
             // only after all adjustments are written.
-            bp2.UpdateErnCheckGroupCheckID(ErnCheckID, GroupCheckID);
+            checkBp.UpdateErnCheckGroupCheckID(ErnCheckID, GroupCheckID);
 
             Display("Processing ERN records ...");
-            bp2.ProcessErnCheck(TheUser.UserLogin, ErnCheckID, GroupCheckID, priMethodId, priAdjMethodId, secMethodId, secAdjMethodId);
+            checkBp.ProcessErnCheck(TheUser.UserLogin, ErnCheckID, GroupCheckID, priMethodId, priAdjMethodId, secMethodId, secAdjMethodId);
 
             Display("Processing ERN Adjustments ...");
-            var list = bp2.GetErnCheckAdj(ErnCheckID);
+            var list = checkBp.GetErnCheckAdj(ErnCheckID);
             foreach (var adj in list)
             {
                 // Stored as a negative flag plus absolute amount: -25.00 becomes true, 25.00. Each
                 // ERN adjustment is then linked to its new group check adjustment id.
-                int id = bp2.InsertGroupCheckAdj(GroupCheckID, adj.Amount < 0, adj.ReasonCode, adj.AdjRefID, Math.Abs(adj.Amount), adj.Notes);
-                bp2.UpdateErnCheckAdj(adj.ID, id);
+                int id = checkBp.InsertGroupCheckAdj(GroupCheckID, adj.Amount < 0, adj.ReasonCode, adj.AdjRefID, Math.Abs(adj.Amount), adj.Notes);
+                checkBp.UpdateErnCheckAdj(adj.ID, id);
             }
 
-            bp2.UpdateErnCheckProcessed(ErnCheckID);
+            checkBp.UpdateErnCheckProcessed(ErnCheckID);
 
-            bp2.Dispose();
+            checkBp.Dispose();
         }
 
         protected virtual void Dispose(bool disposing)

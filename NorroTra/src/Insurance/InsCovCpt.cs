@@ -29,13 +29,13 @@ namespace NorroTra.Modules.Insurance {
             // Doubling & keeps it shown as text instead of being read as a mnemonic marker.
             lblCaption.Text = cptCode.Replace("&", "&&");
             AllowedEditor.Value = allowed;
-            string val = defaultValue;
+            string valueOrDefault = defaultValue;
             // A non-empty saved value overrides the default.
-            if (value.Length > 0) val = value;
+            if (value.Length > 0) valueOrDefault = value;
             // A default means yes only when it is exactly "1"; a saved value may be "1" or a
             // Boolean string such as "True".
             bool parsed;
-            optYesNo.Value = (val == "1" || (value.Length > 0 && bool.TryParse(value, out parsed) && parsed));
+            optYesNo.Value = (valueOrDefault == "1" || (value.Length > 0 && bool.TryParse(value, out parsed) && parsed));
         }
 
         public string DataType { get; set; }

@@ -25,18 +25,18 @@ namespace NorroTra.Modules.Insurance {
             Description = description;
             lblCaption.Text = description.Replace("&", "&&");
 
-            string val = defaultValue;
+            string valueOrDefault = defaultValue;
             // A non-empty saved value overrides the default; if both are empty the editor is
             // cleared.
-            if (value.Length > 0) val = value;
+            if (value.Length > 0) valueOrDefault = value;
             // IsDate screens the text first; Convert.ToDateTime can still throw, which falls to
             // the prompt below.
-            if(val.Length > 0 && CydeVo.Extensions.IsDate(val)) {
+            if(valueOrDefault.Length > 0 && CydeVo.Extensions.IsDate(valueOrDefault)) {
                 try {
-                    this.datDate.DateTime = Convert.ToDateTime(val);
+                    this.datDate.DateTime = Convert.ToDateTime(valueOrDefault);
                 } catch {
                     string errorTitle = "Date Issue";
-                    string errorMessage = "The date value " + val + " was not recognized as a valid date for " + description + ".  Please re-enter.";
+                    string errorMessage = "The date value " + valueOrDefault + " was not recognized as a valid date for " + description + ".  Please re-enter.";
                     // Asks the user for a replacement date, offering today.
                     DateResult result = Methods.GetDate(errorTitle, errorMessage, null, DateTime.Now.Date, null);
                     if(result.Success) {

@@ -25,19 +25,19 @@ namespace NorroTra.Modules.Insurance {
             Description = description;
             lblCaption.Text = description.Replace("&", "&&");
 
-            string val = defaultValue;
-            if (value.Length > 0) val = value;
+            string valueOrDefault = defaultValue;
+            if (value.Length > 0) valueOrDefault = value;
             // Both editors are cleared first, so an empty value leaves both blank and a date-only
             // value leaves the time blank.
             datDate.Value = DBNull.Value;
             datTime.Value = DBNull.Value;
-            if(val.Length > 0) {
-                // val must be text Convert.ToDateTime accepts; a parse failure propagates to the
+            if(valueOrDefault.Length > 0) {
+                // valueOrDefault must be text Convert.ToDateTime accepts; a parse failure propagates to the
                 // caller.
-                datDate.DateTime = Convert.ToDateTime(val);
+                datDate.DateTime = Convert.ToDateTime(valueOrDefault);
                 // A time is shown only when hour or minute is non-zero: 00:30 fills it, 00:00:45
                 // leaves it blank.
-                if (Convert.ToDateTime(val).Hour > 0 || (Convert.ToDateTime(val).Hour == 0 && Convert.ToDateTime(val).Minute > 0)) datTime.DateTime = Convert.ToDateTime(val);
+                if (Convert.ToDateTime(valueOrDefault).Hour > 0 || (Convert.ToDateTime(valueOrDefault).Hour == 0 && Convert.ToDateTime(valueOrDefault).Minute > 0)) datTime.DateTime = Convert.ToDateTime(valueOrDefault);
             }
         }
 
@@ -56,14 +56,14 @@ namespace NorroTra.Modules.Insurance {
         #endregion
 
         private string GetValue() {
-            string val = "";
+            string dateText = "";
 
             // Without a date the result is empty even if a time is set.
             if (datDate.Value == null) return "";
             // Uses current-culture short formats; under en-US a 14:05 time becomes "2:05 PM".
-            if (datTime.Value == null) val = datDate.DateTime.ToShortDateString();
-            else val = datDate.DateTime.ToShortDateString() + " " + datTime.DateTime.ToShortTimeString();
-            return val;
+            if (datTime.Value == null) dateText = datDate.DateTime.ToShortDateString();
+            else dateText = datDate.DateTime.ToShortDateString() + " " + datTime.DateTime.ToShortTimeString();
+            return dateText;
         }
 
         private void ValueChanged() {

@@ -24,10 +24,10 @@ namespace NorroTra.Modules.Insurance {
             lblCaption.Text = description.Replace("&", "&&");
 
             // A non-empty saved value overrides the default.
-            string val = defaultValue;
-            if (value.Length > 0) val = value;
+            string valueOrDefault = defaultValue;
+            if (value.Length > 0) valueOrDefault = value;
             // An empty value leaves 0 in the editor.
-            this.numInt.Value = val.Length > 0 ? (object)Convert.ToInt32(val) : (object)0;
+            this.numInt.Value = valueOrDefault.Length > 0 ? (object)Convert.ToInt32(valueOrDefault) : (object)0;
         }
 
         public string DataType { get; set; }

@@ -24,9 +24,9 @@ namespace NorroTra.Modules.Insurance {
             lblCaption.Text = description.Replace("&", "&&");
 
             // A non-empty saved value overrides the default.
-            string val = defaultValue;
-            if (value.Length > 0) val = value;
-            this.txtValue.Text = val;
+            string valueOrDefault = defaultValue;
+            if (value.Length > 0) valueOrDefault = value;
+            this.txtValue.Text = valueOrDefault;
         }
 
         public string DataType { get; set; }

@@ -883,11 +883,11 @@ namespace NorroTra.Modules.Inventory
                     // the match, but the outer loop still visits the remaining items.
                     foreach (var row in DataGrid.Rows)
                     {
-                        foreach (var row1 in row.ChildBands[0].Rows)
+                        foreach (var childRow in row.ChildBands[0].Rows)
                         {
-                            if (row1.GId() == PopupMenu.ID)
+                            if (childRow.GId() == PopupMenu.ID)
                             {
-                                row1.Delete(false);
+                                childRow.Delete(false);
                                 break;
                             }
                         }

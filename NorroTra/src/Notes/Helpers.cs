@@ -165,20 +165,20 @@ namespace NorroTra.Modules.Notes
             List<MicroNote> mn;
             List<MicroNotePlaceholder> mnp = new List<MicroNotePlaceholder>();
 
-            using (NoteBp bp0 = new NoteBp(TheUser.ConnectionString))
+            using (NoteBp bp = new NoteBp(TheUser.ConnectionString))
             {
-                NoteModule nm = bp0.GetNoteModule(ID);
+                NoteModule nm = bp.GetNoteModule(ID);
                 nms.Description = nm.Description;
                 nms.SOAP = nm.SOAP;
                 nms.FacilityID = TheUser.LocationID;
                 nms.User = TheUser.UserLogin;
 
-                html = bp0.GetNoteModuleHtml(ID);
-                nmp = bp0.GetNoteModulePlaceholders(ID);
-                mn = bp0.GetMicroNotes().Where(x => x.NoteModuleID == ID).ToList();
+                html = bp.GetNoteModuleHtml(ID);
+                nmp = bp.GetNoteModulePlaceholders(ID);
+                mn = bp.GetMicroNotes().Where(x => x.NoteModuleID == ID).ToList();
                 // Collects every micronote's fields up front so the database connection can close
                 // before the user is prompted.
-                foreach (MicroNote x in mn) { mnp.AddRange(bp0.GetMicroNotePlaceholders(x.ID)); }
+                foreach (MicroNote x in mn) { mnp.AddRange(bp.GetMicroNotePlaceholders(x.ID)); }
             }
 
             Saved sd = Methods.GetValueSaved("Sharing Custom Note Module", "Enter a description for this shared note module", nms.Description, 50, true);
@@ -251,7 +251,7 @@ namespace NorroTra.Modules.Notes
             try
             {
                 string key;
-                using (CommonBp bp0 = new CommonBp(TheUser.ConnectionString)) { key = bp0.InsertNoteModuleShare(nms); }
+                using (CommonBp bp = new CommonBp(TheUser.ConnectionString)) { key = bp.InsertNoteModuleShare(nms); }
 
                 // An empty key is treated as failure and falls through to the failure result; the
                 // module is only stamped with the key when one comes back.
@@ -259,7 +259,7 @@ namespace NorroTra.Modules.Notes
                 {
                     // The key is written back to the local module only after the shared insert
                     // returned it.
-                    using (NoteBp bp0 = new NoteBp(TheUser.ConnectionString)) { bp0.UpdateNoteModuleSharedKey(ID, key); }
+                    using (NoteBp bp = new NoteBp(TheUser.ConnectionString)) { bp.UpdateNoteModuleSharedKey(ID, key); }
                     return new Saved(nms.Description, key);
                 }
             }
@@ -278,10 +278,10 @@ namespace NorroTra.Modules.Notes
         public static void ShareMicronote(int ID)
         {
             MicroNoteAll mn = new MicroNoteAll();
-            using (NoteBp bp0 = new NoteBp(TheUser.ConnectionString))
+            using (NoteBp bp = new NoteBp(TheUser.ConnectionString))
             {
-                mn.MicroNote = bp0.GetMicroNote(ID);
-                mn.Placeholders = bp0.GetMicroNotePlaceholders(ID);
+                mn.MicroNote = bp.GetMicroNote(ID);
+                mn.Placeholders = bp.GetMicroNotePlaceholders(ID);
             }
 
             Saved sd = Methods.GetValueSaved("Sharing MicroNote", "Enter a description for this MicroNote", mn.MicroNote.Description, 50, true);
@@ -294,7 +294,7 @@ namespace NorroTra.Modules.Notes
             try
             {
                 Success sc;
-                using (CommonBp bp0 = new CommonBp(TheUser.ConnectionString)) { sc = bp0.ShareMicroNote(SelectLocation.ID, mn); }
+                using (CommonBp bp = new CommonBp(TheUser.ConnectionString)) { sc = bp.ShareMicroNote(SelectLocation.ID, mn); }
 
                 // A failure with no reason shows no message at all.
                 if (sc.Value == false && sc.Reason.Length > 0)

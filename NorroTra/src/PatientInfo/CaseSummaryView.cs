@@ -254,11 +254,11 @@ namespace NorroTra.Modules.PatientInfo
             {
                 // Finds the row under the pointer rather than the active row, so right-clicking a
                 // row that is not selected still targets that row.
-                UIElement obj = ListGrid.DisplayLayout.UIElement.ElementFromPoint(e.Location);
+                UIElement element = ListGrid.DisplayLayout.UIElement.ElementFromPoint(e.Location);
 
-                if (obj != null)
+                if (element != null)
                 {
-                    object item = obj.GetContext(typeof(UltraGridRow));
+                    object item = element.GetContext(typeof(UltraGridRow));
 
                     if (item != null)
                     {
