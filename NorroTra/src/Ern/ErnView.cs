@@ -1515,16 +1515,16 @@ namespace NorroTra.Modules.Ern
 									// code has no match stay at charge 0, and they make the claim
 									// show as pink in ValidateCharges.
 									bp.UpdateErnClaimClaimID(r.RId(), sel_row.RInt("ClaimID"));
-									foreach (DataRow r2 in ((DataSet)ListGrid.DataSource).Tables[3].Rows)
+									foreach (DataRow tranRow in ((DataSet)ListGrid.DataSource).Tables[3].Rows)
 									{
-										if (r2.RInt("ERNClaimID") == r.RId())
+										if (tranRow.RInt("ERNClaimID") == r.RId())
 										{
-											bp.UpdateErnTranChargeID(r2.RId(), 0);
-											foreach (DataRow r3 in ClmSearchDs.Tables[1].Rows)
+											bp.UpdateErnTranChargeID(tranRow.RId(), 0);
+											foreach (DataRow chargeRow in ClmSearchDs.Tables[1].Rows)
 											{
-												if (r3.RInt("ClaimID") == sel_row.RInt("ClaimID") && r3.RString("CPTCode") == r2.RString("CPTCode"))
+												if (chargeRow.RInt("ClaimID") == sel_row.RInt("ClaimID") && chargeRow.RString("CPTCode") == tranRow.RString("CPTCode"))
 												{
-													bp.UpdateErnTranChargeID(r2.RId(), r3.RInt("ChargeID"));
+													bp.UpdateErnTranChargeID(tranRow.RId(), chargeRow.RInt("ChargeID"));
 												}
 											}
 										}

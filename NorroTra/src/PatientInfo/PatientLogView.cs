@@ -390,10 +390,10 @@ namespace NorroTra.Modules.PatientInfo
             SelectPatientCaseIdResult result = SearchHelpers.SelectPatientCaseID(Db.GetCaseList(PatientID, false, true, 0), true, false, true);
             if (result.OtherPatient)
             {
-                SearchPatientResult result2 = SearchHelpers.SearchPatient();
-                SearchPatientID = result2.PatientID;
-                SearchPatientCaseID = result2.PatientCaseID;
-                return result2.PatientCaseID > 0;
+                SearchPatientResult patientResult = SearchHelpers.SearchPatient();
+                SearchPatientID = patientResult.PatientID;
+                SearchPatientCaseID = patientResult.PatientCaseID;
+                return patientResult.PatientCaseID > 0;
             }
             if (result.NewCase)
                 SearchPatientCaseID = SearchHelpers.NewPatientCase(PatientID);

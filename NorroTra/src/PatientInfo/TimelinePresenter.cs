@@ -302,11 +302,11 @@ namespace NorroTra.Modules.PatientInfo
         private void StackView_UpdateRoom(object sender, IdAndValueEventArgs e)
         {
             Db.UpdateVisitRoom(e.ID, e.Value);
-            MessageEventArgs d1 = new MessageEventArgs(new Guid?(Db.AppIdentity), Db.LocationID, MessageType.MSGT_ROOMUPDATE)
+            MessageEventArgs message = new MessageEventArgs(new Guid?(Db.AppIdentity), Db.LocationID, MessageType.MSGT_ROOMUPDATE)
             {
                 Payload = new IdAndDesc(e.ID, e.Value).ToJson()
             };
-            TheUser.MessagingCenter.HasMessage(d1, true);
+            TheUser.MessagingCenter.HasMessage(message, true);
         }
 
         private void Visit_LoadForm(object sender, FormEventArgs e)

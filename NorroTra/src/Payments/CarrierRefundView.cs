@@ -123,17 +123,17 @@ namespace NorroTra.Modules.Payments {
             decimal pmt = 0, refund = 0;
             foreach (var r in dgData.Rows) pmt += r.GDec("CheckPaid");
             if (ChargeDate.HasValue)
-                foreach (var r2 in dgData.Rows) {
-                    if (r2.GChargeDate() != ChargeDate.Value) continue;
-                    if (PmtID != 0 && r2.GPmtID() != PmtID) continue;
-                    refund += r2.GDec("CheckPaid");
-                    r2.SetGridRowValue("Refund", r2.GDec("CheckPaid"));
+                foreach (var r in dgData.Rows) {
+                    if (r.GChargeDate() != ChargeDate.Value) continue;
+                    if (PmtID != 0 && r.GPmtID() != PmtID) continue;
+                    refund += r.GDec("CheckPaid");
+                    r.SetGridRowValue("Refund", r.GDec("CheckPaid"));
                 }
             else
-                foreach (var r3 in dgData.Rows) {
-                    if (PmtID != 0 && r3.GPmtID() != PmtID) continue;
-                    refund += r3.GDec("CheckPaid");
-                    r3.SetGridRowValue("Refund", r3.GDec("CheckPaid"));
+                foreach (var r in dgData.Rows) {
+                    if (PmtID != 0 && r.GPmtID() != PmtID) continue;
+                    refund += r.GDec("CheckPaid");
+                    r.SetGridRowValue("Refund", r.GDec("CheckPaid"));
                 }
             numPmt.Value    = pmt;
             numRefund.Value = refund;

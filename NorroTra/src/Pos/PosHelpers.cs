@@ -483,20 +483,20 @@ namespace NorroTra.Modules.Pos
 			try
 			{
 				int refundId;
-				using (PaymentBp paymentBp2 = new PaymentBp(TheUser.ConnectionString))
+				using (PaymentBp paymentBp = new PaymentBp(TheUser.ConnectionString))
 				{
-					refundId = paymentBp2.CreateRefund(PatientID, writeOffMethodId, PmtID, TheUser.UserLogin, RefundAmount, Reason, RefDate, ChargeApps);
+					refundId = paymentBp.CreateRefund(PatientID, writeOffMethodId, PmtID, TheUser.UserLogin, RefundAmount, Reason, RefDate, ChargeApps);
 				}
 				// processTransaction is non-null only when a gateway refund succeeded. The POS
 				// record is then linked to the new refund ID, and the transaction values and
 				// receipt are stored or shown.
 				if (processTransaction != null)
 				{
-					using (PaymentBp paymentBp3 = new PaymentBp(TheUser.ConnectionString))
+					using (PaymentBp paymentBp = new PaymentBp(TheUser.ConnectionString))
 					{
 						if (processTransaction.PosID > 0)
 						{
-							paymentBp3.UpdatePosTransactionRefID(processTransaction.PosID, refundId);
+							paymentBp.UpdatePosTransactionRefID(processTransaction.PosID, refundId);
 						}
 					}
 					UpdateRefundTransactionValues(refundId, processTransaction);
@@ -513,9 +513,9 @@ namespace NorroTra.Modules.Pos
 				}
 				return true;
 			}
-			catch (Exception ex2)
+			catch (Exception ex)
 			{
-				Methods.DisplayEx("CreateRefund", ex2.Message);
+				Methods.DisplayEx("CreateRefund", ex.Message);
 			}
 			return false;
 		}
@@ -675,9 +675,9 @@ namespace NorroTra.Modules.Pos
 					}
 				}
 			}
-			catch (Exception ex2)
+			catch (Exception ex)
 			{
-				Methods.LogError("ShowOpenEdgePosReceipt", ex2);
+				Methods.LogError("ShowOpenEdgePosReceipt", ex);
 			}
 		}
 
