@@ -523,7 +523,7 @@ namespace NorroTra
 
                 if (tType == ToolType.Button)
                 {
-                    var tl1 = new ButtonTool(obj_key)
+                    var tool = new ButtonTool(obj_key)
                     {
                         SharedProps =
                         {
@@ -531,19 +531,19 @@ namespace NorroTra
                         }
                     };
 
-                    if (imgIndex != Img.None) tl1.SharedProps.AppearancesSmall.Appearance.Image = Methods.GetAppImage(imgIndex);
+                    if (imgIndex != Img.None) tool.SharedProps.AppearancesSmall.Appearance.Image = Methods.GetAppImage(imgIndex);
 
-                    tbm.Tools.Add(tl1);
+                    tbm.Tools.Add(tool);
                     tbm.Toolbars[toolbar_key].Tools.AddTool(obj_key);
-                    tl1.SharedProps.DisplayStyle = display_style;
-                    if (shortcut != Shortcut.None) tl1.SharedProps.Shortcut = shortcut;
-                    if (tool_tip.Length > 0) tl1.SharedProps.ToolTipText = tool_tip;
+                    tool.SharedProps.DisplayStyle = display_style;
+                    if (shortcut != Shortcut.None) tool.SharedProps.Shortcut = shortcut;
+                    if (tool_tip.Length > 0) tool.SharedProps.ToolTipText = tool_tip;
 
-                    return tl1;
+                    return tool;
                 }
                 if (tType == ToolType.Menu)
                 {
-                    var tl1 = new PopupMenuTool(obj_key)
+                    var tool = new PopupMenuTool(obj_key)
                     {
                         SharedProps =
                         {
@@ -551,17 +551,17 @@ namespace NorroTra
                         }
                     };
 
-                    if (imgIndex != Img.None) tl1.SharedProps.AppearancesSmall.Appearance.Image = Methods.GetAppImage(imgIndex);
+                    if (imgIndex != Img.None) tool.SharedProps.AppearancesSmall.Appearance.Image = Methods.GetAppImage(imgIndex);
 
-                    tbm.Tools.Add(tl1);
+                    tbm.Tools.Add(tool);
                     tbm.Toolbars[toolbar_key].Tools.AddTool(obj_key);
-                    tl1.SharedProps.DisplayStyle = display_style;
+                    tool.SharedProps.DisplayStyle = display_style;
 
-                    return tl1;
+                    return tool;
                 }
                 if (tType == ToolType.MenuButton)
                 {
-                    var tl1 = new ButtonTool(obj_key)
+                    var tool = new ButtonTool(obj_key)
                     {
                         SharedProps =
                         {
@@ -569,18 +569,18 @@ namespace NorroTra
                         }
                     };
 
-                    if (imgIndex != Img.None) tl1.SharedProps.AppearancesSmall.Appearance.Image = Methods.GetAppImage(imgIndex);
+                    if (imgIndex != Img.None) tool.SharedProps.AppearancesSmall.Appearance.Image = Methods.GetAppImage(imgIndex);
 
-                    tbm.Tools.Add(tl1);
+                    tbm.Tools.Add(tool);
                     mnuTool.Tools.AddTool(obj_key);
-                    tl1.SharedProps.DisplayStyle = display_style;
-                    if (shortcut != Shortcut.None) tl1.SharedProps.Shortcut = shortcut;
-                    if (tool_tip.Length > 0) tl1.SharedProps.ToolTipText = tool_tip;
-                    return tl1;
+                    tool.SharedProps.DisplayStyle = display_style;
+                    if (shortcut != Shortcut.None) tool.SharedProps.Shortcut = shortcut;
+                    if (tool_tip.Length > 0) tool.SharedProps.ToolTipText = tool_tip;
+                    return tool;
                 }
                 if (tType == ToolType.SubMenu)
                 {
-                    var tl1 = new PopupMenuTool(obj_key)
+                    var tool = new PopupMenuTool(obj_key)
                     {
                         SharedProps =
                         {
@@ -588,53 +588,53 @@ namespace NorroTra
                         }
                     };
 
-                    if (imgIndex != Img.None) tl1.SharedProps.AppearancesSmall.Appearance.Image = Methods.GetAppImage(imgIndex);
+                    if (imgIndex != Img.None) tool.SharedProps.AppearancesSmall.Appearance.Image = Methods.GetAppImage(imgIndex);
 
-                    tbm.Tools.Add(tl1);
+                    tbm.Tools.Add(tool);
                     mnuTool.Tools.AddTool(obj_key);
-                    tl1.SharedProps.DisplayStyle = display_style;
-                    if (shortcut != Shortcut.None) tl1.SharedProps.Shortcut = shortcut;
-                    return tl1;
+                    tool.SharedProps.DisplayStyle = display_style;
+                    if (shortcut != Shortcut.None) tool.SharedProps.Shortcut = shortcut;
+                    return tool;
                 }
                 if (tType == ToolType.CtrlContainer)
                 {
-                    var tl1 = new ControlContainerTool(obj_key)
+                    var tool = new ControlContainerTool(obj_key)
                     {
                         SharedProps =
                         {
                             Caption = Caption
                         }
                     };
-                    tbm.Tools.Add(tl1);
+                    tbm.Tools.Add(tool);
                     tbm.Toolbars[toolbar_key].Tools.AddTool(obj_key);
-                    tl1.SharedProps.DisplayStyle = display_style;
-                    tl1.Control = ctrl;
-                    if (tool_tip.Length > 0) tl1.SharedProps.ToolTipText = tool_tip;
+                    tool.SharedProps.DisplayStyle = display_style;
+                    tool.Control = ctrl;
+                    if (tool_tip.Length > 0) tool.SharedProps.ToolTipText = tool_tip;
 
-                    return tl1;
+                    return tool;
                 }
                 if (tType == ToolType.SubMenuLabel)
                 {
-                    var tl1 = new LabelTool(obj_key)
+                    var tool = new LabelTool(obj_key)
                     {
                         SharedProps =
                         {
                             Caption = Caption
                         }
                     };
-                    tl1.SharedProps.AppearancesSmall.Appearance.FontData.Underline = DefaultableBoolean.True;
+                    tool.SharedProps.AppearancesSmall.Appearance.FontData.Underline = DefaultableBoolean.True;
 
-                    if (imgIndex != Img.None) tl1.SharedProps.AppearancesSmall.Appearance.Image = Methods.GetAppImage(imgIndex);
+                    if (imgIndex != Img.None) tool.SharedProps.AppearancesSmall.Appearance.Image = Methods.GetAppImage(imgIndex);
                     
-                    tbm.Tools.Add(tl1);
+                    tbm.Tools.Add(tool);
                     mnuTool.Tools.AddTool(obj_key);
-                    tl1.SharedProps.DisplayStyle = display_style;
+                    tool.SharedProps.DisplayStyle = display_style;
 
-                    return tl1;
+                    return tool;
                 }
                 if (tType == ToolType.StateButton)
                 {
-                    var tl1 = new StateButtonTool(obj_key)
+                    var tool = new StateButtonTool(obj_key)
                     {
                         SharedProps =
                         {
@@ -642,19 +642,19 @@ namespace NorroTra
                         }
                     };
 
-                    if (imgIndex != Img.None) tl1.SharedProps.AppearancesSmall.Appearance.Image = Methods.GetAppImage(imgIndex);
+                    if (imgIndex != Img.None) tool.SharedProps.AppearancesSmall.Appearance.Image = Methods.GetAppImage(imgIndex);
                     
-                    tbm.Tools.Add(tl1);
+                    tbm.Tools.Add(tool);
                     tbm.Toolbars[toolbar_key].Tools.AddTool(obj_key);
-                    tl1.SharedProps.DisplayStyle = display_style;
-                    if (shortcut != Shortcut.None) tl1.SharedProps.Shortcut = shortcut;
-                    if (tool_tip.Length > 0) tl1.SharedProps.ToolTipText = tool_tip;
+                    tool.SharedProps.DisplayStyle = display_style;
+                    if (shortcut != Shortcut.None) tool.SharedProps.Shortcut = shortcut;
+                    if (tool_tip.Length > 0) tool.SharedProps.ToolTipText = tool_tip;
 
-                    return tl1;
+                    return tool;
                 }
                 if (tType == ToolType.TextBox)
                 {
-                    var tl1 = new TextBoxTool(obj_key)
+                    var tool = new TextBoxTool(obj_key)
                     {
                         SharedProps =
                         {
@@ -662,16 +662,16 @@ namespace NorroTra
                         }
                     };
 
-                    tbm.Tools.Add(tl1);
+                    tbm.Tools.Add(tool);
                     tbm.Toolbars[toolbar_key].Tools.AddTool(obj_key);
-                    tl1.SharedProps.DisplayStyle = display_style;
-                    if (tool_tip.Length > 0) tl1.SharedProps.ToolTipText = tool_tip;
+                    tool.SharedProps.DisplayStyle = display_style;
+                    if (tool_tip.Length > 0) tool.SharedProps.ToolTipText = tool_tip;
 
-                    return tl1;
+                    return tool;
                 }
                 if (tType == ToolType.MdiWindowList)
                 {
-                    var tl1 = new MdiWindowListTool(obj_key)
+                    var tool = new MdiWindowListTool(obj_key)
                     {
                         SharedProps =
                         {
@@ -679,17 +679,17 @@ namespace NorroTra
                         }
                     };
 
-                    tbm.Tools.Add(tl1);
+                    tbm.Tools.Add(tool);
                     tbm.Toolbars[toolbar_key].Tools.AddTool(obj_key);
-                    tl1.SharedProps.DisplayStyle = display_style;
-                    if (tool_tip.Length > 0) tl1.SharedProps.ToolTipText = tool_tip;
-                    if (imgIndex != Img.None) tl1.SharedProps.AppearancesSmall.Appearance.Image = Methods.GetAppImage(imgIndex);
+                    tool.SharedProps.DisplayStyle = display_style;
+                    if (tool_tip.Length > 0) tool.SharedProps.ToolTipText = tool_tip;
+                    if (imgIndex != Img.None) tool.SharedProps.AppearancesSmall.Appearance.Image = Methods.GetAppImage(imgIndex);
                     
-                    return tl1;
+                    return tool;
                 }
                 if (tType == ToolType.Label)
                 {
-                    var tl1 = new LabelTool(obj_key)
+                    var tool = new LabelTool(obj_key)
                     {
                         SharedProps =
                         {
@@ -697,13 +697,13 @@ namespace NorroTra
                         }
                     };
 
-                    if (imgIndex != Img.None) tl1.SharedProps.AppearancesSmall.Appearance.Image = Methods.GetAppImage(imgIndex);
+                    if (imgIndex != Img.None) tool.SharedProps.AppearancesSmall.Appearance.Image = Methods.GetAppImage(imgIndex);
                     
-                    tbm.Tools.Add(tl1);
+                    tbm.Tools.Add(tool);
                     tbm.Toolbars[toolbar_key].Tools.AddTool(obj_key);
-                    tl1.SharedProps.DisplayStyle = display_style;
+                    tool.SharedProps.DisplayStyle = display_style;
 
-                    return tl1;
+                    return tool;
                 }
             }
 			catch (Exception ex)

@@ -227,8 +227,8 @@ namespace NorroTra.Modules.PatientInfo
 
             // Link lookup also runs on its own thread. It either hides the "links" tool or creates
             // it and fills its tooltip.
-            var t2 = new Thread(CheckPatientLinks);
-            t2.Start();
+            var linkThread = new Thread(CheckPatientLinks);
+            linkThread.Start();
 
             // Set last so tab-change handlers ignore every selection change made while the toolbar
             // and tabs are being configured above.

@@ -474,27 +474,27 @@ namespace NorroTra.Modules.Pos
         {
             // dateRange is passed through as created_ts. The optional from/to bounds are Unix
             // timestamps. Zero or negative page values leave paging to the server defaults.
-            string request = $"v2/transactions?created_ts={dateRange}";
+            string path = $"v2/transactions?created_ts={dateRange}";
             if (from.HasValue)
-                request += $"&created_ts_from={from.Value.ToUnixDate()}";
+                path += $"&created_ts_from={from.Value.ToUnixDate()}";
             if (to.HasValue)
-                request += $"&created_ts_to={to.Value.ToUnixDate()}";
+                path += $"&created_ts_to={to.Value.ToUnixDate()}";
             if (!include_unapproved)
-                request += $"&status_id=101,111,201";
+                path += $"&status_id=101,111,201";
             if (perPage > 0)
-                request += $"&page_size={perPage}";
+                path += $"&page_size={perPage}";
             if (page > 0)
-                request += $"&page={page}";
-            request += $"&expand=is_voidable,is_refundable,status,tags";
+                path += $"&page={page}";
+            path += $"&expand=is_voidable,is_refundable,status,tags";
 
             RestClient client = new RestClient();
-            RestRequest request2 = TheUser.GetFortisRestRequest(Method.Get, FortisDeveloperId, FortisAdminApiKey, FortisAdminUserId, request);
+            RestRequest request = TheUser.GetFortisRestRequest(Method.Get, FortisDeveloperId, FortisAdminApiKey, FortisAdminUserId, path);
 
 
             // Send the request to the server and wait for the response
             try
             {
-                RestResponse response = client.Execute(request2);
+                RestResponse response = client.Execute(request);
                 return JsonHelpers.CreateFromJsonString<TransactionsConfig>(response.Content);
             }
             catch (Exception ex)
@@ -836,7 +836,7 @@ namespace NorroTra.Modules.Pos
                 SyncFortisAccountVaults(patientId);
                 list = GetFortisAccountVaults(patientId);
             }
-            HashAndTimestamp task2 = GetFortisHashKey();
+            HashAndTimestamp hashKey = GetFortisHashKey();
             FortisAccountData data = new FortisAccountData
             {
                 accountvault = new accountvault()
@@ -848,7 +848,7 @@ namespace NorroTra.Modules.Pos
                     account_holder_name= MyLoc.GetPatient(patientId).NiceFormalName()
                 }
             };
-            string url = FortisApiUrl + "/v2/accountform?developer-id=" + FortisDeveloperId + "&hash-key=" + task2.Hash + "&user-id=" + FortisUserId + "&timestamp=" + task2.Timestamp + "&data=";
+            string url = FortisApiUrl + "/v2/accountform?developer-id=" + FortisDeveloperId + "&hash-key=" + hashKey.Hash + "&user-id=" + FortisUserId + "&timestamp=" + hashKey.Timestamp + "&data=";
             url += Methods.Bin2Hex(data.ToJson());
             // The modal form blocks here until it closes, so the re-fetch that follows sees
             // whatever the user saved.
@@ -944,7 +944,7 @@ namespace NorroTra.Modules.Pos
                     return row.id;
                 }
 
-            FortisHelpers.NewUserConfig data2;
+            FortisHelpers.NewUserConfig userConfig;
             FortisHelpers.NewUserResponse res;
             string apiKey, hashKey;
             try
@@ -952,7 +952,7 @@ namespace NorroTra.Modules.Pos
                 apiKey = GenerateApiKey();
                 hashKey = GenerateHash();
 
-                data2 = new FortisHelpers.NewUserConfig
+                userConfig = new FortisHelpers.NewUserConfig
                 {
                     username = email,
                     password = "INITIAL_PASSWORD_PLACEHOLDER",
@@ -970,7 +970,7 @@ namespace NorroTra.Modules.Pos
                 // admin's, so it runs with whatever account FortisUserId resolves to.
                 RestRequest request = TheUser.GetFortisAdminRestRequest(Method.Post, FortisDeveloperId, FortisApiKey, FortisUserId,
                     "v1/users");
-                request.AddJsonBody(data2.ToJson());
+                request.AddJsonBody(userConfig.ToJson());
 
                 RestResponse response = client.Execute(request);
                 res = JsonHelpers.CreateFromJsonString<NewUserResponse>(response.Content);
@@ -1208,8 +1208,8 @@ namespace NorroTra.Modules.Pos
                 if (response.StatusCode == HttpStatusCode.OK)
                 {
                     // Remove us from CydeVo
-                    using (CommonBp data2 = new CommonBp(TheUser.ConnectionString))
-                        data2.UpdateUserFacilitySetting(userId, MyLoc.ID, "FortisUserId", "");
+                    using (CommonBp bp = new CommonBp(TheUser.ConnectionString))
+                        bp.UpdateUserFacilitySetting(userId, MyLoc.ID, "FortisUserId", "");
                     return true;
                 }
                 Methods.DisplayMsg("The Fortis User Account failed to be deactivated.", "Fortis User Deactivation Failed", false);
