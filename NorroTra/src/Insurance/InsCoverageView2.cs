@@ -116,10 +116,10 @@ namespace NorroTra.Modules.Insurance
             ctrl.OnValueChanged += new EventHandler<InsCoverageEventArgs>(Ctrl_OnValueChanged);
 
 
-            InsCovInfo ctrl2 = new InsCovInfo();
-            ctrl2.Width = this.LeftPanel.Width;
-            this.LeftPanel.ClientArea.Controls.Add(ctrl2);
-            ctrl2.OnValueChanged += new EventHandler<InsCoverageEventArgs>(Ctrl_OnValueChanged);
+            InsCovInfo infoCtrl = new InsCovInfo();
+            infoCtrl.Width = this.LeftPanel.Width;
+            this.LeftPanel.ClientArea.Controls.Add(infoCtrl);
+            infoCtrl.OnValueChanged += new EventHandler<InsCoverageEventArgs>(Ctrl_OnValueChanged);
 
             // Anchoring runs after the controls are added so they stretch with the panel width.
             SizePanelControls(LeftPanel);

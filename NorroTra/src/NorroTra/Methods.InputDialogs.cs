@@ -612,11 +612,11 @@ namespace NorroTra
         {
             // Each character is encoded as one Windows-1252 byte, then written as two lowercase
             // hex digits. Characters outside that code page become '?' (3f).
-            var result1 = System.Text.Encoding.GetEncoding(1252).GetBytes(bindata);
+            var bytes = System.Text.Encoding.GetEncoding(1252).GetBytes(bindata);
             string result = "";
-            for (int i = 0; i < result1.Length; i++)
+            for (int i = 0; i < bytes.Length; i++)
             {
-                result += result1[i].ToString("x2");
+                result += bytes[i].ToString("x2");
             }
             return result;
         } //Bin2Hex

@@ -2951,9 +2951,9 @@ namespace NorroTra
                     return n;
                 else
                 {
-                    var n1 = GetNode(n, key);
-                    if (n1 != null)
-                        return n1;
+                    var found = GetNode(n, key);
+                    if (found != null)
+                        return found;
                 }
             }
             return null;
@@ -2969,21 +2969,21 @@ namespace NorroTra
             var s = "";
             var n = GetNode(tree, key);
             if (n == null) return "";
-            var n1 = new List<string>();
+            var parts = new List<string>();
             while (true)
             {
                 if (n == tree.TopNode) break;
                 if (n.Tag != null)
-                    n1.Add(n.Tag.ToString());
+                    parts.Add(n.Tag.ToString());
                 else
-                    n1.Add(n.Text);
+                    parts.Add(n.Text);
 
                 if (n.Parent == null) break;
 
                 n = n.Parent;
             }
-            for (var i = n1.Count - 1; i >= 0; i--)
-                s += (s.Length > 0 ? "\\" : "") + n1[i];
+            for (var i = parts.Count - 1; i >= 0; i--)
+                s += (s.Length > 0 ? "\\" : "") + parts[i];
 
             return s;
         }

@@ -567,12 +567,12 @@ namespace NorroTra.Modules.PatientInfo
                     if (Methods.GetYesNo("Would you like to send the form" + (facilityFormIDs.Count == 1 ? "" : "s") + " to the patient portal and kiosk along with an email alerting the patient?", "Form Tasks"))
                     {
                         var email = MyLoc.GetPatientEmail(PatientID);
-                        var email2 = Methods.GetValue(MyLoc.PatientDesc + " Email Address", "Please confirm the " + PatientDesc.ToLower() + "'s email address", email, 50);
-                        if (email2.Length > 0)
+                        var confirmedEmail = Methods.GetValue(MyLoc.PatientDesc + " Email Address", "Please confirm the " + PatientDesc.ToLower() + "'s email address", email, 50);
+                        if (confirmedEmail.Length > 0)
                         {
-                            if (Methods.EmailIsValid(email2))
+                            if (Methods.EmailIsValid(confirmedEmail))
                             {
-                                TheUser.SendNewPatientEmail(PatientID, email2, MyLoc.GetPatient(PatientID).FirstName.TitleCase(), null, "", false, facilityForms);
+                                TheUser.SendNewPatientEmail(PatientID, confirmedEmail, MyLoc.GetPatient(PatientID).FirstName.TitleCase(), null, "", false, facilityForms);
                             }
                         }
                     }

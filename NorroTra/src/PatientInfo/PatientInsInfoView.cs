@@ -95,55 +95,55 @@ namespace NorroTra.Modules.PatientInfo
             // write back; Dispose removes the same list, so both lists must stay in step.
             Methods.AddControlEvents(this, TextEditor_Leave, Combo_Leave, Combo_AfterCloseUp, ComboEditor_AfterCloseUp, PhoneEditor_Leave, MaskedEditor_Leave, CheckEditor_CheckedChanged, DateEditor_DateChanged);
 
-            IPatientInsViewModel r1 = PatientData.GetIns(patientInsID);
-            ActiveEditor.Checked = r1.Active;
-            CarrierEditor.ID = r1.CarrierID;
-            CarrierEditor.Display = CarrierEditor.DisplayText = r1.CarrierCode;
+            IPatientInsViewModel ins = PatientData.GetIns(patientInsID);
+            ActiveEditor.Checked = ins.Active;
+            CarrierEditor.ID = ins.CarrierID;
+            CarrierEditor.Display = CarrierEditor.DisplayText = ins.CarrierCode;
             CarrierEditor.ShowButton("carrier", Methods.GetAppImage("carrier"));
-            CompanyLabel.Text = r1.Carrier;
-            RelationEditor.Value = r1.RelID;
-            txtFirstName.Text = r1.FirstName;
-            txtMI.Text = r1.MI;
-            txtLastName.Text = r1.LastName;
-            txtAddress.Text = r1.Address;
-            CityEditor.Text = r1.City;
-            StateEditor.Value = r1.State;
-            ZipEditor.Value = r1.Zip;
-            InsPhoneEditor.SetValue(r1.Phone);
-            GenderEditor.Value = r1.Sex;
+            CompanyLabel.Text = ins.Carrier;
+            RelationEditor.Value = ins.RelID;
+            txtFirstName.Text = ins.FirstName;
+            txtMI.Text = ins.MI;
+            txtLastName.Text = ins.LastName;
+            txtAddress.Text = ins.Address;
+            CityEditor.Text = ins.City;
+            StateEditor.Value = ins.State;
+            ZipEditor.Value = ins.Zip;
+            InsPhoneEditor.SetValue(ins.Phone);
+            GenderEditor.Value = ins.Sex;
             // Once a gender is on file, the blank row is hidden so the choice cannot be cleared
             // back to empty.
-            if (r1.Sex.Length > 0)
+            if (ins.Sex.Length > 0)
             {
-                foreach (UltraGridRow r3 in GenderEditor.Rows)
+                foreach (UltraGridRow row in GenderEditor.Rows)
                 {
-                    if (r3.GValue().Length == 0)
+                    if (row.GValue().Length == 0)
                     {
-                        r3.Hidden = true;
+                        row.Hidden = true;
                     }
                 }
             }
-            txtIDNum.Text = r1.IDNum;
-            txtGroupNo.Text = r1.GroupNo;
-            txtGroupName.Text = r1.GroupName;
-            chkAcceptAssign.Checked = r1.AcceptAssign;
-            txtEmpName.Text = r1.EmpName;
-            txtEmpLoc.Text = r1.EmpLoc;
-            EmpPhoneEditor.SetValue(r1.EmpPhone);
+            txtIDNum.Text = ins.IDNum;
+            txtGroupNo.Text = ins.GroupNo;
+            txtGroupName.Text = ins.GroupName;
+            chkAcceptAssign.Checked = ins.AcceptAssign;
+            txtEmpName.Text = ins.EmpName;
+            txtEmpLoc.Text = ins.EmpLoc;
+            EmpPhoneEditor.SetValue(ins.EmpPhone);
             // MaxDate is raised to a stored future DOB so that assigning DateFrom below is not
             // rejected. For example, a stored DOB a year ahead becomes the limit; otherwise the
             // limit is today.
-            DobEditor.MaxDate = r1.DOB.HasValue && r1.DOB.Value > DateTime.Now ? r1.DOB.Value : DateTime.Now.Date;
-            DobEditor.DateFrom = r1.DOB;
-            datEff.DateFrom = r1.EffDate;
-            datExp.DateFrom = r1.ExpDate;
-            MedicareInsTypeEditor.Value = r1.MedicareInsTypeID;
-            optTrueSecondary.Value = r1.TrueSecondary;
+            DobEditor.MaxDate = ins.DOB.HasValue && ins.DOB.Value > DateTime.Now ? ins.DOB.Value : DateTime.Now.Date;
+            DobEditor.DateFrom = ins.DOB;
+            datEff.DateFrom = ins.EffDate;
+            datExp.DateFrom = ins.ExpDate;
+            MedicareInsTypeEditor.Value = ins.MedicareInsTypeID;
+            optTrueSecondary.Value = ins.TrueSecondary;
             MBIEditor.Value = PatientData.MBI;
             SSNEditor.Value = PatientData.SSN;
 
 
-            LocalUseEditor.Initialize(patientId, r1.LocalUse);
+            LocalUseEditor.Initialize(patientId, ins.LocalUse);
             LocalUseEditor.OnValueChanged += LocalUseEditor_OnValueChanged;
 
             // These run after every field is loaded because each reads the loaded values: the
