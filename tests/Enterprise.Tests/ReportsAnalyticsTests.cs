@@ -177,6 +177,40 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// A report's refund row: its ID # button's menu, View in Patient Ledger, opens the ledger of
+        /// the refund's patient (Schmidt).
+        /// </summary>
+        [Fact]
+        public void ARefundRowsViewInPatientLedgerOpensTheRefundsPatient()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+                LedgerEditChargeTests.InMainWindow(server, user =>
+                {
+                    int refundId;
+                    using (var pbp = new PaymentBp(user.ConnectionString))
+                        refundId = pbp.CreateRefund(4, 0, pbp.InsertPayment("frontdesk", 4, DateTime.Today, 1, 20m, "", ""), "frontdesk", 20m, "Overpaid", DateTime.Today, new List<RefundChargeApp>());
+                    var table = new DataTable();
+                    table.Columns.Add("IDDesc");
+                    table.Columns.Add("RefundID", typeof(int));
+                    table.Columns.Add("RefundDate", typeof(DateTime));
+                    table.Columns.Add("Type");
+                    table.Rows.Add("Refund #" + refundId, refundId, DateTime.Today, "Refunds");
+                    using (var form = new Form())
+                    using (var report = new RepGridView { Dock = DockStyle.Fill })
+                    {
+                        form.Controls.Add(report);
+                        form.Show();
+                        report.Initialize("Collections");
+                        report.SetGridDt(table);
+                        var on = BindingFlags.Instance | BindingFlags.NonPublic;
+                        typeof(RepGridView).GetMethod("HandleGridCellButtonClick", on).Invoke(report, new object[] { report.Grid.Rows[0].Cells["IDDesc"] });
+                        Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => typeof(RepGridView).GetMethod("HandleFuncClick", on).Invoke(report, new object[] { "view_pat_ledger" })));
+                    }
+                    Assert.Equal(4, user.MainPresenter.GetControls<NorroTra.Modules.Ledger.LedgerView>().Single().PatientID);
+                });
+        }
+
+        /// <summary>
         /// North: the patients' Payment Contract tabs (Place On Hold; Cancel of a part-paid and of an
         /// unpaid contract) and Garcia's membership tab (Place On Hold with a reason, a new bill date
         /// saved, Inactive with a reason); the PPM report's grids list what they left.

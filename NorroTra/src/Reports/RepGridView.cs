@@ -697,6 +697,10 @@ namespace NorroTra.Modules.Reports
                 PopupMenu.ID = RefundID;
                 PopupMenu.SetValue("RefundID", RefundID);
                 PopupMenu.SetValue("RefundDate", RefundDate);
+                using (PaymentBp lBp = new PaymentBp(TheUser.ConnectionString))
+                {
+                    PopupMenu.SetValue("PatientID", lBp.GetRefund(RefundID).PatientID);
+                }
                 PopupMenu.SourceKey = "refund";
 
                 PopupMenu.AddButton("view_pat_ledger", "View in Patient Ledger", Methods.GetAppImage(Images.Img.Ledger));
