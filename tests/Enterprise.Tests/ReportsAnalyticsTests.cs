@@ -211,6 +211,44 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// Weekly Sign-In report's export, two consultants (Avery at Main, Blake at North) over the
+        /// two weeks to today: Avery's row keeps the grid's NE and FA +/- of the latest week.
+        /// </summary>
+        [Fact]
+        public void WeeklySignInExportKeepsTheNeAndFaDifferenceValues()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            using (var form = new Form())
+            {
+                TestLogin.LogIn(server);
+                server.Records("facilities")[0]["Consultant"] = "Avery";
+                server.Records("facilities")[1]["Consultant"] = "Blake";
+                var view = new WeeklySignInReportView { Dock = DockStyle.Fill };
+                form.Controls.Add(view);
+                view.Initialize();
+                form.Show();
+                var range = ViewParts.Part<NorroTra.Modules.Common.ReportDateRange>(view, "DateRangeEditor");
+                range.DateFrom = DateTime.Today.AddDays(-14);
+                range.DateTo = DateTime.Today;
+                ViewParts.Part<Infragistics.Win.Misc.UltraButton>(view, "RunButton").PerformClick();
+                var avery = ((DataSet)ViewParts.Part<UltraGrid>(view, "StatGrid").DataSource).Tables["Consultant"].Rows.Cast<DataRow>().Single(r => (string)r["Consultant"] == "Avery");
+                // The export as its Excel button saves it, to a file of the test's.
+                var path = System.IO.Path.GetTempFileName();
+                try
+                {
+                    typeof(WeeklySignInReportView).GetMethod("Export", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { path, true });
+                    var xml = new System.IO.MemoryStream();
+                    using (var zip = Ionic.Zip.ZipFile.Read(path)) zip["xl/worksheets/sheet1.xml"].Extract(xml);
+                    var row = System.Text.RegularExpressions.Regex.Match(System.Text.Encoding.UTF8.GetString(xml.ToArray()), "<row r=\"4\">(.*?)</row>").Groups[1].Value;
+                    var cells = System.Text.RegularExpressions.Regex.Matches(row, "<c[^>]*>(.*?)</c>").Cast<System.Text.RegularExpressions.Match>().Select(m => m.Groups[1].Value).ToList();
+                    Assert.Equal("<is><t>Avery</t></is>", cells[0]);
+                    Assert.Equal(($"<v>{avery["NE1"]}</v>", $"<v>{avery["FAdiff1"]}</v>"), (cells[6], cells[9]));
+                }
+                finally { System.IO.File.Delete(path); }
+            }
+        }
+
+        /// <summary>
         /// North: the patients' Payment Contract tabs (Place On Hold; Cancel of a part-paid and of an
         /// unpaid contract) and Garcia's membership tab (Place On Hold with a reason, a new bill date
         /// saved, Inactive with a reason); the PPM report's grids list what they left.

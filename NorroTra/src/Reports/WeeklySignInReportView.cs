@@ -300,11 +300,11 @@ namespace NorroTra.Modules.Reports
             for (int r = 3; r <= sheet.Rows.Count() - 1; r++)
             {
                 if (sheet.Rows[r].Cells[1].Value.ToString().Length > 0) // add diff formulas
-                { // chr69=E, chr70=F, chr72=H, chr73=I
+                { // chr69=E SI, chr70=F SI+/-, chr71=G NE, chr72=H NE+/-; the week before starts 17 columns on: chr86=V SI, chr88=X NE
                     // Rows are zero-based here but formulas use one-based Excel rows, so r + 1 is
-                    // added. For r = 5 this gives "=E6-F6".
-                    sheet.Rows[r].Cells[6].ApplyFormula("=E" + (r + 1).ToString() + "-F" + (r + 1).ToString());
-                    sheet.Rows[r].Cells[9].ApplyFormula("=H" + (r + 1).ToString() + "-I" + (r + 1).ToString());
+                    // added. For r = 5 this gives "=E6-V6".
+                    sheet.Rows[r].Cells[5].ApplyFormula("=E" + (r + 1).ToString() + "-V" + (r + 1).ToString());
+                    sheet.Rows[r].Cells[7].ApplyFormula("=G" + (r + 1).ToString() + "-X" + (r + 1).ToString());
                 }
                 // ADD total row formulas 
                 if (new[] { "Totals", "" }.Contains(sheet.Rows[r].Cells[1].Value.ToString()))
