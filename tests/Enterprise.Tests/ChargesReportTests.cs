@@ -48,5 +48,21 @@ namespace Enterprise.Tests
                     Assert.Equal(new[] { 1, 2, 4, 5 }, rows.Select(r => Convert.ToInt32(r["ChargeID"])).OrderBy(id => id));
                 });
         }
+
+        /// <summary>
+        /// A Money criterion (Balance) set to between 45 and 100, then to "does not equal" 45: the
+        /// stored procedure is sent both bounds from the 45 (From past To), not the hidden 100.
+        /// </summary>
+        [Fact]
+        public void ADoesNotEqualAmountSendsBoundsAroundThatAmountOnly()
+        {
+            using (var balance = new RepDecimalView { FieldName = "Balance", DataType = "Money" })
+            {
+                balance.SetValue("between|45|100");
+                balance.SetValue("<>|45");
+                Assert.Equal("@BalanceFrom = 45.01, @BalanceTo = 44.99", balance.GetSql(true));
+            }
+        }
+
     }
 }

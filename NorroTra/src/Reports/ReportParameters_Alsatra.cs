@@ -484,11 +484,10 @@ namespace NorroTra.Modules.Reports
                             // so "< 100" sends @XTo = 99.99.
                             return string.Format("@{0}To = {1}", this.FieldName, this.DecEditor1.Value - .01M);
                         case "<>":
-                            // "Does not equal" is sent as a From one cent above the first amount
-                            // and a To one cent below the second amount. The second editor is
-                            // hidden for this operator, so its current value is what gets used.
+                            // "Does not equal" is sent as a From one cent above the amount and a
+                            // To one cent below it, so the From lies past the To.
                             return string.Format("@{0}From = {1}, @{2}To = {3}",
-                                this.FieldName, this.DecEditor1.Value + .01M, this.FieldName, this.DecEditor2.Value - .01M);
+                                this.FieldName, this.DecEditor1.Value + .01M, this.FieldName, this.DecEditor1.Value - .01M);
                         // "Equals" and any unrecognised operator send both a From and a To bound
                         // at the amount itself.
                         default:
