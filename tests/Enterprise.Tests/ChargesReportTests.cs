@@ -64,5 +64,19 @@ namespace Enterprise.Tests
             }
         }
 
+        /// <summary>
+        /// A DateTime criterion saved as "does not equal" 11/5/2026 keeps the rows of any other day:
+        /// before the day or after its last second.
+        /// </summary>
+        [Fact]
+        public void ADoesNotEqualDateKeepsTheRowsBeforeOrAfterThatDay()
+        {
+            using (var entered = new NorroTra.Modules.Common.ReportDateRange { FieldName = "EntryDate", DataType = "DateTime" })
+            {
+                entered.Initialize("Entry Date", "<>:11/5/2026");
+                var day = new DateTime(2026, 11, 5);
+                Assert.Equal($"([EntryDate] < '{day.GregorianDate()}' OR [EntryDate] > '{day.AddDays(1).AddSeconds(-1)}')", entered.GetSql());
+            }
+        }
     }
 }

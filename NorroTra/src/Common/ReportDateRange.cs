@@ -298,7 +298,7 @@ namespace NorroTra.Modules.Common
                         return $"DATEPART(mm, {field}) = {MyDateSingle.DateFrom.Value.Month} AND DATEPART(dd, {field}) = {MyDateSingle.DateFrom.Value.Day}";
                     case "<>":
                         if (!IsSp)
-                            return $"{field} < '{MyDateSingle.DateFrom.Value.GregorianDate()}' AND {field} > '{MyDateSingle.DateFrom.Value.AddDays(1).AddSeconds(-1).ToString()}'";
+                            return $"({field} < '{MyDateSingle.DateFrom.Value.GregorianDate()}' OR {field} > '{MyDateSingle.DateFrom.Value.AddDays(1).AddSeconds(-1).ToString()}')";
                         return $"@{FieldName}From = '{MyDateSingle.DateFrom.Value.AddDays(1).AddSeconds(-1).ToString()}', @{FieldName}To = '{MyDateSingle.DateFrom.Value.AddSeconds(-1).ToString()}'";
                     default:
                         return "";
