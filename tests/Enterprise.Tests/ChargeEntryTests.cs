@@ -153,5 +153,58 @@ namespace Enterprise.Tests
                 }
             });
         }
+
+        /// <summary>
+        /// Charge Entry for Garcia with a $20 credit on file: Apply Credits, $10 of it typed on her new
+        /// charge and saved; opened again, the rest applied to that charge with the credit's button and
+        /// Cancel pressed. The charge keeps the $10 applied before, not the $20 shown in the cancelled dialog.
+        /// </summary>
+        [Fact]
+        public void CancelInApplyCreditsKeepsTheCreditsAppliedBefore()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            LedgerEditChargeTests.InMainWindow(server, user =>
+            {
+                var credit = server.Records("payments").Single(p => (int)p["ID"] == 1);
+                credit["PatientID"] = 1;
+                credit["Credit"] = 20m;
+                user.MainPresenter.LoadChargeEntry(1);
+                var view = user.MainPresenter.GetControls<ChargeEntryView>().Single();
+                var entry = (ChargeEntryPresenter)view.Presenter;
+                var charges = ViewParts.Part<PatientChargeEntryPresenter>(entry, "patientcharge_presenter");
+                ViewParts.PumpUntil(() => charges.GetTranList().Count == 1);
+                entry.SetItem(-1, 0, 1);
+                var fromCredit = ViewParts.Descendants(ViewParts.Part<Control>(ViewParts.Descendants(view).OfType<ChargeEntryPaymentView>().Single(), "FromCreditEditor")).OfType<Button>().Single();
+                void InDialog(Action<ChargeEntryOpenCreditView, UltraGrid, UltraGrid> job) =>
+                    Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => fromCredit.PerformClick(), f =>
+                    {
+                        var dialog = ViewParts.Descendants(f).OfType<ChargeEntryOpenCreditView>().SingleOrDefault();
+                        if (dialog == null || dialog.Tag != null) return false;
+                        dialog.Tag = true;
+                        var trans = ViewParts.Part<UltraGrid>(dialog, "TranGrid");
+                        trans.Rows[1].Activate();
+                        job(dialog, ViewParts.Part<UltraGrid>(dialog, "CreditGrid"), trans);
+                        return true;
+                    }));
+
+                InDialog((dialog, credits, trans) =>
+                {
+                    trans.Rows[1].Cells["OpenCredit"].Value = 10m;
+                    ViewParts.Part<Button>(dialog, "SaveButton").PerformClick();
+                });
+                Assert.Equal(10m, Assert.Single(charges.OcAppliedList).Amount);
+                decimal shown = 0;
+                InDialog((dialog, credits, trans) =>
+                {
+                    var cells = credits.Controls.OfType<DataGridView>().Single();
+                    var available = cells.Columns.Cast<DataGridViewColumn>().Single(c => ((UltraGridColumn)c.Tag).Key == "Available").Index;
+                    typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(cells, new object[] { new DataGridViewCellEventArgs(available, 0) });
+                    shown = dialog.MyOcApplied.Sum(a => a.Amount);
+                    ViewParts.Part<Button>(dialog, "CancelButton").PerformClick();
+                });
+                Assert.Equal(20m, shown);
+                Assert.Equal(10m, Assert.Single(charges.OcAppliedList).Amount);
+            });
+        }
     }
 }

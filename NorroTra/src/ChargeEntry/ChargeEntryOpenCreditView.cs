@@ -57,11 +57,10 @@ namespace NorroTra.Modules.ChargeEntry
             this.Loading = true;
 
             this.ParentForm.CancelButton = this.CancelButton;
-            // A new list, so adding and removing entries leaves the caller's list unchanged, but
-            // the OcApplied objects are shared and Amount changes made here show up in the
-            // caller's entries even after Cancel.
+            // A new list of copies, so adding, removing and changing entries here leaves the
+            // caller's entries unchanged until Save.
             MyOcApplied = new List<OcApplied>();
-            MyOcApplied.AddRange(ocApplied);
+            MyOcApplied.AddRange(ocApplied.Select(x => new OcApplied(x.Ordinal, x.PmtID, x.Amount, x.ContractLock)));
 
             this.TranList = new BindingList<TranViewModel>(tranList);
             try
