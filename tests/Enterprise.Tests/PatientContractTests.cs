@@ -1,5 +1,7 @@
 using System;
+using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using CydeVo;
 using Infragistics.Win.UltraWinEditors;
@@ -153,6 +155,42 @@ namespace Enterprise.Tests
                     Assert.Equal("ppm", tabs.SelectedTab.Key);
                     Assert.True(ViewParts.Descendants(contracts).OfType<NewWellnessContractView>().Single().Visible);
                 }, "northdesk", "North#2024");
+        }
+
+        /// <summary>
+        /// Schmidt's membership, whose last draft was charge #1 and paid by payment #3: the Payment #
+        /// cell's button of its history opens the menu of payment #3, whose choices go to the payment
+        /// functions, not the charge menu of charge #3.
+        /// </summary>
+        [Fact]
+        public void AMembershipPaymentsCellButtonOpensThatPaymentsMenu()
+        {
+            string data = Path.Combine(Path.GetTempPath(), "fb-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(data);
+            foreach (var file in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data"), "*.json")) File.Copy(file, Path.Combine(data, Path.GetFileName(file)));
+            File.WriteAllText(Path.Combine(data, "memberships.json"), "[{\"ID\": 1, \"PatientID\": 4, \"StartDate\": \"2026-10-01T00:00:00\", \"NextBillDate\": \"2027-01-01T00:00:00\", \"Amount\": 36.0, \"Active\": true, \"OnFile\": true, \"Hold\": false}]");
+            File.WriteAllText(Path.Combine(data, "membershipcharges.json"), "[{\"MembershipID\": 1, \"BillDate\": \"2026-12-01T00:00:00\", \"Amount\": 36.0, \"DraftDate\": \"2026-12-01T00:00:00\", \"Success\": 1, \"Reason\": \"\", \"ChargeID\": 1, \"PmtID\": 3}]");
+            try
+            {
+                using (var server = new ApiServer.Server(data).Start(0))
+                    LedgerEditChargeTests.InMainWindow(server, user =>
+                    {
+                        using (var form = new Form())
+                        {
+                            var view = new MembershipView();
+                            form.Controls.Add(view);
+                            view.Initialize(4);
+                            form.Show();
+                            var cells = ViewParts.Part<UltraGrid>(view, "HistoryGrid").Controls.OfType<DataGridView>().Single();
+                            var pmt = cells.Columns.Cast<DataGridViewColumn>().Single(c => ((UltraGridColumn)c.Tag).Key == "PmtID").Index;
+                            typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(cells, new object[] { new DataGridViewCellEventArgs(pmt, 0) });
+                            var menu = ViewParts.Part<NorroTra.Modules.Common.PopupMenu>(view, "PopupMenu");
+                            Assert.Equal(("payment", 3, 3), (menu.SourceKey, menu.ID, Convert.ToInt32(menu.GetValue("PmtID"))));
+                            Assert.Equal("Payment Functions", menu.Caption);
+                        }
+                    });
+            }
+            finally { Directory.Delete(data, true); }
         }
     }
 }

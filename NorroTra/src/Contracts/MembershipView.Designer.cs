@@ -343,7 +343,7 @@ namespace NorroTra.Modules.Contracts
             else if (e.Cell.Column.Key == "PmtID")
             {
                 this.PopupMenu.SourceKey = "payment";
-                this.TheUser.MainPresenter.LoadChargeFunc(this.PopupMenu, this.HistoryGrid, "membership", e.Cell.Row.GPmtID(), this.Font, "charge");
+                this.TheUser.MainPresenter.LoadPmtFunc(this.PopupMenu, this.HistoryGrid, this.Font, "payment", e.Cell.Row.GPmtID());
             }
         }
 
