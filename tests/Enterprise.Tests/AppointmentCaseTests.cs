@@ -69,5 +69,36 @@ namespace Enterprise.Tests
                 });
             }
         }
+
+        /// <summary>
+        /// Walk In for Okafor from the patient pop-up, its Visit Code search opened: the list leaves out
+        /// the hidden visit type Reactivation, and Show All lists it with the others.
+        /// </summary>
+        [Fact]
+        public void WalkInVisitCodeShowAllListsTheHiddenVisitTypes()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                server.Records("visitcodes").Single(v => (int)v["ID"] == 4600)["Hidden"] = true;
+                LedgerEditChargeTests.InMainWindow(server, user =>
+                {
+                    user.MainPresenter.PfWalkIn(3, "", "");
+                    var walkin = Application.OpenForms.Cast<Form>().SelectMany(ViewParts.Descendants).OfType<WalkinView>().Distinct().Single();
+                    var search = ViewParts.Descendants(ViewParts.Part<Control>(walkin, "VisitCodeEditor")).OfType<Button>().Single(b => ((Infragistics.Win.UltraWinEditors.EditorButtonBase)b.Tag).Key == "search");
+                    var listed = new System.Collections.Generic.List<string[]>();
+                    string[] Codes(Form f) => ViewParts.Descendants(f).OfType<Infragistics.Win.UltraWinGrid.UltraGrid>().Single().Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>().Select(r => (string)r.Cells["VisitCode"].Value).OrderBy(c => c).ToArray();
+                    LedgerEditChargeTests.ClosingDialogs(() => search.PerformClick(), f =>
+                    {
+                        var showAll = ViewParts.Descendants(f).OfType<Button>().FirstOrDefault(b => b.Text == "Show All");
+                        if (showAll == null || listed.Count > 0) return false;
+                        listed.Add(Codes(f));
+                        showAll.PerformClick();
+                        listed.Add(Codes(f));
+                        return false;
+                    });
+                    Assert.Equal(new[] { new[] { "NP", "REG" }, new[] { "NP", "RA", "REG" } }, listed);
+                });
+            }
+        }
     }
 }

@@ -305,11 +305,12 @@ namespace NorroTra.Modules.Appointment
         }
 
         /// <summary>
-        /// Reloads the full visit code list when the search's extra function ("Show All") is used.
+        /// Reloads the full visit code list, hidden visit types included, when the search's extra
+        /// function ("Show All") is used.
         /// </summary>
         private void VisitCodeSearch_OnFunction(object sender, EventArgs e)
         {
-            DataTable data = MyLoc.GetVisitCodeList(true, false, false, 0, false);
+            DataTable data = MyLoc.GetVisitCodeList(true, false, false, 0, true);
             (sender as SearchPresenter).LoadData(data);
         }
 
