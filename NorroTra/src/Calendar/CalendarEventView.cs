@@ -87,13 +87,13 @@ namespace NorroTra.Modules.Calendar {
             var FromDt = this.GetTimeDt(StartDateTime);
             var ToDt = this.GetTimeDt(EndDateTime);
 
-            this.SetMinDiff();
-
             this.cboTimeFrom.DataSource = FromDt;
             this.cboTimeFrom.Value = StartDateTime;
 
             this.cboTimeTo.DataSource = ToDt;
             this.cboTimeTo.Value = EndDateTime;
+
+            this.SetMinDiff();
 
             this.chkAllDayEvent.Checked = AllDayEvent;
             // Called directly because AllDayEvent_CheckedChanged returns while Loading is still
