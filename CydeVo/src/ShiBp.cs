@@ -94,207 +94,207 @@ namespace CydeVo
         }
 
         /// <summary>
-        /// Every field write is started on its own task and none is awaited, so the writes run in
-        /// no set order, may still be running when this returns, and their results and exceptions
-        /// are dropped. The return value is always true.
+        /// Writes each field in turn and waits for it, so all are stored when this returns; an
+        /// exception from a write surfaces wrapped in an AggregateException. The results of the
+        /// writes are not checked, so the return value is always true.
         /// </summary>
         public bool UpdateShin(int ID, Shin shi)
         {
             Task.Run(() => {
                 return svc.UpdateShinXray(ID, shi.Xray);
 
-            });
+            }).Wait();
 
             Task.Run(() => {
                 return svc.UpdateShinValue(ID, "Neuro", shi.Neuro);
 
-            });
+            }).Wait();
 
             Task.Run(() => {
                 return svc.UpdateShinValue(ID, "PostureC", shi.PostureC); ;
 
-            });
+            }).Wait();
 
             Task.Run(() => {
                 return svc.UpdateShinValue(ID, "PostureL", shi.PostureL); ;
 
-            });
+            }).Wait();
 
             Task.Run(() => {
                 return svc.UpdateShinValue(ID, "RomC", shi.RomC); ;
 
-            });
+            }).Wait();
 
             Task.Run(() => {
                 return svc.UpdateShinValue(ID, "RomL", shi.RomL); ;
 
-            });
+            }).Wait();
 
             Task.Run(() => {
                 return svc.UpdateShinValue(ID, "MyoDermoC", shi.MyoDermoC); ;
 
-            });
+            }).Wait();
 
             Task.Run(() => {
                 return svc.UpdateShinValue(ID, "MyoDermoL", shi.MyoDermoL); ;
 
-            });
+            }).Wait();
 
 
             Task.Run(() => {
                 return svc.UpdateShinValue(ID, "ReflexC", shi.ReflexC); ;
 
-            });
+            }).Wait();
 
             Task.Run(() => {
                 return svc.UpdateShinValue(ID, "ReflexL", shi.ReflexL); ;
 
-            });
+            }).Wait();
 
             Task.Run(() => {
                 return svc.UpdateShinValue(ID, "OrthoStanding", shi.OrthoStanding); ;
 
-            });
+            }).Wait();
 
             Task.Run(() => {
                 return svc.UpdateShinValue(ID, "OrthoSeated", shi.OrthoSeated); ;
 
-            });
+            }).Wait();
 
             Task.Run(() => {
                 return svc.UpdateShinValue(ID, "OrthoSupine", shi.OrthoSupine); ;
 
-            });
+            }).Wait();
 
             Task.Run(() => {
                 return svc.UpdateShinValue(ID, "OrthoProne", shi.OrthoProne); ;
 
-            });
+            }).Wait();
 
             Task.Run(() => {
                 return svc.UpdateShinValue(ID, "MuscleC", shi.MuscleC); ;
 
-            });
+            }).Wait();
 
             Task.Run(() => {
                 return svc.UpdateShinValue(ID, "MuscleL", shi.MuscleL); ;
 
-            });
+            }).Wait();
 
             Task.Run(() => {
                 return svc.UpdateShinValue(ID, "Hsms", shi.Hsms); ;
 
-            });
+            }).Wait();
 
             Task.Run(() => {
                 return svc.UpdateShinValue(ID, "DysSegC", shi.DysSegC); ;
 
-            });
+            }).Wait();
 
             Task.Run(() => {
                 return svc.UpdateShinValue(ID, "DysSegL", shi.DysSegL); ;
 
-            });
+            }).Wait();
 
             Task.Run(() => {
                 return svc.UpdateShinValue(ID, "VasC", shi.VasC); ;
 
-            });
+            }).Wait();
 
             Task.Run(() => {
                 return svc.UpdateShinValue(ID, "VasL", shi.VasL); ;
 
-            });
+            }).Wait();
 
             Task.Run(() => {
                 return svc.UpdateShinValue(ID, "Neck", shi.Neck); ;
 
-            });
+            }).Wait();
 
             Task.Run(() => {
                 return svc.UpdateShinValue(ID, "Oswestry", shi.Oswestry); ;
 
-            });
+            }).Wait();
 
             Task.Run(() => {
                 return svc.UpdateShinValue(ID, "XraySagC", shi.XraySagC); ;
 
-            });
+            }).Wait();
 
             Task.Run(() => {
                 return svc.UpdateShinValue(ID, "XraySagL", shi.XraySagL); ;
 
-            });
+            }).Wait();
 
             Task.Run(() => {
                 return svc.UpdateShinValue(ID, "XraySpineC", shi.XraySpineC); ;
 
-            });
+            }).Wait();
 
             Task.Run(() => {
                 return svc.UpdateShinValue(ID, "XraySpineL", shi.XraySpineL); ;
 
-            });
+            }).Wait();
 
             Task.Run(() => {
                 return svc.UpdateShinValue(ID, "XrayDegLatC", shi.XrayDegLatC); ;
 
-            });
+            }).Wait();
 
             Task.Run(() => {
                 return svc.UpdateShinValue(ID, "XrayDegLatL", shi.XrayDegLatL); ;
 
-            });
+            }).Wait();
 
             Task.Run(() => {
                 return svc.UpdateShinValue(ID, "MobilityC", shi.MobilityC); ;
 
-            });
+            }).Wait();
 
             Task.Run(() => {
                 return svc.UpdateShinValue(ID, "MobilityL", shi.MobilityL); ;
 
-            });
+            }).Wait();
 
             Task.Run(() => {
                 return svc.UpdateShinValue(ID, "AlignC", shi.AlignC); ;
 
-            });
+            }).Wait();
 
             Task.Run(() => {
                 return svc.UpdateShinValue(ID, "AlignL", shi.AlignL); ;
 
-            });
+            }).Wait();
 
             Task.Run(() => {
                 return svc.UpdateShinValue(ID, "PainC", shi.PainC); ;
 
-            });
+            }).Wait();
 
             Task.Run(() => {
                 return svc.UpdateShinValue(ID, "PainL", shi.PainL); ;
 
-            });
+            }).Wait();
 
             Task.Run(() => {
                 return svc.UpdateShinValue(ID, "StabilityC", shi.StabilityC); ;
 
-            });
+            }).Wait();
 
             Task.Run(() => {
                 return svc.UpdateShinValue(ID, "StabilityL", shi.StabilityL); ;
 
-            });
+            }).Wait();
 
             Task.Run(() => {
                 return svc.UpdateShinValue(ID, "Cardio", shi.Cardio); ;
 
-            });
+            }).Wait();
 
             Task.Run(() => {
                 return svc.UpdateShinValue(ID, "Spinal", shi.Spinal); ;
 
-            });
+            }).Wait();
 
             return true;
         }

@@ -117,6 +117,25 @@ namespace Enterprise.Tests
             }
         }
 
+        /// <summary>A SHI exam saved whole (UpdateShin) reads back with every saved field at once.</summary>
+        [Fact]
+        public void ShiExamSavedWholeReadsBackAtOnce()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var db = SignIn(server);
+                using (var bp = new ShiBp(db.DbConnStr))
+                {
+                    int id = bp.InsertShin(1, DateTime.Today, 1);
+                    var shin = bp.GetShin(id);
+                    shin.Xray = true; shin.Neuro = 1; shin.RomC = 2; shin.VasL = 3; shin.Spinal = 4;
+                    Assert.True(bp.UpdateShin(id, shin));
+                    var read = bp.GetShin(id);
+                    Assert.Equal(new object[] { true, 1, 2, 3, 4 }, new object[] { read.Xray, read.Neuro, read.RomC, read.VasL, read.Spinal });
+                }
+            }
+        }
+
         /// <summary>
         /// A new SHI record for Garcia's case saved twice from its form (Save, then Save again): the
         /// second save updates the record the first one stored instead of inserting another.
