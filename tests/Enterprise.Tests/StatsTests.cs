@@ -173,6 +173,39 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// Daily Stats: Halt pressed just as a run finishes (its runner done, the button not yet back to
+        /// Run) is harmless, and the run's day is still shown.
+        /// </summary>
+        [Fact]
+        public void DailyStatsHaltPressedAsTheRunFinishesStillShowsTheDay()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                TestLogin.LogIn(server);
+                using (var form = new Form())
+                using (var tips = new UltraToolTipManager())
+                {
+                    var daily = new DayView();
+                    form.Controls.Add(daily);
+                    var presenter = new DayPresenter();
+                    presenter.Initialize(daily, tips);
+                    form.Show();
+                    daily.SelectedDatabases = new List<int> { 1 };
+                    daily.DateFrom = daily.DateTo = DateTime.Today;
+                    foreach (var day in ViewParts.Part<UltraCombo>(daily, "DowDropDown").Rows) day.Cells["Selected"].Value = true;
+                    daily.Run();
+                    var until = DateTime.Now.AddSeconds(20);
+                    while ((ViewParts.Part<DataTable>(presenter, "ResultsDt") == null || ViewParts.Part<object>(presenter, "RunDayStats") != null) && DateTime.Now < until) System.Threading.Thread.Sleep(10);
+                    var run = ViewParts.Part<Infragistics.Win.Misc.UltraButton>(daily, "RunButton");
+                    Assert.Equal("Halt", run.Text);
+                    run.PerformClick();
+                    ViewParts.PumpUntil(() => run.Text == "Run");
+                    Assert.Equal(1, (ViewParts.Part<UltraGrid>(daily, "DataGrid")?.DataSource as DataTable)?.Rows.Count);
+                }
+            }
+        }
+
+        /// <summary>
         /// At NORTH, Reyes walks in and Charge Entry sells her a GEL4. Product Sales of this month, run
         /// at each location for its own (as the screen preselects it), show it at NORTH, not at MAIN.
         /// </summary>

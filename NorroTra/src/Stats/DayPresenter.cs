@@ -217,11 +217,14 @@ namespace NorroTra.Modules.Stats
 
         /// <summary>
         /// Only sets a flag; the runner checks it before each database, so the current query
-        /// finishes first.
+        /// finishes first. With no run under way there is nothing to stop.
         /// </summary>
         private void View_OnHalt(object sender, EventArgs e)
         {
-            RunDayStats.Shutdown = true;
+            if (RunDayStats != null)
+            {
+                RunDayStats.Shutdown = true;
+            }
         }
 
         private void View_OnDisplay(object sender, EventArgs e)
