@@ -117,6 +117,25 @@ namespace Enterprise.Tests
             }
         }
 
+        /// <summary>
+        /// New Category and New Fee Schedule added before their lists were read, then a second category
+        /// once its list is: each is found by its id, once.
+        /// </summary>
+        [Fact]
+        public void CategoriesAndAFeeScheduleAddedBeforeTheirListsAreReadAreFoundByTheirIds()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var inv = TestLogin.LogIn(server).InventoryData;
+                int rehab = inv.InsertCategory("REHAB", "Rehab supplies");
+                int gym = inv.InsertCategory("GYM", "Gym equipment");
+                Assert.Equal(new[] { "Rehab supplies", "Gym equipment" }, new[] { inv.GetCategoryDescription(rehab), inv.GetCategoryDescription(gym) });
+                Assert.Single(inv.GetCategoryList(), c => c.Code == "REHAB");
+                int pi = inv.InsertFeeSched("PI", "Personal injury fees");
+                Assert.Equal("PI", inv.GetFeeSchedList().Single(f => f.ID == pi).Code);
+            }
+        }
+
         [Fact]
         public void CarrierTypeAndMasterEditedInTheCarrierShowInTheCarrierList()
         {

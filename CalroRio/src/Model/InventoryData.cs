@@ -872,8 +872,9 @@ namespace CalroRio.Model
                 id = o.InsertCategory(code, description);
             }
 
-            // Throws if the category list was never loaded.
-            CategoryList.Add(new Category
+            // Appended only if the list was loaded. If it was not, it is fetched later with the
+            // insert included.
+            CategoryList?.Add(new Category
             {
                 ID = id,
                 Code = code,
@@ -1570,9 +1571,9 @@ namespace CalroRio.Model
                     feeSchedID = o.InsertFeeSched(code, description);
                 }
 
-                // Throws if the schedule list was never loaded. The exception is wrapped after the
-                // database insert has already succeeded.
-                FeeSchedList.Add(new FeeSched(feeSchedID, code, description));
+                // Appended only if the list was loaded. If it was not, it is fetched later with
+                // the insert included.
+                FeeSchedList?.Add(new FeeSched(feeSchedID, code, description));
             }
             catch (Exception e)
             {
