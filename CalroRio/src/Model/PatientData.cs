@@ -25,20 +25,16 @@ namespace CalroRio.Model
 
         public PatientData()
         {
-            // Uses reflection so every public string property starts as an empty string rather
-            // than null. Only properties whose type name is exactly "String" are touched.
-            // Properties without a setter would throw here; the shown string properties are
-            // get-only except AcctNo and StmtMsg, and those setters write through to Patient,
-            // which is still null at this point.
-            PropertyInfo[] pInfo = this.GetType().GetProperties();
+            // Uses reflection on an empty Patient so every string it holds, and so every string
+            // property read through it, starts as an empty string rather than null. Only
+            // settable properties whose type name is exactly "String" are touched.
+            this.Patient = new Patient();
+            PropertyInfo[] pInfo = this.Patient.GetType().GetProperties();
             foreach (PropertyInfo info in pInfo)
             {
-                if (info.PropertyType.Name == "String")
+                if (info.PropertyType.Name == "String" && info.CanWrite)
                 {
-                    // StmtMsg's setter also calls PatientBp.UpdateStmtMsg with ID 0, so
-                    // constructing an empty PatientData can issue a database write. Any failure
-                    // there is caught and logged inside the setter.
-                    info.SetValue(this, "");
+                    info.SetValue(this.Patient, "");
                 }
             }
         }
