@@ -33,6 +33,42 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void ExistingTestAddedFromARightClickedRegionGoesIntoThatRegion()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var user = TestLogin.LogIn(server);
+                // The page opens on Cervical; Shoulder is right-clicked, Add Existing Test chosen and Kemp's Test picked.
+                var offered = new System.Collections.Generic.List<string>();
+                bool Pick(System.Windows.Forms.Form dialog)
+                {
+                    var rows = ViewParts.Descendants(dialog).OfType<UltraGrid>().SelectMany(g => g.Rows).ToList();
+                    var kemp = rows.FirstOrDefault(r => r.Cells["Name"].Value as string == "Kemp's Test");
+                    if (kemp == null) return false;
+                    offered.AddRange(rows.Select(r => (string)r.Cells["Name"].Value));
+                    kemp.SetGridRowValue("Selected", true);
+                    ViewParts.Descendants(dialog).OfType<System.Windows.Forms.Button>().Single(b => b.Text == "Continue").PerformClick();
+                    return true;
+                }
+                using (var view = new NorroTra.Modules.Setup.OrthoSetupView2())
+                {
+                    view.Initialize("ortho", null);
+                    var shoulder = ViewParts.Part<UltraGrid>(view, "RegionGrid").Rows.Single(r => r.Cells["Description"].Value as string == "Shoulder");
+                    Call(view, "ShowPopupMenu", "region", shoulder);
+                    Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => Call(view, "HandlePopupMenuToolClick", "add"), Pick));
+                    Assert.Equal(new[] { "Cervical Compression" }, ViewParts.Part<UltraGrid>(view, "TestGrid").Rows.Select(r => r.Cells["Name"].Value));
+                }
+                Assert.Contains("Kemp's Test", offered);
+                Assert.DoesNotContain("Empty Can", offered);
+                using (var bp = new OrthoBp(user.ConnectionString))
+                {
+                    Assert.Contains(bp.GetOrthoTestsByRegion(4), t => t.Name == "Kemp's Test");
+                    Assert.DoesNotContain(bp.GetOrthoTestsByRegion(1), t => t.Name == "Kemp's Test");
+                }
+            }
+        }
+
+        [Fact]
         public void FindingAddedToOrthoTestIsFoundByTheTestsNameAndRegion()
         {
             using (var server = new ApiServer.Server().Start(0))

@@ -328,6 +328,7 @@ namespace NorroTra.Modules.Setup
                 {
                     return;
                 }
+                PopupMenu.ID = row.GId();
                 PopupMenu.Key = key;
                 PopupMenu.Description = row.GDescription();
                 MenuAddButton.SharedProps.Caption = "Add Existing Test";
@@ -370,13 +371,15 @@ namespace NorroTra.Modules.Setup
                 if (key.IsEqual("add"))
                 {
                     List<CydeVo.Model.OrthoTest> tests;
+                    List<CydeVo.Model.OrthoTest> regionTests;
                     using (var bp = new CydeVo.OrthoBp(TheUser.ConnectionString))
                     {
                         tests = bp.GetOrthoList(false);
+                        regionTests = bp.GetOrthoTestsByRegion(PopupMenu.ID);
                     }
                     for (var i = tests.Count - 1; i >= 0; i--)
                     {
-                        if (TestGrid.Rows.Any(x => x.GName().IsEqual(tests[i].Name)))
+                        if (regionTests.Any(x => x.Name.IsEqual(tests[i].Name)))
                         {
                             tests.RemoveAt(i);
                         }
@@ -403,8 +406,11 @@ namespace NorroTra.Modules.Setup
                         {
                             foreach (System.Data.DataRow dr in search.SelectedRows.Rows)
                             {
-                                var id = bp.InsertOrtho(dr.RName(), CurrentRegionId, 0, true, 0, "");
-                                TestDt.Rows.Add(new object[] { id, dr.RName() });
+                                var id = bp.InsertOrtho(dr.RName(), PopupMenu.ID, 0, true, 0, "");
+                                if (PopupMenu.ID == CurrentRegionId)
+                                {
+                                    TestDt.Rows.Add(new object[] { id, dr.RName() });
+                                }
                             }
                         }
                     }
