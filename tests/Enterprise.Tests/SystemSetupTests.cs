@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Enterprise.Tests
 {
-    /// <summary>System Setup's exercise, body region and note module pages: what they write, read back as the pages read it.</summary>
+    /// <summary>System Setup's exercise, body region, note module and x-ray series pages: what they write, read back as the pages read it.</summary>
     [Collection("TheUser")]
     public class SystemSetupTests
     {
@@ -123,6 +123,32 @@ namespace Enterprise.Tests
                     Assert.True(bp.DeleteVisitCodeNoteModule(1, 0, 14));
                     Assert.Equal(19, bp.GetVisitCodeNoteModules().Single().NoteModuleID);
                 }
+            }
+        }
+
+        [Fact]
+        public void XraySeriesDescriptionTypedBackToItsFirstTextIsSavedAgain()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var user = TestLogin.LogIn(server);
+                var db = new NorroTra.Modules.EhrData.EhrDataAccess(user.ConnectionString);
+                // The X-ray Series page on Cervical Series: its description typed over and the field left, then typed back and left again.
+                using (var view = new XraySetupView())
+                {
+                    view.Initialize(db, false);
+                    var list = ViewParts.Part<Infragistics.Win.UltraWinGrid.UltraGrid>(view, "ListGrid");
+                    list.Rows.Single(r => System.Convert.ToInt32(r.Cells["ID"].Value) == 1).Activate();
+                    var editor = ViewParts.Descendants(view).OfType<NorroTra.Modules.EhrXray.XraySeriesSetupEditor>().Single(x => x.ID == 1);
+                    var description = ViewParts.Part<System.Windows.Forms.Control>(editor, "DescriptionEditor");
+                    foreach (var text in new[] { "Cervical Series 3V", "Cervical Series" })
+                    {
+                        description.Text = text;
+                        editor.GetType().GetMethod("DescriptionEditor_Leave", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(editor, new object[] { description, System.EventArgs.Empty });
+                    }
+                    Assert.Equal("Cervical Series", list.Rows.Single(r => System.Convert.ToInt32(r.Cells["ID"].Value) == 1).Cells["Description"].Value);
+                }
+                Assert.Equal("Cervical Series", db.GetXraySeriesSetupList().Single(s => s.ID == 1).Description);
             }
         }
 

@@ -104,8 +104,10 @@ namespace NorroTra.Modules.EhrXray
 
             OnValueChanged?.Invoke(this, new XraySeriesSetupEventArgs(xrs));
             // The ID is read back after the handlers run, so an ID a handler sets on the event's
-            // series is kept and sent with later updates.
+            // series is kept and sent with later updates. The series sent becomes the one the
+            // leave handlers compare with.
             ID = xrs.ID;
+            Xrs = xrs;
         }
 
         private string GetViews()
@@ -129,7 +131,7 @@ namespace NorroTra.Modules.EhrXray
 
         private void DescriptionEditor_Leave(object sender, EventArgs e)
         {
-            // Nothing is raised when leaving the field unchanged from the loaded value.
+            // Nothing is raised when leaving the field unchanged from the value last sent.
             if (DescriptionEditor.Text == Xrs.Description)
             {
                 return;
