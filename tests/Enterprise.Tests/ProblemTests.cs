@@ -105,6 +105,49 @@ namespace Enterprise.Tests
             }
         }
 
+        /// <summary>
+        /// A complaint's questionnaire removed in the complaint editor, then another added from its Add Outcome
+        /// Assessment button: the editor opens on the one added, not on the one removed.
+        /// </summary>
+        [Fact]
+        public void AQuestionnaireAddedAfterTheOldOneWasRemovedOpensOnTheNewOne()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            using (var form = new Form())
+            {
+                var db = ClinicalTests.SignIn(server);
+                db.InsertVisitProblemsFromCase(2, 2, false, true, true);
+                var visit = new VisitData(db, 2);
+                visit.LoadData();
+                form.Show();
+
+                var neck = visit.GetProblemList(false).Single(c => c.ProblemID == 2);
+                var presenter = new ProblemPresenter(new ProblemView(), visit, neck, false);
+                presenter.Initialize();
+                var view = (Control)presenter.View;
+                form.Controls.Add(view);
+                var oatButton = (Button)view.Controls.Find("OatButton", true)[0];
+                oatButton.PerformClick();
+                var questionnaire = ViewParts.Descendants(view).OfType<OatQuestionView>().Single();
+                var oatCombo = (UltraComboEditor)questionnaire.Controls.Find("OatCombo", true)[0];
+                Assert.Equal(2, oatCombo.Value);
+
+                LedgerEditChargeTests.ClosingDialogs(() => ((Button)questionnaire.Controls.Find("DeleteButton", true)[0]).PerformClick(), ViewParts.PressYes);
+                bool PickLowBack(Form dialog)
+                {
+                    var row = ViewParts.Descendants(dialog).OfType<Infragistics.Win.UltraWinGrid.UltraGrid>().SelectMany(g => g.Rows)
+                        .FirstOrDefault(r => ((string)r.Cells["Description"].Value).StartsWith("Low Back"));
+                    if (row == null) return false;
+                    row.Activate();
+                    ViewParts.Descendants(dialog).OfType<Button>().Single(b => b.Text == "Select").PerformClick();
+                    return true;
+                }
+                LedgerEditChargeTests.ClosingDialogs(() => oatButton.PerformClick(), PickLowBack);
+                Assert.Equal(1, neck.OatID);
+                Assert.Equal(1, oatCombo.Value);
+            }
+        }
+
         /// <summary>A complaint saved on the visit, its questionnaire opened from the complaint editor, the given answers picked and saved.</summary>
         private static int Answer(VisitData visit, Form form, string location, int rank, int oatId, params int[] picks)
         {

@@ -269,20 +269,20 @@ namespace NorroTra.Modules.Problem
             }
          }
 
-         // The OAT presenter is built and subscribed only once. Later openings reuse it with the
-         // IDs, score and read-only state captured at first load.
+         // The OAT presenter is built and subscribed only once. Every opening loads it again with
+         // the complaint's current IDs, score and read-only state.
          if (OatPresenter == null)
          {
             OatPresenter = new OatPresenter(new OatQuestionView());
 
-            // The last argument allows editing only while the visit is not complete.
-            OatPresenter.LoadForVisit(ID, ProblemID, OatID, Vd.PatientCaseID, Vd.VisitDate, Complaint.LastScore, Read_Only, !Vd.Complete);
             OatPresenter.OnDelete += OatPresenter_OnDelete;
             OatPresenter.OnOatScoreUpdated += OatPresenter_OnOatScoreUpdated;
             OatPresenter.OnProblemInsert += OatPresenter_OnProblemInsert;
             OatPresenter.OnReturnToComplaint += OatPresenter_OnReturnToComplaint;
             OatPresenter.OnSave += OatPresenter_OnSave;
          }
+         // The last argument allows editing only while the visit is not complete.
+         OatPresenter.LoadForVisit(ID, ProblemID, OatID, Vd.PatientCaseID, Vd.VisitDate, Complaint.LastScore, Read_Only, !Vd.Complete);
 
          View.DisplayControl(OatPresenter.View as Control, String.Format("Outcome Assessment - {0}", this.Complaint.Location));
       }
