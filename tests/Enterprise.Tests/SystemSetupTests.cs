@@ -153,6 +153,40 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void VisitTypeSectionSettingsSavedShowOnReopeningAndAreKeptWhenSavedAgain()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var user = TestLogin.LogIn(server);
+                // Visit Type Documentation: Assessment added for the first visit type, its Documentation Settings saved with
+                // Initial Visit ticked, then opened again and saved as shown.
+                void Call(object view, string name, params object[] args) =>
+                    view.GetType().GetMethod(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(view, args);
+                bool? shown = null;
+                bool Save(System.Windows.Forms.Form dialog, bool tick)
+                {
+                    var settings = ViewParts.Descendants(dialog).OfType<VisitCodeNoteModuleSettingsView>().SingleOrDefault();
+                    if (settings == null) return false;
+                    var initialVisit = ViewParts.Part<Infragistics.Win.UltraWinEditors.UltraCheckEditor>(settings, "InitialVisitEditor");
+                    shown = initialVisit.Checked;
+                    if (tick) initialVisit.Checked = true;
+                    ViewParts.Descendants(settings).OfType<System.Windows.Forms.Button>().Single(b => b.Text == "Save").PerformClick();
+                    return true;
+                }
+                using (var view = new VisitCodeNoteModuleSetupView())
+                {
+                    view.Initialize(user.Location.GetVisitCodes(false, false, true).First().ID);
+                    Call(view, "AddNoteModule", 14, "A", 0);
+                    Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => Call(view, "LoadDocumentationSettings", 14), d => Save(d, true)));
+                    Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => Call(view, "LoadDocumentationSettings", 14), d => Save(d, false)));
+                    Assert.True(shown);
+                }
+                using (var bp = new NoteBp(user.ConnectionString))
+                    Assert.True(bp.GetVisitCodeNoteModules(bp.GetVisitCodeNoteModules().Single().VisitCodeID, 0).Single().InitialVisit);
+            }
+        }
+
+        [Fact]
         public void SharedNoteModuleImportedBecomesACustomModuleWithItsMicroNotes()
         {
             using (var server = new ApiServer.Server().Start(0))

@@ -215,7 +215,8 @@ namespace NorroTra.Modules.Setup
 
         /// <summary>
         /// Does nothing when the id is not among the sections loaded for this visit type and
-        /// provider. The update is sent only when the dialog reports Saved.
+        /// provider. The update is sent only when the dialog reports Saved, and the sections are
+        /// then reloaded.
         /// </summary>
         private void LoadDocumentationSettings(int noteModuleId)
         {
@@ -245,6 +246,8 @@ namespace NorroTra.Modules.Setup
                                 CopyData = module.CopyData,
                             });
                         }
+
+                        LoadNoteModules();
                     }
                 }
             }
