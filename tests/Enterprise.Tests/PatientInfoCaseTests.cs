@@ -116,6 +116,49 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// A note's text typed over in the Notes grid: nothing is saved while it is typed, so an edit escaped leaves the
+        /// note as it was, and the text is saved once the edit ends.
+        /// </summary>
+        [Fact]
+        public void ANotesTextTypedInTheGridIsSavedWhenTheEditEndsNotAsItIsTyped()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            using (var form = new Form { Size = new System.Drawing.Size(1400, 900) })
+            {
+                var user = TestLogin.LogIn(server);
+                var view = new NorroTra.Modules.Notes.PatientNotesView { Dock = DockStyle.Fill };
+                form.Controls.Add(view);
+                form.Show();
+                view.Initialize(2);
+                Application.DoEvents();
+
+                var grid = ViewParts.Part<Infragistics.Win.UltraWinGrid.UltraGrid>(view, "NotesGrid");
+                var cells = grid.Controls.OfType<DataGridView>().Single();
+                var row = grid.Rows.Single(r => (string)r.Cells["Note"].Value == "Prefers morning appointments.");
+                int id = Convert.ToInt32(row.Cells["ID"].Value);
+                var note = cells.Columns.Cast<DataGridViewColumn>().Single(c => ((Infragistics.Win.UltraWinGrid.UltraGridColumn)c.Tag).Key == "Note").Index;
+                string Stored() { using (var bp = new NoteBp(user.ConnectionString)) return bp.GetPatientNote(id).Note; }
+                void Type(params string[] texts)
+                {
+                    cells.CurrentCell = cells.Rows[row.Index].Cells[note];
+                    cells.BeginEdit(true);
+                    foreach (var text in texts) { cells.EditingControl.Text = text; Application.DoEvents(); }
+                }
+
+                Type("Prefers morning appointments. C", "Prefers morning appointments. Call first");
+                cells.CancelEdit();
+                cells.EndEdit();
+                Application.DoEvents();
+                Assert.Equal("Prefers morning appointments.", Stored());
+
+                Type("Prefers morning appointments. Call first");
+                cells.EndEdit();
+                Application.DoEvents();
+                Assert.Equal("Prefers morning appointments. Call first", Stored());
+            }
+        }
+
+        /// <summary>
         /// A complaint made in a visit and resolved there joins its case's complaints once the visit is completed:
         /// Patient Info's Complaints list it as resolved (so it can be un-resolved there), and the case's open
         /// complaint at the same location gives way to it.

@@ -939,8 +939,10 @@ namespace NorroTra.Modules.Notes
             }
 
             // Commits the pending cell edit to the bound DataSet. The flag is reset afterwards so
-            // this commit isn't handled as a user change.
-            NotesGrid.UpdateData();
+            // this commit isn't handled as a user change. The note text stays in its editor until
+            // the cell update is committed, so it is not saved on each keystroke.
+            if (e.Cell.Column.Key != "Note")
+                NotesGrid.UpdateData();
             NotesCellChange = false;
         }
         
