@@ -206,6 +206,37 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// Weekly Stats alike: Halt pressed as a run finishes is harmless, and the week is still shown.
+        /// </summary>
+        [Fact]
+        public void WeeklyStatsHaltPressedAsTheRunFinishesStillShowsTheWeek()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                TestLogin.LogIn(server);
+                using (var form = new Form())
+                using (var tips = new UltraToolTipManager())
+                {
+                    var weekly = new WeekView();
+                    form.Controls.Add(weekly);
+                    var presenter = new WeekPresenter();
+                    presenter.Initialize(weekly, tips);
+                    form.Show();
+                    weekly.SelectedDatabases = new List<int> { 1 };
+                    weekly.DateFrom = weekly.DateTo = DateTime.Today;
+                    weekly.Run();
+                    var until = DateTime.Now.AddSeconds(20);
+                    while ((ViewParts.Part<DataTable>(presenter, "ResultsDt") == null || ViewParts.Part<object>(presenter, "RunWeekStats") != null) && DateTime.Now < until) System.Threading.Thread.Sleep(10);
+                    var run = ViewParts.Part<Infragistics.Win.Misc.UltraButton>(weekly, "RunButton");
+                    Assert.Equal("Halt", run.Text);
+                    run.PerformClick();
+                    ViewParts.PumpUntil(() => run.Text == "Run");
+                    Assert.Equal(1, (ViewParts.Part<UltraGrid>(weekly, "DataGrid")?.DataSource as DataTable)?.Rows.Count);
+                }
+            }
+        }
+
+        /// <summary>
         /// At NORTH, Reyes walks in and Charge Entry sells her a GEL4. Product Sales of this month, run
         /// at each location for its own (as the screen preselects it), show it at NORTH, not at MAIN.
         /// </summary>

@@ -197,7 +197,9 @@ namespace NorroTra.Modules.Stats
     private void View_OnHalt(object sender, EventArgs e)
     {
       // This is only checked between databases, so a query that is already running finishes first.
-      RunWeekStats.Shutdown = true;
+      // With no run under way there is nothing to stop.
+      if (RunWeekStats != null)
+        RunWeekStats.Shutdown = true;
     }
 
     private void View_OnDisplay(object sender, EventArgs e)
