@@ -268,5 +268,34 @@ namespace Enterprise.Tests
                 Assert.Equal(second.Cpm.CarePlan.ID, ViewParts.Part<UltraTabSharedControlsPage>(reopened, "ControlsPage").Controls.OfType<PcpCareCalcView>().Single().Cpm.CarePlan.ID);
             }
         }
+
+        /// <summary>
+        /// Care Calc for Nguyen: his case's plan saved, then "+": the first plan keeps its ID, so saving
+        /// it again updates it and adds no plan.
+        /// </summary>
+        [Fact]
+        public void ThePlusTabLeavesTheSavedPlanToBeUpdated()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            using (var form = new Form { Size = new System.Drawing.Size(900, 600) })
+            {
+                var app = TestLogin.NewAppStart(server, "northdesk", "North#2024");
+                app.GetUserName();
+                Assert.True(app.CompleteLogin());
+                var view = new PcpCareCalcSummaryView { Dock = DockStyle.Fill };
+                form.Controls.Add(view);
+                Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => Assert.True(view.Initialize(2))));
+                form.Show();
+                var tabs = ViewParts.Part<UltraTabStripControl>(view, "TabMain");
+                var first = ViewParts.Part<UltraTabSharedControlsPage>(view, "ControlsPage").Controls.OfType<PcpCareCalcView>().Single();
+                Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => Call(first, "Save")));
+                int id = first.Cpm.CarePlan.ID;
+
+                Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => tabs.SelectedTab = tabs.Tabs["+"]));
+                Assert.Equal(id, first.Cpm.CarePlan.ID);
+                Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => Call(first, "Save")));
+                Assert.Equal(new[] { id }, server.Records("pcpcareplans").Select(r => (int)r["ID"]));
+            }
+        }
     }
 }

@@ -314,7 +314,7 @@ namespace NorroTra.Modules.CareCalc
                 var last = Views.OrderByDescending(x => x.Idx).FirstOrDefault();
                 if (last != null)
                 {
-                    cpm = last.View.Cpm;
+                    cpm = JsonHelpers.CreateFromJsonString<CarePlanModel>(JsonHelpers.ToJson(last.View.Cpm));
                     pcId = last.View.PatientCaseID;
                 }
                 else
@@ -322,8 +322,7 @@ namespace NorroTra.Modules.CareCalc
                     cpm = new CarePlanModel();
                     pcId = MyLoc.GetMyPatient(PatientID).DefCaseID;
                 }
-                // Setting ID to 0 changes the model taken from the last view as well, because the
-                // same object is used, not a copy.
+                // The model is a copy, so setting ID to 0 leaves the last view's plan as it was.
                 cpm.CarePlan.ID = 0;
                 cpm.CarePlan.PatientCaseID = pcId;
                 var view = new PcpCareCalcView();
