@@ -295,6 +295,30 @@ namespace Enterprise.Tests
                     Assert.True(ViewParts.Part<Infragistics.Win.UltraWinToolbars.ButtonTool>(calc, "ResetAllButton").SharedProps.Visible);
                 });
         }
+
+        /// <summary>
+        /// Care Calc for Nguyen, whose plan carries a yearly maximum of 500.00: 30 of 98940 take what
+        /// insurance pays past it and the plan is wrong; 20 bring it back under, and the error goes.
+        /// </summary>
+        [Fact]
+        public void CareCalcDropsTheYearlyMaximumErrorOnceInsuranceIsBackUnderIt()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+                LedgerEditChargeTests.InMainWindow(server, user =>
+                {
+                    using (var bp = new PatientBp(user.ConnectionString))
+                        bp.InsertPatCarePlan(2, 1, user.UserLogin, 0, 0, false, 0, 0, 0, 0, 500);
+                    user.MainPresenter.PfPatCareCalc(2);
+                    var calc = user.MainPresenter.GetControls<CareCalcView>().Single();
+                    var ins = ViewParts.Part<InsGridView>(calc, "CtrlCareCalcIns");
+                    ins.AddItems(user.Location.GetInsItemListForCarePlan(1, 1, new List<int>()).Where(i => i.CptCode == "98940").ToList());
+                    var qty = ins.InsGrid.Rows[0].Cells["Quantity"];
+                    qty.Value = 30;
+                    Assert.Contains("Max Ins $ Per Year", calc.InsErrors);
+                    qty.Value = 20;
+                    Assert.Equal("", calc.InsErrors);
+                });
+        }
         /// <summary>
         /// Care Calc for Nguyen: 97110 and 98940 added (neither saved yet), the second row's menu
         /// (98940) → Delete: 97110 stays.

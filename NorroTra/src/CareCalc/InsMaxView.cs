@@ -374,10 +374,8 @@ namespace NorroTra.Modules.CareCalc
             }
 
             this.Errors = sbErr.ToString();
-            // ErrorsChanged fires only when there is text, so a listener never sees the errors
-            // cleared by this control.
-            if (this.Errors.Length > 0)
-                this.ErrorsChanged?.Invoke(this, new TextEventArgs(this.Errors));
+            // ErrorsChanged fires even with empty text, so a listener can clear earlier errors.
+            this.ErrorsChanged?.Invoke(this, new TextEventArgs(this.Errors));
         }
 
         #endregion
