@@ -9,6 +9,7 @@ using ZalmeTec;
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace NorroTra.Modules.EhrPortal
@@ -261,7 +262,15 @@ namespace NorroTra.Modules.EhrPortal
       }
       else
       {
-        // Cancel was intended, showing the one existing status.
+        // Cancel was intended, showing the one existing status; what was saved for VisitDate since
+        // Add New is deleted, as the existing status is from another date.
+        using (var bp = new EhrBp(Db.DbConnStr))
+        {
+          foreach (var added in bp.GetPatientSmokingStatus(Pt.ID).Where(x => x.StatusDate == VisitDate))
+          {
+            bp.DeletePatientSmokingStatus(added.ID);
+          }
+        }
         Loading = true;
         Status = PriorStatus;
         LoadStatus();
