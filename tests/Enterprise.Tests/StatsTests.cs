@@ -173,66 +173,48 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
-        /// Daily Stats: Halt pressed just as a run finishes (its runner done, the button not yet back to
-        /// Run) is harmless, and the run's day is still shown.
+        /// Daily and Weekly Stats: Halt pressed just as a run finishes (its runner done, the button not
+        /// yet back to Run) is harmless, and the run's day or week is still shown.
         /// </summary>
         [Fact]
-        public void DailyStatsHaltPressedAsTheRunFinishesStillShowsTheDay()
+        public void StatsHaltPressedAsTheRunFinishesStillShowsTheRun()
         {
             using (var server = new ApiServer.Server().Start(0))
             {
                 TestLogin.LogIn(server);
-                using (var form = new Form())
-                using (var tips = new UltraToolTipManager())
+                void HaltAsTheRunFinishes(UserControl view, IStatsPresenter presenter, string runner, Action run)
                 {
-                    var daily = new DayView();
-                    form.Controls.Add(daily);
-                    var presenter = new DayPresenter();
-                    presenter.Initialize(daily, tips);
-                    form.Show();
+                    using (var form = new Form())
+                    using (var tips = new UltraToolTipManager())
+                    {
+                        form.Controls.Add(view);
+                        presenter.Initialize((IStatsView)view, tips);
+                        form.Show();
+                        run();
+                        var until = DateTime.Now.AddSeconds(20);
+                        while ((ViewParts.Part<DataTable>(presenter, "ResultsDt") == null || ViewParts.Part<object>(presenter, runner) != null) && DateTime.Now < until) System.Threading.Thread.Sleep(10);
+                        var button = ViewParts.Part<Infragistics.Win.Misc.UltraButton>(view, "RunButton");
+                        Assert.Equal("Halt", button.Text);
+                        button.PerformClick();
+                        ViewParts.PumpUntil(() => button.Text == "Run");
+                        Assert.Equal(1, (ViewParts.Part<UltraGrid>(view, "DataGrid")?.DataSource as DataTable)?.Rows.Count);
+                    }
+                }
+                var daily = new DayView();
+                HaltAsTheRunFinishes(daily, new DayPresenter(), "RunDayStats", () =>
+                {
                     daily.SelectedDatabases = new List<int> { 1 };
                     daily.DateFrom = daily.DateTo = DateTime.Today;
                     foreach (var day in ViewParts.Part<UltraCombo>(daily, "DowDropDown").Rows) day.Cells["Selected"].Value = true;
                     daily.Run();
-                    var until = DateTime.Now.AddSeconds(20);
-                    while ((ViewParts.Part<DataTable>(presenter, "ResultsDt") == null || ViewParts.Part<object>(presenter, "RunDayStats") != null) && DateTime.Now < until) System.Threading.Thread.Sleep(10);
-                    var run = ViewParts.Part<Infragistics.Win.Misc.UltraButton>(daily, "RunButton");
-                    Assert.Equal("Halt", run.Text);
-                    run.PerformClick();
-                    ViewParts.PumpUntil(() => run.Text == "Run");
-                    Assert.Equal(1, (ViewParts.Part<UltraGrid>(daily, "DataGrid")?.DataSource as DataTable)?.Rows.Count);
-                }
-            }
-        }
-
-        /// <summary>
-        /// Weekly Stats alike: Halt pressed as a run finishes is harmless, and the week is still shown.
-        /// </summary>
-        [Fact]
-        public void WeeklyStatsHaltPressedAsTheRunFinishesStillShowsTheWeek()
-        {
-            using (var server = new ApiServer.Server().Start(0))
-            {
-                TestLogin.LogIn(server);
-                using (var form = new Form())
-                using (var tips = new UltraToolTipManager())
+                });
+                var weekly = new WeekView();
+                HaltAsTheRunFinishes(weekly, new WeekPresenter(), "RunWeekStats", () =>
                 {
-                    var weekly = new WeekView();
-                    form.Controls.Add(weekly);
-                    var presenter = new WeekPresenter();
-                    presenter.Initialize(weekly, tips);
-                    form.Show();
                     weekly.SelectedDatabases = new List<int> { 1 };
                     weekly.DateFrom = weekly.DateTo = DateTime.Today;
                     weekly.Run();
-                    var until = DateTime.Now.AddSeconds(20);
-                    while ((ViewParts.Part<DataTable>(presenter, "ResultsDt") == null || ViewParts.Part<object>(presenter, "RunWeekStats") != null) && DateTime.Now < until) System.Threading.Thread.Sleep(10);
-                    var run = ViewParts.Part<Infragistics.Win.Misc.UltraButton>(weekly, "RunButton");
-                    Assert.Equal("Halt", run.Text);
-                    run.PerformClick();
-                    ViewParts.PumpUntil(() => run.Text == "Run");
-                    Assert.Equal(1, (ViewParts.Part<UltraGrid>(weekly, "DataGrid")?.DataSource as DataTable)?.Rows.Count);
-                }
+                });
             }
         }
 
