@@ -136,6 +136,21 @@ namespace Enterprise.Tests
             }
         }
 
+        /// <summary>
+        /// A fee schedule made the DMPO one before the schedule list was read: no error, and the
+        /// list read then flags that schedule alone.
+        /// </summary>
+        [Fact]
+        public void FeeScheduleFlaggedBeforeTheListIsReadIsFlaggedInIt()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var inv = TestLogin.LogIn(server).InventoryData;
+                inv.UpdateDmpoFeeSched(2);
+                Assert.Equal(new[] { 2 }, inv.GetFeeSchedList().Where(f => f.DMPO).Select(f => f.ID));
+            }
+        }
+
         [Fact]
         public void CarrierTypeAndMasterEditedInTheCarrierShowInTheCarrierList()
         {

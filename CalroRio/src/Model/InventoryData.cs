@@ -1596,9 +1596,9 @@ namespace CalroRio.Model
                 o.UpdateDmpoFeeSched(ID);
             }
 
-            // Only one schedule keeps the DMPO flag; all others are cleared. This throws if the
-            // list was never loaded.
-            foreach (FeeSched f in FeeSchedList)
+            // Only one schedule keeps the DMPO flag; all others are cleared. A list not loaded
+            // yet is fetched later with the flag as stored.
+            foreach (FeeSched f in FeeSchedList ?? new List<FeeSched>())
             {
                 f.DMPO = f.ID == ID;
             }
