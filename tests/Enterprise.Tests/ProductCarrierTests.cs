@@ -137,8 +137,8 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
-        /// A fee schedule made the DMPO one before the schedule list was read: no error, and the
-        /// list read then flags that schedule alone.
+        /// A fee schedule made the DMPO one, then the standard care plan one, before the schedule
+        /// list was read: no error, and the list read then flags that schedule alone.
         /// </summary>
         [Fact]
         public void FeeScheduleFlaggedBeforeTheListIsReadIsFlaggedInIt()
@@ -147,7 +147,9 @@ namespace Enterprise.Tests
             {
                 var inv = TestLogin.LogIn(server).InventoryData;
                 inv.UpdateDmpoFeeSched(2);
+                inv.UpdateStdCarePlanFeeSched(2);
                 Assert.Equal(new[] { 2 }, inv.GetFeeSchedList().Where(f => f.DMPO).Select(f => f.ID));
+                Assert.Equal(2, inv.GetStdCarePlanFeeSchedID());
             }
         }
 

@@ -1612,7 +1612,7 @@ namespace CalroRio.Model
             }
 
             // Only one schedule keeps the standard care plan flag.
-            foreach (FeeSched f in FeeSchedList)
+            foreach (FeeSched f in FeeSchedList ?? new List<FeeSched>())
             {
                 f.StdCarePlan = f.ID == ID;
             }
