@@ -128,6 +128,21 @@ namespace Enterprise.Tests
             }
         }
 
+        /// <summary>A payment reason updated with only its reason type changed is listed under the new type once read again.</summary>
+        [Fact]
+        public void PaymentReasonGivenAnotherTypeIsListedUnderIt()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var location = TestLogin.LogIn(server).Location;
+                int id = location.InsertPmtReason("Hardship", location.GetPmtReasonTypeID("Patient Write-Off"));
+                int type = location.GetPmtReasonTypeID("Patient Adj.");
+                location.UpdatePmtReason(new CydeVo.Model.PmtReason(id, "Hardship", type));
+                location.LoadPmtReasons();
+                Assert.Equal(type, location.GetPmtReasons().Single(r => r.ID == id).PmtReasonTypeID);
+            }
+        }
+
         /// <summary>
         /// Edit Appointment for Garcia's appointment today, moved from her case (1), whose unfinished
         /// visit holds two diagnoses, to a second case: the save carries to case 1 what it lacks.

@@ -593,9 +593,8 @@ namespace CalroRio.Model
         }
         public void UpdatePmtReason(PmtReason pr)
         {
-            // Nothing is written when the cached description is unchanged. A call that changes
-            // only PmtReasonTypeID returns here as well.
-            if (GetPmtReasons().Where(x => x.ID == pr.ID && x.Description == pr.Description).Any()) { return; }
+            // Nothing is written when the cached description and type are unchanged.
+            if (GetPmtReasons().Where(x => x.ID == pr.ID && x.Description == pr.Description && x.PmtReasonTypeID == pr.PmtReasonTypeID).Any()) { return; }
             using (var stgBp = new SettingsBp(ConnectionString))
             {
                 stgBp.UpdatePmtReason(pr);
