@@ -95,208 +95,210 @@ namespace CydeVo
 
         /// <summary>
         /// Writes each field in turn and waits for it, so all are stored when this returns; an
-        /// exception from a write surfaces wrapped in an AggregateException. The results of the
-        /// writes are not checked, so the return value is always true.
+        /// exception from a write surfaces wrapped in an AggregateException. The return value is
+        /// false when any write reports failure.
         /// </summary>
         public bool UpdateShin(int ID, Shin shi)
         {
-            Task.Run(() => {
+            bool success = true;
+
+            success &= Task.Run(() => {
                 return svc.UpdateShinXray(ID, shi.Xray);
 
-            }).Wait();
+            }).Result;
 
-            Task.Run(() => {
+            success &= Task.Run(() => {
                 return svc.UpdateShinValue(ID, "Neuro", shi.Neuro);
 
-            }).Wait();
+            }).Result;
 
-            Task.Run(() => {
+            success &= Task.Run(() => {
                 return svc.UpdateShinValue(ID, "PostureC", shi.PostureC); ;
 
-            }).Wait();
+            }).Result;
 
-            Task.Run(() => {
+            success &= Task.Run(() => {
                 return svc.UpdateShinValue(ID, "PostureL", shi.PostureL); ;
 
-            }).Wait();
+            }).Result;
 
-            Task.Run(() => {
+            success &= Task.Run(() => {
                 return svc.UpdateShinValue(ID, "RomC", shi.RomC); ;
 
-            }).Wait();
+            }).Result;
 
-            Task.Run(() => {
+            success &= Task.Run(() => {
                 return svc.UpdateShinValue(ID, "RomL", shi.RomL); ;
 
-            }).Wait();
+            }).Result;
 
-            Task.Run(() => {
+            success &= Task.Run(() => {
                 return svc.UpdateShinValue(ID, "MyoDermoC", shi.MyoDermoC); ;
 
-            }).Wait();
+            }).Result;
 
-            Task.Run(() => {
+            success &= Task.Run(() => {
                 return svc.UpdateShinValue(ID, "MyoDermoL", shi.MyoDermoL); ;
 
-            }).Wait();
+            }).Result;
 
 
-            Task.Run(() => {
+            success &= Task.Run(() => {
                 return svc.UpdateShinValue(ID, "ReflexC", shi.ReflexC); ;
 
-            }).Wait();
+            }).Result;
 
-            Task.Run(() => {
+            success &= Task.Run(() => {
                 return svc.UpdateShinValue(ID, "ReflexL", shi.ReflexL); ;
 
-            }).Wait();
+            }).Result;
 
-            Task.Run(() => {
+            success &= Task.Run(() => {
                 return svc.UpdateShinValue(ID, "OrthoStanding", shi.OrthoStanding); ;
 
-            }).Wait();
+            }).Result;
 
-            Task.Run(() => {
+            success &= Task.Run(() => {
                 return svc.UpdateShinValue(ID, "OrthoSeated", shi.OrthoSeated); ;
 
-            }).Wait();
+            }).Result;
 
-            Task.Run(() => {
+            success &= Task.Run(() => {
                 return svc.UpdateShinValue(ID, "OrthoSupine", shi.OrthoSupine); ;
 
-            }).Wait();
+            }).Result;
 
-            Task.Run(() => {
+            success &= Task.Run(() => {
                 return svc.UpdateShinValue(ID, "OrthoProne", shi.OrthoProne); ;
 
-            }).Wait();
+            }).Result;
 
-            Task.Run(() => {
+            success &= Task.Run(() => {
                 return svc.UpdateShinValue(ID, "MuscleC", shi.MuscleC); ;
 
-            }).Wait();
+            }).Result;
 
-            Task.Run(() => {
+            success &= Task.Run(() => {
                 return svc.UpdateShinValue(ID, "MuscleL", shi.MuscleL); ;
 
-            }).Wait();
+            }).Result;
 
-            Task.Run(() => {
+            success &= Task.Run(() => {
                 return svc.UpdateShinValue(ID, "Hsms", shi.Hsms); ;
 
-            }).Wait();
+            }).Result;
 
-            Task.Run(() => {
+            success &= Task.Run(() => {
                 return svc.UpdateShinValue(ID, "DysSegC", shi.DysSegC); ;
 
-            }).Wait();
+            }).Result;
 
-            Task.Run(() => {
+            success &= Task.Run(() => {
                 return svc.UpdateShinValue(ID, "DysSegL", shi.DysSegL); ;
 
-            }).Wait();
+            }).Result;
 
-            Task.Run(() => {
+            success &= Task.Run(() => {
                 return svc.UpdateShinValue(ID, "VasC", shi.VasC); ;
 
-            }).Wait();
+            }).Result;
 
-            Task.Run(() => {
+            success &= Task.Run(() => {
                 return svc.UpdateShinValue(ID, "VasL", shi.VasL); ;
 
-            }).Wait();
+            }).Result;
 
-            Task.Run(() => {
+            success &= Task.Run(() => {
                 return svc.UpdateShinValue(ID, "Neck", shi.Neck); ;
 
-            }).Wait();
+            }).Result;
 
-            Task.Run(() => {
+            success &= Task.Run(() => {
                 return svc.UpdateShinValue(ID, "Oswestry", shi.Oswestry); ;
 
-            }).Wait();
+            }).Result;
 
-            Task.Run(() => {
+            success &= Task.Run(() => {
                 return svc.UpdateShinValue(ID, "XraySagC", shi.XraySagC); ;
 
-            }).Wait();
+            }).Result;
 
-            Task.Run(() => {
+            success &= Task.Run(() => {
                 return svc.UpdateShinValue(ID, "XraySagL", shi.XraySagL); ;
 
-            }).Wait();
+            }).Result;
 
-            Task.Run(() => {
+            success &= Task.Run(() => {
                 return svc.UpdateShinValue(ID, "XraySpineC", shi.XraySpineC); ;
 
-            }).Wait();
+            }).Result;
 
-            Task.Run(() => {
+            success &= Task.Run(() => {
                 return svc.UpdateShinValue(ID, "XraySpineL", shi.XraySpineL); ;
 
-            }).Wait();
+            }).Result;
 
-            Task.Run(() => {
+            success &= Task.Run(() => {
                 return svc.UpdateShinValue(ID, "XrayDegLatC", shi.XrayDegLatC); ;
 
-            }).Wait();
+            }).Result;
 
-            Task.Run(() => {
+            success &= Task.Run(() => {
                 return svc.UpdateShinValue(ID, "XrayDegLatL", shi.XrayDegLatL); ;
 
-            }).Wait();
+            }).Result;
 
-            Task.Run(() => {
+            success &= Task.Run(() => {
                 return svc.UpdateShinValue(ID, "MobilityC", shi.MobilityC); ;
 
-            }).Wait();
+            }).Result;
 
-            Task.Run(() => {
+            success &= Task.Run(() => {
                 return svc.UpdateShinValue(ID, "MobilityL", shi.MobilityL); ;
 
-            }).Wait();
+            }).Result;
 
-            Task.Run(() => {
+            success &= Task.Run(() => {
                 return svc.UpdateShinValue(ID, "AlignC", shi.AlignC); ;
 
-            }).Wait();
+            }).Result;
 
-            Task.Run(() => {
+            success &= Task.Run(() => {
                 return svc.UpdateShinValue(ID, "AlignL", shi.AlignL); ;
 
-            }).Wait();
+            }).Result;
 
-            Task.Run(() => {
+            success &= Task.Run(() => {
                 return svc.UpdateShinValue(ID, "PainC", shi.PainC); ;
 
-            }).Wait();
+            }).Result;
 
-            Task.Run(() => {
+            success &= Task.Run(() => {
                 return svc.UpdateShinValue(ID, "PainL", shi.PainL); ;
 
-            }).Wait();
+            }).Result;
 
-            Task.Run(() => {
+            success &= Task.Run(() => {
                 return svc.UpdateShinValue(ID, "StabilityC", shi.StabilityC); ;
 
-            }).Wait();
+            }).Result;
 
-            Task.Run(() => {
+            success &= Task.Run(() => {
                 return svc.UpdateShinValue(ID, "StabilityL", shi.StabilityL); ;
 
-            }).Wait();
+            }).Result;
 
-            Task.Run(() => {
+            success &= Task.Run(() => {
                 return svc.UpdateShinValue(ID, "Cardio", shi.Cardio); ;
 
-            }).Wait();
+            }).Result;
 
-            Task.Run(() => {
+            success &= Task.Run(() => {
                 return svc.UpdateShinValue(ID, "Spinal", shi.Spinal); ;
 
-            }).Wait();
+            }).Result;
 
-            return true;
+            return success;
         }
 
         /// <summary>

@@ -136,6 +136,24 @@ namespace Enterprise.Tests
             }
         }
 
+        /// <summary>A SHI exam deleted, then saved whole (UpdateShin): no field is stored, and the save says so.</summary>
+        [Fact]
+        public void ShiExamSavedWholeAfterItWasDeletedIsNotReportedSaved()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var db = SignIn(server);
+                using (var bp = new ShiBp(db.DbConnStr))
+                {
+                    int id = bp.InsertShin(1, DateTime.Today, 1);
+                    var shin = bp.GetShin(id);
+                    Assert.True(bp.DeleteShin(id));
+                    shin.Neuro = 1;
+                    Assert.False(bp.UpdateShin(id, shin));
+                }
+            }
+        }
+
         /// <summary>
         /// A new SHI record for Garcia's case saved twice from its form (Save, then Save again): the
         /// second save updates the record the first one stored instead of inserting another.
