@@ -672,12 +672,12 @@ namespace CydeVo
             return Task.Run(() => svc.GetPatCarePlanCptList(PatientInsID)).Result;
         }
 
-        public int InsertPatCarePlan(int PatientFinCatID, int PatientInsID, string User, int DiscPct, int CapRate, Boolean VisitOverride, int Visits, int NumDCCopay, int NumPTCopay, int NumExamCopay, int MaxPerYear)
+        public int InsertPatCarePlan(int PatientFinCatID, int PatientInsID, string User, int DiscPct, decimal CapRate, Boolean VisitOverride, int Visits, int NumDCCopay, int NumPTCopay, int NumExamCopay, int MaxPerYear)
         {
             return Task.Run(() => svc.InsertPatCarePlan(PatientFinCatID, PatientInsID, User, DiscPct, CapRate, VisitOverride, Visits, NumDCCopay, NumPTCopay, NumExamCopay, MaxPerYear)).Result;
         }
 
-        public bool UpdatePatCarePlan(int ID, string User, int DiscPct, int CapRate, Boolean VisitOverride, int Visits, int NumDCCopay, int NumPTCopay, int NumExamCopay, int MaxPerYear)
+        public bool UpdatePatCarePlan(int ID, string User, int DiscPct, decimal CapRate, Boolean VisitOverride, int Visits, int NumDCCopay, int NumPTCopay, int NumExamCopay, int MaxPerYear)
         {
             return Task.Run(() => svc.UpdatePatCarePlan(ID, User, DiscPct, CapRate, VisitOverride, Visits, NumDCCopay, NumPTCopay, NumExamCopay, MaxPerYear)).Result;
         }

@@ -92,5 +92,28 @@ namespace Enterprise.Tests
                 Assert.Contains("500", ex.Message);
             }
         }
+
+        /// <summary>
+        /// Care Calc for Nguyen: cap rate 45.50 saved (the plan inserted), then 46.25 saved (the
+        /// plan updated): each is read back with its cents.
+        /// </summary>
+        [Fact]
+        public void CareCalcCapRateIsSavedAndUpdatedWithItsCents()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+                LedgerEditChargeTests.InMainWindow(server, user =>
+                {
+                    user.MainPresenter.PfPatCareCalc(2);
+                    var calc = user.MainPresenter.GetControls<NorroTra.Modules.CareCalc.CareCalcView>().Single();
+                    var save = ViewParts.Descendants(calc).OfType<System.Windows.Forms.ToolStrip>().SelectMany(t => t.Items.Find("save", true)).Single();
+                    foreach (var rate in new[] { 45.50m, 46.25m })
+                    {
+                        var dmpo = ViewParts.Descendants(calc).OfType<NorroTra.Modules.CareCalc.DmpoCalcView>().Single();
+                        ViewParts.Part<Infragistics.Win.UltraWinEditors.UltraCurrencyEditor>(dmpo, "CapRateEditor").Value = rate;
+                        Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => save.PerformClick()));
+                        Assert.Equal(rate, NorroTra.Modules.CareCalc.Helpers.GetPatCarePlan(2, 1).CapRate);
+                    }
+                });
+        }
     }
 }

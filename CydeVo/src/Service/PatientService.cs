@@ -2367,10 +2367,9 @@ namespace CydeVo.Service
         }
 
         /// <summary>
-        /// This update takes CapRate as an int, so the caller's value is converted before it is
-        /// assigned to the query object.
+        /// CapRate is a decimal, as on insert.
         /// </summary>
-        public async Task<bool> UpdatePatCarePlan(int ID, string User, int DiscPct, int CapRate, bool VisitOverride,
+        public async Task<bool> UpdatePatCarePlan(int ID, string User, int DiscPct, decimal CapRate, bool VisitOverride,
             int Visits, int NumDCCopay, int NumPTCopay, int NumExamCopay, int MaxPerYear)
         {
             // PatientFinCatID and PatientInsID are not set on update. Only ID identifies the plan.

@@ -1854,14 +1854,14 @@ namespace NorroTra.Modules.CareCalc
                     tempPatCarePlanID = PatCarePlan.ID;
                     if (PatCarePlan.ID == 0)
                     {
-                        // The cap rate and yearly maximum are stored as whole numbers, with the
-                        // fraction dropped. For example a cap rate of 12.75 is saved as 12.
-                        PatCarePlan.ID = pcds.InsertPatCarePlan(PatientFinCatID, PatientInsID, TheUser.UserLogin, DmpoDiscPct, (int)DmpoCapRate, DmpoVisitOverride, DmpoVisits, PatCarePlan.NumDCCopay, PatCarePlan.NumPTCopay, PatCarePlan.NumExamCopay, (int)PatCarePlan.MaxPerYear);
+                        // The yearly maximum is stored as a whole number, with the fraction
+                        // dropped.
+                        PatCarePlan.ID = pcds.InsertPatCarePlan(PatientFinCatID, PatientInsID, TheUser.UserLogin, DmpoDiscPct, DmpoCapRate, DmpoVisitOverride, DmpoVisits, PatCarePlan.NumDCCopay, PatCarePlan.NumPTCopay, PatCarePlan.NumExamCopay, (int)PatCarePlan.MaxPerYear);
                         tempPatCarePlanID = PatCarePlan.ID;
                     }
                     else
                     {
-                        pcds.UpdatePatCarePlan(PatCarePlan.ID, TheUser.UserLogin, DmpoDiscPct, (int)DmpoCapRate, DmpoVisitOverride, DmpoVisits, PatCarePlan.NumDCCopay, PatCarePlan.NumPTCopay, PatCarePlan.NumExamCopay, (int)PatCarePlan.MaxPerYear);
+                        pcds.UpdatePatCarePlan(PatCarePlan.ID, TheUser.UserLogin, DmpoDiscPct, DmpoCapRate, DmpoVisitOverride, DmpoVisits, PatCarePlan.NumDCCopay, PatCarePlan.NumPTCopay, PatCarePlan.NumExamCopay, (int)PatCarePlan.MaxPerYear);
                     }
                     // Each grid's removed rows are deleted before its remaining rows are written.
                     foreach (int i in CtrlCarePlanSched.Deleted)

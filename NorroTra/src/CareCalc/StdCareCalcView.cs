@@ -145,9 +145,9 @@ namespace NorroTra.Modules.CareCalc
                     if (ForPatient)
                     {
                         if (Plan.ID == 0)
-                            Plan.ID = bp.InsertPatCarePlan(PatientFinCatID, 0, user, DmpoGrid.DiscPct, (int)DmpoGrid.CapRate, DmpoGrid.VisitOverride, DmpoGrid.Visits, 0, 0, 0, 0);
+                            Plan.ID = bp.InsertPatCarePlan(PatientFinCatID, 0, user, DmpoGrid.DiscPct, DmpoGrid.CapRate, DmpoGrid.VisitOverride, DmpoGrid.Visits, 0, 0, 0, 0);
                         else
-                            bp.UpdatePatCarePlan(Plan.ID, user, DmpoGrid.DiscPct, (int)DmpoGrid.CapRate, DmpoGrid.VisitOverride, DmpoGrid.Visits, Plan.NumDCCopay, Plan.NumPTCopay, Plan.NumExamCopay, (int)Plan.MaxPerYear);
+                            bp.UpdatePatCarePlan(Plan.ID, user, DmpoGrid.DiscPct, DmpoGrid.CapRate, DmpoGrid.VisitOverride, DmpoGrid.Visits, Plan.NumDCCopay, Plan.NumPTCopay, Plan.NumExamCopay, (int)Plan.MaxPerYear);
                     }
                     else
                     {
