@@ -50,6 +50,33 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// The PI narrative's Prognosis editor, opened for a patient and case as its Summary tab's Prognosis
+        /// button opens it, with the note module placeholder "side" in it: clicking the placeholder, with no
+        /// visit to take a value from, leaves it as it is.
+        /// </summary>
+        [Fact]
+        public void APlaceholderClickedInTheNarrativesPrognosisEditorStaysAsItIs()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            using (var form = new System.Windows.Forms.Form())
+            {
+                ClinicalTests.SignIn(server);
+                var prognosis = new NorroTra.Modules.TreatmentPlan.PrognosisView();
+                form.Controls.Add(prognosis);
+                prognosis.Initialize(1, 1, true);
+                form.Show();
+                var editor = ViewParts.Part<NorroTra.Modules.Notes.HtmlView>(ViewParts.Part<NoteModuleHtmlView>(prognosis, "Editor"), "HtmlEditor");
+                editor.InsertPlaceholder(NorroTra.Constants.TheUser.Location.GetNoteModulePlaceholder(1));
+                string html = editor.Html;
+                var body = ViewParts.Part<System.Windows.Forms.TextBox>(editor, "Body");
+                body.SelectionStart = html.IndexOf(">side<") + 2;
+                typeof(System.Windows.Forms.Control).GetMethod("OnMouseUp", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(body, new object[] { new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, 1, 0, 0, 0) });
+                Assert.Equal(html, editor.Html);
+            }
+        }
+
+        /// <summary>
         /// A new narrative of a case with a case history (the NP visit's portal), opened as Patient Info's
         /// PI Narrative does: its header saved on leaving the first tab, the Disability tab starts both
         /// From dates at the case's first exam on or after the case history's date.

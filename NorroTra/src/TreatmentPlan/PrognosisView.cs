@@ -33,8 +33,8 @@ namespace NorroTra.Modules.TreatmentPlan
         }
 
         /// <summary>
-        /// This overload never sets Vd, so a placeholder click here hits a null Vd once it gets
-        /// past the early returns.
+        /// This overload has no visit, so Vd stays null and a placeholder click leaves the
+        /// placeholder as it is.
         /// </summary>
         public void Initialize(int patientId, int patientCaseId, bool showFinished)
         {
@@ -61,8 +61,8 @@ namespace NorroTra.Modules.TreatmentPlan
 
         void Editor_OnPlaceholderClicked(object sender, PhEventArgs e)
         {
-            // An empty ID leaves the placeholder text unchanged.
-            if (e.ID.Length == 0)
+            // An empty ID, or no visit to take a value from, leaves the placeholder text unchanged.
+            if (e.ID.Length == 0 || Vd == null)
             {
                 return;
             }
