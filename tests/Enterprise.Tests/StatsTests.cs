@@ -72,6 +72,40 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// QuickStats of MAIN (stat set 0: Visits, Financial), then of NORTH, whose stat set is 22,
+        /// which has no categories: NORTH's rows carry its own set's categories, not MAIN's.
+        /// </summary>
+        [Fact]
+        public void QuickStatsOfALocationWithAnotherStatSetShowsThatSetsCategories()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                server.Records("facilities").Single(f => (int)f["ID"] == 2)["StatSetID"] = 22;
+                var user = TestLogin.LogIn(server);
+                using (var form = new Form())
+                using (var tips = new UltraToolTipManager())
+                {
+                    var quick = new QuickStatsView();
+                    form.Controls.Add(quick);
+                    var presenter = new QuickStatsPresenter();
+                    presenter.Initialize(quick, tips);
+                    string Category(int facilityId, string calc)
+                    {
+                        int runs = server.Records("autostats").Count;
+                        Assert.True(user.QueueRunStatSet(facilityId, quick.GetDatabase(facilityId).StatSetID, DateTime.Today, user.UserLogin).Value);
+                        ViewParts.PumpUntil(() => server.Records("autostats").Count > runs);
+                        quick.SelectedDatabase = facilityId;
+                        presenter.LoadData();
+                        var grid = (DataTable)ViewParts.Descendants(quick).OfType<UltraGrid>().Single().DataSource;
+                        return (string)grid.Select().Single(r => (string)r["Calculation"] == calc)["Category"];
+                    }
+                    Assert.Equal("Visits", Category(1, "Patient visits"));
+                    Assert.Equal("", Category(2, "Patient visits"));
+                }
+            }
+        }
+
+        /// <summary>
         /// Summary All of yesterday for all locations shows each calc; run again with the end date
         /// cleared, it says why and shows no table, not the last run's.
         /// </summary>

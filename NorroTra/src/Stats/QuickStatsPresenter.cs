@@ -23,6 +23,7 @@ namespace NorroTra.Modules.Stats
         private DataTable ResultsDt;
         private List<StatSetCalc> StatSetCalcList;
         private List<StatSetCategory> StatSetCategoryList;
+        private int StatSetCategoryListID;
         #region Initialize
 
         public void Initialize(IStatsView view, UltraToolTipManager toolTipManager)
@@ -95,11 +96,12 @@ namespace NorroTra.Modules.Stats
         //----------------------------------------------------------------------------------
         private List<StatSetCategory> GetCategoryList(int StatSetID)
         {
-            // The category list is fetched once and cached for the presenter's lifetime, so the
-            // StatSetID passed on later calls is not used.
-            if(StatSetCategoryList == null )
+            // The category list is cached for the stat set it was fetched for, and fetched again
+            // when a location with another stat set is shown.
+            if(StatSetCategoryList == null || StatSetCategoryListID != StatSetID)
             { 
                 StatSetCategoryList = StatHelp.GetCategoryList(StatSetID);
+                StatSetCategoryListID = StatSetID;
             }
             return StatSetCategoryList;
         }
