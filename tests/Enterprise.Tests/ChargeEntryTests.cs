@@ -206,5 +206,31 @@ namespace Enterprise.Tests
                 Assert.Equal(10m, Assert.Single(charges.OcAppliedList).Amount);
             });
         }
+
+        /// <summary>
+        /// Charge Entry for Garcia: her visit's charge tendered in full, then a $10 adjustment typed, which
+        /// leaves $10 of the applied payment unspread. Process stops with the amount spread in its message
+        /// and goes no further.
+        /// </summary>
+        [Fact]
+        public void ProcessStopsWhenPartOfTheAppliedPaymentIsNotSpread()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            LedgerEditChargeTests.InMainWindow(server, user =>
+            {
+                user.MainPresenter.LoadChargeEntry(1);
+                var view = user.MainPresenter.GetControls<ChargeEntryView>().Single();
+                var charges = ViewParts.Part<PatientChargeEntryPresenter>((ChargeEntryPresenter)view.Presenter, "patientcharge_presenter");
+                ViewParts.PumpUntil(() => charges.GetTranList().Count == 1);
+                var total = charges.GetTranList()[0].Total;
+                var payment = ViewParts.Descendants(view).OfType<ChargeEntryPaymentView>().Single();
+                payment.Amount = total;
+                payment.Adj = 10m;
+                typeof(ChargeEntryPaymentView).GetMethod("AdjEditor_Leave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(payment, new object[] { payment, EventArgs.Empty });
+                var process = ViewParts.Descendants(view).OfType<Button>().Single(b => b.Text == "Process");
+                Assert.Contains("Distributed amount of " + (total - 10m).ToString("C") + " does not match the applied payment amount.",
+                    Assert.Single(LedgerEditChargeTests.ClosingDialogs(() => process.PerformClick())));
+            });
+        }
     }
 }

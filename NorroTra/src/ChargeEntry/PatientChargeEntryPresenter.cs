@@ -1707,13 +1707,7 @@ namespace NorroTra.Modules.ChargeEntry {
         }
         private decimal Pmt {
             get {
-                var tmp = 0.0m;
-
-                foreach (var x in TranList) {
-                    tmp += x.Payment;
-                }
-
-                return tmp;
+                return pmt_presenter.Apply;
             }
         }
 
@@ -1848,7 +1842,7 @@ namespace NorroTra.Modules.ChargeEntry {
         private bool Validate() {
             //  Hopefully this will take care of it all...
             if (Pmt != Applied) {
-                DisplayMsg(string.Format("Distributed amount of {0} does not match the applied payment amount.", Adj.ToString("C")));
+                DisplayMsg(string.Format("Distributed amount of {0} does not match the applied payment amount.", Applied.ToString("C")));
                 return false;
             }
 
