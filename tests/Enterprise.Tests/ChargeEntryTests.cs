@@ -232,5 +232,38 @@ namespace Enterprise.Tests
                     Assert.Single(LedgerEditChargeTests.ClosingDialogs(() => process.PerformClick())));
             });
         }
+
+        /// <summary>
+        /// Charge Entry for Garcia, 98940 added, with a $20 credit on file that is used up before Apply
+        /// Credits opens: $10 typed there on her visit's charge, with no credit listed, and saved applies nothing.
+        /// </summary>
+        [Fact]
+        public void CreditsTypedWithNoCreditListedApplyNothing()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            LedgerEditChargeTests.InMainWindow(server, user =>
+            {
+                var credit = server.Records("payments").Single(p => (int)p["ID"] == 1);
+                credit["PatientID"] = 1;
+                credit["Credit"] = 20m;
+                user.MainPresenter.LoadChargeEntry(1);
+                var view = user.MainPresenter.GetControls<ChargeEntryView>().Single();
+                var charges = ViewParts.Part<PatientChargeEntryPresenter>((ChargeEntryPresenter)view.Presenter, "patientcharge_presenter");
+                ViewParts.PumpUntil(() => charges.GetTranList().Count == 1);
+                ((ChargeEntryPresenter)view.Presenter).SetItem(-1, 0, 1);
+                var fromCredit = ViewParts.Descendants(ViewParts.Part<Control>(ViewParts.Descendants(view).OfType<ChargeEntryPaymentView>().Single(), "FromCreditEditor")).OfType<Button>().Single();
+                credit["Credit"] = 0m;
+                Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => fromCredit.PerformClick(), f =>
+                {
+                    var dialog = ViewParts.Descendants(f).OfType<ChargeEntryOpenCreditView>().SingleOrDefault();
+                    if (dialog == null || dialog.Tag != null) return false;
+                    dialog.Tag = true;
+                    ViewParts.Part<UltraGrid>(dialog, "TranGrid").Rows[0].Cells["OpenCredit"].Value = 10m;
+                    ViewParts.Part<Button>(dialog, "SaveButton").PerformClick();
+                    return true;
+                }));
+                Assert.Empty(charges.OcAppliedList);
+            });
+        }
     }
 }

@@ -210,12 +210,18 @@ namespace NorroTra.Modules.ChargeEntry
         /// <summary>
         /// Each entry is keyed by the charge row index (Ordinal) and the active credit's PmtID. An
         /// existing entry for that pair is overwritten rather than added to; otherwise a new one is
-        /// appended. With no active credit row, PmtID is 0.
+        /// appended. With no active credit row there is no credit to record, so the cell is reset.
         /// </summary>
         private void TranGrid_AfterCellUpdate(object sender, Infragistics.Win.UltraWinGrid.CellEventArgs e)
         {
             if (this.Loading)
                 return;
+
+            if (this.PmtID == 0)
+            {
+                this.ApplyOc();
+                return;
+            }
 
             foreach(var i in MyOcApplied)
             {
