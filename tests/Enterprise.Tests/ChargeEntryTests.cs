@@ -265,5 +265,49 @@ namespace Enterprise.Tests
                 Assert.Empty(charges.OcAppliedList);
             });
         }
+
+        /// <summary>
+        /// Charge Entry for Garcia with two $20 credits on file: in Apply Credits both are applied to her
+        /// visit's $35 charge with their buttons ($20 and $15), and the charge's Credits, $35, typed down
+        /// to $30 with the second credit active. Saved, the first keeps its $20 and the second gives $10.
+        /// </summary>
+        [Fact]
+        public void CreditsTypedOnAChargeWithTwoCreditsChangeOnlyTheActiveCreditsShare()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            LedgerEditChargeTests.InMainWindow(server, user =>
+            {
+                foreach (var credit in server.Records("payments").Where(p => (int)p["ID"] <= 2))
+                {
+                    credit["PatientID"] = 1;
+                    credit["Credit"] = 20m;
+                }
+                user.MainPresenter.LoadChargeEntry(1);
+                var view = user.MainPresenter.GetControls<ChargeEntryView>().Single();
+                var charges = ViewParts.Part<PatientChargeEntryPresenter>((ChargeEntryPresenter)view.Presenter, "patientcharge_presenter");
+                ViewParts.PumpUntil(() => charges.GetTranList().Count == 1);
+                ((ChargeEntryPresenter)view.Presenter).SetItem(-1, 0, 1);
+                var fromCredit = ViewParts.Descendants(ViewParts.Part<Control>(ViewParts.Descendants(view).OfType<ChargeEntryPaymentView>().Single(), "FromCreditEditor")).OfType<Button>().Single();
+                Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => fromCredit.PerformClick(), f =>
+                {
+                    var dialog = ViewParts.Descendants(f).OfType<ChargeEntryOpenCreditView>().SingleOrDefault();
+                    if (dialog == null || dialog.Tag != null) return false;
+                    dialog.Tag = true;
+                    var credits = ViewParts.Part<UltraGrid>(dialog, "CreditGrid");
+                    var cells = credits.Controls.OfType<DataGridView>().Single();
+                    var available = cells.Columns.Cast<DataGridViewColumn>().Single(c => ((UltraGridColumn)c.Tag).Key == "Available").Index;
+                    ViewParts.Part<UltraGrid>(dialog, "TranGrid").Rows[0].Activate();
+                    foreach (var row in new[] { 0, 1 })
+                    {
+                        credits.Rows[row].Activate();
+                        typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(cells, new object[] { new DataGridViewCellEventArgs(available, row) });
+                    }
+                    ViewParts.Part<UltraGrid>(dialog, "TranGrid").Rows[0].Cells["OpenCredit"].Value = 30m;
+                    ViewParts.Part<Button>(dialog, "SaveButton").PerformClick();
+                    return true;
+                }));
+                Assert.Equal(new[] { 20m, 10m }, charges.OcAppliedList.OrderBy(a => a.PmtID).Select(a => a.Amount));
+            });
+        }
     }
 }

@@ -208,9 +208,11 @@ namespace NorroTra.Modules.ChargeEntry
         }
 
         /// <summary>
-        /// Each entry is keyed by the charge row index (Ordinal) and the active credit's PmtID. An
-        /// existing entry for that pair is overwritten rather than added to; otherwise a new one is
-        /// appended. With no active credit row there is no credit to record, so the cell is reset.
+        /// Each entry is keyed by the charge row index (Ordinal) and the active credit's PmtID. The
+        /// cell shows what all credits give the charge, so the entry takes the typed amount less the
+        /// other credits' shares. An existing entry for that pair is overwritten rather than added
+        /// to; otherwise a new one is appended. With no active credit row there is no credit to
+        /// record, so the cell is reset.
         /// </summary>
         private void TranGrid_AfterCellUpdate(object sender, Infragistics.Win.UltraWinGrid.CellEventArgs e)
         {
@@ -223,17 +225,18 @@ namespace NorroTra.Modules.ChargeEntry
                 return;
             }
 
+            decimal others = MyOcApplied.Where(x => x.Ordinal == e.Cell.Row.Index && x.PmtID != this.PmtID).Sum(x => x.Amount);
             foreach(var i in MyOcApplied)
             {
                 if(i.Ordinal == e.Cell.Row.Index && i.PmtID == this.PmtID)
                 {
-                    i.Amount = (decimal)e.Cell.Value;
+                    i.Amount = (decimal)e.Cell.Value - others;
                     this.ApplyOc();
                     return;
                 }
             }
 
-            MyOcApplied.Add(new OcApplied(e.Cell.Row.Index, this.PmtID, (decimal)e.Cell.Value, this.ContractLock));
+            MyOcApplied.Add(new OcApplied(e.Cell.Row.Index, this.PmtID, (decimal)e.Cell.Value - others, this.ContractLock));
             this.ApplyOc();
         }
 
