@@ -309,5 +309,30 @@ namespace Enterprise.Tests
                 Assert.Equal(new[] { 20m, 10m }, charges.OcAppliedList.OrderBy(a => a.PmtID).Select(a => a.Amount));
             });
         }
+
+        /// <summary>
+        /// Charge Entry for Garcia, whose visit today has a second pending charge billed by its CPT code
+        /// alone, 97012 (taxed), after the visit's 97140: the 97012 takes its item on loading, and the
+        /// only tax row is that charge's, none is put on the 97140.
+        /// </summary>
+        [Fact]
+        public void ATaxedChargeLoadedByItsCptCodeKeepsItsTaxOnItself()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                server.Records("itemtaxes").Single()["ItemID"] = 4350;
+                LedgerEditChargeTests.InMainWindow(server, user =>
+                {
+                    using (var visit = new VisitBp(user.ConnectionString))
+                        visit.InsertVisitCharge(1, new CydeVo.Model.VisitCharge { CptCode = "97012", Units = 1 });
+                    user.MainPresenter.LoadChargeEntry(1);
+                    var view = user.MainPresenter.GetControls<ChargeEntryView>().Single();
+                    var charges = ViewParts.Part<PatientChargeEntryPresenter>((ChargeEntryPresenter)view.Presenter, "patientcharge_presenter");
+                    ViewParts.PumpUntil(() => charges.GetTranList().Count == 2);
+                    Assert.Equal(4350, charges.GetTranList()[1].ItemID);
+                    Assert.Equal(new[] { 1 }, charges.TaxList.Select(t => t.Ordinal));
+                });
+            }
+        }
     }
 }

@@ -1023,10 +1023,10 @@ namespace NorroTra.Modules.ChargeEntry {
                     var l = from x in Data.GetItemTaxList() where x.ItemID == t.ItemID select x;
 
                     foreach (var it in l) {
-                        // These rows are keyed by ChgID, while TotalTran and Delete key TaxList by
-                        // Ordinal.
+                        // These rows are keyed by Ordinal, as TotalTran and Delete key TaxList, so
+                        // TotalTran below updates them in place.
                         t_tax = Math.Round(it.Rate / 100 * t.SubTotal, 2, MidpointRounding.AwayFromZero);
-                        TaxList.Add(new PendingItemTax(t.ChgID, it.TaxID, it.Rate, t_tax));
+                        TaxList.Add(new PendingItemTax(t.Ordinal, it.TaxID, it.Rate, t_tax));
                     }
                 }
             }
