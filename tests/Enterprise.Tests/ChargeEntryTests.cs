@@ -234,6 +234,36 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// Charge Entry for Garcia: her visit's charge paid but for a $10 adjustment and processed without
+        /// signing her in. The adjustment is saved as a payment under the charge entry adjustment method.
+        /// </summary>
+        [Fact]
+        public void ProcessWithAnAdjustmentSavesTheAdjustment()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            LedgerEditChargeTests.InMainWindow(server, user =>
+            {
+                user.MainPresenter.LoadChargeEntry(1);
+                var view = user.MainPresenter.GetControls<ChargeEntryView>().Single();
+                var charges = ViewParts.Part<PatientChargeEntryPresenter>((ChargeEntryPresenter)view.Presenter, "patientcharge_presenter");
+                ViewParts.PumpUntil(() => charges.GetTranList().Count == 1);
+                var payment = ViewParts.Descendants(view).OfType<ChargeEntryPaymentView>().Single();
+                payment.Amount = charges.GetTranList()[0].Total - 10m;
+                payment.Adj = 10m;
+                typeof(ChargeEntryPaymentView).GetMethod("AdjEditor_Leave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(payment, new object[] { payment, EventArgs.Empty });
+                var process = ViewParts.Descendants(view).OfType<Button>().Single(b => b.Text == "Process");
+                Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => process.PerformClick(), f =>
+                {
+                    var no = ViewParts.Descendants(f).OfType<Button>().FirstOrDefault(b => b.Text == "No");
+                    no?.PerformClick();
+                    return no != null;
+                }));
+                ViewParts.PumpUntil(() => server.Records("payments").Any(p => (int)p["PmtMethodID"] == 5602));
+                Assert.Equal(10m, (decimal)server.Records("payments").Single(p => (int)p["PmtMethodID"] == 5602)["Amount"]);
+            });
+        }
+
+        /// <summary>
         /// Charge Entry for Garcia, 98940 added, with a $20 credit on file that is used up before Apply
         /// Credits opens: $10 typed there on her visit's charge, with no credit listed, and saved applies nothing.
         /// </summary>
