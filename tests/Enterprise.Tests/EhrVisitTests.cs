@@ -1,5 +1,7 @@
 using System;
+using System.Linq;
 using System.Net.Http;
+using System.Reflection;
 using CydeVo;
 using CydeVo.Model;
 using NLog;
@@ -43,6 +45,38 @@ namespace Enterprise.Tests
                 var reloaded = new VisitData(new EhrDataAccess(auth), 1);
                 reloaded.LoadData();
                 Assert.Equal("Improved", reloaded.GetVisitValue("TreatmentResponse"));
+            }
+        }
+
+        /// <summary>
+        /// A stored Left Shoulder exam with a palpation finding, cleared on the visit's Specific Exam
+        /// Summary (the clear button of that region's line in VisitExView): on reopening the visit
+        /// the left shoulder has no palpation finding left.
+        /// </summary>
+        [Fact]
+        public void ClearingAStoredRegionExamDeletesItsPalpations()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var db = ClinicalTests.SignIn(server);
+                int shoulder = db.GetRegionID("Shoulder");
+                var visit = new VisitData(db, 2);
+                visit.LoadData();
+                visit.InsertVisitEx(shoulder, false, "Left Shoulder");
+                visit.UpdateVisitExPalp(shoulder, false, "Deltoid", "Tenderness", "Moderate");
+                visit.LoadVisit();
+
+                using (var exams = new VisitExView())
+                {
+                    exams.Initialize(visit);
+                    var left = ViewParts.Part<System.Windows.Forms.Panel>(exams, "MainPanel").Controls.OfType<SummaryView>().Single(v => v.ButtonText == "Left Shoulder");
+                    Assert.Contains("Deltoid Moderate", left.TextValue);
+                    typeof(VisitExView).GetMethod("Ex_Clear", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(exams, new object[] { left, EventArgs.Empty });
+                }
+
+                var reopened = new VisitData(db, 2);
+                reopened.LoadData();
+                Assert.Equal("", VisitHelpers.GetPalpSummary(reopened.GetExPalp(shoulder, false)));
             }
         }
     }

@@ -327,6 +327,7 @@ namespace NorroTra.Modules.EhrVisit
             if (ctrl.GetID() > 0)
             {
                 Vd.DeleteObsByRegion(ctrl.GetID("RegionID"), ctrl.Key == "Right");
+                Vd.ClearExPalps(ctrl.GetID("RegionID"), ctrl.Key == "Right");
                 Vd.DeleteRomByRegion(ctrl.GetID("RegionID"), ctrl.Key == "Right");
                 Vd.DeleteOrthoByRegion(ctrl.GetID("RegionID"), ctrl.Key == "Right");
                 Vd.DeleteMuscleTestByRegion(ctrl.GetID("RegionID"), ctrl.Key == "Right");

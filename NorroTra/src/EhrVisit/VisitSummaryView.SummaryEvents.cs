@@ -281,12 +281,13 @@ namespace NorroTra.Modules.EhrVisit
                         }
                     using (VisitBp bp = new VisitBp(Db.DbConnStr))
                     {
-                        // Each exam's observations, ROM, ortho and muscle tests for its region and
-                        // side are deleted before the exam row itself. After that the visit is
-                        // reloaded, because Vd.ExList still holds the deleted exams.
+                        // Each exam's observations, palpations, ROM, ortho and muscle tests for its
+                        // region and side are deleted before the exam row itself. After that the
+                        // visit is reloaded, because Vd.ExList still holds the deleted exams.
                         foreach (VisitEx ex in Vd.ExList)
                         {
                             Vd.DeleteObsByRegion(ex.RegionID, ex.LeftRight);
+                            Vd.ClearExPalps(ex.RegionID, ex.LeftRight);
                             Vd.DeleteRomByRegion(ex.RegionID, ex.LeftRight);
                             Vd.DeleteOrthoByRegion(ex.RegionID, ex.LeftRight);
                             Vd.DeleteMuscleTestByRegion(ex.RegionID, ex.LeftRight);
