@@ -41,6 +41,8 @@ namespace NorroTra.Modules.EhrVisit
               if(!success.Value && success.Reason.Length > 0)
               {
                 errors.Add("Upload Audio File failed: " + success.Reason);
+                editor.SetAiStatus("Upload Audio File failed: " + success.Reason);
+                return 0;
               }
               else
               {

@@ -567,6 +567,8 @@ namespace NorroTra.Modules.EhrVisit
                             if (!res.Value && res.Reason.Length > 0)
                             {
                                 alerts.Add("Upload Audio File failed: " + res.Reason);
+                                editor.SetAiStatus("Upload Audio File failed: " + res.Reason);
+                                return;
                             }
                             else
                             {
