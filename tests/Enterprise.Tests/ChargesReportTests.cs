@@ -78,5 +78,26 @@ namespace Enterprise.Tests
                 Assert.Equal($"([EntryDate] < '{day.GregorianDate()}' OR [EntryDate] > '{day.AddDays(1).AddSeconds(-1)}')", entered.GetSql());
             }
         }
+
+        /// <summary>
+        /// A DateTime criterion between 11/5/2026 and 11/6/2026 on a machine set to a day-first
+        /// culture (en-GB): both bounds are written month first, the upper one to the last second of
+        /// 11/6, as the lower one is.
+        /// </summary>
+        [Fact]
+        public void ADateTimeRangeIsWrittenMonthFirstOnADayFirstMachine()
+        {
+            using (var entered = new NorroTra.Modules.Common.ReportDateRange { FieldName = "EntryDate", DataType = "DateTime" })
+            {
+                entered.Initialize("Entry Date", "between:11/5/2026-11/6/2026");
+                var culture = Thread.CurrentThread.CurrentCulture;
+                Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-GB");
+                try
+                {
+                    Assert.Equal("[EntryDate] BETWEEN '11/05/2026' AND '11/06/2026 23:59:59'", entered.GetSql());
+                }
+                finally { Thread.CurrentThread.CurrentCulture = culture; }
+            }
+        }
     }
 }

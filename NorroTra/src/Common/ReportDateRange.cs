@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 using ZendeTor;
 using CydeVo;
@@ -278,19 +279,19 @@ namespace NorroTra.Modules.Common
                         if (!MyDateRange.DateFrom.HasValue || !MyDateRange.DateTo.HasValue)
                             return "";
                         if (IsSp)
-                            return $"@{FieldName}From = '{MyDateRange.DateFrom.Value.GregorianDate()}', @{FieldName}To = '{MyDateRange.DateTo.Value.AddDays(1).AddSeconds(-1).ToString()}'";
-                        return $"{field} BETWEEN '{MyDateRange.DateFrom.Value.GregorianDate()}' AND '{MyDateRange.DateTo.Value.AddDays(1).AddSeconds(-1).ToString()}'";
+                            return $"@{FieldName}From = '{MyDateRange.DateFrom.Value.GregorianDate()}', @{FieldName}To = '{MyDateRange.DateTo.Value.AddDays(1).AddSeconds(-1).ToString(CultureInfo.InvariantCulture)}'";
+                        return $"{field} BETWEEN '{MyDateRange.DateFrom.Value.GregorianDate()}' AND '{MyDateRange.DateTo.Value.AddDays(1).AddSeconds(-1).ToString(CultureInfo.InvariantCulture)}'";
                     case "=":
                         if (IsSp)
-                            return $"@{FieldName}From = '{MyDateSingle.DateFrom.Value.GregorianDate()}', @{FieldName}To = '{MyDateSingle.DateFrom.Value.AddDays(1).AddSeconds(-1).ToString()}'";
-                        return $"{field} BETWEEN '{MyDateSingle.DateFrom.Value.GregorianDate()}' AND '{MyDateSingle.DateFrom.Value.AddDays(1).AddSeconds(-1).ToString()}'";
+                            return $"@{FieldName}From = '{MyDateSingle.DateFrom.Value.GregorianDate()}', @{FieldName}To = '{MyDateSingle.DateFrom.Value.AddDays(1).AddSeconds(-1).ToString(CultureInfo.InvariantCulture)}'";
+                        return $"{field} BETWEEN '{MyDateSingle.DateFrom.Value.GregorianDate()}' AND '{MyDateSingle.DateFrom.Value.AddDays(1).AddSeconds(-1).ToString(CultureInfo.InvariantCulture)}'";
                     case ">":
                         if (IsSp)
-                            return $"@{FieldName}From = '{MyDateSingle.DateFrom.Value.AddDays(1).AddSeconds(-1).ToString()}', @{FieldName}To = NULL";
-                        return $"{field} > '{MyDateSingle.DateFrom.Value.AddDays(1).AddSeconds(-1).ToString()}'";
+                            return $"@{FieldName}From = '{MyDateSingle.DateFrom.Value.AddDays(1).AddSeconds(-1).ToString(CultureInfo.InvariantCulture)}', @{FieldName}To = NULL";
+                        return $"{field} > '{MyDateSingle.DateFrom.Value.AddDays(1).AddSeconds(-1).ToString(CultureInfo.InvariantCulture)}'";
                     case "<":
                         if (IsSp)
-                            return $"@{FieldName}From = NULL, @{FieldName}To = '{MyDateSingle.DateFrom.Value.Date.AddSeconds(-1).ToString()}'";
+                            return $"@{FieldName}From = NULL, @{FieldName}To = '{MyDateSingle.DateFrom.Value.Date.AddSeconds(-1).ToString(CultureInfo.InvariantCulture)}'";
                         return $"{field} < '{MyDateSingle.DateFrom.Value.GregorianDate()}'";
                     case "like":
                         if (IsSp)
@@ -298,8 +299,8 @@ namespace NorroTra.Modules.Common
                         return $"DATEPART(mm, {field}) = {MyDateSingle.DateFrom.Value.Month} AND DATEPART(dd, {field}) = {MyDateSingle.DateFrom.Value.Day}";
                     case "<>":
                         if (!IsSp)
-                            return $"({field} < '{MyDateSingle.DateFrom.Value.GregorianDate()}' OR {field} > '{MyDateSingle.DateFrom.Value.AddDays(1).AddSeconds(-1).ToString()}')";
-                        return $"@{FieldName}From = '{MyDateSingle.DateFrom.Value.AddDays(1).AddSeconds(-1).ToString()}', @{FieldName}To = '{MyDateSingle.DateFrom.Value.AddSeconds(-1).ToString()}'";
+                            return $"({field} < '{MyDateSingle.DateFrom.Value.GregorianDate()}' OR {field} > '{MyDateSingle.DateFrom.Value.AddDays(1).AddSeconds(-1).ToString(CultureInfo.InvariantCulture)}')";
+                        return $"@{FieldName}From = '{MyDateSingle.DateFrom.Value.AddDays(1).AddSeconds(-1).ToString(CultureInfo.InvariantCulture)}', @{FieldName}To = '{MyDateSingle.DateFrom.Value.AddSeconds(-1).ToString(CultureInfo.InvariantCulture)}'";
                     default:
                         return "";
                 }
