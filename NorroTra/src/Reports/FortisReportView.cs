@@ -784,8 +784,9 @@ namespace NorroTra.Modules.Reports
         }
 
         /// <summary>
-        /// Returns unlinked patient sale payments in the range, newest first, from the first 100
-        /// results. It is used to pick which payment a refund belongs to.
+        /// Returns unlinked patient sale payments in the range, with their transaction numbers,
+        /// newest first, from the first 100 results. It is used to pick which payment a refund
+        /// belongs to.
         /// </summary>
         private DataTable LookupPayments(int PatientID, DateTime? DateFrom, DateTime? DateTo)
         {
@@ -801,6 +802,7 @@ namespace NorroTra.Modules.Reports
                 dt.Columns.Add("PaymentDate", typeof(DateTime));
                 dt.Columns.Add("Method");
                 dt.Columns.Add("Amount", typeof(decimal));
+                dt.Columns.Add(TransactionID);
 
                 var pq = from d in pmts
                          where d.TransactionID.Length == 0
@@ -808,7 +810,7 @@ namespace NorroTra.Modules.Reports
                          select d;
                 foreach (var row in pq.ToList())
                 {
-                    dt.Rows.Add(new object[] { row.PmtID, row.PaymentDate, row.PmtCode, row.Amount });
+                    dt.Rows.Add(new object[] { row.PmtID, row.PaymentDate, row.PmtCode, row.Amount, row.TransactionID });
                 }
 
                 return dt;
