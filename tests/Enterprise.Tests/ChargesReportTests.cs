@@ -75,7 +75,7 @@ namespace Enterprise.Tests
             {
                 entered.Initialize("Entry Date", "<>:11/5/2026");
                 var day = new DateTime(2026, 11, 5);
-                Assert.Equal($"([EntryDate] < '{day.GregorianDate()}' OR [EntryDate] > '{day.AddDays(1).AddSeconds(-1)}')", entered.GetSql());
+                Assert.Equal($"([EntryDate] < '{day.GregorianDate()}' OR [EntryDate] > '{day.AddDays(1).AddSeconds(-1).ToString(System.Globalization.CultureInfo.InvariantCulture)}')", entered.GetSql());
             }
         }
 
