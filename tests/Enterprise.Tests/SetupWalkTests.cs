@@ -46,6 +46,31 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// The large HTML editor with the micro note "Improving" (1) loaded: Delete, answered Yes,
+        /// deletes that micro note and leaves the note module of the same id (Case History).
+        /// </summary>
+        [Fact]
+        public void MicroNoteDeletedInTheLargeEditorIsTheOneDeleted()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                TestLogin.LogIn(server);
+                using (var form = new System.Windows.Forms.Form())
+                {
+                    var view = new NorroTra.Modules.Notes.HtmlEditViewLarge { Dock = System.Windows.Forms.DockStyle.Fill };
+                    form.Controls.Add(view);
+                    form.Show();
+                    view.Initialize(true, true, true, true);
+                    view.LoadMicroNote(1);
+                    var on = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                    Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => view.GetType().GetMethod("HandleToolbarButtonClick", on).Invoke(view, new object[] { "delete" }), ViewParts.PressYes));
+                }
+                Assert.DoesNotContain(server.Records("micronotes"), m => (int)m["ID"] == 1);
+                Assert.Contains(server.Records("notemodules"), m => (int)m["ID"] == 1);
+            }
+        }
+
+        /// <summary>
         /// System Setup → Providers with Dr. Lopez shown: Add Provider, a new code, an entity type
         /// and a name typed, then Save: no message, and the new provider is stored.
         /// </summary>

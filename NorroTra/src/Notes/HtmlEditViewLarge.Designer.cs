@@ -213,7 +213,7 @@ namespace NorroTra.Modules.Notes
 		bool Delete() {
 			if (!Methods.GetYesNo("Are you certain you want to delete this Module?", "Delete Module", false)) return false;
 			try {
-				return MyLoc.DeleteNoteModule(this.ID);
+				return IsMicroNote ? MyLoc.DeleteMicroNote(this.ID) : MyLoc.DeleteNoteModule(this.ID);
 			}
 			catch (Exception ex) { Methods.DisplayEx(ex, "HtmlEditView.DeleteNoteModule"); }
 			return false;
