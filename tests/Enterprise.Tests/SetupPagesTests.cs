@@ -68,6 +68,40 @@ namespace Enterprise.Tests
             }
         }
 
+        /// <summary>
+        /// System Setup → Billing Types with HCFA shown: Add Billing Type, then the secondary
+        /// carriers button clicked and BCBS checked: the unsaved row offers no carriers, and no
+        /// carrier gets secondary billing type 0.
+        /// </summary>
+        [Fact]
+        public void SecondaryCarriersAreNotSetFromAnUnsavedBillingType()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                TestLogin.LogIn(server);
+                bool Pick(System.Windows.Forms.Form dialog)
+                {
+                    var bcbs = ViewParts.Descendants(dialog).OfType<UltraGrid>().SelectMany(g => g.Rows).FirstOrDefault(r => r.Cells["Code"].Value as string == "BCBS");
+                    if (bcbs == null) return false;
+                    bcbs.SetGridRowValue("Selected", true);
+                    ViewParts.Descendants(dialog).OfType<System.Windows.Forms.Button>().Single(b => b.Text == "Continue").PerformClick();
+                    return false;
+                }
+                using (var form = new System.Windows.Forms.Form())
+                {
+                    var view = new NorroTra.Modules.Setup.BillTypeSetupView { Dock = System.Windows.Forms.DockStyle.Fill };
+                    form.Controls.Add(view);
+                    form.Show();
+                    view.Initialize("billtype", form);
+                    var grid = ViewParts.Part<UltraGrid>(view, "ListGrid");
+                    grid.ActiveRow = grid.Rows.Single(r => (string)r.Cells["Code"].Value == "HCFA");
+                    Call(view, "HandleToolClick", "add");
+                    Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => ViewParts.Part<System.Windows.Forms.Button>(view, "CarrierSecButton").PerformClick(), Pick));
+                }
+                Assert.All(server.Records("carriers"), c => Assert.Null(c.Value<int?>("Sec_BillTypeID")));
+            }
+        }
+
         [Fact]
         public void FindingAddedToOrthoTestIsFoundByTheTestsNameAndRegion()
         {

@@ -170,9 +170,9 @@ namespace NorroTra.Modules.Setup
         void AddMode(bool value)
         {
             CancelButton.SharedProps.Visible = value;
-            // While a new row is pending, Add, Delete and the primary-carrier button are hidden.
+            // While a new row is pending, Add, Delete and the carrier buttons are hidden.
             // This prevents acting on a record that has no key yet.
-            AddButton.SharedProps.Visible = DeleteButton.SharedProps.Visible = CarrierPriButton.Visible = !value;
+            AddButton.SharedProps.Visible = DeleteButton.SharedProps.Visible = CarrierPriButton.Visible = CarrierSecButton.Visible = !value;
         }
 
         private void UpdateRec()
