@@ -68,6 +68,28 @@ namespace Enterprise.Tests
             }
         }
 
+        /// <summary>Opens System Setup → Billing Types in a form, with the row of the code given active.</summary>
+        private static NorroTra.Modules.Setup.BillTypeSetupView OpenBillTypes(System.Windows.Forms.Form form, string code)
+        {
+            var view = new NorroTra.Modules.Setup.BillTypeSetupView { Dock = System.Windows.Forms.DockStyle.Fill };
+            form.Controls.Add(view);
+            form.Show();
+            view.Initialize("billtype", form);
+            var grid = ViewParts.Part<UltraGrid>(view, "ListGrid");
+            grid.ActiveRow = grid.Rows.Single(r => (string)r.Cells["Code"].Value == code);
+            return view;
+        }
+
+        /// <summary>Types the text into the view's editor as a user does: enter it, type, leave it.</summary>
+        private static void Edit(System.Windows.Forms.Control view, string field, string text)
+        {
+            var on = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            var editor = view.Controls.Find(field, true).Single();
+            typeof(System.Windows.Forms.Control).GetMethod("OnEnter", on).Invoke(editor, new object[] { System.EventArgs.Empty });
+            editor.Text = text;
+            typeof(System.Windows.Forms.Control).GetMethod("OnLeave", on).Invoke(editor, new object[] { System.EventArgs.Empty });
+        }
+
         /// <summary>
         /// System Setup → Billing Types with HCFA shown: Add Billing Type, then the secondary
         /// carriers button clicked and BCBS checked: the unsaved row offers no carriers, and no
@@ -89,16 +111,32 @@ namespace Enterprise.Tests
                 }
                 using (var form = new System.Windows.Forms.Form())
                 {
-                    var view = new NorroTra.Modules.Setup.BillTypeSetupView { Dock = System.Windows.Forms.DockStyle.Fill };
-                    form.Controls.Add(view);
-                    form.Show();
-                    view.Initialize("billtype", form);
-                    var grid = ViewParts.Part<UltraGrid>(view, "ListGrid");
-                    grid.ActiveRow = grid.Rows.Single(r => (string)r.Cells["Code"].Value == "HCFA");
+                    var view = OpenBillTypes(form, "HCFA");
                     Call(view, "HandleToolClick", "add");
                     Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => ViewParts.Part<System.Windows.Forms.Button>(view, "CarrierSecButton").PerformClick(), Pick));
                 }
                 Assert.All(server.Records("carriers"), c => Assert.Null(c.Value<int?>("Sec_BillTypeID")));
+            }
+        }
+
+        /// <summary>
+        /// System Setup → Billing Types, EDI shown: its code typed as ELEC and its description as
+        /// Electronic claims, each field left: both are stored.
+        /// </summary>
+        [Fact]
+        public void BillingTypeCodeAndDescriptionEditedAreSaved()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                TestLogin.LogIn(server);
+                using (var form = new System.Windows.Forms.Form())
+                {
+                    var view = OpenBillTypes(form, "EDI");
+                    Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => { Edit(view, "CodeEditor", "ELEC"); Edit(view, "DescriptionEditor", "Electronic claims"); }));
+                }
+                var edi = server.Records("billtypes").Single(b => (int)b["ID"] == 2);
+                Assert.Equal("ELEC", (string)edi["Code"]);
+                Assert.Equal("Electronic claims", (string)edi["Description"]);
             }
         }
 

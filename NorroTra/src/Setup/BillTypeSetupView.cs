@@ -201,11 +201,12 @@ namespace NorroTra.Modules.Setup
                 else
                 {
                     // This runs on every editor leave, combo close-up and form close. It does
-                    // nothing when the editors still match the grid row, so focus changes don't
-                    // cause writes.
-                    if (CodeEditor.Text.Trim() == Code && DescriptionEditor.Text.Trim() == Description && (int)BillTypeEditor.Value == BillingTypeID ) return;
-                    // The grid's category cell is updated before the write, so the next
-                    // unchanged-check sees the saved value.
+                    // nothing when the editors still match the stored record, so focus changes
+                    // don't cause writes.
+                    BillType b = GetRec();
+                    if (CodeEditor.Text.Trim() == b.Code && DescriptionEditor.Text.Trim() == b.Description && (int)BillTypeEditor.Value == b.BillingTypeID ) return;
+                    // The grid's category cell is updated before the write, so the write sends
+                    // the chosen category.
                     BillingTypeID = (int)BillTypeEditor.Value;
                     using (SettingsBp bp = new SettingsBp(TheUser.ConnectionString))
                     {
