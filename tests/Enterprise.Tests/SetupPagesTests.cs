@@ -140,6 +140,27 @@ namespace Enterprise.Tests
             }
         }
 
+        /// <summary>
+        /// System Setup → Billing Types, EDI shown: its code typed as hcfa (HCFA's code) and left,
+        /// then cleared and left: the program says the code exists, and EDI keeps its code.
+        /// </summary>
+        [Fact]
+        public void ExistingBillingTypeKeepsItsCodeWhenItIsTypedAsAnotherOrCleared()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                TestLogin.LogIn(server);
+                using (var form = new System.Windows.Forms.Form())
+                {
+                    var view = OpenBillTypes(form, "EDI");
+                    Assert.Single(LedgerEditChargeTests.ClosingDialogs(() => Edit(view, "CodeEditor", "hcfa")), m => m.StartsWith("Add Billing Type"));
+                    Assert.Equal("EDI", (string)server.Records("billtypes").Single(b => (int)b["ID"] == 2)["Code"]);
+                    Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => Edit(view, "CodeEditor", "")));
+                }
+                Assert.Equal(new[] { "EDI", "HCFA", "STMT" }, server.Records("billtypes").Select(b => (string)b["Code"]).OrderBy(c => c));
+            }
+        }
+
         [Fact]
         public void FindingAddedToOrthoTestIsFoundByTheTestsNameAndRegion()
         {

@@ -157,9 +157,9 @@ namespace NorroTra.Modules.Setup
             // saved.
             if (CodeEditor.Text == "" || CodeEditor.Text == "<New>") return false;
             if (DescriptionEditor.Text == "" || DescriptionEditor.Text == "<New Billing Type>") return false;
-            // The duplicate check ignores case. It compares the grid's Code cell with every stored
-            // code, including the row's own.
-            if (TheUser.Location.GetBillTypes().Where(x => x.Code.ToLower() == Code.ToLower()).Any())
+            // The duplicate check ignores case. It compares the grid's Code cell with every other
+            // stored code.
+            if (TheUser.Location.GetBillTypes().Where(x => x.ID != ID && x.Code.ToLower() == Code.ToLower()).Any())
             {
                 Methods.DisplayMsg($"'{Code}' already exists as a billing type code.", "Add Billing Type");
                 return false;
@@ -205,6 +205,7 @@ namespace NorroTra.Modules.Setup
                     // don't cause writes.
                     BillType b = GetRec();
                     if (CodeEditor.Text.Trim() == b.Code && DescriptionEditor.Text.Trim() == b.Description && (int)BillTypeEditor.Value == b.BillingTypeID ) return;
+                    if (!Verify()) return;
                     // The grid's category cell is updated before the write, so the write sends
                     // the chosen category.
                     BillingTypeID = (int)BillTypeEditor.Value;
