@@ -33,6 +33,27 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void OrthoTestDoubleClickedTwiceJoinsTheConditionOnce()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                TestLogin.LogIn(server);
+                // System Setup's Ortho page opens on the Neck condition and the Cervical tests; Cervical Compression is double-clicked twice.
+                using (var view = new NorroTra.Modules.Setup.OrthoSetupView2())
+                {
+                    view.Initialize("ortho", null);
+                    var test = ViewParts.Part<UltraGrid>(view, "TestGrid").Rows.Single(r => r.Cells["Name"].Value as string == "Cervical Compression");
+                    Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() =>
+                    {
+                        Call(view, "TestGrid_DoubleClickCell", view, new DoubleClickCellEventArgs(test.Cells["Name"]));
+                        Call(view, "TestGrid_DoubleClickCell", view, new DoubleClickCellEventArgs(test.Cells["Name"]));
+                    }));
+                    Assert.Equal(new[] { "Cervical Compression" }, ViewParts.Part<UltraGrid>(view, "ConditionGrid").Rows.Select(r => r.Cells["Name"].Value));
+                }
+            }
+        }
+
+        [Fact]
         public void ExistingTestAddedFromARightClickedRegionGoesIntoThatRegion()
         {
             using (var server = new ApiServer.Server().Start(0))

@@ -627,7 +627,10 @@ namespace NorroTra.Modules.Setup
         private void TestGrid_DoubleClickCell(object sender, Infragistics.Win.UltraWinGrid.DoubleClickCellEventArgs e)
         {
             this.ShowWaitCursor();
-            InsertConditionTest(e.Cell.Row.GId());
+            if (!CheckCondition(e.Cell.Row.GName()))
+            {
+                InsertConditionTest(e.Cell.Row.GId());
+            }
             this.ShowDefaultCursor();
         }
 
