@@ -102,6 +102,42 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// System Setup → EDI Settings with the clearinghouse setup shown: Add EDI Setup, named
+        /// Backup house and left: the new setup keeps the clearinghouse's sender, receiver and
+        /// login that it showed, and the clearinghouse stays the default.
+        /// </summary>
+        [Fact]
+        public void EdiSetupAddedWhileAnotherIsShownKeepsItsFields()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                TestLogin.LogIn(server);
+                using (var form = new System.Windows.Forms.Form())
+                {
+                    var view = new NorroTra.Modules.Setup.EdiSetupView { Dock = System.Windows.Forms.DockStyle.Fill };
+                    form.Controls.Add(view);
+                    form.Show();
+                    view.Initialize("edi", form);
+                    var grid = ViewParts.Part<Infragistics.Win.UltraWinGrid.UltraGrid>(view, "ListGrid");
+                    grid.ActiveRow = grid.Rows.Single();
+                    var on = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                    Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() =>
+                    {
+                        view.GetType().GetMethod("HandleToolClick", on).Invoke(view, new object[] { "add" });
+                        var editor = view.Controls.Find("DescriptionEditor", true).Single();
+                        typeof(System.Windows.Forms.Control).GetMethod("OnEnter", on).Invoke(editor, new object[] { System.EventArgs.Empty });
+                        editor.Text = "Backup house";
+                        typeof(System.Windows.Forms.Control).GetMethod("OnLeave", on).Invoke(editor, new object[] { System.EventArgs.Empty });
+                    }));
+                }
+                var added = server.Records("edisetups").Single(r => (string)r["Description"] == "Backup house");
+                Assert.Equal(new[] { "RIVERMAIN", "CLEARHOUSE", "rivermain" }, new[] { (string)added["SenderID"], (string)added["ReceiverID"], (string)added["FTPlogin"] });
+                Assert.False((bool)added["IsDefault"]);
+                Assert.True((bool)server.Records("edisetups").Single(r => (int)r["ID"] == 1)["IsDefault"]);
+            }
+        }
+
+        /// <summary>
         /// System Setup → EDI Settings: Disable ERN Download on the clearinghouse setup, answered Yes:
         /// the location's ERN setting agrees with the setup's stored ERN.
         /// </summary>

@@ -296,7 +296,19 @@ namespace NorroTra.Modules.Setup
 
                     if (this.Verify())
                     {
-                        this.LoadData(this.TheUser.Location.InsertEdiSetup(this.NewRec.Description, this.NewRec.EDIhouseID));
+                        var id = this.TheUser.Location.InsertEdiSetup(this.NewRec.Description, this.NewRec.EDIhouseID);
+                        // The insert takes only the name and house, so the fields that add mode
+                        // holds back are then written with the values NewRec (the template or the
+                        // defaults) gave them.
+                        foreach (Control c in this.Controls)
+                        {
+                            if (c.Tag == null || new string[] { "Description", "EDIhouseID", "isDefault" }.Contains(c.Tag.ToString()))
+                                continue;
+                            var value = typeof(EdiSetup).GetProperty(c.Tag.ToString()).GetValue(this.NewRec);
+                            if (value != null)
+                                this.TheUser.Location.UpdateEdiSetupField(id, c.Tag.ToString(), value);
+                        }
+                        this.LoadData(id);
                         this.AddMode(false);
                     }
                 }
