@@ -364,5 +364,25 @@ namespace Enterprise.Tests
                 });
             }
         }
+
+        /// <summary>
+        /// Charge Entry for Garcia: 98940 added after her visit's 97140 (pointer A), then M54.2 loaded
+        /// in the diagnoses. The new code is pointed on each charge, and each charge's pointer shows it.
+        /// </summary>
+        [Fact]
+        public void ADiagnosisLoadedWithTwoChargesUpdatesThePointerOfEach()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            LedgerEditChargeTests.InMainWindow(server, user =>
+            {
+                user.MainPresenter.LoadChargeEntry(1);
+                var view = user.MainPresenter.GetControls<ChargeEntryView>().Single();
+                var charges = ViewParts.Part<PatientChargeEntryPresenter>((ChargeEntryPresenter)view.Presenter, "patientcharge_presenter");
+                ViewParts.PumpUntil(() => charges.GetTranList().Count == 1);
+                ((ChargeEntryPresenter)view.Presenter).SetItem(-1, 0, 1);
+                ViewParts.Part<ChargeDiagPresenter>(charges, "diag_presenter").LoadDiag(new CydeVo.Model.Diag(0, "M54.2", "Cervicalgia", true, true));
+                Assert.Equal(new[] { "AB", "B" }, charges.GetTranList().Select(t => t.DiagPointer));
+            });
+        }
     }
 }

@@ -943,9 +943,8 @@ namespace NorroTra.Modules.ChargeEntry {
             foreach (var x in TranList) {
                 var ptr = "";
                 foreach (var cd in ChargeDiags) {
-                    // The loop stops at the first ChargeDiag whose ordinal differs. Only a charge
-                    // whose diagnosis set comes first in the list gets its pointer updated here.
-                    if (cd.Ordinal != x.Ordinal) break;
+                    // Each charge takes its pointer from the diagnosis set with its own ordinal.
+                    if (cd.Ordinal != x.Ordinal) continue;
 
                     foreach (var d in cd.DiagList.OrderBy(o => o.Ordinal)) {
                         if (d.Point) { ptr += Constants.NumToAlpha(d.Ordinal); }
