@@ -384,5 +384,32 @@ namespace Enterprise.Tests
                 Assert.Equal(new[] { "AB", "B" }, charges.GetTranList().Select(t => t.DiagPointer));
             });
         }
+
+        /// <summary>
+        /// Charge Entry for Garcia: M54.2 loaded on her visit's 97140, 98940 added (the case's M54.6 alone),
+        /// M54.50 loaded on both, then M54.2 deleted on the 97140's row. The 98940, which lacks M54.2,
+        /// keeps its letters: its pointer stays B (M54.50), and the 97140's closes up to AB.
+        /// </summary>
+        [Fact]
+        public void DeletingADiagnosisThatAChargeLacksKeepsThatChargesPointer()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            LedgerEditChargeTests.InMainWindow(server, user =>
+            {
+                user.MainPresenter.LoadChargeEntry(1);
+                var view = user.MainPresenter.GetControls<ChargeEntryView>().Single();
+                var charges = ViewParts.Part<PatientChargeEntryPresenter>((ChargeEntryPresenter)view.Presenter, "patientcharge_presenter");
+                ViewParts.PumpUntil(() => charges.GetTranList().Count == 1);
+                var diags = ViewParts.Part<ChargeDiagPresenter>(charges, "diag_presenter");
+                diags.LoadDiag(new CydeVo.Model.Diag(0, "M54.2", "Cervicalgia", true, true));
+                ((ChargeEntryPresenter)view.Presenter).SetItem(-1, 0, 1);
+                diags.LoadDiag(new CydeVo.Model.Diag(0, "M54.50", "Low back pain", true, true));
+                var entryView = ViewParts.Descendants(view).OfType<PatientChargeEntryView>().Single();
+                entryView.Controls.Find("DataGrid", true).Cast<UltraGrid>().Single(g => g.Parent.Parent == entryView).Rows[0].Activate();
+                var slot = ViewParts.Descendants((Control)diags.View).OfType<DiagView>().Single(d => d.Ordinal > 0 && d.Code == "M54.2");
+                ViewParts.Part<Button>(slot, "DeleteButton").PerformClick();
+                Assert.Equal(new[] { "AB", "B" }, charges.GetTranList().Select(t => t.DiagPointer));
+            });
+        }
     }
 }

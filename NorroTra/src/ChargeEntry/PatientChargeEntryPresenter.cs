@@ -1102,7 +1102,7 @@ namespace NorroTra.Modules.ChargeEntry {
         /// <summary>
         /// Removes the code from each charge, looking only at the first 12 entries. It then shifts
         /// higher ordinals down by one and rebuilds each charge's pointer letters. When a charge
-        /// lacks the code, ordinal stays 0, and every entry above 0 is shifted down.
+        /// lacks the code, its ordinals stay as they are.
         /// </summary>
         private void Diag_Deleted(object sender, TextEventArgs e) {
             //  Get the ordinal of the code deleted
@@ -1119,7 +1119,7 @@ namespace NorroTra.Modules.ChargeEntry {
                     }
                 }
                 foreach (var d in cd.DiagList) {
-                    if (d.Ordinal > ordinal) { d.Ordinal -= 1; }
+                    if (ordinal > 0 && d.Ordinal > ordinal) { d.Ordinal -= 1; }
                 }
 
                 //  For Each Charge...               
