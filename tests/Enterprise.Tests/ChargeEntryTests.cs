@@ -411,5 +411,34 @@ namespace Enterprise.Tests
                 Assert.Equal(new[] { "AB", "B" }, charges.GetTranList().Select(t => t.DiagPointer));
             });
         }
+
+        /// <summary>
+        /// Charge Entry for Garcia: 98940 added after her visit's 97140, M54.2 loaded on both, a second 98940
+        /// added (the case's M54.6 alone), the middle charge deleted with its row's button and M54.50 loaded.
+        /// The last charge keeps its own diagnoses: its pointer is B (M54.50), not the deleted charge's BC.
+        /// </summary>
+        [Fact]
+        public void DeletingAMiddleChargeKeepsTheDiagnosesOfTheChargesAfterIt()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            LedgerEditChargeTests.InMainWindow(server, user =>
+            {
+                user.MainPresenter.LoadChargeEntry(1);
+                var view = user.MainPresenter.GetControls<ChargeEntryView>().Single();
+                var entry = (ChargeEntryPresenter)view.Presenter;
+                var charges = ViewParts.Part<PatientChargeEntryPresenter>(entry, "patientcharge_presenter");
+                ViewParts.PumpUntil(() => charges.GetTranList().Count == 1);
+                var diags = ViewParts.Part<ChargeDiagPresenter>(charges, "diag_presenter");
+                entry.SetItem(-1, 0, 1);
+                diags.LoadDiag(new CydeVo.Model.Diag(0, "M54.2", "Cervicalgia", true, true));
+                entry.SetItem(-1, 0, 1);
+                var entryView = ViewParts.Descendants(view).OfType<PatientChargeEntryView>().Single();
+                var cells = entryView.Controls.Find("DataGrid", true).Cast<UltraGrid>().Single(g => g.Parent.Parent == entryView).Controls.OfType<DataGridView>().Single();
+                var delete = cells.Columns.Cast<DataGridViewColumn>().Single(c => ((UltraGridColumn)c.Tag).Key == "delete").Index;
+                typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(cells, new object[] { new DataGridViewCellEventArgs(delete, 1) });
+                diags.LoadDiag(new CydeVo.Model.Diag(0, "M54.50", "Low back pain", true, true));
+                Assert.Equal(new[] { "ABC", "B" }, charges.GetTranList().Select(t => t.DiagPointer));
+            });
+        }
     }
 }

@@ -302,9 +302,9 @@ namespace NorroTra.Modules.ChargeEntry {
 
 
         /// <summary>
-        /// Removes the charge and its taxes. It then renumbers the remaining charges and their taxes
-        /// from 0 in list order, so ordinals always match row positions. ChargeDiags keep their old
-        /// ordinals.
+        /// Removes the charge, its taxes and its diagnoses. It then renumbers the remaining charges,
+        /// their taxes and their diagnoses from 0 in list order, so ordinals always match row
+        /// positions.
         /// </summary>
         private void Delete(object sender, IntEventArgs e) {
             var ordinal = TranList[e.Value].Ordinal;
@@ -317,15 +317,16 @@ namespace NorroTra.Modules.ChargeEntry {
                 if (TaxList[i].Ordinal == ordinal)
                     TaxList.RemoveAt(i);
             }
+            ChargeDiags.RemoveAll(x => x.Ordinal == ordinal);
 
             if (CurrentOrdinal > 0) {
                 CurrentOrdinal -= 1;
             }
 
-            //  Hopefully this works...
             var ordinal2 = 0;
             foreach (var tr in TranList) {
                 foreach (var tax in TaxList.Where(x => x.Ordinal == tr.Ordinal)) tax.Ordinal = ordinal2;
+                foreach (var cd in ChargeDiags.Where(x => x.Ordinal == tr.Ordinal)) cd.Ordinal = ordinal2;
                 tr.Ordinal = ordinal2;
                 ordinal2++;
             }
