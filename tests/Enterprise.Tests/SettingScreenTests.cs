@@ -219,6 +219,34 @@ namespace Enterprise.Tests
             }
         }
 
+        /// <summary>
+        /// Nguyen's care plan in the care plan editor (PcpView), typed in its detail grid: visit 3's 98940 to 2
+        /// units and visit 4's 98940 ticked Ins, then saved: the stored plan keeps both, and 4 insurance visits.
+        /// </summary>
+        [Fact]
+        public void ACarePlanDetailTypedInIsSaved()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            using (var form = new System.Windows.Forms.Form())
+            {
+                LogInNorth(server);
+                var editor = new NorroTra.Modules.TpPcp.PcpView { Dock = System.Windows.Forms.DockStyle.Fill };
+                form.Controls.Add(editor);
+                form.Show();
+                editor.Initialize(2, 1);
+                var grid = ViewParts.Part<Infragistics.Win.UltraWinGrid.UltraGrid>(editor, "DetailGrid");
+                Infragistics.Win.UltraWinGrid.UltraGridCell Cell(int visitNo, string key) =>
+                    grid.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>().Single(r => r.GInt("VisitNo") == visitNo && r.GString("Item") == "98940").Cells[key];
+                Cell(3, "Units").Value = 2;
+                Cell(4, "Ins").Value = true;
+                Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => editor.RunSave()));
+
+                var saved = server.Records("pcps").Single(p => (int)p["ID"] == 1);
+                Assert.Equal(new[] { (3, 2, true), (4, 1, true) }, saved["Detail"].Where(l => (string)l["Item"] == "98940" && (int)l["VisitNo"] > 2).Select(l => ((int)l["VisitNo"], (int)l["Units"], (bool)l["Ins"])));
+                Assert.Equal(4, (int)saved["InsVisits"]);
+            }
+        }
+
         private static void Call(object view, string name, params object[] args) =>
             view.GetType().GetMethod(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(view, args);
 

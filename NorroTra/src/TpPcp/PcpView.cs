@@ -185,6 +185,7 @@ namespace NorroTra.Modules.TpPcp
             DetailGrid.InitializeRow += DetailGrid_InitializeRow;
             DetailGrid.MouseUp += DetailGrid_MouseUp;
             DetailGrid.ClickCellButton += DetailGrid_ClickCellButton;
+            DetailGrid.AfterCellUpdate += DetailGrid_AfterCellUpdate;
             DetailGrid.StyleSetName = "WhiteGrid";
         }
 
@@ -1732,6 +1733,20 @@ namespace NorroTra.Modules.TpPcp
             LoadVisits();
         }
 
+        private void DetailGrid_AfterCellUpdate(object sender, CellEventArgs e)
+        {
+            // Ins and Units typed in the detail grid are written to the visit's line in Visits,
+            // which Save reads, and the summary and totals are rebuilt from it.
+            var where = Visits.Where(x => x.VisitNo == e.Cell.Row.GInt("VisitNo") && x.ItemID == e.Cell.Row.GItemID());
+            if (where.Any())
+            {
+                where.First().Units = e.Cell.Row.GUnits();
+                where.First().Ins = e.Cell.Row.GIns();
+            }
+
+            LoadVisits();
+        }
+
         private void DetailGrid_MouseUp(object sender, MouseEventArgs e)
         {
             if (e.Button != MouseButtons.Right)
@@ -1795,6 +1810,7 @@ namespace NorroTra.Modules.TpPcp
                     DetailGrid.InitializeRow -= DetailGrid_InitializeRow;
                     DetailGrid.MouseUp -= DetailGrid_MouseUp;
                     DetailGrid.ClickCellButton -= DetailGrid_ClickCellButton;
+                    DetailGrid.AfterCellUpdate -= DetailGrid_AfterCellUpdate;
                     DetailGrid.Dispose();
                 }
             }
