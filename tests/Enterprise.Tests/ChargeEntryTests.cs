@@ -264,6 +264,36 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// Charge Entry for Garcia, who has a second case, Neck strain (cervicalgia): her visit's charge
+        /// moved to that case in its Case cell takes the Neck strain diagnosis, not her General care one.
+        /// </summary>
+        [Fact]
+        public void AChargeMovedToAnotherCaseTakesThatCasesDiagnoses()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                var neck = server.Records("patientcases").Single(c => (int)c["ID"] == 4351);
+                neck["PatientID"] = 1;
+                neck["PatientFinCatID"] = 1;
+                LedgerEditChargeTests.InMainWindow(server, user =>
+                {
+                    user.MainPresenter.LoadChargeEntry(1);
+                    var view = user.MainPresenter.GetControls<ChargeEntryView>().Single();
+                    var charges = ViewParts.Part<PatientChargeEntryPresenter>((ChargeEntryPresenter)view.Presenter, "patientcharge_presenter");
+                    ViewParts.PumpUntil(() => charges.GetTranList().Count == 1);
+                    Assert.Equal(new[] { "M54.6" }, charges.GetDiagList().Select(d => d.Code));
+                    var entryView = ViewParts.Descendants(view).OfType<PatientChargeEntryView>().Single();
+                    var grid = entryView.Controls.Find("DataGrid", true).Cast<UltraGrid>().Single(g => g.Parent.Parent == entryView);
+                    grid.Rows[0].Activate();
+                    grid.Rows[0].Cells["PatientCaseID"].Value = 4351;
+                    typeof(PatientChargeEntryView).GetMethod("DataGrid_CellChange", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(entryView, new object[] { grid, new CellEventArgs(grid.Rows[0].Cells["PatientCaseID"]) });
+                    Assert.Equal(new[] { "M54.2" }, charges.GetDiagList().Select(d => d.Code));
+                });
+            }
+        }
+
+        /// <summary>
         /// Charge Entry for Garcia, 98940 added, with a $20 credit on file that is used up before Apply
         /// Credits opens: $10 typed there on her visit's charge, with no credit listed, and saved applies nothing.
         /// </summary>

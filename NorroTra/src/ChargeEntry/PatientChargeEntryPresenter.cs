@@ -1238,9 +1238,7 @@ namespace NorroTra.Modules.ChargeEntry {
                 foreach (var cd in ChargeDiags) {
                     if (cd.Ordinal == tr.Ordinal) {
                         var ordinal = 0;
-                        // Diagnoses are read from the presenter's PatientCase, not from the
-                        // PatientCaseID argument. The argument is only recorded as the source.
-                        foreach (var d in PatientCase.GetDiags(true, false).OrderBy(x => x.Ordinal)) {
+                        foreach (var d in MyPatient.GetCase(PatientCaseID).GetDiags(true, false).OrderBy(x => x.Ordinal)) {
                             ordinal++;
                             cd.DiagList.Add(new DiagPtr(ordinal, d.Code, d.Description, false));
                         }
