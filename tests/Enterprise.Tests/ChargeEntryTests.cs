@@ -294,6 +294,42 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
+        /// Charge Entry for Garcia: her visit's charge paid but for a $10 adjustment, with no payment
+        /// method selected. Process stops with its message; the method chosen and Process again, the
+        /// visit holds one adjustment, applied, and no open one is left behind.
+        /// </summary>
+        [Fact]
+        public void ProcessRetriedAfterNoPaymentMethodSavesTheAdjustmentOnce()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            LedgerEditChargeTests.InMainWindow(server, user =>
+            {
+                user.MainPresenter.LoadChargeEntry(1);
+                var view = user.MainPresenter.GetControls<ChargeEntryView>().Single();
+                var charges = ViewParts.Part<PatientChargeEntryPresenter>((ChargeEntryPresenter)view.Presenter, "patientcharge_presenter");
+                ViewParts.PumpUntil(() => charges.GetTranList().Count == 1);
+                var payment = ViewParts.Descendants(view).OfType<ChargeEntryPaymentView>().Single();
+                payment.Amount = charges.GetTranList()[0].Total - 10m;
+                payment.Adj = 10m;
+                typeof(ChargeEntryPaymentView).GetMethod("AdjEditor_Leave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(payment, new object[] { payment, EventArgs.Empty });
+                var methods = ViewParts.Part<Infragistics.Win.UltraWinListView.UltraListView>(payment, "MethodListBox");
+                methods.SelectedItems.Clear();
+                var process = ViewParts.Descendants(view).OfType<Button>().Single(b => b.Text == "Process");
+                bool No(Form f)
+                {
+                    var no = ViewParts.Descendants(f).OfType<Button>().FirstOrDefault(b => b.Text == "No");
+                    no?.PerformClick();
+                    return no != null;
+                }
+                Assert.Contains("Please select a payment method.", Assert.Single(LedgerEditChargeTests.ClosingDialogs(() => process.PerformClick(), No)));
+                methods.SelectedItems.Add(methods.Items[0]);
+                Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => process.PerformClick(), No));
+                ViewParts.PumpUntil(() => server.Records("payments").Any(p => (int)p["PmtMethodID"] == 5602 && (decimal)p["Applied"] > 0));
+                Assert.Equal(10m, (decimal)Assert.Single(server.Records("payments"), p => (int)p["PmtMethodID"] == 5602)["Applied"]);
+            });
+        }
+
+        /// <summary>
         /// Charge Entry for Garcia, 98940 added, with a $20 credit on file that is used up before Apply
         /// Credits opens: $10 typed there on her visit's charge, with no credit listed, and saved applies nothing.
         /// </summary>

@@ -827,6 +827,16 @@ namespace NorroTra.Modules.ChargeEntry
             {
                 if (!this.CreatePayment(PatientID, PatientCaseID, VisitDate))
                 {
+                    // The adjustment just saved is applied to no charge yet; it is deleted so that
+                    // a retry saves it once.
+                    if (this.patientcharge_presenter.AdjAmount > 0 && this.AdjID > 0)
+                    {
+                        using (PaymentBp pbp = new PaymentBp(this.data.ConnectionString))
+                        {
+                            pbp.DeletePayment(this.AdjID, this.data.UserLogin, "Charge entry payment not created");
+                        }
+                        this.AdjID = 0;
+                    }
                     return false;
                 }
             }
