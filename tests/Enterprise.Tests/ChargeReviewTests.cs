@@ -154,5 +154,53 @@ namespace Enterprise.Tests
                 SynchronizationContext.SetSynchronizationContext(context);
             }
         }
+
+        /// <summary>
+        /// Charge Review's write-offs for Schmidt's 98940 ($9.00 under the patient write-off method)
+        /// and Okafor's 97110 ($2.00 under the write-off method), applied while the server fails the
+        /// second payment (its method record unreadable to the stand-in). The run stops with the
+        /// error, and Schmidt's write-off payment, linked to no charge, is not left stored.
+        /// </summary>
+        [Fact]
+        public void WriteOffsStoppedByAFailedPaymentLeaveNoPaymentBehind()
+        {
+            using (var server = new ApiServer.Server().Start(0))
+            {
+                // Write-offs are entered by a user with the Enter Write-Offs permission.
+                ClinicalTests.SignIn(server, "sysadmin", "Admin#2024");
+                var context = SynchronizationContext.Current;
+                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                using (var form = new Form())
+                {
+                    var review = new ChargeReviewView { Dock = DockStyle.Fill };
+                    form.Controls.Add(review);
+                    form.Show();
+                    review.Initialize(new ChargeReviewCriteria { DateFrom = new DateTime(2026, 1, 1), DateTo = new DateTime(2026, 12, 31) });
+                    var grid = review.GetChgGrid();
+                    var state = typeof(ChargeReviewView).GetProperty("MyState", BindingFlags.Instance | BindingFlags.NonPublic);
+                    void Run(string method, params object[] args)
+                    {
+                        typeof(ChargeReviewView).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(review, args);
+                        ViewParts.PumpUntil(() => grid.Enabled && state.GetValue(review).ToString() == "Idle", 30);
+                    }
+                    var shown = LedgerEditChargeTests.ClosingDialogs(() =>
+                    {
+                        Run("HandleMainToolClick", "run", null);
+                        All(review).OfType<ToolStrip>().SelectMany(t => t.Items.Find("wo_mode", true)).First().PerformClick();
+                        var rows = grid.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>().ToList();
+                        rows.Single(r => (int)r.Cells["ChargeID"].Value == 4).Cells["WOAmount"].Value = 9m;
+                        var okafor = rows.Single(r => (int)r.Cells["ChargeID"].Value == 5);
+                        okafor.Cells["WOAmount"].Value = 2m;
+                        okafor.Cells["WOMethod"].Value = 4650;
+                        server.Records("pmtmethods").Single(m => (int)m["ID"] == 4650)["SourceID"] = "unreadable";
+                        typeof(ChargeReviewView).GetProperty("WoReason", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(review, new ReasonNote { Notes = "small balance" });
+                        Run("RunApplyWriteOffs");
+                    });
+                    Assert.Contains("ApplyWriteOffs.InsertPayment", Assert.Single(shown));
+                    Assert.DoesNotContain(server.Records("payments"), p => (int)p["PmtMethodID"] == 5601);
+                }
+                SynchronizationContext.SetSynchronizationContext(context);
+            }
+        }
     }
 }

@@ -1799,7 +1799,8 @@ namespace NorroTra.Modules.Charges
                     foreach (PatWO pwo in patWO)
                     {
                         // All payments are inserted before any charge is linked. A payment insert
-                        // failure returns before any charge link is written.
+                        // failure deletes the payments inserted before it, none of them linked yet,
+                        // and returns before any charge link is written.
                         if (pwo.Amount > 0)
                         {
                             try
@@ -1812,6 +1813,8 @@ namespace NorroTra.Modules.Charges
                             {
                                 ErrW = "ApplyWriteOffs.InsertPayment";
                                 ErrM = ex.Message;
+                                foreach (PatWO inserted in patWO.Where(x => x.PmtID > 0))
+                                    pbp.DeletePayment(inserted.PmtID, TheUser.UserLogin, "Write-offs not applied");
                                 return;
                             }
                         }
