@@ -265,7 +265,7 @@ namespace Enterprise.Tests
 
         /// <summary>
         /// Charge Entry for Garcia, who has a second case, Neck strain (cervicalgia): her visit's charge
-        /// moved to that case in its Case cell takes the Neck strain diagnosis, not her General care one.
+        /// moved to that case, picked from its Case cell's list, takes the Neck strain diagnosis, not her General care one.
         /// </summary>
         [Fact]
         public void AChargeMovedToAnotherCaseTakesThatCasesDiagnoses()
@@ -284,10 +284,13 @@ namespace Enterprise.Tests
                     Assert.Equal(new[] { "M54.6" }, charges.GetDiagList().Select(d => d.Code));
                     var entryView = ViewParts.Descendants(view).OfType<PatientChargeEntryView>().Single();
                     var grid = entryView.Controls.Find("DataGrid", true).Cast<UltraGrid>().Single(g => g.Parent.Parent == entryView);
-                    grid.Rows[0].Activate();
-                    grid.Rows[0].Cells["PatientCaseID"].Value = 4351;
-                    typeof(PatientChargeEntryView).GetMethod("DataGrid_CellChange", BindingFlags.Instance | BindingFlags.NonPublic)
-                        .Invoke(entryView, new object[] { grid, new CellEventArgs(grid.Rows[0].Cells["PatientCaseID"]) });
+                    var cells = grid.Controls.OfType<DataGridView>().Single();
+                    ViewParts.PumpUntil(() => cells.RowCount == 1);
+                    cells.CurrentCell = cells[cells.Columns.Cast<DataGridViewColumn>().Single(c => ((UltraGridColumn)c.Tag).Key == "PatientCaseID").Index, 0];
+                    cells.BeginEdit(true);
+                    var list = (ComboBox)cells.EditingControl;
+                    list.SelectedIndex = list.FindStringExact("Neck strain");
+                    typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { EventArgs.Empty });
                     Assert.Equal(new[] { "M54.2" }, charges.GetDiagList().Select(d => d.Code));
                 });
             }

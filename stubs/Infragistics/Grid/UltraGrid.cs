@@ -757,6 +757,8 @@ namespace Infragistics.Win.UltraWinGrid
             var combo = e.Control as ComboBox;
             if (combo != null)
             {
+                combo.SelectionChangeCommitted -= View_CurrentCellDirtyStateChanged;
+                combo.SelectionChangeCommitted += View_CurrentCellDirtyStateChanged;
                 var cell = view.CurrentCell != null ? CellAt(view.CurrentCell.RowIndex, view.CurrentCell.ColumnIndex) : null;
                 if (cell != null)
                 {
@@ -772,9 +774,11 @@ namespace Infragistics.Win.UltraWinGrid
             if (cell != null) RaiseCellChange(cell);
         }
 
+        // Mono's view never marks its cell dirty (NotifyCurrentCellDirty only repaints), so a pick from a
+        // combo editor's list (its SelectionChangeCommitted) is taken here as the cell made dirty.
         private void View_CurrentCellDirtyStateChanged(object sender, EventArgs e)
         {
-            if (!view.IsCurrentCellDirty || !(view.CurrentCell is DataGridViewCheckBoxCell || view.CurrentCell is DataGridViewComboBoxCell)) return;
+            if (!(view.IsCurrentCellDirty || sender is ComboBox) || !(view.CurrentCell is DataGridViewCheckBoxCell || view.CurrentCell is DataGridViewComboBoxCell)) return;
             var cell = CellAt(view.CurrentCell.RowIndex, view.CurrentCell.ColumnIndex);
             view.CommitEdit(DataGridViewDataErrorContexts.Commit);
             if (cell != null) RaiseCellChange(cell);
