@@ -131,12 +131,7 @@ namespace Enterprise.Tests
                 var delete = cells.Columns.Cast<DataGridViewColumn>().Single(c => ((UltraGridColumn)c.Tag).Key == "delete").Index;
                 typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(cells, new object[] { new DataGridViewCellEventArgs(delete, 0) });
                 var process = ViewParts.Descendants(view).OfType<Button>().Single(b => b.Text == "Process");
-                Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => process.PerformClick(), f =>
-                {
-                    var no = ViewParts.Descendants(f).OfType<Button>().FirstOrDefault(b => b.Text == "No");
-                    no?.PerformClick();
-                    return no != null;
-                }));
+                Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => process.PerformClick(), ViewParts.PressNo));
                 Assert.DoesNotContain(1, Listed());
 
                 using (var form = new Form())
@@ -252,12 +247,7 @@ namespace Enterprise.Tests
                 payment.Adj = 10m;
                 typeof(ChargeEntryPaymentView).GetMethod("AdjEditor_Leave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(payment, new object[] { payment, EventArgs.Empty });
                 var process = ViewParts.Descendants(view).OfType<Button>().Single(b => b.Text == "Process");
-                Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => process.PerformClick(), f =>
-                {
-                    var no = ViewParts.Descendants(f).OfType<Button>().FirstOrDefault(b => b.Text == "No");
-                    no?.PerformClick();
-                    return no != null;
-                }));
+                Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => process.PerformClick(), ViewParts.PressNo));
                 ViewParts.PumpUntil(() => server.Records("payments").Any(p => (int)p["PmtMethodID"] == 5602));
                 Assert.Equal(10m, (decimal)server.Records("payments").Single(p => (int)p["PmtMethodID"] == 5602)["Amount"]);
             });
@@ -318,15 +308,9 @@ namespace Enterprise.Tests
                 var methods = ViewParts.Part<Infragistics.Win.UltraWinListView.UltraListView>(payment, "MethodListBox");
                 methods.SelectedItems.Clear();
                 var process = ViewParts.Descendants(view).OfType<Button>().Single(b => b.Text == "Process");
-                bool No(Form f)
-                {
-                    var no = ViewParts.Descendants(f).OfType<Button>().FirstOrDefault(b => b.Text == "No");
-                    no?.PerformClick();
-                    return no != null;
-                }
-                Assert.Contains("Please select a payment method.", Assert.Single(LedgerEditChargeTests.ClosingDialogs(() => process.PerformClick(), No)));
+                Assert.Contains("Please select a payment method.", Assert.Single(LedgerEditChargeTests.ClosingDialogs(() => process.PerformClick(), ViewParts.PressNo)));
                 methods.SelectedItems.Add(methods.Items[0]);
-                Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => process.PerformClick(), No));
+                Assert.Empty(LedgerEditChargeTests.ClosingDialogs(() => process.PerformClick(), ViewParts.PressNo));
                 ViewParts.PumpUntil(() => server.Records("payments").Any(p => (int)p["PmtMethodID"] == 5602 && (decimal)p["Applied"] > 0));
                 Assert.Equal(10m, (decimal)Assert.Single(server.Records("payments"), p => (int)p["PmtMethodID"] == 5602)["Applied"]);
             });

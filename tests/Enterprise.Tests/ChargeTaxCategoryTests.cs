@@ -50,12 +50,7 @@ namespace Enterprise.Tests
 
                 // Process, answering No to signing the patient in first.
                 var process = ViewParts.Descendants(view).OfType<Button>().Single(b => b.Text == "Process");
-                Assert.Equal(new string[0], LedgerEditChargeTests.ClosingDialogs(() => process.PerformClick(), f =>
-                {
-                    var no = ViewParts.Descendants(f).OfType<Button>().FirstOrDefault(b => b.Text == "No");
-                    no?.PerformClick();
-                    return no != null;
-                }));
+                Assert.Equal(new string[0], LedgerEditChargeTests.ClosingDialogs(() => process.PerformClick(), ViewParts.PressNo));
 
                 var gel = server.Records("charges").Single(c => (string)c["Item"] == "GEL4");
                 var service = server.Records("charges").Single(c => (int)c["InvoiceID"] == (int)gel["InvoiceID"] && (string)c["Item"] == "98940");

@@ -164,12 +164,7 @@ namespace Enterprise.Tests
                 var delete = cells.Columns.Cast<DataGridViewColumn>().Single(c => ((UltraGridColumn)c.Tag).Key == "delete").Index;
                 typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(cells, new object[] { new DataGridViewCellEventArgs(delete, 0) });
                 var process = ViewParts.Descendants(view).OfType<Button>().Single(b => b.Text == "Process");
-                var dialogs = LedgerEditChargeTests.ClosingDialogs(() => process.PerformClick(), f =>
-                {
-                    var no = ViewParts.Descendants(f).OfType<Button>().FirstOrDefault(b => b.Text == "No");
-                    no?.PerformClick();
-                    return no != null;
-                });
+                var dialogs = LedgerEditChargeTests.ClosingDialogs(() => process.PerformClick(), ViewParts.PressNo);
                 Assert.Empty(dialogs);
                 using (var bp = new ChargeBp(user.ConnectionString))
                 {

@@ -51,6 +51,14 @@ namespace Enterprise.Tests
             return yes != null;
         }
 
+        /// <summary>Answers a dialog No: presses its No button where it has one, and says whether it did.</summary>
+        public static bool PressNo(Form dialog)
+        {
+            var no = Descendants(dialog).OfType<Button>().FirstOrDefault(b => b.Text == "No");
+            no?.PerformClick();
+            return no != null;
+        }
+
         /// <summary>Lets the program's messages run until <paramref name="done"/> holds, or the seconds given have passed.</summary>
         public static void PumpUntil(Func<bool> done, int seconds = 20)
         {
